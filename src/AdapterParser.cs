@@ -1,0 +1,37 @@
+using System.Runtime.InteropServices;
+using SpeechLib; //语音控制
+
+namespace @void
+{
+    /// <summary>
+    /// Shared text-to-speech voice, created once for the whole process.
+    /// </summary>
+    static class AdapterParser
+    {
+        private static SpVoice m_InterpreterParser;
+
+        static AdapterParser()
+        {
+            ConfigurationQueue.VerifyAdvisor();
+            m_InterpreterParser = new SpVoiceClass();
+        }
+
+        internal static void PublishIdentifier(string value)
+        {
+            try
+            {
+                if (PredicateCandidate.importerCandidate.Voice_Enable)
+                {
+                    // 播放语音（异步）
+                    m_InterpreterParser.Speak(value, SpeechVoiceSpeakFlags.SVSFlagsAsync);
+                }
+            }
+            catch (COMException)
+            {
+                // After any COM failure, speech is switched off, so later calls do nothing until
+                // it is enabled again.
+                PredicateCandidate.importerCandidate.Voice_Enable = false;
+            }
+        }
+    }
+}

@@ -1,0 +1,281 @@
+using System.Drawing;
+using System.Globalization; 
+using @void;
+using System.Resources;
+using System.Runtime.CompilerServices;
+using System.Diagnostics;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+
+namespace DrasaNia.Properties {
+    [GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
+    [DebuggerNonUserCode()]
+    internal class Resources {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+
+        private static global::System.Globalization.CultureInfo resourceCulture;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal Resources() {
+            ConfigurationQueue.VerifyAdvisor();
+        }
+        
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager PostInvocation {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("DrasaNia.Properties.Resources", typeof(Resources).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+        
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo TestInvocation {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return resourceCulture;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                resourceCulture = value;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap DestroyInvocation() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101350), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap CompareInvocation() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101376), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap FillInvocation() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101392), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap PublishInvocation() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101408), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap CollectInvocation() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101432), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap CheckInvocation() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101458), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap CalcInvocation() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101480), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap ExcludeInvocation() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101500), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap FindInvocation() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101522), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap PatchInvocation() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101540), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap RemoveInvocation() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101556), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap PrintInvocation() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101574), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap SelectRepository() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101600), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap IncludeRepository() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101618), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap UpdateRepository() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101634), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap MapRepository() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101678), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap ComputeRepository() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101722), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap AssetRepository() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101766), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap InitRepository() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101806), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap PushRepository() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101836), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap NewRepository() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101876), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap CancelRepository() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101922), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap RateRepository() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101952), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap CountRepository() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101994), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap VisitRepository() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102034), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap ReflectRepository() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102084), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap SetRepository() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102126), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap RegisterRepository() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102166), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap RunRepository() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102206), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap EnableRepository() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102254), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap LoginRepository() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102298), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap StopRepository() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102340), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap CustomizeRepository() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102382), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap InterruptRepository() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102422), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap DeleteRepository() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102466), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap FlushRepository() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102510), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap SortRepository() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102530), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap TestRepository() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102552), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Bitmap ListRepository() {
+            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102574), resourceCulture);
+            return ((Bitmap)(obj));
+        }
+    }
+}

@@ -1,0 +1,2499 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Diagnostics;
+using System.Globalization;
+using System.Windows.Forms;
+
+namespace @void
+{
+
+	#region settings manager
+	/// <summary>
+	/// Holds every user preference behind one lock object. Each property writes to memory only;
+	/// nothing reaches the config file until Save runs. Load and Save map each property to its own
+	/// appSettings key.
+	/// </summary>
+	internal class TokenPage
+	{
+		/// <summary>
+		/// This is the single lock for every field below. Setters that raise an event do so while
+		/// still holding it, so handlers run under this lock. Re-entering from the same thread is
+		/// allowed, but a handler that waits on another thread which needs this lock would
+		/// deadlock.
+		/// </summary>
+		private object managerPage = new object();
+
+		public TokenPage()
+		{
+			// Runs before any field is read or written, so whatever it prepares is in place before
+			// Load can be called.
+			ConfigurationQueue.VerifyAdvisor();
+		}
+
+		#region validator events
+
+		/// <summary>
+		/// All six events use the same lock-free pattern. Read the current delegate, build a
+		/// combined copy, and publish it only if the field still holds what was read. If another
+		/// thread changed it in between, the loop retries with the newer value. Delegates are
+		/// immutable, so no subscriber is ever lost or applied twice.
+		/// </summary>
+		public event EventHandler ReadCandidate
+		{
+			add
+			{
+				EventHandler prevEventHandler = _ParamPage;
+				EventHandler currEventHandler;
+				do
+				{
+					currEventHandler = prevEventHandler;
+					EventHandler newEventHandler =
+						(EventHandler)Delegate.Combine(currEventHandler, value);
+					// CompareExchange returns the value the field held before the call. When that
+					// differs from the value this attempt started from, another add or remove won
+					// the race and this pass must run again.
+					prevEventHandler =
+						System.Threading.Interlocked.CompareExchange(
+							ref _ParamPage,
+							newEventHandler,
+							currEventHandler);
+				} while (prevEventHandler != currEventHandler);
+			}
+			remove
+			{
+				// Removing a handler that was never added leaves the delegate unchanged, so the
+				// exchange succeeds on the first pass.
+				EventHandler prevEventHandler = _ParamPage;
+				EventHandler currEventHandler;
+				do
+				{
+					currEventHandler = prevEventHandler;
+					// Removing the last handler yields null, which the raise method treats as
+					// having no subscribers.
+					EventHandler newEventHandler =
+						(EventHandler)Delegate.Remove(currEventHandler, value);
+					prevEventHandler =
+						System.Threading.Interlocked.CompareExchange(
+							ref _ParamPage,
+							newEventHandler,
+							currEventHandler);
+				} while (prevEventHandler != currEventHandler);
+
+			}
+		}
+
+		/// <summary>
+		/// Raised by display-related setters such as zoom, always-on-top, hex grid and player
+		/// colours, so listeners can redraw.
+		/// </summary>
+		protected virtual void CollectFacade(EventArgs res)
+		{
+			// The field is read twice, once for the test and once for the call. A concurrent
+			// removal of the last handler between the two reads would leave null to invoke.
+			if (_ParamPage != null)
+			{
+				_ParamPage(this, res);
+			}
+		}
+		private EventHandler _ParamPage;
+
+
+		public event EventHandler SelectParser
+		{
+			add
+			{
+				EventHandler prevEventHandler = m_ClassPage;
+				EventHandler currEventHandler;
+				do
+				{
+					currEventHandler = prevEventHandler;
+					EventHandler newEventHandler =
+						(EventHandler)Delegate.Combine(currEventHandler, value);
+					prevEventHandler =
+						System.Threading.Interlocked.CompareExchange(
+							ref m_ClassPage,
+							newEventHandler,
+							currEventHandler);
+				} while (prevEventHandler != currEventHandler);
+			}
+			remove
+			{
+				EventHandler prevEventHandler = m_ClassPage;
+				EventHandler currEventHandler;
+				do
+				{
+					currEventHandler = prevEventHandler;
+					EventHandler newEventHandler =
+						(EventHandler)Delegate.Remove(currEventHandler, value);
+					prevEventHandler =
+						System.Threading.Interlocked.CompareExchange(
+							ref m_ClassPage,
+							newEventHandler,
+							currEventHandler);
+				} while (prevEventHandler != currEventHandler);
+
+			}
+		}
+
+		/// <summary>
+		/// Raised when a claim-side map filter changes: date, depth, coordinates, hidden resources,
+		/// hidden sizes or show-only-my-claims.
+		/// </summary>
+		internal virtual void LogoutFacade(EventArgs key)
+		{
+			if (m_ClassPage != null)
+			{
+				m_ClassPage(this, key);
+			}
+		}
+		private EventHandler m_ClassPage;
+
+
+		public event EventHandler ChangeParser
+		{
+			add
+			{
+				EventHandler prevEventHandler = _ComparatorPage;
+				EventHandler currEventHandler;
+				do
+				{
+					currEventHandler = prevEventHandler;
+					EventHandler newEventHandler =
+						(EventHandler)Delegate.Combine(currEventHandler, value);
+					prevEventHandler =
+						System.Threading.Interlocked.CompareExchange(
+							ref _ComparatorPage,
+							newEventHandler,
+							currEventHandler);
+				} while (prevEventHandler != currEventHandler);
+			}
+			remove
+			{
+				EventHandler prevEventHandler = _ComparatorPage;
+				EventHandler currEventHandler;
+				do
+				{
+					currEventHandler = prevEventHandler;
+					EventHandler newEventHandler =
+						(EventHandler)Delegate.Remove(currEventHandler, value);
+					prevEventHandler =
+						System.Threading.Interlocked.CompareExchange(
+							ref _ComparatorPage,
+							newEventHandler,
+							currEventHandler);
+				} while (prevEventHandler != currEventHandler);
+
+			}
+		}
+
+		/// <summary>
+		/// Raised when a drop-side filter changes: date, coordinates, last-X-hours, ore/enm/tre
+		/// visibility or the drop selection list.
+		/// </summary>
+		protected virtual void CheckFacade(EventArgs config)
+		{
+			if (_ComparatorPage != null)
+			{
+				_ComparatorPage(this, config);
+			}
+		}
+		private EventHandler _ComparatorPage;
+
+		public event EventHandler MapParser
+		{
+			add
+			{
+				EventHandler prevEventHandler = m_TestsPage;
+				EventHandler currEventHandler;
+				do
+				{
+					currEventHandler = prevEventHandler;
+					EventHandler newEventHandler =
+						(EventHandler)Delegate.Combine(currEventHandler, value);
+					prevEventHandler =
+						System.Threading.Interlocked.CompareExchange(
+							ref m_TestsPage,
+							newEventHandler,
+							currEventHandler);
+				} while (prevEventHandler != currEventHandler);
+			}
+			remove
+			{
+				EventHandler prevEventHandler = m_TestsPage;
+				EventHandler currEventHandler;
+				do
+				{
+					currEventHandler = prevEventHandler;
+					EventHandler newEventHandler =
+						(EventHandler)Delegate.Remove(currEventHandler, value);
+					prevEventHandler =
+						System.Threading.Interlocked.CompareExchange(
+							ref m_TestsPage,
+							newEventHandler,
+							currEventHandler);
+				} while (prevEventHandler != currEventHandler);
+
+			}
+		}
+
+		/// <summary>
+		/// Raised only by the claim-timer visibility setter.
+		/// </summary>
+		protected virtual void StartFacade(EventArgs instance)
+		{
+			if (m_TestsPage != null)
+			{
+				m_TestsPage(this, instance);
+			}
+		}
+		private EventHandler m_TestsPage;
+
+		public event EventHandler AwakeParser
+		{
+			add
+			{
+				EventHandler prevEventHandler = servicePage;
+				EventHandler currEventHandler;
+				do
+				{
+					currEventHandler = prevEventHandler;
+					EventHandler newEventHandler =
+						(EventHandler)Delegate.Combine(currEventHandler,
+							value);
+					prevEventHandler =
+						System.Threading.Interlocked.CompareExchange(
+							ref servicePage,
+							newEventHandler,
+							currEventHandler);
+				} while (prevEventHandler != currEventHandler);
+			}
+			remove
+			{
+				EventHandler prevEventHandler = servicePage;
+				EventHandler currEventHandler;
+				do
+				{
+					currEventHandler = prevEventHandler;
+					EventHandler newEventHandler =
+						(EventHandler)Delegate.Remove(currEventHandler,
+							value);
+					prevEventHandler =
+						System.Threading.Interlocked.CompareExchange(
+							ref servicePage,
+							newEventHandler,
+							currEventHandler);
+				} while (prevEventHandler != currEventHandler);
+
+			}
+		}
+
+		/// <summary>
+		/// Raised when a drop colour or a drop-to-claim map colour changes.
+		/// </summary>
+		protected virtual void CalcFacade(EventArgs spec)
+		{
+			if (servicePage != null)
+			{
+				servicePage(this, spec);
+			}
+		}
+		private EventHandler servicePage;
+
+		public event EventHandler InitParser
+		{
+			add
+			{
+				EventHandler prevEventHandler = collectionPage;
+				EventHandler currEventHandler;
+				do
+				{
+					currEventHandler = prevEventHandler;
+					EventHandler newEventHandler =
+						(EventHandler)Delegate.Combine(
+							currEventHandler, value);
+					prevEventHandler =
+						System.Threading.Interlocked.CompareExchange(
+							ref collectionPage,
+							newEventHandler,
+							currEventHandler);
+				} while (prevEventHandler != currEventHandler);
+			}
+			remove
+			{
+				EventHandler prevEventHandler = collectionPage;
+				EventHandler currEventHandler;
+				do
+				{
+					currEventHandler = prevEventHandler;
+					EventHandler newEventHandler =
+						(EventHandler)Delegate.Remove(
+							currEventHandler, value);
+					prevEventHandler =
+						System.Threading.Interlocked.CompareExchange(
+							ref collectionPage,
+							newEventHandler,
+							currEventHandler);
+				} while (prevEventHandler != currEventHandler);
+
+			}
+		}
+
+		/// <summary>
+		/// Takes a PropertyAttribute as its event argument and passes it through unchanged. No
+		/// setter in this class calls it.
+		/// </summary>
+		internal virtual void RestartFacade(PredicateCandidate.PropertyAttribute setup)
+		{
+			if (collectionPage != null)
+			{
+				collectionPage(this, setup);
+			}
+		}
+		private EventHandler collectionPage;
+		#endregion
+
+		#region Properies stolen from ConfigurationQueue
+
+		#region Login
+		/// <summary>
+		/// Login values start empty. Load keeps them empty when their keys are absent from the
+		/// config file.
+		/// </summary>
+		string m_CallbackPage = "";
+		internal string Login_UserName
+		{
+			get { lock (managerPage) return m_CallbackPage; }
+			set { lock (managerPage) { m_CallbackPage = value; } }
+		}
+
+		string errorPage = "";
+		internal string Login_Password
+		{
+			get { lock (managerPage) return errorPage; }
+			set { lock (managerPage) { errorPage = value; } }
+		}
+
+		bool _AdapterPage;
+		internal bool Login_AutoLog
+		{
+			get { lock (managerPage) return _AdapterPage; }
+			set { lock (managerPage) { _AdapterPage = value; } }
+		}
+
+
+		#endregion
+
+		bool m_InterpreterPage;
+		internal bool Auto_Position
+		{
+			get { lock (managerPage) return m_InterpreterPage; }
+			set { lock (managerPage) { m_InterpreterPage = value; } }
+		}
+
+		bool m_CustomerPage;
+		internal bool Auto_Drops
+		{
+			get { lock (managerPage) return m_CustomerPage; }
+			set { lock (managerPage) { m_CustomerPage = value; } }
+		}
+
+		bool _ExceptionPage;
+		internal bool Auto_Claims
+		{
+			get { lock (managerPage) return _ExceptionPage; }
+			set { lock (managerPage) { _ExceptionPage = value; } }
+		}
+
+		/// <summary>
+		/// Accessor pair for a flag that starts true. Load and Save never touch it, so it is reset
+		/// on every start.
+		/// </summary>
+		internal bool ConnectRecord() { lock (managerPage) return tagPage; }
+
+		internal void FillRecord(bool isinstance) { lock (managerPage) { tagPage = isinstance; } }
+
+		bool tagPage = true;
+		/// <summary>
+		/// Sample interval in milliseconds, default 200. Load stores 0 when the config text is not
+		/// an integer.
+		/// </summary>
+		int _RulePage = 200;
+		internal int Auto_SampleFrequencyMs
+		{
+			get { lock (managerPage) return _RulePage; }
+			set { lock (managerPage) { _RulePage = value; } }
+		}
+
+
+		#region Gui
+
+		/// <summary>
+		/// The window-position strings use the six-field pipe format that GetRecord produces and
+		/// CustomizeRecord reads. An empty string matches no form and is ignored.
+		/// </summary>
+		string m_WriterPage = "";
+		internal string Window_Position_Main
+		{
+			get { lock (managerPage) return m_WriterPage; }
+			set { lock (managerPage) { m_WriterPage = value; } }
+		}
+
+		string m_WorkerPage = "";
+		internal string Window_Position_Map
+		{
+			get { lock (managerPage) return m_WorkerPage; }
+			set { lock (managerPage) { m_WorkerPage = value; } }
+		}
+
+		string _AdvisorPage = "";
+		internal string Window_Position_Filters
+		{
+			get { lock (managerPage) return _AdvisorPage; }
+			set { lock (managerPage) { _AdvisorPage = value; } }
+		}
+
+		string m_BroadcasterPage = "";
+		internal string Window_Position_Tools
+		{
+			get { lock (managerPage) return m_BroadcasterPage; }
+			set { lock (managerPage) { m_BroadcasterPage = value; } }
+		}
+
+		string initializerPage = "";
+		internal string Window_Position_Runs
+		{
+			get { lock (managerPage) return initializerPage; }
+			set { lock (managerPage) { initializerPage = value; } }
+		}
+
+		string m_SingletonPage = "";
+		internal string Window_Position_Stats
+		{
+			get { lock (managerPage) return m_SingletonPage; }
+			set { lock (managerPage) { m_SingletonPage = value; } }
+		}
+
+		string m_StructPage = "";
+		internal string Window_Position_Settings
+		{
+			get { lock (managerPage) return m_StructPage; }
+			set { lock (managerPage) { m_StructPage = value; } }
+		}
+
+		string specificationPage = "";
+		internal string Window_Position_Store
+		{
+			get { lock (managerPage) return specificationPage; }
+			set { lock (managerPage) { specificationPage = value; } }
+		}
+
+		string m_PropertyPage = "";
+		internal string Window_Position_PeriodicTable
+		{
+			get { lock (managerPage) return m_PropertyPage; }
+			set { lock (managerPage) { m_PropertyPage = value; } }
+		}
+
+		bool _ContainerPage;
+		internal bool IncludeHelper() { lock (managerPage) return _ContainerPage; }
+
+		internal void ChangeHelper(bool acceptkey) { lock (managerPage) { _ContainerPage = acceptkey; } }
+
+		string _ProcPage = "";
+		internal string DisableHelper() { lock (managerPage) return _ProcPage; }
+
+		internal void MapHelper(string v) { lock (managerPage) { _ProcPage = v; } }
+
+		#endregion
+		#region Player
+		int m_RegRecord;
+		/// <summary>
+		/// The active tool-set index selects one slot from each per-tool array below.
+		/// </summary>
+		internal int Player_ActiveToolSet
+		{
+			get { lock (managerPage) return m_RegRecord; }
+			set
+			{
+				lock (managerPage)
+				{
+					// A value is kept only if it is below the length of each array checked. Any
+					// larger value falls back to 0. For example, with five-element arrays, 4 is
+					// kept and 5 becomes 0.
+					if (value < Player_OreRadius.Length &&
+						value < Player_EnmRadius.Length &&
+						value < Player_TreRadius.Length &&
+						value < Player_OreCost.Length &&
+						value < Player_EnmCost.Length &&
+						value < Player_TreRadius.Length)
+					{
+						m_RegRecord = value;
+					}
+					else
+					{
+						m_RegRecord = 0;
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// The five slots are one per tool set. The getter returns the live array, so a caller that
+		/// edits an element changes the stored value without taking the lock and without raising an
+		/// event.
+		/// </summary>
+		double[] pageRecord = new double[] { 54, 54, 54, 54, 54 };
+		internal double[] Player_OreRadius
+		{
+			get { lock (managerPage) return pageRecord; }
+			set { lock (managerPage) { pageRecord = value; } }
+		}
+
+		double[] recordRecord = new double[] { 54, 54, 54, 54, 54 };
+		internal double[] Player_EnmRadius
+		{
+			get { lock (managerPage) return recordRecord; }
+			set { lock (managerPage) { recordRecord = value; } }
+		}
+		double[] m_HelperRecord = new double[] { 54, 54, 54, 54, 54 };
+		internal double[] Player_TreRadius
+		{
+			get { lock (managerPage) return m_HelperRecord; }
+			set { lock (managerPage) { m_HelperRecord = value; } }
+		}
+
+		double[] _ThreadRecord = new double[] { 200, 200, 200, 200, 200 };
+		internal double[] Player_OreCost
+		{
+			get { lock (managerPage) return _ThreadRecord; }
+			set { lock (managerPage) { _ThreadRecord = value; } }
+		}
+		double[] m_CandidateRecord = new double[] { 100, 100, 100, 100, 100 };
+		internal double[] Player_EnmCost
+		{
+			get { lock (managerPage) return m_CandidateRecord; }
+			set { lock (managerPage) { m_CandidateRecord = value; } }
+		}
+		double[] _ParserRecord = new double[] { 300, 300, 300, 300, 300 };
+		internal double[] Player_TreCost
+		{
+			get { lock (managerPage) return _ParserRecord; }
+			set { lock (managerPage) { _ParserRecord = value; } }
+		}
+
+		/// <summary>
+		/// Default display names for the five tool sets. SetupRecord can replace this with an array
+		/// of any length taken from the config file.
+		/// </summary>
+		string[] m_AttributeRecord = new string[] { ReponseQueue.StartFilter(54088), ReponseQueue.StartFilter(54102), ReponseQueue.StartFilter(54116), ReponseQueue.StartFilter(54130), ReponseQueue.StartFilter(54144) };
+		internal string[] Player_ToolNames
+		{
+			get { lock (managerPage) return m_AttributeRecord; }
+			set { lock (managerPage) { m_AttributeRecord = value; } }
+		}
+
+		/// <summary>
+		/// These three helper-accessed arrays have no load or save code here, so they always start
+		/// at their defaults.
+		/// </summary>
+		double[] _QueueRecord = new double[] { 5, 5, 5, 5, 5 };
+		internal double[] VisitHelper() { lock (managerPage) return _QueueRecord; }
+
+		internal void CreateHelper(double[] def) { lock (managerPage) { _QueueRecord = def; } }
+		double[] m_MockRecord = new double[] { 109.5, 109.5, 109.5, 109.5, 109.5 };
+		internal double[] AddHelper() { lock (managerPage) return m_MockRecord; }
+		internal void SetHelper(double[] v) { lock (managerPage) { m_MockRecord = v; } }
+
+		double[] _IteratorRecord = new double[] { 2000, 2000, 2000, 2000, 2000 };
+		internal double[] RegisterHelper() { lock (managerPage) return _IteratorRecord; }
+		internal void CalculateHelper(double[] i) { lock (managerPage) { _IteratorRecord = i; } }
+
+		/// <summary>
+		/// This setter raises the display event on every assignment, even when the value does not
+		/// change.
+		/// </summary>
+		double m_IdentifierRecord = 2.5;
+		internal double Player_SpecialZoneDiv
+		{
+			get { lock (managerPage) { return m_IdentifierRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					m_IdentifierRecord = value;
+					CollectFacade(new EventArgs());
+				}
+			}
+		}
+		bool _InvocationRecord = true;
+		internal bool Player_SpecialZoneZoom
+		{
+			get { lock (managerPage) { return _InvocationRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					_InvocationRecord = value;
+					CollectFacade(new EventArgs());
+				}
+			}
+		}
+
+		/// <summary>
+		/// Unlike its neighbours, this setter raises no event, so listeners are not told when the
+		/// value changes.
+		/// </summary>
+		double _RepositoryRecord = 1;
+		internal double Player_ClaimToDropMatchXHours
+		{
+			get { lock (managerPage) { return _RepositoryRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					_RepositoryRecord = value;
+				}
+			}
+		}
+
+		#endregion
+		#region Map
+		bool policyRecord;
+		internal bool Map_UseDateFilterForClaims
+		{
+			get { lock (managerPage) { return policyRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					policyRecord = value;
+					LogoutFacade(new EventArgs());
+				}
+			}
+		}
+		bool requestRecord;
+		internal bool Map_UseDateFilterForDrops
+		{
+			get { lock (managerPage) { return requestRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					requestRecord = value;
+					CheckFacade(new EventArgs());
+				}
+			}
+		}
+		/// <summary>
+		/// Both date bounds default to the moment the instance is created, in UTC, giving an empty
+		/// range until Load or the user sets them.
+		/// </summary>
+		DateTime mappingRecord = DateTime.UtcNow;
+		internal DateTime Map_UseDateFilterFrom
+		{
+			get { lock (managerPage) { return mappingRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					// Listeners are notified only for the filters currently switched on. Changing
+					// a bound while both date filters are off stays silent.
+					mappingRecord = value;
+
+					// The claim-side event fires only when the claim date filter is on.
+					if (policyRecord)
+					{
+						LogoutFacade(new EventArgs());
+					}
+					// The drop-side event fires separately when the drop date filter is on. With
+					// both filters on, both events fire.
+					if (requestRecord)
+					{
+						CheckFacade(new EventArgs());
+					}
+				}
+			}
+		}
+		DateTime m_RoleRecord = DateTime.UtcNow;
+		internal DateTime Map_UseDateFilterTill
+		{
+			get { lock (managerPage) { return m_RoleRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					m_RoleRecord = value;
+
+					if (policyRecord)
+					{
+						LogoutFacade(new EventArgs());
+					}
+					if (requestRecord)
+					{
+						CheckFacade(new EventArgs());
+					}
+				}
+			}
+		}
+
+		bool m_ReponseRecord;
+		internal bool Map_UseDepthFilter
+		{
+			get { lock (managerPage) { return m_ReponseRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					m_ReponseRecord = value;
+					LogoutFacade(new EventArgs());
+				}
+			}
+		}
+
+		int _GetterRecord;
+		internal int Map_UseDepthFilterFrom
+		{
+			get { lock (managerPage) { return _GetterRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					// The depth bounds notify listeners only while the depth filter is enabled.
+					_GetterRecord = value;
+					if (m_ReponseRecord)
+					{
+						LogoutFacade(new EventArgs());
+					}
+				}
+			}
+		}
+
+		int indexerRecord;
+		internal int Map_UseDepthFilterTill
+		{
+			get { lock (managerPage) { return indexerRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					indexerRecord = value;
+					if (m_ReponseRecord)
+					{
+						LogoutFacade(new EventArgs());
+					}
+				}
+			}
+		}
+
+		bool _ProducerRecord;
+		internal bool Map_UseCoordFilterForClaims
+		{
+			get { lock (managerPage) { return _ProducerRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					_ProducerRecord = value;
+					LogoutFacade(new EventArgs());
+				}
+			}
+		}
+
+		bool filterRecord;
+		internal bool Map_UseCoordFilterForDrops
+		{
+			get { lock (managerPage) { return filterRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					filterRecord = value;
+					CheckFacade(new EventArgs());
+				}
+			}
+		}
+
+		int facadeRecord;
+		internal int Map_UseCoordFilterX1
+		{
+			get { lock (managerPage) { return facadeRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					facadeRecord = value;
+					// Each coordinate bound notifies the claim side and the drop side
+					// independently, depending on which coordinate filters are on.
+					if (_ProducerRecord)
+					{
+						LogoutFacade(new EventArgs());
+					}
+					if (filterRecord)
+					{
+						CheckFacade(new EventArgs());
+					}
+				}
+			}
+		}
+
+		int annotationRecord;
+		internal int Map_UseCoordFilterX2
+		{
+			get { lock (managerPage) { return annotationRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					annotationRecord = value;
+					if (_ProducerRecord)
+					{
+						LogoutFacade(new EventArgs());
+					}
+					if (filterRecord)
+					{
+						CheckFacade(new EventArgs());
+					}
+				}
+			}
+		}
+
+		int _InterceptorRecord;
+		internal int Map_UseCoordFilterY1
+		{
+			get { lock (managerPage) { return _InterceptorRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					_InterceptorRecord = value;
+					if (_ProducerRecord)
+					{
+						LogoutFacade(new EventArgs());
+					}
+					if (filterRecord)
+					{
+						CheckFacade(new EventArgs());
+					}
+				}
+			}
+		}
+
+		int dicRecord;
+		internal int Map_UseCoordFilterY2
+		{
+			get { lock (managerPage) { return dicRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					dicRecord = value;
+					if (_ProducerRecord)
+					{
+						LogoutFacade(new EventArgs());
+					}
+					if (filterRecord)
+					{
+						CheckFacade(new EventArgs());
+					}
+				}
+			}
+		}
+
+		List<int> _TaskRecord = new List<int>();
+		internal List<int> ExcludeHelper() { lock (managerPage) return _TaskRecord; }
+
+		/// <summary>
+		/// Replaces the list reference, not its contents, then tells claim listeners. Save reads
+		/// this list to decide which resource indices to write.
+		/// </summary>
+		internal void ViewHelper(List<int> setup) { lock (managerPage) { _TaskRecord = setup; LogoutFacade(new EventArgs()); } }
+
+		List<int> serverRecord = new List<int>();
+		/// <summary>
+		/// There is no setter for this list. Load clears it and refills the same instance, so any
+		/// holder of the reference sees the new contents.
+		/// </summary>
+		internal List<int> Map_HiddenResourceId
+		{
+			get { lock (managerPage) { return serverRecord; } }
+		}
+		List<int> m_PrototypeRecord = new List<int>();
+		internal List<int> PatchHelper() { lock (managerPage) return m_PrototypeRecord; }
+
+		/// <summary>
+		/// Replaces the list reference, then raises the claim event. Save reads this list when
+		/// writing hidden sizes.
+		/// </summary>
+		internal void ManageHelper(List<int> value) { lock (managerPage) { m_PrototypeRecord = value; LogoutFacade(new EventArgs()); } }
+
+		List<int> m_ConfigRecord = new List<int>();
+		/// <summary>
+		/// There is no setter for this list either. Load refills the existing instance in place.
+		/// </summary>
+		internal List<int> Map_HiddenSizes
+		{
+			get { lock (managerPage) { return m_ConfigRecord; } }
+		}
+		bool m_ListenerRecord;
+		internal bool Map_ShowOnlyMyClaims
+		{
+			get { lock (managerPage) { return m_ListenerRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					m_ListenerRecord = value;
+					LogoutFacade(new EventArgs());
+				}
+			}
+		}
+		List<int> _DecoratorRecord = new List<int>();
+		internal List<int> SelectThread() { lock (managerPage) return _DecoratorRecord; }
+		/// <summary>
+		/// Replacing this list raises the drop event rather than the claim event.
+		/// </summary>
+		internal void ResolveThread(List<int> key) { lock (managerPage) { _DecoratorRecord = key; CheckFacade(new EventArgs()); } }
+
+		bool m_ProductRecord;
+		internal bool Drops_UseLastXHours
+		{
+			get { lock (managerPage) { return m_ProductRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					m_ProductRecord = value;
+					CheckFacade(new EventArgs());
+				}
+			}
+		}
+		double _TemplateRecord;
+		internal double Drops_LastXHoursValue
+		{
+			get { lock (managerPage) { return _TemplateRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					_TemplateRecord = value;
+					// The hours value notifies listeners only while the last-X-hours filter is on.
+					if (m_ProductRecord)
+					{
+						CheckFacade(new EventArgs());
+					}
+				}
+			}
+		}
+
+		bool valRecord = true;
+		internal bool Drops_ShowOre
+		{
+			get { lock (managerPage) { return valRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					valRecord = value;
+					CheckFacade(new EventArgs());
+				}
+			}
+		}
+		bool stateRecord = true;
+		internal bool Drops_ShowEnm
+		{
+			get { lock (managerPage) { return stateRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					stateRecord = value;
+					CheckFacade(new EventArgs());
+				}
+			}
+		}
+		bool m_StrategyRecord = true;
+		internal bool Drops_ShowTre
+		{
+			get { lock (managerPage) { return m_StrategyRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					m_StrategyRecord = value;
+					CheckFacade(new EventArgs());
+				}
+			}
+		}
+
+		bool _SystemRecord = true;
+		internal bool Map_FollowOnP
+		{
+			get { lock (managerPage) { return _SystemRecord; } }
+			set { lock (managerPage) { _SystemRecord = value; } }
+		}
+		bool _UtilsRecord = true;
+		internal bool Map_ZoomOnP
+		{
+			get { lock (managerPage) { return _UtilsRecord; } }
+			set { lock (managerPage) { _UtilsRecord = value; } }
+		}
+		double m_DefinitionRecord = 15;
+		internal double Map_ZoomOnPLevel
+		{
+			get { lock (managerPage) { return m_DefinitionRecord; } }
+			set { lock (managerPage) { m_DefinitionRecord = value; } }
+		}
+		bool m_ExporterRecord = true;
+		internal bool Map_ZoomAnimation
+		{
+			get { lock (managerPage) { return m_ExporterRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					m_ExporterRecord = value;
+					CollectFacade(new EventArgs());
+				}
+			}
+		}
+		bool m_DescriptorRecord;
+		internal bool Map_AlwaysOnTop
+		{
+			get { lock (managerPage) { return m_DescriptorRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					m_DescriptorRecord = value;
+					CollectFacade(new EventArgs());
+				}
+			}
+		}
+
+		double m_InfoRecord = 0.8;
+		internal double Map_ZoomSpeed
+		{
+			get { lock (managerPage) { return m_InfoRecord; } }
+			set { lock (managerPage) { m_InfoRecord = value; } }
+		}
+		bool _ParamsRecord = true;
+		internal bool Map_ShowClaimTimers
+		{
+			get { lock (managerPage) { return _ParamsRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					_ParamsRecord = value;
+					StartFacade(new EventArgs());
+				}
+			}
+		}
+		bool _DispatcherRecord = true;
+		internal bool Map_ShowPerformaceStats
+		{
+			get { lock (managerPage) { return _DispatcherRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					_DispatcherRecord = value;
+					CollectFacade(new EventArgs());
+				}
+			}
+		}
+
+		bool _PredicateRecord = true;
+		internal bool Drop_ShrinkToClaim
+		{
+			get { lock (managerPage) { return _PredicateRecord; } }
+			set { lock (managerPage) { _PredicateRecord = value; } }
+		}
+
+		bool m_BridgeRecord = true;
+		internal bool Addon_HexGrid_Show
+		{
+			get { lock (managerPage) { return m_BridgeRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					m_BridgeRecord = value;
+					CollectFacade(new EventArgs());
+				}
+			}
+		}
+		int readerRecord;
+		internal int Addon_Hexgrid_Shape
+		{
+			get { lock (managerPage) { return readerRecord; } }
+			set { lock (managerPage) { readerRecord = value; } }
+		}
+		int mapperRecord;
+		internal int Addon_Hexgrid_Size
+		{
+			get { lock (managerPage) { return mapperRecord; } }
+			set { lock (managerPage) { mapperRecord = value; } }
+		}
+		/// <summary>
+		/// Kept as float. Load parses a double and narrows it, so precision beyond float is lost.
+		/// </summary>
+		float m_ImporterRecord;
+		internal float Addon_Hexgrid_DeploymentRadius
+		{
+			get { lock (managerPage) { return m_ImporterRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					m_ImporterRecord = value;
+					CollectFacade(new EventArgs());
+				}
+			}
+		}
+		int observerRecord;
+		internal int Addon_Hexgrid_DeploymentXCoordinate
+		{
+			get { lock (managerPage) { return observerRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					observerRecord = value;
+					CollectFacade(new EventArgs());
+				}
+			}
+		}
+		int poolRecord;
+		internal int Addon_Hexgrid_DeploymentYCoordinate
+		{
+			get { lock (managerPage) { return poolRecord; } }
+			set
+			{
+				lock (managerPage)
+				{
+					poolRecord = value;
+					CollectFacade(new EventArgs());
+				}
+			}
+		}
+
+		bool _RefRecord;
+		internal bool ResetThread() { lock (managerPage) return _RefRecord; }
+		internal void DeleteThread(bool dov) { lock (managerPage) { _RefRecord = dov; CollectFacade(new EventArgs()); } }
+
+		#endregion
+		#region Voice
+		bool _SchemaRecord = true;
+		internal bool Voice_Enable
+		{
+			get { lock (managerPage) { return _SchemaRecord; } }
+			set { lock (managerPage) { _SchemaRecord = value; } }
+		}
+		bool m_AlgoRecord = true;
+		internal bool Voice_Failure
+		{
+			get { lock (managerPage) { return m_AlgoRecord; } }
+			set { lock (managerPage) { m_AlgoRecord = value; } }
+		}
+		bool _ValueRecord = true;
+		internal bool Voice_Warning
+		{
+			get { lock (managerPage) { return _ValueRecord; } }
+			set { lock (managerPage) { _ValueRecord = value; } }
+		}
+		bool m_RegistryRecord = true;
+		internal bool Voice_Congratulations
+		{
+			get { lock (managerPage) { return m_RegistryRecord; } }
+			set { lock (managerPage) { m_RegistryRecord = value; } }
+		}
+		bool m_FactoryRecord = true;
+		internal bool Voice_Depleted
+		{
+			get { lock (managerPage) { return m_FactoryRecord; } }
+			set { lock (managerPage) { m_FactoryRecord = value; } }
+		}
+		bool modelRecord = true;
+		internal bool Voice_ClaimData
+		{
+			get { lock (managerPage) { return modelRecord; } }
+			set { lock (managerPage) { modelRecord = value; } }
+		}
+		bool expressionRecord = true;
+		internal bool Voice_ResourceName
+		{
+			get { lock (managerPage) { return expressionRecord; } }
+			set { lock (managerPage) { expressionRecord = value; } }
+		}
+		bool m_ResolverRecord = true;
+		internal bool Voice_Depth
+		{
+			get { lock (managerPage) { return m_ResolverRecord; } }
+			set { lock (managerPage) { m_ResolverRecord = value; } }
+		}
+		bool _WatcherRecord = true;
+		internal bool Voice_Size
+		{
+			get { lock (managerPage) { return _WatcherRecord; } }
+			set { lock (managerPage) { _WatcherRecord = value; } }
+		}
+		bool m_ProxyRecord = true;
+		internal bool Voice_SizeName
+		{
+			get { lock (managerPage) { return m_ProxyRecord; } }
+			set { lock (managerPage) { m_ProxyRecord = value; } }
+		}
+		bool issuerRecord = true;
+		internal bool Voice_DropCoverage
+		{
+			get { lock (managerPage) { return issuerRecord; } }
+			set { lock (managerPage) { issuerRecord = value; } }
+		}
+		bool _BaseRecord = true;
+		internal bool Voice_ValueRange
+		{
+			get { lock (managerPage) { return _BaseRecord; } }
+			set { lock (managerPage) { _BaseRecord = value; } }
+		}
+
+		/// <summary>
+		/// The eight integer pairs from here on are loaded and saved through EnableRecord and
+		/// LoginRecord with their defaults. A non-numeric config value turns into 0, not the
+		/// default.
+		/// </summary>
+		int _AttrRecord = 160;
+		internal int ManageThread() { lock (managerPage) return _AttrRecord; }
+		internal void RemoveThread(int versionres) { lock (managerPage) { _AttrRecord = versionres; } }
+
+		int eventRecord = 36;
+		internal int PrintThread() { lock (managerPage) return eventRecord; }
+		internal void RevertThread(int imax) { lock (managerPage) { eventRecord = imax; } }
+
+		int publisherRecord = 95;
+		internal int ResolveCandidate() { lock (managerPage) return publisherRecord; }
+		internal void IncludeCandidate(int value) { lock (managerPage) { publisherRecord = value; } }
+
+		int clientRecord = 19;
+		internal int UpdateCandidate() { lock (managerPage) return clientRecord; }
+		internal void DisableCandidate(int value) { lock (managerPage) { clientRecord = value; } }
+
+		int configurationRecord = 65;
+		internal int PopCandidate() { lock (managerPage) return configurationRecord; }
+		internal void ComputeCandidate(int indexOf_first) { lock (managerPage) { configurationRecord = indexOf_first; } }
+
+		int statusRecord = 36;
+		internal int AssetCandidate() { lock (managerPage) return statusRecord; }
+		internal void PrepareCandidate(int indexOf_reference) { lock (managerPage) { statusRecord = indexOf_reference; } }
+
+		int m_ConsumerRecord = 100;
+		internal int ConcatCandidate() { lock (managerPage) return m_ConsumerRecord; }
+		internal void PushCandidate(int value) { lock (managerPage) { m_ConsumerRecord = value; } }
+
+		int _CodeRecord = 19;
+		internal int NewCandidate() { lock (managerPage) return _CodeRecord; }
+		internal void InvokeCandidate(int i_size) { lock (managerPage) { _CodeRecord = i_size; } }
+
+		string _ComposerRecord = ReponseQueue.StartFilter(54158);
+		internal string Image_ErrorFolder { get { lock (managerPage) return _ComposerRecord; } set { lock (managerPage) { _ComposerRecord = value; } } }
+		string accountRecord = "";
+		internal string Image_SuccessFolder { get { lock (managerPage) return accountRecord; } set { lock (managerPage) { accountRecord = value; } } }
+
+		/// <summary>
+		/// The 0–100 range is not enforced here. Load stores any integer it finds, and stores 0
+		/// when the text cannot be parsed.
+		/// </summary>
+		int m_RulesRecord = 80;  // jpeg quality 0-100
+		internal int Image_JpegQuality { get { lock (managerPage) return m_RulesRecord; } set { lock (managerPage) { m_RulesRecord = value; } } }
+		bool printerRecord;
+		internal bool Screenshot_Enable { get { lock (managerPage) return printerRecord; } set { lock (managerPage) { printerRecord = value; } } }
+		int m_ObjectRecord;
+		/// <summary>
+		/// The unit of the delay is not stated here. Load stores 0 when the text is not an integer.
+		/// </summary>
+		internal int Screenshot_AutoDelay { get { lock (managerPage) return m_ObjectRecord; } set { lock (managerPage) { m_ObjectRecord = value; } } }
+		bool m_FieldRecord;
+		internal bool Screenshot_IsPng { get { lock (managerPage) return m_FieldRecord; } set { lock (managerPage) { m_FieldRecord = value; } } }
+		int _VisitorRecord = 80;  // jpeg quality 0-100
+		internal int Screenshot_JpegQuality { get { lock (managerPage) return _VisitorRecord; } set { lock (managerPage) { _VisitorRecord = value; } } }
+
+		#region Initialize User's Colors
+
+		/// <summary>
+		/// Changing any player colour raises the display event. Drop colours below raise the
+		/// separate colour event instead.
+		/// </summary>
+		System.Drawing.Color _InstanceRecord = System.Drawing.Color.ForestGreen;
+		internal System.Drawing.Color PlayerColor_Ore1
+		{
+			get { lock (managerPage) return _InstanceRecord; }
+			set { lock (managerPage) { _InstanceRecord = value; CollectFacade(new EventArgs()); } }
+		}
+		System.Drawing.Color parameterRecord = System.Drawing.Color.Lime;
+		internal System.Drawing.Color PlayerColor_Ore2
+		{
+			get { lock (managerPage) return parameterRecord; }
+			set { lock (managerPage) { parameterRecord = value; CollectFacade(new EventArgs()); } }
+		}
+		System.Drawing.Color contextRecord = System.Drawing.Color.DodgerBlue;
+		internal System.Drawing.Color PlayerColor_Enm1
+		{
+			get { lock (managerPage) return contextRecord; }
+			set { lock (managerPage) { contextRecord = value; CollectFacade(new EventArgs()); } }
+		}
+		System.Drawing.Color m_ItemRecord = System.Drawing.Color.Cyan;
+		internal System.Drawing.Color PlayerColor_Enm2
+		{
+			get { lock (managerPage) return m_ItemRecord; }
+			set { lock (managerPage) { m_ItemRecord = value; CollectFacade(new EventArgs()); } }
+		}
+		System.Drawing.Color setterRecord = System.Drawing.Color.Pink;
+		internal System.Drawing.Color PlayerColor_Tre1
+		{
+			get { lock (managerPage) return setterRecord; }
+			set { lock (managerPage) { setterRecord = value; CollectFacade(new EventArgs()); } }
+		}
+		System.Drawing.Color proccesorRecord = System.Drawing.Color.HotPink;
+		internal System.Drawing.Color PlayerColor_Tre2
+		{
+			get { lock (managerPage) return proccesorRecord; }
+			set { lock (managerPage) { proccesorRecord = value; CollectFacade(new EventArgs()); } }
+		}
+
+		System.Drawing.Color _MessageRecord = System.Drawing.Color.ForestGreen;
+		internal System.Drawing.Color DropColor_Ore1
+		{
+			get { lock (managerPage) return _MessageRecord; }
+			set { lock (managerPage) { _MessageRecord = value; CalcFacade(new EventArgs()); } }
+		}
+		System.Drawing.Color authenticationRecord = System.Drawing.Color.Lime;
+		internal System.Drawing.Color DropColor_Ore2
+		{
+			get { lock (managerPage) return authenticationRecord; }
+			set { lock (managerPage) { authenticationRecord = value; CalcFacade(new EventArgs()); } }
+		}
+		System.Drawing.Color stubRecord = System.Drawing.Color.DodgerBlue;
+		internal System.Drawing.Color DropColor_Enm1
+		{
+			get { lock (managerPage) return stubRecord; }
+			set { lock (managerPage) { stubRecord = value; CalcFacade(new EventArgs()); } }
+		}
+		System.Drawing.Color _CreatorRecord = System.Drawing.Color.Cyan;
+		internal System.Drawing.Color DropColor_Enm2
+		{
+			get { lock (managerPage) return _CreatorRecord; }
+			set { lock (managerPage) { _CreatorRecord = value; CalcFacade(new EventArgs()); } }
+		}
+		System.Drawing.Color databaseRecord = System.Drawing.Color.Pink;
+		internal System.Drawing.Color DropColor_Tre1
+		{
+			get { lock (managerPage) return databaseRecord; }
+			set { lock (managerPage) { databaseRecord = value; CalcFacade(new EventArgs()); } }
+		}
+		System.Drawing.Color _ConnectionRecord = System.Drawing.Color.HotPink;
+		internal System.Drawing.Color DropColor_Tre2
+		{
+			get { lock (managerPage) return _ConnectionRecord; }
+			set { lock (managerPage) { _ConnectionRecord = value; CalcFacade(new EventArgs()); } }
+		}
+
+		System.Drawing.Color m_SerializerRecord = System.Drawing.Color.Red;
+		internal System.Drawing.Color MapColor_DropToClaim1
+		{
+			get { lock (managerPage) return m_SerializerRecord; }
+			set { lock (managerPage) { m_SerializerRecord = value; CalcFacade(new EventArgs()); } }
+		}
+		System.Drawing.Color _WrapperRecord = System.Drawing.Color.Gold;
+		internal System.Drawing.Color MapColor_DropToClaim2
+		{
+			get { lock (managerPage) return _WrapperRecord; }
+			set { lock (managerPage) { _WrapperRecord = value; CalcFacade(new EventArgs()); } }
+		}
+
+		/// <summary>
+		/// These colours are built from RGB values, so they are not known colours. Save writes them
+		/// as RGB text rather than by name.
+		/// </summary>
+		System.Drawing.Color m_ProcessRecord = System.Drawing.Color.FromArgb(255, 225, 0);
+		internal System.Drawing.Color MapColor_HexGrid_Grid
+		{
+			get { lock (managerPage) return m_ProcessRecord; }
+			set { lock (managerPage) { m_ProcessRecord = value; CollectFacade(new EventArgs()); } }
+		}
+		System.Drawing.Color _TokenizerRecord = System.Drawing.Color.FromArgb(0, 255, 225);
+		internal System.Drawing.Color MapColor_HexGrid_Vector
+		{
+			get { lock (managerPage) return _TokenizerRecord; }
+			set { lock (managerPage) { _TokenizerRecord = value; CollectFacade(new EventArgs()); } }
+		}
+		System.Drawing.Color m_MethodRecord = System.Drawing.Color.FromArgb(255, 225, 0);
+		internal System.Drawing.Color MapColor_HexGrid_DistX
+		{
+			get { lock (managerPage) return m_MethodRecord; }
+			set { lock (managerPage) { m_MethodRecord = value; CollectFacade(new EventArgs()); } }
+		}
+		System.Drawing.Color m_MerchantRecord = System.Drawing.Color.FromArgb(255, 225, 0);
+		internal System.Drawing.Color MapColor_HexGrid_DistY
+		{
+			get { lock (managerPage) return m_MerchantRecord; }
+			set { lock (managerPage) { m_MerchantRecord = value; CollectFacade(new EventArgs()); } }
+		}
+
+		/// <summary>
+		/// An indexed colour list. Load fills it from consecutive numbered keys, and Save writes
+		/// one entry per resource index. Replacing it raises no event.
+		/// </summary>
+		List<System.Drawing.Color> _GlobalRecord = new List<System.Drawing.Color>();
+		internal List<System.Drawing.Color> PatchCandidate() { lock (managerPage) return _GlobalRecord; }
+		internal void ManageCandidate(List<System.Drawing.Color> config) { lock (managerPage) { _GlobalRecord = config; } }
+
+
+		#endregion
+
+		#endregion
+
+
+
+		#endregion
+
+		#region load stolen from configurationQueue
+		/// <summary>
+		/// Reads every setting from appSettings. Each key is applied only when present, so missing
+		/// keys keep their current values. Any exception stops the load part-way and returns false;
+		/// values assigned before the failure stay in place.
+		/// </summary>
+		internal bool Load()
+		{
+			try
+			{
+				// These scratch variables are shared by every parse below. Each TryParse
+				// overwrites them, so a failed parse leaves them at 0 or DateTime.MinValue, and
+				// that value is then assigned.
+				double doubleValue;
+				int intValue;
+				DateTime dateValue;
+				// A single converter instance serves every colour read in this method.
+				System.Drawing.ColorConverter colorConverter = new System.Drawing.ColorConverter();
+				KeysConverter keysConverter = new KeysConverter();
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48884)] != null)
+				{
+					// This flag is passed as the result of an inequality against the true-text
+					// constant. Any stored text other than that constant counts as set.
+					PredicateCandidate.readerCandidate.VerifyParser(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48884)] != ReponseQueue.StartFilter(158));
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48908)] != null)
+				{
+					// An unrecognised key name makes the converter throw, which aborts the rest of
+					// Load through the outer catch.
+					PredicateCandidate.readerCandidate.RemoveParser((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48908)]));
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48942)] != null)
+				{
+					PredicateCandidate.readerCandidate.RevertParser((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48942)]));
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48976)] != null)
+				{
+					PredicateCandidate.readerCandidate.IncludeAttribute((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48976)]));
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49010)] != null)
+				{
+					PredicateCandidate.readerCandidate.DisableAttribute((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49010)]));
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49048)] != null)
+				{
+					PredicateCandidate.readerCandidate.ComputeAttribute((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49048)]));
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49076)] != null)
+				{
+					PredicateCandidate.readerCandidate.PrepareAttribute((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49076)]));
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49110)] != null)
+				{
+					Login_UserName = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49110)];
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49142)] != null)
+				{
+					Login_Password = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49142)];
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49174)] != null)
+				{
+					// Booleans are true only on an exact match with the stored true text. Any
+					// other text, including a different casing, reads as false.
+					Login_AutoLog = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49174)] == ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49204)] != null)
+				{
+					Auto_Position = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49204)] == ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49234)] != null)
+				{
+					Auto_Drops = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49234)] == ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49258)] != null)
+				{
+					Auto_Claims = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49258)] == ReponseQueue.StartFilter(158);
+				}
+
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49284)] != null)
+				{
+					// The result of TryParse is ignored. A malformed number loads as 0 rather than
+					// keeping the default 200.
+					int.TryParse(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49284)], out intValue);
+					Auto_SampleFrequencyMs = intValue;
+				}
+
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49332)] != null)
+				{
+					Window_Position_Main = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49332)];
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49376)] != null)
+				{
+					Window_Position_Map = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49376)];
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49418)] != null)
+				{
+					Window_Position_Filters = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49418)];
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49468)] != null)
+				{
+					Window_Position_Tools = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49468)];
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49514)] != null)
+				{
+					Window_Position_Runs = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49514)];
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49558)] != null)
+				{
+					Window_Position_Stats = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49558)];
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49604)] != null)
+				{
+					Window_Position_Store = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49604)];
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49650)] != null)
+				{
+					Window_Position_Settings = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49650)];
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49702)] != null)
+				{
+					Window_Position_PeriodicTable = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49702)];
+				}
+				// The five arrays load in this order. The active tool set is read after them, so
+				// its range check compares against the lengths just loaded.
+				Player_OreRadius = RunRecord(ReponseQueue.StartFilter(49764), Player_OreRadius);
+				Player_EnmRadius = RunRecord(ReponseQueue.StartFilter(49800), Player_EnmRadius);
+				Player_TreRadius = RunRecord(ReponseQueue.StartFilter(49836), Player_TreRadius);
+				Player_OreCost = RunRecord(ReponseQueue.StartFilter(49872), Player_OreCost);
+				Player_EnmCost = RunRecord(ReponseQueue.StartFilter(49904), Player_EnmCost);
+				Player_TreCost = RunRecord(ReponseQueue.StartFilter(49936), Player_TreCost);
+				// EnableRecord runs before the setter's range check. An out-of-range stored index
+				// therefore ends up as 0.
+				Player_ActiveToolSet = EnableRecord(ReponseQueue.StartFilter(49968), Player_ActiveToolSet);
+				// Tool names can change length here, but the range check on the active tool set
+				// does not look at this array.
+				Player_ToolNames = SetupRecord(ReponseQueue.StartFilter(50012), Player_ToolNames);
+
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50048)] != null)
+				{
+					// Decimal text is normalised by a character replacement and then parsed with a
+					// fixed culture, so the stored form does not depend on the machine's regional
+					// settings. A failed parse assigns 0.
+					double.TryParse(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50048)].Replace(ReponseQueue.StartFilter(16392), ReponseQueue.StartFilter(50094)), System.Globalization.NumberStyles.AllowLeadingWhite | System.Globalization.NumberStyles.AllowTrailingWhite | System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowTrailingSign | System.Globalization.NumberStyles.AllowParentheses | System.Globalization.NumberStyles.AllowDecimalPoint | System.Globalization.NumberStyles.AllowExponent | System.Globalization.NumberStyles.AllowCurrencySymbol, new System.Globalization.CultureInfo(ReponseQueue.StartFilter(50100), false), out doubleValue);
+					Player_SpecialZoneDiv = doubleValue;
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50114)] != null)
+				{
+					Player_SpecialZoneZoom = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50114)] == ReponseQueue.StartFilter(158);
+				}
+
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50162)] != null)
+				{
+					double.TryParse(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50162)].Replace(ReponseQueue.StartFilter(16392), ReponseQueue.StartFilter(50094)), System.Globalization.NumberStyles.AllowLeadingWhite | System.Globalization.NumberStyles.AllowTrailingWhite | System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowTrailingSign | System.Globalization.NumberStyles.AllowParentheses | System.Globalization.NumberStyles.AllowDecimalPoint | System.Globalization.NumberStyles.AllowExponent | System.Globalization.NumberStyles.AllowCurrencySymbol, new System.Globalization.CultureInfo(ReponseQueue.StartFilter(50100), false), out doubleValue);
+					Player_ClaimToDropMatchXHours = doubleValue;
+				}
+
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50224)] != null)
+				{
+					Image_ErrorFolder = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50224)];
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50262)] != null)
+				{
+					Image_SuccessFolder = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50262)];
+				}
+
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50304)] != null)
+				{
+					int.TryParse(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50304)], out intValue);
+					Image_JpegQuality = intValue;
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50342)] != null)
+				{
+					Screenshot_Enable = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50342)] ==					ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50380)] != null)
+				{
+					int.TryParse(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50380)], out intValue);
+					Screenshot_AutoDelay = intValue;
+				}
+
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50424)] != null)
+				{
+					Screenshot_IsPng = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50424)] == ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50460)] != null)
+				{
+					int.TryParse(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50460)], out intValue);
+					Screenshot_JpegQuality = intValue;
+				}
+
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50508)] != null)
+				{
+					Map_UseDateFilterForClaims = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50508)] ==					ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50564)] != null)
+				{
+					Map_UseDateFilterForDrops = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50564)] ==					ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50618)] != null)
+				{
+					// A failed date parse assigns DateTime.MinValue. Since the date filter flags
+					// are loaded first, this assignment may raise filter events.
+					DateTime.TryParse(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50618)], out dateValue);
+					Map_UseDateFilterFrom = dateValue;
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50664)] != null)
+				{
+					DateTime.TryParse(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50664)], out dateValue);
+					Map_UseDateFilterTill = dateValue;
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50710)] != null)
+				{
+					// The depth filter flag is set before its bounds, so the bounds setters below
+					// raise claim events whenever the flag loaded as true.
+					Map_UseDepthFilter = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50710)] == ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50750)] != null)
+				{
+					int.TryParse(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50750)], out intValue);
+					Map_UseDepthFilterFrom = intValue;
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50798)] != null)
+				{
+					int.TryParse(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50798)], out intValue);
+					Map_UseDepthFilterTill = intValue;
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50846)] != null)
+				{
+					// The coordinate filter flags are loaded before X1/X2/Y1/Y2, so each bound
+					// raises the events for whichever filters are already on.
+					Map_UseCoordFilterForClaims = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50846)] ==					ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50904)] != null)
+				{
+					Map_UseCoordFilterForDrops = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50904)] ==					ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50960)] != null)
+				{
+					int.TryParse(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50960)], out intValue);
+					Map_UseCoordFilterX1 = intValue;
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51004)] != null)
+				{
+					int.TryParse(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51004)], out intValue);
+					Map_UseCoordFilterX2 = intValue;
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51048)] != null)
+				{
+					int.TryParse(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51048)], out intValue);
+					Map_UseCoordFilterY1 = intValue;
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51092)] != null)
+				{
+					int.TryParse(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51092)], out intValue);
+					Map_UseCoordFilterY2 = intValue;
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51136)] != null)
+				{
+					Map_ShowOnlyMyClaims = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51136)] ==					ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51180)] != null)
+				{
+					Map_FollowOnP = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51180)] == ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51210)] != null)
+				{
+					Map_ZoomOnP = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51210)] == ReponseQueue.StartFilter(158);
+				}
+
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51236)] != null)
+				{
+					double.TryParse(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51236)].Replace(ReponseQueue.StartFilter(16392), ReponseQueue.StartFilter(50094)), System.Globalization.NumberStyles.AllowLeadingWhite | System.Globalization.NumberStyles.AllowTrailingWhite | System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowTrailingSign | System.Globalization.NumberStyles.AllowParentheses | System.Globalization.NumberStyles.AllowDecimalPoint | System.Globalization.NumberStyles.AllowExponent | System.Globalization.NumberStyles.AllowCurrencySymbol, new CultureInfo(ReponseQueue.StartFilter(50100), false), out doubleValue);
+					Map_ZoomOnPLevel = doubleValue;
+				}
+
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51272)] != null)
+				{
+					Map_ZoomAnimation = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51272)] ==					ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51310)] != null)
+				{
+					Map_AlwaysOnTop = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51310)] == ReponseQueue.StartFilter(158);
+				}
+
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51344)] != null)
+				{
+					double.TryParse(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51344)].Replace(ReponseQueue.StartFilter(16392), ReponseQueue.StartFilter(50094)), System.Globalization.NumberStyles.AllowLeadingWhite | System.Globalization.NumberStyles.AllowTrailingWhite | System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowTrailingSign | System.Globalization.NumberStyles.AllowParentheses | System.Globalization.NumberStyles.AllowDecimalPoint | System.Globalization.NumberStyles.AllowExponent | System.Globalization.NumberStyles.AllowCurrencySymbol, new CultureInfo(ReponseQueue.StartFilter(50100), false), out doubleValue);
+					Map_ZoomSpeed = doubleValue;
+				}
+
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51374)] != null)
+				{
+					Map_ShowClaimTimers = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51374)] ==					ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51416)] != null)
+				{
+					Map_ShowPerformaceStats = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51416)] ==					ReponseQueue.StartFilter(158);
+				}
+
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51466)] != null)
+				{
+					Drop_ShrinkToClaim = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51466)] == ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51506)] != null)
+				{
+					Addon_HexGrid_Show = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51506)] ==					ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51546)] != null)
+				{
+					int.TryParse(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51546)], out intValue);
+					Addon_Hexgrid_Shape = intValue;
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51588)] != null)
+				{
+					int.TryParse(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51588)], out intValue);
+					Addon_Hexgrid_Size = intValue;
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51628)] != null)
+				{
+					double.TryParse(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51628)].Replace(ReponseQueue.StartFilter(16392), ReponseQueue.StartFilter(50094)), System.Globalization.NumberStyles.AllowLeadingWhite | System.Globalization.NumberStyles.AllowTrailingWhite | System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowTrailingSign | System.Globalization.NumberStyles.AllowParentheses | System.Globalization.NumberStyles.AllowDecimalPoint | System.Globalization.NumberStyles.AllowExponent | System.Globalization.NumberStyles.AllowCurrencySymbol, new CultureInfo(ReponseQueue.StartFilter(50100), false), out doubleValue);
+					// The double is narrowed to float here to match the property's type.
+					Addon_Hexgrid_DeploymentRadius = (float)doubleValue;
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51692)] != null)
+				{
+					int.TryParse(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51692)], out intValue);
+					Addon_Hexgrid_DeploymentXCoordinate = intValue;
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51766)] != null)
+				{
+					int.TryParse(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51766)], out intValue);
+					Addon_Hexgrid_DeploymentYCoordinate = intValue;
+				}
+
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51840)] != null)
+				{
+					Voice_Enable = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51840)] == ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51868)] != null)
+				{
+					Voice_Failure = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51868)] == ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51898)] != null)
+				{
+					Voice_Warning = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51898)] == ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51928)] != null)
+				{
+					Voice_Congratulations = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51928)] ==					ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51974)] != null)
+				{
+					Voice_Depleted = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51974)] == ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52006)] != null)
+				{
+					Voice_ClaimData = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52006)] == ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52040)] != null)
+				{
+					Voice_ResourceName = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52040)] ==					ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52080)] != null)
+				{
+					Voice_Depth = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52080)] == ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52106)] != null)
+				{
+					Voice_Size = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52106)] == ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52130)] != null)
+				{
+					Voice_SizeName = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52130)] == ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52162)] != null)
+				{
+					Voice_DropCoverage = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52162)] ==					ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52202)] != null)
+				{
+					Voice_ValueRange = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52202)] ==					ReponseQueue.StartFilter(158);
+				}
+
+				// Each value reads with its current value as the fallback. A present but
+				// non-numeric entry becomes 0.
+				RemoveThread(EnableRecord(ReponseQueue.StartFilter(52238), ManageThread()));
+				RevertThread(EnableRecord(ReponseQueue.StartFilter(52290), PrintThread()));
+				IncludeCandidate(EnableRecord(ReponseQueue.StartFilter(52342), ResolveCandidate()));
+				DisableCandidate(EnableRecord(ReponseQueue.StartFilter(52390), UpdateCandidate()));
+				ComputeCandidate(EnableRecord(ReponseQueue.StartFilter(52438), PopCandidate()));
+				PrepareCandidate(EnableRecord(ReponseQueue.StartFilter(52490), AssetCandidate()));
+				PushCandidate(EnableRecord(ReponseQueue.StartFilter(52542), ConcatCandidate()));
+				InvokeCandidate(EnableRecord(ReponseQueue.StartFilter(52590), NewCandidate()));
+
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52638)] != null)
+				{
+					Drops_UseLastXHours = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52638)] == ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52680)] != null)
+				{
+					double.TryParse(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52680)].Replace(ReponseQueue.StartFilter(16392), ReponseQueue.StartFilter(50094)),
+						System.Globalization.NumberStyles.AllowLeadingWhite | System.Globalization.NumberStyles.AllowTrailingWhite | System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowTrailingSign | System.Globalization.NumberStyles.AllowParentheses | System.Globalization.NumberStyles.AllowDecimalPoint | System.Globalization.NumberStyles.AllowExponent | System.Globalization.NumberStyles.AllowCurrencySymbol, new CultureInfo(ReponseQueue.StartFilter(50100), false), out doubleValue);
+					Drops_LastXHoursValue = doubleValue;
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52726)] != null)
+				{
+					Drops_ShowOre = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52726)] ==					ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52756)] != null)
+				{
+					Drops_ShowEnm = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52756)] == ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52786)] != null)
+				{
+					Drops_ShowTre = System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52786)] == ReponseQueue.StartFilter(158);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52816)] != null)
+				{
+					// Colours parse with a fixed culture so a stored RGB triple is read the same
+					// way on every machine. Text the converter cannot read throws and aborts the
+					// rest of Load.
+					PlayerColor_Ore1 = (System.Drawing.Color)colorConverter.ConvertFromString(null, new System.Globalization.CultureInfo(ReponseQueue.StartFilter(50100), false), System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52816)]);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52852)] != null)
+				{
+					PlayerColor_Ore2 = (System.Drawing.Color)colorConverter.ConvertFromString(null, new System.Globalization.CultureInfo(ReponseQueue.StartFilter(50100), false), System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52852)]);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52888)] != null)
+				{
+					PlayerColor_Enm1 = (System.Drawing.Color)colorConverter.ConvertFromString(null, new System.Globalization.CultureInfo(ReponseQueue.StartFilter(50100), false), System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52888)]);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52924)] != null)
+				{
+					PlayerColor_Enm2 = (System.Drawing.Color)colorConverter.ConvertFromString(null, new System.Globalization.CultureInfo(ReponseQueue.StartFilter(50100), false), System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52924)]);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52960)] != null)
+				{
+					PlayerColor_Tre1 = (System.Drawing.Color)colorConverter.ConvertFromString(null, new System.Globalization.CultureInfo(ReponseQueue.StartFilter(50100), false), System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52960)]);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52996)] != null)
+				{
+					PlayerColor_Tre2 = (System.Drawing.Color)colorConverter.ConvertFromString(null, new System.Globalization.CultureInfo(ReponseQueue.StartFilter(50100), false), System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52996)]);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53032)] != null)
+				{
+					DropColor_Ore1 = (System.Drawing.Color)colorConverter.ConvertFromString(null, new System.Globalization.CultureInfo(ReponseQueue.StartFilter(50100), false), System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53032)]);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53064)] != null)
+				{
+					DropColor_Ore2 = (System.Drawing.Color)colorConverter.ConvertFromString(null, new System.Globalization.CultureInfo(ReponseQueue.StartFilter(50100), false), System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53064)]);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53096)] != null)
+				{
+					DropColor_Enm1 = (System.Drawing.Color)colorConverter.ConvertFromString(null, new System.Globalization.CultureInfo(ReponseQueue.StartFilter(50100), false), System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53096)]);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53128)] != null)
+				{
+					DropColor_Enm2 = (System.Drawing.Color)colorConverter.ConvertFromString(null, new System.Globalization.CultureInfo(ReponseQueue.StartFilter(50100), false), System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53128)]);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53160)] != null)
+				{
+					DropColor_Tre1 = (System.Drawing.Color)colorConverter.ConvertFromString(null, new System.Globalization.CultureInfo(ReponseQueue.StartFilter(50100), false), System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53160)]);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53192)] != null)
+				{
+					DropColor_Tre2 = (System.Drawing.Color)colorConverter.ConvertFromString(null, new System.Globalization.CultureInfo(ReponseQueue.StartFilter(50100), false), System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53192)]);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53224)] != null)
+				{
+					MapColor_DropToClaim1 = (System.Drawing.Color)colorConverter.ConvertFromString(null, new System.Globalization.CultureInfo(ReponseQueue.StartFilter(50100), false), System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53224)]);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53270)] != null)
+				{
+					MapColor_DropToClaim2 = (System.Drawing.Color)colorConverter.ConvertFromString(null, new System.Globalization.CultureInfo(ReponseQueue.StartFilter(50100), false), System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53270)]);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53316)] != null)
+				{
+					MapColor_HexGrid_Grid = (System.Drawing.Color)colorConverter.ConvertFromString(null, new System.Globalization.CultureInfo(ReponseQueue.StartFilter(50100), false), System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53316)]);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53362)] != null)
+				{
+					MapColor_HexGrid_Vector = (System.Drawing.Color)colorConverter.ConvertFromString(null, new System.Globalization.CultureInfo(ReponseQueue.StartFilter(50100), false), System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53362)]);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53412)] != null)
+				{
+					MapColor_HexGrid_DistX = (System.Drawing.Color)colorConverter.ConvertFromString(null, new System.Globalization.CultureInfo(ReponseQueue.StartFilter(50100), false), System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53412)]);
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53460)] != null)
+				{
+					MapColor_HexGrid_DistY = (System.Drawing.Color)colorConverter.ConvertFromString(null, new System.Globalization.CultureInfo(ReponseQueue.StartFilter(50100), false), System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53460)]);
+				}
+				// Builds a fresh list each time, so colours from an earlier load are discarded.
+				List<System.Drawing.Color> colors = new List<System.Drawing.Color>();
+				// Reads numbered keys 0, 1, 2 and so on, up to 998, stopping at the first missing
+				// index. Gaps are not skipped: if key 3 is absent, keys 4 and above are never
+				// read.
+				for (int index = 0; index < 999; index++)
+				{
+					try
+					{
+						if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53508) + index.ToString()] != null)
+						{
+							// Each index has its own catch, so one unreadable colour shows a
+							// message and the loop moves on. Nothing is added for that index, so
+							// later entries shift down by one position in the list.
+							colors.Add((System.Drawing.Color)colorConverter.ConvertFromString(null, new System.Globalization.CultureInfo(ReponseQueue.StartFilter(50100), false), System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53508) + index.ToString()]));
+						}
+						else
+						{
+							// A terminating AntiqueWhite entry is appended at the first missing
+							// key, so the list always has one more element than the stored
+							// colours. Setting index to 1000 ends the loop after this pass.
+							colors.Add(System.Drawing.Color.AntiqueWhite);
+							index = 1000;
+						}
+					}
+					catch (Exception ex)
+					{
+						System.Windows.Forms.MessageBox.Show(ReponseQueue.StartFilter(53524) + index.ToString() + ReponseQueue.StartFilter(53540) + ex.ToString());
+					}
+				}
+				ManageCandidate(colors);
+
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53636)] != null)
+				{
+					// Cleared only when the key is present, so a missing key keeps the list
+					// unchanged.
+					serverRecord.Clear();
+					// Characters matching the filter text are stripped before splitting on commas.
+					// Parts that are not integers, including the empty parts produced by ",,", are
+					// skipped.
+					foreach (string part in System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53636)].Replace(ReponseQueue.StartFilter(8496),"").Split(new char[] { ',' }))
+					{
+						int id = 0;
+						if (int.TryParse(part, out id)){ serverRecord.Add(id); }
+					}
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53680)] != null)
+				{
+					m_ConfigRecord.Clear();
+					foreach (string part in System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53680)].Replace(ReponseQueue.StartFilter(8496), "").Split(new char[] { ',' }))
+					{
+						int size = 0;
+						if (int.TryParse(part, out size)) { m_ConfigRecord.Add(size); }
+					}
+				}
+				return true;
+			}
+			catch (Exception ex)
+			{
+				// Logs to the trace listener first, then hands the exception to the shared error
+				// handler with a fixed code of 1200.
+				System.Diagnostics.Trace.WriteLine(ReponseQueue.StartFilter(53714));
+				PredicateCandidate.CollectIterator(1200, ex);
+				return false;
+			}
+		}
+
+		
+		/// <summary>
+		/// Parses a pipe-separated list into the existing array, in place. Parts beyond the array's
+		/// length are ignored, and slots with no matching part keep their old values. For example,
+		/// "10|20" over five 54s gives 10, 20, 54, 54, 54.
+		/// </summary>
+		double[] RunRecord(string value, double[] col)
+		{
+			// result is the same array as col, not a copy, so the caller's array is changed even
+			// before the return.
+			double[] result = col;
+			if (System.Configuration.ConfigurationManager.AppSettings[value] != null)
+			{
+				string[] parts = System.Configuration.ConfigurationManager.AppSettings[value].Split(new char[] { '|' });
+				int index = 0;
+				foreach (var part in parts)
+				{
+					if (index < result.Length)
+					{
+						// A part that fails to parse writes 0 into its slot, because TryParse
+						// always sets its out argument.
+						double.TryParse(part.Replace(ReponseQueue.StartFilter(16392), ReponseQueue.StartFilter(50094)), System.Globalization.NumberStyles.AllowLeadingWhite | System.Globalization.NumberStyles.AllowTrailingWhite | System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowTrailingSign | System.Globalization.NumberStyles.AllowParentheses | System.Globalization.NumberStyles.AllowDecimalPoint | System.Globalization.NumberStyles.AllowExponent | System.Globalization.NumberStyles.AllowCurrencySymbol, new System.Globalization.CultureInfo(ReponseQueue.StartFilter(50100), false), out result[index]);
+						index++;
+					}
+				}
+			}
+			return result;
+		}
+		/// <summary>
+		/// Unlike RunRecord, this replaces the whole array. A stored "a|b" yields two names
+		/// whatever the previous length was.
+		/// </summary>
+		string[] SetupRecord(string i, string[] cfg)
+		{
+			string[] result = cfg;
+			if (System.Configuration.ConfigurationManager.AppSettings[i] != null)
+			{
+				result = System.Configuration.ConfigurationManager.AppSettings[i].Split(new char[] { '|' });
+			}
+			return result;
+		}
+		/// <summary>
+		/// The fallback is used only when the key is missing. A present but unparsable value
+		/// returns 0, because TryParse zeroes its out argument.
+		/// </summary>
+		int EnableRecord(string info, int attr)
+		{
+			int result = attr;
+			if (System.Configuration.ConfigurationManager.AppSettings[info] != null)
+			{
+				int.TryParse(System.Configuration.ConfigurationManager.AppSettings[info], out result);
+			}
+			return result;
+		}
+
+
+		/// <summary>
+		/// Writes every setting to the executable's config file, then reloads the appSettings
+		/// section. Any exception returns false, and nothing is written to disk, since config.Save
+		/// comes last.
+		/// </summary>
+		internal bool Save()
+		{
+			try
+			{
+				System.Windows.Forms.KeysConverter keysConverter = new System.Windows.Forms.KeysConverter();
+
+				// Opens an editable copy of the exe config. The existence checks below read the
+				// cached runtime settings, while the writes go to this copy.
+				System.Configuration.Configuration config = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
+
+				// Each key is updated when it already exists at runtime and added otherwise.
+				// Adding a key that exists in the file but not in the runtime cache would
+				// duplicate it.
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49110)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49110)].Value = Login_UserName; }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49110), Login_UserName); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49142)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49142)].Value = Login_Password; }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49142), Login_Password); }
+
+				// Booleans are written as one of two fixed texts. Load treats only the true text
+				// as true.
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49174)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49174)].Value = Login_AutoLog ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49174), Login_AutoLog ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49204)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49204)].Value = Auto_Position ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49204), Auto_Position ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49234)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49234)].Value = Auto_Drops ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49234), Auto_Drops ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49258)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49258)].Value = Auto_Claims ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49258), Auto_Claims ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49284)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49284)].Value = Auto_SampleFrequencyMs.ToString(); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49284), Auto_SampleFrequencyMs.ToString()); }
+
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49332)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49332)].Value = Window_Position_Main; }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49332), Window_Position_Main); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49376)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49376)].Value = Window_Position_Map; }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49376), Window_Position_Map); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49418)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49418)].Value = Window_Position_Filters; }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49418), Window_Position_Filters); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53784)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(53784)].Value = m_BroadcasterPage; }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(53784), m_BroadcasterPage); }
+
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49514)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49514)].Value = Window_Position_Runs; }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49514), Window_Position_Runs); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49558)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49558)].Value = Window_Position_Stats; }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49558), Window_Position_Stats); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49604)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49604)].Value = Window_Position_Store; }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49604), Window_Position_Store); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49650)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49650)].Value = Window_Position_Settings; }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49650), Window_Position_Settings); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49702)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49702)].Value = Window_Position_PeriodicTable; }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49702), Window_Position_PeriodicTable); }
+
+				#region adopted from map form
+				// The hotkeys are read back from the same object that Load configured, and
+				// converted to text with KeysConverter so Load can parse them again.
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48908)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(48908)].Value = keysConverter.ConvertToString(PredicateCandidate.readerCandidate.ManageParser()); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(48908), keysConverter.ConvertToString(PredicateCandidate.readerCandidate.ManageParser())); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48942)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(48942)].Value = keysConverter.ConvertToString(PredicateCandidate.readerCandidate.PrintParser()); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(48942), keysConverter.ConvertToString(PredicateCandidate.readerCandidate.PrintParser())); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48976)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(48976)].Value = keysConverter.ConvertToString(PredicateCandidate.readerCandidate.ResolveAttribute()); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(48976), keysConverter.ConvertToString(PredicateCandidate.readerCandidate.ResolveAttribute())); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49010)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49010)].Value = keysConverter.ConvertToString(PredicateCandidate.readerCandidate.UpdateAttribute()); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49010), keysConverter.ConvertToString(PredicateCandidate.readerCandidate.UpdateAttribute())); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49048)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49048)].Value = keysConverter.ConvertToString(PredicateCandidate.readerCandidate.PopAttribute()); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49048), keysConverter.ConvertToString(PredicateCandidate.readerCandidate.PopAttribute())); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49076)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49076)].Value = keysConverter.ConvertToString(PredicateCandidate.readerCandidate.AssetAttribute()); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49076), keysConverter.ConvertToString(PredicateCandidate.readerCandidate.AssetAttribute())); }
+				#endregion
+
+				// Radii and costs are saved with two different number formats. Each array becomes
+				// one pipe-separated value.
+				MoveRecord(config, ReponseQueue.StartFilter(49764), Player_OreRadius, ReponseQueue.StartFilter(53830));
+				MoveRecord(config, ReponseQueue.StartFilter(49800), Player_EnmRadius, ReponseQueue.StartFilter(53830));
+				MoveRecord(config, ReponseQueue.StartFilter(49836), Player_TreRadius, ReponseQueue.StartFilter(53830));
+
+				MoveRecord(config, ReponseQueue.StartFilter(49872), Player_OreCost, ReponseQueue.StartFilter(53838));
+				MoveRecord(config, ReponseQueue.StartFilter(49904), Player_EnmCost, ReponseQueue.StartFilter(53838));
+				MoveRecord(config, ReponseQueue.StartFilter(49936), Player_TreCost, ReponseQueue.StartFilter(53838));
+
+				// The active tool set is written as its index. Load range-checks it against the
+				// array lengths.
+				LoginRecord(config, ReponseQueue.StartFilter(49968), Player_ActiveToolSet);
+				StopRecord(config, ReponseQueue.StartFilter(50012), Player_ToolNames);
+
+				// The same character replacement used in Load is applied after formatting, so the
+				// saved text parses back with the fixed culture.
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50048)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(50048)].Value = Player_SpecialZoneDiv.ToString(ReponseQueue.StartFilter(53838)).Replace(ReponseQueue.StartFilter(16392), ReponseQueue.StartFilter(50094)); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(50048), Player_SpecialZoneDiv.ToString(ReponseQueue.StartFilter(53838)).Replace(ReponseQueue.StartFilter(16392), ReponseQueue.StartFilter(50094))); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50114)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(50114)].Value = Player_SpecialZoneZoom ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(50114), Player_SpecialZoneZoom ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50162)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(50162)].Value = Player_ClaimToDropMatchXHours.ToString(ReponseQueue.StartFilter(53830)).Replace(ReponseQueue.StartFilter(16392), ReponseQueue.StartFilter(50094)); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(50162), Player_ClaimToDropMatchXHours.ToString(ReponseQueue.StartFilter(53830)).Replace(ReponseQueue.StartFilter(16392), ReponseQueue.StartFilter(50094))); }
+
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50342)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(50342)].Value = Screenshot_Enable ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(50342), Screenshot_Enable ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50380)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(50380)].Value = Screenshot_AutoDelay.ToString(); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(50380), Screenshot_AutoDelay.ToString()); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50424)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(50424)].Value = Screenshot_IsPng ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(50424), Screenshot_IsPng ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50460)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(50460)].Value = Screenshot_JpegQuality.ToString(); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(50460), Screenshot_JpegQuality.ToString()); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50508)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(50508)].Value = Map_UseDateFilterForClaims ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(50508), Map_UseDateFilterForClaims ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50564)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(50564)].Value = Map_UseDateFilterForDrops ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(50564), Map_UseDateFilterForDrops ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+
+				// Only the date part is saved, so the time of day is dropped. A filter ending at
+				// 15:30 reloads as midnight of that day.
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50618)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(50618)].Value = Map_UseDateFilterFrom.Date.ToString(ReponseQueue.StartFilter(53846)); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(50618), Map_UseDateFilterFrom.Date.ToString(ReponseQueue.StartFilter(53846))); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50664)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(50664)].Value = Map_UseDateFilterTill.Date.ToString(ReponseQueue.StartFilter(53846)); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(50664), Map_UseDateFilterTill.Date.ToString(ReponseQueue.StartFilter(53846))); }
+
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50710)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(50710)].Value = Map_UseDepthFilter ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(50710), Map_UseDepthFilter ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50750)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(50750)].Value = Map_UseDepthFilterFrom.ToString(); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(50750), Map_UseDepthFilterFrom.ToString()); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50798)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(50798)].Value = Map_UseDepthFilterTill.ToString(); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(50798), Map_UseDepthFilterTill.ToString()); }
+
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50846)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(50846)].Value = Map_UseCoordFilterForClaims ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(50846), Map_UseCoordFilterForClaims ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50904)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(50904)].Value = Map_UseCoordFilterForDrops ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(50904), Map_UseCoordFilterForDrops ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50960)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(50960)].Value = Map_UseCoordFilterX1.ToString(); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(50960), Map_UseCoordFilterX1.ToString()); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51004)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(51004)].Value = Map_UseCoordFilterX2.ToString(); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(51004), Map_UseCoordFilterX2.ToString()); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51048)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(51048)].Value = Map_UseCoordFilterY1.ToString(); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(51048), Map_UseCoordFilterY1.ToString()); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51092)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(51092)].Value = Map_UseCoordFilterY2.ToString(); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(51092), Map_UseCoordFilterY2.ToString()); }
+
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51136)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(51136)].Value = Map_ShowOnlyMyClaims ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(51136), Map_ShowOnlyMyClaims ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51180)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(51180)].Value = Map_FollowOnP ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(51180), Map_FollowOnP ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51210)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(51210)].Value = Map_ZoomOnP ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(51210), Map_ZoomOnP ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51272)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(51272)].Value = Map_ZoomAnimation ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(51272), Map_ZoomAnimation ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51310)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(51310)].Value = Map_AlwaysOnTop ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(51310), Map_AlwaysOnTop ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51374)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(51374)].Value = Map_ShowClaimTimers ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(51374), Map_ShowClaimTimers ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51416)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(51416)].Value = Map_ShowPerformaceStats ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(51416), Map_ShowPerformaceStats ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51466)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(51466)].Value = Drop_ShrinkToClaim ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(51466), Drop_ShrinkToClaim ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51506)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(51506)].Value = Addon_HexGrid_Show ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(51506), Addon_HexGrid_Show ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51546)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(51546)].Value = Addon_Hexgrid_Shape.ToString(); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(51546), Addon_Hexgrid_Shape.ToString()); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51588)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(51588)].Value = Addon_Hexgrid_Size.ToString(); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(51588), Addon_Hexgrid_Size.ToString()); }
+
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51628)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(51628)].Value = Addon_Hexgrid_DeploymentRadius.ToString(ReponseQueue.StartFilter(53830)).Replace(ReponseQueue.StartFilter(16392), ReponseQueue.StartFilter(50094)); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(51628), Addon_Hexgrid_DeploymentRadius.ToString(ReponseQueue.StartFilter(53830)).Replace(ReponseQueue.StartFilter(16392), ReponseQueue.StartFilter(50094))); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51692)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(51692)].Value = Addon_Hexgrid_DeploymentXCoordinate.ToString(); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(51692), Addon_Hexgrid_DeploymentXCoordinate.ToString()); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51766)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(51766)].Value = Addon_Hexgrid_DeploymentYCoordinate.ToString(); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(51766), Addon_Hexgrid_DeploymentYCoordinate.ToString()); }
+
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51840)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(51840)].Value = Voice_Enable ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(51840), Voice_Enable ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51868)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(51868)].Value = Voice_Failure ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(51868), Voice_Failure ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51898)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(51898)].Value = Voice_Warning ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(51898), Voice_Warning ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51928)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(51928)].Value = Voice_Congratulations ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(51928), Voice_Congratulations ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(51974)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(51974)].Value = Voice_Depleted ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(51974), Voice_Depleted ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52006)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(52006)].Value = Voice_ClaimData ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(52006), Voice_ClaimData ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52040)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(52040)].Value = Voice_ResourceName ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(52040), Voice_ResourceName ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52080)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(52080)].Value = Voice_Depth ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(52080), Voice_Depth ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52106)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(52106)].Value = Voice_Size ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(52106), Voice_Size ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52130)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(52130)].Value = Voice_SizeName ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(52130), Voice_SizeName ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52162)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(52162)].Value = Voice_DropCoverage ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(52162), Voice_DropCoverage ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52202)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(52202)].Value = Voice_ValueRange ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(52202), Voice_ValueRange ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+
+				LoginRecord(config, ReponseQueue.StartFilter(52238), ManageThread());
+				LoginRecord(config, ReponseQueue.StartFilter(52290), PrintThread());
+				LoginRecord(config, ReponseQueue.StartFilter(52342), ResolveCandidate());
+				LoginRecord(config, ReponseQueue.StartFilter(52390), UpdateCandidate());
+				LoginRecord(config, ReponseQueue.StartFilter(52438), PopCandidate());
+				LoginRecord(config, ReponseQueue.StartFilter(52490), AssetCandidate());
+				LoginRecord(config, ReponseQueue.StartFilter(52542), ConcatCandidate());
+				LoginRecord(config, ReponseQueue.StartFilter(52590), NewCandidate());
+
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52638)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(52638)].Value = Drops_UseLastXHours ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(52638), Drops_UseLastXHours ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52680)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(52680)].Value = Drops_LastXHoursValue.ToString(ReponseQueue.StartFilter(53830)).Replace(ReponseQueue.StartFilter(16392), ReponseQueue.StartFilter(50094)); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(52680), Drops_LastXHoursValue.ToString(ReponseQueue.StartFilter(53830)).Replace(ReponseQueue.StartFilter(16392), ReponseQueue.StartFilter(50094))); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52726)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(52726)].Value = Drops_ShowOre ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(52726), Drops_ShowOre ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52756)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(52756)].Value = Drops_ShowEnm ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(52756), Drops_ShowEnm ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52786)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(52786)].Value = Drops_ShowTre ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(52786), Drops_ShowTre ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
+
+				// Builds a separated list of resource indices, checking membership in the
+				// selection list for each index from 0 up to the resource count.
+				string hiddenResources = "";
+				for (int index = 0; index < PredicateCandidate._ObserverCandidate._Service.Length; index++)
+				{
+					if (!_TaskRecord.Contains(index))
+					{
+						hiddenResources += index.ToString() + ReponseQueue.StartFilter(16392);
+					}
+				}
+				// Removes the trailing separator. An empty selection result is written as an empty
+				// string.
+				if (hiddenResources != "")
+				{
+					hiddenResources = hiddenResources.Remove(hiddenResources.LastIndexOf(ReponseQueue.StartFilter(16392)));
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53636)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(53636)].Value = hiddenResources; }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(53636), hiddenResources); }
+
+				string hiddenSizes = "";
+				for (int index = 0; index < PredicateCandidate._ObserverCandidate._Callback.Length; index++)
+				{
+					if (!m_PrototypeRecord.Contains(index))
+					{
+						hiddenSizes += index.ToString() + ReponseQueue.StartFilter(16392);
+					}
+				}
+				if (hiddenSizes != "")
+				{
+					hiddenSizes = hiddenSizes.Remove(hiddenSizes.LastIndexOf(ReponseQueue.StartFilter(16392)));
+				}
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53680)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(53680)].Value = hiddenSizes; }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(53680), hiddenSizes); }
+
+				// Writes one numbered colour per resource index. Indices past the end of the list
+				// are padded with AntiqueWhite, so on the next Load the loop reads all of them.
+				for (int index = 0; index < PredicateCandidate._ObserverCandidate._Service.Length; index++)
+				{
+					QueryRecord(config, ReponseQueue.StartFilter(53508) + index.ToString(), _GlobalRecord.Count > index ? _GlobalRecord[index] : System.Drawing.Color.AntiqueWhite);
+				}
+
+				#region Write user's colors
+				QueryRecord(config, ReponseQueue.StartFilter(52816), PlayerColor_Ore1);
+				QueryRecord(config, ReponseQueue.StartFilter(52852), PlayerColor_Ore2);
+				QueryRecord(config, ReponseQueue.StartFilter(52888), PlayerColor_Enm1);
+				QueryRecord(config, ReponseQueue.StartFilter(52924), PlayerColor_Enm2);
+				QueryRecord(config, ReponseQueue.StartFilter(52960), PlayerColor_Tre1);
+				QueryRecord(config, ReponseQueue.StartFilter(52996), PlayerColor_Tre2);
+				QueryRecord(config, ReponseQueue.StartFilter(53032), DropColor_Ore1);
+				QueryRecord(config, ReponseQueue.StartFilter(53064), DropColor_Ore2);
+				QueryRecord(config, ReponseQueue.StartFilter(53096), DropColor_Enm1);
+				QueryRecord(config, ReponseQueue.StartFilter(53128), DropColor_Enm2);
+				QueryRecord(config, ReponseQueue.StartFilter(53160), DropColor_Tre1);
+				QueryRecord(config, ReponseQueue.StartFilter(53192), DropColor_Tre2);
+				QueryRecord(config, ReponseQueue.StartFilter(53224), MapColor_DropToClaim1);
+				QueryRecord(config, ReponseQueue.StartFilter(53270), MapColor_DropToClaim2);
+				QueryRecord(config, ReponseQueue.StartFilter(53316), MapColor_HexGrid_Grid);
+				QueryRecord(config, ReponseQueue.StartFilter(53362), MapColor_HexGrid_Vector);
+				QueryRecord(config, ReponseQueue.StartFilter(53412), MapColor_HexGrid_DistX);
+				QueryRecord(config, ReponseQueue.StartFilter(53460), MapColor_HexGrid_DistY);
+				#endregion
+
+				// Full mode writes every setting to the file, not only the ones that changed.
+				config.Save(System.Configuration.ConfigurationSaveMode.Full);
+				// Discards the cached appSettings so later reads, including the existence checks
+				// in the next Save, see what was just written.
+				System.Configuration.ConfigurationManager.RefreshSection(ReponseQueue.StartFilter(53870));
+
+				return true;
+			}
+			catch (Exception ex)
+			{
+				// Logs to the trace listener, then passes the exception to the shared error
+				// handler with a fixed label.
+				System.Diagnostics.Trace.WriteLine(ReponseQueue.StartFilter(53896));
+				PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(53966), ex);
+				return false;
+			}
+		}
+		/// <summary>
+		/// Writes a colour as text that the ColorConverter in Load can parse back.
+		/// </summary>
+		private void QueryRecord(System.Configuration.Configuration param, string visitor, System.Drawing.Color control)
+		{
+			if (System.Configuration.ConfigurationManager.AppSettings[visitor] != null) { param.AppSettings.Settings[visitor].Value = ForgotRecord(control); }
+			else { param.AppSettings.Settings.Add(visitor, ForgotRecord(control)); }
+		}
+
+		/// <summary>
+		/// Writes an integer with the current culture's default format. Load reads it back with
+		/// int.TryParse.
+		/// </summary>
+		private void LoginRecord(System.Configuration.Configuration i, string second, int min_third)
+		{
+			if (System.Configuration.ConfigurationManager.AppSettings[second] != null) { i.AppSettings.Settings[second].Value = min_third.ToString(); }
+			else { i.AppSettings.Settings.Add(second, min_third.ToString()); }
+		}
+		/// <summary>
+		/// Joins the array with the separator and then trims it from the end. An empty array writes
+		/// an empty string.
+		/// </summary>
+		void MoveRecord(System.Configuration.Configuration ident, string pred, double[] consumer, string init2)
+		{
+			string text = "";
+			foreach (double item in consumer)
+			{
+				text += item.ToString(init2) + ReponseQueue.StartFilter(6);
+			}
+			// TrimEnd removes every trailing pipe, not just the last one.
+			text = text.TrimEnd(new char[] { '|' });
+			if (System.Configuration.ConfigurationManager.AppSettings[pred] != null) { ident.AppSettings.Settings[pred].Value = text; }
+			else { ident.AppSettings.Settings.Add(pred, text); }
+		}
+		/// <summary>
+		/// Joins the names with pipes. A pipe inside a name is replaced first, so the count read
+		/// back by SetupRecord matches the count written.
+		/// </summary>
+		void StopRecord(System.Configuration.Configuration info, string pol, string[] control)
+		{
+			string text = "";
+			foreach (string item in control)
+			{
+				text += item.Replace(ReponseQueue.StartFilter(6), ReponseQueue.StartFilter(152)) + ReponseQueue.StartFilter(6);
+			}
+			text = text.TrimEnd(new char[] { '|' });
+
+			if (System.Configuration.ConfigurationManager.AppSettings[pol] != null) { info.AppSettings.Settings[pol].Value = text; }
+			else { info.AppSettings.Settings.Add(pol, text); }
+		}
+
+
+
+		/// <summary>
+		/// Known colours are saved by name. Any other colour is saved as its red, green and blue
+		/// components, so alpha is not kept and reloads as opaque.
+		/// </summary>
+		string ForgotRecord(System.Drawing.Color spec)
+		{
+			if (!spec.IsKnownColor)
+			{
+				return ReponseQueue.StartFilter(54012) + spec.R.ToString(ReponseQueue.StartFilter(54018)) + spec.G.ToString(ReponseQueue.StartFilter(54018)) + spec.B.ToString(ReponseQueue.StartFilter(54018));
+			}
+			else
+			{
+				return spec.Name;
+			}
+		}
+		#endregion
+		#region not sure
+
+		/// <summary>
+		/// Applies a saved window string to a form. Only a string with exactly six pipe-separated
+		/// fields is used; any other string leaves the form unchanged.
+		/// </summary>
+		public void CustomizeRecord(string asset, System.Windows.Forms.Form b)
+		{
+			string[] parts = asset.Split(new char[] { '|' });
+			if (parts.Length == 6)
+			{
+				string state = parts[4];
+				string visibility = parts[5];
+				//control size (manual)
+				if (state == ReponseQueue.StartFilter(54026))
+				{
+					int x = 0, y = 0, w = 0, h = 0;
+					// Location and size are applied only when all four numbers parse. One bad
+					// field leaves the form where it is.
+					if (int.TryParse(parts[0], out x) && int.TryParse(parts[1], out y) && int.TryParse(parts[2], out w) && int.TryParse(parts[3], out h))
+					{
+						System.Drawing.Point loc = new System.Drawing.Point(x, y);
+						System.Drawing.Size siz = new System.Drawing.Size(w, h);
+						b.Location = loc;
+						b.Size = siz;
+						// Manual start position makes Windows Forms honour the Location set above
+						// instead of choosing its own.
+						b.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
+						b.WindowState = System.Windows.Forms.FormWindowState.Normal;
+					}
+				}
+				else if (state == ReponseQueue.StartFilter(54042))
+				{
+					// In this branch only the maximised state is restored. The saved bounds are
+					// not applied.
+					b.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+				}
+				// Any visibility text other than the visible constant hides the form.
+				if (visibility == ReponseQueue.StartFilter(54064))
+				{
+					b.Visible = true;
+				}
+				else
+				{
+					b.Visible = false;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Produces the six-field string CustomizeRecord reads: X, Y, width, height, window state
+		/// name and visibility. For example, a normal, visible form at 10,20 sized 800×600 gives
+		/// 10|20|800|600|Normal followed by the visible text. When the form is maximised, the
+		/// location and size are whatever the form reports in that state.
+		/// </summary>
+		public string GetRecord(System.Windows.Forms.Form init)
+		{
+			return init.Location.X.ToString() + ReponseQueue.StartFilter(6) + init.Location.Y.ToString() + ReponseQueue.StartFilter(6) + init.Size.Width.ToString() + ReponseQueue.StartFilter(6) + init.Size.Height.ToString() + ReponseQueue.StartFilter(6) + init.WindowState.ToString() + ReponseQueue.StartFilter(6) + (init.Visible ? ReponseQueue.StartFilter(54064) : ReponseQueue.StartFilter(54076));
+		}
+		#endregion
+	}
+	#endregion
+}

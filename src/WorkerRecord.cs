@@ -1,0 +1,107 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+using System.Diagnostics;
+
+namespace @void
+{
+	//======================================================================================================
+	// Class manages the threads
+	//======================================================================================================
+	class WorkerRecord
+	{
+		private Thread m_AdvisorRecord;
+		private Thread m_BroadcasterRecord;
+		private Thread initializerRecord;
+		private Thread _SingletonRecord;
+		private Thread m_StructRecord;
+
+		//--------------------------------------------------------------------------------------------------
+		// Constructor
+		//--------------------------------------------------------------------------------------------------
+		internal WorkerRecord()
+		{
+			ConfigurationQueue.VerifyAdvisor();
+
+			ThreadStart threadStart = new ThreadStart(BroadcasterHelper.StartQueue);
+			m_AdvisorRecord = new Thread(threadStart);
+			// Background threads do not keep the process alive, so exit is not held up by a loop
+			// that never returns.
+			m_AdvisorRecord.IsBackground = true;
+
+			threadStart = new ThreadStart(IssuerCandidate.RemoveIterator);
+			m_BroadcasterRecord = new Thread(threadStart);
+			m_BroadcasterRecord.IsBackground = true;
+
+			threadStart = new ThreadStart(FactoryCandidate.CalcIterator);
+			initializerRecord = new Thread(threadStart);
+			initializerRecord.IsBackground = true;
+
+			threadStart = new ThreadStart(PrototypeAttribute.SearchInvocation);
+			_SingletonRecord = new Thread(threadStart);
+			_SingletonRecord.IsBackground = true;
+
+			threadStart = new ThreadStart(PrototypeAttribute.RateInvocation);
+			m_StructRecord = new Thread(threadStart);
+			m_StructRecord.IsBackground = true;
+		}
+
+		//--------------------------------------------------------------------------------------------------
+		// Starts the threads
+		//--------------------------------------------------------------------------------------------------
+		internal bool StartThreads()
+		{
+			// Thread.Start throws on a thread already started, so this succeeds only once per
+			// instance. A failure here leaves earlier-started threads running.
+			try {
+				m_AdvisorRecord.Start();
+				m_BroadcasterRecord.Start();
+
+				// When this thread is not started, its done flag is set instead; otherwise
+				// StopThreads would wait on it forever.
+				if (PredicateCandidate.readerCandidate.FindParser())
+					initializerRecord.Start();
+				else
+					FactoryCandidate.m_ExpressionCandidate = true;	// bypass rem querying thread
+
+				_SingletonRecord.Start();
+				m_StructRecord.Start();
+				return true;
+			} catch (Exception e)
+			{
+				Trace.WriteLine(ReponseQueue.StartFilter(54172));
+				PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(54238), e);
+				return false;
+			}
+		}
+
+		//--------------------------------------------------------------------------------------------------
+		// Tell the threads to stop
+		// We wait for the THREAD to stop - so we can destruct it
+		//--------------------------------------------------------------------------------------------------
+		internal bool StopThreads()
+		{
+			try
+			{
+				// Raise every stop flag first, then poll every 50 ms until all five loops report
+				// done. PrototypeAttribute runs two loops and has a done flag for each. The wait
+				// has no timeout.
+				FactoryCandidate._ModelCandidate = true;
+				IssuerCandidate._BaseCandidate = true;
+				BroadcasterHelper.singletonHelper = true;
+				PrototypeAttribute.configAttribute = true;
+				
+				while (!FactoryCandidate.m_ExpressionCandidate || !IssuerCandidate.m_AttrCandidate || !BroadcasterHelper.m_StructHelper || !PrototypeAttribute._ListenerAttribute || !PrototypeAttribute.decoratorAttribute)
+					Thread.Sleep(50);
+
+				return true;
+			}
+			catch (Exception e)
+			{
+				Trace.WriteLine(ReponseQueue.StartFilter(54266));
+				PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(54330), e);
+				return false;
+			}
+		}
+	}
+}
