@@ -25,7 +25,7 @@ namespace @void
             InitializeComponent();
 
             PredicateCandidate._ObserverCandidate.CalcReg(OnDataChanged);
-            PredicateCandidate.bridgeCandidate.PublishParser(OnSourceChanged);
+            PredicateCandidate.bridgeCandidate.PublishParser += OnSourceChanged;
 
             // m_Loaded is always false here on first construction, so the icons load at once when
             // data is present.

@@ -9,6 +9,7 @@ using System.IO;
 using System.Diagnostics;
 using System.Globalization;
 using System.Windows;
+using DrasaNia;
 
 namespace @void
 {

@@ -46,6 +46,10 @@ namespace @void
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void DefineIdentifier()
         {
+            System.Threading.Mutex mutex;
+            if (ClientCandidate.StartIterator(System.Linq.Enumerable.ToArray(CommandLineArgs), out mutex))
+                ClientCandidate.RunIterator(form => MainForm = form);
+            System.GC.KeepAlive(mutex);
         }
     }
 }

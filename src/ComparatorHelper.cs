@@ -44,7 +44,9 @@ namespace @void
                 try
                 {
                     // Every refresh walks the whole pool, and Contains skips entries already
-                    // listed, so repeated events add no duplicates.
+                    // listed, so repeated events add no duplicates. The error sink adds under the
+                    // same lock.
+                    lock (PredicateCandidate.poolCandidate._IdentifierPage)
                     foreach (RecordPage.FieldAttribute entry in PredicateCandidate.poolCandidate._IdentifierPage)
                     {
                         if (!this.listBoxEntries.Items.Contains(entry))

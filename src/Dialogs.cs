@@ -116,7 +116,7 @@ namespace @void
                     this.userNameTextBox.Text = PredicateCandidate.importerCandidate.Login_UserName;
                     // Reverses the encoding done in TryLogin. Both places build the key from the
                     // user name plus the same suffix, so they must be changed together.
-                    this.passwordTextBox.Text = QueueHelper.InsertAttribute(PredicateCandidate.importerCandidate.Login_Password, QueueHelper.CreateAttribute(PredicateCandidate.importerCandidate.Login_UserName + ReponseQueue.StartFilter(76420)), PredicateCandidate.importerCandidate.Login_UserName);
+                    this.passwordTextBox.Text = QueueHelper.RevertAttribute(PredicateCandidate.importerCandidate.Login_Password, QueueHelper.CreateAttribute(PredicateCandidate.importerCandidate.Login_UserName + ReponseQueue.StartFilter(76420)), PredicateCandidate.importerCandidate.Login_UserName);
                 }
                 else
                 {

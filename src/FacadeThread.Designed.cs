@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Media;
 using System.Windows.Forms;
 using DrasaNia.Properties;
+using DrasaNia;
 
 namespace @void {
 /// <summary>
@@ -114,8 +115,8 @@ internal class FacadeThread : Form{
 
         // These callbacks can arrive from non-UI threads. Each handler marshals itself back
         // through BeginInvoke.
-        PredicateCandidate.bridgeCandidate.ConnectParser(CountMock);
-        PredicateCandidate.bridgeCandidate.PublishParser(WriteMock);
+        PredicateCandidate.bridgeCandidate.ConnectParser += CountMock;
+        PredicateCandidate.bridgeCandidate.PublishParser += WriteMock;
         PredicateCandidate.poolCandidate.ResetPage(CreateMock);
 
         try{

@@ -374,7 +374,7 @@ namespace @void
 
                 // Subscribes to counter changes and balance updates. The counter callback may
                 // arrive on another thread, so InitIdentifier marshals itself to the UI thread.
-                PredicateCandidate.readerCandidate.NewAttribute(new System.EventHandler(InitIdentifier));
+                PredicateCandidate.readerCandidate.NewAttribute += new System.EventHandler(InitIdentifier);
                 PredicateCandidate.poolCandidate.FlushPage(new System.EventHandler(PrepareIdentifier));
             }
             catch (Exception ex)

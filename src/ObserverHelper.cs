@@ -284,7 +284,7 @@ namespace @void
                 // unchanged, and ComputeQueue then returns null.
                 if (scannedMv._Attr.X < 0 && scannedMv._Attr.Y < 0)
                 {
-                    scannedMv._Attr = RequestThread.ResolveMock(scannedMv._Base, DrasaNia.Properties.Resources.IncludeRepository(), test: 5);
+                    scannedMv._Attr = RequestThread.ResolveMock(scannedMv._Base, DrasaNia.Properties.Resources.IncludeRepository(), 5);
                 }
 
                 Bitmap v = ComputeQueue(scannedMv._Base, scannedMv._Attr);
@@ -302,11 +302,11 @@ namespace @void
                     Bitmap model = new Bitmap(1,1), part = new Bitmap(1,1), context = new Bitmap(1,1), _result = new Bitmap(1,1), config = new Bitmap(1,1), network = new Bitmap(1,1);
                     // The header strip covers x 45 to x 224 in the top 19 rows of the crop. It is
                     // the only strip used for the hash.
-                    network = RequestThread.SelectMock(v.Clone(new Rectangle(45, 0, 180, 19), v.PixelFormat), resize: 4);
+                    network = RequestThread.SelectMock(v.Clone(new Rectangle(45, 0, 180, 19), v.PixelFormat), 4);
                     RequestThread.DisableMock(RequestThread.OrderMock(RequestThread.ChangeMock(network), 110, 10), network);
 
 
-                    string _worldView = RoleThread.InterpretPicture(network, invert: false);
+                    string _worldView = RoleThread.InterpretPicture(network, false);
                     _worldView = _worldView.Trim();
                     // Cutting the text to 20 characters means only its first 20 characters decide
                     // the hash.
@@ -332,11 +332,11 @@ namespace @void
                     Bitmap _desc = v.Clone(new Rectangle(0, 108, expressionHelper + _FactoryHelper, 17), v.PixelFormat);
                     Bitmap _info = v.Clone(new Rectangle(0, 126, expressionHelper + _FactoryHelper, 17), v.PixelFormat);
 
-                    model = RequestThread.SelectMock(db, resize: 4);
-                    part = RequestThread.SelectMock(io, resize: 4);
-                    context = RequestThread.SelectMock(pool, resize: 4);
-                    _result = RequestThread.SelectMock(_desc, resize: 4);
-                    config = RequestThread.SelectMock(_info, resize: 4);
+                    model = RequestThread.SelectMock(db, 4);
+                    part = RequestThread.SelectMock(io, 4);
+                    context = RequestThread.SelectMock(pool, 4);
+                    _result = RequestThread.SelectMock(_desc, 4);
+                    config = RequestThread.SelectMock(_info, 4);
 
                     RequestThread.DisableMock(RequestThread.OrderMock(RequestThread.ChangeMock(model), 110, 10), model);
                     RequestThread.DisableMock(RequestThread.OrderMock(RequestThread.ChangeMock(part), 110, 10), part);
@@ -357,11 +357,11 @@ namespace @void
 
                     #region OCR bitmap
 
-                    string _gold_min = RoleThread.InterpretPicture(model, invert: false);
-                    string mv = RoleThread.InterpretPicture(part, invert: false);
-                    string sr = RoleThread.InterpretPicture(context, invert: false);
-                    string wd = RoleThread.InterpretPicture(_result, invert: false);
-                    string wh = RoleThread.InterpretPicture(config, invert: false);
+                    string _gold_min = RoleThread.InterpretPicture(model, false);
+                    string mv = RoleThread.InterpretPicture(part, false);
+                    string sr = RoleThread.InterpretPicture(context, false);
+                    string wd = RoleThread.InterpretPicture(_result, false);
+                    string wh = RoleThread.InterpretPicture(config, false);
 
                     // Every row gets the same replacements. The label misreads become "[GET]", and
                     // a value of "[GET]" is stored as −1 further down.

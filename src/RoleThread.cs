@@ -55,7 +55,7 @@ namespace @void
 
                 if (isRadar)
                 {
-                    using (Page page = m_IndexerThread.Process(filterThread))
+                    using (Tesseract.Page page = m_IndexerThread.Process(filterThread))
                     {
                         // Radar text is returned only when Tesseract's mean confidence is above
                         // 0.7; otherwise the result is empty.
@@ -68,7 +68,7 @@ namespace @void
                 }
                 else
                 {
-                    using (Page page = _GetterThread.Process(filterThread))
+                    using (Tesseract.Page page = _GetterThread.Process(filterThread))
                     {
                         return page.GetText();
                     }

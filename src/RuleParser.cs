@@ -44,7 +44,7 @@ namespace @void
             // 工具时间分类日志修改后，重绘日志图表
             PredicateCandidate.poolCandidate.ValidatePage(CheckIdentifier);
             // 参数配置修改后，重绘日志图表
-            PredicateCandidate.importerCandidate.InitParser(StartIdentifier);
+            PredicateCandidate.importerCandidate.InitParser += StartIdentifier;
         }
 
         // 工具时间分类日志修改后要执行的方法
@@ -227,9 +227,9 @@ namespace @void
                 }
 
                 // 参数配置之间的门限，线型画图
-                _fill.DrawLine(Pens.OrangeRed, _indent, _replace + PredicateCandidate.importerCandidate.AddHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher, width - _frame, _replace + PredicateCandidate.importerCandidate.AddHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher); //工具速率
-                _fill.DrawLine(Pens.Orange, _indent, _replace + PredicateCandidate.importerCandidate.RegisterHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher, width - _frame, _replace + PredicateCandidate.importerCandidate.RegisterHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher); //最大数量
-                _fill.DrawLine(Pens.Orange, _indent, _replace + PredicateCandidate.importerCandidate.VisitHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher, width - _frame, _replace + PredicateCandidate.importerCandidate.VisitHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher); //最大数量
+                _fill.DrawLine(Pens.OrangeRed, _indent, (float)(_replace + PredicateCandidate.importerCandidate.AddHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher), width - _frame, (float)(_replace + PredicateCandidate.importerCandidate.AddHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher)); //工具速率
+                _fill.DrawLine(Pens.Orange, _indent, (float)(_replace + PredicateCandidate.importerCandidate.RegisterHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher), width - _frame, (float)(_replace + PredicateCandidate.importerCandidate.RegisterHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher)); //最大数量
+                _fill.DrawLine(Pens.Orange, _indent, (float)(_replace + PredicateCandidate.importerCandidate.VisitHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher), width - _frame, (float)(_replace + PredicateCandidate.importerCandidate.VisitHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher)); //最大数量
             }
 
             specificationParser.Image = m_WorkerParser;

@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+namespace @void
+{
+    class ProductAttribute : Form
+    {
+        internal ProductAttribute()
+        {
+            ConfigurationQueue.VerifyAdvisor();
+            FormClosing += (sender, e) => { e.Cancel = true; Hide(); };
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace @void
+{
+    enum Side
+    {
+        None,
+        Register,
+        Enable,
+        Run,
+        Visit,
+        Delete
+    }
+}
