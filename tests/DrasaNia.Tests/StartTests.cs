@@ -1,0 +1,56 @@
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using @void;
+
+namespace DrasaNia.Tests
+{
+    [Collection("Program")]
+    public class StartTests
+    {
+        [Fact]
+        public void StartsThroughTheChecksAndLoginToTheMainWindowWhoseToolbarTogglesItsWindows()
+        {
+            Sta.Run(() =>
+            {
+                Mutex mutex;
+                Assert.True(ClientCandidate.StartIterator(new[] { "hidden" }, out mutex));
+                Assert.NotNull(mutex);
+
+                // A saved auto-login logs in as the login window loads.
+                var importer = PredicateCandidate.importerCandidate;
+                importer.Login_AutoLog = true;
+                importer.Login_UserName = "player";
+                importer.Login_Password = QueueHelper.RateAttribute("secret", QueueHelper.CreateAttribute("player" + ReponseQueue.StartFilter(76420)), "player");
+                int toggled = 0;
+                Form main = null;
+                ClientCandidate.RunIterator(form =>
+                {
+                    main = form;
+                    form.Shown += (s, e) =>
+                    {
+                        var toolbar = form.Controls.OfType<AuthenticationThread>().Single();
+                        foreach (var button in toolbar.Items.OfType<ToolStripButton>().Where(b => b.Enabled))
+                        {
+                            int open = Application.OpenForms.Cast<Form>().Count(f => f.Visible);
+                            button.PerformClick();
+                            if (Application.OpenForms.Cast<Form>().Count(f => f.Visible) == open + 1)
+                            {
+                                button.PerformClick();
+                                Assert.Equal(open, Application.OpenForms.Cast<Form>().Count(f => f.Visible));
+                                toggled++;
+                            }
+                        }
+                        form.Close();
+                    };
+                });
+                Assert.Same(main, ClientCandidate.configurationCandidate);
+                Assert.Equal("player", PredicateCandidate.bridgeCandidate.InsertParser());
+                Assert.True(toggled >= 2, "toolbar windows toggled: " + toggled);
+                Assert.True(BroadcasterHelper.m_StructHelper && IssuerCandidate.m_AttrCandidate, "worker threads stopped");
+            });
+        }
+    }
+}
