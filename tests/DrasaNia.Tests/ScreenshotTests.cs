@@ -28,6 +28,7 @@ namespace DrasaNia.Tests
             var loop = new Thread(IssuerCandidate.RemoveIterator) { IsBackground = true };
             try
             {
+                IssuerCandidate._BaseCandidate = false;
                 s.Screenshot_Enable = false;
                 s.Screenshot_AutoDelay = 1;
                 RequestThread.m_MappingThread = "marker";

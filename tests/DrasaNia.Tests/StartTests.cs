@@ -1,4 +1,6 @@
-using System.IO;
+using System;
+using System.Diagnostics;
+using System.Threading.Tasks;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -10,8 +12,23 @@ namespace DrasaNia.Tests
     [Collection("Program")]
     public class StartTests
     {
+        // Workers add to the log pool while the log window reads it on the UI thread.
+        private static void ErrorsFromWorkersReachTheLogWindow(ComparatorHelper log)
+        {
+            var workers = Task.Run(() => Parallel.For(0, 200, i => PredicateCandidate.CollectIterator(i, new InvalidOperationException("boom " + i))));
+            var clock = Stopwatch.StartNew();
+            while (!workers.IsCompleted && clock.ElapsedMilliseconds < 20000)
+                Application.DoEvents();
+            for (int i = 0; i < 20; i++)
+                Application.DoEvents();
+            workers.Wait();
+            Assert.True(log.Visible);
+            var list = log.Controls.OfType<ListBox>().Single();
+            Assert.Equal(200, list.Items.Cast<RecordPage.FieldAttribute>().Count(e => e._InstanceAttribute.Contains("boom")));
+        }
+
         [Fact]
-        public void StartsThroughTheChecksAndLoginToTheMainWindowWhoseToolbarTogglesItsWindows()
+        public void StartsThroughChecksAndLoginToTheMainWindowWithItsToolbarAndLogWindow()
         {
             Sta.Run(() =>
             {
@@ -43,6 +60,7 @@ namespace DrasaNia.Tests
                                 toggled++;
                             }
                         }
+                        ErrorsFromWorkersReachTheLogWindow(((FacadeThread)form).configThread);
                         form.Close();
                     };
                 });
