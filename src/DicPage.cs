@@ -781,7 +781,7 @@ namespace @void
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private Vector2 PatchPage(int setup_Y, int no__pol)
+        internal Vector2 PatchPage(int setup_Y, int no__pol)
         {
             // Maps a world position to map-local coordinates, centred on the current region. The
             // region span (methodPage, merchantPage) is halved and subtracted, and the offset from

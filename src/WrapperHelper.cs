@@ -1,13 +1,233 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using Microsoft.DirectX;
 
 namespace @void
 {
+    /// <summary>
+    /// Map window. It draws what DicPage holds, in DicPage's map coordinates, with GDI+ in its own
+    /// paint (the plain stand-in for the DirectX renderer). Closing only hides it, so one instance
+    /// lives for the whole run.
+    /// </summary>
     class WrapperHelper : Form
     {
+        private delegate void EventInvoker(object sender, EventArgs e);
+        // Pixels per map unit currently shown; eased towards the target when zoom animation is on.
+        private float viewScale;
+
         internal WrapperHelper()
         {
             ConfigurationQueue.VerifyAdvisor();
-            FormClosing += (sender, e) => { e.Cancel = true; Hide(); };
+            this.BackColor = Color.Black;
+            this.ForeColor = Color.White;
+            this.ClientSize = new Size(512, 512);
+            this.DoubleBuffered = true;
+            this.FormClosing += (sender, e) => { e.Cancel = true; Hide(); };
+            EventHandler redraw = new EventHandler(this.OnMapChanged);
+            PredicateCandidate.refCandidate.InvokeRecord(redraw);
+            PredicateCandidate.refCandidate.RateRecord(redraw);
+            PredicateCandidate.refCandidate.WriteRecord(redraw);
+            PredicateCandidate.refCandidate.ReflectRecord(redraw);
+            PredicateCandidate.refCandidate.InstantiateRecord(redraw);
+            PredicateCandidate.importerCandidate.ReadCandidate += redraw;
+            PredicateCandidate.bridgeCandidate.ConnectParser += redraw;
+            PredicateCandidate.bridgeCandidate.LogoutParser += redraw;
+            PredicateCandidate.bridgeCandidate.PublishParser += redraw;
+            PredicateCandidate.m_AlgoCandidate.ComputeReg(redraw);
+            this.OnMapChanged(this, EventArgs.Empty);
+        }
+
+        private void OnMapChanged(object sender, EventArgs e)
+        {
+            // Raised from worker threads too; the handler re-posts itself to the form's thread.
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new EventInvoker(this.OnMapChanged), new object[] { sender, e });
+            }
+            else
+            {
+                this.TopMost = PredicateCandidate.importerCandidate.Map_AlwaysOnTop;
+                this.Text = PredicateCandidate._ObserverCandidate.m_Tests[PredicateCandidate.refCandidate.ManagePage()];
+                this.Invalidate();
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            this.DrawMap(e.Graphics, this.ClientSize);
+        }
+
+        internal void DrawMap(Graphics g, Size size)
+        {
+            try
+            {
+                DicPage map = PredicateCandidate.refCandidate;
+                TokenPage settings = PredicateCandidate.importerCandidate;
+                TokenRecord player = PredicateCandidate.bridgeCandidate;
+                g.Clear(this.BackColor);
+                g.SmoothingMode = SmoothingMode.AntiAlias;
+
+                // View: the whole region, or the player's zoom; centred on the region or the player.
+                Vector2 me = map.PatchPage(player.VisitParser(), player.AddParser());
+                float target = settings.Map_ZoomOnP ? map.IncludeRecord() : Math.Min(size.Width / (float)map.methodPage, size.Height / (float)map.merchantPage);
+                if (settings.Map_ZoomAnimation && this.viewScale > 0f && Math.Abs(target - this.viewScale) > target / 100f)
+                {
+                    this.viewScale += (target - this.viewScale) * (float)settings.Map_ZoomSpeed;
+                    this.Invalidate();
+                }
+                else
+                {
+                    this.viewScale = target;
+                }
+                float scale = this.viewScale;
+                Vector2 centre = settings.Map_FollowOnP ? me : new Vector2(0f, 0f);
+                // Map y grows upwards, as in the renderer's camera.
+                Func<float, float, PointF> S = (x, y) => new PointF(size.Width / 2f + (x - centre.X) * scale, size.Height / 2f - (y - centre.Y) * scale);
+
+                if (PredicateCandidate.m_AlgoCandidate.IncludeReg() && settings.Addon_HexGrid_Show)
+                {
+                    this.DrawHexGrid(g, S, size, scale, centre, me);
+                }
+
+                // Drop areas: two triangles (six vertices) per drop.
+                ContextHelper[] drops = map.paramsPage.ToArray();
+                for (int i = 0; i + 5 < drops.Length; i += 6)
+                {
+                    using (SolidBrush brush = new SolidBrush(Color.FromArgb(drops[i]._MessageHelper)))
+                    {
+                        for (int t = i; t < i + 6; t += 3)
+                        {
+                            g.FillPolygon(brush, new PointF[] { S(drops[t].m_ItemHelper, drops[t].setterHelper), S(drops[t + 1].m_ItemHelper, drops[t + 1].setterHelper), S(drops[t + 2].m_ItemHelper, drops[t + 2].setterHelper) });
+                        }
+                    }
+                }
+
+                // Drop-to-claim links: each half of the line in its own end's colour.
+                ObjectHelper[] links = map.m_DispatcherPage.ToArray();
+                for (int i = 0; i + 1 < links.Length; i += 2)
+                {
+                    PointF a = S(links[i]._FieldHelper, links[i].visitorHelper);
+                    PointF b = S(links[i + 1]._FieldHelper, links[i + 1].visitorHelper);
+                    PointF middle = new PointF((a.X + b.X) / 2f, (a.Y + b.Y) / 2f);
+                    using (Pen pen = new Pen(Color.FromArgb(links[i].m_ParameterHelper)))
+                        g.DrawLine(pen, a, middle);
+                    using (Pen pen = new Pen(Color.FromArgb(links[i + 1].m_ParameterHelper)))
+                        g.DrawLine(pen, middle, b);
+                }
+
+                IssuerHelper[] claims;
+                lock (map.m_ServerPage)
+                {
+                    claims = map.infoPage.ToArray();
+                }
+                foreach (IssuerHelper claim in claims)
+                {
+                    PointF p = S(claim.baseHelper, claim.m_AttrHelper);
+                    using (SolidBrush brush = new SolidBrush(Color.FromArgb(claim.publisherHelper)))
+                        g.FillRectangle(brush, p.X - 2f, p.Y - 2f, 4f, 4f);
+                }
+
+                using (SolidBrush text = new SolidBrush(this.ForeColor))
+                {
+                    if (settings.Map_ShowClaimTimers)
+                    {
+                        DateTime now = PredicateCandidate.poolCandidate.DisablePage();
+                        foreach (CreatorHelper timer in map.ComputeRecord())
+                        {
+                            Vector2 at = map.PatchPage((int)timer.databaseHelper, (int)timer.connectionHelper);
+                            TimeSpan left = (DateTimeOffset.FromUnixTimeSeconds(timer.serializerHelper).UtcDateTime - now).Duration();
+                            g.DrawString(TimeSpan.FromSeconds((long)left.TotalSeconds).ToString(), this.Font, text, S(at.X, at.Y));
+                        }
+                    }
+
+                    // The player and its three radar circles (radii in world units, /16 on the map).
+                    PointF pos = S(me.X, me.Y);
+                    this.DrawRadar(g, pos, (float)player.InterruptParser() / 16f * scale, settings.PlayerColor_Ore1, settings.PlayerColor_Ore2);
+                    this.DrawRadar(g, pos, (float)player.CloneParser() / 16f * scale, settings.PlayerColor_Enm1, settings.PlayerColor_Enm2);
+                    this.DrawRadar(g, pos, (float)player.SortParser() / 16f * scale, settings.PlayerColor_Tre1, settings.PlayerColor_Tre2);
+                    g.FillEllipse(text, pos.X - 3f, pos.Y - 3f, 6f, 6f);
+
+                    if (settings.Map_ShowPerformaceStats)
+                    {
+                        RecordPage pool = PredicateCandidate.poolCandidate;
+                        g.DrawString(string.Join(Environment.NewLine, pool.PopPage(), pool.AssetPage(), pool.ConcatPage(), pool.NewPage()), this.Font, text, 2f, 2f);
+                    }
+                }
+            }
+            catch (Exception exception)
+            {
+                PredicateCandidate.CollectIterator(800, exception);
+            }
+        }
+
+        private void DrawRadar(Graphics g, PointF pos, float radius, Color first, Color second)
+        {
+            // Two-colour ring: the first colour solid, the second dashed over it.
+            using (Pen pen = new Pen(first, 2f))
+                g.DrawEllipse(pen, pos.X - radius, pos.Y - radius, 2f * radius, 2f * radius);
+            using (Pen pen = new Pen(second, 2f) { DashStyle = DashStyle.Dash })
+                g.DrawEllipse(pen, pos.X - radius, pos.Y - radius, 2f * radius, 2f * radius);
+        }
+
+        private void DrawHexGrid(Graphics g, Func<float, float, PointF> S, Size size, float scale, Vector2 centre, Vector2 me)
+        {
+            TokenPage settings = PredicateCandidate.importerCandidate;
+            // Pointy-top hexagons of the deployment radius (world units, /16 on the map) around
+            // the deployment point; rows are 1.5 radii apart, odd rows shifted by half a hexagon.
+            Vector2 origin = PredicateCandidate.refCandidate.PatchPage(settings.Addon_Hexgrid_DeploymentXCoordinate, settings.Addon_Hexgrid_DeploymentYCoordinate);
+            float r = settings.Addon_Hexgrid_DeploymentRadius / 16f;
+            if (r * scale < 4f)
+            {
+                return;
+            }
+            float w = (float)Math.Sqrt(3.0) * r;
+            float h = 1.5f * r;
+            float halfX = size.Width / 2f / scale + w, halfY = size.Height / 2f / scale + h;
+            using (Pen pen = new Pen(settings.MapColor_HexGrid_Grid))
+            {
+                for (int j = (int)Math.Floor((centre.Y - halfY - origin.Y) / h); j <= (int)Math.Ceiling((centre.Y + halfY - origin.Y) / h); j++)
+                {
+                    float shift = (j & 1) != 0 ? w / 2f : 0f;
+                    for (int i = (int)Math.Floor((centre.X - halfX - origin.X - shift) / w); i <= (int)Math.Ceiling((centre.X + halfX - origin.X - shift) / w); i++)
+                    {
+                        float cx = origin.X + i * w + shift, cy = origin.Y + j * h;
+                        PointF[] corners = new PointF[6];
+                        for (int k = 0; k < 6; k++)
+                        {
+                            double angle = Math.PI / 6.0 + k * Math.PI / 3.0;
+                            corners[k] = S(cx + r * (float)Math.Cos(angle), cy + r * (float)Math.Sin(angle));
+                        }
+                        g.DrawPolygon(pen, corners);
+                    }
+                }
+            }
+
+            // The player's offset from the centre of its hexagon, and its X and Y parts.
+            PointF best = PointF.Empty;
+            float bestDistance = float.MaxValue;
+            int row = (int)Math.Round((me.Y - origin.Y) / h);
+            for (int j = row - 1; j <= row + 1; j++)
+            {
+                float shift = (j & 1) != 0 ? w / 2f : 0f;
+                float cx = origin.X + (float)Math.Round((me.X - origin.X - shift) / w) * w + shift, cy = origin.Y + j * h;
+                float distance = (me.X - cx) * (me.X - cx) + (me.Y - cy) * (me.Y - cy);
+                if (distance < bestDistance)
+                {
+                    bestDistance = distance;
+                    best = new PointF(cx, cy);
+                }
+            }
+            PointF hub = S(best.X, best.Y), pos = S(me.X, me.Y), corner = S(me.X, best.Y);
+            using (Pen pen = new Pen(settings.MapColor_HexGrid_DistX))
+                g.DrawLine(pen, hub, corner);
+            using (Pen pen = new Pen(settings.MapColor_HexGrid_DistY))
+                g.DrawLine(pen, corner, pos);
+            using (Pen pen = new Pen(settings.MapColor_HexGrid_Vector))
+                g.DrawLine(pen, hub, pos);
         }
     }
 }
