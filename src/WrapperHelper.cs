@@ -93,16 +93,19 @@ namespace @void
                     this.DrawHexGrid(g, S, size, scale, centre, me);
                 }
 
-                // Drop areas: two triangles (six vertices) per drop.
+                // Drop areas: two triangles (six vertices) per drop, filled as one path so the
+                // shared edge leaves no seam.
                 ContextHelper[] drops = map.paramsPage.ToArray();
                 for (int i = 0; i + 5 < drops.Length; i += 6)
                 {
+                    using (GraphicsPath path = new GraphicsPath(FillMode.Winding))
                     using (SolidBrush brush = new SolidBrush(Color.FromArgb(drops[i]._MessageHelper)))
                     {
                         for (int t = i; t < i + 6; t += 3)
                         {
-                            g.FillPolygon(brush, new PointF[] { S(drops[t].m_ItemHelper, drops[t].setterHelper), S(drops[t + 1].m_ItemHelper, drops[t + 1].setterHelper), S(drops[t + 2].m_ItemHelper, drops[t + 2].setterHelper) });
+                            path.AddPolygon(new PointF[] { S(drops[t].m_ItemHelper, drops[t].setterHelper), S(drops[t + 1].m_ItemHelper, drops[t + 1].setterHelper), S(drops[t + 2].m_ItemHelper, drops[t + 2].setterHelper) });
                         }
+                        g.FillPath(brush, path);
                     }
                 }
 
