@@ -85,7 +85,7 @@ namespace @void
                 }
                 float scale = this.viewScale;
                 Vector2 centre = settings.Map_FollowOnP ? me : new Vector2(0f, 0f);
-                // Map y grows upwards, as in the renderer's camera.
+                // Map y grows upwards on screen: the drop quads give their larger-y corners the top texture row.
                 Func<float, float, PointF> S = (x, y) => new PointF(size.Width / 2f + (x - centre.X) * scale, size.Height / 2f - (y - centre.Y) * scale);
 
                 if (PredicateCandidate.m_AlgoCandidate.IncludeReg() && settings.Addon_HexGrid_Show)
