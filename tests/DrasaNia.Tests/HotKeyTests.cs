@@ -1,0 +1,110 @@
+using System;
+using System.Diagnostics;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using @void;
+
+namespace DrasaNia.Tests
+{
+    [Collection("Program")]
+    public class HotKeyTests
+    {
+        // Runs the body on one STA thread with the main window up and the key loop running.
+        private static void WithKeyLoop(Action<FacadeThread> body)
+        {
+            Exception error = null;
+            var ui = new Thread(() =>
+            {
+                FacadeThread before = ClientCandidate.configurationCandidate;
+                var window = new FacadeThread();
+                var loop = new Thread(FactoryCandidate.CalcIterator) { IsBackground = true };
+                try
+                {
+                    IntPtr handle = window.Handle;
+                    ClientCandidate.configurationCandidate = window;
+                    loop.Start();
+                    body(window);
+                }
+                catch (Exception e) { error = e; }
+                finally
+                {
+                    FactoryCandidate._ModelCandidate = true;
+                    if (loop.IsAlive) loop.Join();
+                    FactoryCandidate._ModelCandidate = false;
+                    FactoryCandidate.m_ExpressionCandidate = false;
+                    ClientCandidate.configurationCandidate = before;
+                    window.Dispose();
+                }
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            ui.Join();
+            if (error != null) throw new Exception("on the UI thread", error);
+        }
+
+        // Presses the key in the window, as its message loop hands key-downs to the application's
+        // filters, until done() holds or 5 s pass; the first presses may come before the key
+        // source's filter is in place.
+        private static bool Press(FacadeThread window, Keys key, Func<bool> done)
+        {
+            var clock = Stopwatch.StartNew();
+            while (clock.ElapsedMilliseconds < 5000)
+            {
+                var down = Message.Create(window.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+                Application.FilterMessage(ref down);
+                for (int i = 0; i < 10; i++) { Application.DoEvents(); Thread.Sleep(10); }
+                if (done()) return true;
+            }
+            return false;
+        }
+
+        [Fact]
+        public void AKeyFillsTheBindingSettingsWaitsFor()
+        {
+            var keys = PredicateCandidate.readerCandidate;
+            Keys old = keys.PrintParser();
+            try
+            {
+                WithKeyLoop(window =>
+                {
+                    keys.ExcludeParser(2);
+                    Assert.True(Press(window, Keys.F9, () => keys.PrintParser() == Keys.F9));
+                    Assert.Equal(0, keys.RestartParser());
+                });
+            }
+            finally
+            {
+                keys.ExcludeParser(0);
+                keys.RevertParser(old);
+            }
+        }
+
+        [Fact]
+        public void TheCaptureKeyRunsTheCaptureInTheMainWindow()
+        {
+            var keys = PredicateCandidate.readerCandidate;
+            Keys old = keys.UpdateAttribute();
+            // The game's log sets the sub-range; the capture acts only when it is above 0.
+            FieldInfo range = typeof(TokenRecord).GetField("m_InterpreterRecord", BindingFlags.NonPublic | BindingFlags.Instance);
+            object oldRange = range.GetValue(PredicateCandidate.bridgeCandidate);
+            try
+            {
+                keys.DisableAttribute(Keys.F8);
+                range.SetValue(PredicateCandidate.bridgeCandidate, 1);
+                WithKeyLoop(window =>
+                {
+                    var status = (Label)typeof(FacadeThread).GetField("bridgeThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
+                    // No game window here: the capture reports that it has no image.
+                    Assert.True(Press(window, Keys.F8, () => status.Text == ReponseQueue.StartFilter(69686)));
+                });
+            }
+            finally
+            {
+                range.SetValue(PredicateCandidate.bridgeCandidate, oldRange);
+                keys.DisableAttribute(old);
+            }
+        }
+    }
+}
