@@ -2114,8 +2114,8 @@ namespace @void
 				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49376), Window_Position_Map); }
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49418)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49418)].Value = Window_Position_Filters; }
 				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49418), Window_Position_Filters); }
-				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53784)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(53784)].Value = m_BroadcasterPage; }
-				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(53784), m_BroadcasterPage); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49468)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49468)].Value = m_BroadcasterPage; }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49468), m_BroadcasterPage); }
 
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49514)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49514)].Value = Window_Position_Runs; }
 				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49514), Window_Position_Runs); }
