@@ -162,10 +162,13 @@ namespace @void
             this.toolSetGrid.Columns.Add("enmCost", "Enm $");
             this.toolSetGrid.Columns.Add("treCost", "Tre $");
             this.toolSetGrid.Columns[0].Width = 90;
+            // Rows stay in set order, so a row index is always the tool set's index.
+            this.toolSetGrid.Columns[0].SortMode = DataGridViewColumnSortMode.NotSortable;
             for (int column = 1; column < this.toolSetGrid.Columns.Count; column++)
             {
                 this.toolSetGrid.Columns[column].ValueType = typeof(double);
                 this.toolSetGrid.Columns[column].Width = 48;
+                this.toolSetGrid.Columns[column].SortMode = DataGridViewColumnSortMode.NotSortable;
             }
             this.toolSetGrid.Dock = DockStyle.Fill;
             this.toolSetGrid.Location = new Point(0, 0);
