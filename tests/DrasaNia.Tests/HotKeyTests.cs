@@ -8,14 +8,12 @@ using @void;
 
 namespace DrasaNia.Tests
 {
-    [Collection("Program")]
     public class HotKeyTests
     {
         // Runs the body on one STA thread with the main window up and the key loop running.
         private static void WithKeyLoop(Action<FacadeThread> body)
         {
-            Exception error = null;
-            var ui = new Thread(() =>
+            Sta.Run(() =>
             {
                 FacadeThread before = ClientCandidate.configurationCandidate;
                 var window = new FacadeThread();
@@ -24,10 +22,10 @@ namespace DrasaNia.Tests
                 {
                     IntPtr handle = window.Handle;
                     ClientCandidate.configurationCandidate = window;
+                    FactoryCandidate._ModelCandidate = false;
                     loop.Start();
                     body(window);
                 }
-                catch (Exception e) { error = e; }
                 finally
                 {
                     FactoryCandidate._ModelCandidate = true;
@@ -38,10 +36,6 @@ namespace DrasaNia.Tests
                     window.Dispose();
                 }
             });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            ui.Join();
-            if (error != null) throw new Exception("on the UI thread", error);
         }
 
         // Presses the key in the window, as its message loop hands key-downs to the application's

@@ -6,12 +6,13 @@ using @void;
 
 namespace DrasaNia.Tests
 {
-    [Collection("Program")]
     public class MapWindowTests : IDisposable
     {
         readonly TokenPage settings = PredicateCandidate.importerCandidate;
         readonly bool zoomOnP, followOnP, zoomAnimation, hexGridShow;
         readonly float hexRadius;
+        // No filters picked: a region change rebuilds the filter texts from their hidden separators.
+        readonly int[] resources, sizes;
 
         public MapWindowTests()
         {
@@ -20,6 +21,8 @@ namespace DrasaNia.Tests
             zoomAnimation = settings.Map_ZoomAnimation; hexGridShow = settings.Addon_HexGrid_Show;
             hexRadius = settings.Addon_Hexgrid_DeploymentRadius;
             settings.Map_ZoomOnP = settings.Map_FollowOnP = settings.Map_ZoomAnimation = false;
+            resources = settings.ExcludeHelper().ToArray(); sizes = settings.PatchHelper().ToArray();
+            settings.ExcludeHelper().Clear(); settings.PatchHelper().Clear();
         }
 
         public void Dispose()
@@ -27,6 +30,7 @@ namespace DrasaNia.Tests
             settings.Map_ZoomOnP = zoomOnP; settings.Map_FollowOnP = followOnP;
             settings.Map_ZoomAnimation = zoomAnimation; settings.Addon_HexGrid_Show = hexGridShow;
             settings.Addon_Hexgrid_DeploymentRadius = hexRadius;
+            settings.ExcludeHelper().AddRange(resources); settings.PatchHelper().AddRange(sizes);
         }
 
         static Bitmap Render(WrapperHelper window, int size)
@@ -48,6 +52,8 @@ namespace DrasaNia.Tests
             // Region 0 keeps the start-up spans; region 1 is 2 wide: 1024 map units, 16384 world.
             auth.m_Class = new[] { new Rectangle(0, 0, 4, 4), new Rectangle(1000, 2000, 2, 2) };
             auth.m_Tests = new[] { "none", "second region" };
+            Sta.Run(() =>
+            {
             var window = new WrapperHelper();
             try
             {
@@ -82,6 +88,7 @@ namespace DrasaNia.Tests
                 auth.m_Class = regions;
                 auth.m_Tests = names;
             }
+            });
         }
 
         [Fact]
@@ -89,6 +96,8 @@ namespace DrasaNia.Tests
         {
             Printer addOn = PredicateCandidate.m_AlgoCandidate;
             settings.Addon_Hexgrid_DeploymentRadius = 2048;
+            Sta.Run(() =>
+            {
             using (var window = new WrapperHelper())
             {
                 addOn.SelectReg();
@@ -111,6 +120,7 @@ namespace DrasaNia.Tests
                     addOn.MapReg(DateTime.MinValue);
                 }
             }
+            });
         }
 
         static bool SamePixels(Bitmap a, Bitmap b)

@@ -6,7 +6,6 @@ using @void;
 
 namespace DrasaNia.Tests
 {
-    [Collection("Program")]
     public class QueueHelperTests
     {
         private static void Login(SerializerThread window, string user, string password, bool auto)

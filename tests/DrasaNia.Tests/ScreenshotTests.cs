@@ -6,7 +6,6 @@ using @void;
 
 namespace DrasaNia.Tests
 {
-    [Collection("Program")]
     public class ScreenshotTests
     {
         // With no game window, the capture's window lookup leaves an empty window title behind;

@@ -1,22 +1,38 @@
 using System;
+using System.Collections.Concurrent;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+[assembly: Xunit.TestCollectionOrderer("DrasaNia.Tests.ProgramOrder", "DrasaNia.Tests")]
+
 namespace DrasaNia.Tests
 {
-    /// <summary>Runs WinForms code on its own STA thread and answers message boxes.</summary>
+    /// <summary>
+    /// Runs WinForms code on one STA thread shared by all tests: Mono's WinForms posts
+    /// BackgroundWorker and SynchronizationContext callbacks to the first thread that used it.
+    /// </summary>
     static class Sta
     {
+        private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        static Sta()
+        {
+            var thread = new Thread(() => { foreach (var action in work.GetConsumingEnumerable()) action(); }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
         internal static void Run(Action action)
         {
             Exception error = null;
-            var thread = new Thread(() => { try { action(); } catch (Exception e) { error = e; } });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            if (!thread.Join(TimeSpan.FromMinutes(2))) throw new TimeoutException();
+            var done = new ManualResetEventSlim();
+            work.Add(() => { try { action(); } catch (Exception e) { error = e; } finally { done.Set(); } });
+            if (!done.Wait(TimeSpan.FromMinutes(2)))
+                throw new TimeoutException();
             if (error != null)
-                throw new Exception("on the STA thread", error);
+                throw new Exception("on the UI thread", error);
         }
 
         /// <summary>Closes the message boxes that the action shows and returns their texts.</summary>
@@ -35,6 +51,24 @@ namespace DrasaNia.Tests
             timer.Start();
             try { action(); } finally { timer.Dispose(); }
             return seen;
+        }
+    }
+}
+
+namespace DrasaNia.Tests
+{
+    /// <summary>
+    /// The tests share the program's static objects, so they run one class at a time, in a fixed
+    /// order. A closed main window leaves its windows subscribed to the shared objects, so the
+    /// classes that open one run last.
+    /// </summary>
+    public class ProgramOrder : Xunit.ITestCollectionOrderer
+    {
+        private static readonly string[] last = { "HotKeyTests", "StartTests" };
+
+        public System.Collections.Generic.IEnumerable<Xunit.Abstractions.ITestCollection> OrderTestCollections(System.Collections.Generic.IEnumerable<Xunit.Abstractions.ITestCollection> collections)
+        {
+            return collections.OrderBy(c => Array.IndexOf(last, c.DisplayName.Split('.').Last())).ThenBy(c => c.DisplayName);
         }
     }
 }

@@ -9,7 +9,6 @@ using @void;
 
 namespace DrasaNia.Tests
 {
-    [Collection("Program")]
     public class StartTests
     {
         // Workers add to the log pool while the log window reads it on the UI thread.
@@ -43,11 +42,14 @@ namespace DrasaNia.Tests
                 importer.Login_Password = QueueHelper.RateAttribute("secret", QueueHelper.CreateAttribute("player" + ReponseQueue.StartFilter(76420)), "player");
                 int toggled = 0;
                 Form main = null;
+                Exception failure = null;
                 ClientCandidate.RunIterator(form =>
                 {
                     main = form;
                     form.Shown += (s, e) =>
                     {
+                      try
+                      {
                         var toolbar = form.Controls.OfType<AuthenticationThread>().Single();
                         foreach (var button in toolbar.Items.OfType<ToolStripButton>().Where(b => b.Enabled))
                         {
@@ -61,9 +63,13 @@ namespace DrasaNia.Tests
                             }
                         }
                         ErrorsFromWorkersReachTheLogWindow(((FacadeThread)form).configThread);
+                      }
+                      catch (Exception ex) { failure = ex; }
                         form.Close();
                     };
                 });
+                if (failure != null)
+                    throw failure;
                 Assert.Same(main, ClientCandidate.configurationCandidate);
                 Assert.Equal("player", PredicateCandidate.bridgeCandidate.InsertParser());
                 Assert.True(toggled >= 2, "toolbar windows toggled: " + toggled);

@@ -9,7 +9,6 @@ using @void;
 
 namespace DrasaNia.Tests
 {
-    [Collection("Program")]
     public class ToolsWindowTests
     {
         static readonly TokenPage Settings = PredicateCandidate.importerCandidate;
@@ -20,24 +19,15 @@ namespace DrasaNia.Tests
         /// </summary>
         static void WithToolsWindow(Action<ProductAttribute, DataGridView> body)
         {
-            Exception error = null;
-            var thread = new Thread(() =>
+            Sta.Run(() =>
             {
-                try
+                using (var window = new ProductAttribute())
                 {
-                    using (var window = new ProductAttribute())
-                    {
-                        window.Show();
-                        body(window, window.Controls.OfType<DataGridView>().Single());
-                        window.Close();
-                    }
+                    window.Show();
+                    body(window, window.Controls.OfType<DataGridView>().Single());
+                    window.Close();
                 }
-                catch (Exception ex) { error = ex; }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (error != null) throw new Exception("tools window", error);
         }
 
         [Fact]
