@@ -68,7 +68,7 @@ namespace DrasaNia.Tests
         public void AnEditedValueAndTheWindowPositionAreSavedAndLoaded()
         {
             string path = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).FilePath;
-            byte[] file = File.ReadAllBytes(path);
+            byte[] file = File.Exists(path) ? File.ReadAllBytes(path) : null;
             double radius = Settings.Player_EnmRadius[1];
             string position = Settings.Window_Position_Tools;
             try
@@ -95,7 +95,7 @@ namespace DrasaNia.Tests
             }
             finally
             {
-                File.WriteAllBytes(path, file);
+                if (file == null) File.Delete(path); else File.WriteAllBytes(path, file);
                 Settings.Player_EnmRadius[1] = radius;
                 Settings.Window_Position_Tools = position;
             }
