@@ -44,7 +44,7 @@ namespace @void
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(800, ex);
+                PredicateCandidate.CollectIterator(810, ex);
             }
             finally
             {

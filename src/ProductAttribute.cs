@@ -52,7 +52,7 @@ namespace @void
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(800, ex);
+                PredicateCandidate.CollectIterator(830, ex);
             }
             finally
             {
@@ -78,7 +78,7 @@ namespace @void
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(801, ex);
+                PredicateCandidate.CollectIterator(831, ex);
             }
         }
 
@@ -119,7 +119,7 @@ namespace @void
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(802, ex);
+                PredicateCandidate.CollectIterator(832, ex);
             }
         }
 

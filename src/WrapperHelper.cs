@@ -163,7 +163,7 @@ namespace @void
             }
             catch (Exception exception)
             {
-                PredicateCandidate.CollectIterator(800, exception);
+                PredicateCandidate.CollectIterator(820, exception);
             }
         }
 
