@@ -72,7 +72,7 @@ namespace DrasaNia.Tests
                     throw failure;
                 Assert.Same(main, ClientCandidate.configurationCandidate);
                 Assert.Equal("player", PredicateCandidate.bridgeCandidate.InsertParser());
-                Assert.True(toggled >= 2, "toolbar windows toggled: " + toggled);
+                Assert.Equal(7, toggled); // each of the toolbar's seven buttons
                 Assert.True(BroadcasterHelper.m_StructHelper && IssuerCandidate.m_AttrCandidate, "worker threads stopped");
             });
         }
