@@ -59,11 +59,11 @@ namespace DrasaNia.Tests
                 var trace = new StringWriter();
                 var listener = new System.Diagnostics.TextWriterTraceListener(trace);
                 System.Diagnostics.Trace.Listeners.Add(listener);
-                string shown = Sta.Answering(() => ok = ProducerHelper.CalcAttribute());
+                int shown = Sta.Answering(() => ok = ProducerHelper.CalcAttribute());
                 System.Diagnostics.Trace.Listeners.Remove(listener);
                 Directory.SetCurrentDirectory(home);
                 Assert.False(ok);
-                Assert.NotEmpty(shown);
+                Assert.Equal(1, shown);
                 Assert.Contains("1.0.0.0", trace.ToString());
             });
             Directory.Delete(dir, true);

@@ -35,16 +35,16 @@ namespace DrasaNia.Tests
                 throw new Exception("on the UI thread", error);
         }
 
-        /// <summary>Closes the message boxes that the action shows and returns their texts.</summary>
-        internal static string Answering(Action action)
+        /// <summary>Closes the message boxes that the action shows and returns how many there were.</summary>
+        internal static int Answering(Action action)
         {
-            string seen = "";
+            int seen = 0;
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
                 {
-                    seen += string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)) + "\n";
+                    seen++;
                     box.Close();
                 }
             };
