@@ -83,26 +83,25 @@ namespace @void
         }
 
         /// <summary>
-        /// Login, then the main window until it closes; again while log-out asks for it.
+        /// Login, then the main window until it closes; after a log-out the program starts afresh.
         /// </summary>
         internal static void RunIterator(Action<Form> setMainForm)
         {
-            do
+            m_StatusCandidate = false;
+            using (var login = new SerializerThread())
             {
-                m_StatusCandidate = false;
-                using (var login = new SerializerThread())
-                {
-                    if (login.ShowDialog() != DialogResult.OK)
-                        return;
-                }
-                configurationCandidate = new FacadeThread();
-                setMainForm(configurationCandidate);
-                var workers = new WorkerRecord();
-                workers.StartThreads();
-                Application.Run(configurationCandidate);
-                workers.StopThreads();
-                PredicateCandidate.importerCandidate.Save();
-            } while (m_StatusCandidate);
+                if (login.ShowDialog() != DialogResult.OK)
+                    return;
+            }
+            configurationCandidate = new FacadeThread();
+            setMainForm(configurationCandidate);
+            var workers = new WorkerRecord();
+            workers.StartThreads();
+            Application.Run(configurationCandidate);
+            workers.StopThreads();
+            PredicateCandidate.importerCandidate.Save();
+            if (m_StatusCandidate)
+                Application.Restart();
         }
     }
 }
