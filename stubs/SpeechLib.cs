@@ -6,7 +6,6 @@ namespace SpeechLib
 {
     public enum SpeechVoiceSpeakFlags
     {
-        SVSFDefault = 0,
         SVSFlagsAsync = 1
     }
 

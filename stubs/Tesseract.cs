@@ -10,10 +10,7 @@ namespace Tesseract
 {
     public enum EngineMode
     {
-        TesseractOnly = 0,
-        LstmOnly = 1,
-        TesseractAndLstm = 2,
-        Default = 3
+        TesseractOnly = 0
     }
 
     static class Native
