@@ -49,20 +49,25 @@ namespace @void
         }
 
         /// <summary>
-        /// Encrypts the saved password; RevertAttribute decrypts it.
+        /// Encrypts the saved password with the current user's data protection key, the given key
+        /// added as entropy; RevertAttribute decrypts it, and still reads a password saved under
+        /// the given key alone.
         /// </summary>
         internal static string RateAttribute(string plain, string key, string user)
         {
-            using (var aes = CreateCipher(key, user))
-            using (var encryptor = aes.CreateEncryptor())
-            {
-                byte[] data = Encoding.UTF8.GetBytes(plain);
-                return Convert.ToBase64String(encryptor.TransformFinalBlock(data, 0, data.Length));
-            }
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(plain), Encoding.UTF8.GetBytes(key), DataProtectionScope.CurrentUser));
         }
 
         internal static string RevertAttribute(string cipher, string key, string user)
         {
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(cipher), Encoding.UTF8.GetBytes(key), DataProtectionScope.CurrentUser));
+            }
+            catch (CryptographicException)
+            {
+                // Saved before under the given key alone.
+            }
             using (var aes = CreateCipher(key, user))
             using (var decryptor = aes.CreateDecryptor())
             {
