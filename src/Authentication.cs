@@ -891,11 +891,12 @@ namespace @void
                                     thisrule = new Template();
                                     #region execute rule
                                     cmd.CommandText = ReponseQueue.StartFilter(17214) + claimDeed.parser.ToString() + ReponseQueue.StartFilter(17362) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(17432) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(17508) + PredicateCandidate.schemaCandidate.NewReg().reponse.ToString() + ReponseQueue.StartFilter(17580) + PredicateCandidate.poolCandidate.DisablePage().AddSeconds(-PredicateCandidate.importerCandidate.Player_ClaimToDropMatchXHours * 3600.0).ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(17624);
-                                    double aDist = 0; bool found = false;
+                                    double aDist = 0, closestDist = 0; bool found = false;
                                     using (SQLiteDataReader sqlite_datareader = cmd.ExecuteReader())
                                     {
                                         while (sqlite_datareader.Read() && !found)
                                         {
+                                            thisrule = new Template();
                                             thisrule.val = sqlite_datareader.GetInt32(0);
                                             thisrule.m_System = sqlite_datareader.GetDouble(1);
                                             thisrule.definition.X = sqlite_datareader.GetInt32(2);
@@ -908,10 +909,14 @@ namespace @void
                                             if (aDist <= thisrule.m_System && closestInTimer == null) //.. the first closest is closest(due to order by in query)
                                             {
                                                 closestInTimer = thisrule;
+                                                closestDist = aDist;
                                                 found = true;
                                             }
                                             else if (aDist <= thisrule.m_System + 3 && closestOutsideTimer == null)
+                                            {
                                                 closestOutsideTimer = thisrule;
+                                                closestDist = aDist;
+                                            }
                                         }
                                     }
                                     #endregion
@@ -927,7 +932,7 @@ namespace @void
                                             thisrule = closestOutsideTimer;
                                         }
 
-                                        double distUsed = Math.Min(aDist, thisrule.m_System);
+                                        double distUsed = Math.Min(closestDist, thisrule.m_System);
                                         if (!PredicateCandidate.importerCandidate.Drop_ShrinkToClaim)
                                         {
                                             distUsed = thisrule.m_System;
