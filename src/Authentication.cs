@@ -648,7 +648,12 @@ namespace @void
                                 counter -= (rowsOfData.Length - 1);
                                 s_.ReportProgress(100, counter);
                             }
-                            catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(11164), ex); }
+                            catch (Exception ex)
+                            {
+                                PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(11164), ex);
+                                // Ends the loop: fetching again would fail on the same rows.
+                                counter = 0;
+                            }
 
                             FlushFacade(new EventArgs()); 
                         }
