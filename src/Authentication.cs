@@ -316,6 +316,7 @@ namespace @void
                         // remove used id from the pool
                         MoveReg(idMode);
                     }
+                    sqlite_datareader.Close();
                 }
                 c_.Close();
             }
@@ -341,6 +342,7 @@ namespace @void
                     {
                         status += sqlite_datareader.GetValue(1).ToString() + ReponseQueue.StartFilter(8496);
                     }
+                    sqlite_datareader.Close();
                 }
                 c_.Close();
             }
@@ -569,6 +571,7 @@ namespace @void
                                 countryId = sqlite_datareader.GetInt32(0);
                                 areaId = sqlite_datareader.GetInt32(1);
                             }
+                            sqlite_datareader.Close();
                         }
 
                         // query
@@ -718,6 +721,7 @@ namespace @void
                                      + isChange.ToString() + ReponseQueue.StartFilter(8840);
                             }
                         }
+                        sqlite_datareader.Close();
                     }
                     c_.Close();
                 }
@@ -1187,6 +1191,7 @@ namespace @void
                             prev._Listener = (float)sqlite_datareader.GetDouble(15);
                             prev._Decorator = (float)sqlite_datareader.GetDouble(16);
                         }
+                        sqlite_datareader.Close();
                     }
                     c_.Close();
                 }
@@ -1223,6 +1228,7 @@ namespace @void
                             prev._Listener = (float)sqlite_datareader.GetDouble(15);
                             prev._Decorator = (float)sqlite_datareader.GetDouble(16);
                         }
+                        sqlite_datareader.Close();
                     }
                     c_.Close();
                 }
@@ -1258,6 +1264,7 @@ namespace @void
                             prev1._Filter = sqlite_datareader.GetDouble(13);
                             prev.Add(prev1);
                         }
+                        sqlite_datareader.Close();
                     }
                     c_.Close();
                 }
@@ -1351,6 +1358,7 @@ namespace @void
                                 // add claim into the list
                                 claimItems.Add(new CreatorHelper(countryId, areaId, dateAdded_unixEpoch));
                             }
+                            sqlite_datareader.Close();
 
                             PredicateCandidate.refCandidate.AwakeRecord(claimItems);
                             
@@ -1507,6 +1515,7 @@ namespace @void
                                 strOut.AppendLine(tempString + ReponseQueue.StartFilter(16392) + aRule);
                             }
                         }
+                        sqlite_datareader.Close();
                         #endregion
                     }
                     c_.Close();
@@ -1557,6 +1566,7 @@ namespace @void
                                 validationString + ReponseQueue.StartFilter(19696) +
                                 tinyString.ToString() + ReponseQueue.StartFilter(40052));
                         }
+                        sqlite_datareader.Close();
                     }
                     c_.Close();
                 }
@@ -1602,6 +1612,7 @@ namespace @void
                                 xstring.ToString() + ReponseQueue.StartFilter(16392) + 
                                 xsynth.ToString() + ReponseQueue.StartFilter(40052));
                         }
+                        sqlite_datareader.Close();
                         strOut.Append(ReponseQueue.StartFilter(40522));
                     }
                     c_.Close();
@@ -2035,6 +2046,7 @@ namespace @void
 
                                 PredicateCandidate.refCandidate.ViewPage(x, y, ownerid, itemid, state, dtime, 0);
                             }
+                            sqlite_datareader.Close();
                         }
                     }
                     c_.Close();
@@ -2136,6 +2148,7 @@ namespace @void
                                 }
                             }
                         }
+                        sqlite_datareader.Close();
                     }
                     c_.Close();
                 }
@@ -2165,6 +2178,7 @@ namespace @void
                             claims = sqlite_datareader.GetInt32(0);
                             testfields = sqlite_datareader.GetInt32(1);
                         }
+                        sqlite_datareader.Close();
                     }
                     c_.Close();
                 }
