@@ -127,21 +127,25 @@ internal void PushReg(string asset)
              // Held for the whole close, so no other thread sees a session that is half saved.
              lock (this.m_Setter)
              {
+                 // With no session open (see ConcatReg) nothing is saved and no event is raised.
+                 if (this.ConcatReg() == 0)
+                 {
+                     return;
+                 }
                  try
                  {
                      this._Message._Getter = PredicateCandidate.poolCandidate.DisablePage();
                      // Sets the end time and yield on the open record before saving it.
                      this._Message.m_Producer = value;
                      PredicateCandidate._ObserverCandidate.FlushReg(this._Message);
-                     // A fresh empty record replaces the saved one, so the next close does not
-                     // write over it.
+                     // A fresh empty record replaces the saved one, so a next close finds no
+                     // open session.
                      this._Message = new Mapping();
                      this.DeleteFacade(new EventArgs());
                  }
                  catch (Exception x)
                  {
-                     // If no session is open, _Message is null; the error is logged with this code
-                     // and nothing is saved.
+                     // A failed save is logged with this code.
                      PredicateCandidate.CollectIterator(0x25c, x);
                  }
              }
