@@ -35,7 +35,7 @@ namespace @void
                 Trace.Write($"{facadeHelper++}|{m_FilterHelper}->");
                 if (File.Exists("config/libs.conf"))
                 {
-                    var libs = QueueHelper.InsertAttribute(File.ReadAllText("config/libs.conf"), @"^\s*([^\#|\s]*dll)\s*[\|]*\s*([^\#\s]*)\s*", "$1|$2\n").TrimEnd('\0').Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                    var libs = QueueHelper.InsertAttribute(File.ReadAllText("config/libs.conf"), @"^\s*([^\#|\s]*dll)[ \t]*[\|]*[ \t]*([^\#\s]*)\s*", "$1|$2\n").TrimEnd('\0').Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
                     if (libs.Length < 1)
                     {
                         Trace.WriteLine("failed");
@@ -59,7 +59,7 @@ namespace @void
                             
                         }
                         // A line with no "|version" part is only checked for existence.
-                        if (parts.Length > 1)
+                        if (parts.Length > 1 && parts[1] != "")
                         {
                             var version = line.Split('|')[1];
                             var oneVersion = QueueHelper.ReflectAttribute(path);

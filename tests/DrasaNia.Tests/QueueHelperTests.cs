@@ -70,6 +70,28 @@ namespace DrasaNia.Tests
         }
 
         [Fact]
+        public void LibsConfCheckTakesALineWithoutAVersionForTheLibraryAlone()
+        {
+            string home = Directory.GetCurrentDirectory();
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(Path.Combine(dir, "config"));
+            File.Copy(Path.Combine(home, "System.Data.SQLite.dll"), Path.Combine(dir, "System.Data.SQLite.dll"));
+            string line = "Dependencies/System.Data.SQLite.dll";
+            string version = System.Diagnostics.FileVersionInfo.GetVersionInfo(Path.Combine(dir, "System.Data.SQLite.dll")).FileVersion;
+            File.WriteAllText(Path.Combine(dir, "config/libs.conf"), line + "\n" + line + " | " + version + "\n" + line + "\n");
+            Sta.Run(() =>
+            {
+                Directory.SetCurrentDirectory(dir);
+                bool ok = false;
+                int shown = Sta.Answering(() => ok = ProducerHelper.CalcAttribute());
+                Directory.SetCurrentDirectory(home);
+                Assert.True(ok);
+                Assert.Equal(0, shown);
+            });
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
         public void ExportEncodingIsUndoneAndHashesAreStable()
         {
             string text = "a,b\nc\u00e9\t|";
