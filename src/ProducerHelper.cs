@@ -141,13 +141,13 @@ namespace @void
 
                 var ok = PredicateCandidate.PublishIterator();
 
-                // This line is skipped when PublishIterator throws, which leaves the trace
-                // indented one level.
+                // When PublishIterator throws, the catch below ends the block instead.
                 Trace.Unindent();
                 return ok;
             }
             catch (Exception e)
             {
+                Trace.Unindent();
                 Trace.WriteLine("exception");
                 PredicateCandidate.CollectIterator(11, e);
                 return false;
@@ -198,7 +198,9 @@ namespace @void
                     {
                         // FindIndex returns -1 when the heading is not found, so RemoveRange(0, 0)
                         // keeps every line. An unknown version is therefore treated as if every
-                        // entry were unread.
+                        // entry were unread. ToString(4) in SetFilter needs all four parts of the
+                        // version to be defined, otherwise it throws ArgumentException, which the
+                        // catch below turns into a false return.
                         var index = lines.FindIndex(context.SetFilter);
                         // Everything up to and including the current version's heading is removed,
                         // which assumes the history lists older entries first.
@@ -208,10 +210,7 @@ namespace @void
                             Trace.WriteLine("ok");
                             // The last remaining line is taken as the newest entry.
                             Trace.WriteLine("  1st unread: " + lines[lines.Count - 1]);
-                            // ToString(4) needs all four parts of the version to be defined,
-                            // otherwise it throws ArgumentException, which the catch below turns
-                            // into a false return.
-                            if (MessageBox.Show("New version " + context.m_ItemAttribute.ToString(4) + " available:\n" + lines[lines.Count - 1].Replace("## ", "").Replace("###", "") + "\n\n   view version history?", "Version History", MessageBoxButtons.YesNo)
+                            if (MessageBox.Show("New version available:\n" + lines[lines.Count - 1].Replace("## ", "").Replace("###", "") + "\n\n   view version history?", "Version History", MessageBoxButtons.YesNo)
                                 == DialogResult.Yes)
                             {
                                 Trace.WriteLine("viewing version history");
