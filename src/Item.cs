@@ -46,9 +46,10 @@ namespace @void
 [MethodImpl(MethodImplOptions.NoInlining)]
 protected virtual void DeleteFacade(EventArgs config)
 {
-if (this._Proccesor != null)
+EventHandler handler = this._Proccesor;
+if (handler != null)
 {
-this._Proccesor(this, config);
+handler(this, config);
 }
 }
 [MethodImpl(MethodImplOptions.NoInlining)]

@@ -50,9 +50,10 @@ namespace @void
         protected virtual void ResetFacade(EventArgs config)
         {
             // Skips the call when nobody is subscribed.
-            if (this.m_Creator != null)
+            EventHandler handler = this.m_Creator;
+            if (handler != null)
             {
-                this.m_Creator(this, config);
+                handler(this, config);
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]

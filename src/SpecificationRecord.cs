@@ -52,8 +52,9 @@ namespace @void
 		//--------------------------------------------------------------------------------------------------
 		protected virtual void VerifyFacade(EventArgs config)
 		{
-			if (containerRecord != null)							// Is the listner installed
-				containerRecord(this, config);					// Yes call the delegates
+			EventHandler handler = containerRecord;
+			if (handler != null)							// Is the listner installed
+				handler(this, config);					// Yes call the delegates
 		}
 		
 		//--------------------------------------------------------------------------------------------------
