@@ -316,6 +316,7 @@ namespace @void
                         // remove used id from the pool
                         MoveReg(idMode);
                     }
+                    sqlite_datareader.Close();
                 }
                 c_.Close();
             }
@@ -341,6 +342,7 @@ namespace @void
                     {
                         status += sqlite_datareader.GetValue(1).ToString() + ReponseQueue.StartFilter(8496);
                     }
+                    sqlite_datareader.Close();
                 }
                 c_.Close();
             }
@@ -569,6 +571,7 @@ namespace @void
                                 countryId = sqlite_datareader.GetInt32(0);
                                 areaId = sqlite_datareader.GetInt32(1);
                             }
+                            sqlite_datareader.Close();
                         }
 
                         // query
@@ -648,7 +651,12 @@ namespace @void
                                 counter -= (rowsOfData.Length - 1);
                                 s_.ReportProgress(100, counter);
                             }
-                            catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(11164), ex); }
+                            catch (Exception ex)
+                            {
+                                PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(11164), ex);
+                                // Ends the loop: fetching again would fail on the same rows.
+                                counter = 0;
+                            }
 
                             FlushFacade(new EventArgs()); 
                         }
@@ -713,6 +721,7 @@ namespace @void
                                      + isChange.ToString() + ReponseQueue.StartFilter(8840);
                             }
                         }
+                        sqlite_datareader.Close();
                     }
                     c_.Close();
                 }
@@ -891,11 +900,12 @@ namespace @void
                                     thisrule = new Template();
                                     #region execute rule
                                     cmd.CommandText = ReponseQueue.StartFilter(17214) + claimDeed.parser.ToString() + ReponseQueue.StartFilter(17362) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(17432) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(17508) + PredicateCandidate.schemaCandidate.NewReg().reponse.ToString() + ReponseQueue.StartFilter(17580) + PredicateCandidate.poolCandidate.DisablePage().AddSeconds(-PredicateCandidate.importerCandidate.Player_ClaimToDropMatchXHours * 3600.0).ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(17624);
-                                    double aDist = 0; bool found = false;
+                                    double aDist = 0, closestDist = 0; bool found = false;
                                     using (SQLiteDataReader sqlite_datareader = cmd.ExecuteReader())
                                     {
                                         while (sqlite_datareader.Read() && !found)
                                         {
+                                            thisrule = new Template();
                                             thisrule.val = sqlite_datareader.GetInt32(0);
                                             thisrule.m_System = sqlite_datareader.GetDouble(1);
                                             thisrule.definition.X = sqlite_datareader.GetInt32(2);
@@ -908,10 +918,14 @@ namespace @void
                                             if (aDist <= thisrule.m_System && closestInTimer == null) //.. the first closest is closest(due to order by in query)
                                             {
                                                 closestInTimer = thisrule;
+                                                closestDist = aDist;
                                                 found = true;
                                             }
                                             else if (aDist <= thisrule.m_System + 3 && closestOutsideTimer == null)
+                                            {
                                                 closestOutsideTimer = thisrule;
+                                                closestDist = aDist;
+                                            }
                                         }
                                     }
                                     #endregion
@@ -927,7 +941,7 @@ namespace @void
                                             thisrule = closestOutsideTimer;
                                         }
 
-                                        double distUsed = Math.Min(aDist, thisrule.m_System);
+                                        double distUsed = Math.Min(closestDist, thisrule.m_System);
                                         if (!PredicateCandidate.importerCandidate.Drop_ShrinkToClaim)
                                         {
                                             distUsed = thisrule.m_System;
@@ -1177,6 +1191,7 @@ namespace @void
                             prev._Listener = (float)sqlite_datareader.GetDouble(15);
                             prev._Decorator = (float)sqlite_datareader.GetDouble(16);
                         }
+                        sqlite_datareader.Close();
                     }
                     c_.Close();
                 }
@@ -1213,6 +1228,7 @@ namespace @void
                             prev._Listener = (float)sqlite_datareader.GetDouble(15);
                             prev._Decorator = (float)sqlite_datareader.GetDouble(16);
                         }
+                        sqlite_datareader.Close();
                     }
                     c_.Close();
                 }
@@ -1248,6 +1264,7 @@ namespace @void
                             prev1._Filter = sqlite_datareader.GetDouble(13);
                             prev.Add(prev1);
                         }
+                        sqlite_datareader.Close();
                     }
                     c_.Close();
                 }
@@ -1341,6 +1358,7 @@ namespace @void
                                 // add claim into the list
                                 claimItems.Add(new CreatorHelper(countryId, areaId, dateAdded_unixEpoch));
                             }
+                            sqlite_datareader.Close();
 
                             PredicateCandidate.refCandidate.AwakeRecord(claimItems);
                             
@@ -1497,6 +1515,7 @@ namespace @void
                                 strOut.AppendLine(tempString + ReponseQueue.StartFilter(16392) + aRule);
                             }
                         }
+                        sqlite_datareader.Close();
                         #endregion
                     }
                     c_.Close();
@@ -1547,6 +1566,7 @@ namespace @void
                                 validationString + ReponseQueue.StartFilter(19696) +
                                 tinyString.ToString() + ReponseQueue.StartFilter(40052));
                         }
+                        sqlite_datareader.Close();
                     }
                     c_.Close();
                 }
@@ -1592,6 +1612,7 @@ namespace @void
                                 xstring.ToString() + ReponseQueue.StartFilter(16392) + 
                                 xsynth.ToString() + ReponseQueue.StartFilter(40052));
                         }
+                        sqlite_datareader.Close();
                         strOut.Append(ReponseQueue.StartFilter(40522));
                     }
                     c_.Close();
@@ -2025,6 +2046,7 @@ namespace @void
 
                                 PredicateCandidate.refCandidate.ViewPage(x, y, ownerid, itemid, state, dtime, 0);
                             }
+                            sqlite_datareader.Close();
                         }
                     }
                     c_.Close();
@@ -2126,6 +2148,7 @@ namespace @void
                                 }
                             }
                         }
+                        sqlite_datareader.Close();
                     }
                     c_.Close();
                 }
@@ -2155,6 +2178,7 @@ namespace @void
                             claims = sqlite_datareader.GetInt32(0);
                             testfields = sqlite_datareader.GetInt32(1);
                         }
+                        sqlite_datareader.Close();
                     }
                     c_.Close();
                 }

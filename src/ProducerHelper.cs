@@ -35,7 +35,7 @@ namespace @void
                 Trace.Write($"{facadeHelper++}|{m_FilterHelper}->");
                 if (File.Exists("config/libs.conf"))
                 {
-                    var libs = QueueHelper.InsertAttribute(File.ReadAllText("config/libs.conf"), @"^\s*([^\#|\s]*dll)\s*[\|]*\s*([^\#\s]*)\s*", "$1|$2\n").TrimEnd('\0').Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                    var libs = QueueHelper.InsertAttribute(File.ReadAllText("config/libs.conf"), @"^\s*([^\#|\s]*dll)[ \t]*[\|]*[ \t]*([^\#\s]*)\s*", "$1|$2\n").TrimEnd('\0').Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
                     if (libs.Length < 1)
                     {
                         Trace.WriteLine("failed");
@@ -59,7 +59,7 @@ namespace @void
                             
                         }
                         // A line with no "|version" part is only checked for existence.
-                        if (parts.Length > 1)
+                        if (parts.Length > 1 && parts[1] != "")
                         {
                             var version = line.Split('|')[1];
                             var oneVersion = QueueHelper.ReflectAttribute(path);
@@ -141,13 +141,13 @@ namespace @void
 
                 var ok = PredicateCandidate.PublishIterator();
 
-                // This line is skipped when PublishIterator throws, which leaves the trace
-                // indented one level.
+                // When PublishIterator throws, the catch below ends the block instead.
                 Trace.Unindent();
                 return ok;
             }
             catch (Exception e)
             {
+                Trace.Unindent();
                 Trace.WriteLine("exception");
                 PredicateCandidate.CollectIterator(11, e);
                 return false;
@@ -198,7 +198,9 @@ namespace @void
                     {
                         // FindIndex returns -1 when the heading is not found, so RemoveRange(0, 0)
                         // keeps every line. An unknown version is therefore treated as if every
-                        // entry were unread.
+                        // entry were unread. ToString(4) in SetFilter needs all four parts of the
+                        // version to be defined, otherwise it throws ArgumentException, which the
+                        // catch below turns into a false return.
                         var index = lines.FindIndex(context.SetFilter);
                         // Everything up to and including the current version's heading is removed,
                         // which assumes the history lists older entries first.
@@ -208,10 +210,7 @@ namespace @void
                             Trace.WriteLine("ok");
                             // The last remaining line is taken as the newest entry.
                             Trace.WriteLine("  1st unread: " + lines[lines.Count - 1]);
-                            // ToString(4) needs all four parts of the version to be defined,
-                            // otherwise it throws ArgumentException, which the catch below turns
-                            // into a false return.
-                            if (MessageBox.Show("New version " + context.m_ItemAttribute.ToString(4) + " available:\n" + lines[lines.Count - 1].Replace("## ", "").Replace("###", "") + "\n\n   view version history?", "Version History", MessageBoxButtons.YesNo)
+                            if (MessageBox.Show("New version available:\n" + lines[lines.Count - 1].Replace("## ", "").Replace("###", "") + "\n\n   view version history?", "Version History", MessageBoxButtons.YesNo)
                                 == DialogResult.Yes)
                             {
                                 Trace.WriteLine("viewing version history");
