@@ -38,8 +38,14 @@ namespace @void
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnSourceChanged(object sender, EventArgs e)
         {
-            // A source change reloads unconditionally. The existing controls are not removed
-            // first, so new icons are added on top.
+            // A source change reloads unconditionally, after the existing icons are removed so that
+            // the new ones do not stack on top of them.
+            foreach (var page in new[] { tabPage1, tabPage2, tabPage3 })
+                while (page.Controls.Count > 0)
+                {
+                    ((PictureBox)page.Controls[0]).Image?.Dispose();
+                    page.Controls[0].Dispose();
+                }
             LoadIcons();
         }
 
