@@ -100,13 +100,16 @@ namespace @void
                         picture.Tag = item;
                         picture.BorderStyle = BorderStyle.None;
 
+                        // Each swap loads a fresh copy of the resource, so the replaced one is disposed.
                         picture.MouseEnter += delegate (Object sender, EventArgs args)
                         {
-                            ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.client]);
+                            using (((PictureBox)sender).Image)
+                                ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.client]);
                         };
                         picture.MouseLeave += delegate (Object sender, EventArgs args)
                         {
-                            ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.client] + ReponseQueue.StartFilter(62670));
+                            using (((PictureBox)sender).Image)
+                                ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.client] + ReponseQueue.StartFilter(62670));
                         };
 
                         // Only items whose m_Composer matches the current bridge value are shown.
@@ -163,10 +166,12 @@ namespace @void
                             new float[] {0, 0, 0, 1, 0},
                             new float[] {0, 0, 0, 0, 1}
                     });
-                var attributes = new System.Drawing.Imaging.ImageAttributes();
-                attributes.SetColorMatrix(matrix);
-                graphics.DrawImage(v, new Rectangle(0, 0, v.Width, v.Height), 0, 0, v.Width, v.Height, GraphicsUnit.Pixel, attributes);
-                graphics.Dispose();
+                using (graphics)
+                using (var attributes = new System.Drawing.Imaging.ImageAttributes())
+                {
+                    attributes.SetColorMatrix(matrix);
+                    graphics.DrawImage(v, new Rectangle(0, 0, v.Width, v.Height), 0, 0, v.Width, v.Height, GraphicsUnit.Pixel, attributes);
+                }
                 return result;
             }
             return null;
@@ -424,13 +429,13 @@ namespace @void
 
                     Bitmap line2;
                     Bitmap line3;
-                    var line4 = new Bitmap(1, 1);
-                    var line5 = new Bitmap(1, 1);
+                    Bitmap line4 = null;
+                    Bitmap line5 = null;
 
-                    var scaled2 = new Bitmap(1, 1);
-                    var scaled3 = new Bitmap(1, 1);
-                    var scaled4 = new Bitmap(1, 1);
-                    var scaled5 = new Bitmap(1, 1);
+                    Bitmap scaled2 = null;
+                    Bitmap scaled3 = null;
+                    Bitmap scaled4 = null;
+                    Bitmap scaled5 = null;
 
                     var line1 = textArea.Clone(new Rectangle(0, 0, 300, 21), textArea.PixelFormat);
                     line2 = textArea.Clone(new Rectangle(0, 21, 300, 21), textArea.PixelFormat);
@@ -478,6 +483,9 @@ namespace @void
                     var serviceText = RoleThread.InterpretPicture(scaled3, false).Trim();
                     var timeText = m_StrategyHelper ? RoleThread.InterpretPicture(scaled4, false).Trim() : "";
                     var locationText = RoleThread.InterpretPicture(scaled5, false).Trim();
+                    // The text is read, so every clip is released before the checks below return.
+                    foreach (var clip in new[] { textArea, labelArea, markFirst, markSecond, markThird, line1, line2, line3, line4, line5, scaled1, scaled2, scaled3, scaled4, scaled5 })
+                        clip?.Dispose();
 
                     // Only the text after the first ':' is kept as the number. If there is no
                     // colon, the number text becomes empty, TryParse fails, and the method falls
