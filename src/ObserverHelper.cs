@@ -296,13 +296,15 @@ namespace @void
                     // the crop before any strip is cut out. This blanks that band in the header
                     // strip and in all five rows.
                     attr.FillRectangle(Brushes.Black, new Rectangle(137, 0, 14, v.Height));
+                    attr.Dispose();
 
                     #region resize
 
-                    Bitmap model = new Bitmap(1,1), part = new Bitmap(1,1), context = new Bitmap(1,1), _result = new Bitmap(1,1), config = new Bitmap(1,1), network = new Bitmap(1,1);
+                    Bitmap model, part, context, _result, config, network;
                     // The header strip covers x 45 to x 224 in the top 19 rows of the crop. It is
                     // the only strip used for the hash.
-                    network = RequestThread.SelectMock(v.Clone(new Rectangle(45, 0, 180, 19), v.PixelFormat), 4);
+                    Bitmap header = v.Clone(new Rectangle(45, 0, 180, 19), v.PixelFormat);
+                    network = RequestThread.SelectMock(header, 4);
                     RequestThread.DisableMock(RequestThread.OrderMock(RequestThread.ChangeMock(network), 110, 10), network);
 
 
@@ -319,6 +321,7 @@ namespace @void
                     // as a repeat. Both return the clone with its default code.
                     if (_WatcherHelper.Contains(_worldHash) || _worldHash == 0)
                     {
+                        foreach (var used in new[] { v, header, network }) used.Dispose();
                         return clone;
                     }
                     scannedMv.m_Pool = _worldHash;
@@ -345,7 +348,8 @@ namespace @void
                     RequestThread.DisableMock(RequestThread.OrderMock(RequestThread.ChangeMock(config), 110, 10), config);
 
                     // The static fields get copies of the bitmaps, so later changes to the local
-                    // bitmaps do not reach them.
+                    // bitmaps do not reach them; the copies they held before are released.
+                    foreach (var old in new[] { _PoolHelper, refHelper, schemaHelper, algoHelper, _ValueHelper, registryHelper }) old?.Dispose();
                     _PoolHelper = new Bitmap(model);
                     refHelper = new Bitmap(part);
                     schemaHelper = new Bitmap(context);
@@ -362,6 +366,7 @@ namespace @void
                     string sr = RoleThread.InterpretPicture(context, false);
                     string wd = RoleThread.InterpretPicture(_result, false);
                     string wh = RoleThread.InterpretPicture(config, false);
+                    foreach (var used in new[] { v, header, db, io, pool, _desc, _info, model, part, context, _result, config, network }) used.Dispose();
 
                     // Every row gets the same replacements. The label misreads become "[GET]", and
                     // a value of "[GET]" is stored as −1 further down.
