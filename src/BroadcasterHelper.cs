@@ -169,8 +169,8 @@ namespace @void
                 var _SourceThread = new Point(0, 0);
                 // Last known claim anchor, used the same way as the drop anchor.
                 var _EntityThread = new Point(0, 0);
-                // Times a single pass. It is reset at the end of each pass, so every pass starts
-                // from zero.
+                // Times a single pass. It is restarted at the start of each pass, so every pass
+                // starts from zero, also after a pass that failed.
                 var _SelectorThread = new Stopwatch();
                 long _SubscriberThread = 0;
                 var _StoreThread = new Stopwatch();
@@ -192,7 +192,7 @@ namespace @void
                         error = 0;
                         poll = 0;
                         push = 0;
-                        _SelectorThread.Start();
+                        _SelectorThread.Restart();
                         _SubscriberThread = 0;
                         // Window handle lookup. IntPtr.Zero means no window was found, and the
                         // whole pass is skipped except for the wait and the statistics.
