@@ -232,6 +232,7 @@ namespace @void
                                     {
                                         // Captures the window. The request flag is only served
                                         // when a frame was actually taken.
+                                        backupImage.Dispose();
                                         backupImage = RequestThread.RemoveQueue(cand);
                                         callback = CheckQueue(_SelectorThread.ElapsedMilliseconds,
                                             ref _SubscriberThread);
@@ -321,6 +322,8 @@ namespace @void
                                                 var yprocArray2 = RequestThread.ComputeMock(yprocArray, 1.3f);
                                                 RequestThread.DisableMock(xprocArray1, xradarImage);
                                                 RequestThread.DisableMock(yprocArray2, yradarImage);
+                                                var xcrop = xradarImage;
+                                                var ycrop = yradarImage;
                                                 xradarImage = RequestThread.SelectMock(xradarImage, 4);
                                                 yradarImage = RequestThread.SelectMock(yradarImage, 4);
                                                 var xradarIntArray2 = RequestThread.ChangeMock(xradarImage);
@@ -339,6 +342,7 @@ namespace @void
                                                 percText = RoleThread.InterpretPicture(xradarImage, true);
                                                 rank2A = percText.Replace(ReponseQueue.StartFilter(40618), "");
                                                 rank1 = RoleThread.InterpretPicture(yradarImage, true);
+                                                foreach (var used in new[] { xcrop, ycrop, xradarImage, yradarImage }) used.Dispose();
                                                 rank2 = rank1.Replace(ReponseQueue.StartFilter(40618), "");
                                                 percText = percText.Replace(ReponseQueue.StartFilter(8840),
                                                         ReponseQueue.StartFilter(0))
@@ -783,6 +787,8 @@ namespace @void
                                             doneSomething ? 1 : 0);
                                     }
                                 }
+
+                                backupImage.Dispose();
                             }
                         }
 
