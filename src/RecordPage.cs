@@ -465,6 +465,7 @@ namespace @void
 				using (FileStream stream = new FileStream(ReponseQueue.StartFilter(48836), FileMode.Open, FileAccess.Read))
 				using (Image loaded = Image.FromStream(stream))
 				{
+					_image.Dispose();
 					_image = new Bitmap(loaded);
 				}
 			}
