@@ -55,7 +55,10 @@ namespace @void
         [MethodImpl(MethodImplOptions.NoInlining)]
         void HideOnClose(object sender, FormClosingEventArgs e)
         {
-            // Closing only hides the form, so the instance and its loaded icons survive reopening.
+            // The user's close only hides the form, so the instance and its loaded icons survive
+            // reopening. Other closes (application exit, log-off, shutdown) go ahead.
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             e.Cancel = true;
             Hide();
         }

@@ -9,8 +9,8 @@ using Tesseract;
 namespace @void
 {
     /// <summary>
-    /// Window listing log entries from the shared pool; closing hides it, so the instance and its
-    /// list survive.
+    /// Window listing log entries from the shared pool; the user's close hides it, so the instance
+    /// and its list survive.
     /// </summary>
     class ComparatorHelper : Form
     {
@@ -72,8 +72,11 @@ namespace @void
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ComparatorHelper_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancelling the close and hiding keeps the form reusable; a real close would dispose
-            // it and later invokes on it would fail.
+            // Cancelling the user's close and hiding keeps the form reusable; a real close would
+            // dispose it and later invokes on it would fail. Other closes (application exit,
+            // log-off, shutdown) go ahead.
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             e.Cancel = true;
             this.Hide();
         }

@@ -301,9 +301,10 @@ namespace @void
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ComputeIdentifier(object setup, FormClosingEventArgs b)
         {
-            // Closing is cancelled and the window only hidden. The form instance, its event
-            // subscriptions and the tree survive and can be shown again.
-            b.Cancel = true; this.Hide();
+            // The user's close is cancelled and the window only hidden. The form instance, its
+            // event subscriptions and the tree survive and can be shown again. Other closes
+            // (application exit, log-off, shutdown) go ahead.
+            if (b.CloseReason == CloseReason.UserClosing) { b.Cancel = true; this.Hide(); }
 
         }
 

@@ -11,8 +11,8 @@ namespace @void
 {
     /// <summary>
     /// Settings window. Its tabs show and reset the tracked counters and set up screenshots, the
-    /// key, spoken alerts, screen-region calibration and display colours. Closing only hides it, so
-    /// one instance lives for the whole session.
+    /// key, spoken alerts, screen-region calibration and display colours. The user's close only
+    /// hides it, so one instance lives for the whole session.
     /// </summary>
     internal class GlobalCandidate : Form
     {
@@ -795,9 +795,10 @@ namespace @void
         }
 
         /// <summary>
-        /// Closing the window resets counter 0, refreshes four labels, and then cancels the close
-        /// and hides the form. Cancel and Hide sit outside the try, so the window hides even if the
-        /// refresh fails, and the same instance can be shown again.
+        /// Closing the window resets counter 0, refreshes four labels, and then cancels the user's
+        /// close and hides the form; other closes (application exit, log-off, shutdown) go ahead.
+        /// Cancel and Hide sit outside the try, so the window hides even if the refresh fails, and
+        /// the same instance can be shown again.
         /// </summary>
         private void InstantiateIdentifier(object task, FormClosingEventArgs token)
         {
@@ -813,6 +814,8 @@ namespace @void
             {
                 PredicateCandidate.CollectIterator(1106, ex);
             }
+            if (token.CloseReason != CloseReason.UserClosing)
+                return;
             token.Cancel = true;
             base.Hide();
         }
@@ -2365,7 +2368,7 @@ namespace @void
             base.Icon = (Icon)componentResourceManager.GetObject(ReponseQueue.StartFilter(56850));
             base.Name = ReponseQueue.StartFilter(96022);
             this.Text = ReponseQueue.StartFilter(96022);
-            // Closing is intercepted to hide the window instead of disposing it.
+            // The user's close is intercepted to hide the window instead of disposing it.
             base.FormClosing += InstantiateIdentifier;
             this.workerCandidate.ResumeLayout(false);
             this.m_RepositoryParser.ResumeLayout(false);

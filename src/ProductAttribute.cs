@@ -8,7 +8,8 @@ namespace @void
     /// <summary>
     /// Tools window: one row per tool set with its name, three radii and three costs. An edited
     /// cell is written straight into the settings array, so Save keeps it. Choosing a row makes it
-    /// the active tool set and puts its radii on the radar at once. Closing only hides it.
+    /// the active tool set and puts its radii on the radar at once. The user's close only
+    /// hides it.
     /// </summary>
     class ProductAttribute : Form
     {
@@ -126,7 +127,10 @@ namespace @void
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ProductAttribute_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancelling the close and hiding keeps the one instance the main window toggles.
+            // Cancelling the user's close and hiding keeps the one instance the main window
+            // toggles. Other closes (application exit, log-off, shutdown) go ahead.
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             e.Cancel = true;
             this.Hide();
         }

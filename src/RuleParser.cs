@@ -244,8 +244,11 @@ namespace @void
         // 关闭
         private void ViewIdentifier(object ident, FormClosingEventArgs cust)
         {
-            // Closing only hides the window, so the instance and its event subscriptions stay
-            // alive and it can be shown again.
+            // The user's close only hides the window, so the instance and its event subscriptions
+            // stay alive and it can be shown again. Other closes (application exit, log-off,
+            // shutdown) go ahead.
+            if (cust.CloseReason != CloseReason.UserClosing)
+                return;
             cust.Cancel = true;
             this.Hide();
         }

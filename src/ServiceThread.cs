@@ -11,8 +11,8 @@ namespace @void
 
     /// <summary>
     /// Options window whose controls write straight into the settings object on every change, so
-    /// there is no separate apply or save step. Closing only hides it, so one instance lives for
-    /// the whole run.
+    /// there is no separate apply or save step. The user's close only hides it, so one instance
+    /// lives for the whole run.
     /// </summary>
     internal class ServiceThread : Form
     {
@@ -440,8 +440,11 @@ namespace @void
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ServiceThread_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancelling the close keeps the form and its event subscriptions alive. The next Show
-            // reuses the same state.
+            // Cancelling the user's close keeps the form and its event subscriptions alive. The
+            // next Show reuses the same state. Other closes (application exit, log-off, shutdown)
+            // go ahead.
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             e.Cancel = true;
             this.Hide();
         }

@@ -9,8 +9,8 @@ namespace @void
 {
     /// <summary>
     /// Map window. It draws what DicPage holds, in DicPage's map coordinates, with GDI+ in its own
-    /// paint (the plain stand-in for the DirectX renderer). Closing only hides it, so one instance
-    /// lives for the whole run.
+    /// paint (the plain stand-in for the DirectX renderer). The user's close only hides it, so one
+    /// instance lives for the whole run; application exit, log-off and shutdown close it.
     /// </summary>
     class WrapperHelper : Form
     {
@@ -25,7 +25,7 @@ namespace @void
             this.ForeColor = Color.White;
             this.ClientSize = new Size(512, 512);
             this.DoubleBuffered = true;
-            this.FormClosing += (sender, e) => { e.Cancel = true; Hide(); };
+            this.FormClosing += (sender, e) => { if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; Hide(); } };
             EventHandler redraw = new EventHandler(this.OnMapChanged);
             PredicateCandidate.refCandidate.InvokeRecord(redraw);
             PredicateCandidate.refCandidate.RateRecord(redraw);

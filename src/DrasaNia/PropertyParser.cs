@@ -124,8 +124,11 @@ namespace DrasaNia
 
         private void Form_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancelling the close and hiding the form keeps the instance alive, so it can be
-            // shown again with its browser state.
+            // Cancelling the user's close and hiding the form keeps the instance alive, so it can
+            // be shown again with its browser state. Other closes (application exit, log-off,
+            // shutdown) go ahead.
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             e.Cancel = true;
             Hide();
         }

@@ -64,7 +64,7 @@ namespace DrasaNia.Tests
     /// </summary>
     public class ProgramOrder : Xunit.ITestCollectionOrderer
     {
-        private static readonly string[] last = { "HotKeyTests", "StartTests" };
+        private static readonly string[] last = { "HotKeyTests", "StartTests", "MainWindowTests" };
 
         public System.Collections.Generic.IEnumerable<Xunit.Abstractions.ITestCollection> OrderTestCollections(System.Collections.Generic.IEnumerable<Xunit.Abstractions.ITestCollection> collections)
         {
