@@ -879,13 +879,16 @@ internal class FacadeThread : Form{
     }
 
     private void LogoutMock(object init, EventArgs cust){
+        // One import at a time: m_ConsumerThread cannot start again while it runs.
+        if (m_ConsumerThread.IsBusy)
+            return;
         m_ConfigurationThread.Title = ReponseQueue.StartFilter(72682);
         m_ConfigurationThread.Filter = ReponseQueue.StartFilter(72240);
         m_ConfigurationThread.DefaultExt = ReponseQueue.StartFilter(72716);
         m_ConfigurationThread.InitialDirectory = Application.StartupPath;
 
         // The import runs on m_ConsumerThread. Yes and No select the one-character prefix that
-        // RunMock reads back. Calling RunWorkerAsync while an import is still running throws.
+        // RunMock reads back.
         if (m_ConfigurationThread.ShowDialog() == DialogResult.OK){
             DialogResult res = MessageBox.Show(ReponseQueue.StartFilter(72726), ReponseQueue.StartFilter(72840), MessageBoxButtons.YesNo);
             if (res == DialogResult.Yes)
