@@ -320,7 +320,7 @@ namespace @void
 
                     PictureBox pictureBox = new PictureBox();
                     // Entries beyond the end of the stored colour list fall back to AntiqueWhite.
-                    // The list is only read here, and nothing is appended to it.
+                    // The list is only read here; AssetIdentifier pads it when such a row is set.
                     if (PredicateCandidate.importerCandidate.PatchCandidate().Count > i)
                         pictureBox.BackColor = PredicateCandidate.importerCandidate.PatchCandidate()[i];
                     else
@@ -424,8 +424,12 @@ namespace @void
                             if (group == ReponseQueue.StartFilter(89090))
                             {
                                 // Dynamic rows carry their list index after the colon. int.Parse
-                                // throws if that part is not a number.
+                                // throws if that part is not a number. A row beyond the stored list
+                                // showed the AntiqueWhite fallback, so the list is padded with it
+                                // up to that row, as Save pads it.
                                 int index = int.Parse(array[1]);
+                                while (PredicateCandidate.importerCandidate.PatchCandidate().Count <= index)
+                                    PredicateCandidate.importerCandidate.PatchCandidate().Add(Color.AntiqueWhite);
                                 PredicateCandidate.importerCandidate.PatchCandidate()[index] = this._ProxyParser.Color;
                                 PredicateCandidate.importerCandidate.LogoutFacade(new EventArgs());
                             }
