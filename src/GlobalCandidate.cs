@@ -1081,10 +1081,21 @@ namespace @void
             }
             // Final click. It records the second point and resets the flags so the next capture
             // starts fresh. Each point is the crop origin plus the zoom origin plus the picked
-            // offset, which gives screenshot coordinates.
+            // offset, which gives screenshot coordinates. A second point less than 2 pixels below
+            // the first would give both regions no width (or a negative one), so the crop is
+            // shown again, as after the first point, and the second zoom is aimed anew.
             if (this.paramCandidate && !this._ClassCandidate && this.m_ComparatorCandidate && this.testsCandidate)
             {
                 this.ruleCandidate = new Point(cfg.X / GlobalCandidate.collectionCandidate, cfg.Y / GlobalCandidate.collectionCandidate);
+                if (this.m_TagCandidate.Y + this.ruleCandidate.Y < this.customerCandidate.Y + this._ExceptionCandidate.Y + 2)
+                {
+                    this._DescriptorParser.Image = this.callbackCandidate;
+                    this._DescriptorParser.SizeMode = PictureBoxSizeMode.Zoom;
+                    this.methodParser.Text = ReponseQueue.StartFilter(89770);
+                    this._ClassCandidate = true;
+                    this.testsCandidate = false;
+                    return;
+                }
                 this.paramCandidate = false;
                 this._ClassCandidate = false;
                 this.m_ComparatorCandidate = false;
@@ -1095,8 +1106,9 @@ namespace @void
                 // The vertical distance between the two points sets the scale, with 390 pixels as
                 // scale 1. At scale 1 the first region sits at (-352, +384) from the first point
                 // with size 126x58, and the second sits at (-325, 0) with size 386x386. A distance
-                // of 195 halves all of these, for example to 63x29. If the second point is above
-                // the first, the scale is negative and the sizes come out negative.
+                // of 195 halves all of these, for example to 63x29. The second point is at least
+                // 2 pixels below the first, so the scale is positive and the second region at
+                // least 1 pixel wide.
                 float scale = (float)(point2.Y - point.Y) / 390f;
                 Point point3 = new Point(point.X - (int)(scale * 352f), point.Y + (int)(scale * 384f));
                 Size size = new Size((int)(scale * 126f), (int)(scale * 58f));

@@ -1,0 +1,89 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using @void;
+
+namespace DrasaNia.Tests
+{
+    public class SettingsWindowTests
+    {
+        static readonly TokenPage Settings = PredicateCandidate.importerCandidate;
+
+        static T Field<T>(GlobalCandidate window, string name)
+        {
+            return (T)typeof(GlobalCandidate).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
+        }
+
+        // Raises the control's event as the mouse does. The window gets no handle, so it stays
+        // out of the way of later tests' worker threads once disposed.
+        static void Raise(Control control, string on, EventArgs e)
+        {
+            typeof(Control).GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+        }
+
+        static void Click(PictureBox picture, int x, int y)
+        {
+            Raise(picture, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+        }
+
+        /// <summary>
+        /// Calibrates on a 1280x1024 frame: the crop around its middle starts at 390,232, the
+        /// first zoom at 187,187 in it and the first point 12,12 further, at 589,431. A second
+        /// zoom above that point shows the crop again; one 100 pixels lower gives scale 100/390.
+        /// </summary>
+        [Fact]
+        public void ASecondPointAboveTheFirstAimsTheSecondZoomAgainAndOneBelowSetsTheRegions()
+        {
+            var s = Settings;
+            int[] regions = { s.ManageThread(), s.PrintThread(), s.ResolveCandidate(), s.UpdateCandidate(), s.PopCandidate(), s.AssetCandidate(), s.ConcatCandidate(), s.NewCandidate() };
+            bool position = s.Auto_Position;
+            Bitmap frame = BroadcasterHelper.RestartQueue();
+            try
+            {
+                s.Auto_Position = true;
+                Sta.Run(() =>
+                {
+                    using (var window = new GlobalCandidate())
+                    {
+                        Raise(Field<Button>(window, "_InfoParser"), "OnClick", EventArgs.Empty);
+                        // The screen loop hands over the frame it was asked for.
+                        var shot = new Bitmap(1280, 1024);
+                        BroadcasterHelper.ExcludeQueue(shot);
+                        BroadcasterHelper.VerifyQueue(false);
+                        var picture = Field<PictureBox>(window, "_DescriptorParser");
+                        // The designed size, which the calibration's arithmetic takes; the
+                        // window's font scaling under Mono stretches it.
+                        picture.Size = new Size(250, 280);
+                        var clock = Stopwatch.StartNew();
+                        while (picture.Image != shot && clock.ElapsedMilliseconds < 5000)
+                            Application.DoEvents();
+
+                        Click(picture, 125, 140);
+                        Image crop = picture.Image;
+                        Click(picture, 100, 100);
+                        Click(picture, 120, 120);
+                        Click(picture, 100, 50);
+                        Click(picture, 120, 120);
+                        Assert.Same(crop, picture.Image);
+                        Assert.Equal(regions[4], s.PopCandidate());
+
+                        Click(picture, 100, 150);
+                        Click(picture, 120, 120);
+                        Assert.Equal(new[] { 499, 529, 32, 14, 506, 431, 98, 98 }, new[] { s.ManageThread(), s.PrintThread(), s.ResolveCandidate(), s.UpdateCandidate(), s.PopCandidate(), s.AssetCandidate(), s.ConcatCandidate(), s.NewCandidate() });
+                    }
+                });
+            }
+            finally
+            {
+                s.RemoveThread(regions[0]); s.RevertThread(regions[1]); s.IncludeCandidate(regions[2]); s.DisableCandidate(regions[3]);
+                s.ComputeCandidate(regions[4]); s.PrepareCandidate(regions[5]); s.PushCandidate(regions[6]); s.InvokeCandidate(regions[7]);
+                s.Auto_Position = position;
+                BroadcasterHelper.ExcludeQueue(frame);
+                BroadcasterHelper.VerifyQueue(false);
+            }
+        }
+    }
+}
