@@ -351,10 +351,11 @@ namespace @void
                 this.m_SchemaParser.Checked = PredicateCandidate.importerCandidate.Voice_SizeName;
                 this.refParser.Checked = PredicateCandidate.importerCandidate.Voice_DropCoverage;
                 this._FactoryParser.Checked = PredicateCandidate.importerCandidate.Voice_ValueRange;
-                // Fills the registration tab from the stored key data. The speech checkbox states
-                // above are applied before it, but QueryIdentifier does not run here. So the two
-                // voice groups keep the Enabled state set in the designer until a checkbox is
-                // toggled.
+                // Setting a checkbox to the state it already has raises no CheckedChanged, so the
+                // two voice groups are set from the master switch here, as QueryIdentifier does
+                // when it is toggled.
+                QueryIdentifier(this.m_DecoratorParser, EventArgs.Empty);
+                // Fills the registration tab from the stored key data.
                 RateIdentifier();
 
                 this._ValParser.Checked = PredicateCandidate.importerCandidate.Auto_Position;

@@ -29,6 +29,25 @@ namespace DrasaNia.Tests
             Raise(picture, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
         }
 
+        [Fact]
+        public void TheVoiceGroupsFollowTheStoredMasterSwitch()
+        {
+            bool enable = Settings.Voice_Enable;
+            try
+            {
+                Settings.Voice_Enable = false;
+                Sta.Run(() =>
+                {
+                    using (var window = new GlobalCandidate())
+                    {
+                        Assert.False(Field<GroupBox>(window, "predicateParser").Enabled);
+                        Assert.False(Field<GroupBox>(window, "poolParser").Enabled);
+                    }
+                });
+            }
+            finally { Settings.Voice_Enable = enable; }
+        }
+
         /// <summary>
         /// Calibrates on a 1280x1024 frame: the crop around its middle starts at 390,232, the
         /// first zoom at 187,187 in it and the first point 12,12 further, at 589,431. A second
