@@ -399,8 +399,11 @@ internal class FacadeThread : Form{
                 case 0:
                 {
                     // Case 0 writes its own failure text only when the find was not recorded. On
-                    // success, InterruptMock has already filled the result panel.
+                    // success, InterruptMock has already filled the result panel. When it sets
+                    // policy 8, that case's text is shown instead.
                     if (!InterruptMock(configuration)){
+                        if (configuration._Policy == 8)
+                            goto case 8;
                         bridgeThread.Text = ReponseQueue.StartFilter(69640);
                         if (PredicateCandidate.importerCandidate.Voice_Failure)
                             AdapterParser.PublishIdentifier(ReponseQueue.StartFilter(69640));
@@ -802,8 +805,8 @@ internal class FacadeThread : Form{
     /// Opens a fresh modal window on every click. It blocks this form until that window is closed.
     /// </summary>
     private void DestroyMock(object def, EventArgs selection){
-        InvocationHelper mapperThread = new InvocationHelper();
-        mapperThread.ShowDialog();
+        using (InvocationHelper mapperThread = new InvocationHelper())
+            mapperThread.ShowDialog();
     }
 
     private void ListMock(object setup, EventArgs pred){

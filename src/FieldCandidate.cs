@@ -286,7 +286,7 @@ namespace @void
                                                 + "WIN/BET: " + (statistic.config.ToString("0.0000")) + "/"
                                                 + (statistic._Listener.ToString("0.0000")) + "/"
                                                 + (statistic._Decorator.ToString("0.0000")) + ", "                                                
-                                                + "Profitability:" + (Math.Round(statistic._Filter / 100.0, 4)).ToString("P") + "%";
+                                                + "Profitability:" + (Math.Round(statistic._Filter / 100.0, 4)).ToString("P");
 
                     this.m_TokenizerCandidate.Text = this.visitorCandidate;
                 }

@@ -1152,7 +1152,11 @@ namespace @void
                         bitmap.SetPixel(cellX * GlobalCandidate.collectionCandidate + j, cellY * GlobalCandidate.collectionCandidate + i, color);
                     }
                 }
+                // The previous highlight is released; the zoom images themselves are kept.
+                Image old = this._DescriptorParser.Image;
                 this._DescriptorParser.Image = bitmap;
+                if (old != this.m_ErrorCandidate && old != this.adapterCandidate)
+                    old.Dispose();
             }
         }
 
