@@ -399,8 +399,11 @@ internal class FacadeThread : Form{
                 case 0:
                 {
                     // Case 0 writes its own failure text only when the find was not recorded. On
-                    // success, InterruptMock has already filled the result panel.
+                    // success, InterruptMock has already filled the result panel. When it sets
+                    // policy 8, that case's text is shown instead.
                     if (!InterruptMock(configuration)){
+                        if (configuration._Policy == 8)
+                            goto case 8;
                         bridgeThread.Text = ReponseQueue.StartFilter(69640);
                         if (PredicateCandidate.importerCandidate.Voice_Failure)
                             AdapterParser.PublishIdentifier(ReponseQueue.StartFilter(69640));
@@ -802,8 +805,8 @@ internal class FacadeThread : Form{
     /// Opens a fresh modal window on every click. It blocks this form until that window is closed.
     /// </summary>
     private void DestroyMock(object def, EventArgs selection){
-        InvocationHelper mapperThread = new InvocationHelper();
-        mapperThread.ShowDialog();
+        using (InvocationHelper mapperThread = new InvocationHelper())
+            mapperThread.ShowDialog();
     }
 
     private void ListMock(object setup, EventArgs pred){
@@ -879,13 +882,16 @@ internal class FacadeThread : Form{
     }
 
     private void LogoutMock(object init, EventArgs cust){
+        // One import at a time: m_ConsumerThread cannot start again while it runs.
+        if (m_ConsumerThread.IsBusy)
+            return;
         m_ConfigurationThread.Title = ReponseQueue.StartFilter(72682);
         m_ConfigurationThread.Filter = ReponseQueue.StartFilter(72240);
         m_ConfigurationThread.DefaultExt = ReponseQueue.StartFilter(72716);
         m_ConfigurationThread.InitialDirectory = Application.StartupPath;
 
         // The import runs on m_ConsumerThread. Yes and No select the one-character prefix that
-        // RunMock reads back. Calling RunWorkerAsync while an import is still running throws.
+        // RunMock reads back.
         if (m_ConfigurationThread.ShowDialog() == DialogResult.OK){
             DialogResult res = MessageBox.Show(ReponseQueue.StartFilter(72726), ReponseQueue.StartFilter(72840), MessageBoxButtons.YesNo);
             if (res == DialogResult.Yes)

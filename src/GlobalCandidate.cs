@@ -11,8 +11,8 @@ namespace @void
 {
     /// <summary>
     /// Settings window. Its tabs show and reset the tracked counters and set up screenshots, the
-    /// key, spoken alerts, screen-region calibration and display colours. Closing only hides it, so
-    /// one instance lives for the whole session.
+    /// key, spoken alerts, screen-region calibration and display colours. The user's close only
+    /// hides it, so one instance lives for the whole session.
     /// </summary>
     internal class GlobalCandidate : Form
     {
@@ -320,7 +320,7 @@ namespace @void
 
                     PictureBox pictureBox = new PictureBox();
                     // Entries beyond the end of the stored colour list fall back to AntiqueWhite.
-                    // The list is only read here, and nothing is appended to it.
+                    // The list is only read here; AssetIdentifier pads it when such a row is set.
                     if (PredicateCandidate.importerCandidate.PatchCandidate().Count > i)
                         pictureBox.BackColor = PredicateCandidate.importerCandidate.PatchCandidate()[i];
                     else
@@ -351,10 +351,11 @@ namespace @void
                 this.m_SchemaParser.Checked = PredicateCandidate.importerCandidate.Voice_SizeName;
                 this.refParser.Checked = PredicateCandidate.importerCandidate.Voice_DropCoverage;
                 this._FactoryParser.Checked = PredicateCandidate.importerCandidate.Voice_ValueRange;
-                // Fills the registration tab from the stored key data. The speech checkbox states
-                // above are applied before it, but QueryIdentifier does not run here. So the two
-                // voice groups keep the Enabled state set in the designer until a checkbox is
-                // toggled.
+                // Setting a checkbox to the state it already has raises no CheckedChanged, so the
+                // two voice groups are set from the master switch here, as QueryIdentifier does
+                // when it is toggled.
+                QueryIdentifier(this.m_DecoratorParser, EventArgs.Empty);
+                // Fills the registration tab from the stored key data.
                 RateIdentifier();
 
                 this._ValParser.Checked = PredicateCandidate.importerCandidate.Auto_Position;
@@ -424,8 +425,12 @@ namespace @void
                             if (group == ReponseQueue.StartFilter(89090))
                             {
                                 // Dynamic rows carry their list index after the colon. int.Parse
-                                // throws if that part is not a number.
+                                // throws if that part is not a number. A row beyond the stored list
+                                // showed the AntiqueWhite fallback, so the list is padded with it
+                                // up to that row, as Save pads it.
                                 int index = int.Parse(array[1]);
+                                while (PredicateCandidate.importerCandidate.PatchCandidate().Count <= index)
+                                    PredicateCandidate.importerCandidate.PatchCandidate().Add(Color.AntiqueWhite);
                                 PredicateCandidate.importerCandidate.PatchCandidate()[index] = this._ProxyParser.Color;
                                 PredicateCandidate.importerCandidate.LogoutFacade(new EventArgs());
                             }
@@ -795,9 +800,10 @@ namespace @void
         }
 
         /// <summary>
-        /// Closing the window resets counter 0, refreshes four labels, and then cancels the close
-        /// and hides the form. Cancel and Hide sit outside the try, so the window hides even if the
-        /// refresh fails, and the same instance can be shown again.
+        /// Closing the window resets counter 0, refreshes four labels, and then cancels the user's
+        /// close and hides the form; other closes (application exit, log-off, shutdown) go ahead.
+        /// Cancel and Hide sit outside the try, so the window hides even if the refresh fails, and
+        /// the same instance can be shown again.
         /// </summary>
         private void InstantiateIdentifier(object task, FormClosingEventArgs token)
         {
@@ -813,6 +819,8 @@ namespace @void
             {
                 PredicateCandidate.CollectIterator(1106, ex);
             }
+            if (token.CloseReason != CloseReason.UserClosing)
+                return;
             token.Cancel = true;
             base.Hide();
         }
@@ -1074,10 +1082,21 @@ namespace @void
             }
             // Final click. It records the second point and resets the flags so the next capture
             // starts fresh. Each point is the crop origin plus the zoom origin plus the picked
-            // offset, which gives screenshot coordinates.
+            // offset, which gives screenshot coordinates. A second point less than 2 pixels below
+            // the first would give both regions no width (or a negative one), so the crop is
+            // shown again, as after the first point, and the second zoom is aimed anew.
             if (this.paramCandidate && !this._ClassCandidate && this.m_ComparatorCandidate && this.testsCandidate)
             {
                 this.ruleCandidate = new Point(cfg.X / GlobalCandidate.collectionCandidate, cfg.Y / GlobalCandidate.collectionCandidate);
+                if (this.m_TagCandidate.Y + this.ruleCandidate.Y < this.customerCandidate.Y + this._ExceptionCandidate.Y + 2)
+                {
+                    this._DescriptorParser.Image = this.callbackCandidate;
+                    this._DescriptorParser.SizeMode = PictureBoxSizeMode.Zoom;
+                    this.methodParser.Text = ReponseQueue.StartFilter(89770);
+                    this._ClassCandidate = true;
+                    this.testsCandidate = false;
+                    return;
+                }
                 this.paramCandidate = false;
                 this._ClassCandidate = false;
                 this.m_ComparatorCandidate = false;
@@ -1088,8 +1107,9 @@ namespace @void
                 // The vertical distance between the two points sets the scale, with 390 pixels as
                 // scale 1. At scale 1 the first region sits at (-352, +384) from the first point
                 // with size 126x58, and the second sits at (-325, 0) with size 386x386. A distance
-                // of 195 halves all of these, for example to 63x29. If the second point is above
-                // the first, the scale is negative and the sizes come out negative.
+                // of 195 halves all of these, for example to 63x29. The second point is at least
+                // 2 pixels below the first, so the scale is positive and the second region at
+                // least 1 pixel wide.
                 float scale = (float)(point2.Y - point.Y) / 390f;
                 Point point3 = new Point(point.X - (int)(scale * 352f), point.Y + (int)(scale * 384f));
                 Size size = new Size((int)(scale * 126f), (int)(scale * 58f));
@@ -1132,7 +1152,11 @@ namespace @void
                         bitmap.SetPixel(cellX * GlobalCandidate.collectionCandidate + j, cellY * GlobalCandidate.collectionCandidate + i, color);
                     }
                 }
+                // The previous highlight is released; the zoom images themselves are kept.
+                Image old = this._DescriptorParser.Image;
                 this._DescriptorParser.Image = bitmap;
+                if (old != this.m_ErrorCandidate && old != this.adapterCandidate)
+                    old.Dispose();
             }
         }
 
@@ -2365,7 +2389,7 @@ namespace @void
             base.Icon = (Icon)componentResourceManager.GetObject(ReponseQueue.StartFilter(56850));
             base.Name = ReponseQueue.StartFilter(96022);
             this.Text = ReponseQueue.StartFilter(96022);
-            // Closing is intercepted to hide the window instead of disposing it.
+            // The user's close is intercepted to hide the window instead of disposing it.
             base.FormClosing += InstantiateIdentifier;
             this.workerCandidate.ResumeLayout(false);
             this.m_RepositoryParser.ResumeLayout(false);
