@@ -22,24 +22,24 @@ namespace DrasaNia.Tests
             data.m_Process = true;
             try
             {
-            Sta.Run(() =>
-            {
-                var window = new AnnotationHelper();
-                var changed = (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), window,
-                    typeof(AnnotationHelper).GetMethod("OnSourceChanged", BindingFlags.NonPublic | BindingFlags.Instance));
-                try
+                Sta.Run(() =>
                 {
-                    changed(PredicateCandidate.bridgeCandidate, EventArgs.Empty);
-                    changed(PredicateCandidate.bridgeCandidate, EventArgs.Empty);
-                    var tabs = window.Controls.OfType<TabControl>().Single();
-                    Assert.Single(tabs.TabPages[0].Controls.OfType<PictureBox>());
-                }
-                finally
-                {
-                    PredicateCandidate.bridgeCandidate.PublishParser -= changed;
-                    window.Dispose();
-                }
-            });
+                    var window = new AnnotationHelper();
+                    var changed = (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), window,
+                        typeof(AnnotationHelper).GetMethod("OnSourceChanged", BindingFlags.NonPublic | BindingFlags.Instance));
+                    try
+                    {
+                        changed(PredicateCandidate.bridgeCandidate, EventArgs.Empty);
+                        changed(PredicateCandidate.bridgeCandidate, EventArgs.Empty);
+                        var tabs = window.Controls.OfType<TabControl>().Single();
+                        Assert.Single(tabs.TabPages[0].Controls.OfType<PictureBox>());
+                    }
+                    finally
+                    {
+                        PredicateCandidate.bridgeCandidate.PublishParser -= changed;
+                        window.Dispose();
+                    }
+                });
             }
             finally
             {
