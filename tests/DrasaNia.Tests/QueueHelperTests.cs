@@ -65,25 +65,13 @@ namespace DrasaNia.Tests
                 Assert.False(ok);
                 Assert.Equal(1, shown);
                 Assert.Contains("1.0.0.0", trace.ToString());
-            });
-            Directory.Delete(dir, true);
-        }
 
-        [Fact]
-        public void LibsConfCheckTakesALineWithoutAVersionForTheLibraryAlone()
-        {
-            string home = Directory.GetCurrentDirectory();
-            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(Path.Combine(dir, "config"));
-            File.Copy(Path.Combine(home, "System.Data.SQLite.dll"), Path.Combine(dir, "System.Data.SQLite.dll"));
-            string line = "Dependencies/System.Data.SQLite.dll";
-            string version = System.Diagnostics.FileVersionInfo.GetVersionInfo(Path.Combine(dir, "System.Data.SQLite.dll")).FileVersion;
-            File.WriteAllText(Path.Combine(dir, "config/libs.conf"), line + "\n" + line + " | " + version + "\n" + line + "\n");
-            Sta.Run(() =>
-            {
+                // A line without a version is checked for the library alone.
+                string line = "Dependencies/System.Data.SQLite.dll";
+                string version = System.Diagnostics.FileVersionInfo.GetVersionInfo(Path.Combine(dir, "System.Data.SQLite.dll")).FileVersion;
+                File.WriteAllText(Path.Combine(dir, "config/libs.conf"), line + "\n" + line + " | " + version + "\n" + line + "\n");
                 Directory.SetCurrentDirectory(dir);
-                bool ok = false;
-                int shown = Sta.Answering(() => ok = ProducerHelper.CalcAttribute());
+                shown = Sta.Answering(() => ok = ProducerHelper.CalcAttribute());
                 Directory.SetCurrentDirectory(home);
                 Assert.True(ok);
                 Assert.Equal(0, shown);
