@@ -347,18 +347,18 @@ namespace @void
                 // a preset anchor, which skips every template search.
                 if (v._Identifier.X < 0 && v._Identifier.Y < 0)
                 {
-                    v._Identifier = RequestThread.ResolveMock(v.m_Iterator, DrasaNia.Properties.Resources.IncludeRepository(), 60);
+                    v._Identifier = RequestThread.FindTemplate(v.m_Iterator, DrasaNia.Properties.Resources.IncludeRepository(), 60);
                 }
                 // The first template search failed, so each fallback template is tried in turn. A
                 // later search runs only while the earlier ones have all missed.
                 if (v._Identifier.X < 0 && v._Identifier.Y < 0)
                 {
                     if (v._Identifier.X < 0 && v._Identifier.Y < 0)
-                        v._Identifier = RequestThread.ResolveMock(v.m_Iterator, DrasaNia.Properties.Resources.MapRepository(), 60);
+                        v._Identifier = RequestThread.FindTemplate(v.m_Iterator, DrasaNia.Properties.Resources.MapRepository(), 60);
                     if (v._Identifier.X < 0 && v._Identifier.Y < 0)
-                        v._Identifier = RequestThread.ResolveMock(v.m_Iterator, DrasaNia.Properties.Resources.UpdateRepository(), 60);
+                        v._Identifier = RequestThread.FindTemplate(v.m_Iterator, DrasaNia.Properties.Resources.UpdateRepository(), 60);
                     if (v._Identifier.X < 0 && v._Identifier.Y < 0)
-                        v._Identifier = RequestThread.ResolveMock(v.m_Iterator, DrasaNia.Properties.Resources.ComputeRepository(), 60);
+                        v._Identifier = RequestThread.FindTemplate(v.m_Iterator, DrasaNia.Properties.Resources.ComputeRepository(), 60);
 
                     if (v._Identifier.X >= 0 && v._Identifier.Y >= 0)
                     {
@@ -377,11 +377,11 @@ namespace @void
                 // text area reaches X + 400 and Y + 146, so Clone would throw without this bound.
                 if (v._Identifier.X >= 0 && v._Identifier.Y >= 0 && v._Identifier.X < v.m_Iterator.Width - 400 && v._Identifier.Y < v.m_Iterator.Height - 150)
                 {
-                    if (RequestThread.IncludeMock(v.m_Iterator, DrasaNia.Properties.Resources.MapRepository(), 60, v._Identifier.X + 111, v._Identifier.Y - 62))
+                    if (RequestThread.TemplateMatchesAt(v.m_Iterator, DrasaNia.Properties.Resources.MapRepository(), 60, v._Identifier.X + 111, v._Identifier.Y - 62))
                         v.parser = 0;
-                    if (RequestThread.IncludeMock(v.m_Iterator, DrasaNia.Properties.Resources.UpdateRepository(), 60, v._Identifier.X + 111, v._Identifier.Y - 62))
+                    if (RequestThread.TemplateMatchesAt(v.m_Iterator, DrasaNia.Properties.Resources.UpdateRepository(), 60, v._Identifier.X + 111, v._Identifier.Y - 62))
                         v.parser = 1;
-                    if (RequestThread.IncludeMock(v.m_Iterator, DrasaNia.Properties.Resources.ComputeRepository(), 60, v._Identifier.X + 111, v._Identifier.Y - 62))
+                    if (RequestThread.TemplateMatchesAt(v.m_Iterator, DrasaNia.Properties.Resources.ComputeRepository(), 60, v._Identifier.X + 111, v._Identifier.Y - 62))
                         v.parser = 2;
 
                     // Each later matching mark overwrites parser, so when several marks match, the
@@ -403,7 +403,7 @@ namespace @void
                         // The filters run from the innermost call outward, and the result is
                         // written back into textArea. Reordering them changes what the text
                         // recognizer sees.
-                        RequestThread.DisableMock(RequestThread.ComputeMock(RequestThread.PopMock(RequestThread.MapMock(RequestThread.ChangeMock(textArea), 5), 100), 1.5), textArea);
+                        RequestThread.SetGrayPixels(RequestThread.ApplyGamma(RequestThread.StretchLevels(RequestThread.SuppressColour(RequestThread.GetArgbPixels(textArea), 5), 100), 1.5), textArea);
                     }
                 }
 
@@ -413,9 +413,9 @@ namespace @void
                     var markFirst = labelArea.Clone(new Rectangle(0, 69, 50, 9), labelArea.PixelFormat);
                     var markSecond = labelArea.Clone(new Rectangle(0, 90, 50, 9), labelArea.PixelFormat);
                     var markThird = labelArea.Clone(new Rectangle(0, 111, 50, 9), labelArea.PixelFormat);
-                    var levelFirst = RequestThread.NewMock(RequestThread.ChangeMock(markFirst));
-                    var levelSecond = RequestThread.NewMock(RequestThread.ChangeMock(markSecond));
-                    var levelThird = RequestThread.NewMock(RequestThread.ChangeMock(markThird));
+                    var levelFirst = RequestThread.MeanBrightness(RequestThread.GetArgbPixels(markFirst));
+                    var levelSecond = RequestThread.MeanBrightness(RequestThread.GetArgbPixels(markSecond));
+                    var levelThird = RequestThread.MeanBrightness(RequestThread.GetArgbPixels(markThird));
                     // A mark level below 60 counts as present. If the first mark is present, the
                     // third line is tall (47 px) and the timer presence is read from the third
                     // mark. Otherwise the timer presence is read from the second mark.
@@ -474,12 +474,12 @@ namespace @void
 
                     // Each line is upscaled by a factor of 4 before text recognition. A 300 x 21
                     // line becomes 1200 x 84.
-                    var scaled1 = RequestThread.SelectMock(line1, 4);
-                    scaled2 = RequestThread.SelectMock(line2, 4);
-                    scaled3 = RequestThread.SelectMock(line3, 4);
+                    var scaled1 = RequestThread.ScaleImage(line1, 4);
+                    scaled2 = RequestThread.ScaleImage(line2, 4);
+                    scaled3 = RequestThread.ScaleImage(line3, 4);
                     if (m_StrategyHelper)
-                        scaled4 = RequestThread.SelectMock(line4, 4);
-                    scaled5 = RequestThread.SelectMock(line5, 4);
+                        scaled4 = RequestThread.ScaleImage(line4, 4);
+                    scaled5 = RequestThread.ScaleImage(line5, 4);
 
                     var numberText = RoleThread.InterpretPicture(scaled1, false).Trim();
                     var callbackText = RoleThread.InterpretPicture(scaled2, false).Trim();

@@ -196,7 +196,7 @@ namespace @void
                         _SubscriberThread = 0;
                         // Window handle lookup. IntPtr.Zero means no window was found, and the
                         // whole pass is skipped except for the wait and the statistics.
-                        var cand = RequestThread.ManageQueue(ReponseQueue.StartFilter(65094));
+                        var cand = RequestThread.FindProcessWindow(ReponseQueue.StartFilter(65094));
                         if (cand != IntPtr.Zero)
                         {
                             // When enabled and the window title holds both markers, the text
@@ -205,10 +205,10 @@ namespace @void
                             // later ']'. Otherwise IndexOf returns -1 and Substring or Remove
                             // throws, which the per-pass catch logs.
                             if (PredicateCandidate.poolCandidate.iteratorPage &&
-                                RequestThread.m_MappingThread.Contains(ReponseQueue.StartFilter(56918)) &&
-                                RequestThread.m_MappingThread.Contains(ReponseQueue.StartFilter(62962)))
+                                RequestThread.m_WindowTitle.Contains(ReponseQueue.StartFilter(56918)) &&
+                                RequestThread.m_WindowTitle.Contains(ReponseQueue.StartFilter(62962)))
                             {
-                                var spec2 = RequestThread.m_MappingThread.Substring(RequestThread.m_MappingThread
+                                var spec2 = RequestThread.m_WindowTitle.Substring(RequestThread.m_WindowTitle
                                     .IndexOf('['));
                                 CalcQueue(spec2.Remove(spec2.IndexOf(']')).Replace(ReponseQueue.StartFilter(40618),
                                         "")
@@ -233,7 +233,7 @@ namespace @void
                                         // Captures the window. The request flag is only served
                                         // when a frame was actually taken.
                                         backupImage.Dispose();
-                                        backupImage = RequestThread.RemoveQueue(cand);
+                                        backupImage = RequestThread.CaptureWindow(cand);
                                         callback = CheckQueue(_SelectorThread.ElapsedMilliseconds,
                                             ref _SubscriberThread);
                                         if (FindQueue())
@@ -312,30 +312,30 @@ namespace @void
                                                 // text recognition: filter, threshold and scale,
                                                 // then upscale by 4 and filter again. The order and
                                                 // parameters shape what the recognizer sees.
-                                                var xradarIntArray = RequestThread.ChangeMock(xradarImage);
-                                                var yradarIntArray = RequestThread.ChangeMock(yradarImage);
-                                                var xprocArray1 = RequestThread.MapMock(xradarIntArray, 5);
-                                                var yprocArray1 = RequestThread.MapMock(yradarIntArray, 5);
-                                                xprocArray1 = RequestThread.PopMock(xprocArray1, 25);
-                                                var yprocArray = RequestThread.PopMock(yprocArray1, 25);
-                                                xprocArray1 = RequestThread.ComputeMock(xprocArray1, 1.3f);
-                                                var yprocArray2 = RequestThread.ComputeMock(yprocArray, 1.3f);
-                                                RequestThread.DisableMock(xprocArray1, xradarImage);
-                                                RequestThread.DisableMock(yprocArray2, yradarImage);
+                                                var xradarIntArray = RequestThread.GetArgbPixels(xradarImage);
+                                                var yradarIntArray = RequestThread.GetArgbPixels(yradarImage);
+                                                var xprocArray1 = RequestThread.SuppressColour(xradarIntArray, 5);
+                                                var yprocArray1 = RequestThread.SuppressColour(yradarIntArray, 5);
+                                                xprocArray1 = RequestThread.StretchLevels(xprocArray1, 25);
+                                                var yprocArray = RequestThread.StretchLevels(yprocArray1, 25);
+                                                xprocArray1 = RequestThread.ApplyGamma(xprocArray1, 1.3f);
+                                                var yprocArray2 = RequestThread.ApplyGamma(yprocArray, 1.3f);
+                                                RequestThread.SetGrayPixels(xprocArray1, xradarImage);
+                                                RequestThread.SetGrayPixels(yprocArray2, yradarImage);
                                                 var xcrop = xradarImage;
                                                 var ycrop = yradarImage;
-                                                xradarImage = RequestThread.SelectMock(xradarImage, 4);
-                                                yradarImage = RequestThread.SelectMock(yradarImage, 4);
-                                                var xradarIntArray2 = RequestThread.ChangeMock(xradarImage);
-                                                yradarIntArray = RequestThread.ChangeMock(yradarImage);
-                                                xprocArray1 = RequestThread.MapMock(xradarIntArray2, 1);
-                                                var yprocArray3 = RequestThread.MapMock(yradarIntArray, 1);
-                                                xprocArray1 = RequestThread.ComputeMock(xprocArray1, 1.7f);
-                                                var yprocArray4 = RequestThread.ComputeMock(yprocArray3, 1.7f);
-                                                xprocArray1 = RequestThread.PopMock(xprocArray1, 400);
-                                                var yprocArray5 = RequestThread.PopMock(yprocArray4, 400);
-                                                RequestThread.DisableMock(xprocArray1, xradarImage);
-                                                RequestThread.DisableMock(yprocArray5, yradarImage);
+                                                xradarImage = RequestThread.ScaleImage(xradarImage, 4);
+                                                yradarImage = RequestThread.ScaleImage(yradarImage, 4);
+                                                var xradarIntArray2 = RequestThread.GetArgbPixels(xradarImage);
+                                                yradarIntArray = RequestThread.GetArgbPixels(yradarImage);
+                                                xprocArray1 = RequestThread.SuppressColour(xradarIntArray2, 1);
+                                                var yprocArray3 = RequestThread.SuppressColour(yradarIntArray, 1);
+                                                xprocArray1 = RequestThread.ApplyGamma(xprocArray1, 1.7f);
+                                                var yprocArray4 = RequestThread.ApplyGamma(yprocArray3, 1.7f);
+                                                xprocArray1 = RequestThread.StretchLevels(xprocArray1, 400);
+                                                var yprocArray5 = RequestThread.StretchLevels(yprocArray4, 400);
+                                                RequestThread.SetGrayPixels(xprocArray1, xradarImage);
+                                                RequestThread.SetGrayPixels(yprocArray5, yradarImage);
                                                 // The raw text is kept, with only one fragment
                                                 // removed, in rank2A and rank2 for the trace line.
                                                 // percText and rank1 go on to be cleaned up.
@@ -453,7 +453,7 @@ namespace @void
                                             var attackPoint = new Point(-1, -1);
                                             // Spot check at the last anchor first. Only on a miss
                                             // is the whole frame searched.
-                                            if (RequestThread.IncludeMock(backupImage,
+                                            if (RequestThread.TemplateMatchesAt(backupImage,
                                                 Resources.CancelRepository(), 15, _SourceThread.X,
                                                 _SourceThread.Y))
                                             {
@@ -469,7 +469,7 @@ namespace @void
                                             }
                                             else
                                             {
-                                                attackPoint = RequestThread.ResolveMock(backupImage,
+                                                attackPoint = RequestThread.FindTemplate(backupImage,
                                                     Resources.CancelRepository(), 15);
                                                 if (attackPoint != m_PolicyThread)
                                                 {
@@ -504,27 +504,27 @@ namespace @void
                                                         makeSure = true;
                                                         break;
                                                     case Side.Register:
-                                                        makeSure = !RequestThread.IncludeMock(backupImage,
+                                                        makeSure = !RequestThread.TemplateMatchesAt(backupImage,
                                                             Resources.RegisterRepository(), 15, _SourceThread.X + 19,
                                                             _SourceThread.Y + 46);
                                                         break;
                                                     case Side.Enable:
-                                                        makeSure = !RequestThread.IncludeMock(backupImage,
+                                                        makeSure = !RequestThread.TemplateMatchesAt(backupImage,
                                                             Resources.EnableRepository(), 15, _SourceThread.X + 19,
                                                             _SourceThread.Y + 46);
                                                         break;
                                                     case Side.Run:
-                                                        makeSure = !RequestThread.IncludeMock(backupImage,
+                                                        makeSure = !RequestThread.TemplateMatchesAt(backupImage,
                                                             Resources.RunRepository(), 15, _SourceThread.X + 19,
                                                             _SourceThread.Y + 46);
                                                         break;
                                                     case Side.Visit:
-                                                        makeSure = !RequestThread.IncludeMock(backupImage,
+                                                        makeSure = !RequestThread.TemplateMatchesAt(backupImage,
                                                             Resources.VisitRepository(), 15, _SourceThread.X + 19,
                                                             _SourceThread.Y + 46);
                                                         break;
                                                     case Side.Delete:
-                                                        makeSure = !RequestThread.IncludeMock(backupImage,
+                                                        makeSure = !RequestThread.TemplateMatchesAt(backupImage,
                                                             Resources.DeleteRepository(), 15, _SourceThread.X + 19,
                                                             _SourceThread.Y + 46);
                                                         break;
@@ -541,13 +541,13 @@ namespace @void
                                                     // its known images. If any does not, the pass is
                                                     // marked wrong and later checks are skipped.
                                                     if (!wasSomethingWrong)
-                                                        if (RequestThread.IncludeMock(backupImage,
+                                                        if (RequestThread.TemplateMatchesAt(backupImage,
                                                             Resources.SetRepository(), 15, _SourceThread.X + -147,
                                                             _SourceThread.Y + 151))
                                                         {
                                                             clickLogin = true;
                                                         }
-                                                        else if (RequestThread.IncludeMock(backupImage,
+                                                        else if (RequestThread.TemplateMatchesAt(backupImage,
                                                             Resources.ReflectRepository(), 15, _SourceThread.X + -147,
                                                             _SourceThread.Y + 151))
                                                         {
@@ -559,13 +559,13 @@ namespace @void
                                                         }
 
                                                     if (!wasSomethingWrong)
-                                                        if (RequestThread.IncludeMock(backupImage,
+                                                        if (RequestThread.TemplateMatchesAt(backupImage,
                                                             Resources.CountRepository(), 15, _SourceThread.X + -147 + 55,
                                                             _SourceThread.Y + 151))
                                                         {
                                                             clickSettings = true;
                                                         }
-                                                        else if (RequestThread.IncludeMock(backupImage,
+                                                        else if (RequestThread.TemplateMatchesAt(backupImage,
                                                             Resources.RateRepository(), 15, _SourceThread.X + -147 + 55,
                                                             _SourceThread.Y + 151))
                                                         {
@@ -577,19 +577,19 @@ namespace @void
                                                         }
 
                                                     if (!wasSomethingWrong)
-                                                        if (RequestThread.IncludeMock(backupImage,
+                                                        if (RequestThread.TemplateMatchesAt(backupImage,
                                                             Resources.CustomizeRepository(), 15, _SourceThread.X + -147 + 110,
                                                             _SourceThread.Y + 151))
                                                         {
                                                             clickStop = true;
                                                         }
-                                                        else if (RequestThread.IncludeMock(backupImage,
+                                                        else if (RequestThread.TemplateMatchesAt(backupImage,
                                                             Resources.StopRepository(), 15, _SourceThread.X + -147 + 110,
                                                             _SourceThread.Y + 151))
                                                         {
                                                             clickStop = false;
                                                         }
-                                                        else if (RequestThread.IncludeMock(backupImage,
+                                                        else if (RequestThread.TemplateMatchesAt(backupImage,
                                                             Resources.LoginRepository(), 15, _SourceThread.X + -147 + 110,
                                                             _SourceThread.Y + 151))
                                                         {
@@ -605,13 +605,13 @@ namespace @void
                                                     // while it stays in that state.
                                                     var prev = invocationThread;
                                                     if (!wasSomethingWrong)
-                                                        if (RequestThread.IncludeMock(backupImage,
+                                                        if (RequestThread.TemplateMatchesAt(backupImage,
                                                             Resources.EnableRepository(), 15, _SourceThread.X + 19,
                                                             _SourceThread.Y + 46))
                                                         {
                                                             invocationThread = Side.Enable;
                                                         }
-                                                        else if (RequestThread.IncludeMock(backupImage,
+                                                        else if (RequestThread.TemplateMatchesAt(backupImage,
                                                             Resources.VisitRepository(), 15, _SourceThread.X + 19,
                                                             _SourceThread.Y + 46))
                                                         {
@@ -620,13 +620,13 @@ namespace @void
                                                                 TraceEventType.Information, 203, DateTime.Now +
                                                                                                  ReponseQueue.StartFilter(65540));
                                                         }
-                                                        else if (RequestThread.IncludeMock(backupImage,
+                                                        else if (RequestThread.TemplateMatchesAt(backupImage,
                                                             Resources.RunRepository(), 15, _SourceThread.X + 19,
                                                             _SourceThread.Y + 46))
                                                         {
                                                             invocationThread = Side.Run;
                                                         }
-                                                        else if (RequestThread.IncludeMock(backupImage,
+                                                        else if (RequestThread.TemplateMatchesAt(backupImage,
                                                             Resources.DeleteRepository(), 15, _SourceThread.X + 19,
                                                             _SourceThread.Y + 46))
                                                         {
@@ -635,7 +635,7 @@ namespace @void
                                                                 TraceEventType.Information, 204, DateTime.Now +
                                                                                                  ReponseQueue.StartFilter(65594));
                                                         }
-                                                        else if (RequestThread.IncludeMock(backupImage,
+                                                        else if (RequestThread.TemplateMatchesAt(backupImage,
                                                             Resources.RegisterRepository(), 15, _SourceThread.X + 19,
                                                             _SourceThread.Y + 46))
                                                         {
@@ -710,7 +710,7 @@ namespace @void
                                             // Claims follow the same spot-check-then-search
                                             // pattern as drops, with tolerance 30 instead of 15.
                                             var retPoint = m_PolicyThread;
-                                            if (RequestThread.IncludeMock(backupImage,
+                                            if (RequestThread.TemplateMatchesAt(backupImage,
                                                 Resources.IncludeRepository(), 30, _EntityThread.X,
                                                 _EntityThread.Y))
                                             {
@@ -726,7 +726,7 @@ namespace @void
                                             }
                                             else
                                             {
-                                                retPoint = RequestThread.ResolveMock(backupImage,
+                                                retPoint = RequestThread.FindTemplate(backupImage,
                                                     Resources.IncludeRepository(), 30);
                                                 if (retPoint != m_PolicyThread)
                                                 {

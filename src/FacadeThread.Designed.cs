@@ -387,7 +387,7 @@ internal class FacadeThread : Form{
     private void QueryMock(){
         try{
             Page configuration = new Page{
-                m_Iterator = RequestThread.ReadQueue()
+                m_Iterator = RequestThread.CaptureGameWindow()
             };
 
             configuration = ValHelper.DisableQueue(configuration);
@@ -423,7 +423,7 @@ internal class FacadeThread : Form{
                 case 5:
                 case 6:
                     bridgeThread.Text = ReponseQueue.StartFilter(69932) + configuration._Policy + ReponseQueue.StartFilter(69988);
-                    RequestThread.InsertMock(PredicateCandidate.importerCandidate.Image_ErrorFolder.TrimEnd('\\') + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Year.ToString(ReponseQueue.StartFilter(70144)) + ReponseQueue.StartFilter(60364) +
+                    RequestThread.SavePng(PredicateCandidate.importerCandidate.Image_ErrorFolder.TrimEnd('\\') + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Year.ToString(ReponseQueue.StartFilter(70144)) + ReponseQueue.StartFilter(60364) +
                                             DateTime.UtcNow.Month.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Day.ToString(ReponseQueue.StartFilter(70152)), PredicateCandidate.bridgeCandidate.CancelParser() + ReponseQueue.StartFilter(70160) +
                                             DateTime.UtcNow.ToString(ReponseQueue.StartFilter(70166)), configuration.m_Iterator);
                     if (PredicateCandidate.importerCandidate.Voice_Failure)
@@ -656,7 +656,7 @@ internal class FacadeThread : Form{
             // A failed screenshot save is logged and swallowed so that it does not undo a find
             // that is already recorded.
             try{
-                RequestThread.SearchMock(PredicateCandidate.importerCandidate.Image_SuccessFolder.TrimEnd('\\') + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Year.ToString(ReponseQueue.StartFilter(70144)) + ReponseQueue.StartFilter(60364) +
+                RequestThread.SaveJpeg(PredicateCandidate.importerCandidate.Image_SuccessFolder.TrimEnd('\\') + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Year.ToString(ReponseQueue.StartFilter(70144)) + ReponseQueue.StartFilter(60364) +
                                         DateTime.UtcNow.Month.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Day.ToString(ReponseQueue.StartFilter(70152)), config.m_Helper + ReponseQueue.StartFilter(70160) + config._Thread.Replace(' ', '_') +
                                         ReponseQueue.StartFilter(70160) + DateTime.UtcNow.ToString(ReponseQueue.StartFilter(70166)), config.m_Iterator, PredicateCandidate.importerCandidate.Image_JpegQuality);
             }

@@ -284,7 +284,7 @@ namespace @void
                 // unchanged, and ComputeQueue then returns null.
                 if (scannedMv._Attr.X < 0 && scannedMv._Attr.Y < 0)
                 {
-                    scannedMv._Attr = RequestThread.ResolveMock(scannedMv._Base, DrasaNia.Properties.Resources.IncludeRepository(), 5);
+                    scannedMv._Attr = RequestThread.FindTemplate(scannedMv._Base, DrasaNia.Properties.Resources.IncludeRepository(), 5);
                 }
 
                 Bitmap v = ComputeQueue(scannedMv._Base, scannedMv._Attr);
@@ -304,8 +304,8 @@ namespace @void
                     // The header strip covers x 45 to x 224 in the top 19 rows of the crop. It is
                     // the only strip used for the hash.
                     Bitmap header = v.Clone(new Rectangle(45, 0, 180, 19), v.PixelFormat);
-                    network = RequestThread.SelectMock(header, 4);
-                    RequestThread.DisableMock(RequestThread.OrderMock(RequestThread.ChangeMock(network), 110, 10), network);
+                    network = RequestThread.ScaleImage(header, 4);
+                    RequestThread.SetGrayPixels(RequestThread.ToNormalizedGray(RequestThread.GetArgbPixels(network), 110, 10), network);
 
 
                     string _worldView = RoleThread.InterpretPicture(network, false);
@@ -335,17 +335,17 @@ namespace @void
                     Bitmap _desc = v.Clone(new Rectangle(0, 108, expressionHelper + _FactoryHelper, 17), v.PixelFormat);
                     Bitmap _info = v.Clone(new Rectangle(0, 126, expressionHelper + _FactoryHelper, 17), v.PixelFormat);
 
-                    model = RequestThread.SelectMock(db, 4);
-                    part = RequestThread.SelectMock(io, 4);
-                    context = RequestThread.SelectMock(pool, 4);
-                    _result = RequestThread.SelectMock(_desc, 4);
-                    config = RequestThread.SelectMock(_info, 4);
+                    model = RequestThread.ScaleImage(db, 4);
+                    part = RequestThread.ScaleImage(io, 4);
+                    context = RequestThread.ScaleImage(pool, 4);
+                    _result = RequestThread.ScaleImage(_desc, 4);
+                    config = RequestThread.ScaleImage(_info, 4);
 
-                    RequestThread.DisableMock(RequestThread.OrderMock(RequestThread.ChangeMock(model), 110, 10), model);
-                    RequestThread.DisableMock(RequestThread.OrderMock(RequestThread.ChangeMock(part), 110, 10), part);
-                    RequestThread.DisableMock(RequestThread.OrderMock(RequestThread.ChangeMock(context), 110, 10), context);
-                    RequestThread.DisableMock(RequestThread.OrderMock(RequestThread.ChangeMock(_result), 110, 10), _result);
-                    RequestThread.DisableMock(RequestThread.OrderMock(RequestThread.ChangeMock(config), 110, 10), config);
+                    RequestThread.SetGrayPixels(RequestThread.ToNormalizedGray(RequestThread.GetArgbPixels(model), 110, 10), model);
+                    RequestThread.SetGrayPixels(RequestThread.ToNormalizedGray(RequestThread.GetArgbPixels(part), 110, 10), part);
+                    RequestThread.SetGrayPixels(RequestThread.ToNormalizedGray(RequestThread.GetArgbPixels(context), 110, 10), context);
+                    RequestThread.SetGrayPixels(RequestThread.ToNormalizedGray(RequestThread.GetArgbPixels(_result), 110, 10), _result);
+                    RequestThread.SetGrayPixels(RequestThread.ToNormalizedGray(RequestThread.GetArgbPixels(config), 110, 10), config);
 
                     // The static fields get copies of the bitmaps, so later changes to the local
                     // bitmaps do not reach them; the copies they held before are released.

@@ -13,9 +13,9 @@ namespace DrasaNia.Tests
         static bool WaitForCapture(int ms)
         {
             var sw = Stopwatch.StartNew();
-            while (RequestThread.m_MappingThread != "" && sw.ElapsedMilliseconds < ms)
+            while (RequestThread.m_WindowTitle != "" && sw.ElapsedMilliseconds < ms)
                 Thread.Sleep(10);
-            return RequestThread.m_MappingThread == "";
+            return RequestThread.m_WindowTitle == "";
         }
 
         [Fact]
@@ -30,16 +30,16 @@ namespace DrasaNia.Tests
                 IssuerCandidate._BaseCandidate = false;
                 s.Screenshot_Enable = false;
                 s.Screenshot_AutoDelay = 1;
-                RequestThread.m_MappingThread = "marker";
+                RequestThread.m_WindowTitle = "marker";
                 loop.Start();
                 Thread.Sleep(300);
-                Assert.Equal("marker", RequestThread.m_MappingThread);
+                Assert.Equal("marker", RequestThread.m_WindowTitle);
 
                 s.Screenshot_Enable = true;
                 Assert.True(WaitForCapture(1000));
 
                 // No window saved nothing, and the loop goes on to the next pass after the delay.
-                RequestThread.m_MappingThread = "marker";
+                RequestThread.m_WindowTitle = "marker";
                 Assert.True(WaitForCapture(2000));
 
                 // Now inside a wait stretched to 60 s: the stop flag ends it at once.
@@ -57,7 +57,7 @@ namespace DrasaNia.Tests
                 IssuerCandidate.m_AttrCandidate = false;
                 s.Screenshot_Enable = enable;
                 s.Screenshot_AutoDelay = delay;
-                RequestThread.m_MappingThread = "";
+                RequestThread.m_WindowTitle = "";
             }
         }
     }
