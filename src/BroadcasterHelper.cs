@@ -14,9 +14,9 @@ namespace @void
         /// Lock object for the shared frame bitmap and its flag. Both are read and written through
         /// the accessors below, because other threads may touch them while the capture loop runs.
         /// </summary>
-        private static readonly object initializerHelper = new object();
-        internal static bool singletonHelper;
-        internal static bool m_StructHelper;
+        private static readonly object m_FrameLock = new object();
+        internal static bool m_StopRequested;
+        internal static bool m_CaptureLoopEnded;
         internal static Bitmap _SpecificationHelper = new Bitmap(10, 10);
         internal static Bitmap propertyHelper = new Bitmap(10, 10);
         internal static Bitmap _ContainerHelper = new Bitmap(10, 10);
@@ -30,32 +30,32 @@ namespace @void
         internal static Bitmap _ParserThread = new Bitmap(10, 10);
         internal static Bitmap attributeThread = new Bitmap(10, 10);
         internal static string queueThread = "";
-        private static Point mockThread = new Point(380, 550);
+        private static Point m_FrameStartSize = new Point(380, 550);
         /// <summary>
         /// The most recent full frame copy handed out to other code, and its starting size. It is
         /// replaced, never resized, so readers must not keep it across calls.
         /// </summary>
-        private static Bitmap m_IteratorThread = new Bitmap(mockThread.X, mockThread.Y);
+        private static Bitmap m_SharedFrame = new Bitmap(m_FrameStartSize.X, m_FrameStartSize.Y);
         /// <summary>
         /// When true, the next captured frame is copied into the shared bitmap and the flag is
         /// cleared. This lets a frame be requested once instead of copying on every pass.
         /// </summary>
-        private static bool m_IdentifierThread;
+        private static bool m_FrameRequested;
         /// <summary>
         /// The last button state seen at the offset (+19, +46) from the drop anchor. A pass
         /// compares against it, so the notice fires on a change of state rather than on every
         /// frame.
         /// </summary>
-        private static Side invocationThread = Side.None;
+        private static Side m_ButtonState = Side.None;
         /// <summary>
         /// Last position found for the drop or claim template. (-1, -1) means none.
         /// </summary>
-        private static Point _RepositoryThread = new Point(-1, -1);
+        private static Point m_LastAnchor = new Point(-1, -1);
         /// <summary>
         /// Sentinel for "not found": template searches return (-1, -1) when nothing matches, and
         /// positions are compared against this value.
         /// </summary>
-        private static Point m_PolicyThread = new Point(-1, -1);
+        private static Point m_NotFound = new Point(-1, -1);
 
         [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -73,41 +73,41 @@ namespace @void
 
         [System.Runtime.CompilerServices.MethodImpl(
              System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static Bitmap RestartQueue()
+        internal static Bitmap GetSharedFrame()
         {
-            lock (initializerHelper) return m_IteratorThread;
+            lock (m_FrameLock) return m_SharedFrame;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ExcludeQueue(Bitmap reference)
+        internal static void SetSharedFrame(Bitmap reference)
         {
-            lock (initializerHelper)
+            lock (m_FrameLock)
             {
-                m_IteratorThread = reference;
+                m_SharedFrame = reference;
             }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool FindQueue()
+        internal static bool IsFrameRequested()
         {
-            lock (initializerHelper) return m_IdentifierThread;
+            lock (m_FrameLock) return m_FrameRequested;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(
              System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void VerifyQueue(bool verify)
+        internal static void SetFrameRequested(bool verify)
         {
-            lock (initializerHelper)
+            lock (m_FrameLock)
             {
-                m_IdentifierThread = verify;
+                m_FrameRequested = verify;
             }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int CheckQueue(long assetlow, ref long value)
+        internal static int LapMilliseconds(long assetlow, ref long value)
         {
             // Returns the milliseconds since the last checkpoint and moves the checkpoint to now,
             // so each phase of the loop reports only its own time. The difference is cast to int,
@@ -119,7 +119,7 @@ namespace @void
 
         [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void StartQueue()
+        internal static void RunCaptureLoop()
         {
             try
             {
@@ -179,7 +179,7 @@ namespace @void
                 _HandlerThread.Start();
                 // The loop checks the stop flag again before each stage and sleep, so a stop
                 // request ends the pass quickly instead of finishing the full sample wait.
-                while (!singletonHelper)
+                while (!m_StopRequested)
                 {
                     try
                     {
@@ -201,7 +201,7 @@ namespace @void
                         {
                             // When enabled and the window title holds both markers, the text
                             // between the first '[' and the next ']' is taken, stripped of the
-                            // markers, and passed to CalcQueue. The title must contain a '[' and a
+                            // markers, and passed to SwitchToTitleServer. The title must contain a '[' and a
                             // later ']'. Otherwise IndexOf returns -1 and Substring or Remove
                             // throws, which the per-pass catch logs.
                             if (PredicateCandidate.poolCandidate.iteratorPage &&
@@ -210,13 +210,13 @@ namespace @void
                             {
                                 var spec2 = RequestThread.m_WindowTitle.Substring(RequestThread.m_WindowTitle
                                     .IndexOf('['));
-                                CalcQueue(spec2.Remove(spec2.IndexOf(']')).Replace(ReponseQueue.StartFilter(40618),
+                                SwitchToTitleServer(spec2.Remove(spec2.IndexOf(']')).Replace(ReponseQueue.StartFilter(40618),
                                         "")
                                     .Replace(ReponseQueue.StartFilter(56918), "")
                                     .Replace(ReponseQueue.StartFilter(62962), ""));
                             }
 
-                            identifier = CheckQueue(_SelectorThread.ElapsedMilliseconds,
+                            identifier = LapMilliseconds(_SelectorThread.ElapsedMilliseconds,
                                 ref _SubscriberThread);
                             if (PredicateCandidate.bridgeCandidate.LoginParser() != 0)
                             {
@@ -228,24 +228,24 @@ namespace @void
                                     || PredicateCandidate.importerCandidate.Auto_Drops
                                     || PredicateCandidate.importerCandidate.Auto_Claims
                                     || PredicateCandidate.importerCandidate.ConnectRecord())
-                                    if (!singletonHelper)
+                                    if (!m_StopRequested)
                                     {
                                         // Captures the window. The request flag is only served
                                         // when a frame was actually taken.
                                         backupImage.Dispose();
                                         backupImage = RequestThread.CaptureWindow(cand);
-                                        callback = CheckQueue(_SelectorThread.ElapsedMilliseconds,
+                                        callback = LapMilliseconds(_SelectorThread.ElapsedMilliseconds,
                                             ref _SubscriberThread);
-                                        if (FindQueue())
+                                        if (IsFrameRequested())
                                         {
                                             // The shared frame gets a full-size clone, so the
                                             // working frame can be disposed or changed
                                             // independently.
-                                            ExcludeQueue(backupImage.Clone(
+                                            SetSharedFrame(backupImage.Clone(
                                                 new Rectangle(0, 0, backupImage.Width,
                                                     backupImage.Height),
                                                 backupImage.PixelFormat));
-                                            VerifyQueue(false);
+                                            SetFrameRequested(false);
                                         }
                                     }
 
@@ -253,7 +253,7 @@ namespace @void
                                 // example a minimised window or the placeholder.
                                 if (backupImage.Height > 50)
                                 {
-                                    if (!singletonHelper)
+                                    if (!m_StopRequested)
                                     {
                                         var doneSomething = false;
                                         if (PredicateCandidate.importerCandidate.Auto_Position)
@@ -417,7 +417,7 @@ namespace @void
                                                     // A failed read clears the drop anchor, so the next
                                                     // drop stage does a full search instead of a spot
                                                     // check.
-                                                    _RepositoryThread = m_PolicyThread;
+                                                    m_LastAnchor = m_NotFound;
                                                     if (threads)
                                                     {
                                                         ClientCandidate._ComposerCandidate.TraceEvent(
@@ -431,10 +431,10 @@ namespace @void
                                             }
                                             else
                                             {
-                                                _RepositoryThread = m_PolicyThread;
+                                                m_LastAnchor = m_NotFound;
                                             }
 
-                                            report = CheckQueue(_SelectorThread.ElapsedMilliseconds,
+                                            report = LapMilliseconds(_SelectorThread.ElapsedMilliseconds,
                                                 ref _SubscriberThread);
                                         }
 
@@ -445,7 +445,7 @@ namespace @void
                                             doneSomething ? 1 : 0);
                                     }
 
-                                    if (!singletonHelper)
+                                    if (!m_StopRequested)
                                     {
                                         var doneSomething = false;
                                         if (PredicateCandidate.importerCandidate.Auto_Drops)
@@ -471,7 +471,7 @@ namespace @void
                                             {
                                                 attackPoint = RequestThread.FindTemplate(backupImage,
                                                     Resources.CancelRepository(), 15);
-                                                if (attackPoint != m_PolicyThread)
+                                                if (attackPoint != m_NotFound)
                                                 {
                                                     // Traces a newly found anchor when the previous pass
                                                     // had none or the anchor moved.
@@ -489,7 +489,7 @@ namespace @void
                                             // X > -147 is required because the buttons are read at
                                             // X - 147. This check alone does not keep that offset
                                             // inside the frame.
-                                            if (attackPoint != m_PolicyThread && attackPoint.X > -147)
+                                            if (attackPoint != m_NotFound && attackPoint.X > -147)
                                             {
                                                 _SourceThread = attackPoint;
                                                 var makeSure = false;
@@ -498,7 +498,7 @@ namespace @void
                                                 // remembered. Only then are the button row and state
                                                 // re-read. An unchanged state counts as success
                                                 // without re-reading.
-                                                switch (invocationThread)
+                                                switch (m_ButtonState)
                                                 {
                                                     case Side.None:
                                                         makeSure = true;
@@ -603,19 +603,19 @@ namespace @void
                                                     // The previous state is kept so the actions below
                                                     // fire only on a change into Enable or Run, never
                                                     // while it stays in that state.
-                                                    var prev = invocationThread;
+                                                    var prev = m_ButtonState;
                                                     if (!wasSomethingWrong)
                                                         if (RequestThread.TemplateMatchesAt(backupImage,
                                                             Resources.EnableRepository(), 15, _SourceThread.X + 19,
                                                             _SourceThread.Y + 46))
                                                         {
-                                                            invocationThread = Side.Enable;
+                                                            m_ButtonState = Side.Enable;
                                                         }
                                                         else if (RequestThread.TemplateMatchesAt(backupImage,
                                                             Resources.VisitRepository(), 15, _SourceThread.X + 19,
                                                             _SourceThread.Y + 46))
                                                         {
-                                                            invocationThread = Side.Visit;
+                                                            m_ButtonState = Side.Visit;
                                                             ClientCandidate._ComposerCandidate.TraceEvent(
                                                                 TraceEventType.Information, 203, DateTime.Now +
                                                                                                  ReponseQueue.StartFilter(65540));
@@ -624,13 +624,13 @@ namespace @void
                                                             Resources.RunRepository(), 15, _SourceThread.X + 19,
                                                             _SourceThread.Y + 46))
                                                         {
-                                                            invocationThread = Side.Run;
+                                                            m_ButtonState = Side.Run;
                                                         }
                                                         else if (RequestThread.TemplateMatchesAt(backupImage,
                                                             Resources.DeleteRepository(), 15, _SourceThread.X + 19,
                                                             _SourceThread.Y + 46))
                                                         {
-                                                            invocationThread = Side.Delete;
+                                                            m_ButtonState = Side.Delete;
                                                             ClientCandidate._ComposerCandidate.TraceEvent(
                                                                 TraceEventType.Information, 204, DateTime.Now +
                                                                                                  ReponseQueue.StartFilter(65594));
@@ -639,19 +639,19 @@ namespace @void
                                                             Resources.RegisterRepository(), 15, _SourceThread.X + 19,
                                                             _SourceThread.Y + 46))
                                                         {
-                                                            invocationThread = Side.Register;
+                                                            m_ButtonState = Side.Register;
                                                         }
                                                         else
                                                         {
                                                             // An unknown state is forgotten, which forces a
                                                             // re-read on the next pass.
-                                                            invocationThread = Side.None;
+                                                            m_ButtonState = Side.None;
                                                             wasSomethingWrong = true;
                                                         }
 
                                                     if (prev != Side.Enable && prev != Side.Run)
-                                                        if (invocationThread == Side.Enable ||
-                                                            invocationThread == Side.Run)
+                                                        if (m_ButtonState == Side.Enable ||
+                                                            m_ButtonState == Side.Run)
                                                         {
                                                             // The recorded button choices are acted on once, at
                                                             // the change into Enable or Run, and the choices are
@@ -694,7 +694,7 @@ namespace @void
                                                 records = false;
                                             }
 
-                                            error = CheckQueue(_SelectorThread.ElapsedMilliseconds,
+                                            error = LapMilliseconds(_SelectorThread.ElapsedMilliseconds,
                                                 ref _SubscriberThread);
                                         }
 
@@ -702,14 +702,14 @@ namespace @void
                                             doneSomething ? 1 : 0);
                                     }
 
-                                    if (!singletonHelper)
+                                    if (!m_StopRequested)
                                     {
                                         var doneSomething = false;
                                         if (PredicateCandidate.importerCandidate.Auto_Claims)
                                         {
                                             // Claims follow the same spot-check-then-search
                                             // pattern as drops, with tolerance 30 instead of 15.
-                                            var retPoint = m_PolicyThread;
+                                            var retPoint = m_NotFound;
                                             if (RequestThread.TemplateMatchesAt(backupImage,
                                                 Resources.IncludeRepository(), 30, _EntityThread.X,
                                                 _EntityThread.Y))
@@ -728,7 +728,7 @@ namespace @void
                                             {
                                                 retPoint = RequestThread.FindTemplate(backupImage,
                                                     Resources.IncludeRepository(), 30);
-                                                if (retPoint != m_PolicyThread)
+                                                if (retPoint != m_NotFound)
                                                 {
                                                     if (!action || retPoint != _EntityThread & action)
                                                     {
@@ -741,7 +741,7 @@ namespace @void
                                                 }
                                             }
 
-                                            if (retPoint != m_PolicyThread)
+                                            if (retPoint != m_NotFound)
                                             {
                                                 _EntityThread = retPoint;
                                                 // The anchor and frame are passed to the parser.
@@ -779,7 +779,7 @@ namespace @void
                                                 action = false;
                                             }
 
-                                            poll = CheckQueue(_SelectorThread.ElapsedMilliseconds,
+                                            poll = LapMilliseconds(_SelectorThread.ElapsedMilliseconds,
                                                 ref _SubscriberThread);
                                         }
 
@@ -805,11 +805,11 @@ namespace @void
                         var remainingSampleWaitAmountMilliseconds =
                             (PredicateCandidate.importerCandidate.Auto_SampleFrequencyMs - timer) /
                             50;
-                        if (!singletonHelper) Sleep(50);
+                        if (!m_StopRequested) Sleep(50);
                         for (var i = 0;
                             i < remainingSampleWaitAmountMilliseconds;
                             i++)
-                            if (!singletonHelper)
+                            if (!m_StopRequested)
                                 Sleep(50);
 
                         if (timer < work) work = timer;
@@ -961,13 +961,13 @@ namespace @void
                     DateTime.Now + ReponseQueue.StartFilter(66862));
                 // Set in finally so waiting code learns the loop has ended, even after an outer
                 // exception.
-                m_StructHelper = true;
+                m_CaptureLoopEnded = true;
             }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static void CalcQueue(string spec)
+        private static void SwitchToTitleServer(string spec)
         {
             if (spec == ReponseQueue.StartFilter(66928)) spec = ReponseQueue.StartFilter(48824);
             for (var i = 0;

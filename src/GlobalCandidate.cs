@@ -856,14 +856,14 @@ namespace @void
                 this.serviceCandidate = DateTime.Now;
                 this._InfoParser.Text = ReponseQueue.StartFilter(89378);
                 this._ClassCandidate = false;
-                BroadcasterHelper.VerifyQueue(true);
+                BroadcasterHelper.SetFrameRequested(true);
                 this._ParamsParser.Start();
                 return;
             }
             this._ParamsParser.Stop();
             this._InfoParser.Text = ReponseQueue.StartFilter(89408);
             this._DescriptorParser.Image = new Bitmap(1, 1);
-            BroadcasterHelper.VerifyQueue(false);
+            BroadcasterHelper.SetFrameRequested(false);
             this.paramCandidate = false;
             this._ClassCandidate = false;
             this.m_ComparatorCandidate = false;
@@ -872,15 +872,15 @@ namespace @void
         }
 
         /// <summary>
-        /// Timer tick while waiting for a capture. Once FindQueue reports false, the captured
+        /// Timer tick while waiting for a capture. Once IsFrameRequested reports false, the captured
         /// screenshot is stored, shown stretched to fit the box, and the timer stops.
         /// paramCandidate is then set, so the first calibration click is accepted.
         /// </summary>
         private void EnableIdentifier(object task, EventArgs pred)
         {
-            if (!BroadcasterHelper.FindQueue())
+            if (!BroadcasterHelper.IsFrameRequested())
             {
-                this.m_ManagerCandidate = BroadcasterHelper.RestartQueue();
+                this.m_ManagerCandidate = BroadcasterHelper.GetSharedFrame();
                 this._DescriptorParser.Image = this.m_ManagerCandidate;
                 this._DescriptorParser.SizeMode = PictureBoxSizeMode.StretchImage;
                 this._ParamsParser.Stop();
@@ -898,7 +898,7 @@ namespace @void
                 this._ParamsParser.Stop();
                 this._InfoParser.Text = ReponseQueue.StartFilter(89408);
                 this._DescriptorParser.Image = new Bitmap(1, 1);
-                BroadcasterHelper.VerifyQueue(false);
+                BroadcasterHelper.SetFrameRequested(false);
                 this.paramCandidate = false;
                 this._ClassCandidate = false;
                 this.m_ComparatorCandidate = false;

@@ -24,7 +24,7 @@ namespace @void
 		{
 			ConfigurationQueue.VerifyAdvisor();
 
-			ThreadStart threadStart = new ThreadStart(BroadcasterHelper.StartQueue);
+			ThreadStart threadStart = new ThreadStart(BroadcasterHelper.RunCaptureLoop);
 			m_AdvisorRecord = new Thread(threadStart);
 			// Background threads do not keep the process alive, so exit is not held up by a loop
 			// that never returns.
@@ -89,10 +89,10 @@ namespace @void
 				// has no timeout.
 				FactoryCandidate._ModelCandidate = true;
 				IssuerCandidate._BaseCandidate = true;
-				BroadcasterHelper.singletonHelper = true;
+				BroadcasterHelper.m_StopRequested = true;
 				PrototypeAttribute.configAttribute = true;
 				
-				while (!FactoryCandidate.m_ExpressionCandidate || !IssuerCandidate.m_AttrCandidate || !BroadcasterHelper.m_StructHelper || !PrototypeAttribute._ListenerAttribute || !PrototypeAttribute.decoratorAttribute)
+				while (!FactoryCandidate.m_ExpressionCandidate || !IssuerCandidate.m_AttrCandidate || !BroadcasterHelper.m_CaptureLoopEnded || !PrototypeAttribute._ListenerAttribute || !PrototypeAttribute.decoratorAttribute)
 					Thread.Sleep(50);
 
 				return true;

@@ -59,7 +59,7 @@ namespace DrasaNia.Tests
             var s = Settings;
             int[] regions = { s.ManageThread(), s.PrintThread(), s.ResolveCandidate(), s.UpdateCandidate(), s.PopCandidate(), s.AssetCandidate(), s.ConcatCandidate(), s.NewCandidate() };
             bool position = s.Auto_Position;
-            Bitmap frame = BroadcasterHelper.RestartQueue();
+            Bitmap frame = BroadcasterHelper.GetSharedFrame();
             try
             {
                 s.Auto_Position = true;
@@ -70,8 +70,8 @@ namespace DrasaNia.Tests
                         Raise(Field<Button>(window, "_InfoParser"), "OnClick", EventArgs.Empty);
                         // The screen loop hands over the frame it was asked for.
                         var shot = new Bitmap(1280, 1024);
-                        BroadcasterHelper.ExcludeQueue(shot);
-                        BroadcasterHelper.VerifyQueue(false);
+                        BroadcasterHelper.SetSharedFrame(shot);
+                        BroadcasterHelper.SetFrameRequested(false);
                         var picture = Field<PictureBox>(window, "_DescriptorParser");
                         // The designed size, which the calibration's arithmetic takes; the
                         // window's font scaling under Mono stretches it.
@@ -100,8 +100,8 @@ namespace DrasaNia.Tests
                 s.RemoveThread(regions[0]); s.RevertThread(regions[1]); s.IncludeCandidate(regions[2]); s.DisableCandidate(regions[3]);
                 s.ComputeCandidate(regions[4]); s.PrepareCandidate(regions[5]); s.PushCandidate(regions[6]); s.InvokeCandidate(regions[7]);
                 s.Auto_Position = position;
-                BroadcasterHelper.ExcludeQueue(frame);
-                BroadcasterHelper.VerifyQueue(false);
+                BroadcasterHelper.SetSharedFrame(frame);
+                BroadcasterHelper.SetFrameRequested(false);
             }
         }
     }
