@@ -80,11 +80,11 @@ namespace @void
 
         [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetSharedFrame(Bitmap reference)
+        internal static void SetSharedFrame(Bitmap frame)
         {
             lock (m_FrameLock)
             {
-                m_SharedFrame = reference;
+                m_SharedFrame = frame;
             }
         }
 
@@ -97,24 +97,24 @@ namespace @void
 
         [System.Runtime.CompilerServices.MethodImpl(
              System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetFrameRequested(bool verify)
+        internal static void SetFrameRequested(bool requested)
         {
             lock (m_FrameLock)
             {
-                m_FrameRequested = verify;
+                m_FrameRequested = requested;
             }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int LapMilliseconds(long assetlow, ref long value)
+        internal static int LapMilliseconds(long now, ref long checkpoint)
         {
             // Returns the milliseconds since the last checkpoint and moves the checkpoint to now,
             // so each phase of the loop reports only its own time. The difference is cast to int,
             // so one phase longer than about 24 days would wrap around.
-            int assethigh = (int) (assetlow - value);
-            value = assetlow;
-            return assethigh;
+            int elapsed = (int) (now - checkpoint);
+            checkpoint = now;
+            return elapsed;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(
@@ -123,56 +123,56 @@ namespace @void
         {
             try
             {
-                var timer = 0;
-                var identifier = 0;
-                var callback = 0;
-                var report = 0;
-                var error = 0;
-                var poll = 0;
+                var passMs = 0;
+                var lookupMs = 0;
+                var captureMs = 0;
+                var positionMs = 0;
+                var dropsMs = 0;
+                var claimsMs = 0;
                 var push = 0;
-                var action = false;
-                var threads = false;
-                var records = false;
+                var claimFound = false;
+                var positionRead = false;
+                var dropFound = false;
                 // Minimums start at int.MaxValue and maximums at 0, so the first sample always
                 // replaces both.
-                var work = int.MaxValue;
-                var buffers = int.MaxValue;
-                var workers = int.MaxValue;
-                var events = int.MaxValue;
-                var remover = int.MaxValue;
-                var enabler = int.MaxValue;
-                var transaction = int.MaxValue;
-                var transactions = 0;
-                var responses = 0;
-                var methods = 0;
-                var resolvers = 0;
-                var subscribers = 0;
-                var publishers = 0;
-                var requests = 0;
-                var timerTotal = 0;
-                var identifierTotal = 0;
-                var callbackTotal = 0;
-                var reportTotal = 0;
-                var errorTotal = 0;
-                var pollTotal = 0;
+                var passMin = int.MaxValue;
+                var lookupMin = int.MaxValue;
+                var captureMin = int.MaxValue;
+                var positionMin = int.MaxValue;
+                var dropsMin = int.MaxValue;
+                var claimsMin = int.MaxValue;
+                var pushMin = int.MaxValue;
+                var passMax = 0;
+                var lookupMax = 0;
+                var captureMax = 0;
+                var positionMax = 0;
+                var dropsMax = 0;
+                var claimsMax = 0;
+                var pushMax = 0;
+                var passTotal = 0;
+                var lookupTotal = 0;
+                var captureTotal = 0;
+                var positionTotal = 0;
+                var dropsTotal = 0;
+                var claimsTotal = 0;
                 var pushTotal = 0;
-                var messages = 0;
+                var passCount = 0;
                 ClientCandidate._ComposerCandidate.TraceEvent(TraceEventType.Start, 0,
                     DateTime.Now + ReponseQueue.StartFilter(65026));
                 // Measures the statistics window. A summary is only written once more than 5000 ms
                 // have passed.
-                var _SupplierThread = new Stopwatch();
-                _SupplierThread.Start();
+                var statsWatch = new Stopwatch();
+                statsWatch.Start();
 
                 // Last known drop anchor. It is tried first at the same spot, which is cheaper
                 // than searching the whole frame.
-                var _SourceThread = new Point(0, 0);
+                var dropAnchor = new Point(0, 0);
                 // Last known claim anchor, used the same way as the drop anchor.
-                var _EntityThread = new Point(0, 0);
+                var claimAnchor = new Point(0, 0);
                 // Times a single pass. It is restarted at the start of each pass, so every pass
                 // starts from zero, also after a pass that failed.
-                var _SelectorThread = new Stopwatch();
-                long _SubscriberThread = 0;
+                var passWatch = new Stopwatch();
+                long checkpoint = 0;
                 var _StoreThread = new Stopwatch();
                 _StoreThread.Start();
                 var _HandlerThread = new Stopwatch();
@@ -185,19 +185,19 @@ namespace @void
                     {
                         // The per-stage timings are cleared so that stages skipped this pass
                         // report 0 instead of the last pass's value.
-                        timer = 0;
-                        identifier = 0;
-                        callback = 0;
-                        report = 0;
-                        error = 0;
-                        poll = 0;
+                        passMs = 0;
+                        lookupMs = 0;
+                        captureMs = 0;
+                        positionMs = 0;
+                        dropsMs = 0;
+                        claimsMs = 0;
                         push = 0;
-                        _SelectorThread.Restart();
-                        _SubscriberThread = 0;
+                        passWatch.Restart();
+                        checkpoint = 0;
                         // Window handle lookup. IntPtr.Zero means no window was found, and the
                         // whole pass is skipped except for the wait and the statistics.
-                        var cand = RequestThread.FindProcessWindow(ReponseQueue.StartFilter(65094));
-                        if (cand != IntPtr.Zero)
+                        var windowHandle = RequestThread.FindProcessWindow(ReponseQueue.StartFilter(65094));
+                        if (windowHandle != IntPtr.Zero)
                         {
                             // When enabled and the window title holds both markers, the text
                             // between the first '[' and the next ']' is taken, stripped of the
@@ -208,22 +208,22 @@ namespace @void
                                 RequestThread.m_WindowTitle.Contains(ReponseQueue.StartFilter(56918)) &&
                                 RequestThread.m_WindowTitle.Contains(ReponseQueue.StartFilter(62962)))
                             {
-                                var spec2 = RequestThread.m_WindowTitle.Substring(RequestThread.m_WindowTitle
+                                var titleTail = RequestThread.m_WindowTitle.Substring(RequestThread.m_WindowTitle
                                     .IndexOf('['));
-                                SwitchToTitleServer(spec2.Remove(spec2.IndexOf(']')).Replace(ReponseQueue.StartFilter(40618),
+                                SwitchToTitleServer(titleTail.Remove(titleTail.IndexOf(']')).Replace(ReponseQueue.StartFilter(40618),
                                         "")
                                     .Replace(ReponseQueue.StartFilter(56918), "")
                                     .Replace(ReponseQueue.StartFilter(62962), ""));
                             }
 
-                            identifier = LapMilliseconds(_SelectorThread.ElapsedMilliseconds,
-                                ref _SubscriberThread);
+                            lookupMs = LapMilliseconds(passWatch.ElapsedMilliseconds,
+                                ref checkpoint);
                             if (PredicateCandidate.bridgeCandidate.LoginParser() != 0)
                             {
                                 // Placeholder 1x1 image. If no stage is enabled or a stop is
                                 // pending, its height of 1 fails the >50 check below, and all
                                 // stages are skipped.
-                                var backupImage = new Bitmap(1, 1);
+                                var frame = new Bitmap(1, 1);
                                 if (PredicateCandidate.importerCandidate.Auto_Position
                                     || PredicateCandidate.importerCandidate.Auto_Drops
                                     || PredicateCandidate.importerCandidate.Auto_Claims
@@ -232,26 +232,26 @@ namespace @void
                                     {
                                         // Captures the window. The request flag is only served
                                         // when a frame was actually taken.
-                                        backupImage.Dispose();
-                                        backupImage = RequestThread.CaptureWindow(cand);
-                                        callback = LapMilliseconds(_SelectorThread.ElapsedMilliseconds,
-                                            ref _SubscriberThread);
+                                        frame.Dispose();
+                                        frame = RequestThread.CaptureWindow(windowHandle);
+                                        captureMs = LapMilliseconds(passWatch.ElapsedMilliseconds,
+                                            ref checkpoint);
                                         if (IsFrameRequested())
                                         {
                                             // The shared frame gets a full-size clone, so the
                                             // working frame can be disposed or changed
                                             // independently.
-                                            SetSharedFrame(backupImage.Clone(
-                                                new Rectangle(0, 0, backupImage.Width,
-                                                    backupImage.Height),
-                                                backupImage.PixelFormat));
+                                            SetSharedFrame(frame.Clone(
+                                                new Rectangle(0, 0, frame.Width,
+                                                    frame.Height),
+                                                frame.PixelFormat));
                                             SetFrameRequested(false);
                                         }
                                     }
 
                                 // Frames 50 pixels tall or less are treated as unusable, for
                                 // example a minimised window or the placeholder.
-                                if (backupImage.Height > 50)
+                                if (frame.Height > 50)
                                 {
                                     if (!m_StopRequested)
                                     {
@@ -263,22 +263,22 @@ namespace @void
                                             // would throw.
                                             if (PredicateCandidate.importerCandidate.ManageThread() +
                                                 PredicateCandidate.importerCandidate.ResolveCandidate() <
-                                                backupImage.Width
+                                                frame.Width
                                                 && PredicateCandidate.importerCandidate.PrintThread() +
                                                 PredicateCandidate.importerCandidate.UpdateCandidate() <
-                                                backupImage.Height)
+                                                frame.Height)
                                             {
-                                                var percText = "";
-                                                var rank1 = "";
-                                                var rank2 = "";
-                                                var rank2A = "";
+                                                var xText = "";
+                                                var yText = "";
+                                                var yRaw = "";
+                                                var xRaw = "";
                                                 // The coordinate box is split into a top half for X
                                                 // and a bottom half for Y. The Max(...,1) and
                                                 // Max(...,2)/2 keep the width and height at least 1,
                                                 // so Clone never gets an empty rectangle. For
                                                 // example, a height of 0 gives halves of 1 pixel
                                                 // each.
-                                                var xradarImage = backupImage.Clone(
+                                                var xradarImage = frame.Clone(
                                                     new Rectangle(
                                                         PredicateCandidate.importerCandidate
                                                             .ManageThread(),
@@ -291,8 +291,8 @@ namespace @void
                                                         Max(
                                                             PredicateCandidate.importerCandidate
                                                                 .UpdateCandidate(),
-                                                            2) / 2), backupImage.PixelFormat);
-                                                var yradarImage = backupImage.Clone(
+                                                            2) / 2), frame.PixelFormat);
+                                                var yradarImage = frame.Clone(
                                                     new Rectangle(
                                                         PredicateCandidate.importerCandidate
                                                             .ManageThread(),
@@ -307,7 +307,7 @@ namespace @void
                                                         Max(
                                                             PredicateCandidate.importerCandidate
                                                                 .UpdateCandidate(),
-                                                            2) / 2), backupImage.PixelFormat);
+                                                            2) / 2), frame.PixelFormat);
                                                 // Two rounds of pixel processing come before the
                                                 // text recognition: filter, threshold and scale,
                                                 // then upscale by 4 and filter again. The order and
@@ -337,18 +337,18 @@ namespace @void
                                                 RequestThread.SetGrayPixels(xprocArray1, xradarImage);
                                                 RequestThread.SetGrayPixels(yprocArray5, yradarImage);
                                                 // The raw text is kept, with only one fragment
-                                                // removed, in rank2A and rank2 for the trace line.
-                                                // percText and rank1 go on to be cleaned up.
-                                                percText = RoleThread.InterpretPicture(xradarImage, true);
-                                                rank2A = percText.Replace(ReponseQueue.StartFilter(40618), "");
-                                                rank1 = RoleThread.InterpretPicture(yradarImage, true);
+                                                // removed, in xRaw and yRaw for the trace line.
+                                                // xText and yText go on to be cleaned up.
+                                                xText = RoleThread.InterpretPicture(xradarImage, true);
+                                                xRaw = xText.Replace(ReponseQueue.StartFilter(40618), "");
+                                                yText = RoleThread.InterpretPicture(yradarImage, true);
                                                 foreach (var used in new[] { xcrop, ycrop, xradarImage, yradarImage }) used.Dispose();
-                                                rank2 = rank1.Replace(ReponseQueue.StartFilter(40618), "");
-                                                percText = percText.Replace(ReponseQueue.StartFilter(8840),
+                                                yRaw = yText.Replace(ReponseQueue.StartFilter(40618), "");
+                                                xText = xText.Replace(ReponseQueue.StartFilter(8840),
                                                         ReponseQueue.StartFilter(0))
                                                     .Replace(ReponseQueue.StartFilter(65114),
                                                         ReponseQueue.StartFilter(65124));
-                                                rank1 = rank1.Replace(ReponseQueue.StartFilter(8840),
+                                                yText = yText.Replace(ReponseQueue.StartFilter(8840),
                                                         ReponseQueue.StartFilter(0))
                                                     .Replace(ReponseQueue.StartFilter(65134),
                                                         ReponseQueue.StartFilter(65144));
@@ -356,23 +356,23 @@ namespace @void
                                                 // prefixes, of 4 or 3 characters. The prefix is cut
                                                 // off. Anything else yields "", and then both
                                                 // coordinates count as not read.
-                                                if (percText.StartsWith(ReponseQueue.StartFilter(65156)))
-                                                    percText = percText.Remove(0, 4).Trim();
-                                                else if (percText.StartsWith(ReponseQueue.StartFilter(65124)))
-                                                    percText = percText.Remove(0, 3).Trim();
+                                                if (xText.StartsWith(ReponseQueue.StartFilter(65156)))
+                                                    xText = xText.Remove(0, 4).Trim();
+                                                else if (xText.StartsWith(ReponseQueue.StartFilter(65124)))
+                                                    xText = xText.Remove(0, 3).Trim();
                                                 else
-                                                    percText = "";
-                                                if (rank1.StartsWith(ReponseQueue.StartFilter(65144)))
-                                                    rank1 = rank1.Remove(0, 4).Trim();
-                                                else if (rank1.StartsWith(ReponseQueue.StartFilter(65168)))
-                                                    rank1 = rank1.Remove(0, 3).Trim();
+                                                    xText = "";
+                                                if (yText.StartsWith(ReponseQueue.StartFilter(65144)))
+                                                    yText = yText.Remove(0, 4).Trim();
+                                                else if (yText.StartsWith(ReponseQueue.StartFilter(65168)))
+                                                    yText = yText.Remove(0, 3).Trim();
                                                 else
-                                                    rank1 = "";
+                                                    yText = "";
                                                 // Both axes must be read for the position to be
                                                 // recorded. A half-read pair counts as a failure.
-                                                if (percText != "" && rank1 != "")
+                                                if (xText != "" && yText != "")
                                                 {
-                                                    percText = percText.Replace(ReponseQueue.StartFilter(65178),
+                                                    xText = xText.Replace(ReponseQueue.StartFilter(65178),
                                                             ReponseQueue.StartFilter(65124))
                                                         .Replace(ReponseQueue.StartFilter(62902),
                                                             ReponseQueue.StartFilter(146))
@@ -381,7 +381,7 @@ namespace @void
                                                         .Replace(ReponseQueue.StartFilter(50094), "")
                                                         .Replace(ReponseQueue.StartFilter(16392), "")
                                                         .Replace(ReponseQueue.StartFilter(8496), "");
-                                                    rank1 = rank1.Replace(ReponseQueue.StartFilter(62902),
+                                                    yText = yText.Replace(ReponseQueue.StartFilter(62902),
                                                             ReponseQueue.StartFilter(146))
                                                         .Replace(ReponseQueue.StartFilter(62908),
                                                             ReponseQueue.StartFilter(158))
@@ -391,14 +391,14 @@ namespace @void
                                                     // A TryParse failure leaves 0, so text that was
                                                     // recognized but not parsed records as 0 rather than
                                                     // being skipped.
-                                                    int.TryParse(percText, out var xval);
-                                                    int.TryParse(rank1, out var yval);
+                                                    int.TryParse(xText, out var xval);
+                                                    int.TryParse(yText, out var yval);
                                                     PredicateCandidate.bridgeCandidate.OrderParser(xval, yval,
                                                         false);
                                                     doneSomething = true;
                                                     // Only the change from failing to reading is traced,
                                                     // not every successful pass.
-                                                    if (!threads)
+                                                    if (!positionRead)
                                                     {
                                                         ClientCandidate._ComposerCandidate.TraceEvent(
                                                             TraceEventType.Information
@@ -406,10 +406,10 @@ namespace @void
                                                                    ReponseQueue.StartFilter(65190)
                                                                    + xval + ReponseQueue.StartFilter(16392) + yval
                                                                    + ReponseQueue.StartFilter(65302)
-                                                                   + rank2A +
+                                                                   + xRaw +
                                                                    ReponseQueue.StartFilter(65320)
-                                                                   + rank2);
-                                                        threads = true;
+                                                                   + yRaw);
+                                                        positionRead = true;
                                                     }
                                                 }
                                                 else
@@ -418,14 +418,14 @@ namespace @void
                                                     // drop stage does a full search instead of a spot
                                                     // check.
                                                     m_LastAnchor = m_NotFound;
-                                                    if (threads)
+                                                    if (positionRead)
                                                     {
                                                         ClientCandidate._ComposerCandidate.TraceEvent(
                                                             TraceEventType.Information, 104, DateTime.Now +
                                                                                              ReponseQueue.StartFilter(65334)
-                                                                                             + rank2A +
-                                                                                             ReponseQueue.StartFilter(65320) + rank2);
-                                                        threads = false;
+                                                                                             + xRaw +
+                                                                                             ReponseQueue.StartFilter(65320) + yRaw);
+                                                        positionRead = false;
                                                     }
                                                 }
                                             }
@@ -434,8 +434,8 @@ namespace @void
                                                 m_LastAnchor = m_NotFound;
                                             }
 
-                                            report = LapMilliseconds(_SelectorThread.ElapsedMilliseconds,
-                                                ref _SubscriberThread);
+                                            positionMs = LapMilliseconds(passWatch.ElapsedMilliseconds,
+                                                ref checkpoint);
                                         }
 
                                         // Reports whether this stage succeeded this pass, as 1 or
@@ -450,38 +450,38 @@ namespace @void
                                         var doneSomething = false;
                                         if (PredicateCandidate.importerCandidate.Auto_Drops)
                                         {
-                                            var attackPoint = new Point(-1, -1);
+                                            var dropPoint = new Point(-1, -1);
                                             // Spot check at the last anchor first. Only on a miss
                                             // is the whole frame searched.
-                                            if (RequestThread.TemplateMatchesAt(backupImage,
-                                                Resources.CancelRepository(), 15, _SourceThread.X,
-                                                _SourceThread.Y))
+                                            if (RequestThread.TemplateMatchesAt(frame,
+                                                Resources.CancelRepository(), 15, dropAnchor.X,
+                                                dropAnchor.Y))
                                             {
-                                                attackPoint = _SourceThread;
-                                                if (!records)
+                                                dropPoint = dropAnchor;
+                                                if (!dropFound)
                                                 {
                                                     ClientCandidate._ComposerCandidate.TraceEvent(
                                                         TraceEventType.Information, 202, DateTime.Now +
                                                                                          ReponseQueue.StartFilter(65444)
-                                                                                         + attackPoint);
-                                                    records = true;
+                                                                                         + dropPoint);
+                                                    dropFound = true;
                                                 }
                                             }
                                             else
                                             {
-                                                attackPoint = RequestThread.FindTemplate(backupImage,
+                                                dropPoint = RequestThread.FindTemplate(frame,
                                                     Resources.CancelRepository(), 15);
-                                                if (attackPoint != m_NotFound)
+                                                if (dropPoint != m_NotFound)
                                                 {
                                                     // Traces a newly found anchor when the previous pass
                                                     // had none or the anchor moved.
-                                                    if (!records || attackPoint != _SourceThread & records)
+                                                    if (!dropFound || dropPoint != dropAnchor & dropFound)
                                                     {
                                                         ClientCandidate._ComposerCandidate.TraceEvent(
                                                             TraceEventType.Information, 202, DateTime.Now +
                                                                                              ReponseQueue.StartFilter(65444)
-                                                                                             + attackPoint);
-                                                        records = true;
+                                                                                             + dropPoint);
+                                                        dropFound = true;
                                                     }
                                                 }
                                             }
@@ -489,11 +489,11 @@ namespace @void
                                             // X > -147 is required because the buttons are read at
                                             // X - 147. This check alone does not keep that offset
                                             // inside the frame.
-                                            if (attackPoint != m_NotFound && attackPoint.X > -147)
+                                            if (dropPoint != m_NotFound && dropPoint.X > -147)
                                             {
-                                                _SourceThread = attackPoint;
-                                                var makeSure = false;
-                                                // makeSure is true when the remembered button state
+                                                dropAnchor = dropPoint;
+                                                var rereadButtons = false;
+                                                // rereadButtons is true when the remembered button state
                                                 // no longer matches the frame, or no state is
                                                 // remembered. Only then are the button row and state
                                                 // re-read. An unchanged state counts as success
@@ -501,36 +501,36 @@ namespace @void
                                                 switch (m_ButtonState)
                                                 {
                                                     case Side.None:
-                                                        makeSure = true;
+                                                        rereadButtons = true;
                                                         break;
                                                     case Side.Register:
-                                                        makeSure = !RequestThread.TemplateMatchesAt(backupImage,
-                                                            Resources.RegisterRepository(), 15, _SourceThread.X + 19,
-                                                            _SourceThread.Y + 46);
+                                                        rereadButtons = !RequestThread.TemplateMatchesAt(frame,
+                                                            Resources.RegisterRepository(), 15, dropAnchor.X + 19,
+                                                            dropAnchor.Y + 46);
                                                         break;
                                                     case Side.Enable:
-                                                        makeSure = !RequestThread.TemplateMatchesAt(backupImage,
-                                                            Resources.EnableRepository(), 15, _SourceThread.X + 19,
-                                                            _SourceThread.Y + 46);
+                                                        rereadButtons = !RequestThread.TemplateMatchesAt(frame,
+                                                            Resources.EnableRepository(), 15, dropAnchor.X + 19,
+                                                            dropAnchor.Y + 46);
                                                         break;
                                                     case Side.Run:
-                                                        makeSure = !RequestThread.TemplateMatchesAt(backupImage,
-                                                            Resources.RunRepository(), 15, _SourceThread.X + 19,
-                                                            _SourceThread.Y + 46);
+                                                        rereadButtons = !RequestThread.TemplateMatchesAt(frame,
+                                                            Resources.RunRepository(), 15, dropAnchor.X + 19,
+                                                            dropAnchor.Y + 46);
                                                         break;
                                                     case Side.Visit:
-                                                        makeSure = !RequestThread.TemplateMatchesAt(backupImage,
-                                                            Resources.VisitRepository(), 15, _SourceThread.X + 19,
-                                                            _SourceThread.Y + 46);
+                                                        rereadButtons = !RequestThread.TemplateMatchesAt(frame,
+                                                            Resources.VisitRepository(), 15, dropAnchor.X + 19,
+                                                            dropAnchor.Y + 46);
                                                         break;
                                                     case Side.Delete:
-                                                        makeSure = !RequestThread.TemplateMatchesAt(backupImage,
-                                                            Resources.DeleteRepository(), 15, _SourceThread.X + 19,
-                                                            _SourceThread.Y + 46);
+                                                        rereadButtons = !RequestThread.TemplateMatchesAt(frame,
+                                                            Resources.DeleteRepository(), 15, dropAnchor.X + 19,
+                                                            dropAnchor.Y + 46);
                                                         break;
                                                 }
 
-                                                if (makeSure)
+                                                if (rereadButtons)
                                                 {
                                                     var wasSomethingWrong = false;
                                                     var clickLogin = false;
@@ -541,15 +541,15 @@ namespace @void
                                                     // its known images. If any does not, the pass is
                                                     // marked wrong and later checks are skipped.
                                                     if (!wasSomethingWrong)
-                                                        if (RequestThread.TemplateMatchesAt(backupImage,
-                                                            Resources.SetRepository(), 15, _SourceThread.X + -147,
-                                                            _SourceThread.Y + 151))
+                                                        if (RequestThread.TemplateMatchesAt(frame,
+                                                            Resources.SetRepository(), 15, dropAnchor.X + -147,
+                                                            dropAnchor.Y + 151))
                                                         {
                                                             clickLogin = true;
                                                         }
-                                                        else if (RequestThread.TemplateMatchesAt(backupImage,
-                                                            Resources.ReflectRepository(), 15, _SourceThread.X + -147,
-                                                            _SourceThread.Y + 151))
+                                                        else if (RequestThread.TemplateMatchesAt(frame,
+                                                            Resources.ReflectRepository(), 15, dropAnchor.X + -147,
+                                                            dropAnchor.Y + 151))
                                                         {
                                                             clickLogin = false;
                                                         }
@@ -559,15 +559,15 @@ namespace @void
                                                         }
 
                                                     if (!wasSomethingWrong)
-                                                        if (RequestThread.TemplateMatchesAt(backupImage,
-                                                            Resources.CountRepository(), 15, _SourceThread.X + -147 + 55,
-                                                            _SourceThread.Y + 151))
+                                                        if (RequestThread.TemplateMatchesAt(frame,
+                                                            Resources.CountRepository(), 15, dropAnchor.X + -147 + 55,
+                                                            dropAnchor.Y + 151))
                                                         {
                                                             clickSettings = true;
                                                         }
-                                                        else if (RequestThread.TemplateMatchesAt(backupImage,
-                                                            Resources.RateRepository(), 15, _SourceThread.X + -147 + 55,
-                                                            _SourceThread.Y + 151))
+                                                        else if (RequestThread.TemplateMatchesAt(frame,
+                                                            Resources.RateRepository(), 15, dropAnchor.X + -147 + 55,
+                                                            dropAnchor.Y + 151))
                                                         {
                                                             clickSettings = false;
                                                         }
@@ -577,21 +577,21 @@ namespace @void
                                                         }
 
                                                     if (!wasSomethingWrong)
-                                                        if (RequestThread.TemplateMatchesAt(backupImage,
-                                                            Resources.CustomizeRepository(), 15, _SourceThread.X + -147 + 110,
-                                                            _SourceThread.Y + 151))
+                                                        if (RequestThread.TemplateMatchesAt(frame,
+                                                            Resources.CustomizeRepository(), 15, dropAnchor.X + -147 + 110,
+                                                            dropAnchor.Y + 151))
                                                         {
                                                             clickStop = true;
                                                         }
-                                                        else if (RequestThread.TemplateMatchesAt(backupImage,
-                                                            Resources.StopRepository(), 15, _SourceThread.X + -147 + 110,
-                                                            _SourceThread.Y + 151))
+                                                        else if (RequestThread.TemplateMatchesAt(frame,
+                                                            Resources.StopRepository(), 15, dropAnchor.X + -147 + 110,
+                                                            dropAnchor.Y + 151))
                                                         {
                                                             clickStop = false;
                                                         }
-                                                        else if (RequestThread.TemplateMatchesAt(backupImage,
-                                                            Resources.LoginRepository(), 15, _SourceThread.X + -147 + 110,
-                                                            _SourceThread.Y + 151))
+                                                        else if (RequestThread.TemplateMatchesAt(frame,
+                                                            Resources.LoginRepository(), 15, dropAnchor.X + -147 + 110,
+                                                            dropAnchor.Y + 151))
                                                         {
                                                             clickStop = false;
                                                         }
@@ -603,41 +603,41 @@ namespace @void
                                                     // The previous state is kept so the actions below
                                                     // fire only on a change into Enable or Run, never
                                                     // while it stays in that state.
-                                                    var prev = m_ButtonState;
+                                                    var previousState = m_ButtonState;
                                                     if (!wasSomethingWrong)
-                                                        if (RequestThread.TemplateMatchesAt(backupImage,
-                                                            Resources.EnableRepository(), 15, _SourceThread.X + 19,
-                                                            _SourceThread.Y + 46))
+                                                        if (RequestThread.TemplateMatchesAt(frame,
+                                                            Resources.EnableRepository(), 15, dropAnchor.X + 19,
+                                                            dropAnchor.Y + 46))
                                                         {
                                                             m_ButtonState = Side.Enable;
                                                         }
-                                                        else if (RequestThread.TemplateMatchesAt(backupImage,
-                                                            Resources.VisitRepository(), 15, _SourceThread.X + 19,
-                                                            _SourceThread.Y + 46))
+                                                        else if (RequestThread.TemplateMatchesAt(frame,
+                                                            Resources.VisitRepository(), 15, dropAnchor.X + 19,
+                                                            dropAnchor.Y + 46))
                                                         {
                                                             m_ButtonState = Side.Visit;
                                                             ClientCandidate._ComposerCandidate.TraceEvent(
                                                                 TraceEventType.Information, 203, DateTime.Now +
                                                                                                  ReponseQueue.StartFilter(65540));
                                                         }
-                                                        else if (RequestThread.TemplateMatchesAt(backupImage,
-                                                            Resources.RunRepository(), 15, _SourceThread.X + 19,
-                                                            _SourceThread.Y + 46))
+                                                        else if (RequestThread.TemplateMatchesAt(frame,
+                                                            Resources.RunRepository(), 15, dropAnchor.X + 19,
+                                                            dropAnchor.Y + 46))
                                                         {
                                                             m_ButtonState = Side.Run;
                                                         }
-                                                        else if (RequestThread.TemplateMatchesAt(backupImage,
-                                                            Resources.DeleteRepository(), 15, _SourceThread.X + 19,
-                                                            _SourceThread.Y + 46))
+                                                        else if (RequestThread.TemplateMatchesAt(frame,
+                                                            Resources.DeleteRepository(), 15, dropAnchor.X + 19,
+                                                            dropAnchor.Y + 46))
                                                         {
                                                             m_ButtonState = Side.Delete;
                                                             ClientCandidate._ComposerCandidate.TraceEvent(
                                                                 TraceEventType.Information, 204, DateTime.Now +
                                                                                                  ReponseQueue.StartFilter(65594));
                                                         }
-                                                        else if (RequestThread.TemplateMatchesAt(backupImage,
-                                                            Resources.RegisterRepository(), 15, _SourceThread.X + 19,
-                                                            _SourceThread.Y + 46))
+                                                        else if (RequestThread.TemplateMatchesAt(frame,
+                                                            Resources.RegisterRepository(), 15, dropAnchor.X + 19,
+                                                            dropAnchor.Y + 46))
                                                         {
                                                             m_ButtonState = Side.Register;
                                                         }
@@ -649,7 +649,7 @@ namespace @void
                                                             wasSomethingWrong = true;
                                                         }
 
-                                                    if (prev != Side.Enable && prev != Side.Run)
+                                                    if (previousState != Side.Enable && previousState != Side.Run)
                                                         if (m_ButtonState == Side.Enable ||
                                                             m_ButtonState == Side.Run)
                                                         {
@@ -687,15 +687,15 @@ namespace @void
                                                     doneSomething = true;
                                                 }
                                             }
-                                            else if (records)
+                                            else if (dropFound)
                                             {
                                                 ClientCandidate._ComposerCandidate.TraceEvent(TraceEventType.Information
                                                     , 201, DateTime.Now + ReponseQueue.StartFilter(65770));
-                                                records = false;
+                                                dropFound = false;
                                             }
 
-                                            error = LapMilliseconds(_SelectorThread.ElapsedMilliseconds,
-                                                ref _SubscriberThread);
+                                            dropsMs = LapMilliseconds(passWatch.ElapsedMilliseconds,
+                                                ref checkpoint);
                                         }
 
                                         PredicateCandidate.poolCandidate.PreparePage(
@@ -709,47 +709,47 @@ namespace @void
                                         {
                                             // Claims follow the same spot-check-then-search
                                             // pattern as drops, with tolerance 30 instead of 15.
-                                            var retPoint = m_NotFound;
-                                            if (RequestThread.TemplateMatchesAt(backupImage,
-                                                Resources.IncludeRepository(), 30, _EntityThread.X,
-                                                _EntityThread.Y))
+                                            var claimPoint = m_NotFound;
+                                            if (RequestThread.TemplateMatchesAt(frame,
+                                                Resources.IncludeRepository(), 30, claimAnchor.X,
+                                                claimAnchor.Y))
                                             {
-                                                retPoint = _EntityThread;
-                                                if (!action)
+                                                claimPoint = claimAnchor;
+                                                if (!claimFound)
                                                 {
                                                     ClientCandidate._ComposerCandidate.TraceEvent(
                                                         TraceEventType.Information, 202, DateTime.Now +
                                                                                          ReponseQueue.StartFilter(65840)
-                                                                                         + retPoint);
-                                                    action = true;
+                                                                                         + claimPoint);
+                                                    claimFound = true;
                                                 }
                                             }
                                             else
                                             {
-                                                retPoint = RequestThread.FindTemplate(backupImage,
+                                                claimPoint = RequestThread.FindTemplate(frame,
                                                     Resources.IncludeRepository(), 30);
-                                                if (retPoint != m_NotFound)
+                                                if (claimPoint != m_NotFound)
                                                 {
-                                                    if (!action || retPoint != _EntityThread & action)
+                                                    if (!claimFound || claimPoint != claimAnchor & claimFound)
                                                     {
                                                         ClientCandidate._ComposerCandidate.TraceEvent(
                                                             TraceEventType.Information, 302, DateTime.Now +
                                                                                              ReponseQueue.StartFilter(65840)
-                                                                                             + retPoint);
-                                                        action = true;
+                                                                                             + claimPoint);
+                                                        claimFound = true;
                                                     }
                                                 }
                                             }
 
-                                            if (retPoint != m_NotFound)
+                                            if (claimPoint != m_NotFound)
                                             {
-                                                _EntityThread = retPoint;
+                                                claimAnchor = claimPoint;
                                                 // The anchor and frame are passed to the parser.
                                                 // Only a positive record value counts as a claim.
                                                 // The frame is passed as is, not copied.
                                                 var page = new Page();
-                                                page._Identifier = _EntityThread;
-                                                page.m_Iterator = backupImage;
+                                                page._Identifier = claimAnchor;
+                                                page.m_Iterator = frame;
                                                 page = ValHelper.DisableQueue(page);
                                                 if (page.@record > 0)
                                                 {
@@ -771,16 +771,16 @@ namespace @void
                                                                                                  ReponseQueue.StartFilter(66112)));
                                                 }
                                             }
-                                            else if (action)
+                                            else if (claimFound)
                                             {
                                                 ClientCandidate._ComposerCandidate.TraceEvent(
                                                     TraceEventType.Information, 301, DateTime.Now +
                                                                                      ReponseQueue.StartFilter(66136));
-                                                action = false;
+                                                claimFound = false;
                                             }
 
-                                            poll = LapMilliseconds(_SelectorThread.ElapsedMilliseconds,
-                                                ref _SubscriberThread);
+                                            claimsMs = LapMilliseconds(passWatch.ElapsedMilliseconds,
+                                                ref checkpoint);
                                         }
 
                                         PredicateCandidate.poolCandidate.PushPage(
@@ -788,22 +788,22 @@ namespace @void
                                     }
                                 }
 
-                                backupImage.Dispose();
+                                frame.Dispose();
                             }
                         }
 
                         // Total pass time, taken before the sleep, so the statistics exclude
                         // waiting.
-                        timer = (int) _SelectorThread.ElapsedMilliseconds;
-                        _SelectorThread.Reset();
-                        if (PredicateCandidate.importerCandidate.Map_ShowPerformaceStats) PredicateCandidate.poolCandidate.ChangePage(timer, callback, report, error, poll, push);
+                        passMs = (int) passWatch.ElapsedMilliseconds;
+                        passWatch.Reset();
+                        if (PredicateCandidate.importerCandidate.Map_ShowPerformaceStats) PredicateCandidate.poolCandidate.ChangePage(passMs, captureMs, positionMs, dropsMs, claimsMs, push);
                         // Remaining wait in 50 ms slices. For example, a 1000 ms frequency and a
                         // 230 ms pass give 15 slices, plus the one always-slept 50 ms, for 800 ms.
                         // When the pass overruns, the count is negative and only the single 50 ms
                         // sleep happens. Sleeping in slices lets a stop request end the wait
                         // within 50 ms.
                         var remainingSampleWaitAmountMilliseconds =
-                            (PredicateCandidate.importerCandidate.Auto_SampleFrequencyMs - timer) /
+                            (PredicateCandidate.importerCandidate.Auto_SampleFrequencyMs - passMs) /
                             50;
                         if (!m_StopRequested) Sleep(50);
                         for (var i = 0;
@@ -812,34 +812,34 @@ namespace @void
                             if (!m_StopRequested)
                                 Sleep(50);
 
-                        if (timer < work) work = timer;
-                        if (identifier < buffers) buffers = identifier;
-                        if (callback < workers) workers = callback;
-                        if (report < events) events = report;
-                        if (error < remover) remover = error;
-                        if (poll < enabler) enabler = poll;
-                        if (push < transaction) transaction = push;
-                        if (timer > transactions) transactions = timer;
-                        if (identifier > responses) responses = identifier;
-                        if (callback > methods) methods = callback;
-                        if (report > resolvers) resolvers = report;
-                        if (error > subscribers) subscribers = error;
-                        if (poll > publishers) publishers = poll;
-                        if (push > requests) requests = push;
-                        timerTotal += timer;
-                        identifierTotal += identifier;
-                        callbackTotal += callback;
-                        reportTotal += report;
-                        errorTotal += error;
-                        pollTotal += poll;
+                        if (passMs < passMin) passMin = passMs;
+                        if (lookupMs < lookupMin) lookupMin = lookupMs;
+                        if (captureMs < captureMin) captureMin = captureMs;
+                        if (positionMs < positionMin) positionMin = positionMs;
+                        if (dropsMs < dropsMin) dropsMin = dropsMs;
+                        if (claimsMs < claimsMin) claimsMin = claimsMs;
+                        if (push < pushMin) pushMin = push;
+                        if (passMs > passMax) passMax = passMs;
+                        if (lookupMs > lookupMax) lookupMax = lookupMs;
+                        if (captureMs > captureMax) captureMax = captureMs;
+                        if (positionMs > positionMax) positionMax = positionMs;
+                        if (dropsMs > dropsMax) dropsMax = dropsMs;
+                        if (claimsMs > claimsMax) claimsMax = claimsMs;
+                        if (push > pushMax) pushMax = push;
+                        passTotal += passMs;
+                        lookupTotal += lookupMs;
+                        captureTotal += captureMs;
+                        positionTotal += positionMs;
+                        dropsTotal += dropsMs;
+                        claimsTotal += claimsMs;
                         pushTotal += push;
-                        messages++;
+                        passCount++;
                         // The summary is written once more than 5 s have passed and the clock
                         // reads second 0, which gives about one summary per minute. Because the
                         // time is sampled once per pass, a pass that skips second 0 delays the
-                        // summary by a minute. messages is at least 1 here, so the averages never
+                        // summary by a minute. passCount is at least 1 here, so the averages never
                         // divide by zero.
-                        if (_SupplierThread.ElapsedMilliseconds > 5000)
+                        if (statsWatch.ElapsedMilliseconds > 5000)
                         {
                             if (DateTime.Now.Second == 0)
                             {
@@ -848,91 +848,91 @@ namespace @void
                                                                      ReponseQueue.StartFilter(66214) +
                                                                      string.Format(ReponseQueue.StartFilter(66284),
                                                                          string.Format(ReponseQueue.StartFilter(66302),
-                                                                             buffers) + ReponseQueue.StartFilter(6) +
+                                                                             lookupMin) + ReponseQueue.StartFilter(6) +
                                                                          string.Format(ReponseQueue.StartFilter(66302),
-                                                                             identifierTotal / messages) +
+                                                                             lookupTotal / passCount) +
                                                                          ReponseQueue.StartFilter(6) + string.Format(
                                                                              ReponseQueue.StartFilter(66302),
-                                                                             responses)) +
+                                                                             lookupMax)) +
                                                                      ReponseQueue.StartFilter(66316) +
                                                                      string.Format(ReponseQueue.StartFilter(66284),
                                                                          string.Format(ReponseQueue.StartFilter(66302),
-                                                                             workers) + ReponseQueue.StartFilter(6) +
+                                                                             captureMin) + ReponseQueue.StartFilter(6) +
                                                                          string.Format(ReponseQueue.StartFilter(66302),
-                                                                             callbackTotal / messages) +
+                                                                             captureTotal / passCount) +
                                                                          ReponseQueue.StartFilter(6) + string.Format(
                                                                              ReponseQueue.StartFilter(66302),
-                                                                             methods))
+                                                                             captureMax))
                                                                      + ReponseQueue.StartFilter(66344) +
                                                                      PredicateCandidate.poolCandidate.PopPage() +
                                                                      ReponseQueue.StartFilter(66364) +
                                                                      string.Format(ReponseQueue.StartFilter(66284),
                                                                          string.Format(ReponseQueue.StartFilter(66302),
-                                                                             events) + ReponseQueue.StartFilter(6) +
+                                                                             positionMin) + ReponseQueue.StartFilter(6) +
                                                                          string.Format(ReponseQueue.StartFilter(66302),
-                                                                             reportTotal / messages) +
+                                                                             positionTotal / passCount) +
                                                                          ReponseQueue.StartFilter(6) + string.Format(
                                                                              ReponseQueue.StartFilter(66302),
-                                                                             resolvers)) +
+                                                                             positionMax)) +
                                                                      ReponseQueue.StartFilter(66372) +
                                                                      PredicateCandidate.poolCandidate.AssetPage() +
                                                                      ReponseQueue.StartFilter(66364) +
                                                                      string.Format(ReponseQueue.StartFilter(66284),
                                                                          string.Format(ReponseQueue.StartFilter(66302),
-                                                                             remover) + ReponseQueue.StartFilter(6) +
+                                                                             dropsMin) + ReponseQueue.StartFilter(6) +
                                                                          string.Format(ReponseQueue.StartFilter(66302),
-                                                                             errorTotal / messages) +
+                                                                             dropsTotal / passCount) +
                                                                          ReponseQueue.StartFilter(6) + string.Format(
                                                                              ReponseQueue.StartFilter(66302),
-                                                                             subscribers)) +
+                                                                             dropsMax)) +
                                                                      ReponseQueue.StartFilter(66396) +
                                                                      PredicateCandidate.poolCandidate.ConcatPage() +
                                                                      ReponseQueue.StartFilter(66364) +
                                                                      string.Format(ReponseQueue.StartFilter(66284),
                                                                          string.Format(ReponseQueue.StartFilter(66302),
-                                                                             enabler) + ReponseQueue.StartFilter(6) +
+                                                                             claimsMin) + ReponseQueue.StartFilter(6) +
                                                                          string.Format(ReponseQueue.StartFilter(66302),
-                                                                             pollTotal / messages) +
+                                                                             claimsTotal / passCount) +
                                                                          ReponseQueue.StartFilter(6) + string.Format(
                                                                              ReponseQueue.StartFilter(66302),
-                                                                             publishers)) +
+                                                                             claimsMax)) +
                                                                      ReponseQueue.StartFilter(66416) +
                                                                      string.Format(ReponseQueue.StartFilter(66284),
                                                                          string.Format(ReponseQueue.StartFilter(66302),
-                                                                             work) + ReponseQueue.StartFilter(6) +
+                                                                             passMin) + ReponseQueue.StartFilter(6) +
                                                                          string.Format(ReponseQueue.StartFilter(66302),
-                                                                             timerTotal / messages) +
+                                                                             passTotal / passCount) +
                                                                          ReponseQueue.StartFilter(6) + string.Format(
                                                                              ReponseQueue.StartFilter(66302),
-                                                                             transactions)) +
+                                                                             passMax)) +
                                                                      ReponseQueue.StartFilter(66434) +
-                                                                     messages + ReponseQueue.StartFilter(66462));
+                                                                     passCount + ReponseQueue.StartFilter(66462));
 
                                 // Starts a new statistics window, with the same initial values as
                                 // at the start.
-                                _SupplierThread.Restart();
-                                work = int.MaxValue;
-                                buffers = int.MaxValue;
-                                workers = int.MaxValue;
-                                events = int.MaxValue;
-                                remover = int.MaxValue;
-                                enabler = int.MaxValue;
-                                transaction = int.MaxValue;
-                                transactions = 0;
-                                responses = 0;
-                                methods = 0;
-                                resolvers = 0;
-                                subscribers = 0;
-                                publishers = 0;
-                                requests = 0;
-                                timerTotal = 0;
-                                identifierTotal = 0;
-                                callbackTotal = 0;
-                                reportTotal = 0;
-                                errorTotal = 0;
-                                pollTotal = 0;
+                                statsWatch.Restart();
+                                passMin = int.MaxValue;
+                                lookupMin = int.MaxValue;
+                                captureMin = int.MaxValue;
+                                positionMin = int.MaxValue;
+                                dropsMin = int.MaxValue;
+                                claimsMin = int.MaxValue;
+                                pushMin = int.MaxValue;
+                                passMax = 0;
+                                lookupMax = 0;
+                                captureMax = 0;
+                                positionMax = 0;
+                                dropsMax = 0;
+                                claimsMax = 0;
+                                pushMax = 0;
+                                passTotal = 0;
+                                lookupTotal = 0;
+                                captureTotal = 0;
+                                positionTotal = 0;
+                                dropsTotal = 0;
+                                claimsTotal = 0;
                                 pushTotal = 0;
-                                messages = 0;
+                                passCount = 0;
                             }
                         }
                     }
@@ -967,18 +967,18 @@ namespace @void
 
         [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static void SwitchToTitleServer(string spec)
+        private static void SwitchToTitleServer(string server)
         {
-            if (spec == ReponseQueue.StartFilter(66928)) spec = ReponseQueue.StartFilter(48824);
+            if (server == ReponseQueue.StartFilter(66928)) server = ReponseQueue.StartFilter(48824);
             for (var i = 0;
                 i < PredicateCandidate._ObserverCandidate.m_Tests.Length;
                 i++)
-                if (spec == PredicateCandidate._ObserverCandidate.m_Tests[i]
+                if (server == PredicateCandidate._ObserverCandidate.m_Tests[i]
                     && i != PredicateCandidate.bridgeCandidate.LoginParser())
                 {
                     ClientCandidate._ComposerCandidate.TraceEvent(TraceEventType.Information,
                         401, DateTime.Now + ReponseQueue.StartFilter(66942)
-                                          + spec
+                                          + server
                                           + (PredicateCandidate.refCandidate.DisableRecord()
                                               ? ReponseQueue.StartFilter(67134)
                                               : ReponseQueue.StartFilter(67074)));
