@@ -153,7 +153,7 @@ namespace @void
             var thickness = ((PictureBox)sender).Padding.All;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Bitmap ResolveQueue(Bitmap v)
+        public static Bitmap ToGrayscale(Bitmap v)
         {
             if (v != null)
             {
@@ -257,19 +257,19 @@ namespace @void
 
     internal class ProductHelper
     {
-        static int m_TemplateHelper = 3;
+        static int m_MatchDistanceLimit = 3;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int ChangeQueue(string task, string[] vis)
+        internal static int ClosestMatch(string task, string[] vis)
         {
             // Only names closer than this threshold (3 edits) can match. The result equals
             // vis.Length when nothing qualifies, or when an exception occurs.
-            var bestDistance = m_TemplateHelper;
+            var bestDistance = m_MatchDistanceLimit;
             var bestIndex = vis.Length;
             try
             {
                 for (var index = 0; index < vis.Length; index++)
                 {
-                    var distance = UpdateQueue(task.ToLower(), vis[index].ToLower());
+                    var distance = EditDistance(task.ToLower(), vis[index].ToLower());
                     // The strict less-than means that on a tie the earliest index is kept.
                     if (distance < bestDistance)
                     {
@@ -285,7 +285,7 @@ namespace @void
             return bestIndex;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int UpdateQueue(string res, string ord)
+        internal static int EditDistance(string res, string ord)
         {
             try
             {
@@ -321,11 +321,11 @@ namespace @void
 	}
     internal class ValHelper
     {
-        internal static bool _StateHelper = false;
-        internal static bool m_StrategyHelper = true;
+        internal static bool m_TallThirdLine = false;
+        internal static bool m_HasTimer = true;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Page DisableQueue(Page v)
+        internal static Page ReadClaim(Page v)
         {
             // The base time is read once, before any parsing, so the remaining-time offset is
             // added to a single fixed moment.
@@ -421,13 +421,13 @@ namespace @void
                     // mark. Otherwise the timer presence is read from the second mark.
                     if (levelFirst < 60)
                     {
-                        _StateHelper = true;
-                        if (levelThird < 60) m_StrategyHelper = false; else m_StrategyHelper = true;
+                        m_TallThirdLine = true;
+                        if (levelThird < 60) m_HasTimer = false; else m_HasTimer = true;
                     }
                     else
                     {
-                        _StateHelper = false;
-                        if (levelSecond < 60) m_StrategyHelper = false; else m_StrategyHelper = true;
+                        m_TallThirdLine = false;
+                        if (levelSecond < 60) m_HasTimer = false; else m_HasTimer = true;
                     }
 
                     Bitmap line2;
@@ -445,10 +445,10 @@ namespace @void
                     // Line offsets follow the 21 px row pitch. A tall third line (42 + 47 = 89)
                     // pushes the later lines to 84 and 105. Without a timer, the location line
                     // moves up to take its place.
-                    if (_StateHelper)
+                    if (m_TallThirdLine)
                     {
                         line3 = textArea.Clone(new Rectangle(0, 42, 300, 47), textArea.PixelFormat);
-                        if (m_StrategyHelper)
+                        if (m_HasTimer)
                         {
                             line4 = textArea.Clone(new Rectangle(0, 84, 300, 21), textArea.PixelFormat);
                             line5 = textArea.Clone(new Rectangle(0, 105, 300, 47), textArea.PixelFormat);
@@ -461,7 +461,7 @@ namespace @void
                     else
                     {
                         line3 = textArea.Clone(new Rectangle(0, 42, 300, 21), textArea.PixelFormat);
-                        if (m_StrategyHelper)
+                        if (m_HasTimer)
                         {
                             line4 = textArea.Clone(new Rectangle(0, 63, 300, 21), textArea.PixelFormat);
                             line5 = textArea.Clone(new Rectangle(0, 84, 300, 47), textArea.PixelFormat);
@@ -477,14 +477,14 @@ namespace @void
                     var scaled1 = RequestThread.ScaleImage(line1, 4);
                     scaled2 = RequestThread.ScaleImage(line2, 4);
                     scaled3 = RequestThread.ScaleImage(line3, 4);
-                    if (m_StrategyHelper)
+                    if (m_HasTimer)
                         scaled4 = RequestThread.ScaleImage(line4, 4);
                     scaled5 = RequestThread.ScaleImage(line5, 4);
 
                     var numberText = RoleThread.InterpretPicture(scaled1, false).Trim();
                     var callbackText = RoleThread.InterpretPicture(scaled2, false).Trim();
                     var serviceText = RoleThread.InterpretPicture(scaled3, false).Trim();
-                    var timeText = m_StrategyHelper ? RoleThread.InterpretPicture(scaled4, false).Trim() : "";
+                    var timeText = m_HasTimer ? RoleThread.InterpretPicture(scaled4, false).Trim() : "";
                     var locationText = RoleThread.InterpretPicture(scaled5, false).Trim();
                     // The text is read, so every clip is released before the checks below return.
                     foreach (var clip in new[] { textArea, labelArea, markFirst, markSecond, markThird, line1, line2, line3, line4, line5, scaled1, scaled2, scaled3, scaled4, scaled5 })
@@ -502,7 +502,7 @@ namespace @void
                     if (int.TryParse(numberText.Replace(ReponseQueue.StartFilter(62932), "").Trim(), out v.record))
                     {
                         v.m_Helper = -1;
-                        var callbackIndex = ProductHelper.ChangeQueue(callbackText.Replace(ReponseQueue.StartFilter(6), ReponseQueue.StartFilter(62926)).Replace(ReponseQueue.StartFilter(62938), ReponseQueue.StartFilter(62944)).Replace(ReponseQueue.StartFilter(56918), ReponseQueue.StartFilter(62944)).Split(new char[] { '(' })[0].Trim(), PredicateCandidate._ObserverCandidate._Callback);
+                        var callbackIndex = ProductHelper.ClosestMatch(callbackText.Replace(ReponseQueue.StartFilter(6), ReponseQueue.StartFilter(62926)).Replace(ReponseQueue.StartFilter(62938), ReponseQueue.StartFilter(62944)).Replace(ReponseQueue.StartFilter(56918), ReponseQueue.StartFilter(62944)).Split(new char[] { '(' })[0].Trim(), PredicateCandidate._ObserverCandidate._Callback);
                         // A result equal to the list length means no entry was within the distance
                         // threshold, so the method returns policy 3.
                         if (callbackIndex == PredicateCandidate._ObserverCandidate._Callback.Length)
@@ -519,12 +519,12 @@ namespace @void
                             return failure;
                         }
 
-                        if (_StateHelper)
+                        if (m_TallThirdLine)
                         {
                             serviceText = serviceText.Replace(ReponseQueue.StartFilter(40618), ReponseQueue.StartFilter(8496));
                         }
 
-                        var serviceIndex = ProductHelper.ChangeQueue(serviceText.Trim(), PredicateCandidate._ObserverCandidate._Service);
+                        var serviceIndex = ProductHelper.ClosestMatch(serviceText.Trim(), PredicateCandidate._ObserverCandidate._Service);
                         if (serviceIndex == PredicateCandidate._ObserverCandidate._Service.Length)
                         {
                             failure._Policy = 4;
@@ -534,7 +534,7 @@ namespace @void
                             v._Thread = PredicateCandidate._ObserverCandidate._Service[serviceIndex];
                         v.m_Candidate = serviceIndex;
 
-                        if (m_StrategyHelper)
+                        if (m_HasTimer)
                         {
                             // The timer must have exactly three colon-separated parts, or the time
                             // stays at DateTime.MinValue. A part that fails to parse counts as 0.
@@ -599,7 +599,7 @@ namespace @void
                             var xText = coords[0].Trim().Replace(ReponseQueue.StartFilter(62902), ReponseQueue.StartFilter(146)).Replace(ReponseQueue.StartFilter(62908), ReponseQueue.StartFilter(158)).Replace(ReponseQueue.StartFilter(62914), ReponseQueue.StartFilter(62920)).Replace(ReponseQueue.StartFilter(62944), "");
                             var yText = coords[1].Trim().Replace(ReponseQueue.StartFilter(62902), ReponseQueue.StartFilter(146)).Replace(ReponseQueue.StartFilter(62908), ReponseQueue.StartFilter(158)).Replace(ReponseQueue.StartFilter(62914), ReponseQueue.StartFilter(62920));
                             var zText = coords[2].Trim().Replace(ReponseQueue.StartFilter(62902), ReponseQueue.StartFilter(146)).Replace(ReponseQueue.StartFilter(62908), ReponseQueue.StartFilter(158)).Replace(ReponseQueue.StartFilter(62914), ReponseQueue.StartFilter(62920)).Replace(ReponseQueue.StartFilter(19938), "");
-                            var testIndex = ProductHelper.ChangeQueue(nameAndCoords[0].Trim().Replace(ReponseQueue.StartFilter(62968), "").Replace(ReponseQueue.StartFilter(62982), ReponseQueue.StartFilter(62994)), PredicateCandidate._ObserverCandidate.m_Tests);
+                            var testIndex = ProductHelper.ClosestMatch(nameAndCoords[0].Trim().Replace(ReponseQueue.StartFilter(62968), "").Replace(ReponseQueue.StartFilter(62982), ReponseQueue.StartFilter(62994)), PredicateCandidate._ObserverCandidate.m_Tests);
                             if (testIndex == PredicateCandidate._ObserverCandidate.m_Tests.Length)
                             {
                                 failure._Policy = 6;

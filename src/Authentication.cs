@@ -1672,7 +1672,7 @@ namespace @void
                     // get testfield
                     if (header[j] == ReponseQueue.StartFilter(40624))
                     {
-                        claimDeed._Thread = testfields[j]; claimDeed.m_Candidate = ProductHelper.ChangeQueue(claimDeed._Thread, _Service);
+                        claimDeed._Thread = testfields[j]; claimDeed.m_Candidate = ProductHelper.ClosestMatch(claimDeed._Thread, _Service);
                     }
 
                     // get x

@@ -750,7 +750,7 @@ namespace @void
                                                 var page = new Page();
                                                 page._Identifier = claimAnchor;
                                                 page.m_Iterator = frame;
-                                                page = ValHelper.DisableQueue(page);
+                                                page = ValHelper.ReadClaim(page);
                                                 if (page.@record > 0)
                                                 {
                                                     doneSomething = true;

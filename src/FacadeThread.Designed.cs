@@ -390,7 +390,7 @@ internal class FacadeThread : Form{
                 m_Iterator = RequestThread.CaptureGameWindow()
             };
 
-            configuration = ValHelper.DisableQueue(configuration);
+            configuration = ValHelper.ReadClaim(configuration);
 
             // The result panel is hidden before each new capture. InterruptMock shows it again
             // only when a find was recorded, so a stale result never stays on screen.
