@@ -153,11 +153,11 @@ namespace @void
             var thickness = ((PictureBox)sender).Padding.All;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Bitmap ToGrayscale(Bitmap v)
+        public static Bitmap ToGrayscale(Bitmap image)
         {
-            if (v != null)
+            if (image != null)
             {
-                var result = new Bitmap(v.Width, v.Height);
+                var result = new Bitmap(image.Width, image.Height);
 
                 var graphics = Graphics.FromImage(result);
                 var matrix = new System.Drawing.Imaging.ColorMatrix(
@@ -173,7 +173,7 @@ namespace @void
                 using (var attributes = new System.Drawing.Imaging.ImageAttributes())
                 {
                     attributes.SetColorMatrix(matrix);
-                    graphics.DrawImage(v, new Rectangle(0, 0, v.Width, v.Height), 0, 0, v.Width, v.Height, GraphicsUnit.Pixel, attributes);
+                    graphics.DrawImage(image, new Rectangle(0, 0, image.Width, image.Height), 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, attributes);
                 }
                 return result;
             }
@@ -259,17 +259,17 @@ namespace @void
     {
         static int m_MatchDistanceLimit = 3;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int ClosestMatch(string task, string[] vis)
+        internal static int ClosestMatch(string text, string[] candidates)
         {
             // Only names closer than this threshold (3 edits) can match. The result equals
-            // vis.Length when nothing qualifies, or when an exception occurs.
+            // candidates.Length when nothing qualifies, or when an exception occurs.
             var bestDistance = m_MatchDistanceLimit;
-            var bestIndex = vis.Length;
+            var bestIndex = candidates.Length;
             try
             {
-                for (var index = 0; index < vis.Length; index++)
+                for (var index = 0; index < candidates.Length; index++)
                 {
-                    var distance = EditDistance(task.ToLower(), vis[index].ToLower());
+                    var distance = EditDistance(text.ToLower(), candidates[index].ToLower());
                     // The strict less-than means that on a tie the earliest index is kept.
                     if (distance < bestDistance)
                     {
@@ -285,12 +285,12 @@ namespace @void
             return bestIndex;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int EditDistance(string res, string ord)
+        internal static int EditDistance(string first, string second)
         {
             try
             {
-                var rows = res.Length + 1;
-                var cols = ord.Length + 1;
+                var rows = first.Length + 1;
+                var cols = second.Length + 1;
                 var distances = new int[rows, cols];
                 // The first row and column hold the cost of building a prefix from the empty
                 // string.
@@ -300,7 +300,7 @@ namespace @void
                 {
                     for (var row = 1; row < rows; row++)
                     {
-                        if (res[row - 1] == ord[col - 1])
+                        if (first[row - 1] == second[col - 1])
                         {
                             distances[row, col] = distances[row - 1, col - 1];
                         }
@@ -325,7 +325,7 @@ namespace @void
         internal static bool m_HasTimer = true;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Page ReadClaim(Page v)
+        internal static Page ReadClaim(Page claim)
         {
             // The base time is read once, before any parsing, so the remaining-time offset is
             // added to a single fixed moment.
@@ -333,11 +333,11 @@ namespace @void
             var failure = new Page();
             // Failure results keep the source image so the caller can still show it. A null image
             // returns policy 1 immediately.
-            failure.m_Iterator = v.m_Iterator;
+            failure.m_Iterator = claim.m_Iterator;
 
             try
             {
-                if (v.m_Iterator == null)
+                if (claim.m_Iterator == null)
                 {
                     failure._Policy = 1;
                     return failure;
@@ -345,28 +345,28 @@ namespace @void
 
                 // Both coordinates negative means no anchor has been found yet. A caller may pass
                 // a preset anchor, which skips every template search.
-                if (v._Identifier.X < 0 && v._Identifier.Y < 0)
+                if (claim._Identifier.X < 0 && claim._Identifier.Y < 0)
                 {
-                    v._Identifier = RequestThread.FindTemplate(v.m_Iterator, DrasaNia.Properties.Resources.IncludeRepository(), 60);
+                    claim._Identifier = RequestThread.FindTemplate(claim.m_Iterator, DrasaNia.Properties.Resources.IncludeRepository(), 60);
                 }
                 // The first template search failed, so each fallback template is tried in turn. A
                 // later search runs only while the earlier ones have all missed.
-                if (v._Identifier.X < 0 && v._Identifier.Y < 0)
+                if (claim._Identifier.X < 0 && claim._Identifier.Y < 0)
                 {
-                    if (v._Identifier.X < 0 && v._Identifier.Y < 0)
-                        v._Identifier = RequestThread.FindTemplate(v.m_Iterator, DrasaNia.Properties.Resources.MapRepository(), 60);
-                    if (v._Identifier.X < 0 && v._Identifier.Y < 0)
-                        v._Identifier = RequestThread.FindTemplate(v.m_Iterator, DrasaNia.Properties.Resources.UpdateRepository(), 60);
-                    if (v._Identifier.X < 0 && v._Identifier.Y < 0)
-                        v._Identifier = RequestThread.FindTemplate(v.m_Iterator, DrasaNia.Properties.Resources.ComputeRepository(), 60);
+                    if (claim._Identifier.X < 0 && claim._Identifier.Y < 0)
+                        claim._Identifier = RequestThread.FindTemplate(claim.m_Iterator, DrasaNia.Properties.Resources.MapRepository(), 60);
+                    if (claim._Identifier.X < 0 && claim._Identifier.Y < 0)
+                        claim._Identifier = RequestThread.FindTemplate(claim.m_Iterator, DrasaNia.Properties.Resources.UpdateRepository(), 60);
+                    if (claim._Identifier.X < 0 && claim._Identifier.Y < 0)
+                        claim._Identifier = RequestThread.FindTemplate(claim.m_Iterator, DrasaNia.Properties.Resources.ComputeRepository(), 60);
 
-                    if (v._Identifier.X >= 0 && v._Identifier.Y >= 0)
+                    if (claim._Identifier.X >= 0 && claim._Identifier.Y >= 0)
                     {
                         // Rebase the match point so the mark and clip offsets below hold for every
                         // template. The marks are probed at X + 111 and Y - 62 in the next block,
                         // undoing this shift.
-                        v._Identifier.X -= 111;
-                        v._Identifier.Y -= -62;
+                        claim._Identifier.X -= 111;
+                        claim._Identifier.Y -= -62;
                     }
                 }
 
@@ -375,22 +375,22 @@ namespace @void
 
                 // The anchor must leave room to its right and below for the clips that follow. The
                 // text area reaches X + 400 and Y + 146, so Clone would throw without this bound.
-                if (v._Identifier.X >= 0 && v._Identifier.Y >= 0 && v._Identifier.X < v.m_Iterator.Width - 400 && v._Identifier.Y < v.m_Iterator.Height - 150)
+                if (claim._Identifier.X >= 0 && claim._Identifier.Y >= 0 && claim._Identifier.X < claim.m_Iterator.Width - 400 && claim._Identifier.Y < claim.m_Iterator.Height - 150)
                 {
-                    if (RequestThread.TemplateMatchesAt(v.m_Iterator, DrasaNia.Properties.Resources.MapRepository(), 60, v._Identifier.X + 111, v._Identifier.Y - 62))
-                        v.parser = 0;
-                    if (RequestThread.TemplateMatchesAt(v.m_Iterator, DrasaNia.Properties.Resources.UpdateRepository(), 60, v._Identifier.X + 111, v._Identifier.Y - 62))
-                        v.parser = 1;
-                    if (RequestThread.TemplateMatchesAt(v.m_Iterator, DrasaNia.Properties.Resources.ComputeRepository(), 60, v._Identifier.X + 111, v._Identifier.Y - 62))
-                        v.parser = 2;
+                    if (RequestThread.TemplateMatchesAt(claim.m_Iterator, DrasaNia.Properties.Resources.MapRepository(), 60, claim._Identifier.X + 111, claim._Identifier.Y - 62))
+                        claim.parser = 0;
+                    if (RequestThread.TemplateMatchesAt(claim.m_Iterator, DrasaNia.Properties.Resources.UpdateRepository(), 60, claim._Identifier.X + 111, claim._Identifier.Y - 62))
+                        claim.parser = 1;
+                    if (RequestThread.TemplateMatchesAt(claim.m_Iterator, DrasaNia.Properties.Resources.ComputeRepository(), 60, claim._Identifier.X + 111, claim._Identifier.Y - 62))
+                        claim.parser = 2;
 
                     // Each later matching mark overwrites parser, so when several marks match, the
                     // last one checked wins. A value of -1 leaves both areas null, which gives
                     // policy 2 further down.
-                    if (v.parser != -1)
+                    if (claim.parser != -1)
                     {
-                        textArea = v.m_Iterator.Clone(new Rectangle(v._Identifier.X + 100, v._Identifier.Y - 6, 300, 152), v.m_Iterator.PixelFormat);
-                        labelArea = v.m_Iterator.Clone(new Rectangle(v._Identifier.X - 0, v._Identifier.Y - 6, 100, 152), v.m_Iterator.PixelFormat);
+                        textArea = claim.m_Iterator.Clone(new Rectangle(claim._Identifier.X + 100, claim._Identifier.Y - 6, 300, 152), claim.m_Iterator.PixelFormat);
+                        labelArea = claim.m_Iterator.Clone(new Rectangle(claim._Identifier.X - 0, claim._Identifier.Y - 6, 100, 152), claim.m_Iterator.PixelFormat);
 
                         using (var graphics = Graphics.FromImage(textArea))
                         {
@@ -499,9 +499,9 @@ namespace @void
                     else
                         numberText = "";
 
-                    if (int.TryParse(numberText.Replace(ReponseQueue.StartFilter(62932), "").Trim(), out v.record))
+                    if (int.TryParse(numberText.Replace(ReponseQueue.StartFilter(62932), "").Trim(), out claim.record))
                     {
-                        v.m_Helper = -1;
+                        claim.m_Helper = -1;
                         var callbackIndex = ProductHelper.ClosestMatch(callbackText.Replace(ReponseQueue.StartFilter(6), ReponseQueue.StartFilter(62926)).Replace(ReponseQueue.StartFilter(62938), ReponseQueue.StartFilter(62944)).Replace(ReponseQueue.StartFilter(56918), ReponseQueue.StartFilter(62944)).Split(new char[] { '(' })[0].Trim(), PredicateCandidate._ObserverCandidate._Callback);
                         // A result equal to the list length means no entry was within the distance
                         // threshold, so the method returns policy 3.
@@ -512,8 +512,8 @@ namespace @void
                         }
                         else
                             _ = PredicateCandidate._ObserverCandidate._Callback[callbackIndex];
-                        v.m_Helper = callbackIndex;
-                        if (v.m_Helper == -1)
+                        claim.m_Helper = callbackIndex;
+                        if (claim.m_Helper == -1)
                         {
                             failure._Policy = 3;
                             return failure;
@@ -531,8 +531,8 @@ namespace @void
                             return failure;
                         }
                         else
-                            v._Thread = PredicateCandidate._ObserverCandidate._Service[serviceIndex];
-                        v.m_Candidate = serviceIndex;
+                            claim._Thread = PredicateCandidate._ObserverCandidate._Service[serviceIndex];
+                        claim.m_Candidate = serviceIndex;
 
                         if (m_HasTimer)
                         {
@@ -541,7 +541,7 @@ namespace @void
                             // For example, "1d 02:03:04" gives 26 h, 3 min and 4 s added to
                             // baseTime.
                             var timeParts = timeText.Trim().Replace(ReponseQueue.StartFilter(8840), ReponseQueue.StartFilter(0)).Split(new char[] { ':' });
-                            v._Invocation = DateTime.MinValue;
+                            claim._Invocation = DateTime.MinValue;
                             if (timeParts.Length == 3)
                             {
                                 var days = 0;
@@ -562,7 +562,7 @@ namespace @void
                                 int.TryParse(timeParts[1], out minutes);
                                 int.TryParse(timeParts[2], out seconds);
                                 hours = hours + days * 24;
-                                v._Invocation = baseTime.AddHours(hours).AddMinutes(minutes).AddSeconds(seconds);
+                                claim._Invocation = baseTime.AddHours(hours).AddMinutes(minutes).AddSeconds(seconds);
                             }
                         }
 
@@ -599,18 +599,18 @@ namespace @void
                             var xText = coords[0].Trim().Replace(ReponseQueue.StartFilter(62902), ReponseQueue.StartFilter(146)).Replace(ReponseQueue.StartFilter(62908), ReponseQueue.StartFilter(158)).Replace(ReponseQueue.StartFilter(62914), ReponseQueue.StartFilter(62920)).Replace(ReponseQueue.StartFilter(62944), "");
                             var yText = coords[1].Trim().Replace(ReponseQueue.StartFilter(62902), ReponseQueue.StartFilter(146)).Replace(ReponseQueue.StartFilter(62908), ReponseQueue.StartFilter(158)).Replace(ReponseQueue.StartFilter(62914), ReponseQueue.StartFilter(62920));
                             var zText = coords[2].Trim().Replace(ReponseQueue.StartFilter(62902), ReponseQueue.StartFilter(146)).Replace(ReponseQueue.StartFilter(62908), ReponseQueue.StartFilter(158)).Replace(ReponseQueue.StartFilter(62914), ReponseQueue.StartFilter(62920)).Replace(ReponseQueue.StartFilter(19938), "");
-                            var testIndex = ProductHelper.ClosestMatch(nameAndCoords[0].Trim().Replace(ReponseQueue.StartFilter(62968), "").Replace(ReponseQueue.StartFilter(62982), ReponseQueue.StartFilter(62994)), PredicateCandidate._ObserverCandidate.m_Tests);
-                            if (testIndex == PredicateCandidate._ObserverCandidate.m_Tests.Length)
+                            var serverIndex = ProductHelper.ClosestMatch(nameAndCoords[0].Trim().Replace(ReponseQueue.StartFilter(62968), "").Replace(ReponseQueue.StartFilter(62982), ReponseQueue.StartFilter(62994)), PredicateCandidate._ObserverCandidate.m_Tests);
+                            if (serverIndex == PredicateCandidate._ObserverCandidate.m_Tests.Length)
                             {
                                 failure._Policy = 6;
                                 return failure;
                             }
                             else
-                                _ = PredicateCandidate._ObserverCandidate.m_Tests[testIndex];
-                            v.attribute = testIndex;
+                                _ = PredicateCandidate._ObserverCandidate.m_Tests[serverIndex];
+                            claim.attribute = serverIndex;
                             if (int.TryParse(xText, out var xValue))
                             {
-                                v.m_Queue.X = xValue;
+                                claim.m_Queue.X = xValue;
                             }
                             else
                             {
@@ -619,7 +619,7 @@ namespace @void
                             }
                             if (int.TryParse(yText, out var yValue))
                             {
-                                v.m_Queue.Y = yValue;
+                                claim.m_Queue.Y = yValue;
                             }
                             else
                             {
@@ -628,7 +628,7 @@ namespace @void
                             }
                             if (int.TryParse(zText, out var zValue))
                             {
-                                v._Mock = zValue;
+                                claim._Mock = zValue;
                             }
                             else
                             {
@@ -642,7 +642,7 @@ namespace @void
                             // already be among the drops of the current run. For example, a claim
                             // at (110, 100) seen from a player at (100, 100) with a maximum of 1
                             // is 10 away, which exceeds 5.
-                            if (Math.Sqrt(Math.Pow(v.m_Queue.X - PredicateCandidate.bridgeCandidate.VisitParser(), 2) + Math.Pow(v.m_Queue.Y - PredicateCandidate.bridgeCandidate.AddParser(), 2)) > 5 * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser()) && !PredicateCandidate._ObserverCandidate.CheckIfClaimInDropsOfCurrentRun(v, PredicateCandidate.schemaCandidate.NewReg().reponse))
+                            if (Math.Sqrt(Math.Pow(claim.m_Queue.X - PredicateCandidate.bridgeCandidate.VisitParser(), 2) + Math.Pow(claim.m_Queue.Y - PredicateCandidate.bridgeCandidate.AddParser(), 2)) > 5 * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser()) && !PredicateCandidate._ObserverCandidate.CheckIfClaimInDropsOfCurrentRun(claim, PredicateCandidate.schemaCandidate.NewReg().reponse))
                             {
                                 failure._Policy = 7;
                                 return failure;
@@ -650,7 +650,7 @@ namespace @void
                             }
 
 
-                            return v;
+                            return claim;
                         }
 
 
