@@ -12,13 +12,13 @@ namespace @void
     {
         /// <summary>
         /// The engines, converter and last Pix are shared static state with no locking here, so
-        /// concurrent calls can overwrite filterThread mid-use.
+        /// concurrent calls can overwrite m_LastPix mid-use.
         /// </summary>
         static object m_ReponseThread = new object();
-        private static TesseractEngine _GetterThread;
-        private static TesseractEngine m_IndexerThread;
-        private static BitmapToPixConverter producerThread;
-        private static Pix filterThread;
+        private static TesseractEngine m_TextEngine;
+        private static TesseractEngine m_RadarEngine;
+        private static BitmapToPixConverter m_PixConverter;
+        private static Pix m_LastPix;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [SecurityPermission(SecurityAction.Demand)]
@@ -26,14 +26,14 @@ namespace @void
         {
             try
             {
-                _GetterThread = new TesseractEngine(ReponseQueue.StartFilter(67266), ReponseQueue.StartFilter(67290), EngineMode.TesseractOnly);
+                m_TextEngine = new TesseractEngine(ReponseQueue.StartFilter(67266), ReponseQueue.StartFilter(67290), EngineMode.TesseractOnly);
                 // A second engine keeps the radar settings from affecting general OCR.
-                m_IndexerThread = new TesseractEngine(ReponseQueue.StartFilter(67266), ReponseQueue.StartFilter(67290), EngineMode.TesseractOnly);
-                m_IndexerThread.SetVariable(ReponseQueue.StartFilter(67300), ReponseQueue.StartFilter(67350));
-                m_IndexerThread.SetVariable(ReponseQueue.StartFilter(67388), ReponseQueue.StartFilter(67426));
-                m_IndexerThread.SetVariable(ReponseQueue.StartFilter(67450), ReponseQueue.StartFilter(67494));
-                m_IndexerThread.SetVariable(ReponseQueue.StartFilter(67524), 1);
-                producerThread = new BitmapToPixConverter();
+                m_RadarEngine = new TesseractEngine(ReponseQueue.StartFilter(67266), ReponseQueue.StartFilter(67290), EngineMode.TesseractOnly);
+                m_RadarEngine.SetVariable(ReponseQueue.StartFilter(67300), ReponseQueue.StartFilter(67350));
+                m_RadarEngine.SetVariable(ReponseQueue.StartFilter(67388), ReponseQueue.StartFilter(67426));
+                m_RadarEngine.SetVariable(ReponseQueue.StartFilter(67450), ReponseQueue.StartFilter(67494));
+                m_RadarEngine.SetVariable(ReponseQueue.StartFilter(67524), 1);
+                m_PixConverter = new BitmapToPixConverter();
                 // Both engines and the converter must exist before InterpretPicture is called.
                 return true;
             }
@@ -51,11 +51,11 @@ namespace @void
             try
             {
                 // The converted Pix is kept in a static field and is not disposed here.
-                filterThread = producerThread.Convert(bmp);
+                m_LastPix = m_PixConverter.Convert(bmp);
 
                 if (isRadar)
                 {
-                    using (Tesseract.Page page = m_IndexerThread.Process(filterThread))
+                    using (Tesseract.Page page = m_RadarEngine.Process(m_LastPix))
                     {
                         // Radar text is returned only when Tesseract's mean confidence is above
                         // 0.7; otherwise the result is empty.
@@ -68,7 +68,7 @@ namespace @void
                 }
                 else
                 {
-                    using (Tesseract.Page page = _GetterThread.Process(filterThread))
+                    using (Tesseract.Page page = m_TextEngine.Process(m_LastPix))
                     {
                         return page.GetText();
                     }
