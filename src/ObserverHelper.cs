@@ -144,16 +144,16 @@ namespace @void
         /// <summary>
         /// เป็น class ที่เก็บ BitmapObjrct ของแต่ละสี
         /// </summary>
-        public static Bitmap _PoolHelper;
+        public static Bitmap GoldPerMinImage;
         /// <summary>
         /// Each successful call to MarketValueFromMvBitmap replaces these bitmaps with fresh copies
         /// of its processed crops. Between calls they hold the last good read.
         /// </summary>
-        public static Bitmap refHelper;
-        public static Bitmap schemaHelper;
-        public static Bitmap algoHelper;
-        public static Bitmap _ValueHelper;
-        public static Bitmap registryHelper;
+        public static Bitmap MarketValueImage;
+        public static Bitmap PowerupImage;
+        public static Bitmap MaxGoldPerMinImage;
+        public static Bitmap StatusImage;
+        public static Bitmap HeaderImage;
         
         #endregion
 
@@ -162,24 +162,24 @@ namespace @void
         /// <summary>
         /// เป็น ข้อมูลใช้ในการ หา bitmap 
         /// </summary>
-        internal static int _FactoryHelper = 2;
+        internal static int m_CropLeft = 2;
         /// <summary>
         /// These four numbers define the crop window around a located point. It reaches 2 px left
         /// and 12 px above the point, and 240 px right and 131 px below it.
         /// </summary>
-        internal static int modelHelper = 12;
-        internal static int expressionHelper = 240;
-        internal static int m_ResolverHelper = 131;
+        internal static int m_CropAbove = 12;
+        internal static int m_CropRight = 240;
+        internal static int m_CropBelow = 131;
 
         /// <summary>
         /// รายการ ของ ssbd ทั้งลิส เพื่อตรวจว่า มีการ เปลี่ยน ตัวชี้ วัด หรือยัง
         /// </summary>
-        internal static List<int> _WatcherHelper = new List<int>();
+        internal static List<int> m_SeenHashes = new List<int>();
         /// <summary>
         /// This field records the time of the last call. The hash list is cleared when the hour of
         /// the current time differs from the hour stored here.
         /// </summary>
-        internal static DateTime _ProxyHelper = DateTime.Now;
+        internal static DateTime m_LastReadTime = DateTime.Now;
 
         #endregion
 
@@ -198,16 +198,16 @@ namespace @void
         /// </summary>
         /// <param name="v"></param>
         /// <param name="result"></param>
-        private static Bitmap ComputeQueue(Bitmap v, Point result)
+        private static Bitmap CropLog(Bitmap v, Point result)
         {
             Bitmap business = null;
             // The crop is made only if the whole window fits inside the image, and null is
             // returned otherwise. For example, the point (100, 50) gives the rectangle x 98, y 38,
             // 242 wide and 143 high. Its right edge at 340 and bottom edge at 181 are both inside
             // the image, because X < Width − 240 and Y < Height − 131.
-            if (result.X >= _FactoryHelper && result.Y >= modelHelper && result.X < v.Width - expressionHelper && result.Y < v.Height - m_ResolverHelper)
+            if (result.X >= m_CropLeft && result.Y >= m_CropAbove && result.X < v.Width - m_CropRight && result.Y < v.Height - m_CropBelow)
             {
-                business = v.Clone(new Rectangle(result.X - _FactoryHelper, result.Y - modelHelper, expressionHelper + _FactoryHelper, m_ResolverHelper + modelHelper), v.PixelFormat);
+                business = v.Clone(new Rectangle(result.X - m_CropLeft, result.Y - m_CropAbove, m_CropRight + m_CropLeft, m_CropBelow + m_CropAbove), v.PixelFormat);
             }
             return business;
         }
@@ -216,7 +216,7 @@ namespace @void
         /// แปลง 4.5K หรือ 6K ให้เป็น ตัวเลข float
         /// </summary>
         /// <param name="key"></param>
-        internal static float AwakeQueue(string key)
+        internal static float ParseAmount(string key)
         {
             // "4.5K" gives 4500, "6G" gives 6000000 and "12.0" gives 12. Any other ending, such as
             // a plain "12", returns 0.
@@ -259,11 +259,11 @@ namespace @void
         {
             // Clearing the hash list when the hour changes is what makes each log count only once
             // per hour.
-            if (DateTime.Now.Hour != _ProxyHelper.Hour)
+            if (DateTime.Now.Hour != m_LastReadTime.Hour)
             {
-                _WatcherHelper.Clear();
+                m_SeenHashes.Clear();
             }
-            _ProxyHelper = DateTime.Now;
+            m_LastReadTime = DateTime.Now;
 
             // The returned clone carries only the image and a status code. Code 1 means no image,
             // 2 means the crop failed and 8 means an exception was thrown. Every other rejection
@@ -280,14 +280,14 @@ namespace @void
                 }
 
                 // The point is searched for in the capture only when both coordinates are
-                // negative. A point passed in with one negative coordinate reaches ComputeQueue
-                // unchanged, and ComputeQueue then returns null.
+                // negative. A point passed in with one negative coordinate reaches CropLog
+                // unchanged, and CropLog then returns null.
                 if (scannedMv._Attr.X < 0 && scannedMv._Attr.Y < 0)
                 {
                     scannedMv._Attr = RequestThread.FindTemplate(scannedMv._Base, DrasaNia.Properties.Resources.IncludeRepository(), 5);
                 }
 
-                Bitmap v = ComputeQueue(scannedMv._Base, scannedMv._Attr);
+                Bitmap v = CropLog(scannedMv._Base, scannedMv._Attr);
 
                 if (v != null)
                 {
@@ -319,7 +319,7 @@ namespace @void
                     int _worldHash = ProductHelper.ClosestMatch(_worldView, PredicateCandidate._ObserverCandidate.collection);
                     // A hash of 0 counts as unreadable, and a hash already seen this hour counts
                     // as a repeat. Both return the clone with its default code.
-                    if (_WatcherHelper.Contains(_worldHash) || _worldHash == 0)
+                    if (m_SeenHashes.Contains(_worldHash) || _worldHash == 0)
                     {
                         foreach (var used in new[] { v, header, network }) used.Dispose();
                         return clone;
@@ -329,11 +329,11 @@ namespace @void
                     // The five rows start at y 52, 71, 89, 108 and 126 and are each 17 high. The
                     // last one ends at y 143, which is exactly the crop height, so moving it down
                     // would throw.
-                    Bitmap db = v.Clone(new Rectangle(0, 52, expressionHelper + _FactoryHelper, 17), v.PixelFormat);
-                    Bitmap io = v.Clone(new Rectangle(0, 71, expressionHelper + _FactoryHelper, 17), v.PixelFormat);
-                    Bitmap pool = v.Clone(new Rectangle(0, 89, expressionHelper + _FactoryHelper, 17), v.PixelFormat);
-                    Bitmap _desc = v.Clone(new Rectangle(0, 108, expressionHelper + _FactoryHelper, 17), v.PixelFormat);
-                    Bitmap _info = v.Clone(new Rectangle(0, 126, expressionHelper + _FactoryHelper, 17), v.PixelFormat);
+                    Bitmap db = v.Clone(new Rectangle(0, 52, m_CropRight + m_CropLeft, 17), v.PixelFormat);
+                    Bitmap io = v.Clone(new Rectangle(0, 71, m_CropRight + m_CropLeft, 17), v.PixelFormat);
+                    Bitmap pool = v.Clone(new Rectangle(0, 89, m_CropRight + m_CropLeft, 17), v.PixelFormat);
+                    Bitmap _desc = v.Clone(new Rectangle(0, 108, m_CropRight + m_CropLeft, 17), v.PixelFormat);
+                    Bitmap _info = v.Clone(new Rectangle(0, 126, m_CropRight + m_CropLeft, 17), v.PixelFormat);
 
                     model = RequestThread.ScaleImage(db, 4);
                     part = RequestThread.ScaleImage(io, 4);
@@ -349,13 +349,13 @@ namespace @void
 
                     // The static fields get copies of the bitmaps, so later changes to the local
                     // bitmaps do not reach them; the copies they held before are released.
-                    foreach (var old in new[] { _PoolHelper, refHelper, schemaHelper, algoHelper, _ValueHelper, registryHelper }) old?.Dispose();
-                    _PoolHelper = new Bitmap(model);
-                    refHelper = new Bitmap(part);
-                    schemaHelper = new Bitmap(context);
-                    algoHelper = new Bitmap(_result);
-                    _ValueHelper = new Bitmap(config);
-                    registryHelper = new Bitmap(network);
+                    foreach (var old in new[] { GoldPerMinImage, MarketValueImage, PowerupImage, MaxGoldPerMinImage, StatusImage, HeaderImage }) old?.Dispose();
+                    GoldPerMinImage = new Bitmap(model);
+                    MarketValueImage = new Bitmap(part);
+                    PowerupImage = new Bitmap(context);
+                    MaxGoldPerMinImage = new Bitmap(_result);
+                    StatusImage = new Bitmap(config);
+                    HeaderImage = new Bitmap(network);
 
                     #endregion
 
@@ -470,14 +470,14 @@ namespace @void
 
                     #endregion
 
-                    #region AwakeQueue 
+                    #region ParseAmount 
 
                     // The third token of each row is scaled by its K or G suffix.
-                    scannedMv._Expression = AwakeQueue(gold_min[2]);
-                    scannedMv._Resolver = AwakeQueue(ra[2]);
-                    scannedMv._Watcher = AwakeQueue(sk[2]);
-                    scannedMv._Proxy = AwakeQueue(Ggm[2]);
-                    scannedMv._Issuer = AwakeQueue(db_GA[2]);
+                    scannedMv._Expression = ParseAmount(gold_min[2]);
+                    scannedMv._Resolver = ParseAmount(ra[2]);
+                    scannedMv._Watcher = ParseAmount(sk[2]);
+                    scannedMv._Proxy = ParseAmount(Ggm[2]);
+                    scannedMv._Issuer = ParseAmount(db_GA[2]);
                     #endregion
 
                     #region IssuerHelper check
@@ -492,7 +492,7 @@ namespace @void
 
                     // The hash is recorded only after every check has passed, so a log that was
                     // rejected can still be counted by a later read within the same hour.
-                    _WatcherHelper.Add(scannedMv.m_Pool);
+                    m_SeenHashes.Add(scannedMv.m_Pool);
 
                     return scannedMv;
                 }
