@@ -196,58 +196,58 @@ namespace @void
         /// <summary>
         /// ตัด bitmap ตาม จุด ที่ระบุ
         /// </summary>
-        /// <param name="v"></param>
-        /// <param name="result"></param>
-        private static Bitmap CropLog(Bitmap v, Point result)
+        /// <param name="image"></param>
+        /// <param name="point"></param>
+        private static Bitmap CropLog(Bitmap image, Point point)
         {
-            Bitmap business = null;
+            Bitmap crop = null;
             // The crop is made only if the whole window fits inside the image, and null is
             // returned otherwise. For example, the point (100, 50) gives the rectangle x 98, y 38,
             // 242 wide and 143 high. Its right edge at 340 and bottom edge at 181 are both inside
             // the image, because X < Width − 240 and Y < Height − 131.
-            if (result.X >= m_CropLeft && result.Y >= m_CropAbove && result.X < v.Width - m_CropRight && result.Y < v.Height - m_CropBelow)
+            if (point.X >= m_CropLeft && point.Y >= m_CropAbove && point.X < image.Width - m_CropRight && point.Y < image.Height - m_CropBelow)
             {
-                business = v.Clone(new Rectangle(result.X - m_CropLeft, result.Y - m_CropAbove, m_CropRight + m_CropLeft, m_CropBelow + m_CropAbove), v.PixelFormat);
+                crop = image.Clone(new Rectangle(point.X - m_CropLeft, point.Y - m_CropAbove, m_CropRight + m_CropLeft, m_CropBelow + m_CropAbove), image.PixelFormat);
             }
-            return business;
+            return crop;
         }
 
         /// <summary>
         /// แปลง 4.5K หรือ 6K ให้เป็น ตัวเลข float
         /// </summary>
-        /// <param name="key"></param>
-        internal static float ParseAmount(string key)
+        /// <param name="text"></param>
+        internal static float ParseAmount(string text)
         {
             // "4.5K" gives 4500, "6G" gives 6000000 and "12.0" gives 12. Any other ending, such as
             // a plain "12", returns 0.
-            float credit = 0.0f;
+            float amount = 0.0f;
             int multiplier = 1;
-            if (key.EndsWith("G"))
+            if (text.EndsWith("G"))
             {
                 // Replace removes every G in the string, not only the last one.
-                key = key.Replace("G", "");
+                text = text.Replace("G", "");
                 multiplier = 1000000;
             }
-            else if (key.EndsWith("K"))
+            else if (text.EndsWith("K"))
             {
-                key = key.Replace("K", "");
+                text = text.Replace("K", "");
                 multiplier = 1000;
             }
-            else if (key.EndsWith(".0"))
+            else if (text.EndsWith(".0"))
             {
-                key = key.Replace(".0", "");
+                text = text.Replace(".0", "");
                 multiplier = 1;
             }
             else
             {
                 return 0;
             }
-            // If parsing fails, credit stays 0, so an unreadable number comes out as 0 instead of
+            // If parsing fails, amount stays 0, so an unreadable number comes out as 0 instead of
             // an error. float.TryParse uses the current culture, so "4.5" parses only where "." is
             // the decimal separator.
-            float.TryParse(key, out credit);
-            credit *= multiplier;
-            return credit;
+            float.TryParse(text, out amount);
+            amount *= multiplier;
+            return amount;
         }
 
         /// <summary>
@@ -287,28 +287,28 @@ namespace @void
                     scannedMv._Attr = RequestThread.FindTemplate(scannedMv._Base, DrasaNia.Properties.Resources.IncludeRepository(), 5);
                 }
 
-                Bitmap v = CropLog(scannedMv._Base, scannedMv._Attr);
+                Bitmap crop = CropLog(scannedMv._Base, scannedMv._Attr);
 
-                if (v != null)
+                if (crop != null)
                 {
-                    Graphics attr = Graphics.FromImage(v);
+                    Graphics graphics = Graphics.FromImage(crop);
                     // A black band from x 137 to x 150, covering the full height, is painted over
                     // the crop before any strip is cut out. This blanks that band in the header
                     // strip and in all five rows.
-                    attr.FillRectangle(Brushes.Black, new Rectangle(137, 0, 14, v.Height));
-                    attr.Dispose();
+                    graphics.FillRectangle(Brushes.Black, new Rectangle(137, 0, 14, crop.Height));
+                    graphics.Dispose();
 
                     #region resize
 
-                    Bitmap model, part, context, _result, config, network;
+                    Bitmap goldPerMinScaled, marketValueScaled, powerupScaled, maxGoldPerMinScaled, statusScaled, headerScaled;
                     // The header strip covers x 45 to x 224 in the top 19 rows of the crop. It is
                     // the only strip used for the hash.
-                    Bitmap header = v.Clone(new Rectangle(45, 0, 180, 19), v.PixelFormat);
-                    network = RequestThread.ScaleImage(header, 4);
-                    RequestThread.SetGrayPixels(RequestThread.ToNormalizedGray(RequestThread.GetArgbPixels(network), 110, 10), network);
+                    Bitmap header = crop.Clone(new Rectangle(45, 0, 180, 19), crop.PixelFormat);
+                    headerScaled = RequestThread.ScaleImage(header, 4);
+                    RequestThread.SetGrayPixels(RequestThread.ToNormalizedGray(RequestThread.GetArgbPixels(headerScaled), 110, 10), headerScaled);
 
 
-                    string _worldView = RoleThread.InterpretPicture(network, false);
+                    string _worldView = RoleThread.InterpretPicture(headerScaled, false);
                     _worldView = _worldView.Trim();
                     // Cutting the text to 20 characters means only its first 20 characters decide
                     // the hash.
@@ -321,7 +321,7 @@ namespace @void
                     // as a repeat. Both return the clone with its default code.
                     if (m_SeenHashes.Contains(_worldHash) || _worldHash == 0)
                     {
-                        foreach (var used in new[] { v, header, network }) used.Dispose();
+                        foreach (var used in new[] { crop, header, headerScaled }) used.Dispose();
                         return clone;
                     }
                     scannedMv.m_Pool = _worldHash;
@@ -329,58 +329,58 @@ namespace @void
                     // The five rows start at y 52, 71, 89, 108 and 126 and are each 17 high. The
                     // last one ends at y 143, which is exactly the crop height, so moving it down
                     // would throw.
-                    Bitmap db = v.Clone(new Rectangle(0, 52, m_CropRight + m_CropLeft, 17), v.PixelFormat);
-                    Bitmap io = v.Clone(new Rectangle(0, 71, m_CropRight + m_CropLeft, 17), v.PixelFormat);
-                    Bitmap pool = v.Clone(new Rectangle(0, 89, m_CropRight + m_CropLeft, 17), v.PixelFormat);
-                    Bitmap _desc = v.Clone(new Rectangle(0, 108, m_CropRight + m_CropLeft, 17), v.PixelFormat);
-                    Bitmap _info = v.Clone(new Rectangle(0, 126, m_CropRight + m_CropLeft, 17), v.PixelFormat);
+                    Bitmap goldPerMinRow = crop.Clone(new Rectangle(0, 52, m_CropRight + m_CropLeft, 17), crop.PixelFormat);
+                    Bitmap marketValueRow = crop.Clone(new Rectangle(0, 71, m_CropRight + m_CropLeft, 17), crop.PixelFormat);
+                    Bitmap powerupRow = crop.Clone(new Rectangle(0, 89, m_CropRight + m_CropLeft, 17), crop.PixelFormat);
+                    Bitmap maxGoldPerMinRow = crop.Clone(new Rectangle(0, 108, m_CropRight + m_CropLeft, 17), crop.PixelFormat);
+                    Bitmap statusRow = crop.Clone(new Rectangle(0, 126, m_CropRight + m_CropLeft, 17), crop.PixelFormat);
 
-                    model = RequestThread.ScaleImage(db, 4);
-                    part = RequestThread.ScaleImage(io, 4);
-                    context = RequestThread.ScaleImage(pool, 4);
-                    _result = RequestThread.ScaleImage(_desc, 4);
-                    config = RequestThread.ScaleImage(_info, 4);
+                    goldPerMinScaled = RequestThread.ScaleImage(goldPerMinRow, 4);
+                    marketValueScaled = RequestThread.ScaleImage(marketValueRow, 4);
+                    powerupScaled = RequestThread.ScaleImage(powerupRow, 4);
+                    maxGoldPerMinScaled = RequestThread.ScaleImage(maxGoldPerMinRow, 4);
+                    statusScaled = RequestThread.ScaleImage(statusRow, 4);
 
-                    RequestThread.SetGrayPixels(RequestThread.ToNormalizedGray(RequestThread.GetArgbPixels(model), 110, 10), model);
-                    RequestThread.SetGrayPixels(RequestThread.ToNormalizedGray(RequestThread.GetArgbPixels(part), 110, 10), part);
-                    RequestThread.SetGrayPixels(RequestThread.ToNormalizedGray(RequestThread.GetArgbPixels(context), 110, 10), context);
-                    RequestThread.SetGrayPixels(RequestThread.ToNormalizedGray(RequestThread.GetArgbPixels(_result), 110, 10), _result);
-                    RequestThread.SetGrayPixels(RequestThread.ToNormalizedGray(RequestThread.GetArgbPixels(config), 110, 10), config);
+                    RequestThread.SetGrayPixels(RequestThread.ToNormalizedGray(RequestThread.GetArgbPixels(goldPerMinScaled), 110, 10), goldPerMinScaled);
+                    RequestThread.SetGrayPixels(RequestThread.ToNormalizedGray(RequestThread.GetArgbPixels(marketValueScaled), 110, 10), marketValueScaled);
+                    RequestThread.SetGrayPixels(RequestThread.ToNormalizedGray(RequestThread.GetArgbPixels(powerupScaled), 110, 10), powerupScaled);
+                    RequestThread.SetGrayPixels(RequestThread.ToNormalizedGray(RequestThread.GetArgbPixels(maxGoldPerMinScaled), 110, 10), maxGoldPerMinScaled);
+                    RequestThread.SetGrayPixels(RequestThread.ToNormalizedGray(RequestThread.GetArgbPixels(statusScaled), 110, 10), statusScaled);
 
                     // The static fields get copies of the bitmaps, so later changes to the local
                     // bitmaps do not reach them; the copies they held before are released.
                     foreach (var old in new[] { GoldPerMinImage, MarketValueImage, PowerupImage, MaxGoldPerMinImage, StatusImage, HeaderImage }) old?.Dispose();
-                    GoldPerMinImage = new Bitmap(model);
-                    MarketValueImage = new Bitmap(part);
-                    PowerupImage = new Bitmap(context);
-                    MaxGoldPerMinImage = new Bitmap(_result);
-                    StatusImage = new Bitmap(config);
-                    HeaderImage = new Bitmap(network);
+                    GoldPerMinImage = new Bitmap(goldPerMinScaled);
+                    MarketValueImage = new Bitmap(marketValueScaled);
+                    PowerupImage = new Bitmap(powerupScaled);
+                    MaxGoldPerMinImage = new Bitmap(maxGoldPerMinScaled);
+                    StatusImage = new Bitmap(statusScaled);
+                    HeaderImage = new Bitmap(headerScaled);
 
                     #endregion
 
                     #region OCR bitmap
 
-                    string _gold_min = RoleThread.InterpretPicture(model, false);
-                    string mv = RoleThread.InterpretPicture(part, false);
-                    string sr = RoleThread.InterpretPicture(context, false);
-                    string wd = RoleThread.InterpretPicture(_result, false);
-                    string wh = RoleThread.InterpretPicture(config, false);
-                    foreach (var used in new[] { v, header, db, io, pool, _desc, _info, model, part, context, _result, config, network }) used.Dispose();
+                    string goldPerMinRaw = RoleThread.InterpretPicture(goldPerMinScaled, false);
+                    string marketValueText = RoleThread.InterpretPicture(marketValueScaled, false);
+                    string powerupText = RoleThread.InterpretPicture(powerupScaled, false);
+                    string maxGoldPerMinText = RoleThread.InterpretPicture(maxGoldPerMinScaled, false);
+                    string statusText = RoleThread.InterpretPicture(statusScaled, false);
+                    foreach (var used in new[] { crop, header, goldPerMinRow, marketValueRow, powerupRow, maxGoldPerMinRow, statusRow, goldPerMinScaled, marketValueScaled, powerupScaled, maxGoldPerMinScaled, statusScaled, headerScaled }) used.Dispose();
 
                     // Every row gets the same replacements. The label misreads become "[GET]", and
                     // a value of "[GET]" is stored as −1 further down.
-                    string data = _gold_min.Replace("I.oldPermin :", "[GET]").Replace("labldPermn:", "[GET]").Replace("clé", "two").Replace("字典", "[GET]").Trim();
-                    mv = mv.Replace("I.oldPermin :", "[GET]").Replace("labldPermn:", "[GET]").Replace("clé", "two").Replace("字典", "[GET]").Trim();
-                    sr = sr.Replace("I.oldPermin :", "[GET]").Replace("labldPermn:", "[GET]").Replace("clé", "two").Replace("字典", "[GET]").Trim();
-                    wd = wd.Replace("I.oldPermin :", "[GET]").Replace("labldPermn:", "[GET]").Replace("clé", "two").Replace("字典", "[GET]").Trim();
-                    wh = wh.Replace("I.oldPermin :", "[GET]").Replace("labldPermn:", "[GET]").Replace("clé", "two").Replace("字典", "[GET]").Trim();
+                    string goldPerMinText = goldPerMinRaw.Replace("I.oldPermin :", "[GET]").Replace("labldPermn:", "[GET]").Replace("clé", "two").Replace("字典", "[GET]").Trim();
+                    marketValueText = marketValueText.Replace("I.oldPermin :", "[GET]").Replace("labldPermn:", "[GET]").Replace("clé", "two").Replace("字典", "[GET]").Trim();
+                    powerupText = powerupText.Replace("I.oldPermin :", "[GET]").Replace("labldPermn:", "[GET]").Replace("clé", "two").Replace("字典", "[GET]").Trim();
+                    maxGoldPerMinText = maxGoldPerMinText.Replace("I.oldPermin :", "[GET]").Replace("labldPermn:", "[GET]").Replace("clé", "two").Replace("字典", "[GET]").Trim();
+                    statusText = statusText.Replace("I.oldPermin :", "[GET]").Replace("labldPermn:", "[GET]").Replace("clé", "two").Replace("字典", "[GET]").Trim();
 
-                    string[] gold_min = data.Split(' ');
-                    string[] ra = mv.Split(' ');
-                    string[] sk = sr.Split(' ');
-                    string[] Ggm = wd.Split(' ');
-                    string[] db_GA = wh.Split(' ');
+                    string[] goldPerMinParts = goldPerMinText.Split(' ');
+                    string[] marketValueParts = marketValueText.Split(' ');
+                    string[] powerupParts = powerupText.Split(' ');
+                    string[] maxGoldPerMinParts = maxGoldPerMinText.Split(' ');
+                    string[] statusParts = statusText.Split(' ');
 
                     #endregion
 
@@ -389,19 +389,19 @@ namespace @void
                     // Each row must split on single spaces into exactly three tokens: a label, a
                     // value and an amount. A doubled space gives an empty token and makes the row
                     // fail this check.
-                    if (gold_min.Length != 3) { return clone; }
-                    if (ra.Length != 3) { return clone; }
-                    if (sk.Length != 3) { return clone; }
-                    if (Ggm.Length != 3) { return clone; }
-                    if (db_GA.Length != 3) { return clone; }
+                    if (goldPerMinParts.Length != 3) { return clone; }
+                    if (marketValueParts.Length != 3) { return clone; }
+                    if (powerupParts.Length != 3) { return clone; }
+                    if (maxGoldPerMinParts.Length != 3) { return clone; }
+                    if (statusParts.Length != 3) { return clone; }
 
                     // The label must match exactly, including case. Any mismatch rejects the whole
                     // log, not just this row.
-                    if (gold_min[0] != "GoldPerMin")
+                    if (goldPerMinParts[0] != "GoldPerMin")
                     {
                         return clone;
                     }
-                    if (gold_min[1] == "[GET]")
+                    if (goldPerMinParts[1] == "[GET]")
                     {
                         scannedMv._Ref = -1;
                     }
@@ -409,63 +409,63 @@ namespace @void
                     {
                          // If parsing fails, the field is set to 0, which is not the same as the
                          // −1 used for "[GET]".
-                         float.TryParse(gold_min[1], out scannedMv._Ref);
+                         float.TryParse(goldPerMinParts[1], out scannedMv._Ref);
                     }
                    
 
-                    if (ra[0] != "Marketval")
+                    if (marketValueParts[0] != "Marketval")
                     {
                         return clone;
                     }
-                    if (ra[1] == "[GET]")
+                    if (marketValueParts[1] == "[GET]")
                     {
                         scannedMv.schema = -1;
                     }
                     else
                     {
-                        float.TryParse(ra[1], out scannedMv.schema);
+                        float.TryParse(marketValueParts[1], out scannedMv.schema);
                     }
                    
 
-                    if (sk[0] != "Powerup")
+                    if (powerupParts[0] != "Powerup")
                     {
                         return clone;
                     }
-                    if (sk[1] == "[GET]")
+                    if (powerupParts[1] == "[GET]")
                     {
                         scannedMv._Algo = -1;
                     }
                     else
                     {
-                        float.TryParse(sk[1], out scannedMv._Algo);
+                        float.TryParse(powerupParts[1], out scannedMv._Algo);
                     }
                    
 
-                    if (Ggm[0] != "MaxGoldPerMin")
+                    if (maxGoldPerMinParts[0] != "MaxGoldPerMin")
                     {
                         return clone;
                     }
-                    if (Ggm[1] == "[GET]")
+                    if (maxGoldPerMinParts[1] == "[GET]")
                     {
                         scannedMv.order = -1;
                     }
                     else
                     {
-                        float.TryParse(Ggm[1], out scannedMv.order);
+                        float.TryParse(maxGoldPerMinParts[1], out scannedMv.order);
                     }
                    
 
-                    if (db_GA[0] != "Status")
+                    if (statusParts[0] != "Status")
                     {
                         return clone;
                     }
-                    if (db_GA[1] == "[GET]")
+                    if (statusParts[1] == "[GET]")
                     {
                         scannedMv.m_Factory = -1;
                     }
                     else
                     {
-                        float.TryParse(db_GA[1], out scannedMv.m_Factory);
+                        float.TryParse(statusParts[1], out scannedMv.m_Factory);
                     }
 
                     #endregion
@@ -473,11 +473,11 @@ namespace @void
                     #region ParseAmount 
 
                     // The third token of each row is scaled by its K or G suffix.
-                    scannedMv._Expression = ParseAmount(gold_min[2]);
-                    scannedMv._Resolver = ParseAmount(ra[2]);
-                    scannedMv._Watcher = ParseAmount(sk[2]);
-                    scannedMv._Proxy = ParseAmount(Ggm[2]);
-                    scannedMv._Issuer = ParseAmount(db_GA[2]);
+                    scannedMv._Expression = ParseAmount(goldPerMinParts[2]);
+                    scannedMv._Resolver = ParseAmount(marketValueParts[2]);
+                    scannedMv._Watcher = ParseAmount(powerupParts[2]);
+                    scannedMv._Proxy = ParseAmount(maxGoldPerMinParts[2]);
+                    scannedMv._Issuer = ParseAmount(statusParts[2]);
                     #endregion
 
                     #region IssuerHelper check
