@@ -36,7 +36,7 @@ namespace @void
         
         internal bool AddFilter(ClientHelper clientHelper)
         {
-            return clientHelper.printerHelper == serialQuery;
+            return clientHelper.CreatedId == serialQuery;
         }
     }
 
@@ -790,7 +790,7 @@ namespace @void
                                             if (offIndex >= 0)
                                             {
                                                 ClientHelper clientHelper = PredicateCandidate.refCandidate.descriptorPage[offIndex];
-                                                clientHelper.printerHelper = global;
+                                                clientHelper.CreatedId = global;
                                                 PredicateCandidate.refCandidate.descriptorPage[offIndex] = clientHelper;
                                             }
                                         }

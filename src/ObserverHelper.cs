@@ -11,31 +11,31 @@ namespace @void
     struct ClientHelper
     {
         /// <summary>
-        /// Holds one parsed mining log row set. The constructor copies each argument into the field
+        /// Holds one marker's position and color plus the raw log fields. The constructor copies each argument into the field
         /// of the same position without checking it.
         /// </summary>
-        public ClientHelper(float gold_per_min, float market_value, int quality1
-            , int quality2, int quality3, int quality4, DateTime world_view, long world_hash )
+        public ClientHelper(float x, float y, int color
+            , int itemId, int itemState, int colorIndex, DateTime entryTime, long createdId )
         {
             ConfigurationQueue.VerifyAdvisor();
-            configurationHelper = gold_per_min;
-            _StatusHelper = market_value;
-            consumerHelper = quality1;
-            _CodeHelper = quality2;
-            m_ComposerHelper = quality3;
-            m_AccountHelper = quality4;
-            m_RulesHelper = world_view;
-            printerHelper = world_hash;
+            DescriptorX = x;
+            DescriptorY = y;
+            DescriptorColor = color;
+            ItemId = itemId;
+            ItemState = itemState;
+            ColorIndex = colorIndex;
+            EntryTime = entryTime;
+            CreatedId = createdId;
         }
 
-        public float configurationHelper;
-        public float _StatusHelper;
-        public int consumerHelper;
-        public int _CodeHelper;
-        public int m_ComposerHelper;
-        public int m_AccountHelper;
-        public DateTime m_RulesHelper;
-        public long printerHelper;
+        public float DescriptorX;
+        public float DescriptorY;
+        public int DescriptorColor;
+        public int ItemId;
+        public int ItemState;
+        public int ColorIndex;
+        public DateTime EntryTime;
+        public long CreatedId;
     }
 
     /// <summary>
@@ -44,22 +44,22 @@ namespace @void
     struct ObjectHelper
     {
         /// <summary>
-        /// Groups three gold amounts with one quality value. Nothing here checks their order or
+        /// Groups a position and a size with one color value. Nothing here checks their order or
         /// their range.
         /// </summary>
-        public ObjectHelper(float gold_0, float gold_1, float gold_2, int quality)
+        public ObjectHelper(float x, float y, float size, int color)
         {
             ConfigurationQueue.VerifyAdvisor();
-            _FieldHelper = gold_0;
-            visitorHelper = gold_1;
-            instanceHelper = gold_2;
-            m_ParameterHelper =quality;
+            LinkX = x;
+            LinkY = y;
+            LinkSize = size;
+            LinkColor =color;
         }
 
-        public float _FieldHelper;
-        public float visitorHelper;
-        public float instanceHelper;
-        public int m_ParameterHelper;
+        public float LinkX;
+        public float LinkY;
+        public float LinkSize;
+        public int LinkColor;
     }
 
     /// <summary>
@@ -71,23 +71,23 @@ namespace @void
         /// Four of the six values are floats and the fourth is an int. Callers must pass them in
         /// this positional order.
         /// </summary>
-        public ContextHelper(float quality1, float quality2, float quality3, int quality4, float quality5, float quality6)
+        public ContextHelper(float x, float y, float size, int color, float u, float v)
         {
             ConfigurationQueue.VerifyAdvisor();
-            m_ItemHelper = quality1;
-            setterHelper = quality2;
-            m_ProccesorHelper = quality3;
-            _MessageHelper = quality4;
-            m_AuthenticationHelper = quality5;
-            stubHelper = quality6;
+            VertexX = x;
+            VertexY = y;
+            VertexSize = size;
+            VertexColor = color;
+            VertexU = u;
+            VertexV = v;
         }
 
-        public float m_ItemHelper;
-        public float setterHelper;
-        public float m_ProccesorHelper;
-        public int _MessageHelper;
-        public float m_AuthenticationHelper;
-        public float stubHelper;
+        public float VertexX;
+        public float VertexY;
+        public float VertexSize;
+        public int VertexColor;
+        public float VertexU;
+        public float VertexV;
     }
 
     /// <summary>
@@ -96,19 +96,19 @@ namespace @void
     struct CreatorHelper
     {
         /// <summary>
-        /// The third value is a long, the same type as the hash field in ClientHelper.
+        /// The third value is a long, the same type as the CreatedId field in ClientHelper.
         /// </summary>
-        public CreatorHelper(float world1, float world2, long world3)
+        public CreatorHelper(float countryId, float areaId, long dateAddedUnixEpoch)
         {
             ConfigurationQueue.VerifyAdvisor();
-            databaseHelper = world1;
-            connectionHelper = world2;
-            serializerHelper = world3;
+            CountryId = countryId;
+            AreaId = areaId;
+            DateAddedUnixEpoch = dateAddedUnixEpoch;
         }
 
-        public float databaseHelper;
-        public float connectionHelper;
-        public long serializerHelper;
+        public float CountryId;
+        public float AreaId;
+        public long DateAddedUnixEpoch;
     }
 
     /// <summary>
@@ -119,19 +119,19 @@ namespace @void
         /// <summary>
         /// The arguments are stored unchanged, with no range check.
         /// </summary>
-        public IssuerHelper(float factiry_bonus_val, float target_market_value, float target_gold_per_min, int mining_reference2)
+        public IssuerHelper(float x, float y, float size, int color)
         {
             ConfigurationQueue.VerifyAdvisor();
-            baseHelper = factiry_bonus_val;
-            m_AttrHelper = target_market_value;
-            _EventHelper = target_gold_per_min;
-            publisherHelper = mining_reference2;
+            MarkerX = x;
+            MarkerY = y;
+            MarkerSize = size;
+            MarkerColor = color;
         }
 
-        public float baseHelper;
-        public float m_AttrHelper;
-        public float _EventHelper;
-        public int publisherHelper;
+        public float MarkerX;
+        public float MarkerY;
+        public float MarkerSize;
+        public int MarkerColor;
     }
 
     /// <summary>

@@ -99,11 +99,11 @@ namespace @void
                 for (int i = 0; i + 5 < drops.Length; i += 6)
                 {
                     using (GraphicsPath path = new GraphicsPath(FillMode.Winding))
-                    using (SolidBrush brush = new SolidBrush(Color.FromArgb(drops[i]._MessageHelper)))
+                    using (SolidBrush brush = new SolidBrush(Color.FromArgb(drops[i].VertexColor)))
                     {
                         for (int t = i; t < i + 6; t += 3)
                         {
-                            path.AddPolygon(new PointF[] { S(drops[t].m_ItemHelper, drops[t].setterHelper), S(drops[t + 1].m_ItemHelper, drops[t + 1].setterHelper), S(drops[t + 2].m_ItemHelper, drops[t + 2].setterHelper) });
+                            path.AddPolygon(new PointF[] { S(drops[t].VertexX, drops[t].VertexY), S(drops[t + 1].VertexX, drops[t + 1].VertexY), S(drops[t + 2].VertexX, drops[t + 2].VertexY) });
                         }
                         g.FillPath(brush, path);
                     }
@@ -113,12 +113,12 @@ namespace @void
                 ObjectHelper[] links = map.m_DispatcherPage.ToArray();
                 for (int i = 0; i + 1 < links.Length; i += 2)
                 {
-                    PointF a = S(links[i]._FieldHelper, links[i].visitorHelper);
-                    PointF b = S(links[i + 1]._FieldHelper, links[i + 1].visitorHelper);
+                    PointF a = S(links[i].LinkX, links[i].LinkY);
+                    PointF b = S(links[i + 1].LinkX, links[i + 1].LinkY);
                     PointF middle = new PointF((a.X + b.X) / 2f, (a.Y + b.Y) / 2f);
-                    using (Pen pen = new Pen(Color.FromArgb(links[i].m_ParameterHelper)))
+                    using (Pen pen = new Pen(Color.FromArgb(links[i].LinkColor)))
                         g.DrawLine(pen, a, middle);
-                    using (Pen pen = new Pen(Color.FromArgb(links[i + 1].m_ParameterHelper)))
+                    using (Pen pen = new Pen(Color.FromArgb(links[i + 1].LinkColor)))
                         g.DrawLine(pen, middle, b);
                 }
 
@@ -129,8 +129,8 @@ namespace @void
                 }
                 foreach (IssuerHelper claim in claims)
                 {
-                    PointF p = S(claim.baseHelper, claim.m_AttrHelper);
-                    using (SolidBrush brush = new SolidBrush(Color.FromArgb(claim.publisherHelper)))
+                    PointF p = S(claim.MarkerX, claim.MarkerY);
+                    using (SolidBrush brush = new SolidBrush(Color.FromArgb(claim.MarkerColor)))
                         g.FillRectangle(brush, p.X - 2f, p.Y - 2f, 4f, 4f);
                 }
 
@@ -141,8 +141,8 @@ namespace @void
                         DateTime now = PredicateCandidate.poolCandidate.DisablePage();
                         foreach (CreatorHelper timer in map.ComputeRecord())
                         {
-                            Vector2 at = map.PatchPage((int)timer.databaseHelper, (int)timer.connectionHelper);
-                            TimeSpan left = (DateTimeOffset.FromUnixTimeSeconds(timer.serializerHelper).UtcDateTime - now).Duration();
+                            Vector2 at = map.PatchPage((int)timer.CountryId, (int)timer.AreaId);
+                            TimeSpan left = (DateTimeOffset.FromUnixTimeSeconds(timer.DateAddedUnixEpoch).UtcDateTime - now).Duration();
                             g.DrawString(TimeSpan.FromSeconds((long)left.TotalSeconds).ToString(), this.Font, text, S(at.X, at.Y));
                         }
                     }

@@ -70,7 +70,7 @@ namespace DrasaNia.Tests
 
                 Color background = empty.GetPixel(128, 128);
                 Assert.Equal(settings.DropColor_Ore1.ToArgb(), full.GetPixel(128, 128).ToArgb());
-                Assert.Equal(map.infoPage[claims].publisherHelper, full.GetPixel(178, 128).ToArgb());
+                Assert.Equal(map.infoPage[claims].MarkerColor, full.GetPixel(178, 128).ToArgb());
                 Assert.Equal(window.ForeColor.ToArgb(), full.GetPixel(78, 78).ToArgb());
                 Assert.NotEqual(background, full.GetPixel(83, 78));
                 foreach (var p in new[] { new Point(178, 128), new Point(78, 78), new Point(83, 78) })
