@@ -94,7 +94,7 @@ namespace @void
                         var picture = new PictureBox();
                         // The resource with the suffix is shown at rest, and the plain name is
                         // shown on hover. Both resources must exist.
-                        picture.Image = (Image)(Bitmap)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.client] + ReponseQueue.StartFilter(62670));
+                        picture.Image = (Bitmap)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.client] + ReponseQueue.StartFilter(62670));
 
                         picture.Width = m_IconSize;
                         picture.Height = m_IconSize;
