@@ -510,8 +510,6 @@ namespace @void
                             failure._Policy = 3;
                             return failure;
                         }
-                        else
-                            _ = PredicateCandidate._ObserverCandidate._Callback[callbackIndex];
                         claim.m_Helper = callbackIndex;
                         if (claim.m_Helper == -1)
                         {
@@ -605,8 +603,6 @@ namespace @void
                                 failure._Policy = 6;
                                 return failure;
                             }
-                            else
-                                _ = PredicateCandidate._ObserverCandidate.m_Tests[serverIndex];
                             claim.attribute = serverIndex;
                             if (int.TryParse(xText, out var xValue))
                             {
