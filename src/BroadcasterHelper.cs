@@ -450,7 +450,7 @@ namespace @void
                                         var doneSomething = false;
                                         if (PredicateCandidate.importerCandidate.Auto_Drops)
                                         {
-                                            var dropPoint = new Point(-1, -1);
+                                            var dropPoint = m_NotFound;
                                             // Spot check at the last anchor first. Only on a miss
                                             // is the whole frame searched.
                                             if (RequestThread.TemplateMatchesAt(frame,
