@@ -94,7 +94,7 @@ namespace @void
                         var picture = new PictureBox();
                         // The resource with the suffix is shown at rest, and the plain name is
                         // shown on hover. Both resources must exist.
-                        picture.Image = (Image)(Bitmap)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.client] + ReponseQueue.StartFilter(62670));
+                        picture.Image = (Bitmap)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.client] + ReponseQueue.StartFilter(62670));
 
                         picture.Width = m_IconSize;
                         picture.Height = m_IconSize;
@@ -153,11 +153,11 @@ namespace @void
             var thickness = ((PictureBox)sender).Padding.All;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Bitmap ResolveQueue(Bitmap v)
+        public static Bitmap ToGrayscale(Bitmap image)
         {
-            if (v != null)
+            if (image != null)
             {
-                var result = new Bitmap(v.Width, v.Height);
+                var result = new Bitmap(image.Width, image.Height);
 
                 var graphics = Graphics.FromImage(result);
                 var matrix = new System.Drawing.Imaging.ColorMatrix(
@@ -173,7 +173,7 @@ namespace @void
                 using (var attributes = new System.Drawing.Imaging.ImageAttributes())
                 {
                     attributes.SetColorMatrix(matrix);
-                    graphics.DrawImage(v, new Rectangle(0, 0, v.Width, v.Height), 0, 0, v.Width, v.Height, GraphicsUnit.Pixel, attributes);
+                    graphics.DrawImage(image, new Rectangle(0, 0, image.Width, image.Height), 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, attributes);
                 }
                 return result;
             }
@@ -257,19 +257,19 @@ namespace @void
 
     internal class ProductHelper
     {
-        static int m_TemplateHelper = 3;
+        static int m_MatchDistanceLimit = 3;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int ChangeQueue(string task, string[] vis)
+        internal static int ClosestMatch(string text, string[] candidates)
         {
             // Only names closer than this threshold (3 edits) can match. The result equals
-            // vis.Length when nothing qualifies, or when an exception occurs.
-            var bestDistance = m_TemplateHelper;
-            var bestIndex = vis.Length;
+            // candidates.Length when nothing qualifies, or when an exception occurs.
+            var bestDistance = m_MatchDistanceLimit;
+            var bestIndex = candidates.Length;
             try
             {
-                for (var index = 0; index < vis.Length; index++)
+                for (var index = 0; index < candidates.Length; index++)
                 {
-                    var distance = UpdateQueue(task.ToLower(), vis[index].ToLower());
+                    var distance = EditDistance(text.ToLower(), candidates[index].ToLower());
                     // The strict less-than means that on a tie the earliest index is kept.
                     if (distance < bestDistance)
                     {
@@ -285,12 +285,12 @@ namespace @void
             return bestIndex;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int UpdateQueue(string res, string ord)
+        internal static int EditDistance(string first, string second)
         {
             try
             {
-                var rows = res.Length + 1;
-                var cols = ord.Length + 1;
+                var rows = first.Length + 1;
+                var cols = second.Length + 1;
                 var distances = new int[rows, cols];
                 // The first row and column hold the cost of building a prefix from the empty
                 // string.
@@ -300,7 +300,7 @@ namespace @void
                 {
                     for (var row = 1; row < rows; row++)
                     {
-                        if (res[row - 1] == ord[col - 1])
+                        if (first[row - 1] == second[col - 1])
                         {
                             distances[row, col] = distances[row - 1, col - 1];
                         }
@@ -321,11 +321,11 @@ namespace @void
 	}
     internal class ValHelper
     {
-        internal static bool _StateHelper = false;
-        internal static bool m_StrategyHelper = true;
+        internal static bool m_TallThirdLine = false;
+        internal static bool m_HasTimer = true;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Page DisableQueue(Page v)
+        internal static Page ReadClaim(Page claim)
         {
             // The base time is read once, before any parsing, so the remaining-time offset is
             // added to a single fixed moment.
@@ -333,11 +333,11 @@ namespace @void
             var failure = new Page();
             // Failure results keep the source image so the caller can still show it. A null image
             // returns policy 1 immediately.
-            failure.m_Iterator = v.m_Iterator;
+            failure.m_Iterator = claim.m_Iterator;
 
             try
             {
-                if (v.m_Iterator == null)
+                if (claim.m_Iterator == null)
                 {
                     failure._Policy = 1;
                     return failure;
@@ -345,28 +345,28 @@ namespace @void
 
                 // Both coordinates negative means no anchor has been found yet. A caller may pass
                 // a preset anchor, which skips every template search.
-                if (v._Identifier.X < 0 && v._Identifier.Y < 0)
+                if (claim._Identifier.X < 0 && claim._Identifier.Y < 0)
                 {
-                    v._Identifier = RequestThread.ResolveMock(v.m_Iterator, DrasaNia.Properties.Resources.IncludeRepository(), 60);
+                    claim._Identifier = RequestThread.FindTemplate(claim.m_Iterator, DrasaNia.Properties.Resources.IncludeRepository(), 60);
                 }
                 // The first template search failed, so each fallback template is tried in turn. A
                 // later search runs only while the earlier ones have all missed.
-                if (v._Identifier.X < 0 && v._Identifier.Y < 0)
+                if (claim._Identifier.X < 0 && claim._Identifier.Y < 0)
                 {
-                    if (v._Identifier.X < 0 && v._Identifier.Y < 0)
-                        v._Identifier = RequestThread.ResolveMock(v.m_Iterator, DrasaNia.Properties.Resources.MapRepository(), 60);
-                    if (v._Identifier.X < 0 && v._Identifier.Y < 0)
-                        v._Identifier = RequestThread.ResolveMock(v.m_Iterator, DrasaNia.Properties.Resources.UpdateRepository(), 60);
-                    if (v._Identifier.X < 0 && v._Identifier.Y < 0)
-                        v._Identifier = RequestThread.ResolveMock(v.m_Iterator, DrasaNia.Properties.Resources.ComputeRepository(), 60);
+                    if (claim._Identifier.X < 0 && claim._Identifier.Y < 0)
+                        claim._Identifier = RequestThread.FindTemplate(claim.m_Iterator, DrasaNia.Properties.Resources.MapRepository(), 60);
+                    if (claim._Identifier.X < 0 && claim._Identifier.Y < 0)
+                        claim._Identifier = RequestThread.FindTemplate(claim.m_Iterator, DrasaNia.Properties.Resources.UpdateRepository(), 60);
+                    if (claim._Identifier.X < 0 && claim._Identifier.Y < 0)
+                        claim._Identifier = RequestThread.FindTemplate(claim.m_Iterator, DrasaNia.Properties.Resources.ComputeRepository(), 60);
 
-                    if (v._Identifier.X >= 0 && v._Identifier.Y >= 0)
+                    if (claim._Identifier.X >= 0 && claim._Identifier.Y >= 0)
                     {
                         // Rebase the match point so the mark and clip offsets below hold for every
                         // template. The marks are probed at X + 111 and Y - 62 in the next block,
                         // undoing this shift.
-                        v._Identifier.X -= 111;
-                        v._Identifier.Y -= -62;
+                        claim._Identifier.X -= 111;
+                        claim._Identifier.Y -= -62;
                     }
                 }
 
@@ -375,22 +375,22 @@ namespace @void
 
                 // The anchor must leave room to its right and below for the clips that follow. The
                 // text area reaches X + 400 and Y + 146, so Clone would throw without this bound.
-                if (v._Identifier.X >= 0 && v._Identifier.Y >= 0 && v._Identifier.X < v.m_Iterator.Width - 400 && v._Identifier.Y < v.m_Iterator.Height - 150)
+                if (claim._Identifier.X >= 0 && claim._Identifier.Y >= 0 && claim._Identifier.X < claim.m_Iterator.Width - 400 && claim._Identifier.Y < claim.m_Iterator.Height - 150)
                 {
-                    if (RequestThread.IncludeMock(v.m_Iterator, DrasaNia.Properties.Resources.MapRepository(), 60, v._Identifier.X + 111, v._Identifier.Y - 62))
-                        v.parser = 0;
-                    if (RequestThread.IncludeMock(v.m_Iterator, DrasaNia.Properties.Resources.UpdateRepository(), 60, v._Identifier.X + 111, v._Identifier.Y - 62))
-                        v.parser = 1;
-                    if (RequestThread.IncludeMock(v.m_Iterator, DrasaNia.Properties.Resources.ComputeRepository(), 60, v._Identifier.X + 111, v._Identifier.Y - 62))
-                        v.parser = 2;
+                    if (RequestThread.TemplateMatchesAt(claim.m_Iterator, DrasaNia.Properties.Resources.MapRepository(), 60, claim._Identifier.X + 111, claim._Identifier.Y - 62))
+                        claim.parser = 0;
+                    if (RequestThread.TemplateMatchesAt(claim.m_Iterator, DrasaNia.Properties.Resources.UpdateRepository(), 60, claim._Identifier.X + 111, claim._Identifier.Y - 62))
+                        claim.parser = 1;
+                    if (RequestThread.TemplateMatchesAt(claim.m_Iterator, DrasaNia.Properties.Resources.ComputeRepository(), 60, claim._Identifier.X + 111, claim._Identifier.Y - 62))
+                        claim.parser = 2;
 
                     // Each later matching mark overwrites parser, so when several marks match, the
                     // last one checked wins. A value of -1 leaves both areas null, which gives
                     // policy 2 further down.
-                    if (v.parser != -1)
+                    if (claim.parser != -1)
                     {
-                        textArea = v.m_Iterator.Clone(new Rectangle(v._Identifier.X + 100, v._Identifier.Y - 6, 300, 152), v.m_Iterator.PixelFormat);
-                        labelArea = v.m_Iterator.Clone(new Rectangle(v._Identifier.X - 0, v._Identifier.Y - 6, 100, 152), v.m_Iterator.PixelFormat);
+                        textArea = claim.m_Iterator.Clone(new Rectangle(claim._Identifier.X + 100, claim._Identifier.Y - 6, 300, 152), claim.m_Iterator.PixelFormat);
+                        labelArea = claim.m_Iterator.Clone(new Rectangle(claim._Identifier.X - 0, claim._Identifier.Y - 6, 100, 152), claim.m_Iterator.PixelFormat);
 
                         using (var graphics = Graphics.FromImage(textArea))
                         {
@@ -403,7 +403,7 @@ namespace @void
                         // The filters run from the innermost call outward, and the result is
                         // written back into textArea. Reordering them changes what the text
                         // recognizer sees.
-                        RequestThread.DisableMock(RequestThread.ComputeMock(RequestThread.PopMock(RequestThread.MapMock(RequestThread.ChangeMock(textArea), 5), 100), 1.5), textArea);
+                        RequestThread.SetGrayPixels(RequestThread.ApplyGamma(RequestThread.StretchLevels(RequestThread.SuppressColour(RequestThread.GetArgbPixels(textArea), 5), 100), 1.5), textArea);
                     }
                 }
 
@@ -413,21 +413,21 @@ namespace @void
                     var markFirst = labelArea.Clone(new Rectangle(0, 69, 50, 9), labelArea.PixelFormat);
                     var markSecond = labelArea.Clone(new Rectangle(0, 90, 50, 9), labelArea.PixelFormat);
                     var markThird = labelArea.Clone(new Rectangle(0, 111, 50, 9), labelArea.PixelFormat);
-                    var levelFirst = RequestThread.NewMock(RequestThread.ChangeMock(markFirst));
-                    var levelSecond = RequestThread.NewMock(RequestThread.ChangeMock(markSecond));
-                    var levelThird = RequestThread.NewMock(RequestThread.ChangeMock(markThird));
+                    var levelFirst = RequestThread.MeanBrightness(RequestThread.GetArgbPixels(markFirst));
+                    var levelSecond = RequestThread.MeanBrightness(RequestThread.GetArgbPixels(markSecond));
+                    var levelThird = RequestThread.MeanBrightness(RequestThread.GetArgbPixels(markThird));
                     // A mark level below 60 counts as present. If the first mark is present, the
                     // third line is tall (47 px) and the timer presence is read from the third
                     // mark. Otherwise the timer presence is read from the second mark.
                     if (levelFirst < 60)
                     {
-                        _StateHelper = true;
-                        if (levelThird < 60) m_StrategyHelper = false; else m_StrategyHelper = true;
+                        m_TallThirdLine = true;
+                        if (levelThird < 60) m_HasTimer = false; else m_HasTimer = true;
                     }
                     else
                     {
-                        _StateHelper = false;
-                        if (levelSecond < 60) m_StrategyHelper = false; else m_StrategyHelper = true;
+                        m_TallThirdLine = false;
+                        if (levelSecond < 60) m_HasTimer = false; else m_HasTimer = true;
                     }
 
                     Bitmap line2;
@@ -445,10 +445,10 @@ namespace @void
                     // Line offsets follow the 21 px row pitch. A tall third line (42 + 47 = 89)
                     // pushes the later lines to 84 and 105. Without a timer, the location line
                     // moves up to take its place.
-                    if (_StateHelper)
+                    if (m_TallThirdLine)
                     {
                         line3 = textArea.Clone(new Rectangle(0, 42, 300, 47), textArea.PixelFormat);
-                        if (m_StrategyHelper)
+                        if (m_HasTimer)
                         {
                             line4 = textArea.Clone(new Rectangle(0, 84, 300, 21), textArea.PixelFormat);
                             line5 = textArea.Clone(new Rectangle(0, 105, 300, 47), textArea.PixelFormat);
@@ -461,7 +461,7 @@ namespace @void
                     else
                     {
                         line3 = textArea.Clone(new Rectangle(0, 42, 300, 21), textArea.PixelFormat);
-                        if (m_StrategyHelper)
+                        if (m_HasTimer)
                         {
                             line4 = textArea.Clone(new Rectangle(0, 63, 300, 21), textArea.PixelFormat);
                             line5 = textArea.Clone(new Rectangle(0, 84, 300, 47), textArea.PixelFormat);
@@ -474,17 +474,17 @@ namespace @void
 
                     // Each line is upscaled by a factor of 4 before text recognition. A 300 x 21
                     // line becomes 1200 x 84.
-                    var scaled1 = RequestThread.SelectMock(line1, 4);
-                    scaled2 = RequestThread.SelectMock(line2, 4);
-                    scaled3 = RequestThread.SelectMock(line3, 4);
-                    if (m_StrategyHelper)
-                        scaled4 = RequestThread.SelectMock(line4, 4);
-                    scaled5 = RequestThread.SelectMock(line5, 4);
+                    var scaled1 = RequestThread.ScaleImage(line1, 4);
+                    scaled2 = RequestThread.ScaleImage(line2, 4);
+                    scaled3 = RequestThread.ScaleImage(line3, 4);
+                    if (m_HasTimer)
+                        scaled4 = RequestThread.ScaleImage(line4, 4);
+                    scaled5 = RequestThread.ScaleImage(line5, 4);
 
                     var numberText = RoleThread.InterpretPicture(scaled1, false).Trim();
                     var callbackText = RoleThread.InterpretPicture(scaled2, false).Trim();
                     var serviceText = RoleThread.InterpretPicture(scaled3, false).Trim();
-                    var timeText = m_StrategyHelper ? RoleThread.InterpretPicture(scaled4, false).Trim() : "";
+                    var timeText = m_HasTimer ? RoleThread.InterpretPicture(scaled4, false).Trim() : "";
                     var locationText = RoleThread.InterpretPicture(scaled5, false).Trim();
                     // The text is read, so every clip is released before the checks below return.
                     foreach (var clip in new[] { textArea, labelArea, markFirst, markSecond, markThird, line1, line2, line3, line4, line5, scaled1, scaled2, scaled3, scaled4, scaled5 })
@@ -499,10 +499,10 @@ namespace @void
                     else
                         numberText = "";
 
-                    if (int.TryParse(numberText.Replace(ReponseQueue.StartFilter(62932), "").Trim(), out v.record))
+                    if (int.TryParse(numberText.Replace(ReponseQueue.StartFilter(62932), "").Trim(), out claim.record))
                     {
-                        v.m_Helper = -1;
-                        var callbackIndex = ProductHelper.ChangeQueue(callbackText.Replace(ReponseQueue.StartFilter(6), ReponseQueue.StartFilter(62926)).Replace(ReponseQueue.StartFilter(62938), ReponseQueue.StartFilter(62944)).Replace(ReponseQueue.StartFilter(56918), ReponseQueue.StartFilter(62944)).Split(new char[] { '(' })[0].Trim(), PredicateCandidate._ObserverCandidate._Callback);
+                        claim.m_Helper = -1;
+                        var callbackIndex = ProductHelper.ClosestMatch(callbackText.Replace(ReponseQueue.StartFilter(6), ReponseQueue.StartFilter(62926)).Replace(ReponseQueue.StartFilter(62938), ReponseQueue.StartFilter(62944)).Replace(ReponseQueue.StartFilter(56918), ReponseQueue.StartFilter(62944)).Split(new char[] { '(' })[0].Trim(), PredicateCandidate._ObserverCandidate._Callback);
                         // A result equal to the list length means no entry was within the distance
                         // threshold, so the method returns policy 3.
                         if (callbackIndex == PredicateCandidate._ObserverCandidate._Callback.Length)
@@ -510,38 +510,36 @@ namespace @void
                             failure._Policy = 3;
                             return failure;
                         }
-                        else
-                            _ = PredicateCandidate._ObserverCandidate._Callback[callbackIndex];
-                        v.m_Helper = callbackIndex;
-                        if (v.m_Helper == -1)
+                        claim.m_Helper = callbackIndex;
+                        if (claim.m_Helper == -1)
                         {
                             failure._Policy = 3;
                             return failure;
                         }
 
-                        if (_StateHelper)
+                        if (m_TallThirdLine)
                         {
                             serviceText = serviceText.Replace(ReponseQueue.StartFilter(40618), ReponseQueue.StartFilter(8496));
                         }
 
-                        var serviceIndex = ProductHelper.ChangeQueue(serviceText.Trim(), PredicateCandidate._ObserverCandidate._Service);
+                        var serviceIndex = ProductHelper.ClosestMatch(serviceText.Trim(), PredicateCandidate._ObserverCandidate._Service);
                         if (serviceIndex == PredicateCandidate._ObserverCandidate._Service.Length)
                         {
                             failure._Policy = 4;
                             return failure;
                         }
                         else
-                            v._Thread = PredicateCandidate._ObserverCandidate._Service[serviceIndex];
-                        v.m_Candidate = serviceIndex;
+                            claim._Thread = PredicateCandidate._ObserverCandidate._Service[serviceIndex];
+                        claim.m_Candidate = serviceIndex;
 
-                        if (m_StrategyHelper)
+                        if (m_HasTimer)
                         {
                             // The timer must have exactly three colon-separated parts, or the time
                             // stays at DateTime.MinValue. A part that fails to parse counts as 0.
                             // For example, "1d 02:03:04" gives 26 h, 3 min and 4 s added to
                             // baseTime.
                             var timeParts = timeText.Trim().Replace(ReponseQueue.StartFilter(8840), ReponseQueue.StartFilter(0)).Split(new char[] { ':' });
-                            v._Invocation = DateTime.MinValue;
+                            claim._Invocation = DateTime.MinValue;
                             if (timeParts.Length == 3)
                             {
                                 var days = 0;
@@ -562,7 +560,7 @@ namespace @void
                                 int.TryParse(timeParts[1], out minutes);
                                 int.TryParse(timeParts[2], out seconds);
                                 hours = hours + days * 24;
-                                v._Invocation = baseTime.AddHours(hours).AddMinutes(minutes).AddSeconds(seconds);
+                                claim._Invocation = baseTime.AddHours(hours).AddMinutes(minutes).AddSeconds(seconds);
                             }
                         }
 
@@ -599,18 +597,16 @@ namespace @void
                             var xText = coords[0].Trim().Replace(ReponseQueue.StartFilter(62902), ReponseQueue.StartFilter(146)).Replace(ReponseQueue.StartFilter(62908), ReponseQueue.StartFilter(158)).Replace(ReponseQueue.StartFilter(62914), ReponseQueue.StartFilter(62920)).Replace(ReponseQueue.StartFilter(62944), "");
                             var yText = coords[1].Trim().Replace(ReponseQueue.StartFilter(62902), ReponseQueue.StartFilter(146)).Replace(ReponseQueue.StartFilter(62908), ReponseQueue.StartFilter(158)).Replace(ReponseQueue.StartFilter(62914), ReponseQueue.StartFilter(62920));
                             var zText = coords[2].Trim().Replace(ReponseQueue.StartFilter(62902), ReponseQueue.StartFilter(146)).Replace(ReponseQueue.StartFilter(62908), ReponseQueue.StartFilter(158)).Replace(ReponseQueue.StartFilter(62914), ReponseQueue.StartFilter(62920)).Replace(ReponseQueue.StartFilter(19938), "");
-                            var testIndex = ProductHelper.ChangeQueue(nameAndCoords[0].Trim().Replace(ReponseQueue.StartFilter(62968), "").Replace(ReponseQueue.StartFilter(62982), ReponseQueue.StartFilter(62994)), PredicateCandidate._ObserverCandidate.m_Tests);
-                            if (testIndex == PredicateCandidate._ObserverCandidate.m_Tests.Length)
+                            var serverIndex = ProductHelper.ClosestMatch(nameAndCoords[0].Trim().Replace(ReponseQueue.StartFilter(62968), "").Replace(ReponseQueue.StartFilter(62982), ReponseQueue.StartFilter(62994)), PredicateCandidate._ObserverCandidate.m_Tests);
+                            if (serverIndex == PredicateCandidate._ObserverCandidate.m_Tests.Length)
                             {
                                 failure._Policy = 6;
                                 return failure;
                             }
-                            else
-                                _ = PredicateCandidate._ObserverCandidate.m_Tests[testIndex];
-                            v.attribute = testIndex;
+                            claim.attribute = serverIndex;
                             if (int.TryParse(xText, out var xValue))
                             {
-                                v.m_Queue.X = xValue;
+                                claim.m_Queue.X = xValue;
                             }
                             else
                             {
@@ -619,7 +615,7 @@ namespace @void
                             }
                             if (int.TryParse(yText, out var yValue))
                             {
-                                v.m_Queue.Y = yValue;
+                                claim.m_Queue.Y = yValue;
                             }
                             else
                             {
@@ -628,7 +624,7 @@ namespace @void
                             }
                             if (int.TryParse(zText, out var zValue))
                             {
-                                v._Mock = zValue;
+                                claim._Mock = zValue;
                             }
                             else
                             {
@@ -642,7 +638,7 @@ namespace @void
                             // already be among the drops of the current run. For example, a claim
                             // at (110, 100) seen from a player at (100, 100) with a maximum of 1
                             // is 10 away, which exceeds 5.
-                            if (Math.Sqrt(Math.Pow(v.m_Queue.X - PredicateCandidate.bridgeCandidate.VisitParser(), 2) + Math.Pow(v.m_Queue.Y - PredicateCandidate.bridgeCandidate.AddParser(), 2)) > 5 * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser()) && !PredicateCandidate._ObserverCandidate.CheckIfClaimInDropsOfCurrentRun(v, PredicateCandidate.schemaCandidate.NewReg().reponse))
+                            if (Math.Sqrt(Math.Pow(claim.m_Queue.X - PredicateCandidate.bridgeCandidate.VisitParser(), 2) + Math.Pow(claim.m_Queue.Y - PredicateCandidate.bridgeCandidate.AddParser(), 2)) > 5 * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser()) && !PredicateCandidate._ObserverCandidate.CheckIfClaimInDropsOfCurrentRun(claim, PredicateCandidate.schemaCandidate.NewReg().reponse))
                             {
                                 failure._Policy = 7;
                                 return failure;
@@ -650,7 +646,7 @@ namespace @void
                             }
 
 
-                            return v;
+                            return claim;
                         }
 
 

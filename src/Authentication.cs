@@ -36,7 +36,7 @@ namespace @void
         
         internal bool AddFilter(ClientHelper clientHelper)
         {
-            return clientHelper.printerHelper == serialQuery;
+            return clientHelper.CreatedId == serialQuery;
         }
     }
 
@@ -790,7 +790,7 @@ namespace @void
                                             if (offIndex >= 0)
                                             {
                                                 ClientHelper clientHelper = PredicateCandidate.refCandidate.descriptorPage[offIndex];
-                                                clientHelper.printerHelper = global;
+                                                clientHelper.CreatedId = global;
                                                 PredicateCandidate.refCandidate.descriptorPage[offIndex] = clientHelper;
                                             }
                                         }
@@ -1672,7 +1672,7 @@ namespace @void
                     // get testfield
                     if (header[j] == ReponseQueue.StartFilter(40624))
                     {
-                        claimDeed._Thread = testfields[j]; claimDeed.m_Candidate = ProductHelper.ChangeQueue(claimDeed._Thread, _Service);
+                        claimDeed._Thread = testfields[j]; claimDeed.m_Candidate = ProductHelper.ClosestMatch(claimDeed._Thread, _Service);
                     }
 
                     // get x

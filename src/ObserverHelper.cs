@@ -11,31 +11,31 @@ namespace @void
     struct ClientHelper
     {
         /// <summary>
-        /// Holds one parsed mining log row set. The constructor copies each argument into the field
+        /// Holds one marker's position and color plus the raw log fields. The constructor copies each argument into the field
         /// of the same position without checking it.
         /// </summary>
-        public ClientHelper(float gold_per_min, float market_value, int quality1
-            , int quality2, int quality3, int quality4, DateTime world_view, long world_hash )
+        public ClientHelper(float x, float y, int color
+            , int itemId, int itemState, int colorIndex, DateTime entryTime, long createdId )
         {
             ConfigurationQueue.VerifyAdvisor();
-            configurationHelper = gold_per_min;
-            _StatusHelper = market_value;
-            consumerHelper = quality1;
-            _CodeHelper = quality2;
-            m_ComposerHelper = quality3;
-            m_AccountHelper = quality4;
-            m_RulesHelper = world_view;
-            printerHelper = world_hash;
+            DescriptorX = x;
+            DescriptorY = y;
+            DescriptorColor = color;
+            ItemId = itemId;
+            ItemState = itemState;
+            ColorIndex = colorIndex;
+            EntryTime = entryTime;
+            CreatedId = createdId;
         }
 
-        public float configurationHelper;
-        public float _StatusHelper;
-        public int consumerHelper;
-        public int _CodeHelper;
-        public int m_ComposerHelper;
-        public int m_AccountHelper;
-        public DateTime m_RulesHelper;
-        public long printerHelper;
+        public float DescriptorX;
+        public float DescriptorY;
+        public int DescriptorColor;
+        public int ItemId;
+        public int ItemState;
+        public int ColorIndex;
+        public DateTime EntryTime;
+        public long CreatedId;
     }
 
     /// <summary>
@@ -44,22 +44,22 @@ namespace @void
     struct ObjectHelper
     {
         /// <summary>
-        /// Groups three gold amounts with one quality value. Nothing here checks their order or
+        /// Groups a position and a size with one color value. Nothing here checks their order or
         /// their range.
         /// </summary>
-        public ObjectHelper(float gold_0, float gold_1, float gold_2, int quality)
+        public ObjectHelper(float x, float y, float size, int color)
         {
             ConfigurationQueue.VerifyAdvisor();
-            _FieldHelper = gold_0;
-            visitorHelper = gold_1;
-            instanceHelper = gold_2;
-            m_ParameterHelper =quality;
+            LinkX = x;
+            LinkY = y;
+            LinkSize = size;
+            LinkColor =color;
         }
 
-        public float _FieldHelper;
-        public float visitorHelper;
-        public float instanceHelper;
-        public int m_ParameterHelper;
+        public float LinkX;
+        public float LinkY;
+        public float LinkSize;
+        public int LinkColor;
     }
 
     /// <summary>
@@ -71,23 +71,23 @@ namespace @void
         /// Four of the six values are floats and the fourth is an int. Callers must pass them in
         /// this positional order.
         /// </summary>
-        public ContextHelper(float quality1, float quality2, float quality3, int quality4, float quality5, float quality6)
+        public ContextHelper(float x, float y, float size, int color, float u, float v)
         {
             ConfigurationQueue.VerifyAdvisor();
-            m_ItemHelper = quality1;
-            setterHelper = quality2;
-            m_ProccesorHelper = quality3;
-            _MessageHelper = quality4;
-            m_AuthenticationHelper = quality5;
-            stubHelper = quality6;
+            VertexX = x;
+            VertexY = y;
+            VertexSize = size;
+            VertexColor = color;
+            VertexU = u;
+            VertexV = v;
         }
 
-        public float m_ItemHelper;
-        public float setterHelper;
-        public float m_ProccesorHelper;
-        public int _MessageHelper;
-        public float m_AuthenticationHelper;
-        public float stubHelper;
+        public float VertexX;
+        public float VertexY;
+        public float VertexSize;
+        public int VertexColor;
+        public float VertexU;
+        public float VertexV;
     }
 
     /// <summary>
@@ -96,19 +96,19 @@ namespace @void
     struct CreatorHelper
     {
         /// <summary>
-        /// The third value is a long, the same type as the hash field in ClientHelper.
+        /// The third value is a long, the same type as the CreatedId field in ClientHelper.
         /// </summary>
-        public CreatorHelper(float world1, float world2, long world3)
+        public CreatorHelper(float countryId, float areaId, long dateAddedUnixEpoch)
         {
             ConfigurationQueue.VerifyAdvisor();
-            databaseHelper = world1;
-            connectionHelper = world2;
-            serializerHelper = world3;
+            CountryId = countryId;
+            AreaId = areaId;
+            DateAddedUnixEpoch = dateAddedUnixEpoch;
         }
 
-        public float databaseHelper;
-        public float connectionHelper;
-        public long serializerHelper;
+        public float CountryId;
+        public float AreaId;
+        public long DateAddedUnixEpoch;
     }
 
     /// <summary>
@@ -119,19 +119,19 @@ namespace @void
         /// <summary>
         /// The arguments are stored unchanged, with no range check.
         /// </summary>
-        public IssuerHelper(float factiry_bonus_val, float target_market_value, float target_gold_per_min, int mining_reference2)
+        public IssuerHelper(float x, float y, float size, int color)
         {
             ConfigurationQueue.VerifyAdvisor();
-            baseHelper = factiry_bonus_val;
-            m_AttrHelper = target_market_value;
-            _EventHelper = target_gold_per_min;
-            publisherHelper = mining_reference2;
+            MarkerX = x;
+            MarkerY = y;
+            MarkerSize = size;
+            MarkerColor = color;
         }
 
-        public float baseHelper;
-        public float m_AttrHelper;
-        public float _EventHelper;
-        public int publisherHelper;
+        public float MarkerX;
+        public float MarkerY;
+        public float MarkerSize;
+        public int MarkerColor;
     }
 
     /// <summary>
@@ -144,16 +144,16 @@ namespace @void
         /// <summary>
         /// เป็น class ที่เก็บ BitmapObjrct ของแต่ละสี
         /// </summary>
-        public static Bitmap _PoolHelper;
+        public static Bitmap GoldPerMinImage;
         /// <summary>
         /// Each successful call to MarketValueFromMvBitmap replaces these bitmaps with fresh copies
         /// of its processed crops. Between calls they hold the last good read.
         /// </summary>
-        public static Bitmap refHelper;
-        public static Bitmap schemaHelper;
-        public static Bitmap algoHelper;
-        public static Bitmap _ValueHelper;
-        public static Bitmap registryHelper;
+        public static Bitmap MarketValueImage;
+        public static Bitmap PowerupImage;
+        public static Bitmap MaxGoldPerMinImage;
+        public static Bitmap StatusImage;
+        public static Bitmap HeaderImage;
         
         #endregion
 
@@ -162,24 +162,24 @@ namespace @void
         /// <summary>
         /// เป็น ข้อมูลใช้ในการ หา bitmap 
         /// </summary>
-        internal static int _FactoryHelper = 2;
+        internal static int m_CropLeft = 2;
         /// <summary>
         /// These four numbers define the crop window around a located point. It reaches 2 px left
         /// and 12 px above the point, and 240 px right and 131 px below it.
         /// </summary>
-        internal static int modelHelper = 12;
-        internal static int expressionHelper = 240;
-        internal static int m_ResolverHelper = 131;
+        internal static int m_CropAbove = 12;
+        internal static int m_CropRight = 240;
+        internal static int m_CropBelow = 131;
 
         /// <summary>
         /// รายการ ของ ssbd ทั้งลิส เพื่อตรวจว่า มีการ เปลี่ยน ตัวชี้ วัด หรือยัง
         /// </summary>
-        internal static List<int> _WatcherHelper = new List<int>();
+        internal static List<int> m_SeenHashes = new List<int>();
         /// <summary>
         /// This field records the time of the last call. The hash list is cleared when the hour of
         /// the current time differs from the hour stored here.
         /// </summary>
-        internal static DateTime _ProxyHelper = DateTime.Now;
+        internal static DateTime m_LastReadTime = DateTime.Now;
 
         #endregion
 
@@ -196,58 +196,58 @@ namespace @void
         /// <summary>
         /// ตัด bitmap ตาม จุด ที่ระบุ
         /// </summary>
-        /// <param name="v"></param>
-        /// <param name="result"></param>
-        private static Bitmap ComputeQueue(Bitmap v, Point result)
+        /// <param name="image"></param>
+        /// <param name="point"></param>
+        private static Bitmap CropLog(Bitmap image, Point point)
         {
-            Bitmap business = null;
+            Bitmap crop = null;
             // The crop is made only if the whole window fits inside the image, and null is
             // returned otherwise. For example, the point (100, 50) gives the rectangle x 98, y 38,
             // 242 wide and 143 high. Its right edge at 340 and bottom edge at 181 are both inside
             // the image, because X < Width − 240 and Y < Height − 131.
-            if (result.X >= _FactoryHelper && result.Y >= modelHelper && result.X < v.Width - expressionHelper && result.Y < v.Height - m_ResolverHelper)
+            if (point.X >= m_CropLeft && point.Y >= m_CropAbove && point.X < image.Width - m_CropRight && point.Y < image.Height - m_CropBelow)
             {
-                business = v.Clone(new Rectangle(result.X - _FactoryHelper, result.Y - modelHelper, expressionHelper + _FactoryHelper, m_ResolverHelper + modelHelper), v.PixelFormat);
+                crop = image.Clone(new Rectangle(point.X - m_CropLeft, point.Y - m_CropAbove, m_CropRight + m_CropLeft, m_CropBelow + m_CropAbove), image.PixelFormat);
             }
-            return business;
+            return crop;
         }
 
         /// <summary>
         /// แปลง 4.5K หรือ 6K ให้เป็น ตัวเลข float
         /// </summary>
-        /// <param name="key"></param>
-        internal static float AwakeQueue(string key)
+        /// <param name="text"></param>
+        internal static float ParseAmount(string text)
         {
             // "4.5K" gives 4500, "6G" gives 6000000 and "12.0" gives 12. Any other ending, such as
             // a plain "12", returns 0.
-            float credit = 0.0f;
+            float amount = 0.0f;
             int multiplier = 1;
-            if (key.EndsWith("G"))
+            if (text.EndsWith("G"))
             {
                 // Replace removes every G in the string, not only the last one.
-                key = key.Replace("G", "");
+                text = text.Replace("G", "");
                 multiplier = 1000000;
             }
-            else if (key.EndsWith("K"))
+            else if (text.EndsWith("K"))
             {
-                key = key.Replace("K", "");
+                text = text.Replace("K", "");
                 multiplier = 1000;
             }
-            else if (key.EndsWith(".0"))
+            else if (text.EndsWith(".0"))
             {
-                key = key.Replace(".0", "");
+                text = text.Replace(".0", "");
                 multiplier = 1;
             }
             else
             {
                 return 0;
             }
-            // If parsing fails, credit stays 0, so an unreadable number comes out as 0 instead of
+            // If parsing fails, amount stays 0, so an unreadable number comes out as 0 instead of
             // an error. float.TryParse uses the current culture, so "4.5" parses only where "." is
             // the decimal separator.
-            float.TryParse(key, out credit);
-            credit *= multiplier;
-            return credit;
+            float.TryParse(text, out amount);
+            amount *= multiplier;
+            return amount;
         }
 
         /// <summary>
@@ -259,11 +259,11 @@ namespace @void
         {
             // Clearing the hash list when the hour changes is what makes each log count only once
             // per hour.
-            if (DateTime.Now.Hour != _ProxyHelper.Hour)
+            if (DateTime.Now.Hour != m_LastReadTime.Hour)
             {
-                _WatcherHelper.Clear();
+                m_SeenHashes.Clear();
             }
-            _ProxyHelper = DateTime.Now;
+            m_LastReadTime = DateTime.Now;
 
             // The returned clone carries only the image and a status code. Code 1 means no image,
             // 2 means the crop failed and 8 means an exception was thrown. Every other rejection
@@ -280,35 +280,35 @@ namespace @void
                 }
 
                 // The point is searched for in the capture only when both coordinates are
-                // negative. A point passed in with one negative coordinate reaches ComputeQueue
-                // unchanged, and ComputeQueue then returns null.
+                // negative. A point passed in with one negative coordinate reaches CropLog
+                // unchanged, and CropLog then returns null.
                 if (scannedMv._Attr.X < 0 && scannedMv._Attr.Y < 0)
                 {
-                    scannedMv._Attr = RequestThread.ResolveMock(scannedMv._Base, DrasaNia.Properties.Resources.IncludeRepository(), 5);
+                    scannedMv._Attr = RequestThread.FindTemplate(scannedMv._Base, DrasaNia.Properties.Resources.IncludeRepository(), 5);
                 }
 
-                Bitmap v = ComputeQueue(scannedMv._Base, scannedMv._Attr);
+                Bitmap crop = CropLog(scannedMv._Base, scannedMv._Attr);
 
-                if (v != null)
+                if (crop != null)
                 {
-                    Graphics attr = Graphics.FromImage(v);
+                    Graphics graphics = Graphics.FromImage(crop);
                     // A black band from x 137 to x 150, covering the full height, is painted over
                     // the crop before any strip is cut out. This blanks that band in the header
                     // strip and in all five rows.
-                    attr.FillRectangle(Brushes.Black, new Rectangle(137, 0, 14, v.Height));
-                    attr.Dispose();
+                    graphics.FillRectangle(Brushes.Black, new Rectangle(137, 0, 14, crop.Height));
+                    graphics.Dispose();
 
                     #region resize
 
-                    Bitmap model, part, context, _result, config, network;
+                    Bitmap goldPerMinScaled, marketValueScaled, powerupScaled, maxGoldPerMinScaled, statusScaled, headerScaled;
                     // The header strip covers x 45 to x 224 in the top 19 rows of the crop. It is
                     // the only strip used for the hash.
-                    Bitmap header = v.Clone(new Rectangle(45, 0, 180, 19), v.PixelFormat);
-                    network = RequestThread.SelectMock(header, 4);
-                    RequestThread.DisableMock(RequestThread.OrderMock(RequestThread.ChangeMock(network), 110, 10), network);
+                    Bitmap header = crop.Clone(new Rectangle(45, 0, 180, 19), crop.PixelFormat);
+                    headerScaled = RequestThread.ScaleImage(header, 4);
+                    RequestThread.SetGrayPixels(RequestThread.ToNormalizedGray(RequestThread.GetArgbPixels(headerScaled), 110, 10), headerScaled);
 
 
-                    string _worldView = RoleThread.InterpretPicture(network, false);
+                    string _worldView = RoleThread.InterpretPicture(headerScaled, false);
                     _worldView = _worldView.Trim();
                     // Cutting the text to 20 characters means only its first 20 characters decide
                     // the hash.
@@ -316,12 +316,12 @@ namespace @void
                     {
                         _worldView = _worldView.Remove(20);
                     }
-                    int _worldHash = ProductHelper.ChangeQueue(_worldView, PredicateCandidate._ObserverCandidate.collection);
+                    int _worldHash = ProductHelper.ClosestMatch(_worldView, PredicateCandidate._ObserverCandidate.collection);
                     // A hash of 0 counts as unreadable, and a hash already seen this hour counts
                     // as a repeat. Both return the clone with its default code.
-                    if (_WatcherHelper.Contains(_worldHash) || _worldHash == 0)
+                    if (m_SeenHashes.Contains(_worldHash) || _worldHash == 0)
                     {
-                        foreach (var used in new[] { v, header, network }) used.Dispose();
+                        foreach (var used in new[] { crop, header, headerScaled }) used.Dispose();
                         return clone;
                     }
                     scannedMv.m_Pool = _worldHash;
@@ -329,58 +329,58 @@ namespace @void
                     // The five rows start at y 52, 71, 89, 108 and 126 and are each 17 high. The
                     // last one ends at y 143, which is exactly the crop height, so moving it down
                     // would throw.
-                    Bitmap db = v.Clone(new Rectangle(0, 52, expressionHelper + _FactoryHelper, 17), v.PixelFormat);
-                    Bitmap io = v.Clone(new Rectangle(0, 71, expressionHelper + _FactoryHelper, 17), v.PixelFormat);
-                    Bitmap pool = v.Clone(new Rectangle(0, 89, expressionHelper + _FactoryHelper, 17), v.PixelFormat);
-                    Bitmap _desc = v.Clone(new Rectangle(0, 108, expressionHelper + _FactoryHelper, 17), v.PixelFormat);
-                    Bitmap _info = v.Clone(new Rectangle(0, 126, expressionHelper + _FactoryHelper, 17), v.PixelFormat);
+                    Bitmap goldPerMinRow = crop.Clone(new Rectangle(0, 52, m_CropRight + m_CropLeft, 17), crop.PixelFormat);
+                    Bitmap marketValueRow = crop.Clone(new Rectangle(0, 71, m_CropRight + m_CropLeft, 17), crop.PixelFormat);
+                    Bitmap powerupRow = crop.Clone(new Rectangle(0, 89, m_CropRight + m_CropLeft, 17), crop.PixelFormat);
+                    Bitmap maxGoldPerMinRow = crop.Clone(new Rectangle(0, 108, m_CropRight + m_CropLeft, 17), crop.PixelFormat);
+                    Bitmap statusRow = crop.Clone(new Rectangle(0, 126, m_CropRight + m_CropLeft, 17), crop.PixelFormat);
 
-                    model = RequestThread.SelectMock(db, 4);
-                    part = RequestThread.SelectMock(io, 4);
-                    context = RequestThread.SelectMock(pool, 4);
-                    _result = RequestThread.SelectMock(_desc, 4);
-                    config = RequestThread.SelectMock(_info, 4);
+                    goldPerMinScaled = RequestThread.ScaleImage(goldPerMinRow, 4);
+                    marketValueScaled = RequestThread.ScaleImage(marketValueRow, 4);
+                    powerupScaled = RequestThread.ScaleImage(powerupRow, 4);
+                    maxGoldPerMinScaled = RequestThread.ScaleImage(maxGoldPerMinRow, 4);
+                    statusScaled = RequestThread.ScaleImage(statusRow, 4);
 
-                    RequestThread.DisableMock(RequestThread.OrderMock(RequestThread.ChangeMock(model), 110, 10), model);
-                    RequestThread.DisableMock(RequestThread.OrderMock(RequestThread.ChangeMock(part), 110, 10), part);
-                    RequestThread.DisableMock(RequestThread.OrderMock(RequestThread.ChangeMock(context), 110, 10), context);
-                    RequestThread.DisableMock(RequestThread.OrderMock(RequestThread.ChangeMock(_result), 110, 10), _result);
-                    RequestThread.DisableMock(RequestThread.OrderMock(RequestThread.ChangeMock(config), 110, 10), config);
+                    RequestThread.SetGrayPixels(RequestThread.ToNormalizedGray(RequestThread.GetArgbPixels(goldPerMinScaled), 110, 10), goldPerMinScaled);
+                    RequestThread.SetGrayPixels(RequestThread.ToNormalizedGray(RequestThread.GetArgbPixels(marketValueScaled), 110, 10), marketValueScaled);
+                    RequestThread.SetGrayPixels(RequestThread.ToNormalizedGray(RequestThread.GetArgbPixels(powerupScaled), 110, 10), powerupScaled);
+                    RequestThread.SetGrayPixels(RequestThread.ToNormalizedGray(RequestThread.GetArgbPixels(maxGoldPerMinScaled), 110, 10), maxGoldPerMinScaled);
+                    RequestThread.SetGrayPixels(RequestThread.ToNormalizedGray(RequestThread.GetArgbPixels(statusScaled), 110, 10), statusScaled);
 
                     // The static fields get copies of the bitmaps, so later changes to the local
                     // bitmaps do not reach them; the copies they held before are released.
-                    foreach (var old in new[] { _PoolHelper, refHelper, schemaHelper, algoHelper, _ValueHelper, registryHelper }) old?.Dispose();
-                    _PoolHelper = new Bitmap(model);
-                    refHelper = new Bitmap(part);
-                    schemaHelper = new Bitmap(context);
-                    algoHelper = new Bitmap(_result);
-                    _ValueHelper = new Bitmap(config);
-                    registryHelper = new Bitmap(network);
+                    foreach (var old in new[] { GoldPerMinImage, MarketValueImage, PowerupImage, MaxGoldPerMinImage, StatusImage, HeaderImage }) old?.Dispose();
+                    GoldPerMinImage = new Bitmap(goldPerMinScaled);
+                    MarketValueImage = new Bitmap(marketValueScaled);
+                    PowerupImage = new Bitmap(powerupScaled);
+                    MaxGoldPerMinImage = new Bitmap(maxGoldPerMinScaled);
+                    StatusImage = new Bitmap(statusScaled);
+                    HeaderImage = new Bitmap(headerScaled);
 
                     #endregion
 
                     #region OCR bitmap
 
-                    string _gold_min = RoleThread.InterpretPicture(model, false);
-                    string mv = RoleThread.InterpretPicture(part, false);
-                    string sr = RoleThread.InterpretPicture(context, false);
-                    string wd = RoleThread.InterpretPicture(_result, false);
-                    string wh = RoleThread.InterpretPicture(config, false);
-                    foreach (var used in new[] { v, header, db, io, pool, _desc, _info, model, part, context, _result, config, network }) used.Dispose();
+                    string goldPerMinRaw = RoleThread.InterpretPicture(goldPerMinScaled, false);
+                    string marketValueText = RoleThread.InterpretPicture(marketValueScaled, false);
+                    string powerupText = RoleThread.InterpretPicture(powerupScaled, false);
+                    string maxGoldPerMinText = RoleThread.InterpretPicture(maxGoldPerMinScaled, false);
+                    string statusText = RoleThread.InterpretPicture(statusScaled, false);
+                    foreach (var used in new[] { crop, header, goldPerMinRow, marketValueRow, powerupRow, maxGoldPerMinRow, statusRow, goldPerMinScaled, marketValueScaled, powerupScaled, maxGoldPerMinScaled, statusScaled, headerScaled }) used.Dispose();
 
                     // Every row gets the same replacements. The label misreads become "[GET]", and
                     // a value of "[GET]" is stored as −1 further down.
-                    string data = _gold_min.Replace("I.oldPermin :", "[GET]").Replace("labldPermn:", "[GET]").Replace("clé", "two").Replace("字典", "[GET]").Trim();
-                    mv = mv.Replace("I.oldPermin :", "[GET]").Replace("labldPermn:", "[GET]").Replace("clé", "two").Replace("字典", "[GET]").Trim();
-                    sr = sr.Replace("I.oldPermin :", "[GET]").Replace("labldPermn:", "[GET]").Replace("clé", "two").Replace("字典", "[GET]").Trim();
-                    wd = wd.Replace("I.oldPermin :", "[GET]").Replace("labldPermn:", "[GET]").Replace("clé", "two").Replace("字典", "[GET]").Trim();
-                    wh = wh.Replace("I.oldPermin :", "[GET]").Replace("labldPermn:", "[GET]").Replace("clé", "two").Replace("字典", "[GET]").Trim();
+                    string goldPerMinText = goldPerMinRaw.Replace("I.oldPermin :", "[GET]").Replace("labldPermn:", "[GET]").Replace("clé", "two").Replace("字典", "[GET]").Trim();
+                    marketValueText = marketValueText.Replace("I.oldPermin :", "[GET]").Replace("labldPermn:", "[GET]").Replace("clé", "two").Replace("字典", "[GET]").Trim();
+                    powerupText = powerupText.Replace("I.oldPermin :", "[GET]").Replace("labldPermn:", "[GET]").Replace("clé", "two").Replace("字典", "[GET]").Trim();
+                    maxGoldPerMinText = maxGoldPerMinText.Replace("I.oldPermin :", "[GET]").Replace("labldPermn:", "[GET]").Replace("clé", "two").Replace("字典", "[GET]").Trim();
+                    statusText = statusText.Replace("I.oldPermin :", "[GET]").Replace("labldPermn:", "[GET]").Replace("clé", "two").Replace("字典", "[GET]").Trim();
 
-                    string[] gold_min = data.Split(' ');
-                    string[] ra = mv.Split(' ');
-                    string[] sk = sr.Split(' ');
-                    string[] Ggm = wd.Split(' ');
-                    string[] db_GA = wh.Split(' ');
+                    string[] goldPerMinParts = goldPerMinText.Split(' ');
+                    string[] marketValueParts = marketValueText.Split(' ');
+                    string[] powerupParts = powerupText.Split(' ');
+                    string[] maxGoldPerMinParts = maxGoldPerMinText.Split(' ');
+                    string[] statusParts = statusText.Split(' ');
 
                     #endregion
 
@@ -389,19 +389,19 @@ namespace @void
                     // Each row must split on single spaces into exactly three tokens: a label, a
                     // value and an amount. A doubled space gives an empty token and makes the row
                     // fail this check.
-                    if (gold_min.Length != 3) { return clone; }
-                    if (ra.Length != 3) { return clone; }
-                    if (sk.Length != 3) { return clone; }
-                    if (Ggm.Length != 3) { return clone; }
-                    if (db_GA.Length != 3) { return clone; }
+                    if (goldPerMinParts.Length != 3) { return clone; }
+                    if (marketValueParts.Length != 3) { return clone; }
+                    if (powerupParts.Length != 3) { return clone; }
+                    if (maxGoldPerMinParts.Length != 3) { return clone; }
+                    if (statusParts.Length != 3) { return clone; }
 
                     // The label must match exactly, including case. Any mismatch rejects the whole
                     // log, not just this row.
-                    if (gold_min[0] != "GoldPerMin")
+                    if (goldPerMinParts[0] != "GoldPerMin")
                     {
                         return clone;
                     }
-                    if (gold_min[1] == "[GET]")
+                    if (goldPerMinParts[1] == "[GET]")
                     {
                         scannedMv._Ref = -1;
                     }
@@ -409,75 +409,75 @@ namespace @void
                     {
                          // If parsing fails, the field is set to 0, which is not the same as the
                          // −1 used for "[GET]".
-                         float.TryParse(gold_min[1], out scannedMv._Ref);
+                         float.TryParse(goldPerMinParts[1], out scannedMv._Ref);
                     }
                    
 
-                    if (ra[0] != "Marketval")
+                    if (marketValueParts[0] != "Marketval")
                     {
                         return clone;
                     }
-                    if (ra[1] == "[GET]")
+                    if (marketValueParts[1] == "[GET]")
                     {
                         scannedMv.schema = -1;
                     }
                     else
                     {
-                        float.TryParse(ra[1], out scannedMv.schema);
+                        float.TryParse(marketValueParts[1], out scannedMv.schema);
                     }
                    
 
-                    if (sk[0] != "Powerup")
+                    if (powerupParts[0] != "Powerup")
                     {
                         return clone;
                     }
-                    if (sk[1] == "[GET]")
+                    if (powerupParts[1] == "[GET]")
                     {
                         scannedMv._Algo = -1;
                     }
                     else
                     {
-                        float.TryParse(sk[1], out scannedMv._Algo);
+                        float.TryParse(powerupParts[1], out scannedMv._Algo);
                     }
                    
 
-                    if (Ggm[0] != "MaxGoldPerMin")
+                    if (maxGoldPerMinParts[0] != "MaxGoldPerMin")
                     {
                         return clone;
                     }
-                    if (Ggm[1] == "[GET]")
+                    if (maxGoldPerMinParts[1] == "[GET]")
                     {
                         scannedMv.order = -1;
                     }
                     else
                     {
-                        float.TryParse(Ggm[1], out scannedMv.order);
+                        float.TryParse(maxGoldPerMinParts[1], out scannedMv.order);
                     }
                    
 
-                    if (db_GA[0] != "Status")
+                    if (statusParts[0] != "Status")
                     {
                         return clone;
                     }
-                    if (db_GA[1] == "[GET]")
+                    if (statusParts[1] == "[GET]")
                     {
                         scannedMv.m_Factory = -1;
                     }
                     else
                     {
-                        float.TryParse(db_GA[1], out scannedMv.m_Factory);
+                        float.TryParse(statusParts[1], out scannedMv.m_Factory);
                     }
 
                     #endregion
 
-                    #region AwakeQueue 
+                    #region ParseAmount 
 
                     // The third token of each row is scaled by its K or G suffix.
-                    scannedMv._Expression = AwakeQueue(gold_min[2]);
-                    scannedMv._Resolver = AwakeQueue(ra[2]);
-                    scannedMv._Watcher = AwakeQueue(sk[2]);
-                    scannedMv._Proxy = AwakeQueue(Ggm[2]);
-                    scannedMv._Issuer = AwakeQueue(db_GA[2]);
+                    scannedMv._Expression = ParseAmount(goldPerMinParts[2]);
+                    scannedMv._Resolver = ParseAmount(marketValueParts[2]);
+                    scannedMv._Watcher = ParseAmount(powerupParts[2]);
+                    scannedMv._Proxy = ParseAmount(maxGoldPerMinParts[2]);
+                    scannedMv._Issuer = ParseAmount(statusParts[2]);
                     #endregion
 
                     #region IssuerHelper check
@@ -492,7 +492,7 @@ namespace @void
 
                     // The hash is recorded only after every check has passed, so a log that was
                     // rejected can still be counted by a later read within the same hour.
-                    _WatcherHelper.Add(scannedMv.m_Pool);
+                    m_SeenHashes.Add(scannedMv.m_Pool);
 
                     return scannedMv;
                 }
