@@ -94,7 +94,7 @@ namespace @void
                         var picture = new PictureBox();
                         // The resource with the suffix is shown at rest, and the plain name is
                         // shown on hover. Both resources must exist.
-                        picture.Image = (Image)(Bitmap)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.client] + ReponseQueue.StartFilter(62670));
+                        picture.Image = (Image)(Bitmap)DrasaNia.Properties.Resources.ResourceManager.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.client] + ReponseQueue.StartFilter(62670));
 
                         picture.Width = m_IconSize;
                         picture.Height = m_IconSize;
@@ -107,12 +107,12 @@ namespace @void
                         picture.MouseEnter += delegate (Object sender, EventArgs args)
                         {
                             using (((PictureBox)sender).Image)
-                                ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.client]);
+                                ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.ResourceManager.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.client]);
                         };
                         picture.MouseLeave += delegate (Object sender, EventArgs args)
                         {
                             using (((PictureBox)sender).Image)
-                                ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.client] + ReponseQueue.StartFilter(62670));
+                                ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.ResourceManager.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.client] + ReponseQueue.StartFilter(62670));
                         };
 
                         // Only items whose m_Composer matches the current bridge value are shown.

@@ -636,7 +636,7 @@ internal class FacadeThread : Form{
             _ItemThread.Text = ReponseQueue.StartFilter(71908) + config.@record + ReponseQueue.StartFilter(71926) + config.m_Helper + ReponseQueue.StartFilter(40044) + PredicateCandidate._ObserverCandidate.m_Error[config.m_Helper] + ReponseQueue.StartFilter(71950) +
                                (config.m_Helper + 1 >= PredicateCandidate._ObserverCandidate.m_Error.Length ? ReponseQueue.StartFilter(71960) : (PredicateCandidate._ObserverCandidate.m_Error[config.m_Helper + 1] - 0.01f).ToString(ReponseQueue.StartFilter(53830))) +
                                ReponseQueue.StartFilter(71974) + config.m_Queue.X + ReponseQueue.StartFilter(45060) + config.m_Queue.Y + ReponseQueue.StartFilter(72006) + (score < 0 ? ReponseQueue.StartFilter(8846) : score.ToString(ReponseQueue.StartFilter(53830))) + ReponseQueue.StartFilter(72060);
-            setterThread.Image = (Image)Resources_Elements.FillRepository.GetObject(PredicateCandidate._ObserverCandidate.interpreter[config.m_Candidate]);
+            setterThread.Image = (Image)Resources_Elements.ResourceManager.GetObject(PredicateCandidate._ObserverCandidate.interpreter[config.m_Candidate]);
             _StrategyThread.Text = PredicateCandidate._ObserverCandidate.CollectReg();
 
             // These two checks keep the lowest and highest @record seen per tool set. Each new

@@ -22,7 +22,7 @@ namespace DrasaNia.Properties {
         }
         
         [EditorBrowsable(EditorBrowsableState.Advanced)]
-        internal static global::System.Resources.ResourceManager PostInvocation {
+        internal static global::System.Resources.ResourceManager ResourceManager {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
@@ -33,7 +33,7 @@ namespace DrasaNia.Properties {
         }
         
         [EditorBrowsable(EditorBrowsableState.Advanced)]
-        internal static global::System.Globalization.CultureInfo TestInvocation {
+        internal static global::System.Globalization.CultureInfo Culture {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return resourceCulture;
@@ -46,235 +46,235 @@ namespace DrasaNia.Properties {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap DestroyInvocation() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101350), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101350), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap CompareInvocation() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101376), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101376), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap FillInvocation() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101392), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101392), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap PublishInvocation() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101408), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101408), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap CollectInvocation() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101432), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101432), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap CheckInvocation() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101458), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101458), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap CalcInvocation() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101480), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101480), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap ExcludeInvocation() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101500), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101500), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap FindInvocation() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101522), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101522), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap PatchInvocation() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101540), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101540), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap RemoveInvocation() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101556), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101556), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap PrintInvocation() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101574), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101574), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap SelectRepository() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101600), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101600), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap IncludeRepository() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101618), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101618), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap UpdateRepository() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101634), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101634), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap MapRepository() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101678), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101678), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap ComputeRepository() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101722), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101722), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap AssetRepository() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101766), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101766), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap InitRepository() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101806), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101806), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap PushRepository() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101836), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101836), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap NewRepository() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101876), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101876), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap CancelRepository() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101922), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101922), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap RateRepository() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101952), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101952), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap CountRepository() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(101994), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101994), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap VisitRepository() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102034), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(102034), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap ReflectRepository() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102084), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(102084), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap SetRepository() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102126), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(102126), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap RegisterRepository() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102166), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(102166), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap RunRepository() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102206), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(102206), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap EnableRepository() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102254), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(102254), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap LoginRepository() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102298), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(102298), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap StopRepository() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102340), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(102340), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap CustomizeRepository() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102382), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(102382), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap InterruptRepository() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102422), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(102422), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap DeleteRepository() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102466), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(102466), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap FlushRepository() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102510), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(102510), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap SortRepository() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102530), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(102530), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap TestRepository() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102552), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(102552), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Bitmap ListRepository() {
-            object obj = PostInvocation.GetObject(ReponseQueue.StartFilter(102574), resourceCulture);
+            object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(102574), resourceCulture);
             return ((Bitmap)(obj));
         }
     }

@@ -22,7 +22,7 @@ namespace DrasaNia.Properties {
         ///   Returns the cached ResourceManager instance used by this class.
         /// </summary>
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Resources.ResourceManager FillRepository {
+        internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
                     global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("DrasaNia.Properties.Resources_Elements", typeof(Resources_Elements).Assembly);
@@ -37,7 +37,7 @@ namespace DrasaNia.Properties {
         ///   resource lookups using this strongly typed resource class.
         /// </summary>
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Globalization.CultureInfo CallRepository {
+        internal static global::System.Globalization.CultureInfo Culture {
             get {
                 return resourceCulture;
             }
@@ -50,7 +50,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CollectRepository() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102594), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102594), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -58,7 +58,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CheckRepository() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102602), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102602), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -66,7 +66,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CalcRepository() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102616), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102616), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -74,7 +74,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ExcludeRepository() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102624), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102624), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -82,7 +82,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap FindRepository() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102638), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102638), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -90,7 +90,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PatchRepository() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102646), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102646), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -98,7 +98,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RemoveRepository() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102660), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102660), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -106,7 +106,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PrintRepository() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102668), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102668), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -114,7 +114,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap SelectPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102682), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102682), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -122,7 +122,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap IncludePolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102690), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102690), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -130,7 +130,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap UpdatePolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102704), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102704), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -138,7 +138,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap MapPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102712), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102712), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -146,7 +146,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ComputePolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102726), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102726), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -154,7 +154,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap AssetPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102734), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102734), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -162,7 +162,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap InitPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102748), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102748), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -170,7 +170,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PushPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102756), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102756), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -178,7 +178,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap NewPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102770), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102770), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -186,7 +186,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CancelPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102778), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102778), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -194,7 +194,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RatePolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102792), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102792), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -202,7 +202,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CountPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102800), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102800), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -210,7 +210,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap VisitPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102814), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102814), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -218,7 +218,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ReflectPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102822), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102822), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -226,7 +226,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap SetPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102836), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102836), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -234,7 +234,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RegisterPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102844), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102844), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -242,7 +242,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RunPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102858), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102858), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -250,7 +250,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap EnablePolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102866), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102866), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -258,7 +258,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap LoginPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102880), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102880), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -266,7 +266,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap StopPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102888), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102888), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -274,7 +274,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CustomizePolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102902), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102902), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -282,7 +282,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap InterruptPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102910), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102910), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -290,7 +290,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap DeletePolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102924), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102924), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -298,7 +298,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap FlushPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102932), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102932), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -306,7 +306,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap SortPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102946), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102946), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -314,7 +314,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap TestPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102954), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102954), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -322,7 +322,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ListPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102968), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102968), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -330,7 +330,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ConnectPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102976), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102976), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -338,7 +338,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap DefinePolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102990), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102990), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -346,7 +346,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CallPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(102998), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(102998), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -354,7 +354,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap LogoutPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103012), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103012), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -362,7 +362,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap StartPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103020), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103020), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -370,7 +370,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RestartPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103034), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103034), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -378,7 +378,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ViewPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103042), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103042), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -386,7 +386,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap VerifyPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103056), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103056), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -394,7 +394,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ManagePolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103064), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103064), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -402,7 +402,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ReadPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103078), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103078), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -410,7 +410,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RevertPolicy() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103086), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103086), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -418,7 +418,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ResolveRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103100), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103100), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -426,7 +426,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ChangeRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103108), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103108), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -434,7 +434,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap DisableRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103122), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103122), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -442,7 +442,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PopRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103130), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103130), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -450,7 +450,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap AwakeRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103144), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103144), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -458,7 +458,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PrepareRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103152), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103152), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -466,7 +466,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ConcatRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103166), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103166), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -474,7 +474,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap OrderRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103174), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103174), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -482,7 +482,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap InvokeRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103188), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103188), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -490,7 +490,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap SearchRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103196), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103196), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -498,7 +498,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap InsertRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103210), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103210), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -506,7 +506,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap WriteRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103218), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103218), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -514,7 +514,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CreateRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103232), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103232), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -522,7 +522,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap AddRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103240), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103240), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -530,7 +530,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap InstantiateRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103254), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103254), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -538,7 +538,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CalculateRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103262), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103262), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -546,7 +546,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap SetupRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103276), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103276), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -554,7 +554,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap QueryRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103284), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103284), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -562,7 +562,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap MoveRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103298), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103298), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -570,7 +570,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ForgotRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103306), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103306), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -578,7 +578,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap GetRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103320), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103320), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -586,7 +586,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ResetRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103328), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103328), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -594,7 +594,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CloneRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103342), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103342), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -602,7 +602,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PostRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103350), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103350), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -610,7 +610,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ValidateRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103364), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103364), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -618,7 +618,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap DestroyRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103372), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103372), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -626,7 +626,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CompareRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103386), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103386), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -634,7 +634,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap FillRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103394), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103394), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -642,7 +642,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PublishRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103408), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103408), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -650,7 +650,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CollectRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103416), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103416), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -658,7 +658,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CheckRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103430), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103430), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -666,7 +666,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CalcRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103438), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103438), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -674,7 +674,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ExcludeRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103452), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103452), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -682,7 +682,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap FindRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103460), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103460), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -690,7 +690,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PatchRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103474), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103474), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -698,7 +698,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RemoveRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103482), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103482), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -706,7 +706,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PrintRequest() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103496), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103496), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -714,7 +714,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap SelectMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103504), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103504), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -722,7 +722,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap IncludeMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103518), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103518), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -730,7 +730,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap UpdateMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103526), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103526), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -738,7 +738,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap MapMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103540), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103540), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -746,7 +746,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ComputeMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103548), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103548), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -754,7 +754,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap AssetMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103562), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103562), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -762,7 +762,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap InitMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103570), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103570), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -770,7 +770,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PushMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103584), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103584), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -778,7 +778,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap NewMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103592), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103592), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -786,7 +786,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CancelMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103606), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103606), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -794,7 +794,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RateMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103614), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103614), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -802,7 +802,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CountMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103628), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103628), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -810,7 +810,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap VisitMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103636), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103636), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -818,7 +818,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ReflectMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103650), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103650), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -826,7 +826,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap SetMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103658), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103658), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -834,7 +834,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RegisterMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103672), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103672), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -842,7 +842,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RunMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103680), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103680), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -850,7 +850,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap EnableMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103694), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103694), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -858,7 +858,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap LoginMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103702), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103702), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -866,7 +866,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap StopMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103716), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103716), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -874,7 +874,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CustomizeMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103724), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103724), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -882,7 +882,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap InterruptMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103738), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103738), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -890,7 +890,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap DeleteMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103746), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103746), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -898,7 +898,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap FlushMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103760), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103760), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -906,7 +906,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap SortMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103768), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103768), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -914,7 +914,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap TestMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103782), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103782), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -922,7 +922,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ListMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103790), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103790), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -930,7 +930,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ConnectMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103804), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103804), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -938,7 +938,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap DefineMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103812), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103812), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -946,7 +946,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CallMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103826), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103826), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -954,7 +954,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap LogoutMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103834), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103834), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -962,7 +962,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap StartMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103848), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103848), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -970,7 +970,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RestartMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103856), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103856), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -978,7 +978,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ViewMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103870), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103870), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -986,7 +986,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap VerifyMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103878), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103878), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -994,7 +994,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ManageMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103892), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103892), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1002,7 +1002,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ReadMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103900), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103900), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1010,7 +1010,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RevertMapping() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103914), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103914), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1018,7 +1018,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ResolveRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103922), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103922), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1026,7 +1026,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ChangeRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103936), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103936), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1034,7 +1034,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap DisableRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103944), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103944), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1042,7 +1042,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PopRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103958), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103958), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1050,7 +1050,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap AwakeRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103966), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103966), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1058,7 +1058,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PrepareRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103980), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103980), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1066,7 +1066,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ConcatRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(103988), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(103988), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1074,7 +1074,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap OrderRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104002), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104002), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1082,7 +1082,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap InvokeRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104010), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104010), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1090,7 +1090,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap SearchRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104024), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104024), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1098,7 +1098,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap InsertRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104032), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104032), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1106,7 +1106,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap WriteRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104046), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104046), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1114,7 +1114,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CreateRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104054), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104054), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1122,7 +1122,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap AddRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104068), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104068), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1130,7 +1130,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap InstantiateRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104076), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104076), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1138,7 +1138,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CalculateRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104090), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104090), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1146,7 +1146,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap SetupRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104098), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104098), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1154,7 +1154,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap QueryRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104112), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104112), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1162,7 +1162,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap MoveRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104120), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104120), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1170,7 +1170,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ForgotRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104134), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104134), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1178,7 +1178,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap GetRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104142), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104142), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1186,7 +1186,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ResetRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104156), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104156), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1194,7 +1194,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CloneRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104164), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104164), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1202,7 +1202,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PostRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104178), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104178), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1210,7 +1210,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ValidateRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104186), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104186), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1218,7 +1218,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap DestroyRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104200), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104200), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1226,7 +1226,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CompareRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104208), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104208), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1234,7 +1234,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap FillRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104222), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104222), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1242,7 +1242,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PublishRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104230), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104230), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1250,7 +1250,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CollectRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104244), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104244), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1258,7 +1258,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CheckRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104252), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104252), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1266,7 +1266,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CalcRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104266), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104266), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1274,7 +1274,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ExcludeRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104274), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104274), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1282,7 +1282,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap FindRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104288), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104288), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1290,7 +1290,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PatchRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104296), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104296), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1298,7 +1298,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RemoveRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104310), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104310), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1306,7 +1306,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PrintRole() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104318), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104318), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1314,7 +1314,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap SelectReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104332), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104332), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1322,7 +1322,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap IncludeReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104340), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104340), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1330,7 +1330,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap UpdateReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104354), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104354), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1338,7 +1338,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap MapReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104362), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104362), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1346,7 +1346,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ComputeReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104376), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104376), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1354,7 +1354,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap AssetReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104384), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104384), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1362,7 +1362,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap InitReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104398), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104398), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1370,7 +1370,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PushReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104406), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104406), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1378,7 +1378,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap NewReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104420), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104420), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1386,7 +1386,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CancelReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104428), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104428), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1394,7 +1394,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RateReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104442), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104442), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1402,7 +1402,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CountReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104450), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104450), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1410,7 +1410,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap VisitReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104464), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104464), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1418,7 +1418,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ReflectReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104472), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104472), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1426,7 +1426,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap SetReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104486), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104486), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1434,7 +1434,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RegisterReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104494), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104494), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1442,7 +1442,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RunReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104508), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104508), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1450,7 +1450,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap EnableReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104516), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104516), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1458,7 +1458,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap LoginReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104530), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104530), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1466,7 +1466,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap StopReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104538), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104538), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1474,7 +1474,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CustomizeReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104552), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104552), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1482,7 +1482,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap InterruptReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104560), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104560), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1490,7 +1490,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap DeleteReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104574), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104574), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1498,7 +1498,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap FlushReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104582), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104582), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1506,7 +1506,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap SortReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104596), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104596), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1514,7 +1514,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap TestReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104604), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104604), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1522,7 +1522,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ListReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104618), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104618), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1530,7 +1530,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ConnectReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104626), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104626), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1538,7 +1538,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap DefineReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104640), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104640), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1546,7 +1546,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CallReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104648), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104648), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1554,7 +1554,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap LogoutReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104662), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104662), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1562,7 +1562,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap StartReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104670), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104670), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1570,7 +1570,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RestartReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104684), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104684), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1578,7 +1578,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ViewReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104692), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104692), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1586,7 +1586,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap VerifyReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104706), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104706), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1594,7 +1594,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ManageReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104714), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104714), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1602,7 +1602,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ReadReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104728), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104728), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1610,7 +1610,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RevertReponse() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104736), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104736), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1618,7 +1618,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ResolveList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104750), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104750), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1626,7 +1626,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ChangeList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104758), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104758), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1634,7 +1634,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap DisableList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104772), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104772), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1642,7 +1642,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PopList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104780), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104780), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1650,7 +1650,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap AwakeList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104794), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104794), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1658,7 +1658,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap InitList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104802), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104802), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1666,7 +1666,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PushList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104816), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104816), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1674,7 +1674,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap NewList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104824), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104824), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1682,7 +1682,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CancelList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104838), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104838), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1690,7 +1690,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RateList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104846), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104846), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1698,7 +1698,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CountList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104860), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104860), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1706,7 +1706,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap VisitList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104868), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104868), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1714,7 +1714,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ReflectList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104882), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104882), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1722,7 +1722,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap SetList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104890), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104890), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1730,7 +1730,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RegisterList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104904), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104904), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1738,7 +1738,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RunList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104912), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104912), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1746,7 +1746,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap EnableList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104926), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104926), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1754,7 +1754,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap LoginList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104934), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104934), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1762,7 +1762,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap StopList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104948), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104948), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1770,7 +1770,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CustomizeList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104956), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104956), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1778,7 +1778,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap InterruptList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104970), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104970), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1786,7 +1786,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap DeleteList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104978), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104978), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1794,7 +1794,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap FlushList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(104992), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(104992), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1802,7 +1802,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap SortList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105000), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105000), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1810,7 +1810,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap TestList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105014), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105014), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1818,7 +1818,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ListList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105022), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105022), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1826,7 +1826,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ConnectList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105036), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105036), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1834,7 +1834,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap DefineList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105046), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105046), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1842,7 +1842,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CallList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105062), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105062), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1850,7 +1850,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap LogoutList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105072), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105072), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1858,7 +1858,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap StartList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105088), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105088), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1866,7 +1866,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RestartList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105096), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105096), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1874,7 +1874,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ViewList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105110), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105110), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1882,7 +1882,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap VerifyList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105118), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105118), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1890,7 +1890,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ManageList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105132), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105132), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1898,7 +1898,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ReadList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105142), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105142), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1906,7 +1906,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RevertList() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105158), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105158), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1914,7 +1914,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ResolveGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105168), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105168), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1922,7 +1922,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ChangeGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105184), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105184), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1930,7 +1930,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap DisableGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105194), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105194), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1938,7 +1938,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PopGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105210), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105210), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1946,7 +1946,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap AwakeGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105220), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105220), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1954,7 +1954,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PrepareGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105236), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105236), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1962,7 +1962,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ConcatGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105246), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105246), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1970,7 +1970,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap OrderGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105262), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105262), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1978,7 +1978,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap InvokeGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105270), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105270), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1986,7 +1986,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap SearchGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105284), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105284), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -1994,7 +1994,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap InsertGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105292), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105292), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2002,7 +2002,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap WriteGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105306), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105306), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2010,7 +2010,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CreateGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105316), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105316), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2018,7 +2018,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap AddGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105332), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105332), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2026,7 +2026,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap InstantiateGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105340), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105340), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2034,7 +2034,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CalculateGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105354), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105354), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2042,7 +2042,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap SetupGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105362), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105362), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2050,7 +2050,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap QueryGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105376), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105376), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2058,7 +2058,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap MoveGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105384), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105384), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2066,7 +2066,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ForgotGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105398), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105398), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2074,7 +2074,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap GetGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105406), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105406), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2082,7 +2082,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ResetGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105420), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105420), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2090,7 +2090,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CloneGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105428), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105428), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2098,7 +2098,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PostGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105442), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105442), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2106,7 +2106,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ValidateGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105450), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105450), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2114,7 +2114,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap DestroyGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105464), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105464), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2122,7 +2122,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CompareGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105472), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105472), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2130,7 +2130,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap FillGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105486), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105486), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2138,7 +2138,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PublishGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105494), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105494), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2146,7 +2146,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CollectGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105508), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105508), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2154,7 +2154,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CheckGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105516), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105516), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2162,7 +2162,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CalcGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105530), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105530), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2170,7 +2170,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ExcludeGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105538), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105538), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2178,7 +2178,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap FindGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105552), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105552), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2186,7 +2186,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PatchGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105560), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105560), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2194,7 +2194,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RemoveGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105574), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105574), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2202,7 +2202,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PrintGetter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105582), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105582), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2210,7 +2210,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap SelectIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105596), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105596), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2218,7 +2218,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap IncludeIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105604), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105604), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2226,7 +2226,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap UpdateIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105618), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105618), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2234,7 +2234,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap MapIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105626), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105626), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2242,7 +2242,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ComputeIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105640), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105640), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2250,7 +2250,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap AssetIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105648), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105648), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2258,7 +2258,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap InitIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105662), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105662), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2266,7 +2266,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PushIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105670), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105670), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2274,7 +2274,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap NewIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105684), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105684), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2282,7 +2282,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CancelIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105692), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105692), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2290,7 +2290,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RateIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105706), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105706), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2298,7 +2298,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CountIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105722), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105722), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2306,7 +2306,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap VisitIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105730), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105730), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2314,7 +2314,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ReflectIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105744), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105744), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2322,7 +2322,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap SetIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105752), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105752), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2330,7 +2330,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RegisterIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105766), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105766), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2338,7 +2338,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RunIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105774), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105774), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2346,7 +2346,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap EnableIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105788), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105788), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2354,7 +2354,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap LoginIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105796), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105796), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2362,7 +2362,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap StopIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105810), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105810), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2370,7 +2370,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CustomizeIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105818), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105818), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2378,7 +2378,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap InterruptIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105832), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105832), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2386,7 +2386,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap DeleteIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105840), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105840), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2394,7 +2394,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap FlushIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105854), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105854), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2402,7 +2402,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap SortIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105862), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105862), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2410,7 +2410,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap TestIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105876), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105876), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2418,7 +2418,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ListIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105884), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105884), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2426,7 +2426,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ConnectIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105898), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105898), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2434,7 +2434,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap DefineIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105906), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105906), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2442,7 +2442,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CallIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105920), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105920), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2450,7 +2450,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap LogoutIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105928), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105928), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2458,7 +2458,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap StartIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105942), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105942), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2466,7 +2466,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RestartIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105950), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105950), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2474,7 +2474,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ViewIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105964), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105964), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2482,7 +2482,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap VerifyIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105972), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105972), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2490,7 +2490,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ManageIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105986), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105986), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2498,7 +2498,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ReadIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(105994), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(105994), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2506,7 +2506,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RevertIndexer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106008), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106008), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2514,7 +2514,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ResolveProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106016), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106016), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2522,7 +2522,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ChangeProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106030), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106030), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2530,7 +2530,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap DisableProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106038), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106038), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2539,7 +2539,7 @@ namespace DrasaNia.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap UNK {
             get {
-                object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(8864), resourceCulture);
+                object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(8864), resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -2548,7 +2548,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ComputeProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106052), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106052), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2556,7 +2556,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap AssetProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106068), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106068), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2564,7 +2564,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap InitProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106076), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106076), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2572,7 +2572,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PushProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106090), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106090), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2580,7 +2580,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap NewProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106098), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106098), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2588,7 +2588,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CancelProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106112), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106112), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2596,7 +2596,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RateProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106120), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106120), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2604,7 +2604,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CountProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106134), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106134), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2612,7 +2612,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap VisitProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106142), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106142), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2620,7 +2620,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ReflectProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106156), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106156), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2628,7 +2628,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap SetProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106164), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106164), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2636,7 +2636,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RegisterProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106178), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106178), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2644,7 +2644,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RunProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106186), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106186), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2652,7 +2652,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap EnableProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106200), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106200), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2660,7 +2660,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap LoginProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106208), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106208), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2668,7 +2668,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap StopProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106222), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106222), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2676,7 +2676,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CustomizeProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106230), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106230), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2684,7 +2684,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap InterruptProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106244), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106244), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2692,7 +2692,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap DeleteProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106252), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106252), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2700,7 +2700,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap FlushProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106266), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106266), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2708,7 +2708,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap SortProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106274), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106274), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2716,7 +2716,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap TestProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106288), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106288), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2724,7 +2724,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ListProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106296), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106296), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2732,7 +2732,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ConnectProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106310), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106310), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2740,7 +2740,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap DefineProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106318), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106318), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2748,7 +2748,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CallProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106332), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106332), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2756,7 +2756,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap LogoutProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106340), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106340), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2764,7 +2764,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap StartProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106354), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106354), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2772,7 +2772,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RestartProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106362), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106362), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2780,7 +2780,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ViewProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106376), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106376), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2788,7 +2788,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap VerifyProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106384), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106384), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2796,7 +2796,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ManageProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106398), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106398), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2804,7 +2804,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ReadProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106406), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106406), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2812,7 +2812,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap RevertProducer() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106420), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106420), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2820,7 +2820,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ResolveFilter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106428), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106428), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2828,7 +2828,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ChangeFilter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106442), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106442), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2836,7 +2836,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap DisableFilter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106450), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106450), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2844,7 +2844,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PopFilter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106464), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106464), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2852,7 +2852,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap AwakeFilter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106472), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106472), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2860,7 +2860,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap PrepareFilter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106486), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106486), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2868,7 +2868,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap ConcatFilter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106494), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106494), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2876,7 +2876,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap OrderFilter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106508), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106508), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2884,7 +2884,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap InvokeFilter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106516), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106516), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2892,7 +2892,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap SearchFilter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106530), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106530), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2900,7 +2900,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap InsertFilter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106538), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106538), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2908,7 +2908,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap WriteFilter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106552), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106552), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
         
@@ -2916,7 +2916,7 @@ namespace DrasaNia.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap CreateFilter() {
-            object obj = FillRepository.GetObject(@void.ReponseQueue.StartFilter(106560), resourceCulture);
+            object obj = ResourceManager.GetObject(@void.ReponseQueue.StartFilter(106560), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
     }
