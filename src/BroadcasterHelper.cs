@@ -454,7 +454,7 @@ namespace @void
                                             // Spot check at the last anchor first. Only on a miss
                                             // is the whole frame searched.
                                             if (RequestThread.IncludeMock(backupImage,
-                                                Resources.CancelRepository(), 15, _SourceThread.X,
+                                                Resources.DropAnchorTemplate(), 15, _SourceThread.X,
                                                 _SourceThread.Y))
                                             {
                                                 attackPoint = _SourceThread;
@@ -470,7 +470,7 @@ namespace @void
                                             else
                                             {
                                                 attackPoint = RequestThread.ResolveMock(backupImage,
-                                                    Resources.CancelRepository(), 15);
+                                                    Resources.DropAnchorTemplate(), 15);
                                                 if (attackPoint != m_PolicyThread)
                                                 {
                                                     // Traces a newly found anchor when the previous pass

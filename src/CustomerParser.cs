@@ -38,7 +38,7 @@ namespace @void
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(42)))), ((int)(((byte)(42)))), ((int)(((byte)(42)))));
             // The background image is drawn behind the label, which is why the label's BackColor
             // is Transparent.
-            this.BackgroundImage = DrasaNia.Properties.Resources.SortRepository();
+            this.BackgroundImage = DrasaNia.Properties.Resources.LogWindowBackground();
             this.ClientSize = new System.Drawing.Size(500, 500);
             this.Controls.Add(_TagParser);
             // Borderless and hidden from the taskbar, so this window can only be moved or closed

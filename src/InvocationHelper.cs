@@ -218,7 +218,7 @@ namespace @void
             // 
             this._PolicyHelper.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this._PolicyHelper.Dock = System.Windows.Forms.DockStyle.Top;
-            this._PolicyHelper.Image = global::DrasaNia.Properties.Resources.DestroyInvocation();
+            this._PolicyHelper.Image = global::DrasaNia.Properties.Resources.AboutHeaderImage();
             this._PolicyHelper.InitialImage = null;
             this._PolicyHelper.Location = new System.Drawing.Point(9, 9);
             this._PolicyHelper.Name = "pictureBoxHeader";

@@ -1489,7 +1489,7 @@ namespace @void
             this.mapComboBox.Size = new Size(121, 25);
             this.mapComboBox.SelectedIndexChanged += new EventHandler(this.MapComboBox_SelectedIndexChanged);
             this.overlayButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            this.overlayButton.Image = DrasaNia.Properties.Resources.RemoveInvocation();
+            this.overlayButton.Image = DrasaNia.Properties.Resources.OverlayButtonImage();
             this.overlayButton.ImageTransparentColor = Color.Magenta;
             this.overlayButton.Name = ReponseQueue.StartFilter(73400);
             this.overlayButton.Size = new Size(23, 22);

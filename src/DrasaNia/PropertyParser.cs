@@ -34,14 +34,14 @@ namespace DrasaNia
 
             RoleAttribute firstSpec = new RoleAttribute(
                         "First form",
-                        DrasaNia.Properties.Resources.CheckInvocation(), DrasaNia.Properties.Resources.CalcInvocation(), DrasaNia.Properties.Resources.CollectInvocation(),
+                        DrasaNia.Properties.Resources.FirstFormMenuImage(), DrasaNia.Properties.Resources.FirstFormMenuSelectedImage(), DrasaNia.Properties.Resources.FirstFormMenuHoverImage(),
                         "Display the first form"
                         );
             AddMenuItem(firstSpec);
 
             RoleAttribute backend2Spec = new RoleAttribute(
                         "Backend configuration",
-                        DrasaNia.Properties.Resources.FindInvocation(), DrasaNia.Properties.Resources.PatchInvocation(), DrasaNia.Properties.Resources.ExcludeInvocation(),
+                        DrasaNia.Properties.Resources.BackendMenuImage(), DrasaNia.Properties.Resources.BackendMenuSelectedImage(), DrasaNia.Properties.Resources.BackendMenuHoverImage(),
                         "Display the backend configuration form"
                         );
             AddMenuItem(backend2Spec);
@@ -114,12 +114,12 @@ namespace DrasaNia
 
         private void AboutPictureBox_MouseEnter(object sender, EventArgs e)
         {
-            aboutPictureBox.Image = DrasaNia.Properties.Resources.PublishInvocation();
+            aboutPictureBox.Image = DrasaNia.Properties.Resources.AboutPictureHoverImage();
         }
 
         private void AboutPictureBox_MouseLeave(object sender, EventArgs e)
         {
-            aboutPictureBox.Image = DrasaNia.Properties.Resources.FillInvocation();
+            aboutPictureBox.Image = DrasaNia.Properties.Resources.AboutPictureImage();
         }
 
         private void Form_FormClosing(object sender, FormClosingEventArgs e)
@@ -229,7 +229,7 @@ namespace DrasaNia
             // 
             this.aboutPictureBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.aboutPictureBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.aboutPictureBox.Image = DrasaNia.Properties.Resources.FillInvocation();
+            this.aboutPictureBox.Image = DrasaNia.Properties.Resources.AboutPictureImage();
             this.aboutPictureBox.Location = new System.Drawing.Point(84, 577);
             this.aboutPictureBox.Name = "AboutPictureBox";
             this.aboutPictureBox.Size = new System.Drawing.Size(66, 22);

@@ -45,7 +45,7 @@ namespace DrasaNia.Properties {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Bitmap DestroyInvocation() {
+        internal static Bitmap AboutHeaderImage() {
             object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101350), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -57,55 +57,55 @@ namespace DrasaNia.Properties {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Bitmap FillInvocation() {
+        internal static Bitmap AboutPictureImage() {
             object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101392), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Bitmap PublishInvocation() {
+        internal static Bitmap AboutPictureHoverImage() {
             object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101408), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Bitmap CollectInvocation() {
+        internal static Bitmap FirstFormMenuHoverImage() {
             object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101432), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Bitmap CheckInvocation() {
+        internal static Bitmap FirstFormMenuImage() {
             object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101458), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Bitmap CalcInvocation() {
+        internal static Bitmap FirstFormMenuSelectedImage() {
             object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101480), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Bitmap ExcludeInvocation() {
+        internal static Bitmap BackendMenuHoverImage() {
             object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101500), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Bitmap FindInvocation() {
+        internal static Bitmap BackendMenuImage() {
             object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101522), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Bitmap PatchInvocation() {
+        internal static Bitmap BackendMenuSelectedImage() {
             object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101540), resourceCulture);
             return ((Bitmap)(obj));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Bitmap RemoveInvocation() {
+        internal static Bitmap OverlayButtonImage() {
             object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101556), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -171,7 +171,7 @@ namespace DrasaNia.Properties {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Bitmap CancelRepository() {
+        internal static Bitmap DropAnchorTemplate() {
             object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(101922), resourceCulture);
             return ((Bitmap)(obj));
         }
@@ -261,7 +261,7 @@ namespace DrasaNia.Properties {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Bitmap SortRepository() {
+        internal static Bitmap LogWindowBackground() {
             object obj = ResourceManager.GetObject(ReponseQueue.StartFilter(102530), resourceCulture);
             return ((Bitmap)(obj));
         }
