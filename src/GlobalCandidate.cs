@@ -18,73 +18,73 @@ namespace @void
     {
         private int tokenCandidate;
         /// <summary>
-        /// Calibration state flag, set once a screenshot has been captured into m_ManagerCandidate.
+        /// Calibration state flag, set once a screenshot has been captured into capturedScreen.
         /// PostIdentifier ignores clicks until this is true.
         /// </summary>
-        private bool paramCandidate;
+        private bool screenCaptured;
         /// <summary>
         /// Calibration state flag. PostIdentifier flips it on each click. While it is true the
         /// picture box shows the 500x560 crop, and while it is false it shows a zoomed view.
         /// </summary>
-        private bool _ClassCandidate;
+        private bool cropShown;
         /// <summary>
         /// Calibration state flag, set once the first zoom has been shown. It stays set through the
         /// pick of the first point.
         /// </summary>
-        private bool m_ComparatorCandidate;
+        private bool firstZoomShown;
         /// <summary>
         /// Calibration state flag, set once the second zoom has been shown. The next click finishes
         /// the calibration.
         /// </summary>
-        private bool testsCandidate;
+        private bool secondZoomShown;
         /// <summary>
         /// Start time of the current capture wait. EnableIdentifier stops waiting once more than
         /// 300 seconds have passed since this moment.
         /// </summary>
-        private DateTime serviceCandidate;
+        private DateTime captureStart;
         /// <summary>
         /// Zoom factor for the calibration views. Each source pixel is drawn as a square of this
         /// many screen pixels, and the mouse position is divided by it to get back to a source
         /// pixel.
         /// </summary>
-        private static int collectionCandidate;
+        private static int zoomFactor;
         /// <summary>
         /// Full captured screenshot. It starts as a 1x1 placeholder, so ConnectIdentifier draws
         /// nothing until a real capture replaces it.
         /// </summary>
-        private Bitmap m_ManagerCandidate;
+        private Bitmap capturedScreen;
         /// <summary>
         /// The 500x560 crop cut from the screenshot around the first calibration click.
         /// </summary>
-        private Bitmap callbackCandidate;
+        private Bitmap cropImage;
         /// <summary>
         /// 250x250 zoom image for the first point: 25x25 crop pixels, each drawn 10x10.
         /// </summary>
-        private Bitmap m_ErrorCandidate;
+        private Bitmap firstZoomImage;
         /// <summary>
-        /// 250x250 zoom image for the second point, built the same way as m_ErrorCandidate.
+        /// 250x250 zoom image for the second point, built the same way as firstZoomImage.
         /// </summary>
-        private Bitmap adapterCandidate;
+        private Bitmap secondZoomImage;
         /// <summary>
         /// Top-left corner of the crop inside the full screenshot.
         /// </summary>
-        private Point m_InterpreterCandidate;
+        private Point cropOrigin;
         /// <summary>
         /// Top-left corner of the first zoom window inside the crop.
         /// </summary>
-        private Point customerCandidate;
+        private Point firstZoomOrigin;
         /// <summary>
         /// Crop-relative offset of the first picked pixel inside its zoom window, in source pixels.
         /// </summary>
-        private Point _ExceptionCandidate;
+        private Point firstPick;
         /// <summary>
         /// Top-left corner of the second zoom window inside the crop.
         /// </summary>
-        private Point m_TagCandidate;
+        private Point secondZoomOrigin;
         /// <summary>
         /// Offset of the second picked pixel inside its zoom window, in source pixels.
         /// </summary>
-        private Point ruleCandidate;
+        private Point secondPick;
         private System.ComponentModel.IContainer _WriterCandidate;
         private TabControl workerCandidate;
         private TabPage _AdvisorCandidate;
@@ -212,7 +212,7 @@ namespace @void
         static GlobalCandidate()
         {
             ConfigurationQueue.VerifyAdvisor();
-            collectionCandidate = 10;
+            zoomFactor = 10;
         }
 
         /// <summary>
@@ -225,18 +225,18 @@ namespace @void
             ConfigurationQueue.VerifyAdvisor();
 
             tokenCandidate = 1;
-            serviceCandidate = DateTime.Now;
+            captureStart = DateTime.Now;
             // The 1x1 placeholders keep Width and Height readable before any capture. The zoom
             // targets are 250x250 because 25 source pixels times a factor of 10 is 250.
-            this.m_ManagerCandidate = new Bitmap(1, 1);
-            this.callbackCandidate = new Bitmap(1, 1);
-            this.m_ErrorCandidate = new Bitmap(250, 250);
-            this.adapterCandidate = new Bitmap(250, 250);
-            this.m_InterpreterCandidate = new Point(0, 0);
-            this.customerCandidate = new Point(0, 0);
-            this._ExceptionCandidate = new Point(0, 0);
-            this.m_TagCandidate = new Point(0, 0);
-            this.ruleCandidate = new Point(0, 0);
+            this.capturedScreen = new Bitmap(1, 1);
+            this.cropImage = new Bitmap(1, 1);
+            this.firstZoomImage = new Bitmap(250, 250);
+            this.secondZoomImage = new Bitmap(250, 250);
+            this.cropOrigin = new Point(0, 0);
+            this.firstZoomOrigin = new Point(0, 0);
+            this.firstPick = new Point(0, 0);
+            this.secondZoomOrigin = new Point(0, 0);
+            this.secondPick = new Point(0, 0);
 
             // Must come before the try block, which reads and writes the controls this call
             // creates.
@@ -853,9 +853,9 @@ namespace @void
         {
             if (!this._ParamsParser.Enabled)
             {
-                this.serviceCandidate = DateTime.Now;
+                this.captureStart = DateTime.Now;
                 this._InfoParser.Text = ReponseQueue.StartFilter(89378);
-                this._ClassCandidate = false;
+                this.cropShown = false;
                 BroadcasterHelper.VerifyQueue(true);
                 this._ParamsParser.Start();
                 return;
@@ -864,45 +864,45 @@ namespace @void
             this._InfoParser.Text = ReponseQueue.StartFilter(89408);
             this._DescriptorParser.Image = new Bitmap(1, 1);
             BroadcasterHelper.VerifyQueue(false);
-            this.paramCandidate = false;
-            this._ClassCandidate = false;
-            this.m_ComparatorCandidate = false;
-            this.testsCandidate = false;
+            this.screenCaptured = false;
+            this.cropShown = false;
+            this.firstZoomShown = false;
+            this.secondZoomShown = false;
             this.methodParser.Text = ReponseQueue.StartFilter(89436);
         }
 
         /// <summary>
         /// Timer tick while waiting for a capture. Once FindQueue reports false, the captured
         /// screenshot is stored, shown stretched to fit the box, and the timer stops.
-        /// paramCandidate is then set, so the first calibration click is accepted.
+        /// screenCaptured is then set, so the first calibration click is accepted.
         /// </summary>
         private void EnableIdentifier(object task, EventArgs pred)
         {
             if (!BroadcasterHelper.FindQueue())
             {
-                this.m_ManagerCandidate = BroadcasterHelper.RestartQueue();
-                this._DescriptorParser.Image = this.m_ManagerCandidate;
+                this.capturedScreen = BroadcasterHelper.RestartQueue();
+                this._DescriptorParser.Image = this.capturedScreen;
                 this._DescriptorParser.SizeMode = PictureBoxSizeMode.StretchImage;
                 this._ParamsParser.Stop();
                 this._InfoParser.Text = ReponseQueue.StartFilter(89408);
-                this.paramCandidate = true;
-                this._ClassCandidate = false;
-                this.m_ComparatorCandidate = false;
-                this.testsCandidate = false;
+                this.screenCaptured = true;
+                this.cropShown = false;
+                this.firstZoomShown = false;
+                this.secondZoomShown = false;
                 this.methodParser.Text = ReponseQueue.StartFilter(89500);
             }
             // Stops waiting after 300 seconds with no capture. The reset matches the stop branch
             // of SetupIdentifier.
-            if ((DateTime.Now - this.serviceCandidate).TotalSeconds > 300.0)
+            if ((DateTime.Now - this.captureStart).TotalSeconds > 300.0)
             {
                 this._ParamsParser.Stop();
                 this._InfoParser.Text = ReponseQueue.StartFilter(89408);
                 this._DescriptorParser.Image = new Bitmap(1, 1);
                 BroadcasterHelper.VerifyQueue(false);
-                this.paramCandidate = false;
-                this._ClassCandidate = false;
-                this.m_ComparatorCandidate = false;
-                this.testsCandidate = false;
+                this.screenCaptured = false;
+                this.cropShown = false;
+                this.firstZoomShown = false;
+                this.secondZoomShown = false;
                 this.methodParser.Text = ReponseQueue.StartFilter(89436);
             }
         }
@@ -986,51 +986,51 @@ namespace @void
             int cropHeight = 560;
             int zoomWidth = 250;
             int zoomHeight = 250;
-            if (this.paramCandidate && !this._ClassCandidate && !this.m_ComparatorCandidate && !this.testsCandidate)
+            if (this.screenCaptured && !this.cropShown && !this.firstZoomShown && !this.secondZoomShown)
             {
-                this._ClassCandidate = true;
+                this.cropShown = true;
                 // Converts box coordinates to screenshot coordinates, because the screenshot is
                 // stretched to fit the box. For example, a 1920-wide image in the 250-wide box
                 // maps X = 125 to 960, which puts the crop's left edge at 960 - 250 = 710.
-                int sourceX = (int)((float)cfg.X * (float)this.m_ManagerCandidate.Width / (float)this._DescriptorParser.Width);
-                int sourceY = (int)((float)cfg.Y * (float)this.m_ManagerCandidate.Height / (float)this._DescriptorParser.Height);
-                this.m_InterpreterCandidate = new Point(sourceX - cropWidth / 2, sourceY - cropHeight / 2);
+                int sourceX = (int)((float)cfg.X * (float)this.capturedScreen.Width / (float)this._DescriptorParser.Width);
+                int sourceY = (int)((float)cfg.Y * (float)this.capturedScreen.Height / (float)this._DescriptorParser.Height);
+                this.cropOrigin = new Point(sourceX - cropWidth / 2, sourceY - cropHeight / 2);
                 // The crop is first pulled back from the right and bottom edges, then clamped at
                 // 0. The order makes the 0 clamp win when the screenshot is smaller than the crop.
                 // Clone would then ask for a rectangle larger than the image.
-                if (this.m_InterpreterCandidate.X >= this.m_ManagerCandidate.Width - cropWidth)
+                if (this.cropOrigin.X >= this.capturedScreen.Width - cropWidth)
                 {
-                    this.m_InterpreterCandidate.X = this.m_ManagerCandidate.Width - cropWidth - 1;
+                    this.cropOrigin.X = this.capturedScreen.Width - cropWidth - 1;
                 }
-                if (this.m_InterpreterCandidate.Y >= this.m_ManagerCandidate.Height - cropHeight)
+                if (this.cropOrigin.Y >= this.capturedScreen.Height - cropHeight)
                 {
-                    this.m_InterpreterCandidate.Y = this.m_ManagerCandidate.Height - cropHeight - 1;
+                    this.cropOrigin.Y = this.capturedScreen.Height - cropHeight - 1;
                 }
-                if (this.m_InterpreterCandidate.X < 0)
+                if (this.cropOrigin.X < 0)
                 {
-                    this.m_InterpreterCandidate.X = 0;
+                    this.cropOrigin.X = 0;
                 }
-                if (this.m_InterpreterCandidate.Y < 0)
+                if (this.cropOrigin.Y < 0)
                 {
-                    this.m_InterpreterCandidate.Y = 0;
+                    this.cropOrigin.Y = 0;
                 }
-                this.callbackCandidate = this.m_ManagerCandidate.Clone(new Rectangle(this.m_InterpreterCandidate.X, this.m_InterpreterCandidate.Y, cropWidth, cropHeight), this.callbackCandidate.PixelFormat);
-                this._DescriptorParser.Image = this.callbackCandidate;
+                this.cropImage = this.capturedScreen.Clone(new Rectangle(this.cropOrigin.X, this.cropOrigin.Y, cropWidth, cropHeight), this.cropImage.PixelFormat);
+                this._DescriptorParser.Image = this.cropImage;
                 this._DescriptorParser.SizeMode = PictureBoxSizeMode.Zoom;
                 this.methodParser.Text = ReponseQueue.StartFilter(89582);
                 return;
             }
-            if (this.paramCandidate && this._ClassCandidate && !this.m_ComparatorCandidate && !this.testsCandidate)
+            if (this.screenCaptured && this.cropShown && !this.firstZoomShown && !this.secondZoomShown)
             {
-                this.m_ComparatorCandidate = true;
+                this.firstZoomShown = true;
                 // The crop (500x560) is shown in Zoom mode in the 250x280 box, which is half
                 // scale, so the click is doubled to reach crop pixels. The window is 25 pixels
                 // wide and starts half a window before the click; the added 12 is 250 / 10 / 2. It
                 // is limited to 0 and the crop edge. For example, X = 100 gives min(200 + 12, 499)
                 // - 25 = 187.
-                int zoomX = Math.Max(Math.Min(cfg.X * 2 + zoomWidth / GlobalCandidate.collectionCandidate / 2, cropWidth - 1) - zoomWidth / GlobalCandidate.collectionCandidate, 0);
-                int zoomY = Math.Max(Math.Min(cfg.Y * 2 + zoomHeight / GlobalCandidate.collectionCandidate / 2, cropHeight - 1) - zoomHeight / GlobalCandidate.collectionCandidate, 0);
-                this.customerCandidate = new Point(zoomX, zoomY);
+                int zoomX = Math.Max(Math.Min(cfg.X * 2 + zoomWidth / GlobalCandidate.zoomFactor / 2, cropWidth - 1) - zoomWidth / GlobalCandidate.zoomFactor, 0);
+                int zoomY = Math.Max(Math.Min(cfg.Y * 2 + zoomHeight / GlobalCandidate.zoomFactor / 2, cropHeight - 1) - zoomHeight / GlobalCandidate.zoomFactor, 0);
+                this.firstZoomOrigin = new Point(zoomX, zoomY);
                 // Each of the 250x250 target pixels samples crop pixel (zoom origin + j/10, zoom
                 // origin + i/10), so every source pixel becomes a 10x10 block. The largest origin,
                 // 474, reads up to pixel 498, which is still inside the crop.
@@ -1038,46 +1038,46 @@ namespace @void
                 {
                     for (int j = 0; j < zoomWidth; j++)
                     {
-                        this.m_ErrorCandidate.SetPixel(j, i, this.callbackCandidate.GetPixel(zoomX + j / GlobalCandidate.collectionCandidate, zoomY + i / GlobalCandidate.collectionCandidate));
+                        this.firstZoomImage.SetPixel(j, i, this.cropImage.GetPixel(zoomX + j / GlobalCandidate.zoomFactor, zoomY + i / GlobalCandidate.zoomFactor));
                     }
                 }
-                this._DescriptorParser.Image = this.m_ErrorCandidate;
+                this._DescriptorParser.Image = this.firstZoomImage;
                 this._DescriptorParser.SizeMode = PictureBoxSizeMode.Normal;
                 this.methodParser.Text = ReponseQueue.StartFilter(89670);
                 // Clearing this flag while the zoom flag stays set moves the state to the pick
                 // step. SortIdentifier then starts highlighting the hovered cell.
-                this._ClassCandidate = false;
+                this.cropShown = false;
                 return;
             }
-            if (this.paramCandidate && !this._ClassCandidate && this.m_ComparatorCandidate && !this.testsCandidate)
+            if (this.screenCaptured && !this.cropShown && this.firstZoomShown && !this.secondZoomShown)
             {
                 // The zoom is shown unscaled in Normal mode, so dividing by 10 gives the source
                 // pixel offset, 0..24, inside the 25x25 window.
-                this._ExceptionCandidate = new Point(cfg.X / GlobalCandidate.collectionCandidate, cfg.Y / GlobalCandidate.collectionCandidate);
+                this.firstPick = new Point(cfg.X / GlobalCandidate.zoomFactor, cfg.Y / GlobalCandidate.zoomFactor);
                 // Shows the crop again so the user can aim the second zoom.
-                this._DescriptorParser.Image = this.callbackCandidate;
+                this._DescriptorParser.Image = this.cropImage;
                 this._DescriptorParser.SizeMode = PictureBoxSizeMode.Zoom;
                 this.methodParser.Text = ReponseQueue.StartFilter(89770);
-                this._ClassCandidate = true;
+                this.cropShown = true;
                 return;
             }
-            if (this.paramCandidate && this._ClassCandidate && this.m_ComparatorCandidate && !this.testsCandidate)
+            if (this.screenCaptured && this.cropShown && this.firstZoomShown && !this.secondZoomShown)
             {
-                this.testsCandidate = true;
-                int zoomX = Math.Max(Math.Min(cfg.X * 2 + zoomWidth / GlobalCandidate.collectionCandidate / 2, cropWidth - 1) - zoomWidth / GlobalCandidate.collectionCandidate, 0);
-                int zoomY = Math.Max(Math.Min(cfg.Y * 2 + zoomHeight / GlobalCandidate.collectionCandidate / 2, cropHeight - 1) - zoomHeight / GlobalCandidate.collectionCandidate, 0);
-                this.m_TagCandidate = new Point(zoomX, zoomY);
+                this.secondZoomShown = true;
+                int zoomX = Math.Max(Math.Min(cfg.X * 2 + zoomWidth / GlobalCandidate.zoomFactor / 2, cropWidth - 1) - zoomWidth / GlobalCandidate.zoomFactor, 0);
+                int zoomY = Math.Max(Math.Min(cfg.Y * 2 + zoomHeight / GlobalCandidate.zoomFactor / 2, cropHeight - 1) - zoomHeight / GlobalCandidate.zoomFactor, 0);
+                this.secondZoomOrigin = new Point(zoomX, zoomY);
                 for (int k = 0; k < zoomHeight; k++)
                 {
                     for (int l = 0; l < zoomWidth; l++)
                     {
-                        this.adapterCandidate.SetPixel(l, k, this.callbackCandidate.GetPixel(zoomX + l / GlobalCandidate.collectionCandidate, zoomY + k / GlobalCandidate.collectionCandidate));
+                        this.secondZoomImage.SetPixel(l, k, this.cropImage.GetPixel(zoomX + l / GlobalCandidate.zoomFactor, zoomY + k / GlobalCandidate.zoomFactor));
                     }
                 }
-                this._DescriptorParser.Image = this.adapterCandidate;
+                this._DescriptorParser.Image = this.secondZoomImage;
                 this._DescriptorParser.SizeMode = PictureBoxSizeMode.Normal;
                 this.methodParser.Text = ReponseQueue.StartFilter(89874);
-                this._ClassCandidate = false;
+                this.cropShown = false;
                 return;
             }
             // Final click. It records the second point and resets the flags so the next capture
@@ -1085,25 +1085,25 @@ namespace @void
             // offset, which gives screenshot coordinates. A second point less than 2 pixels below
             // the first would give both regions no width (or a negative one), so the crop is
             // shown again, as after the first point, and the second zoom is aimed anew.
-            if (this.paramCandidate && !this._ClassCandidate && this.m_ComparatorCandidate && this.testsCandidate)
+            if (this.screenCaptured && !this.cropShown && this.firstZoomShown && this.secondZoomShown)
             {
-                this.ruleCandidate = new Point(cfg.X / GlobalCandidate.collectionCandidate, cfg.Y / GlobalCandidate.collectionCandidate);
-                if (this.m_TagCandidate.Y + this.ruleCandidate.Y < this.customerCandidate.Y + this._ExceptionCandidate.Y + 2)
+                this.secondPick = new Point(cfg.X / GlobalCandidate.zoomFactor, cfg.Y / GlobalCandidate.zoomFactor);
+                if (this.secondZoomOrigin.Y + this.secondPick.Y < this.firstZoomOrigin.Y + this.firstPick.Y + 2)
                 {
-                    this._DescriptorParser.Image = this.callbackCandidate;
+                    this._DescriptorParser.Image = this.cropImage;
                     this._DescriptorParser.SizeMode = PictureBoxSizeMode.Zoom;
                     this.methodParser.Text = ReponseQueue.StartFilter(89770);
-                    this._ClassCandidate = true;
-                    this.testsCandidate = false;
+                    this.cropShown = true;
+                    this.secondZoomShown = false;
                     return;
                 }
-                this.paramCandidate = false;
-                this._ClassCandidate = false;
-                this.m_ComparatorCandidate = false;
-                this.testsCandidate = false;
+                this.screenCaptured = false;
+                this.cropShown = false;
+                this.firstZoomShown = false;
+                this.secondZoomShown = false;
                 this.methodParser.Text = ReponseQueue.StartFilter(89966);
-                Point point = new Point(this.m_InterpreterCandidate.X + this.customerCandidate.X + this._ExceptionCandidate.X, this.m_InterpreterCandidate.Y + this.customerCandidate.Y + this._ExceptionCandidate.Y);
-                Point point2 = new Point(this.m_InterpreterCandidate.X + this.m_TagCandidate.X + this.ruleCandidate.X, this.m_InterpreterCandidate.Y + this.m_TagCandidate.Y + this.ruleCandidate.Y);
+                Point point = new Point(this.cropOrigin.X + this.firstZoomOrigin.X + this.firstPick.X, this.cropOrigin.Y + this.firstZoomOrigin.Y + this.firstPick.Y);
+                Point point2 = new Point(this.cropOrigin.X + this.secondZoomOrigin.X + this.secondPick.X, this.cropOrigin.Y + this.secondZoomOrigin.Y + this.secondPick.Y);
                 // The vertical distance between the two points sets the scale, with 390 pixels as
                 // scale 1. At scale 1 the first region sits at (-352, +384) from the first point
                 // with size 126x58, and the second sits at (-325, 0) with size 386x386. A distance
@@ -1136,26 +1136,26 @@ namespace @void
         /// </summary>
         private void SortIdentifier(object config, MouseEventArgs b)
         {
-            if (!this._ClassCandidate && (this.m_ComparatorCandidate || this.testsCandidate))
+            if (!this.cropShown && (this.firstZoomShown || this.secondZoomShown))
             {
-                Bitmap bitmap = (!this.testsCandidate) ? new Bitmap(this.m_ErrorCandidate) : new Bitmap(this.adapterCandidate);
-                int cellX = Math.Min(Math.Max(b.X / GlobalCandidate.collectionCandidate, 0), bitmap.Width / GlobalCandidate.collectionCandidate - 1);
-                int cellY = Math.Min(Math.Max(b.Y / GlobalCandidate.collectionCandidate, 0), bitmap.Height / GlobalCandidate.collectionCandidate - 1);
-                for (int i = 0; i < GlobalCandidate.collectionCandidate; i++)
+                Bitmap bitmap = (!this.secondZoomShown) ? new Bitmap(this.firstZoomImage) : new Bitmap(this.secondZoomImage);
+                int cellX = Math.Min(Math.Max(b.X / GlobalCandidate.zoomFactor, 0), bitmap.Width / GlobalCandidate.zoomFactor - 1);
+                int cellY = Math.Min(Math.Max(b.Y / GlobalCandidate.zoomFactor, 0), bitmap.Height / GlobalCandidate.zoomFactor - 1);
+                for (int i = 0; i < GlobalCandidate.zoomFactor; i++)
                 {
-                    for (int j = 0; j < GlobalCandidate.collectionCandidate; j++)
+                    for (int j = 0; j < GlobalCandidate.zoomFactor; j++)
                     {
-                        Color pixel = bitmap.GetPixel(cellX * GlobalCandidate.collectionCandidate + j, cellY * GlobalCandidate.collectionCandidate + i);
+                        Color pixel = bitmap.GetPixel(cellX * GlobalCandidate.zoomFactor + j, cellY * GlobalCandidate.zoomFactor + i);
                         // Tints toward red: red becomes 127..255, and green and blue are halved.
                         // For example, (0, 200, 100) becomes (127, 100, 50).
                         Color color = Color.FromArgb((int)(127.5 + 0.5 * (double)pixel.R), (int)(0.5 * (double)pixel.G), (int)(0.5 * (double)pixel.B));
-                        bitmap.SetPixel(cellX * GlobalCandidate.collectionCandidate + j, cellY * GlobalCandidate.collectionCandidate + i, color);
+                        bitmap.SetPixel(cellX * GlobalCandidate.zoomFactor + j, cellY * GlobalCandidate.zoomFactor + i, color);
                     }
                 }
                 // The previous highlight is released; the zoom images themselves are kept.
                 Image old = this._DescriptorParser.Image;
                 this._DescriptorParser.Image = bitmap;
-                if (old != this.m_ErrorCandidate && old != this.adapterCandidate)
+                if (old != this.firstZoomImage && old != this.secondZoomImage)
                     old.Dispose();
             }
         }
@@ -1165,9 +1165,9 @@ namespace @void
         /// </summary>
         private void ValidateIdentifier(object config, EventArgs caller)
         {
-            if (this._ClassCandidate)
+            if (this.cropShown)
             {
-                this._DescriptorParser.Image = this.callbackCandidate;
+                this._DescriptorParser.Image = this.cropImage;
             }
         }
 
@@ -1216,15 +1216,15 @@ namespace @void
         /// </summary>
         private void ConnectIdentifier()
         {
-            if (this.m_ManagerCandidate.Width > PredicateCandidate.importerCandidate.ManageThread() + PredicateCandidate.importerCandidate.ResolveCandidate() && this.m_ManagerCandidate.Height > PredicateCandidate.importerCandidate.PrintThread() + PredicateCandidate.importerCandidate.UpdateCandidate() && this.m_ManagerCandidate.Width > PredicateCandidate.importerCandidate.PopCandidate() + PredicateCandidate.importerCandidate.ConcatCandidate() && this.m_ManagerCandidate.Height > PredicateCandidate.importerCandidate.AssetCandidate() + PredicateCandidate.importerCandidate.NewCandidate())
+            if (this.capturedScreen.Width > PredicateCandidate.importerCandidate.ManageThread() + PredicateCandidate.importerCandidate.ResolveCandidate() && this.capturedScreen.Height > PredicateCandidate.importerCandidate.PrintThread() + PredicateCandidate.importerCandidate.UpdateCandidate() && this.capturedScreen.Width > PredicateCandidate.importerCandidate.PopCandidate() + PredicateCandidate.importerCandidate.ConcatCandidate() && this.capturedScreen.Height > PredicateCandidate.importerCandidate.AssetCandidate() + PredicateCandidate.importerCandidate.NewCandidate())
             {
                 // Bitmap throws for zero or negative sizes, so a region stored as 0 wide here
                 // stops the redraw with an exception.
                 Bitmap bitmap = new Bitmap(Math.Max(PredicateCandidate.importerCandidate.ResolveCandidate(), PredicateCandidate.importerCandidate.ConcatCandidate()), PredicateCandidate.importerCandidate.UpdateCandidate() + 20 + PredicateCandidate.importerCandidate.NewCandidate());
                 using (Graphics graphics = Graphics.FromImage(bitmap))
                 {
-                    graphics.DrawImage(this.m_ManagerCandidate, new Rectangle(0, 0, PredicateCandidate.importerCandidate.ResolveCandidate(), PredicateCandidate.importerCandidate.UpdateCandidate()), new Rectangle(PredicateCandidate.importerCandidate.ManageThread(), PredicateCandidate.importerCandidate.PrintThread(), PredicateCandidate.importerCandidate.ResolveCandidate(), PredicateCandidate.importerCandidate.UpdateCandidate()), GraphicsUnit.Pixel);
-                    graphics.DrawImage(this.m_ManagerCandidate, new Rectangle(0, PredicateCandidate.importerCandidate.UpdateCandidate() + 20, PredicateCandidate.importerCandidate.ConcatCandidate(), PredicateCandidate.importerCandidate.NewCandidate()), new Rectangle(PredicateCandidate.importerCandidate.PopCandidate(), PredicateCandidate.importerCandidate.AssetCandidate(), PredicateCandidate.importerCandidate.ConcatCandidate(), PredicateCandidate.importerCandidate.NewCandidate()), GraphicsUnit.Pixel);
+                    graphics.DrawImage(this.capturedScreen, new Rectangle(0, 0, PredicateCandidate.importerCandidate.ResolveCandidate(), PredicateCandidate.importerCandidate.UpdateCandidate()), new Rectangle(PredicateCandidate.importerCandidate.ManageThread(), PredicateCandidate.importerCandidate.PrintThread(), PredicateCandidate.importerCandidate.ResolveCandidate(), PredicateCandidate.importerCandidate.UpdateCandidate()), GraphicsUnit.Pixel);
+                    graphics.DrawImage(this.capturedScreen, new Rectangle(0, PredicateCandidate.importerCandidate.UpdateCandidate() + 20, PredicateCandidate.importerCandidate.ConcatCandidate(), PredicateCandidate.importerCandidate.NewCandidate()), new Rectangle(PredicateCandidate.importerCandidate.PopCandidate(), PredicateCandidate.importerCandidate.AssetCandidate(), PredicateCandidate.importerCandidate.ConcatCandidate(), PredicateCandidate.importerCandidate.NewCandidate()), GraphicsUnit.Pixel);
                 }
                 this._DescriptorParser.Image = bitmap;
                 this._DescriptorParser.SizeMode = PictureBoxSizeMode.Normal;
