@@ -10,7 +10,7 @@ using System.Windows.Forms;
 namespace @void
 {
     /// <summary>
-    /// Settings window. Its tabs show and reset the tracked counters and set up screenshots, the
+    /// Settings window. Its tabs show and set the hot keys and set up screenshots, the
     /// key, spoken alerts, screen-region calibration and display colours. The user's close only
     /// hides it, so one instance lives for the whole session.
     /// </summary>
@@ -87,20 +87,20 @@ namespace @void
         private Point secondPick;
         private System.ComponentModel.IContainer _WriterCandidate;
         private TabControl workerCandidate;
-        private TabPage _AdvisorCandidate;
-        private Label _BroadcasterCandidate;
-        private GroupBox m_InitializerCandidate;
-        private Label _SingletonCandidate;
-        private Label structCandidate;
-        private Label _SpecificationCandidate;
-        private Button propertyCandidate;
-        private Button containerCandidate;
-        private Button procCandidate;
-        private Label m_RegParser;
-        private Label pageParser;
-        private Button m_RecordParser;
-        private Label helperParser;
-        private Label threadParser;
+        private TabPage hotKeysTab;
+        private Label hotKey1Label;
+        private GroupBox hotKeysGroup;
+        private Label hotKey2KeyLabel;
+        private Label hotKey1KeyLabel;
+        private Label hotKey2Label;
+        private Button hotKey2Button;
+        private Button hotKey1Button;
+        private Button hotKey4Button;
+        private Label hotKey4KeyLabel;
+        private Label hotKey4Label;
+        private Button hotKey5Button;
+        private Label hotKey5KeyLabel;
+        private Label hotKey5Label;
         private TabPage candidateParser;
         private Button _ParserParser;
         private CheckBox _AttributeParser;
@@ -117,11 +117,11 @@ namespace @void
         private GroupBox m_ReponseParser;
         private TextBox getterParser;
         private Label _IndexerParser;
-        private Button m_ProducerParser;
-        private Label m_FilterParser;
-        private Label m_FacadeParser;
+        private Button hotKey6Button;
+        private Label hotKey6KeyLabel;
+        private Label hotKey6Label;
         private Label annotationParser;
-        private Label interceptorParser;
+        private Label hotKeysFooterLabel;
         private RadioButton dicParser;
         private TextBox m_TaskParser;
         private Label serverParser;
@@ -134,9 +134,9 @@ namespace @void
         private CheckBox _ValParser;
         private CheckBox m_StateParser;
         private CheckBox _StrategyParser;
-        private Button _SystemParser;
-        private Label _UtilsParser;
-        private Label m_DefinitionParser;
+        private Button hotKey3Button;
+        private Label hotKey3KeyLabel;
+        private Label hotKey3Label;
         private Label _ExporterParser;
         private PictureBox _DescriptorParser;
         private Button _InfoParser;
@@ -155,9 +155,9 @@ namespace @void
         private CheckBox _ValueParser;
         private CheckBox m_RegistryParser;
         private CheckBox _FactoryParser;
-        private Button _ModelParser;
-        private Label m_ExpressionParser;
-        private Label resolverParser;
+        private Button hotKey7Button;
+        private Label hotKey7KeyLabel;
+        private Label hotKey7Label;
         private TabPage _WatcherParser;
         private ColorDialog _ProxyParser;
         private Panel issuerParser;
@@ -216,7 +216,7 @@ namespace @void
         }
 
         /// <summary>
-        /// Builds the controls first, then fills them from the shared counter and settings objects.
+        /// Builds the controls first, then fills them from the shared hot-key and settings objects.
         /// Every control field is assigned in FillIdentifier, so nothing below may run before that
         /// call.
         /// </summary>
@@ -244,29 +244,29 @@ namespace @void
 
             try
             {
-                // When FindParser reports false, every counter reset button is disabled and the
-                // counter group caption is replaced with a red notice. The counters are still
+                // When FindParser reports false, every hot-key set button is disabled and the
+                // hot-key group caption is replaced with a red notice. The hot keys are still
                 // displayed below.
                 if (!PredicateCandidate.readerCandidate.FindParser())
                 {
-                    this.containerCandidate.Enabled = false;
-                    this.propertyCandidate.Enabled = false;
-                    this.procCandidate.Enabled = false;
-                    this.m_RecordParser.Enabled = false;
-                    this.m_ProducerParser.Enabled = false;
-                    this._SystemParser.Enabled = false;
-                    this.m_InitializerCandidate.Text = ReponseQueue.StartFilter(89020);
-                    this.m_InitializerCandidate.ForeColor = Color.Red;
+                    this.hotKey1Button.Enabled = false;
+                    this.hotKey2Button.Enabled = false;
+                    this.hotKey4Button.Enabled = false;
+                    this.hotKey5Button.Enabled = false;
+                    this.hotKey6Button.Enabled = false;
+                    this.hotKey3Button.Enabled = false;
+                    this.hotKeysGroup.Text = ReponseQueue.StartFilter(89020);
+                    this.hotKeysGroup.ForeColor = Color.Red;
                 }
 
-                // The first refresh of the counter labels. It leaves out m_ExpressionParser, which
-                // is only filled by InitIdentifier once the counter object raises its event.
-                this.structCandidate.Text = PredicateCandidate.readerCandidate.ManageParser().ToString();
-                this._SingletonCandidate.Text = PredicateCandidate.readerCandidate.PrintParser().ToString();
-                this._UtilsParser.Text = PredicateCandidate.readerCandidate.ResolveAttribute().ToString();
-                this.m_RegParser.Text = PredicateCandidate.readerCandidate.UpdateAttribute().ToString();
-                this.helperParser.Text = PredicateCandidate.readerCandidate.PopAttribute().ToString();
-                this.m_FilterParser.Text = PredicateCandidate.readerCandidate.AssetAttribute().ToString();
+                // The first refresh of the hot-key labels. It leaves out hotKey7KeyLabel, which
+                // is only filled by OnHotKeysChanged once the hot-key object raises its event.
+                this.hotKey1KeyLabel.Text = PredicateCandidate.readerCandidate.ManageParser().ToString();
+                this.hotKey2KeyLabel.Text = PredicateCandidate.readerCandidate.PrintParser().ToString();
+                this.hotKey3KeyLabel.Text = PredicateCandidate.readerCandidate.ResolveAttribute().ToString();
+                this.hotKey4KeyLabel.Text = PredicateCandidate.readerCandidate.UpdateAttribute().ToString();
+                this.hotKey5KeyLabel.Text = PredicateCandidate.readerCandidate.PopAttribute().ToString();
+                this.hotKey6KeyLabel.Text = PredicateCandidate.readerCandidate.AssetAttribute().ToString();
 
                 this.m_ConfigParser.Checked = PredicateCandidate.importerCandidate.Screenshot_Enable;
                 this.getterParser.Text = PredicateCandidate.importerCandidate.Screenshot_AutoDelay.ToString();
@@ -373,9 +373,9 @@ namespace @void
                 this.m_ClassParser.Text = PredicateCandidate.importerCandidate.ManageThread().ToString();
                 this._TokenParser.Text = PredicateCandidate.importerCandidate.PrintThread().ToString();
 
-                // Subscribes to counter changes and balance updates. The counter callback may
-                // arrive on another thread, so InitIdentifier marshals itself to the UI thread.
-                PredicateCandidate.readerCandidate.NewAttribute += new System.EventHandler(InitIdentifier);
+                // Subscribes to hot-key changes and balance updates. The hot-key callback may
+                // arrive on another thread, so OnHotKeysChanged marshals itself to the UI thread.
+                PredicateCandidate.readerCandidate.NewAttribute += new System.EventHandler(OnHotKeysChanged);
                 PredicateCandidate.poolCandidate.FlushPage(new System.EventHandler(PrepareIdentifier));
             }
             catch (Exception ex)
@@ -548,43 +548,43 @@ namespace @void
         }
 
         /// <summary>
-        /// Refreshes all seven counter labels. Counter events can be raised off the UI thread, so
+        /// Refreshes all seven hot-key labels. Hot-key events can be raised off the UI thread, so
         /// the call is re-posted with BeginInvoke, and control access happens only on the UI
         /// thread.
         /// </summary>
-        private void InitIdentifier(object v, EventArgs map)
+        private void OnHotKeysChanged(object v, EventArgs map)
         {
             if (this.InvokeRequired)
             {
                 // BeginInvoke queues the call and returns without waiting, so the raising thread
                 // is never blocked by the UI.
-                base.BeginInvoke(new CandidateQueue(this.InitIdentifier), new object[]
+                base.BeginInvoke(new CandidateQueue(this.OnHotKeysChanged), new object[]
                 {
                     v,
                     map
                 });
                 return;
             }
-            this.structCandidate.Text = PredicateCandidate.readerCandidate.ManageParser().ToString();
-            this._SingletonCandidate.Text = PredicateCandidate.readerCandidate.PrintParser().ToString();
-            this._UtilsParser.Text = PredicateCandidate.readerCandidate.ResolveAttribute().ToString();
-            this.m_RegParser.Text = PredicateCandidate.readerCandidate.UpdateAttribute().ToString();
-            this.helperParser.Text = PredicateCandidate.readerCandidate.PopAttribute().ToString();
-            this.m_FilterParser.Text = PredicateCandidate.readerCandidate.AssetAttribute().ToString();
-            this.m_ExpressionParser.Text = PredicateCandidate.readerCandidate.ConcatAttribute().ToString();
+            this.hotKey1KeyLabel.Text = PredicateCandidate.readerCandidate.ManageParser().ToString();
+            this.hotKey2KeyLabel.Text = PredicateCandidate.readerCandidate.PrintParser().ToString();
+            this.hotKey3KeyLabel.Text = PredicateCandidate.readerCandidate.ResolveAttribute().ToString();
+            this.hotKey4KeyLabel.Text = PredicateCandidate.readerCandidate.UpdateAttribute().ToString();
+            this.hotKey5KeyLabel.Text = PredicateCandidate.readerCandidate.PopAttribute().ToString();
+            this.hotKey6KeyLabel.Text = PredicateCandidate.readerCandidate.AssetAttribute().ToString();
+            this.hotKey7KeyLabel.Text = PredicateCandidate.readerCandidate.ConcatAttribute().ToString();
         }
 
         /// <summary>
-        /// Reset buttons. Each handler clears one counter by its index (1 to 7) and sets that label
-        /// to a fixed text, without reading the counter back. Index 0 is used by
+        /// Set buttons. Each handler has the next key pressed go to one hot key by its index (1 to 7)
+        /// and sets that label to a fixed text, without reading the hot key back. Index 0 is used by
         /// InstantiateIdentifier when the window is hidden.
         /// </summary>
-        private void ConcatIdentifier(object item, EventArgs attr)
+        private void HotKey1Button_Click(object item, EventArgs attr)
         {
             try
             {
                 PredicateCandidate.readerCandidate.ExcludeParser(1);
-                this.structCandidate.Text = ReponseQueue.StartFilter(89276);
+                this.hotKey1KeyLabel.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
             {
@@ -592,12 +592,12 @@ namespace @void
             }
         }
 
-        private void PushIdentifier(object i, EventArgs attr)
+        private void HotKey2Button_Click(object i, EventArgs attr)
         {
             try
             {
                 PredicateCandidate.readerCandidate.ExcludeParser(2);
-                this._SingletonCandidate.Text = ReponseQueue.StartFilter(89276);
+                this.hotKey2KeyLabel.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
             {
@@ -605,12 +605,12 @@ namespace @void
             }
         }
 
-        private void OrderIdentifier(object param, EventArgs b)
+        private void HotKey3Button_Click(object param, EventArgs b)
         {
             try
             {
                 PredicateCandidate.readerCandidate.ExcludeParser(3);
-                this._UtilsParser.Text = ReponseQueue.StartFilter(89276);
+                this.hotKey3KeyLabel.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
             {
@@ -618,12 +618,12 @@ namespace @void
             }
         }
 
-        private void NewIdentifier(object key, EventArgs cfg)
+        private void HotKey4Button_Click(object key, EventArgs cfg)
         {
             try
             {
                 PredicateCandidate.readerCandidate.ExcludeParser(4);
-                this.m_RegParser.Text = ReponseQueue.StartFilter(89276);
+                this.hotKey4KeyLabel.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
             {
@@ -631,12 +631,12 @@ namespace @void
             }
         }
 
-        private void InvokeIdentifier(object param, EventArgs counter)
+        private void HotKey5Button_Click(object param, EventArgs counter)
         {
             try
             {
                 PredicateCandidate.readerCandidate.ExcludeParser(5);
-                this.helperParser.Text = ReponseQueue.StartFilter(89276);
+                this.hotKey5KeyLabel.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
             {
@@ -644,12 +644,12 @@ namespace @void
             }
         }
 
-        private void CancelIdentifier(object v, EventArgs attr)
+        private void HotKey6Button_Click(object v, EventArgs attr)
         {
             try
             {
                 PredicateCandidate.readerCandidate.ExcludeParser(6);
-                this.m_FilterParser.Text = ReponseQueue.StartFilter(89276);
+                this.hotKey6KeyLabel.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
             {
@@ -657,12 +657,12 @@ namespace @void
             }
         }
 
-        private void SearchIdentifier(object reference, EventArgs cont)
+        private void HotKey7Button_Click(object reference, EventArgs cont)
         {
             try
             {
                 PredicateCandidate.readerCandidate.ExcludeParser(7);
-                this.m_ExpressionParser.Text = ReponseQueue.StartFilter(89276);
+                this.hotKey7KeyLabel.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
             {
@@ -800,8 +800,9 @@ namespace @void
         }
 
         /// <summary>
-        /// Closing the window resets counter 0, refreshes four labels, and then cancels the user's
-        /// close and hides the form; other closes (application exit, log-off, shutdown) go ahead.
+        /// Closing the window clears the hot-key selector (index 0), refreshes four labels, and
+        /// then cancels the user's close and hides the form; other closes (application exit,
+        /// log-off, shutdown) go ahead.
         /// Cancel and Hide sit outside the try, so the window hides even if the refresh fails, and
         /// the same instance can be shown again.
         /// </summary>
@@ -810,10 +811,10 @@ namespace @void
             try
             {
                 PredicateCandidate.readerCandidate.ExcludeParser(0);
-                this.structCandidate.Text = PredicateCandidate.readerCandidate.ManageParser().ToString();
-                this._SingletonCandidate.Text = PredicateCandidate.readerCandidate.PrintParser().ToString();
-                this.m_RegParser.Text = PredicateCandidate.readerCandidate.UpdateAttribute().ToString();
-                this.helperParser.Text = PredicateCandidate.readerCandidate.PopAttribute().ToString();
+                this.hotKey1KeyLabel.Text = PredicateCandidate.readerCandidate.ManageParser().ToString();
+                this.hotKey2KeyLabel.Text = PredicateCandidate.readerCandidate.PrintParser().ToString();
+                this.hotKey4KeyLabel.Text = PredicateCandidate.readerCandidate.UpdateAttribute().ToString();
+                this.hotKey5KeyLabel.Text = PredicateCandidate.readerCandidate.PopAttribute().ToString();
             }
             catch (Exception ex)
             {
@@ -1269,30 +1270,30 @@ namespace @void
             this.m_MappingParser = new CheckBox();
             this.roleParser = new GroupBox();
             this.policyParser = new CheckBox();
-            this._AdvisorCandidate = new TabPage();
-            this.interceptorParser = new Label();
-            this.m_InitializerCandidate = new GroupBox();
-            this._ModelParser = new Button();
-            this.m_ExpressionParser = new Label();
-            this.resolverParser = new Label();
-            this._SystemParser = new Button();
-            this._UtilsParser = new Label();
-            this.m_DefinitionParser = new Label();
-            this.m_ProducerParser = new Button();
-            this.m_FilterParser = new Label();
-            this.m_FacadeParser = new Label();
-            this.m_RecordParser = new Button();
-            this.helperParser = new Label();
-            this.threadParser = new Label();
-            this.procCandidate = new Button();
-            this.m_RegParser = new Label();
-            this.pageParser = new Label();
-            this.propertyCandidate = new Button();
-            this.containerCandidate = new Button();
-            this._SingletonCandidate = new Label();
-            this.structCandidate = new Label();
-            this._SpecificationCandidate = new Label();
-            this._BroadcasterCandidate = new Label();
+            this.hotKeysTab = new TabPage();
+            this.hotKeysFooterLabel = new Label();
+            this.hotKeysGroup = new GroupBox();
+            this.hotKey7Button = new Button();
+            this.hotKey7KeyLabel = new Label();
+            this.hotKey7Label = new Label();
+            this.hotKey3Button = new Button();
+            this.hotKey3KeyLabel = new Label();
+            this.hotKey3Label = new Label();
+            this.hotKey6Button = new Button();
+            this.hotKey6KeyLabel = new Label();
+            this.hotKey6Label = new Label();
+            this.hotKey5Button = new Button();
+            this.hotKey5KeyLabel = new Label();
+            this.hotKey5Label = new Label();
+            this.hotKey4Button = new Button();
+            this.hotKey4KeyLabel = new Label();
+            this.hotKey4Label = new Label();
+            this.hotKey2Button = new Button();
+            this.hotKey1Button = new Button();
+            this.hotKey2KeyLabel = new Label();
+            this.hotKey1KeyLabel = new Label();
+            this.hotKey2Label = new Label();
+            this.hotKey1Label = new Label();
             this.candidateParser = new TabPage();
             this.invocationParser = new Label();
             this.iteratorParser = new GroupBox();
@@ -1378,8 +1379,8 @@ namespace @void
             this.m_ReponseParser.SuspendLayout();
             this.m_RequestParser.SuspendLayout();
             this.roleParser.SuspendLayout();
-            this._AdvisorCandidate.SuspendLayout();
-            this.m_InitializerCandidate.SuspendLayout();
+            this.hotKeysTab.SuspendLayout();
+            this.hotKeysGroup.SuspendLayout();
             this.candidateParser.SuspendLayout();
             this.iteratorParser.SuspendLayout();
             this.listenerParser.SuspendLayout();
@@ -1413,7 +1414,7 @@ namespace @void
             ((System.ComponentModel.ISupportInitialize)this._ParameterParser).BeginInit();
             base.SuspendLayout();
             this.workerCandidate.Controls.Add(this.m_RepositoryParser);
-            this.workerCandidate.Controls.Add(this._AdvisorCandidate);
+            this.workerCandidate.Controls.Add(this.hotKeysTab);
             this.workerCandidate.Controls.Add(this.candidateParser);
             this.workerCandidate.Controls.Add(this.listenerParser);
             this.workerCandidate.Controls.Add(this.templateParser);
@@ -1546,191 +1547,191 @@ namespace @void
             this.policyParser.TabIndex = 0;
             this.policyParser.Text = ReponseQueue.StartFilter(90920);
             this.policyParser.UseVisualStyleBackColor = true;
-            this._AdvisorCandidate.Controls.Add(this.interceptorParser);
-            this._AdvisorCandidate.Controls.Add(this.m_InitializerCandidate);
-            this._AdvisorCandidate.Location = new Point(4, 22);
-            this._AdvisorCandidate.Name = ReponseQueue.StartFilter(77040);
-            this._AdvisorCandidate.Padding = new Padding(3);
-            this._AdvisorCandidate.Size = new Size(288, 461);
-            this._AdvisorCandidate.TabIndex = 0;
-            this._AdvisorCandidate.Text = ReponseQueue.StartFilter(90978);
-            this._AdvisorCandidate.UseVisualStyleBackColor = true;
-            this.interceptorParser.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
-            this.interceptorParser.AutoSize = true;
-            this.interceptorParser.ForeColor = Color.DimGray;
-            this.interceptorParser.Location = new Point(-3, 448);
-            this.interceptorParser.Name = ReponseQueue.StartFilter(91000);
-            this.interceptorParser.Size = new Size(116, 13);
-            this.interceptorParser.TabIndex = 9;
-            this.interceptorParser.Text = ReponseQueue.StartFilter(90076);
-            this.m_InitializerCandidate.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
-            this.m_InitializerCandidate.Controls.Add(this._ModelParser);
-            this.m_InitializerCandidate.Controls.Add(this.m_ExpressionParser);
-            this.m_InitializerCandidate.Controls.Add(this.resolverParser);
-            this.m_InitializerCandidate.Controls.Add(this._SystemParser);
-            this.m_InitializerCandidate.Controls.Add(this._UtilsParser);
-            this.m_InitializerCandidate.Controls.Add(this.m_DefinitionParser);
-            this.m_InitializerCandidate.Controls.Add(this.m_ProducerParser);
-            this.m_InitializerCandidate.Controls.Add(this.m_FilterParser);
-            this.m_InitializerCandidate.Controls.Add(this.m_FacadeParser);
-            this.m_InitializerCandidate.Controls.Add(this.m_RecordParser);
-            this.m_InitializerCandidate.Controls.Add(this.helperParser);
-            this.m_InitializerCandidate.Controls.Add(this.threadParser);
-            this.m_InitializerCandidate.Controls.Add(this.procCandidate);
-            this.m_InitializerCandidate.Controls.Add(this.m_RegParser);
-            this.m_InitializerCandidate.Controls.Add(this.pageParser);
-            this.m_InitializerCandidate.Controls.Add(this.propertyCandidate);
-            this.m_InitializerCandidate.Controls.Add(this.containerCandidate);
-            this.m_InitializerCandidate.Controls.Add(this._SingletonCandidate);
-            this.m_InitializerCandidate.Controls.Add(this.structCandidate);
-            this.m_InitializerCandidate.Controls.Add(this._SpecificationCandidate);
-            this.m_InitializerCandidate.Controls.Add(this._BroadcasterCandidate);
-            this.m_InitializerCandidate.Location = new Point(0, 3);
-            this.m_InitializerCandidate.Name = ReponseQueue.StartFilter(79042);
-            this.m_InitializerCandidate.Size = new Size(288, 195);
-            this.m_InitializerCandidate.TabIndex = 1;
-            this.m_InitializerCandidate.TabStop = false;
-            this.m_InitializerCandidate.Text = ReponseQueue.StartFilter(91018);
-            this._ModelParser.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
-            this._ModelParser.Location = new Point(241, 162);
-            this._ModelParser.Name = ReponseQueue.StartFilter(91040);
-            this._ModelParser.Size = new Size(41, 23);
-            this._ModelParser.TabIndex = 20;
-            this._ModelParser.Text = ReponseQueue.StartFilter(91058);
-            this._ModelParser.UseVisualStyleBackColor = true;
-            this._ModelParser.Click += SearchIdentifier;
-            this.m_ExpressionParser.AutoSize = true;
-            this.m_ExpressionParser.Location = new Point(94, 167);
-            this.m_ExpressionParser.Name = ReponseQueue.StartFilter(91068);
-            this.m_ExpressionParser.Size = new Size(90, 13);
-            this.m_ExpressionParser.TabIndex = 19;
-            this.m_ExpressionParser.Text = ReponseQueue.StartFilter(91110);
-            this.resolverParser.AutoSize = true;
-            this.resolverParser.Location = new Point(6, 167);
-            this.resolverParser.Name = ReponseQueue.StartFilter(79716);
-            this.resolverParser.Size = new Size(84, 13);
-            this.resolverParser.TabIndex = 18;
-            this.resolverParser.Text = ReponseQueue.StartFilter(91142);
-            this._SystemParser.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
-            this._SystemParser.Location = new Point(241, 61);
-            this._SystemParser.Name = ReponseQueue.StartFilter(91176);
-            this._SystemParser.Size = new Size(41, 23);
-            this._SystemParser.TabIndex = 17;
-            this._SystemParser.Text = ReponseQueue.StartFilter(91058);
-            this._SystemParser.UseVisualStyleBackColor = true;
-            this._SystemParser.Click += OrderIdentifier;
-            this._UtilsParser.AutoSize = true;
-            this._UtilsParser.Location = new Point(94, 66);
-            this._UtilsParser.Name = ReponseQueue.StartFilter(91194);
-            this._UtilsParser.Size = new Size(19, 13);
-            this._UtilsParser.TabIndex = 16;
-            this._UtilsParser.Text = ReponseQueue.StartFilter(91240);
-            this.m_DefinitionParser.AutoSize = true;
-            this.m_DefinitionParser.Location = new Point(6, 66);
-            this.m_DefinitionParser.Name = ReponseQueue.StartFilter(91248);
-            this.m_DefinitionParser.Size = new Size(75, 13);
-            this.m_DefinitionParser.TabIndex = 15;
-            this.m_DefinitionParser.Text = ReponseQueue.StartFilter(91266);
-            this.m_ProducerParser.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
-            this.m_ProducerParser.Location = new Point(241, 136);
-            this.m_ProducerParser.Name = ReponseQueue.StartFilter(91296);
-            this.m_ProducerParser.Size = new Size(41, 23);
-            this.m_ProducerParser.TabIndex = 14;
-            this.m_ProducerParser.Text = ReponseQueue.StartFilter(91058);
-            this.m_ProducerParser.UseVisualStyleBackColor = true;
-            this.m_ProducerParser.Click += CancelIdentifier;
-            this.m_FilterParser.AutoSize = true;
-            this.m_FilterParser.Location = new Point(94, 141);
-            this.m_FilterParser.Name = ReponseQueue.StartFilter(91314);
-            this.m_FilterParser.Size = new Size(33, 13);
-            this.m_FilterParser.TabIndex = 13;
-            this.m_FilterParser.Text = ReponseQueue.StartFilter(91342);
-            this.m_FacadeParser.AutoSize = true;
-            this.m_FacadeParser.Location = new Point(6, 141);
-            this.m_FacadeParser.Name = ReponseQueue.StartFilter(91358);
-            this.m_FacadeParser.Size = new Size(72, 13);
-            this.m_FacadeParser.TabIndex = 12;
-            this.m_FacadeParser.Text = ReponseQueue.StartFilter(91376);
-            this.m_RecordParser.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
-            this.m_RecordParser.Location = new Point(241, 111);
-            this.m_RecordParser.Name = ReponseQueue.StartFilter(91406);
-            this.m_RecordParser.Size = new Size(41, 23);
-            this.m_RecordParser.TabIndex = 11;
-            this.m_RecordParser.Text = ReponseQueue.StartFilter(91058);
-            this.m_RecordParser.UseVisualStyleBackColor = true;
-            this.m_RecordParser.Click += InvokeIdentifier;
-            this.helperParser.AutoSize = true;
-            this.helperParser.Location = new Point(94, 116);
-            this.helperParser.Name = ReponseQueue.StartFilter(91424);
-            this.helperParser.Size = new Size(25, 13);
-            this.helperParser.TabIndex = 10;
-            this.helperParser.Text = ReponseQueue.StartFilter(91446);
-            this.threadParser.AutoSize = true;
-            this.threadParser.Location = new Point(6, 116);
-            this.threadParser.Name = ReponseQueue.StartFilter(78712);
-            this.threadParser.Size = new Size(58, 13);
-            this.threadParser.TabIndex = 9;
-            this.threadParser.Text = ReponseQueue.StartFilter(91456);
-            this.procCandidate.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
-            this.procCandidate.Location = new Point(241, 86);
-            this.procCandidate.Name = ReponseQueue.StartFilter(91476);
-            this.procCandidate.Size = new Size(41, 23);
-            this.procCandidate.TabIndex = 8;
-            this.procCandidate.Text = ReponseQueue.StartFilter(91058);
-            this.procCandidate.UseVisualStyleBackColor = true;
-            this.procCandidate.Click += NewIdentifier;
-            this.m_RegParser.AutoSize = true;
-            this.m_RegParser.Location = new Point(94, 91);
-            this.m_RegParser.Name = ReponseQueue.StartFilter(91494);
-            this.m_RegParser.Size = new Size(62, 13);
-            this.m_RegParser.TabIndex = 7;
-            this.m_RegParser.Text = ReponseQueue.StartFilter(91526);
-            this.pageParser.AutoSize = true;
-            this.pageParser.Location = new Point(6, 91);
-            this.pageParser.Name = ReponseQueue.StartFilter(78942);
-            this.pageParser.Size = new Size(60, 13);
-            this.pageParser.TabIndex = 6;
-            this.pageParser.Text = ReponseQueue.StartFilter(91552);
-            this.propertyCandidate.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
-            this.propertyCandidate.Location = new Point(241, 36);
-            this.propertyCandidate.Name = ReponseQueue.StartFilter(91576);
-            this.propertyCandidate.Size = new Size(41, 23);
-            this.propertyCandidate.TabIndex = 5;
-            this.propertyCandidate.Text = ReponseQueue.StartFilter(91058);
-            this.propertyCandidate.UseVisualStyleBackColor = true;
-            this.propertyCandidate.Click += PushIdentifier;
-            this.containerCandidate.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
-            this.containerCandidate.Location = new Point(241, 11);
-            this.containerCandidate.Name = ReponseQueue.StartFilter(91594);
-            this.containerCandidate.Size = new Size(41, 23);
-            this.containerCandidate.TabIndex = 4;
-            this.containerCandidate.Text = ReponseQueue.StartFilter(91058);
-            this.containerCandidate.UseVisualStyleBackColor = true;
-            this.containerCandidate.Click += ConcatIdentifier;
-            this._SingletonCandidate.AutoSize = true;
-            this._SingletonCandidate.Location = new Point(94, 41);
-            this._SingletonCandidate.Name = ReponseQueue.StartFilter(91612);
-            this._SingletonCandidate.Size = new Size(25, 13);
-            this._SingletonCandidate.TabIndex = 3;
-            this._SingletonCandidate.Text = ReponseQueue.StartFilter(91652);
-            this.structCandidate.AutoSize = true;
-            this.structCandidate.Location = new Point(94, 16);
-            this.structCandidate.Name = ReponseQueue.StartFilter(91662);
-            this.structCandidate.Size = new Size(25, 13);
-            this.structCandidate.TabIndex = 2;
-            this.structCandidate.Text = ReponseQueue.StartFilter(91700);
-            this._SpecificationCandidate.AutoSize = true;
-            this._SpecificationCandidate.Location = new Point(6, 41);
-            this._SpecificationCandidate.Name = ReponseQueue.StartFilter(64726);
-            this._SpecificationCandidate.Size = new Size(75, 13);
-            this._SpecificationCandidate.TabIndex = 1;
-            this._SpecificationCandidate.Text = ReponseQueue.StartFilter(91710);
-            this._BroadcasterCandidate.AutoSize = true;
-            this._BroadcasterCandidate.Location = new Point(6, 16);
-            this._BroadcasterCandidate.Name = ReponseQueue.StartFilter(63006);
-            this._BroadcasterCandidate.Size = new Size(50, 13);
-            this._BroadcasterCandidate.TabIndex = 0;
-            this._BroadcasterCandidate.Text = ReponseQueue.StartFilter(91740);
+            this.hotKeysTab.Controls.Add(this.hotKeysFooterLabel);
+            this.hotKeysTab.Controls.Add(this.hotKeysGroup);
+            this.hotKeysTab.Location = new Point(4, 22);
+            this.hotKeysTab.Name = ReponseQueue.StartFilter(77040);
+            this.hotKeysTab.Padding = new Padding(3);
+            this.hotKeysTab.Size = new Size(288, 461);
+            this.hotKeysTab.TabIndex = 0;
+            this.hotKeysTab.Text = ReponseQueue.StartFilter(90978);
+            this.hotKeysTab.UseVisualStyleBackColor = true;
+            this.hotKeysFooterLabel.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
+            this.hotKeysFooterLabel.AutoSize = true;
+            this.hotKeysFooterLabel.ForeColor = Color.DimGray;
+            this.hotKeysFooterLabel.Location = new Point(-3, 448);
+            this.hotKeysFooterLabel.Name = ReponseQueue.StartFilter(91000);
+            this.hotKeysFooterLabel.Size = new Size(116, 13);
+            this.hotKeysFooterLabel.TabIndex = 9;
+            this.hotKeysFooterLabel.Text = ReponseQueue.StartFilter(90076);
+            this.hotKeysGroup.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
+            this.hotKeysGroup.Controls.Add(this.hotKey7Button);
+            this.hotKeysGroup.Controls.Add(this.hotKey7KeyLabel);
+            this.hotKeysGroup.Controls.Add(this.hotKey7Label);
+            this.hotKeysGroup.Controls.Add(this.hotKey3Button);
+            this.hotKeysGroup.Controls.Add(this.hotKey3KeyLabel);
+            this.hotKeysGroup.Controls.Add(this.hotKey3Label);
+            this.hotKeysGroup.Controls.Add(this.hotKey6Button);
+            this.hotKeysGroup.Controls.Add(this.hotKey6KeyLabel);
+            this.hotKeysGroup.Controls.Add(this.hotKey6Label);
+            this.hotKeysGroup.Controls.Add(this.hotKey5Button);
+            this.hotKeysGroup.Controls.Add(this.hotKey5KeyLabel);
+            this.hotKeysGroup.Controls.Add(this.hotKey5Label);
+            this.hotKeysGroup.Controls.Add(this.hotKey4Button);
+            this.hotKeysGroup.Controls.Add(this.hotKey4KeyLabel);
+            this.hotKeysGroup.Controls.Add(this.hotKey4Label);
+            this.hotKeysGroup.Controls.Add(this.hotKey2Button);
+            this.hotKeysGroup.Controls.Add(this.hotKey1Button);
+            this.hotKeysGroup.Controls.Add(this.hotKey2KeyLabel);
+            this.hotKeysGroup.Controls.Add(this.hotKey1KeyLabel);
+            this.hotKeysGroup.Controls.Add(this.hotKey2Label);
+            this.hotKeysGroup.Controls.Add(this.hotKey1Label);
+            this.hotKeysGroup.Location = new Point(0, 3);
+            this.hotKeysGroup.Name = ReponseQueue.StartFilter(79042);
+            this.hotKeysGroup.Size = new Size(288, 195);
+            this.hotKeysGroup.TabIndex = 1;
+            this.hotKeysGroup.TabStop = false;
+            this.hotKeysGroup.Text = ReponseQueue.StartFilter(91018);
+            this.hotKey7Button.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
+            this.hotKey7Button.Location = new Point(241, 162);
+            this.hotKey7Button.Name = ReponseQueue.StartFilter(91040);
+            this.hotKey7Button.Size = new Size(41, 23);
+            this.hotKey7Button.TabIndex = 20;
+            this.hotKey7Button.Text = ReponseQueue.StartFilter(91058);
+            this.hotKey7Button.UseVisualStyleBackColor = true;
+            this.hotKey7Button.Click += HotKey7Button_Click;
+            this.hotKey7KeyLabel.AutoSize = true;
+            this.hotKey7KeyLabel.Location = new Point(94, 167);
+            this.hotKey7KeyLabel.Name = ReponseQueue.StartFilter(91068);
+            this.hotKey7KeyLabel.Size = new Size(90, 13);
+            this.hotKey7KeyLabel.TabIndex = 19;
+            this.hotKey7KeyLabel.Text = ReponseQueue.StartFilter(91110);
+            this.hotKey7Label.AutoSize = true;
+            this.hotKey7Label.Location = new Point(6, 167);
+            this.hotKey7Label.Name = ReponseQueue.StartFilter(79716);
+            this.hotKey7Label.Size = new Size(84, 13);
+            this.hotKey7Label.TabIndex = 18;
+            this.hotKey7Label.Text = ReponseQueue.StartFilter(91142);
+            this.hotKey3Button.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
+            this.hotKey3Button.Location = new Point(241, 61);
+            this.hotKey3Button.Name = ReponseQueue.StartFilter(91176);
+            this.hotKey3Button.Size = new Size(41, 23);
+            this.hotKey3Button.TabIndex = 17;
+            this.hotKey3Button.Text = ReponseQueue.StartFilter(91058);
+            this.hotKey3Button.UseVisualStyleBackColor = true;
+            this.hotKey3Button.Click += HotKey3Button_Click;
+            this.hotKey3KeyLabel.AutoSize = true;
+            this.hotKey3KeyLabel.Location = new Point(94, 66);
+            this.hotKey3KeyLabel.Name = ReponseQueue.StartFilter(91194);
+            this.hotKey3KeyLabel.Size = new Size(19, 13);
+            this.hotKey3KeyLabel.TabIndex = 16;
+            this.hotKey3KeyLabel.Text = ReponseQueue.StartFilter(91240);
+            this.hotKey3Label.AutoSize = true;
+            this.hotKey3Label.Location = new Point(6, 66);
+            this.hotKey3Label.Name = ReponseQueue.StartFilter(91248);
+            this.hotKey3Label.Size = new Size(75, 13);
+            this.hotKey3Label.TabIndex = 15;
+            this.hotKey3Label.Text = ReponseQueue.StartFilter(91266);
+            this.hotKey6Button.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
+            this.hotKey6Button.Location = new Point(241, 136);
+            this.hotKey6Button.Name = ReponseQueue.StartFilter(91296);
+            this.hotKey6Button.Size = new Size(41, 23);
+            this.hotKey6Button.TabIndex = 14;
+            this.hotKey6Button.Text = ReponseQueue.StartFilter(91058);
+            this.hotKey6Button.UseVisualStyleBackColor = true;
+            this.hotKey6Button.Click += HotKey6Button_Click;
+            this.hotKey6KeyLabel.AutoSize = true;
+            this.hotKey6KeyLabel.Location = new Point(94, 141);
+            this.hotKey6KeyLabel.Name = ReponseQueue.StartFilter(91314);
+            this.hotKey6KeyLabel.Size = new Size(33, 13);
+            this.hotKey6KeyLabel.TabIndex = 13;
+            this.hotKey6KeyLabel.Text = ReponseQueue.StartFilter(91342);
+            this.hotKey6Label.AutoSize = true;
+            this.hotKey6Label.Location = new Point(6, 141);
+            this.hotKey6Label.Name = ReponseQueue.StartFilter(91358);
+            this.hotKey6Label.Size = new Size(72, 13);
+            this.hotKey6Label.TabIndex = 12;
+            this.hotKey6Label.Text = ReponseQueue.StartFilter(91376);
+            this.hotKey5Button.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
+            this.hotKey5Button.Location = new Point(241, 111);
+            this.hotKey5Button.Name = ReponseQueue.StartFilter(91406);
+            this.hotKey5Button.Size = new Size(41, 23);
+            this.hotKey5Button.TabIndex = 11;
+            this.hotKey5Button.Text = ReponseQueue.StartFilter(91058);
+            this.hotKey5Button.UseVisualStyleBackColor = true;
+            this.hotKey5Button.Click += HotKey5Button_Click;
+            this.hotKey5KeyLabel.AutoSize = true;
+            this.hotKey5KeyLabel.Location = new Point(94, 116);
+            this.hotKey5KeyLabel.Name = ReponseQueue.StartFilter(91424);
+            this.hotKey5KeyLabel.Size = new Size(25, 13);
+            this.hotKey5KeyLabel.TabIndex = 10;
+            this.hotKey5KeyLabel.Text = ReponseQueue.StartFilter(91446);
+            this.hotKey5Label.AutoSize = true;
+            this.hotKey5Label.Location = new Point(6, 116);
+            this.hotKey5Label.Name = ReponseQueue.StartFilter(78712);
+            this.hotKey5Label.Size = new Size(58, 13);
+            this.hotKey5Label.TabIndex = 9;
+            this.hotKey5Label.Text = ReponseQueue.StartFilter(91456);
+            this.hotKey4Button.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
+            this.hotKey4Button.Location = new Point(241, 86);
+            this.hotKey4Button.Name = ReponseQueue.StartFilter(91476);
+            this.hotKey4Button.Size = new Size(41, 23);
+            this.hotKey4Button.TabIndex = 8;
+            this.hotKey4Button.Text = ReponseQueue.StartFilter(91058);
+            this.hotKey4Button.UseVisualStyleBackColor = true;
+            this.hotKey4Button.Click += HotKey4Button_Click;
+            this.hotKey4KeyLabel.AutoSize = true;
+            this.hotKey4KeyLabel.Location = new Point(94, 91);
+            this.hotKey4KeyLabel.Name = ReponseQueue.StartFilter(91494);
+            this.hotKey4KeyLabel.Size = new Size(62, 13);
+            this.hotKey4KeyLabel.TabIndex = 7;
+            this.hotKey4KeyLabel.Text = ReponseQueue.StartFilter(91526);
+            this.hotKey4Label.AutoSize = true;
+            this.hotKey4Label.Location = new Point(6, 91);
+            this.hotKey4Label.Name = ReponseQueue.StartFilter(78942);
+            this.hotKey4Label.Size = new Size(60, 13);
+            this.hotKey4Label.TabIndex = 6;
+            this.hotKey4Label.Text = ReponseQueue.StartFilter(91552);
+            this.hotKey2Button.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
+            this.hotKey2Button.Location = new Point(241, 36);
+            this.hotKey2Button.Name = ReponseQueue.StartFilter(91576);
+            this.hotKey2Button.Size = new Size(41, 23);
+            this.hotKey2Button.TabIndex = 5;
+            this.hotKey2Button.Text = ReponseQueue.StartFilter(91058);
+            this.hotKey2Button.UseVisualStyleBackColor = true;
+            this.hotKey2Button.Click += HotKey2Button_Click;
+            this.hotKey1Button.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
+            this.hotKey1Button.Location = new Point(241, 11);
+            this.hotKey1Button.Name = ReponseQueue.StartFilter(91594);
+            this.hotKey1Button.Size = new Size(41, 23);
+            this.hotKey1Button.TabIndex = 4;
+            this.hotKey1Button.Text = ReponseQueue.StartFilter(91058);
+            this.hotKey1Button.UseVisualStyleBackColor = true;
+            this.hotKey1Button.Click += HotKey1Button_Click;
+            this.hotKey2KeyLabel.AutoSize = true;
+            this.hotKey2KeyLabel.Location = new Point(94, 41);
+            this.hotKey2KeyLabel.Name = ReponseQueue.StartFilter(91612);
+            this.hotKey2KeyLabel.Size = new Size(25, 13);
+            this.hotKey2KeyLabel.TabIndex = 3;
+            this.hotKey2KeyLabel.Text = ReponseQueue.StartFilter(91652);
+            this.hotKey1KeyLabel.AutoSize = true;
+            this.hotKey1KeyLabel.Location = new Point(94, 16);
+            this.hotKey1KeyLabel.Name = ReponseQueue.StartFilter(91662);
+            this.hotKey1KeyLabel.Size = new Size(25, 13);
+            this.hotKey1KeyLabel.TabIndex = 2;
+            this.hotKey1KeyLabel.Text = ReponseQueue.StartFilter(91700);
+            this.hotKey2Label.AutoSize = true;
+            this.hotKey2Label.Location = new Point(6, 41);
+            this.hotKey2Label.Name = ReponseQueue.StartFilter(64726);
+            this.hotKey2Label.Size = new Size(75, 13);
+            this.hotKey2Label.TabIndex = 1;
+            this.hotKey2Label.Text = ReponseQueue.StartFilter(91710);
+            this.hotKey1Label.AutoSize = true;
+            this.hotKey1Label.Location = new Point(6, 16);
+            this.hotKey1Label.Name = ReponseQueue.StartFilter(63006);
+            this.hotKey1Label.Size = new Size(50, 13);
+            this.hotKey1Label.TabIndex = 0;
+            this.hotKey1Label.Text = ReponseQueue.StartFilter(91740);
             this.candidateParser.Controls.Add(this.invocationParser);
             this.candidateParser.Controls.Add(this.iteratorParser);
             this.candidateParser.Controls.Add(this._ParserParser);
@@ -2400,10 +2401,10 @@ namespace @void
             this.m_RequestParser.PerformLayout();
             this.roleParser.ResumeLayout(false);
             this.roleParser.PerformLayout();
-            this._AdvisorCandidate.ResumeLayout(false);
-            this._AdvisorCandidate.PerformLayout();
-            this.m_InitializerCandidate.ResumeLayout(false);
-            this.m_InitializerCandidate.PerformLayout();
+            this.hotKeysTab.ResumeLayout(false);
+            this.hotKeysTab.PerformLayout();
+            this.hotKeysGroup.ResumeLayout(false);
+            this.hotKeysGroup.PerformLayout();
             this.candidateParser.ResumeLayout(false);
             this.candidateParser.PerformLayout();
             this.iteratorParser.ResumeLayout(false);
@@ -2448,7 +2449,7 @@ namespace @void
         }
 
         /// <summary>
-        /// Signature used to re-post InitIdentifier through BeginInvoke.
+        /// Signature used to re-post OnHotKeysChanged through BeginInvoke.
         /// </summary>
         private delegate void CandidateQueue(object sender, EventArgs e);
     }
