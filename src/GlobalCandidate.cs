@@ -109,24 +109,24 @@ namespace @void
         private GroupBox iteratorParser;
         private TextBox _IdentifierParser;
         private Label invocationParser;
-        private TabPage m_RepositoryParser;
+        private TabPage generalTab;
         private CheckBox policyParser;
         private GroupBox m_RequestParser;
         private CheckBox m_MappingParser;
         private GroupBox roleParser;
-        private GroupBox m_ReponseParser;
-        private TextBox getterParser;
-        private Label _IndexerParser;
+        private GroupBox screenshotGroup;
+        private TextBox autoDelayTextBox;
+        private Label autoDelayLabel;
         private Button hotKey6Button;
         private Label hotKey6KeyLabel;
         private Label hotKey6Label;
-        private Label annotationParser;
+        private Label generalFooterLabel;
         private Label hotKeysFooterLabel;
-        private RadioButton dicParser;
-        private TextBox m_TaskParser;
-        private Label serverParser;
-        private RadioButton _PrototypeParser;
-        private CheckBox m_ConfigParser;
+        private RadioButton pngRadioButton;
+        private TextBox jpegQualityTextBox;
+        private Label jpegQualityLabel;
+        private RadioButton jpegRadioButton;
+        private CheckBox screenshotEnableCheckBox;
         private TabPage listenerParser;
         private CheckBox m_DecoratorParser;
         private Label _ProductParser;
@@ -194,7 +194,7 @@ namespace @void
         private Label _ProcessParser;
         private Label m_TokenizerParser;
         private Label methodParser;
-        private Label _MerchantParser;
+        private Label screenshotNoteLabel;
         private Label _GlobalParser;
         private TextBox _TokenParser;
         private Label m_ParamParser;
@@ -268,21 +268,21 @@ namespace @void
                 this.hotKey5KeyLabel.Text = PredicateCandidate.readerCandidate.PopAttribute().ToString();
                 this.hotKey6KeyLabel.Text = PredicateCandidate.readerCandidate.AssetAttribute().ToString();
 
-                this.m_ConfigParser.Checked = PredicateCandidate.importerCandidate.Screenshot_Enable;
-                this.getterParser.Text = PredicateCandidate.importerCandidate.Screenshot_AutoDelay.ToString();
+                this.screenshotEnableCheckBox.Checked = PredicateCandidate.importerCandidate.Screenshot_Enable;
+                this.autoDelayTextBox.Text = PredicateCandidate.importerCandidate.Screenshot_AutoDelay.ToString();
 
                 // The two radio buttons form one group, so checking one unchecks the other. Only
-                // dicParser has a CheckedChanged handler, and AddIdentifier reads dicParser for
+                // pngRadioButton has a CheckedChanged handler, and PngRadioButton_CheckedChanged reads pngRadioButton for
                 // either choice.
                 if (PredicateCandidate.importerCandidate.Screenshot_IsPng)
                 {
-                    this.dicParser.Checked = true;
+                    this.pngRadioButton.Checked = true;
                 }
                 else
                 {
-                    this._PrototypeParser.Checked = true;
+                    this.jpegRadioButton.Checked = true;
                 }
-                this.m_TaskParser.Text = PredicateCandidate.importerCandidate.Screenshot_JpegQuality.ToString();
+                this.jpegQualityTextBox.Text = PredicateCandidate.importerCandidate.Screenshot_JpegQuality.ToString();
 
                 this._ParameterParser.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Ore1;
                 this._VisitorParser.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Ore2;
@@ -752,28 +752,28 @@ namespace @void
         /// is replaced with the stored delay, and that replacement fires this handler again with a
         /// valid value.
         /// </summary>
-        private void CreateIdentifier(object sender, EventArgs reg)
+        private void AutoDelayTextBox_TextChanged(object sender, EventArgs reg)
         {
-            if (this.getterParser.Text != "")
+            if (this.autoDelayTextBox.Text != "")
             {
                 int screenshot_AutoDelay;
-                if (int.TryParse(this.getterParser.Text, out screenshot_AutoDelay))
+                if (int.TryParse(this.autoDelayTextBox.Text, out screenshot_AutoDelay))
                 {
                     PredicateCandidate.importerCandidate.Screenshot_AutoDelay = screenshot_AutoDelay;
                     return;
                 }
-                this.getterParser.Text = PredicateCandidate.importerCandidate.Screenshot_AutoDelay.ToString();
+                this.autoDelayTextBox.Text = PredicateCandidate.importerCandidate.Screenshot_AutoDelay.ToString();
             }
         }
 
-        private void ReflectIdentifier(object spec, EventArgs counter)
+        private void ScreenshotEnableCheckBox_CheckedChanged(object spec, EventArgs counter)
         {
-            PredicateCandidate.importerCandidate.Screenshot_Enable = this.m_ConfigParser.Checked;
+            PredicateCandidate.importerCandidate.Screenshot_Enable = this.screenshotEnableCheckBox.Checked;
         }
 
-        private void AddIdentifier(object reference, EventArgs vis)
+        private void PngRadioButton_CheckedChanged(object reference, EventArgs vis)
         {
-            if (this.dicParser.Checked)
+            if (this.pngRadioButton.Checked)
             {
                 PredicateCandidate.importerCandidate.Screenshot_IsPng = true;
                 return;
@@ -785,17 +785,17 @@ namespace @void
         /// Quality is stored clamped to 5..100. For example, 3 is stored as 5 and 250 as 100. The
         /// box keeps the typed text, so it can show a value different from the stored one.
         /// </summary>
-        private void SetIdentifier(object info, EventArgs result)
+        private void JpegQualityTextBox_TextChanged(object info, EventArgs result)
         {
-            if (this.m_TaskParser.Text != "")
+            if (this.jpegQualityTextBox.Text != "")
             {
                 int screenshot_JpegQuality;
-                if (int.TryParse(this.m_TaskParser.Text, out screenshot_JpegQuality))
+                if (int.TryParse(this.jpegQualityTextBox.Text, out screenshot_JpegQuality))
                 {
                     PredicateCandidate.importerCandidate.Screenshot_JpegQuality = Math.Min(Math.Max(screenshot_JpegQuality, 5), 100);
                     return;
                 }
-                this.m_TaskParser.Text = PredicateCandidate.importerCandidate.Screenshot_JpegQuality.ToString();
+                this.jpegQualityTextBox.Text = PredicateCandidate.importerCandidate.Screenshot_JpegQuality.ToString();
             }
         }
 
@@ -1255,17 +1255,17 @@ namespace @void
             this._WriterCandidate = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(GlobalCandidate));
             this.workerCandidate = new TabControl();
-            this.m_RepositoryParser = new TabPage();
-            this.annotationParser = new Label();
-            this.m_ReponseParser = new GroupBox();
-            this._MerchantParser = new Label();
-            this.m_ConfigParser = new CheckBox();
-            this.m_TaskParser = new TextBox();
-            this.serverParser = new Label();
-            this._PrototypeParser = new RadioButton();
-            this.dicParser = new RadioButton();
-            this.getterParser = new TextBox();
-            this._IndexerParser = new Label();
+            this.generalTab = new TabPage();
+            this.generalFooterLabel = new Label();
+            this.screenshotGroup = new GroupBox();
+            this.screenshotNoteLabel = new Label();
+            this.screenshotEnableCheckBox = new CheckBox();
+            this.jpegQualityTextBox = new TextBox();
+            this.jpegQualityLabel = new Label();
+            this.jpegRadioButton = new RadioButton();
+            this.pngRadioButton = new RadioButton();
+            this.autoDelayTextBox = new TextBox();
+            this.autoDelayLabel = new Label();
             this.m_RequestParser = new GroupBox();
             this.m_MappingParser = new CheckBox();
             this.roleParser = new GroupBox();
@@ -1375,8 +1375,8 @@ namespace @void
             this._ProxyParser = new ColorDialog();
             this.m_ManagerParser = new Label();
             this.workerCandidate.SuspendLayout();
-            this.m_RepositoryParser.SuspendLayout();
-            this.m_ReponseParser.SuspendLayout();
+            this.generalTab.SuspendLayout();
+            this.screenshotGroup.SuspendLayout();
             this.m_RequestParser.SuspendLayout();
             this.roleParser.SuspendLayout();
             this.hotKeysTab.SuspendLayout();
@@ -1413,7 +1413,7 @@ namespace @void
             ((System.ComponentModel.ISupportInitialize)this._InstanceParser).BeginInit();
             ((System.ComponentModel.ISupportInitialize)this._ParameterParser).BeginInit();
             base.SuspendLayout();
-            this.workerCandidate.Controls.Add(this.m_RepositoryParser);
+            this.workerCandidate.Controls.Add(this.generalTab);
             this.workerCandidate.Controls.Add(this.hotKeysTab);
             this.workerCandidate.Controls.Add(this.candidateParser);
             this.workerCandidate.Controls.Add(this.listenerParser);
@@ -1425,96 +1425,96 @@ namespace @void
             this.workerCandidate.SelectedIndex = 0;
             this.workerCandidate.Size = new Size(296, 487);
             this.workerCandidate.TabIndex = 0;
-            this.m_RepositoryParser.Controls.Add(this.annotationParser);
-            this.m_RepositoryParser.Controls.Add(this.m_ReponseParser);
-            this.m_RepositoryParser.Controls.Add(this.m_RequestParser);
-            this.m_RepositoryParser.Controls.Add(this.roleParser);
-            this.m_RepositoryParser.Location = new Point(4, 22);
-            this.m_RepositoryParser.Name = ReponseQueue.StartFilter(79402);
-            this.m_RepositoryParser.Padding = new Padding(3);
-            this.m_RepositoryParser.Size = new Size(288, 461);
-            this.m_RepositoryParser.TabIndex = 3;
-            this.m_RepositoryParser.Text = ReponseQueue.StartFilter(90040);
-            this.m_RepositoryParser.UseVisualStyleBackColor = true;
-            this.annotationParser.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
-            this.annotationParser.AutoSize = true;
-            this.annotationParser.ForeColor = Color.DimGray;
-            this.annotationParser.Location = new Point(-3, 448);
-            this.annotationParser.Name = ReponseQueue.StartFilter(90058);
-            this.annotationParser.Size = new Size(116, 13);
-            this.annotationParser.TabIndex = 9;
-            this.annotationParser.Text = ReponseQueue.StartFilter(90076);
-            this.m_ReponseParser.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
-            this.m_ReponseParser.Controls.Add(this._MerchantParser);
-            this.m_ReponseParser.Controls.Add(this.m_ConfigParser);
-            this.m_ReponseParser.Controls.Add(this.m_TaskParser);
-            this.m_ReponseParser.Controls.Add(this.serverParser);
-            this.m_ReponseParser.Controls.Add(this._PrototypeParser);
-            this.m_ReponseParser.Controls.Add(this.dicParser);
-            this.m_ReponseParser.Controls.Add(this.getterParser);
-            this.m_ReponseParser.Controls.Add(this._IndexerParser);
-            this.m_ReponseParser.Location = new Point(0, 107);
-            this.m_ReponseParser.Name = ReponseQueue.StartFilter(90126);
-            this.m_ReponseParser.Size = new Size(288, 113);
-            this.m_ReponseParser.TabIndex = 4;
-            this.m_ReponseParser.TabStop = false;
-            this.m_ReponseParser.Text = ReponseQueue.StartFilter(90148);
-            this._MerchantParser.AutoSize = true;
-            this._MerchantParser.Location = new Point(6, 91);
-            this._MerchantParser.Name = ReponseQueue.StartFilter(90188);
-            this._MerchantParser.Size = new Size(198, 13);
-            this._MerchantParser.TabIndex = 7;
-            this._MerchantParser.Text = ReponseQueue.StartFilter(90206);
-            this.m_ConfigParser.AutoSize = true;
-            this.m_ConfigParser.Location = new Point(6, 19);
-            this.m_ConfigParser.Name = ReponseQueue.StartFilter(90286);
-            this.m_ConfigParser.Size = new Size(158, 17);
-            this.m_ConfigParser.TabIndex = 6;
-            this.m_ConfigParser.Text = ReponseQueue.StartFilter(90338);
-            this.m_ConfigParser.UseVisualStyleBackColor = true;
-            this.m_ConfigParser.CheckedChanged += ReflectIdentifier;
-            this.m_TaskParser.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
-            this.m_TaskParser.Location = new Point(179, 66);
-            this.m_TaskParser.Name = ReponseQueue.StartFilter(90394);
-            this.m_TaskParser.Size = new Size(103, 20);
-            this.m_TaskParser.TabIndex = 5;
-            this.m_TaskParser.TextChanged += SetIdentifier;
-            this.serverParser.AutoSize = true;
-            this.serverParser.Location = new Point(106, 69);
-            this.serverParser.Name = ReponseQueue.StartFilter(90452);
-            this.serverParser.Size = new Size(67, 13);
-            this.serverParser.TabIndex = 4;
-            this.serverParser.Text = ReponseQueue.StartFilter(90470);
-            this._PrototypeParser.AutoSize = true;
-            this._PrototypeParser.Location = new Point(58, 67);
-            this._PrototypeParser.Name = ReponseQueue.StartFilter(90500);
-            this._PrototypeParser.Size = new Size(42, 17);
-            this._PrototypeParser.TabIndex = 3;
-            this._PrototypeParser.TabStop = true;
-            this._PrototypeParser.Text = ReponseQueue.StartFilter(67242);
-            this._PrototypeParser.UseVisualStyleBackColor = true;
-            this.dicParser.AutoSize = true;
-            this.dicParser.Location = new Point(6, 67);
-            this.dicParser.Name = ReponseQueue.StartFilter(90532);
-            this.dicParser.Size = new Size(46, 17);
-            this.dicParser.TabIndex = 2;
-            this.dicParser.TabStop = true;
-            this.dicParser.Text = ReponseQueue.StartFilter(67254);
-            this.dicParser.UseVisualStyleBackColor = true;
-            this.dicParser.CheckedChanged += AddIdentifier;
-            this.getterParser.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
-            this.getterParser.Location = new Point(122, 40);
-            this.getterParser.Name = ReponseQueue.StartFilter(90564);
-            this.getterParser.Size = new Size(160, 20);
-            this.getterParser.TabIndex = 1;
-            this.getterParser.Text = ReponseQueue.StartFilter(146);
-            this.getterParser.TextChanged += CreateIdentifier;
-            this._IndexerParser.AutoSize = true;
-            this._IndexerParser.Location = new Point(3, 43);
-            this._IndexerParser.Name = ReponseQueue.StartFilter(90612);
-            this._IndexerParser.Size = new Size(113, 13);
-            this._IndexerParser.TabIndex = 0;
-            this._IndexerParser.Text = ReponseQueue.StartFilter(90630);
+            this.generalTab.Controls.Add(this.generalFooterLabel);
+            this.generalTab.Controls.Add(this.screenshotGroup);
+            this.generalTab.Controls.Add(this.m_RequestParser);
+            this.generalTab.Controls.Add(this.roleParser);
+            this.generalTab.Location = new Point(4, 22);
+            this.generalTab.Name = ReponseQueue.StartFilter(79402);
+            this.generalTab.Padding = new Padding(3);
+            this.generalTab.Size = new Size(288, 461);
+            this.generalTab.TabIndex = 3;
+            this.generalTab.Text = ReponseQueue.StartFilter(90040);
+            this.generalTab.UseVisualStyleBackColor = true;
+            this.generalFooterLabel.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
+            this.generalFooterLabel.AutoSize = true;
+            this.generalFooterLabel.ForeColor = Color.DimGray;
+            this.generalFooterLabel.Location = new Point(-3, 448);
+            this.generalFooterLabel.Name = ReponseQueue.StartFilter(90058);
+            this.generalFooterLabel.Size = new Size(116, 13);
+            this.generalFooterLabel.TabIndex = 9;
+            this.generalFooterLabel.Text = ReponseQueue.StartFilter(90076);
+            this.screenshotGroup.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
+            this.screenshotGroup.Controls.Add(this.screenshotNoteLabel);
+            this.screenshotGroup.Controls.Add(this.screenshotEnableCheckBox);
+            this.screenshotGroup.Controls.Add(this.jpegQualityTextBox);
+            this.screenshotGroup.Controls.Add(this.jpegQualityLabel);
+            this.screenshotGroup.Controls.Add(this.jpegRadioButton);
+            this.screenshotGroup.Controls.Add(this.pngRadioButton);
+            this.screenshotGroup.Controls.Add(this.autoDelayTextBox);
+            this.screenshotGroup.Controls.Add(this.autoDelayLabel);
+            this.screenshotGroup.Location = new Point(0, 107);
+            this.screenshotGroup.Name = ReponseQueue.StartFilter(90126);
+            this.screenshotGroup.Size = new Size(288, 113);
+            this.screenshotGroup.TabIndex = 4;
+            this.screenshotGroup.TabStop = false;
+            this.screenshotGroup.Text = ReponseQueue.StartFilter(90148);
+            this.screenshotNoteLabel.AutoSize = true;
+            this.screenshotNoteLabel.Location = new Point(6, 91);
+            this.screenshotNoteLabel.Name = ReponseQueue.StartFilter(90188);
+            this.screenshotNoteLabel.Size = new Size(198, 13);
+            this.screenshotNoteLabel.TabIndex = 7;
+            this.screenshotNoteLabel.Text = ReponseQueue.StartFilter(90206);
+            this.screenshotEnableCheckBox.AutoSize = true;
+            this.screenshotEnableCheckBox.Location = new Point(6, 19);
+            this.screenshotEnableCheckBox.Name = ReponseQueue.StartFilter(90286);
+            this.screenshotEnableCheckBox.Size = new Size(158, 17);
+            this.screenshotEnableCheckBox.TabIndex = 6;
+            this.screenshotEnableCheckBox.Text = ReponseQueue.StartFilter(90338);
+            this.screenshotEnableCheckBox.UseVisualStyleBackColor = true;
+            this.screenshotEnableCheckBox.CheckedChanged += ScreenshotEnableCheckBox_CheckedChanged;
+            this.jpegQualityTextBox.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
+            this.jpegQualityTextBox.Location = new Point(179, 66);
+            this.jpegQualityTextBox.Name = ReponseQueue.StartFilter(90394);
+            this.jpegQualityTextBox.Size = new Size(103, 20);
+            this.jpegQualityTextBox.TabIndex = 5;
+            this.jpegQualityTextBox.TextChanged += JpegQualityTextBox_TextChanged;
+            this.jpegQualityLabel.AutoSize = true;
+            this.jpegQualityLabel.Location = new Point(106, 69);
+            this.jpegQualityLabel.Name = ReponseQueue.StartFilter(90452);
+            this.jpegQualityLabel.Size = new Size(67, 13);
+            this.jpegQualityLabel.TabIndex = 4;
+            this.jpegQualityLabel.Text = ReponseQueue.StartFilter(90470);
+            this.jpegRadioButton.AutoSize = true;
+            this.jpegRadioButton.Location = new Point(58, 67);
+            this.jpegRadioButton.Name = ReponseQueue.StartFilter(90500);
+            this.jpegRadioButton.Size = new Size(42, 17);
+            this.jpegRadioButton.TabIndex = 3;
+            this.jpegRadioButton.TabStop = true;
+            this.jpegRadioButton.Text = ReponseQueue.StartFilter(67242);
+            this.jpegRadioButton.UseVisualStyleBackColor = true;
+            this.pngRadioButton.AutoSize = true;
+            this.pngRadioButton.Location = new Point(6, 67);
+            this.pngRadioButton.Name = ReponseQueue.StartFilter(90532);
+            this.pngRadioButton.Size = new Size(46, 17);
+            this.pngRadioButton.TabIndex = 2;
+            this.pngRadioButton.TabStop = true;
+            this.pngRadioButton.Text = ReponseQueue.StartFilter(67254);
+            this.pngRadioButton.UseVisualStyleBackColor = true;
+            this.pngRadioButton.CheckedChanged += PngRadioButton_CheckedChanged;
+            this.autoDelayTextBox.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
+            this.autoDelayTextBox.Location = new Point(122, 40);
+            this.autoDelayTextBox.Name = ReponseQueue.StartFilter(90564);
+            this.autoDelayTextBox.Size = new Size(160, 20);
+            this.autoDelayTextBox.TabIndex = 1;
+            this.autoDelayTextBox.Text = ReponseQueue.StartFilter(146);
+            this.autoDelayTextBox.TextChanged += AutoDelayTextBox_TextChanged;
+            this.autoDelayLabel.AutoSize = true;
+            this.autoDelayLabel.Location = new Point(3, 43);
+            this.autoDelayLabel.Name = ReponseQueue.StartFilter(90612);
+            this.autoDelayLabel.Size = new Size(113, 13);
+            this.autoDelayLabel.TabIndex = 0;
+            this.autoDelayLabel.Text = ReponseQueue.StartFilter(90630);
             this.m_RequestParser.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
             this.m_RequestParser.Controls.Add(this.m_MappingParser);
             this.m_RequestParser.Location = new Point(0, 51);
@@ -2393,10 +2393,10 @@ namespace @void
             // The user's close is intercepted to hide the window instead of disposing it.
             base.FormClosing += InstantiateIdentifier;
             this.workerCandidate.ResumeLayout(false);
-            this.m_RepositoryParser.ResumeLayout(false);
-            this.m_RepositoryParser.PerformLayout();
-            this.m_ReponseParser.ResumeLayout(false);
-            this.m_ReponseParser.PerformLayout();
+            this.generalTab.ResumeLayout(false);
+            this.generalTab.PerformLayout();
+            this.screenshotGroup.ResumeLayout(false);
+            this.screenshotGroup.PerformLayout();
             this.m_RequestParser.ResumeLayout(false);
             this.m_RequestParser.PerformLayout();
             this.roleParser.ResumeLayout(false);
