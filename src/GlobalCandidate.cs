@@ -127,9 +127,9 @@ namespace @void
         private Label jpegQualityLabel;
         private RadioButton jpegRadioButton;
         private CheckBox screenshotEnableCheckBox;
-        private TabPage listenerParser;
-        private CheckBox m_DecoratorParser;
-        private Label _ProductParser;
+        private TabPage voiceTab;
+        private CheckBox voiceEnableCheckBox;
+        private Label voiceFooterLabel;
         private TabPage templateParser;
         private CheckBox _ValParser;
         private CheckBox m_StateParser;
@@ -142,19 +142,19 @@ namespace @void
         private Button _InfoParser;
         private System.Windows.Forms.Timer _ParamsParser;
         private PictureBox _DispatcherParser;
-        private GroupBox predicateParser;
-        private CheckBox bridgeParser;
-        private CheckBox m_ReaderParser;
-        private CheckBox mapperParser;
-        private CheckBox importerParser;
-        private CheckBox m_ObserverParser;
-        private GroupBox poolParser;
-        private CheckBox refParser;
-        private CheckBox m_SchemaParser;
-        private CheckBox algoParser;
-        private CheckBox _ValueParser;
-        private CheckBox m_RegistryParser;
-        private CheckBox _FactoryParser;
+        private GroupBox voiceAlertsGroup;
+        private CheckBox voiceFailureCheckBox;
+        private CheckBox voiceClaimDataCheckBox;
+        private CheckBox voiceWarningCheckBox;
+        private CheckBox voiceDepletedCheckBox;
+        private CheckBox voiceCongratulationsCheckBox;
+        private GroupBox voiceClaimDataGroup;
+        private CheckBox voiceDropCoverageCheckBox;
+        private CheckBox voiceSizeNameCheckBox;
+        private CheckBox voiceSizeCheckBox;
+        private CheckBox voiceDepthCheckBox;
+        private CheckBox voiceResourceNameCheckBox;
+        private CheckBox voiceValueRangeCheckBox;
         private Button hotKey7Button;
         private Label hotKey7KeyLabel;
         private Label hotKey7Label;
@@ -339,22 +339,22 @@ namespace @void
                     this._AttrParser.Controls.Add(pictureBox);
                 }
 
-                this.m_DecoratorParser.Checked = PredicateCandidate.importerCandidate.Voice_Enable;
-                this.bridgeParser.Checked = PredicateCandidate.importerCandidate.Voice_Failure;
-                this.mapperParser.Checked = PredicateCandidate.importerCandidate.Voice_Warning;
-                this.m_ObserverParser.Checked = PredicateCandidate.importerCandidate.Voice_Congratulations;
-                this.importerParser.Checked = PredicateCandidate.importerCandidate.Voice_Depleted;
-                this.m_ReaderParser.Checked = PredicateCandidate.importerCandidate.Voice_ClaimData;
-                this.m_RegistryParser.Checked = PredicateCandidate.importerCandidate.Voice_ResourceName;
-                this._ValueParser.Checked = PredicateCandidate.importerCandidate.Voice_Depth;
-                this.algoParser.Checked = PredicateCandidate.importerCandidate.Voice_Size;
-                this.m_SchemaParser.Checked = PredicateCandidate.importerCandidate.Voice_SizeName;
-                this.refParser.Checked = PredicateCandidate.importerCandidate.Voice_DropCoverage;
-                this._FactoryParser.Checked = PredicateCandidate.importerCandidate.Voice_ValueRange;
+                this.voiceEnableCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_Enable;
+                this.voiceFailureCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_Failure;
+                this.voiceWarningCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_Warning;
+                this.voiceCongratulationsCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_Congratulations;
+                this.voiceDepletedCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_Depleted;
+                this.voiceClaimDataCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_ClaimData;
+                this.voiceResourceNameCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_ResourceName;
+                this.voiceDepthCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_Depth;
+                this.voiceSizeCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_Size;
+                this.voiceSizeNameCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_SizeName;
+                this.voiceDropCoverageCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_DropCoverage;
+                this.voiceValueRangeCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_ValueRange;
                 // Setting a checkbox to the state it already has raises no CheckedChanged, so the
-                // two voice groups are set from the master switch here, as QueryIdentifier does
+                // two voice groups are set from the master switch here, as VoiceEnableCheckBox_CheckedChanged does
                 // when it is toggled.
-                QueryIdentifier(this.m_DecoratorParser, EventArgs.Empty);
+                VoiceEnableCheckBox_CheckedChanged(this.voiceEnableCheckBox, EventArgs.Empty);
                 // Fills the registration tab from the stored key data.
                 RateIdentifier();
 
@@ -910,69 +910,69 @@ namespace @void
 
         /// <summary>
         /// The alert-type group follows the master switch. The detail group needs both the master
-        /// switch and the claim-data option, and CustomizeIdentifier applies the same rule.
+        /// switch and the claim-data option, and VoiceClaimDataCheckBox_CheckedChanged applies the same rule.
         /// </summary>
-        private void QueryIdentifier(object setup, EventArgs cust)
+        private void VoiceEnableCheckBox_CheckedChanged(object setup, EventArgs cust)
         {
-            PredicateCandidate.importerCandidate.Voice_Enable = this.m_DecoratorParser.Checked;
-            this.predicateParser.Enabled = this.m_DecoratorParser.Checked;
-            this.poolParser.Enabled = (this.m_DecoratorParser.Checked && this.m_ReaderParser.Checked);
+            PredicateCandidate.importerCandidate.Voice_Enable = this.voiceEnableCheckBox.Checked;
+            this.voiceAlertsGroup.Enabled = this.voiceEnableCheckBox.Checked;
+            this.voiceClaimDataGroup.Enabled = (this.voiceEnableCheckBox.Checked && this.voiceClaimDataCheckBox.Checked);
         }
 
-        private void LoginIdentifier(object sender, EventArgs attr)
+        private void VoiceFailureCheckBox_CheckedChanged(object sender, EventArgs attr)
         {
-            PredicateCandidate.importerCandidate.Voice_Failure = this.bridgeParser.Checked;
+            PredicateCandidate.importerCandidate.Voice_Failure = this.voiceFailureCheckBox.Checked;
         }
 
-        private void MoveIdentifier(object spec, EventArgs cont)
+        private void VoiceWarningCheckBox_CheckedChanged(object spec, EventArgs cont)
         {
-            PredicateCandidate.importerCandidate.Voice_Warning = this.mapperParser.Checked;
+            PredicateCandidate.importerCandidate.Voice_Warning = this.voiceWarningCheckBox.Checked;
         }
 
-        private void StopIdentifier(object spec, EventArgs map)
+        private void VoiceCongratulationsCheckBox_CheckedChanged(object spec, EventArgs map)
         {
-            PredicateCandidate.importerCandidate.Voice_Congratulations = this.m_ObserverParser.Checked;
+            PredicateCandidate.importerCandidate.Voice_Congratulations = this.voiceCongratulationsCheckBox.Checked;
         }
 
-        private void ForgotIdentifier(object v, EventArgs pred)
+        private void VoiceDepletedCheckBox_CheckedChanged(object v, EventArgs pred)
         {
-            PredicateCandidate.importerCandidate.Voice_Depleted = this.importerParser.Checked;
+            PredicateCandidate.importerCandidate.Voice_Depleted = this.voiceDepletedCheckBox.Checked;
         }
 
-        private void CustomizeIdentifier(object spec, EventArgs attr)
+        private void VoiceClaimDataCheckBox_CheckedChanged(object spec, EventArgs attr)
         {
-            PredicateCandidate.importerCandidate.Voice_ClaimData = this.m_ReaderParser.Checked;
-            this.poolParser.Enabled = (this.m_DecoratorParser.Checked && this.m_ReaderParser.Checked);
+            PredicateCandidate.importerCandidate.Voice_ClaimData = this.voiceClaimDataCheckBox.Checked;
+            this.voiceClaimDataGroup.Enabled = (this.voiceEnableCheckBox.Checked && this.voiceClaimDataCheckBox.Checked);
         }
 
-        private void GetIdentifier(object i, EventArgs second)
+        private void VoiceResourceNameCheckBox_CheckedChanged(object i, EventArgs second)
         {
-            PredicateCandidate.importerCandidate.Voice_ResourceName = this.m_RegistryParser.Checked;
+            PredicateCandidate.importerCandidate.Voice_ResourceName = this.voiceResourceNameCheckBox.Checked;
         }
 
-        private void InterruptIdentifier(object first, EventArgs ivk)
+        private void VoiceDepthCheckBox_CheckedChanged(object first, EventArgs ivk)
         {
-            PredicateCandidate.importerCandidate.Voice_Depth = this._ValueParser.Checked;
+            PredicateCandidate.importerCandidate.Voice_Depth = this.voiceDepthCheckBox.Checked;
         }
 
-        private void ResetIdentifier(object item, EventArgs cust)
+        private void VoiceSizeCheckBox_CheckedChanged(object item, EventArgs cust)
         {
-            PredicateCandidate.importerCandidate.Voice_Size = this.algoParser.Checked;
+            PredicateCandidate.importerCandidate.Voice_Size = this.voiceSizeCheckBox.Checked;
         }
 
-        private void DeleteIdentifier(object ident, EventArgs attr)
+        private void VoiceSizeNameCheckBox_CheckedChanged(object ident, EventArgs attr)
         {
-            PredicateCandidate.importerCandidate.Voice_SizeName = this.m_SchemaParser.Checked;
+            PredicateCandidate.importerCandidate.Voice_SizeName = this.voiceSizeNameCheckBox.Checked;
         }
 
-        private void CloneIdentifier(object res, EventArgs cfg)
+        private void VoiceDropCoverageCheckBox_CheckedChanged(object res, EventArgs cfg)
         {
-            PredicateCandidate.importerCandidate.Voice_DropCoverage = this.refParser.Checked;
+            PredicateCandidate.importerCandidate.Voice_DropCoverage = this.voiceDropCoverageCheckBox.Checked;
         }
 
-        private void FlushIdentifier(object init, EventArgs reg)
+        private void VoiceValueRangeCheckBox_CheckedChanged(object init, EventArgs reg)
         {
-            PredicateCandidate.importerCandidate.Voice_ValueRange = this._FactoryParser.Checked;
+            PredicateCandidate.importerCandidate.Voice_ValueRange = this.voiceValueRangeCheckBox.Checked;
         }
 
         /// <summary>
@@ -1302,22 +1302,22 @@ namespace @void
             this._QueueParser = new TextBox();
             this._AttributeParser = new CheckBox();
             this._ParserParser = new Button();
-            this.listenerParser = new TabPage();
-            this.poolParser = new GroupBox();
-            this._FactoryParser = new CheckBox();
-            this.refParser = new CheckBox();
-            this.m_SchemaParser = new CheckBox();
-            this.algoParser = new CheckBox();
-            this._ValueParser = new CheckBox();
-            this.m_RegistryParser = new CheckBox();
-            this.predicateParser = new GroupBox();
-            this.bridgeParser = new CheckBox();
-            this.m_ReaderParser = new CheckBox();
-            this.mapperParser = new CheckBox();
-            this.importerParser = new CheckBox();
-            this.m_ObserverParser = new CheckBox();
-            this._ProductParser = new Label();
-            this.m_DecoratorParser = new CheckBox();
+            this.voiceTab = new TabPage();
+            this.voiceClaimDataGroup = new GroupBox();
+            this.voiceValueRangeCheckBox = new CheckBox();
+            this.voiceDropCoverageCheckBox = new CheckBox();
+            this.voiceSizeNameCheckBox = new CheckBox();
+            this.voiceSizeCheckBox = new CheckBox();
+            this.voiceDepthCheckBox = new CheckBox();
+            this.voiceResourceNameCheckBox = new CheckBox();
+            this.voiceAlertsGroup = new GroupBox();
+            this.voiceFailureCheckBox = new CheckBox();
+            this.voiceClaimDataCheckBox = new CheckBox();
+            this.voiceWarningCheckBox = new CheckBox();
+            this.voiceDepletedCheckBox = new CheckBox();
+            this.voiceCongratulationsCheckBox = new CheckBox();
+            this.voiceFooterLabel = new Label();
+            this.voiceEnableCheckBox = new CheckBox();
             this.templateParser = new TabPage();
             this._TokenParser = new TextBox();
             this.m_ParamParser = new Label();
@@ -1383,9 +1383,9 @@ namespace @void
             this.hotKeysGroup.SuspendLayout();
             this.candidateParser.SuspendLayout();
             this.iteratorParser.SuspendLayout();
-            this.listenerParser.SuspendLayout();
-            this.poolParser.SuspendLayout();
-            this.predicateParser.SuspendLayout();
+            this.voiceTab.SuspendLayout();
+            this.voiceClaimDataGroup.SuspendLayout();
+            this.voiceAlertsGroup.SuspendLayout();
             this.templateParser.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)this._DispatcherParser).BeginInit();
             ((System.ComponentModel.ISupportInitialize)this._DescriptorParser).BeginInit();
@@ -1416,7 +1416,7 @@ namespace @void
             this.workerCandidate.Controls.Add(this.generalTab);
             this.workerCandidate.Controls.Add(this.hotKeysTab);
             this.workerCandidate.Controls.Add(this.candidateParser);
-            this.workerCandidate.Controls.Add(this.listenerParser);
+            this.workerCandidate.Controls.Add(this.voiceTab);
             this.workerCandidate.Controls.Add(this.templateParser);
             this.workerCandidate.Controls.Add(this._WatcherParser);
             this.workerCandidate.Dock = DockStyle.Fill;
@@ -1800,146 +1800,146 @@ namespace @void
             this._ParserParser.Text = ReponseQueue.StartFilter(64908);
             this._ParserParser.UseVisualStyleBackColor = true;
             this._ParserParser.Click += InsertIdentifier;
-            this.listenerParser.Controls.Add(this.poolParser);
-            this.listenerParser.Controls.Add(this.predicateParser);
-            this.listenerParser.Controls.Add(this._ProductParser);
-            this.listenerParser.Controls.Add(this.m_DecoratorParser);
-            this.listenerParser.Location = new Point(4, 22);
-            this.listenerParser.Name = ReponseQueue.StartFilter(92114);
-            this.listenerParser.Padding = new Padding(3);
-            this.listenerParser.Size = new Size(288, 461);
-            this.listenerParser.TabIndex = 4;
-            this.listenerParser.Text = ReponseQueue.StartFilter(92134);
-            this.listenerParser.UseVisualStyleBackColor = true;
-            this.poolParser.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
-            this.poolParser.Controls.Add(this._FactoryParser);
-            this.poolParser.Controls.Add(this.refParser);
-            this.poolParser.Controls.Add(this.m_SchemaParser);
-            this.poolParser.Controls.Add(this.algoParser);
-            this.poolParser.Controls.Add(this._ValueParser);
-            this.poolParser.Controls.Add(this.m_RegistryParser);
-            this.poolParser.Location = new Point(0, 126);
-            this.poolParser.Name = ReponseQueue.StartFilter(92148);
-            this.poolParser.Size = new Size(288, 90);
-            this.poolParser.TabIndex = 18;
-            this.poolParser.TabStop = false;
-            this.poolParser.Text = ReponseQueue.StartFilter(92212);
-            this._FactoryParser.AutoSize = true;
-            this._FactoryParser.Location = new Point(118, 66);
-            this._FactoryParser.Name = ReponseQueue.StartFilter(92252);
-            this._FactoryParser.Size = new Size(88, 17);
-            this._FactoryParser.TabIndex = 5;
-            this._FactoryParser.Text = ReponseQueue.StartFilter(92304);
-            this._FactoryParser.UseVisualStyleBackColor = true;
-            this._FactoryParser.CheckedChanged += FlushIdentifier;
-            this.refParser.AutoSize = true;
-            this.refParser.Location = new Point(118, 42);
-            this.refParser.Name = ReponseQueue.StartFilter(92330);
-            this.refParser.Size = new Size(109, 17);
-            this.refParser.TabIndex = 4;
-            this.refParser.Text = ReponseQueue.StartFilter(92386);
-            this.refParser.UseVisualStyleBackColor = true;
-            this.refParser.CheckedChanged += CloneIdentifier;
-            this.m_SchemaParser.AutoSize = true;
-            this.m_SchemaParser.Location = new Point(118, 19);
-            this.m_SchemaParser.Name = ReponseQueue.StartFilter(92420);
-            this.m_SchemaParser.Size = new Size(77, 17);
-            this.m_SchemaParser.TabIndex = 3;
-            this.m_SchemaParser.Text = ReponseQueue.StartFilter(92468);
-            this.m_SchemaParser.UseVisualStyleBackColor = true;
-            this.m_SchemaParser.CheckedChanged += DeleteIdentifier;
-            this.algoParser.AutoSize = true;
-            this.algoParser.Location = new Point(9, 68);
-            this.algoParser.Name = ReponseQueue.StartFilter(92490);
-            this.algoParser.Size = new Size(46, 17);
-            this.algoParser.TabIndex = 2;
-            this.algoParser.Text = ReponseQueue.StartFilter(77136);
-            this.algoParser.UseVisualStyleBackColor = true;
-            this.algoParser.CheckedChanged += ResetIdentifier;
-            this._ValueParser.AutoSize = true;
-            this._ValueParser.Location = new Point(9, 44);
-            this._ValueParser.Name = ReponseQueue.StartFilter(92530);
-            this._ValueParser.Size = new Size(55, 17);
-            this._ValueParser.TabIndex = 1;
-            this._ValueParser.Text = ReponseQueue.StartFilter(78844);
-            this._ValueParser.UseVisualStyleBackColor = true;
-            this._ValueParser.CheckedChanged += InterruptIdentifier;
-            this.m_RegistryParser.AutoSize = true;
-            this.m_RegistryParser.Location = new Point(9, 20);
-            this.m_RegistryParser.Name = ReponseQueue.StartFilter(92572);
-            this.m_RegistryParser.Size = new Size(103, 17);
-            this.m_RegistryParser.TabIndex = 0;
-            this.m_RegistryParser.Text = ReponseQueue.StartFilter(92628);
-            this.m_RegistryParser.UseVisualStyleBackColor = true;
-            this.m_RegistryParser.CheckedChanged += GetIdentifier;
-            this.predicateParser.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
-            this.predicateParser.Controls.Add(this.bridgeParser);
-            this.predicateParser.Controls.Add(this.m_ReaderParser);
-            this.predicateParser.Controls.Add(this.mapperParser);
-            this.predicateParser.Controls.Add(this.importerParser);
-            this.predicateParser.Controls.Add(this.m_ObserverParser);
-            this.predicateParser.Location = new Point(0, 30);
-            this.predicateParser.Name = ReponseQueue.StartFilter(92658);
-            this.predicateParser.Size = new Size(288, 90);
-            this.predicateParser.TabIndex = 17;
-            this.predicateParser.TabStop = false;
-            this.predicateParser.Text = ReponseQueue.StartFilter(92704);
-            this.bridgeParser.AutoSize = true;
-            this.bridgeParser.Location = new Point(6, 19);
-            this.bridgeParser.Name = ReponseQueue.StartFilter(92736);
-            this.bridgeParser.Size = new Size(57, 17);
-            this.bridgeParser.TabIndex = 11;
-            this.bridgeParser.Text = ReponseQueue.StartFilter(92782);
-            this.bridgeParser.UseVisualStyleBackColor = true;
-            this.bridgeParser.CheckedChanged += LoginIdentifier;
-            this.m_ReaderParser.AutoSize = true;
-            this.m_ReaderParser.Location = new Point(118, 43);
-            this.m_ReaderParser.Name = ReponseQueue.StartFilter(92800);
-            this.m_ReaderParser.Size = new Size(77, 17);
-            this.m_ReaderParser.TabIndex = 16;
-            this.m_ReaderParser.Text = ReponseQueue.StartFilter(92850);
-            this.m_ReaderParser.UseVisualStyleBackColor = true;
-            this.m_ReaderParser.CheckedChanged += CustomizeIdentifier;
-            this.mapperParser.AutoSize = true;
-            this.mapperParser.Location = new Point(6, 42);
-            this.mapperParser.Name = ReponseQueue.StartFilter(92874);
-            this.mapperParser.Size = new Size(66, 17);
-            this.mapperParser.TabIndex = 12;
-            this.mapperParser.Text = ReponseQueue.StartFilter(92920);
-            this.mapperParser.UseVisualStyleBackColor = true;
-            this.mapperParser.CheckedChanged += MoveIdentifier;
-            this.importerParser.AutoSize = true;
-            this.importerParser.Location = new Point(118, 19);
-            this.importerParser.Name = ReponseQueue.StartFilter(92938);
-            this.importerParser.Size = new Size(160, 17);
-            this.importerParser.TabIndex = 15;
-            this.importerParser.Text = ReponseQueue.StartFilter(92986);
-            this.importerParser.UseVisualStyleBackColor = true;
-            this.importerParser.CheckedChanged += ForgotIdentifier;
-            this.m_ObserverParser.AutoSize = true;
-            this.m_ObserverParser.Location = new Point(6, 65);
-            this.m_ObserverParser.Name = ReponseQueue.StartFilter(93040);
-            this.m_ObserverParser.Size = new Size(99, 17);
-            this.m_ObserverParser.TabIndex = 13;
-            this.m_ObserverParser.Text = ReponseQueue.StartFilter(93102);
-            this.m_ObserverParser.UseVisualStyleBackColor = true;
-            this.m_ObserverParser.CheckedChanged += StopIdentifier;
-            this._ProductParser.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
-            this._ProductParser.AutoSize = true;
-            this._ProductParser.ForeColor = Color.DimGray;
-            this._ProductParser.Location = new Point(-3, 448);
-            this._ProductParser.Name = ReponseQueue.StartFilter(93136);
-            this._ProductParser.Size = new Size(116, 13);
-            this._ProductParser.TabIndex = 10;
-            this._ProductParser.Text = ReponseQueue.StartFilter(90076);
-            this.m_DecoratorParser.AutoSize = true;
-            this.m_DecoratorParser.Location = new Point(7, 7);
-            this.m_DecoratorParser.Name = ReponseQueue.StartFilter(93154);
-            this.m_DecoratorParser.Size = new Size(89, 17);
-            this.m_DecoratorParser.TabIndex = 0;
-            this.m_DecoratorParser.Text = ReponseQueue.StartFilter(93196);
-            this.m_DecoratorParser.UseVisualStyleBackColor = true;
-            this.m_DecoratorParser.CheckedChanged += QueryIdentifier;
+            this.voiceTab.Controls.Add(this.voiceClaimDataGroup);
+            this.voiceTab.Controls.Add(this.voiceAlertsGroup);
+            this.voiceTab.Controls.Add(this.voiceFooterLabel);
+            this.voiceTab.Controls.Add(this.voiceEnableCheckBox);
+            this.voiceTab.Location = new Point(4, 22);
+            this.voiceTab.Name = ReponseQueue.StartFilter(92114);
+            this.voiceTab.Padding = new Padding(3);
+            this.voiceTab.Size = new Size(288, 461);
+            this.voiceTab.TabIndex = 4;
+            this.voiceTab.Text = ReponseQueue.StartFilter(92134);
+            this.voiceTab.UseVisualStyleBackColor = true;
+            this.voiceClaimDataGroup.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
+            this.voiceClaimDataGroup.Controls.Add(this.voiceValueRangeCheckBox);
+            this.voiceClaimDataGroup.Controls.Add(this.voiceDropCoverageCheckBox);
+            this.voiceClaimDataGroup.Controls.Add(this.voiceSizeNameCheckBox);
+            this.voiceClaimDataGroup.Controls.Add(this.voiceSizeCheckBox);
+            this.voiceClaimDataGroup.Controls.Add(this.voiceDepthCheckBox);
+            this.voiceClaimDataGroup.Controls.Add(this.voiceResourceNameCheckBox);
+            this.voiceClaimDataGroup.Location = new Point(0, 126);
+            this.voiceClaimDataGroup.Name = ReponseQueue.StartFilter(92148);
+            this.voiceClaimDataGroup.Size = new Size(288, 90);
+            this.voiceClaimDataGroup.TabIndex = 18;
+            this.voiceClaimDataGroup.TabStop = false;
+            this.voiceClaimDataGroup.Text = ReponseQueue.StartFilter(92212);
+            this.voiceValueRangeCheckBox.AutoSize = true;
+            this.voiceValueRangeCheckBox.Location = new Point(118, 66);
+            this.voiceValueRangeCheckBox.Name = ReponseQueue.StartFilter(92252);
+            this.voiceValueRangeCheckBox.Size = new Size(88, 17);
+            this.voiceValueRangeCheckBox.TabIndex = 5;
+            this.voiceValueRangeCheckBox.Text = ReponseQueue.StartFilter(92304);
+            this.voiceValueRangeCheckBox.UseVisualStyleBackColor = true;
+            this.voiceValueRangeCheckBox.CheckedChanged += VoiceValueRangeCheckBox_CheckedChanged;
+            this.voiceDropCoverageCheckBox.AutoSize = true;
+            this.voiceDropCoverageCheckBox.Location = new Point(118, 42);
+            this.voiceDropCoverageCheckBox.Name = ReponseQueue.StartFilter(92330);
+            this.voiceDropCoverageCheckBox.Size = new Size(109, 17);
+            this.voiceDropCoverageCheckBox.TabIndex = 4;
+            this.voiceDropCoverageCheckBox.Text = ReponseQueue.StartFilter(92386);
+            this.voiceDropCoverageCheckBox.UseVisualStyleBackColor = true;
+            this.voiceDropCoverageCheckBox.CheckedChanged += VoiceDropCoverageCheckBox_CheckedChanged;
+            this.voiceSizeNameCheckBox.AutoSize = true;
+            this.voiceSizeNameCheckBox.Location = new Point(118, 19);
+            this.voiceSizeNameCheckBox.Name = ReponseQueue.StartFilter(92420);
+            this.voiceSizeNameCheckBox.Size = new Size(77, 17);
+            this.voiceSizeNameCheckBox.TabIndex = 3;
+            this.voiceSizeNameCheckBox.Text = ReponseQueue.StartFilter(92468);
+            this.voiceSizeNameCheckBox.UseVisualStyleBackColor = true;
+            this.voiceSizeNameCheckBox.CheckedChanged += VoiceSizeNameCheckBox_CheckedChanged;
+            this.voiceSizeCheckBox.AutoSize = true;
+            this.voiceSizeCheckBox.Location = new Point(9, 68);
+            this.voiceSizeCheckBox.Name = ReponseQueue.StartFilter(92490);
+            this.voiceSizeCheckBox.Size = new Size(46, 17);
+            this.voiceSizeCheckBox.TabIndex = 2;
+            this.voiceSizeCheckBox.Text = ReponseQueue.StartFilter(77136);
+            this.voiceSizeCheckBox.UseVisualStyleBackColor = true;
+            this.voiceSizeCheckBox.CheckedChanged += VoiceSizeCheckBox_CheckedChanged;
+            this.voiceDepthCheckBox.AutoSize = true;
+            this.voiceDepthCheckBox.Location = new Point(9, 44);
+            this.voiceDepthCheckBox.Name = ReponseQueue.StartFilter(92530);
+            this.voiceDepthCheckBox.Size = new Size(55, 17);
+            this.voiceDepthCheckBox.TabIndex = 1;
+            this.voiceDepthCheckBox.Text = ReponseQueue.StartFilter(78844);
+            this.voiceDepthCheckBox.UseVisualStyleBackColor = true;
+            this.voiceDepthCheckBox.CheckedChanged += VoiceDepthCheckBox_CheckedChanged;
+            this.voiceResourceNameCheckBox.AutoSize = true;
+            this.voiceResourceNameCheckBox.Location = new Point(9, 20);
+            this.voiceResourceNameCheckBox.Name = ReponseQueue.StartFilter(92572);
+            this.voiceResourceNameCheckBox.Size = new Size(103, 17);
+            this.voiceResourceNameCheckBox.TabIndex = 0;
+            this.voiceResourceNameCheckBox.Text = ReponseQueue.StartFilter(92628);
+            this.voiceResourceNameCheckBox.UseVisualStyleBackColor = true;
+            this.voiceResourceNameCheckBox.CheckedChanged += VoiceResourceNameCheckBox_CheckedChanged;
+            this.voiceAlertsGroup.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
+            this.voiceAlertsGroup.Controls.Add(this.voiceFailureCheckBox);
+            this.voiceAlertsGroup.Controls.Add(this.voiceClaimDataCheckBox);
+            this.voiceAlertsGroup.Controls.Add(this.voiceWarningCheckBox);
+            this.voiceAlertsGroup.Controls.Add(this.voiceDepletedCheckBox);
+            this.voiceAlertsGroup.Controls.Add(this.voiceCongratulationsCheckBox);
+            this.voiceAlertsGroup.Location = new Point(0, 30);
+            this.voiceAlertsGroup.Name = ReponseQueue.StartFilter(92658);
+            this.voiceAlertsGroup.Size = new Size(288, 90);
+            this.voiceAlertsGroup.TabIndex = 17;
+            this.voiceAlertsGroup.TabStop = false;
+            this.voiceAlertsGroup.Text = ReponseQueue.StartFilter(92704);
+            this.voiceFailureCheckBox.AutoSize = true;
+            this.voiceFailureCheckBox.Location = new Point(6, 19);
+            this.voiceFailureCheckBox.Name = ReponseQueue.StartFilter(92736);
+            this.voiceFailureCheckBox.Size = new Size(57, 17);
+            this.voiceFailureCheckBox.TabIndex = 11;
+            this.voiceFailureCheckBox.Text = ReponseQueue.StartFilter(92782);
+            this.voiceFailureCheckBox.UseVisualStyleBackColor = true;
+            this.voiceFailureCheckBox.CheckedChanged += VoiceFailureCheckBox_CheckedChanged;
+            this.voiceClaimDataCheckBox.AutoSize = true;
+            this.voiceClaimDataCheckBox.Location = new Point(118, 43);
+            this.voiceClaimDataCheckBox.Name = ReponseQueue.StartFilter(92800);
+            this.voiceClaimDataCheckBox.Size = new Size(77, 17);
+            this.voiceClaimDataCheckBox.TabIndex = 16;
+            this.voiceClaimDataCheckBox.Text = ReponseQueue.StartFilter(92850);
+            this.voiceClaimDataCheckBox.UseVisualStyleBackColor = true;
+            this.voiceClaimDataCheckBox.CheckedChanged += VoiceClaimDataCheckBox_CheckedChanged;
+            this.voiceWarningCheckBox.AutoSize = true;
+            this.voiceWarningCheckBox.Location = new Point(6, 42);
+            this.voiceWarningCheckBox.Name = ReponseQueue.StartFilter(92874);
+            this.voiceWarningCheckBox.Size = new Size(66, 17);
+            this.voiceWarningCheckBox.TabIndex = 12;
+            this.voiceWarningCheckBox.Text = ReponseQueue.StartFilter(92920);
+            this.voiceWarningCheckBox.UseVisualStyleBackColor = true;
+            this.voiceWarningCheckBox.CheckedChanged += VoiceWarningCheckBox_CheckedChanged;
+            this.voiceDepletedCheckBox.AutoSize = true;
+            this.voiceDepletedCheckBox.Location = new Point(118, 19);
+            this.voiceDepletedCheckBox.Name = ReponseQueue.StartFilter(92938);
+            this.voiceDepletedCheckBox.Size = new Size(160, 17);
+            this.voiceDepletedCheckBox.TabIndex = 15;
+            this.voiceDepletedCheckBox.Text = ReponseQueue.StartFilter(92986);
+            this.voiceDepletedCheckBox.UseVisualStyleBackColor = true;
+            this.voiceDepletedCheckBox.CheckedChanged += VoiceDepletedCheckBox_CheckedChanged;
+            this.voiceCongratulationsCheckBox.AutoSize = true;
+            this.voiceCongratulationsCheckBox.Location = new Point(6, 65);
+            this.voiceCongratulationsCheckBox.Name = ReponseQueue.StartFilter(93040);
+            this.voiceCongratulationsCheckBox.Size = new Size(99, 17);
+            this.voiceCongratulationsCheckBox.TabIndex = 13;
+            this.voiceCongratulationsCheckBox.Text = ReponseQueue.StartFilter(93102);
+            this.voiceCongratulationsCheckBox.UseVisualStyleBackColor = true;
+            this.voiceCongratulationsCheckBox.CheckedChanged += VoiceCongratulationsCheckBox_CheckedChanged;
+            this.voiceFooterLabel.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
+            this.voiceFooterLabel.AutoSize = true;
+            this.voiceFooterLabel.ForeColor = Color.DimGray;
+            this.voiceFooterLabel.Location = new Point(-3, 448);
+            this.voiceFooterLabel.Name = ReponseQueue.StartFilter(93136);
+            this.voiceFooterLabel.Size = new Size(116, 13);
+            this.voiceFooterLabel.TabIndex = 10;
+            this.voiceFooterLabel.Text = ReponseQueue.StartFilter(90076);
+            this.voiceEnableCheckBox.AutoSize = true;
+            this.voiceEnableCheckBox.Location = new Point(7, 7);
+            this.voiceEnableCheckBox.Name = ReponseQueue.StartFilter(93154);
+            this.voiceEnableCheckBox.Size = new Size(89, 17);
+            this.voiceEnableCheckBox.TabIndex = 0;
+            this.voiceEnableCheckBox.Text = ReponseQueue.StartFilter(93196);
+            this.voiceEnableCheckBox.UseVisualStyleBackColor = true;
+            this.voiceEnableCheckBox.CheckedChanged += VoiceEnableCheckBox_CheckedChanged;
             this.templateParser.Controls.Add(this.m_ManagerParser);
             this.templateParser.Controls.Add(this._TokenParser);
             this.templateParser.Controls.Add(this.m_ParamParser);
@@ -2409,12 +2409,12 @@ namespace @void
             this.candidateParser.PerformLayout();
             this.iteratorParser.ResumeLayout(false);
             this.iteratorParser.PerformLayout();
-            this.listenerParser.ResumeLayout(false);
-            this.listenerParser.PerformLayout();
-            this.poolParser.ResumeLayout(false);
-            this.poolParser.PerformLayout();
-            this.predicateParser.ResumeLayout(false);
-            this.predicateParser.PerformLayout();
+            this.voiceTab.ResumeLayout(false);
+            this.voiceTab.PerformLayout();
+            this.voiceClaimDataGroup.ResumeLayout(false);
+            this.voiceClaimDataGroup.PerformLayout();
+            this.voiceAlertsGroup.ResumeLayout(false);
+            this.voiceAlertsGroup.PerformLayout();
             this.templateParser.ResumeLayout(false);
             this.templateParser.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)this._DispatcherParser).EndInit();

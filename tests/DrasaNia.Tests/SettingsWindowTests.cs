@@ -40,8 +40,8 @@ namespace DrasaNia.Tests
                 {
                     using (var window = new GlobalCandidate())
                     {
-                        Assert.False(Field<GroupBox>(window, "predicateParser").Enabled);
-                        Assert.False(Field<GroupBox>(window, "poolParser").Enabled);
+                        Assert.False(Field<GroupBox>(window, "voiceAlertsGroup").Enabled);
+                        Assert.False(Field<GroupBox>(window, "voiceClaimDataGroup").Enabled);
                     }
                 });
             }
