@@ -19,11 +19,11 @@ namespace @void
         private int tokenCandidate;
         /// <summary>
         /// Calibration state flag, set once a screenshot has been captured into capturedScreen.
-        /// PostIdentifier ignores clicks until this is true.
+        /// CalibrationPictureBox_MouseClick ignores clicks until this is true.
         /// </summary>
         private bool screenCaptured;
         /// <summary>
-        /// Calibration state flag. PostIdentifier flips it on each click. While it is true the
+        /// Calibration state flag. CalibrationPictureBox_MouseClick flips it on each click. While it is true the
         /// picture box shows the 500x560 crop, and while it is false it shows a zoomed view.
         /// </summary>
         private bool cropShown;
@@ -38,7 +38,7 @@ namespace @void
         /// </summary>
         private bool secondZoomShown;
         /// <summary>
-        /// Start time of the current capture wait. EnableIdentifier stops waiting once more than
+        /// Start time of the current capture wait. CaptureTimer_Tick stops waiting once more than
         /// 300 seconds have passed since this moment.
         /// </summary>
         private DateTime captureStart;
@@ -49,7 +49,7 @@ namespace @void
         /// </summary>
         private static int zoomFactor;
         /// <summary>
-        /// Full captured screenshot. It starts as a 1x1 placeholder, so ConnectIdentifier draws
+        /// Full captured screenshot. It starts as a 1x1 placeholder, so ShowRegionsPreview draws
         /// nothing until a real capture replaces it.
         /// </summary>
         private Bitmap capturedScreen;
@@ -130,18 +130,18 @@ namespace @void
         private TabPage voiceTab;
         private CheckBox voiceEnableCheckBox;
         private Label voiceFooterLabel;
-        private TabPage templateParser;
-        private CheckBox _ValParser;
-        private CheckBox m_StateParser;
-        private CheckBox _StrategyParser;
+        private TabPage autoTab;
+        private CheckBox autoPositionCheckBox;
+        private CheckBox autoClaimsCheckBox;
+        private CheckBox autoDropsCheckBox;
         private Button hotKey3Button;
         private Label hotKey3KeyLabel;
         private Label hotKey3Label;
-        private Label _ExporterParser;
-        private PictureBox _DescriptorParser;
-        private Button _InfoParser;
-        private System.Windows.Forms.Timer _ParamsParser;
-        private PictureBox _DispatcherParser;
+        private Label autoFooterLabel;
+        private PictureBox calibrationPictureBox;
+        private Button captureButton;
+        private System.Windows.Forms.Timer captureTimer;
+        private PictureBox balanceIndicator;
         private GroupBox voiceAlertsGroup;
         private CheckBox voiceFailureCheckBox;
         private CheckBox voiceClaimDataCheckBox;
@@ -193,17 +193,17 @@ namespace @void
         private Label _WrapperParser;
         private Label _ProcessParser;
         private Label m_TokenizerParser;
-        private Label methodParser;
+        private Label calibrationHintLabel;
         private Label screenshotNoteLabel;
-        private Label _GlobalParser;
-        private TextBox _TokenParser;
-        private Label m_ParamParser;
-        private TextBox m_ClassParser;
-        private Label m_ComparatorParser;
-        private TextBox _TestsParser;
-        private Label serviceParser;
-        private TextBox collectionParser;
-        private Label m_ManagerParser;
+        private Label firstRegionWidthLabel;
+        private TextBox firstRegionYTextBox;
+        private Label firstRegionYLabel;
+        private TextBox firstRegionXTextBox;
+        private Label firstRegionXLabel;
+        private TextBox firstRegionHeightTextBox;
+        private Label firstRegionHeightLabel;
+        private TextBox firstRegionWidthTextBox;
+        private Label firstRegionNoteLabel;
 
         /// <summary>
         /// Sets the zoom factor to 10. All calibration math assumes this value divides the
@@ -358,25 +358,25 @@ namespace @void
                 // Fills the registration tab from the stored key data.
                 RateIdentifier();
 
-                this._ValParser.Checked = PredicateCandidate.importerCandidate.Auto_Position;
-                this._StrategyParser.Checked = PredicateCandidate.importerCandidate.Auto_Drops;
-                this.m_StateParser.Checked = PredicateCandidate.importerCandidate.Auto_Claims;
+                this.autoPositionCheckBox.Checked = PredicateCandidate.importerCandidate.Auto_Position;
+                this.autoDropsCheckBox.Checked = PredicateCandidate.importerCandidate.Auto_Drops;
+                this.autoClaimsCheckBox.Checked = PredicateCandidate.importerCandidate.Auto_Claims;
                 // The capture button is only usable while automatic positioning is on.
-                // RegisterIdentifier keeps this in step afterwards.
-                this._InfoParser.Enabled = PredicateCandidate.importerCandidate.Auto_Position;
+                // AutoPositionCheckBox_CheckedChanged keeps this in step afterwards.
+                this.captureButton.Enabled = PredicateCandidate.importerCandidate.Auto_Position;
 
                 // Writing these texts fires their TextChanged handlers. Each one parses its box,
-                // stores the value again and calls ConnectIdentifier, so the preview is redrawn
+                // stores the value again and calls ShowRegionsPreview, so the preview is redrawn
                 // during construction.
-                this.collectionParser.Text = PredicateCandidate.importerCandidate.ResolveCandidate().ToString();
-                this._TestsParser.Text = PredicateCandidate.importerCandidate.UpdateCandidate().ToString();
-                this.m_ClassParser.Text = PredicateCandidate.importerCandidate.ManageThread().ToString();
-                this._TokenParser.Text = PredicateCandidate.importerCandidate.PrintThread().ToString();
+                this.firstRegionWidthTextBox.Text = PredicateCandidate.importerCandidate.ResolveCandidate().ToString();
+                this.firstRegionHeightTextBox.Text = PredicateCandidate.importerCandidate.UpdateCandidate().ToString();
+                this.firstRegionXTextBox.Text = PredicateCandidate.importerCandidate.ManageThread().ToString();
+                this.firstRegionYTextBox.Text = PredicateCandidate.importerCandidate.PrintThread().ToString();
 
                 // Subscribes to hot-key changes and balance updates. The hot-key callback may
                 // arrive on another thread, so OnHotKeysChanged marshals itself to the UI thread.
                 PredicateCandidate.readerCandidate.NewAttribute += new System.EventHandler(OnHotKeysChanged);
-                PredicateCandidate.poolCandidate.FlushPage(new System.EventHandler(PrepareIdentifier));
+                PredicateCandidate.poolCandidate.FlushPage(new System.EventHandler(OnReadingsChanged));
             }
             catch (Exception ex)
             {
@@ -529,7 +529,7 @@ namespace @void
         /// at 0 and pure red at 1. For example, 0.75 gives balance 0.5 and colour (127, 255, 0),
         /// and 0.25 gives (255, 127, 0).
         /// </summary>
-        private void PrepareIdentifier(object config, EventArgs result)
+        private void OnReadingsChanged(object config, EventArgs result)
         {
             int red = 255;
             int green = 255;
@@ -544,7 +544,7 @@ namespace @void
             {
                 green = (int)(255f * (1f + balance));
             }
-            this._DispatcherParser.BackColor = Color.FromArgb(red, green, 0);
+            this.balanceIndicator.BackColor = Color.FromArgb(red, green, 0);
         }
 
         /// <summary>
@@ -829,20 +829,20 @@ namespace @void
         /// <summary>
         /// Keeps the capture button enabled only while automatic positioning is on.
         /// </summary>
-        private void RegisterIdentifier(object last, EventArgs second)
+        private void AutoPositionCheckBox_CheckedChanged(object last, EventArgs second)
         {
-            PredicateCandidate.importerCandidate.Auto_Position = this._ValParser.Checked;
-            this._InfoParser.Enabled = this._ValParser.Checked;
+            PredicateCandidate.importerCandidate.Auto_Position = this.autoPositionCheckBox.Checked;
+            this.captureButton.Enabled = this.autoPositionCheckBox.Checked;
         }
 
-        private void CalculateIdentifier(object last, EventArgs pred)
+        private void AutoDropsCheckBox_CheckedChanged(object last, EventArgs pred)
         {
-            PredicateCandidate.importerCandidate.Auto_Drops = this._StrategyParser.Checked;
+            PredicateCandidate.importerCandidate.Auto_Drops = this.autoDropsCheckBox.Checked;
         }
 
-        private void RunIdentifier(object spec, EventArgs ivk)
+        private void AutoClaimsCheckBox_CheckedChanged(object spec, EventArgs ivk)
         {
-            PredicateCandidate.importerCandidate.Auto_Claims = this.m_StateParser.Checked;
+            PredicateCandidate.importerCandidate.Auto_Claims = this.autoClaimsCheckBox.Checked;
         }
 
         /// <summary>
@@ -850,26 +850,26 @@ namespace @void
         /// limit and clears the zoom flag. Stopping it clears the preview and resets all
         /// calibration flags, so the next capture begins from the first click.
         /// </summary>
-        private void SetupIdentifier(object instance, EventArgs vis)
+        private void CaptureButton_Click(object instance, EventArgs vis)
         {
-            if (!this._ParamsParser.Enabled)
+            if (!this.captureTimer.Enabled)
             {
                 this.captureStart = DateTime.Now;
-                this._InfoParser.Text = ReponseQueue.StartFilter(89378);
+                this.captureButton.Text = ReponseQueue.StartFilter(89378);
                 this.cropShown = false;
                 BroadcasterHelper.VerifyQueue(true);
-                this._ParamsParser.Start();
+                this.captureTimer.Start();
                 return;
             }
-            this._ParamsParser.Stop();
-            this._InfoParser.Text = ReponseQueue.StartFilter(89408);
-            this._DescriptorParser.Image = new Bitmap(1, 1);
+            this.captureTimer.Stop();
+            this.captureButton.Text = ReponseQueue.StartFilter(89408);
+            this.calibrationPictureBox.Image = new Bitmap(1, 1);
             BroadcasterHelper.VerifyQueue(false);
             this.screenCaptured = false;
             this.cropShown = false;
             this.firstZoomShown = false;
             this.secondZoomShown = false;
-            this.methodParser.Text = ReponseQueue.StartFilter(89436);
+            this.calibrationHintLabel.Text = ReponseQueue.StartFilter(89436);
         }
 
         /// <summary>
@@ -877,34 +877,34 @@ namespace @void
         /// screenshot is stored, shown stretched to fit the box, and the timer stops.
         /// screenCaptured is then set, so the first calibration click is accepted.
         /// </summary>
-        private void EnableIdentifier(object task, EventArgs pred)
+        private void CaptureTimer_Tick(object task, EventArgs pred)
         {
             if (!BroadcasterHelper.FindQueue())
             {
                 this.capturedScreen = BroadcasterHelper.RestartQueue();
-                this._DescriptorParser.Image = this.capturedScreen;
-                this._DescriptorParser.SizeMode = PictureBoxSizeMode.StretchImage;
-                this._ParamsParser.Stop();
-                this._InfoParser.Text = ReponseQueue.StartFilter(89408);
+                this.calibrationPictureBox.Image = this.capturedScreen;
+                this.calibrationPictureBox.SizeMode = PictureBoxSizeMode.StretchImage;
+                this.captureTimer.Stop();
+                this.captureButton.Text = ReponseQueue.StartFilter(89408);
                 this.screenCaptured = true;
                 this.cropShown = false;
                 this.firstZoomShown = false;
                 this.secondZoomShown = false;
-                this.methodParser.Text = ReponseQueue.StartFilter(89500);
+                this.calibrationHintLabel.Text = ReponseQueue.StartFilter(89500);
             }
             // Stops waiting after 300 seconds with no capture. The reset matches the stop branch
-            // of SetupIdentifier.
+            // of CaptureButton_Click.
             if ((DateTime.Now - this.captureStart).TotalSeconds > 300.0)
             {
-                this._ParamsParser.Stop();
-                this._InfoParser.Text = ReponseQueue.StartFilter(89408);
-                this._DescriptorParser.Image = new Bitmap(1, 1);
+                this.captureTimer.Stop();
+                this.captureButton.Text = ReponseQueue.StartFilter(89408);
+                this.calibrationPictureBox.Image = new Bitmap(1, 1);
                 BroadcasterHelper.VerifyQueue(false);
                 this.screenCaptured = false;
                 this.cropShown = false;
                 this.firstZoomShown = false;
                 this.secondZoomShown = false;
-                this.methodParser.Text = ReponseQueue.StartFilter(89436);
+                this.calibrationHintLabel.Text = ReponseQueue.StartFilter(89436);
             }
         }
 
@@ -981,7 +981,7 @@ namespace @void
         /// zoom. Click 4 zooms again. Click 5 picks the second point and derives the screen regions
         /// from the two points.
         /// </summary>
-        private void PostIdentifier(object reference, MouseEventArgs cfg)
+        private void CalibrationPictureBox_MouseClick(object reference, MouseEventArgs cfg)
         {
             int cropWidth = 500;
             int cropHeight = 560;
@@ -993,8 +993,8 @@ namespace @void
                 // Converts box coordinates to screenshot coordinates, because the screenshot is
                 // stretched to fit the box. For example, a 1920-wide image in the 250-wide box
                 // maps X = 125 to 960, which puts the crop's left edge at 960 - 250 = 710.
-                int sourceX = (int)((float)cfg.X * (float)this.capturedScreen.Width / (float)this._DescriptorParser.Width);
-                int sourceY = (int)((float)cfg.Y * (float)this.capturedScreen.Height / (float)this._DescriptorParser.Height);
+                int sourceX = (int)((float)cfg.X * (float)this.capturedScreen.Width / (float)this.calibrationPictureBox.Width);
+                int sourceY = (int)((float)cfg.Y * (float)this.capturedScreen.Height / (float)this.calibrationPictureBox.Height);
                 this.cropOrigin = new Point(sourceX - cropWidth / 2, sourceY - cropHeight / 2);
                 // The crop is first pulled back from the right and bottom edges, then clamped at
                 // 0. The order makes the 0 clamp win when the screenshot is smaller than the crop.
@@ -1016,9 +1016,9 @@ namespace @void
                     this.cropOrigin.Y = 0;
                 }
                 this.cropImage = this.capturedScreen.Clone(new Rectangle(this.cropOrigin.X, this.cropOrigin.Y, cropWidth, cropHeight), this.cropImage.PixelFormat);
-                this._DescriptorParser.Image = this.cropImage;
-                this._DescriptorParser.SizeMode = PictureBoxSizeMode.Zoom;
-                this.methodParser.Text = ReponseQueue.StartFilter(89582);
+                this.calibrationPictureBox.Image = this.cropImage;
+                this.calibrationPictureBox.SizeMode = PictureBoxSizeMode.Zoom;
+                this.calibrationHintLabel.Text = ReponseQueue.StartFilter(89582);
                 return;
             }
             if (this.screenCaptured && this.cropShown && !this.firstZoomShown && !this.secondZoomShown)
@@ -1042,11 +1042,11 @@ namespace @void
                         this.firstZoomImage.SetPixel(j, i, this.cropImage.GetPixel(zoomX + j / GlobalCandidate.zoomFactor, zoomY + i / GlobalCandidate.zoomFactor));
                     }
                 }
-                this._DescriptorParser.Image = this.firstZoomImage;
-                this._DescriptorParser.SizeMode = PictureBoxSizeMode.Normal;
-                this.methodParser.Text = ReponseQueue.StartFilter(89670);
+                this.calibrationPictureBox.Image = this.firstZoomImage;
+                this.calibrationPictureBox.SizeMode = PictureBoxSizeMode.Normal;
+                this.calibrationHintLabel.Text = ReponseQueue.StartFilter(89670);
                 // Clearing this flag while the zoom flag stays set moves the state to the pick
-                // step. SortIdentifier then starts highlighting the hovered cell.
+                // step. CalibrationPictureBox_MouseMove then starts highlighting the hovered cell.
                 this.cropShown = false;
                 return;
             }
@@ -1056,9 +1056,9 @@ namespace @void
                 // pixel offset, 0..24, inside the 25x25 window.
                 this.firstPick = new Point(cfg.X / GlobalCandidate.zoomFactor, cfg.Y / GlobalCandidate.zoomFactor);
                 // Shows the crop again so the user can aim the second zoom.
-                this._DescriptorParser.Image = this.cropImage;
-                this._DescriptorParser.SizeMode = PictureBoxSizeMode.Zoom;
-                this.methodParser.Text = ReponseQueue.StartFilter(89770);
+                this.calibrationPictureBox.Image = this.cropImage;
+                this.calibrationPictureBox.SizeMode = PictureBoxSizeMode.Zoom;
+                this.calibrationHintLabel.Text = ReponseQueue.StartFilter(89770);
                 this.cropShown = true;
                 return;
             }
@@ -1075,9 +1075,9 @@ namespace @void
                         this.secondZoomImage.SetPixel(l, k, this.cropImage.GetPixel(zoomX + l / GlobalCandidate.zoomFactor, zoomY + k / GlobalCandidate.zoomFactor));
                     }
                 }
-                this._DescriptorParser.Image = this.secondZoomImage;
-                this._DescriptorParser.SizeMode = PictureBoxSizeMode.Normal;
-                this.methodParser.Text = ReponseQueue.StartFilter(89874);
+                this.calibrationPictureBox.Image = this.secondZoomImage;
+                this.calibrationPictureBox.SizeMode = PictureBoxSizeMode.Normal;
+                this.calibrationHintLabel.Text = ReponseQueue.StartFilter(89874);
                 this.cropShown = false;
                 return;
             }
@@ -1091,9 +1091,9 @@ namespace @void
                 this.secondPick = new Point(cfg.X / GlobalCandidate.zoomFactor, cfg.Y / GlobalCandidate.zoomFactor);
                 if (this.secondZoomOrigin.Y + this.secondPick.Y < this.firstZoomOrigin.Y + this.firstPick.Y + 2)
                 {
-                    this._DescriptorParser.Image = this.cropImage;
-                    this._DescriptorParser.SizeMode = PictureBoxSizeMode.Zoom;
-                    this.methodParser.Text = ReponseQueue.StartFilter(89770);
+                    this.calibrationPictureBox.Image = this.cropImage;
+                    this.calibrationPictureBox.SizeMode = PictureBoxSizeMode.Zoom;
+                    this.calibrationHintLabel.Text = ReponseQueue.StartFilter(89770);
                     this.cropShown = true;
                     this.secondZoomShown = false;
                     return;
@@ -1102,7 +1102,7 @@ namespace @void
                 this.cropShown = false;
                 this.firstZoomShown = false;
                 this.secondZoomShown = false;
-                this.methodParser.Text = ReponseQueue.StartFilter(89966);
+                this.calibrationHintLabel.Text = ReponseQueue.StartFilter(89966);
                 Point point = new Point(this.cropOrigin.X + this.firstZoomOrigin.X + this.firstPick.X, this.cropOrigin.Y + this.firstZoomOrigin.Y + this.firstPick.Y);
                 Point point2 = new Point(this.cropOrigin.X + this.secondZoomOrigin.X + this.secondPick.X, this.cropOrigin.Y + this.secondZoomOrigin.Y + this.secondPick.Y);
                 // The vertical distance between the two points sets the scale, with 390 pixels as
@@ -1118,16 +1118,16 @@ namespace @void
                 Size size2 = new Size((int)(scale * 386f), (int)(scale * 386f));
                 // The second region is stored directly. The first goes through the text boxes,
                 // whose TextChanged handlers store each value and redraw the preview, so
-                // ConnectIdentifier runs once per box and once more below.
+                // ShowRegionsPreview runs once per box and once more below.
                 PredicateCandidate.importerCandidate.ComputeCandidate(point4.X);
                 PredicateCandidate.importerCandidate.PrepareCandidate(point4.Y);
                 PredicateCandidate.importerCandidate.PushCandidate(size2.Width);
                 PredicateCandidate.importerCandidate.InvokeCandidate(size2.Height);
-                this.m_ClassParser.Text = point3.X.ToString();
-                this._TokenParser.Text = point3.Y.ToString();
-                this.collectionParser.Text = size.Width.ToString();
-                this._TestsParser.Text = size.Height.ToString();
-                this.ConnectIdentifier();
+                this.firstRegionXTextBox.Text = point3.X.ToString();
+                this.firstRegionYTextBox.Text = point3.Y.ToString();
+                this.firstRegionWidthTextBox.Text = size.Width.ToString();
+                this.firstRegionHeightTextBox.Text = size.Height.ToString();
+                this.ShowRegionsPreview();
             }
         }
 
@@ -1135,7 +1135,7 @@ namespace @void
         /// Mouse-move highlight while a zoom view is shown. It works on a fresh copy of the zoom
         /// image, so the tint never builds up. The hovered 10x10 cell is clamped to the 25x25 grid.
         /// </summary>
-        private void SortIdentifier(object config, MouseEventArgs b)
+        private void CalibrationPictureBox_MouseMove(object config, MouseEventArgs b)
         {
             if (!this.cropShown && (this.firstZoomShown || this.secondZoomShown))
             {
@@ -1154,8 +1154,8 @@ namespace @void
                     }
                 }
                 // The previous highlight is released; the zoom images themselves are kept.
-                Image old = this._DescriptorParser.Image;
-                this._DescriptorParser.Image = bitmap;
+                Image old = this.calibrationPictureBox.Image;
+                this.calibrationPictureBox.Image = bitmap;
                 if (old != this.firstZoomImage && old != this.secondZoomImage)
                     old.Dispose();
             }
@@ -1164,11 +1164,11 @@ namespace @void
         /// <summary>
         /// Shows the crop again whenever the crop-view flag is set.
         /// </summary>
-        private void ValidateIdentifier(object config, EventArgs caller)
+        private void ShowCrop(object config, EventArgs caller)
         {
             if (this.cropShown)
             {
-                this._DescriptorParser.Image = this.cropImage;
+                this.calibrationPictureBox.Image = this.cropImage;
             }
         }
 
@@ -1177,36 +1177,36 @@ namespace @void
         /// redraws the preview. int.TryParse sets the value to 0 on failure, so the initial 1 is
         /// never used and empty or invalid text stores 0.
         /// </summary>
-        private void TestIdentifier(object spec, EventArgs pol)
+        private void FirstRegionWidthTextBox_TextChanged(object spec, EventArgs pol)
         {
             int value = 1;
-            int.TryParse(this.collectionParser.Text, out value);
+            int.TryParse(this.firstRegionWidthTextBox.Text, out value);
             PredicateCandidate.importerCandidate.IncludeCandidate(value);
-            this.ConnectIdentifier();
+            this.ShowRegionsPreview();
         }
 
-        private void DestroyIdentifier(object i, EventArgs pred)
+        private void FirstRegionHeightTextBox_TextChanged(object i, EventArgs pred)
         {
             int value = 1;
-            int.TryParse(this._TestsParser.Text, out value);
+            int.TryParse(this.firstRegionHeightTextBox.Text, out value);
             PredicateCandidate.importerCandidate.DisableCandidate(value);
-            this.ConnectIdentifier();
+            this.ShowRegionsPreview();
         }
 
-        private void ListIdentifier(object last, EventArgs ivk)
+        private void FirstRegionXTextBox_TextChanged(object last, EventArgs ivk)
         {
             int value = 1;
-            int.TryParse(this.m_ClassParser.Text, out value);
+            int.TryParse(this.firstRegionXTextBox.Text, out value);
             PredicateCandidate.importerCandidate.RemoveThread(value);
-            this.ConnectIdentifier();
+            this.ShowRegionsPreview();
         }
 
-        private void CompareIdentifier(object config, EventArgs second)
+        private void FirstRegionYTextBox_TextChanged(object config, EventArgs second)
         {
             int value = 1;
-            int.TryParse(this._TokenParser.Text, out value);
+            int.TryParse(this.firstRegionYTextBox.Text, out value);
             PredicateCandidate.importerCandidate.RevertThread(value);
-            this.ConnectIdentifier();
+            this.ShowRegionsPreview();
         }
 
         /// <summary>
@@ -1215,7 +1215,7 @@ namespace @void
         /// the first region on top, a 20-pixel gap, then the second. The width is the larger of the
         /// two widths.
         /// </summary>
-        private void ConnectIdentifier()
+        private void ShowRegionsPreview()
         {
             if (this.capturedScreen.Width > PredicateCandidate.importerCandidate.ManageThread() + PredicateCandidate.importerCandidate.ResolveCandidate() && this.capturedScreen.Height > PredicateCandidate.importerCandidate.PrintThread() + PredicateCandidate.importerCandidate.UpdateCandidate() && this.capturedScreen.Width > PredicateCandidate.importerCandidate.PopCandidate() + PredicateCandidate.importerCandidate.ConcatCandidate() && this.capturedScreen.Height > PredicateCandidate.importerCandidate.AssetCandidate() + PredicateCandidate.importerCandidate.NewCandidate())
             {
@@ -1227,8 +1227,8 @@ namespace @void
                     graphics.DrawImage(this.capturedScreen, new Rectangle(0, 0, PredicateCandidate.importerCandidate.ResolveCandidate(), PredicateCandidate.importerCandidate.UpdateCandidate()), new Rectangle(PredicateCandidate.importerCandidate.ManageThread(), PredicateCandidate.importerCandidate.PrintThread(), PredicateCandidate.importerCandidate.ResolveCandidate(), PredicateCandidate.importerCandidate.UpdateCandidate()), GraphicsUnit.Pixel);
                     graphics.DrawImage(this.capturedScreen, new Rectangle(0, PredicateCandidate.importerCandidate.UpdateCandidate() + 20, PredicateCandidate.importerCandidate.ConcatCandidate(), PredicateCandidate.importerCandidate.NewCandidate()), new Rectangle(PredicateCandidate.importerCandidate.PopCandidate(), PredicateCandidate.importerCandidate.AssetCandidate(), PredicateCandidate.importerCandidate.ConcatCandidate(), PredicateCandidate.importerCandidate.NewCandidate()), GraphicsUnit.Pixel);
                 }
-                this._DescriptorParser.Image = bitmap;
-                this._DescriptorParser.SizeMode = PictureBoxSizeMode.Normal;
+                this.calibrationPictureBox.Image = bitmap;
+                this.calibrationPictureBox.SizeMode = PictureBoxSizeMode.Normal;
             }
         }
 
@@ -1318,23 +1318,23 @@ namespace @void
             this.voiceCongratulationsCheckBox = new CheckBox();
             this.voiceFooterLabel = new Label();
             this.voiceEnableCheckBox = new CheckBox();
-            this.templateParser = new TabPage();
-            this._TokenParser = new TextBox();
-            this.m_ParamParser = new Label();
-            this.m_ClassParser = new TextBox();
-            this.m_ComparatorParser = new Label();
-            this._TestsParser = new TextBox();
-            this.serviceParser = new Label();
-            this.collectionParser = new TextBox();
-            this._GlobalParser = new Label();
-            this.methodParser = new Label();
-            this._DispatcherParser = new PictureBox();
-            this._InfoParser = new Button();
-            this._DescriptorParser = new PictureBox();
-            this._ExporterParser = new Label();
-            this._ValParser = new CheckBox();
-            this.m_StateParser = new CheckBox();
-            this._StrategyParser = new CheckBox();
+            this.autoTab = new TabPage();
+            this.firstRegionYTextBox = new TextBox();
+            this.firstRegionYLabel = new Label();
+            this.firstRegionXTextBox = new TextBox();
+            this.firstRegionXLabel = new Label();
+            this.firstRegionHeightTextBox = new TextBox();
+            this.firstRegionHeightLabel = new Label();
+            this.firstRegionWidthTextBox = new TextBox();
+            this.firstRegionWidthLabel = new Label();
+            this.calibrationHintLabel = new Label();
+            this.balanceIndicator = new PictureBox();
+            this.captureButton = new Button();
+            this.calibrationPictureBox = new PictureBox();
+            this.autoFooterLabel = new Label();
+            this.autoPositionCheckBox = new CheckBox();
+            this.autoClaimsCheckBox = new CheckBox();
+            this.autoDropsCheckBox = new CheckBox();
             this._WatcherParser = new TabPage();
             this.issuerParser = new Panel();
             this.proccesorParser = new GroupBox();
@@ -1371,9 +1371,9 @@ namespace @void
             this._SetterParser = new Label();
             // The timer is created in the component container, so Dispose stops and frees it with
             // the form.
-            this._ParamsParser = new System.Windows.Forms.Timer(this._WriterCandidate);
+            this.captureTimer = new System.Windows.Forms.Timer(this._WriterCandidate);
             this._ProxyParser = new ColorDialog();
-            this.m_ManagerParser = new Label();
+            this.firstRegionNoteLabel = new Label();
             this.workerCandidate.SuspendLayout();
             this.generalTab.SuspendLayout();
             this.screenshotGroup.SuspendLayout();
@@ -1386,9 +1386,9 @@ namespace @void
             this.voiceTab.SuspendLayout();
             this.voiceClaimDataGroup.SuspendLayout();
             this.voiceAlertsGroup.SuspendLayout();
-            this.templateParser.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)this._DispatcherParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this._DescriptorParser).BeginInit();
+            this.autoTab.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.balanceIndicator).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.calibrationPictureBox).BeginInit();
             this._WatcherParser.SuspendLayout();
             this.issuerParser.SuspendLayout();
             this.proccesorParser.SuspendLayout();
@@ -1417,7 +1417,7 @@ namespace @void
             this.workerCandidate.Controls.Add(this.hotKeysTab);
             this.workerCandidate.Controls.Add(this.candidateParser);
             this.workerCandidate.Controls.Add(this.voiceTab);
-            this.workerCandidate.Controls.Add(this.templateParser);
+            this.workerCandidate.Controls.Add(this.autoTab);
             this.workerCandidate.Controls.Add(this._WatcherParser);
             this.workerCandidate.Dock = DockStyle.Fill;
             this.workerCandidate.Location = new Point(0, 0);
@@ -1940,141 +1940,141 @@ namespace @void
             this.voiceEnableCheckBox.Text = ReponseQueue.StartFilter(93196);
             this.voiceEnableCheckBox.UseVisualStyleBackColor = true;
             this.voiceEnableCheckBox.CheckedChanged += VoiceEnableCheckBox_CheckedChanged;
-            this.templateParser.Controls.Add(this.m_ManagerParser);
-            this.templateParser.Controls.Add(this._TokenParser);
-            this.templateParser.Controls.Add(this.m_ParamParser);
-            this.templateParser.Controls.Add(this.m_ClassParser);
-            this.templateParser.Controls.Add(this.m_ComparatorParser);
-            this.templateParser.Controls.Add(this._TestsParser);
-            this.templateParser.Controls.Add(this.serviceParser);
-            this.templateParser.Controls.Add(this.collectionParser);
-            this.templateParser.Controls.Add(this._GlobalParser);
-            this.templateParser.Controls.Add(this.methodParser);
-            this.templateParser.Controls.Add(this._DispatcherParser);
-            this.templateParser.Controls.Add(this._InfoParser);
-            this.templateParser.Controls.Add(this._DescriptorParser);
-            this.templateParser.Controls.Add(this._ExporterParser);
-            this.templateParser.Controls.Add(this._ValParser);
-            this.templateParser.Controls.Add(this.m_StateParser);
-            this.templateParser.Controls.Add(this._StrategyParser);
-            this.templateParser.Location = new Point(4, 22);
-            this.templateParser.Name = ReponseQueue.StartFilter(93224);
-            this.templateParser.Padding = new Padding(3);
-            this.templateParser.Size = new Size(288, 461);
-            this.templateParser.TabIndex = 5;
-            this.templateParser.Text = ReponseQueue.StartFilter(93244);
-            this.templateParser.UseVisualStyleBackColor = true;
-            this._TokenParser.Location = new Point(163, 423);
-            this._TokenParser.Name = ReponseQueue.StartFilter(93256);
-            this._TokenParser.Size = new Size(39, 20);
-            this._TokenParser.TabIndex = 23;
-            this._TokenParser.Text = ReponseQueue.StartFilter(146);
-            this._TokenParser.TextChanged += CompareIdentifier;
-            this.m_ParamParser.AutoSize = true;
-            this.m_ParamParser.Location = new Point(111, 426);
-            this.m_ParamParser.Name = ReponseQueue.StartFilter(93288);
-            this.m_ParamParser.Size = new Size(53, 13);
-            this.m_ParamParser.TabIndex = 22;
-            this.m_ParamParser.Text = ReponseQueue.StartFilter(93306);
-            this.m_ClassParser.Location = new Point(69, 423);
-            this.m_ClassParser.Name = ReponseQueue.StartFilter(93326);
-            this.m_ClassParser.Size = new Size(39, 20);
-            this.m_ClassParser.TabIndex = 21;
-            this.m_ClassParser.Text = ReponseQueue.StartFilter(146);
-            this.m_ClassParser.TextChanged += ListIdentifier;
-            this.m_ComparatorParser.AutoSize = true;
-            this.m_ComparatorParser.Location = new Point(23, 426);
-            this.m_ComparatorParser.Name = ReponseQueue.StartFilter(93358);
-            this.m_ComparatorParser.Size = new Size(46, 13);
-            this.m_ComparatorParser.TabIndex = 20;
-            this.m_ComparatorParser.Text = ReponseQueue.StartFilter(93376);
-            this._TestsParser.Location = new Point(142, 400);
-            this._TestsParser.Name = ReponseQueue.StartFilter(93400);
-            this._TestsParser.Size = new Size(39, 20);
-            this._TestsParser.TabIndex = 19;
-            this._TestsParser.Text = ReponseQueue.StartFilter(93442);
-            this._TestsParser.TextChanged += DestroyIdentifier;
-            this.serviceParser.AutoSize = true;
-            this.serviceParser.Location = new Point(111, 403);
-            this.serviceParser.Name = ReponseQueue.StartFilter(93450);
-            this.serviceParser.Size = new Size(33, 13);
-            this.serviceParser.TabIndex = 18;
-            this.serviceParser.Text = ReponseQueue.StartFilter(93468);
-            this.collectionParser.Location = new Point(69, 400);
-            this.collectionParser.Name = ReponseQueue.StartFilter(93482);
-            this.collectionParser.Size = new Size(39, 20);
-            this.collectionParser.TabIndex = 17;
-            this.collectionParser.Text = ReponseQueue.StartFilter(93522);
-            this.collectionParser.TextChanged += TestIdentifier;
-            this._GlobalParser.AutoSize = true;
-            this._GlobalParser.Location = new Point(6, 403);
-            this._GlobalParser.Name = ReponseQueue.StartFilter(93532);
-            this._GlobalParser.Size = new Size(64, 13);
-            this._GlobalParser.TabIndex = 16;
-            this._GlobalParser.Text = ReponseQueue.StartFilter(93550);
-            this.methodParser.AutoSize = true;
-            this.methodParser.ForeColor = Color.MediumSeaGreen;
-            this.methodParser.Location = new Point(6, 72);
-            this.methodParser.Name = ReponseQueue.StartFilter(93578);
-            this.methodParser.Size = new Size(154, 13);
-            this.methodParser.TabIndex = 15;
-            this.methodParser.Text = ReponseQueue.StartFilter(89436);
-            this._DispatcherParser.BackColor = Color.Red;
-            this._DispatcherParser.Location = new Point(262, 117);
-            this._DispatcherParser.Name = ReponseQueue.StartFilter(93610);
-            this._DispatcherParser.Size = new Size(18, 106);
-            this._DispatcherParser.TabIndex = 14;
-            this._DispatcherParser.TabStop = false;
-            this._InfoParser.Location = new Point(6, 88);
-            this._InfoParser.Name = ReponseQueue.StartFilter(93656);
-            this._InfoParser.Size = new Size(140, 23);
-            this._InfoParser.TabIndex = 12;
-            this._InfoParser.Text = ReponseQueue.StartFilter(93694);
-            this._InfoParser.UseVisualStyleBackColor = true;
-            this._InfoParser.Click += SetupIdentifier;
-            this._DescriptorParser.BackColor = Color.WhiteSmoke;
-            this._DescriptorParser.BorderStyle = BorderStyle.FixedSingle;
-            this._DescriptorParser.Location = new Point(6, 117);
-            this._DescriptorParser.Name = ReponseQueue.StartFilter(93746);
-            this._DescriptorParser.Size = new Size(250, 280);
-            this._DescriptorParser.TabIndex = 11;
-            this._DescriptorParser.TabStop = false;
+            this.autoTab.Controls.Add(this.firstRegionNoteLabel);
+            this.autoTab.Controls.Add(this.firstRegionYTextBox);
+            this.autoTab.Controls.Add(this.firstRegionYLabel);
+            this.autoTab.Controls.Add(this.firstRegionXTextBox);
+            this.autoTab.Controls.Add(this.firstRegionXLabel);
+            this.autoTab.Controls.Add(this.firstRegionHeightTextBox);
+            this.autoTab.Controls.Add(this.firstRegionHeightLabel);
+            this.autoTab.Controls.Add(this.firstRegionWidthTextBox);
+            this.autoTab.Controls.Add(this.firstRegionWidthLabel);
+            this.autoTab.Controls.Add(this.calibrationHintLabel);
+            this.autoTab.Controls.Add(this.balanceIndicator);
+            this.autoTab.Controls.Add(this.captureButton);
+            this.autoTab.Controls.Add(this.calibrationPictureBox);
+            this.autoTab.Controls.Add(this.autoFooterLabel);
+            this.autoTab.Controls.Add(this.autoPositionCheckBox);
+            this.autoTab.Controls.Add(this.autoClaimsCheckBox);
+            this.autoTab.Controls.Add(this.autoDropsCheckBox);
+            this.autoTab.Location = new Point(4, 22);
+            this.autoTab.Name = ReponseQueue.StartFilter(93224);
+            this.autoTab.Padding = new Padding(3);
+            this.autoTab.Size = new Size(288, 461);
+            this.autoTab.TabIndex = 5;
+            this.autoTab.Text = ReponseQueue.StartFilter(93244);
+            this.autoTab.UseVisualStyleBackColor = true;
+            this.firstRegionYTextBox.Location = new Point(163, 423);
+            this.firstRegionYTextBox.Name = ReponseQueue.StartFilter(93256);
+            this.firstRegionYTextBox.Size = new Size(39, 20);
+            this.firstRegionYTextBox.TabIndex = 23;
+            this.firstRegionYTextBox.Text = ReponseQueue.StartFilter(146);
+            this.firstRegionYTextBox.TextChanged += FirstRegionYTextBox_TextChanged;
+            this.firstRegionYLabel.AutoSize = true;
+            this.firstRegionYLabel.Location = new Point(111, 426);
+            this.firstRegionYLabel.Name = ReponseQueue.StartFilter(93288);
+            this.firstRegionYLabel.Size = new Size(53, 13);
+            this.firstRegionYLabel.TabIndex = 22;
+            this.firstRegionYLabel.Text = ReponseQueue.StartFilter(93306);
+            this.firstRegionXTextBox.Location = new Point(69, 423);
+            this.firstRegionXTextBox.Name = ReponseQueue.StartFilter(93326);
+            this.firstRegionXTextBox.Size = new Size(39, 20);
+            this.firstRegionXTextBox.TabIndex = 21;
+            this.firstRegionXTextBox.Text = ReponseQueue.StartFilter(146);
+            this.firstRegionXTextBox.TextChanged += FirstRegionXTextBox_TextChanged;
+            this.firstRegionXLabel.AutoSize = true;
+            this.firstRegionXLabel.Location = new Point(23, 426);
+            this.firstRegionXLabel.Name = ReponseQueue.StartFilter(93358);
+            this.firstRegionXLabel.Size = new Size(46, 13);
+            this.firstRegionXLabel.TabIndex = 20;
+            this.firstRegionXLabel.Text = ReponseQueue.StartFilter(93376);
+            this.firstRegionHeightTextBox.Location = new Point(142, 400);
+            this.firstRegionHeightTextBox.Name = ReponseQueue.StartFilter(93400);
+            this.firstRegionHeightTextBox.Size = new Size(39, 20);
+            this.firstRegionHeightTextBox.TabIndex = 19;
+            this.firstRegionHeightTextBox.Text = ReponseQueue.StartFilter(93442);
+            this.firstRegionHeightTextBox.TextChanged += FirstRegionHeightTextBox_TextChanged;
+            this.firstRegionHeightLabel.AutoSize = true;
+            this.firstRegionHeightLabel.Location = new Point(111, 403);
+            this.firstRegionHeightLabel.Name = ReponseQueue.StartFilter(93450);
+            this.firstRegionHeightLabel.Size = new Size(33, 13);
+            this.firstRegionHeightLabel.TabIndex = 18;
+            this.firstRegionHeightLabel.Text = ReponseQueue.StartFilter(93468);
+            this.firstRegionWidthTextBox.Location = new Point(69, 400);
+            this.firstRegionWidthTextBox.Name = ReponseQueue.StartFilter(93482);
+            this.firstRegionWidthTextBox.Size = new Size(39, 20);
+            this.firstRegionWidthTextBox.TabIndex = 17;
+            this.firstRegionWidthTextBox.Text = ReponseQueue.StartFilter(93522);
+            this.firstRegionWidthTextBox.TextChanged += FirstRegionWidthTextBox_TextChanged;
+            this.firstRegionWidthLabel.AutoSize = true;
+            this.firstRegionWidthLabel.Location = new Point(6, 403);
+            this.firstRegionWidthLabel.Name = ReponseQueue.StartFilter(93532);
+            this.firstRegionWidthLabel.Size = new Size(64, 13);
+            this.firstRegionWidthLabel.TabIndex = 16;
+            this.firstRegionWidthLabel.Text = ReponseQueue.StartFilter(93550);
+            this.calibrationHintLabel.AutoSize = true;
+            this.calibrationHintLabel.ForeColor = Color.MediumSeaGreen;
+            this.calibrationHintLabel.Location = new Point(6, 72);
+            this.calibrationHintLabel.Name = ReponseQueue.StartFilter(93578);
+            this.calibrationHintLabel.Size = new Size(154, 13);
+            this.calibrationHintLabel.TabIndex = 15;
+            this.calibrationHintLabel.Text = ReponseQueue.StartFilter(89436);
+            this.balanceIndicator.BackColor = Color.Red;
+            this.balanceIndicator.Location = new Point(262, 117);
+            this.balanceIndicator.Name = ReponseQueue.StartFilter(93610);
+            this.balanceIndicator.Size = new Size(18, 106);
+            this.balanceIndicator.TabIndex = 14;
+            this.balanceIndicator.TabStop = false;
+            this.captureButton.Location = new Point(6, 88);
+            this.captureButton.Name = ReponseQueue.StartFilter(93656);
+            this.captureButton.Size = new Size(140, 23);
+            this.captureButton.TabIndex = 12;
+            this.captureButton.Text = ReponseQueue.StartFilter(93694);
+            this.captureButton.UseVisualStyleBackColor = true;
+            this.captureButton.Click += CaptureButton_Click;
+            this.calibrationPictureBox.BackColor = Color.WhiteSmoke;
+            this.calibrationPictureBox.BorderStyle = BorderStyle.FixedSingle;
+            this.calibrationPictureBox.Location = new Point(6, 117);
+            this.calibrationPictureBox.Name = ReponseQueue.StartFilter(93746);
+            this.calibrationPictureBox.Size = new Size(250, 280);
+            this.calibrationPictureBox.TabIndex = 11;
+            this.calibrationPictureBox.TabStop = false;
             // A click advances calibration and a mouse move only highlights, so they use separate
             // events.
-            this._DescriptorParser.MouseClick += PostIdentifier;
-            this._DescriptorParser.MouseMove += SortIdentifier;
-            this._ExporterParser.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
-            this._ExporterParser.AutoSize = true;
-            this._ExporterParser.ForeColor = Color.DimGray;
-            this._ExporterParser.Location = new Point(-3, 448);
-            this._ExporterParser.Name = ReponseQueue.StartFilter(93794);
-            this._ExporterParser.Size = new Size(116, 13);
-            this._ExporterParser.TabIndex = 10;
-            this._ExporterParser.Text = ReponseQueue.StartFilter(90076);
-            this._ValParser.AutoSize = true;
-            this._ValParser.Location = new Point(6, 6);
-            this._ValParser.Name = ReponseQueue.StartFilter(93812);
-            this._ValParser.Size = new Size(147, 17);
-            this._ValParser.TabIndex = 3;
-            this._ValParser.Text = ReponseQueue.StartFilter(93856);
-            this._ValParser.UseVisualStyleBackColor = true;
-            this._ValParser.CheckedChanged += RegisterIdentifier;
-            this.m_StateParser.AutoSize = true;
-            this.m_StateParser.Location = new Point(6, 52);
-            this.m_StateParser.Name = ReponseQueue.StartFilter(93908);
-            this.m_StateParser.Size = new Size(140, 17);
-            this.m_StateParser.TabIndex = 1;
-            this.m_StateParser.Text = ReponseQueue.StartFilter(93948);
-            this.m_StateParser.UseVisualStyleBackColor = true;
-            this.m_StateParser.CheckedChanged += RunIdentifier;
-            this._StrategyParser.AutoSize = true;
-            this._StrategyParser.Location = new Point(6, 29);
-            this._StrategyParser.Name = ReponseQueue.StartFilter(93996);
-            this._StrategyParser.Size = new Size(155, 17);
-            this._StrategyParser.TabIndex = 0;
-            this._StrategyParser.Text = ReponseQueue.StartFilter(94034);
-            this._StrategyParser.UseVisualStyleBackColor = true;
-            this._StrategyParser.CheckedChanged += CalculateIdentifier;
+            this.calibrationPictureBox.MouseClick += CalibrationPictureBox_MouseClick;
+            this.calibrationPictureBox.MouseMove += CalibrationPictureBox_MouseMove;
+            this.autoFooterLabel.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
+            this.autoFooterLabel.AutoSize = true;
+            this.autoFooterLabel.ForeColor = Color.DimGray;
+            this.autoFooterLabel.Location = new Point(-3, 448);
+            this.autoFooterLabel.Name = ReponseQueue.StartFilter(93794);
+            this.autoFooterLabel.Size = new Size(116, 13);
+            this.autoFooterLabel.TabIndex = 10;
+            this.autoFooterLabel.Text = ReponseQueue.StartFilter(90076);
+            this.autoPositionCheckBox.AutoSize = true;
+            this.autoPositionCheckBox.Location = new Point(6, 6);
+            this.autoPositionCheckBox.Name = ReponseQueue.StartFilter(93812);
+            this.autoPositionCheckBox.Size = new Size(147, 17);
+            this.autoPositionCheckBox.TabIndex = 3;
+            this.autoPositionCheckBox.Text = ReponseQueue.StartFilter(93856);
+            this.autoPositionCheckBox.UseVisualStyleBackColor = true;
+            this.autoPositionCheckBox.CheckedChanged += AutoPositionCheckBox_CheckedChanged;
+            this.autoClaimsCheckBox.AutoSize = true;
+            this.autoClaimsCheckBox.Location = new Point(6, 52);
+            this.autoClaimsCheckBox.Name = ReponseQueue.StartFilter(93908);
+            this.autoClaimsCheckBox.Size = new Size(140, 17);
+            this.autoClaimsCheckBox.TabIndex = 1;
+            this.autoClaimsCheckBox.Text = ReponseQueue.StartFilter(93948);
+            this.autoClaimsCheckBox.UseVisualStyleBackColor = true;
+            this.autoClaimsCheckBox.CheckedChanged += AutoClaimsCheckBox_CheckedChanged;
+            this.autoDropsCheckBox.AutoSize = true;
+            this.autoDropsCheckBox.Location = new Point(6, 29);
+            this.autoDropsCheckBox.Name = ReponseQueue.StartFilter(93996);
+            this.autoDropsCheckBox.Size = new Size(155, 17);
+            this.autoDropsCheckBox.TabIndex = 0;
+            this.autoDropsCheckBox.Text = ReponseQueue.StartFilter(94034);
+            this.autoDropsCheckBox.UseVisualStyleBackColor = true;
+            this.autoDropsCheckBox.CheckedChanged += AutoDropsCheckBox_CheckedChanged;
             this._WatcherParser.Controls.Add(this.issuerParser);
             this._WatcherParser.Location = new Point(4, 22);
             this._WatcherParser.Name = ReponseQueue.StartFilter(94088);
@@ -2371,18 +2371,18 @@ namespace @void
             this._SetterParser.Size = new Size(60, 13);
             this._SetterParser.TabIndex = 0;
             this._SetterParser.Text = ReponseQueue.StartFilter(95946);
-            this._ParamsParser.Tick += EnableIdentifier;
+            this.captureTimer.Tick += CaptureTimer_Tick;
             // SolidColorOnly keeps picked colours solid, so the swatches and drawn overlays show
             // exactly the colour stored.
             this._ProxyParser.AnyColor = true;
             this._ProxyParser.FullOpen = true;
             this._ProxyParser.SolidColorOnly = true;
-            this.m_ManagerParser.AutoSize = true;
-            this.m_ManagerParser.Location = new Point(187, 403);
-            this.m_ManagerParser.Name = ReponseQueue.StartFilter(95970);
-            this.m_ManagerParser.Size = new Size(78, 13);
-            this.m_ManagerParser.TabIndex = 24;
-            this.m_ManagerParser.Text = ReponseQueue.StartFilter(95988);
+            this.firstRegionNoteLabel.AutoSize = true;
+            this.firstRegionNoteLabel.Location = new Point(187, 403);
+            this.firstRegionNoteLabel.Name = ReponseQueue.StartFilter(95970);
+            this.firstRegionNoteLabel.Size = new Size(78, 13);
+            this.firstRegionNoteLabel.TabIndex = 24;
+            this.firstRegionNoteLabel.Text = ReponseQueue.StartFilter(95988);
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
             base.ClientSize = new Size(296, 487);
@@ -2415,10 +2415,10 @@ namespace @void
             this.voiceClaimDataGroup.PerformLayout();
             this.voiceAlertsGroup.ResumeLayout(false);
             this.voiceAlertsGroup.PerformLayout();
-            this.templateParser.ResumeLayout(false);
-            this.templateParser.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)this._DispatcherParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this._DescriptorParser).EndInit();
+            this.autoTab.ResumeLayout(false);
+            this.autoTab.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)this.balanceIndicator).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.calibrationPictureBox).EndInit();
             this._WatcherParser.ResumeLayout(false);
             this.issuerParser.ResumeLayout(false);
             this.proccesorParser.ResumeLayout(false);

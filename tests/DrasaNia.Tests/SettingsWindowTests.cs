@@ -67,12 +67,12 @@ namespace DrasaNia.Tests
                 {
                     using (var window = new GlobalCandidate())
                     {
-                        Raise(Field<Button>(window, "_InfoParser"), "OnClick", EventArgs.Empty);
+                        Raise(Field<Button>(window, "captureButton"), "OnClick", EventArgs.Empty);
                         // The screen loop hands over the frame it was asked for.
                         var shot = new Bitmap(1280, 1024);
                         BroadcasterHelper.ExcludeQueue(shot);
                         BroadcasterHelper.VerifyQueue(false);
-                        var picture = Field<PictureBox>(window, "_DescriptorParser");
+                        var picture = Field<PictureBox>(window, "calibrationPictureBox");
                         // The designed size, which the calibration's arithmetic takes; the
                         // window's font scaling under Mono stretches it.
                         picture.Size = new Size(250, 280);
