@@ -158,41 +158,41 @@ namespace @void
         private Button hotKey7Button;
         private Label hotKey7KeyLabel;
         private Label hotKey7Label;
-        private TabPage _WatcherParser;
-        private ColorDialog _ProxyParser;
-        private Panel issuerParser;
-        private GroupBox _BaseParser;
-        private GroupBox _AttrParser;
-        private GroupBox _EventParser;
-        private PictureBox m_PublisherParser;
-        private PictureBox clientParser;
-        private PictureBox m_ConfigurationParser;
-        private PictureBox m_StatusParser;
-        private PictureBox _ConsumerParser;
-        private PictureBox codeParser;
-        private Label _ComposerParser;
-        private Label m_AccountParser;
-        private Label m_RulesParser;
-        private PictureBox printerParser;
-        private PictureBox m_ObjectParser;
-        private PictureBox m_FieldParser;
-        private PictureBox _VisitorParser;
-        private PictureBox _InstanceParser;
-        private PictureBox _ParameterParser;
-        private Label m_ContextParser;
-        private Label itemParser;
-        private Label _SetterParser;
-        private GroupBox proccesorParser;
-        private PictureBox _MessageParser;
-        private PictureBox authenticationParser;
-        private Label _StubParser;
-        private PictureBox m_CreatorParser;
-        private PictureBox m_DatabaseParser;
-        private PictureBox _ConnectionParser;
-        private PictureBox _SerializerParser;
-        private Label _WrapperParser;
-        private Label _ProcessParser;
-        private Label m_TokenizerParser;
+        private TabPage colorsTab;
+        private ColorDialog colorDialog;
+        private Panel colorsPanel;
+        private GroupBox playerColorsGroup;
+        private GroupBox serverColorsGroup;
+        private GroupBox dropColorsGroup;
+        private PictureBox dropTre2Swatch;
+        private PictureBox dropTre1Swatch;
+        private PictureBox dropEnm2Swatch;
+        private PictureBox dropOre2Swatch;
+        private PictureBox dropEnm1Swatch;
+        private PictureBox dropOre1Swatch;
+        private Label dropTreLabel;
+        private Label dropEnmLabel;
+        private Label dropOreLabel;
+        private PictureBox playerTre2Swatch;
+        private PictureBox playerTre1Swatch;
+        private PictureBox playerEnm2Swatch;
+        private PictureBox playerOre2Swatch;
+        private PictureBox playerEnm1Swatch;
+        private PictureBox playerOre1Swatch;
+        private Label playerTreLabel;
+        private Label playerEnmLabel;
+        private Label playerOreLabel;
+        private GroupBox mapColorsGroup;
+        private PictureBox hexDistYSwatch;
+        private PictureBox hexDistXSwatch;
+        private Label hexDistLabel;
+        private PictureBox hexVectorSwatch;
+        private PictureBox hexGridSwatch;
+        private PictureBox dropToClaim2Swatch;
+        private PictureBox dropToClaim1Swatch;
+        private Label hexVectorLabel;
+        private Label hexGridLabel;
+        private Label dropToClaimLabel;
         private Label calibrationHintLabel;
         private Label screenshotNoteLabel;
         private Label firstRegionWidthLabel;
@@ -284,28 +284,28 @@ namespace @void
                 }
                 this.jpegQualityTextBox.Text = PredicateCandidate.importerCandidate.Screenshot_JpegQuality.ToString();
 
-                this._ParameterParser.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Ore1;
-                this._VisitorParser.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Ore2;
-                this._InstanceParser.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Enm1;
-                this.m_FieldParser.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Enm2;
-                this.m_ObjectParser.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Tre1;
-                this.printerParser.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Tre2;
-                this.codeParser.BackColor = PredicateCandidate.importerCandidate.DropColor_Ore1;
-                this.m_StatusParser.BackColor = PredicateCandidate.importerCandidate.DropColor_Ore2;
-                this._ConsumerParser.BackColor = PredicateCandidate.importerCandidate.DropColor_Enm1;
-                this.m_ConfigurationParser.BackColor = PredicateCandidate.importerCandidate.DropColor_Enm2;
-                this.clientParser.BackColor = PredicateCandidate.importerCandidate.DropColor_Tre1;
-                this.m_PublisherParser.BackColor = PredicateCandidate.importerCandidate.DropColor_Tre2;
-                this._SerializerParser.BackColor = PredicateCandidate.importerCandidate.MapColor_DropToClaim1;
-                this._ConnectionParser.BackColor = PredicateCandidate.importerCandidate.MapColor_DropToClaim2;
-                this.m_DatabaseParser.BackColor = PredicateCandidate.importerCandidate.MapColor_HexGrid_Grid;
-                this.m_CreatorParser.BackColor = PredicateCandidate.importerCandidate.MapColor_HexGrid_Vector;
-                this.authenticationParser.BackColor = PredicateCandidate.importerCandidate.MapColor_HexGrid_DistX;
-                this._MessageParser.BackColor = PredicateCandidate.importerCandidate.MapColor_HexGrid_DistY;
+                this.playerOre1Swatch.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Ore1;
+                this.playerOre2Swatch.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Ore2;
+                this.playerEnm1Swatch.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Enm1;
+                this.playerEnm2Swatch.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Enm2;
+                this.playerTre1Swatch.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Tre1;
+                this.playerTre2Swatch.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Tre2;
+                this.dropOre1Swatch.BackColor = PredicateCandidate.importerCandidate.DropColor_Ore1;
+                this.dropOre2Swatch.BackColor = PredicateCandidate.importerCandidate.DropColor_Ore2;
+                this.dropEnm1Swatch.BackColor = PredicateCandidate.importerCandidate.DropColor_Enm1;
+                this.dropEnm2Swatch.BackColor = PredicateCandidate.importerCandidate.DropColor_Enm2;
+                this.dropTre1Swatch.BackColor = PredicateCandidate.importerCandidate.DropColor_Tre1;
+                this.dropTre2Swatch.BackColor = PredicateCandidate.importerCandidate.DropColor_Tre2;
+                this.dropToClaim1Swatch.BackColor = PredicateCandidate.importerCandidate.MapColor_DropToClaim1;
+                this.dropToClaim2Swatch.BackColor = PredicateCandidate.importerCandidate.MapColor_DropToClaim2;
+                this.hexGridSwatch.BackColor = PredicateCandidate.importerCandidate.MapColor_HexGrid_Grid;
+                this.hexVectorSwatch.BackColor = PredicateCandidate.importerCandidate.MapColor_HexGrid_Vector;
+                this.hexDistXSwatch.BackColor = PredicateCandidate.importerCandidate.MapColor_HexGrid_DistX;
+                this.hexDistYSwatch.BackColor = PredicateCandidate.importerCandidate.MapColor_HexGrid_DistY;
 
                 // Sizes the group to fit one 20-pixel row per entry, plus 15 pixels above and 5
                 // below. For example, 5 entries give 15 + 100 + 5 = 120.
-                this._AttrParser.Height = 15 + PredicateCandidate._ObserverCandidate._Service.Length * 20 + 5;
+                this.serverColorsGroup.Height = 15 + PredicateCandidate._ObserverCandidate._Service.Length * 20 + 5;
                 for (int i = 0; i < PredicateCandidate._ObserverCandidate._Service.Length; i++)
                 {
                     // The first row starts at y = 20, just below the group caption. The swatch is
@@ -316,11 +316,11 @@ namespace @void
                     label.Text = PredicateCandidate._ObserverCandidate._Service[i];
                     label.Location = new Point(5, y);
                     label.AutoSize = true;
-                    this._AttrParser.Controls.Add(label);
+                    this.serverColorsGroup.Controls.Add(label);
 
                     PictureBox pictureBox = new PictureBox();
                     // Entries beyond the end of the stored colour list fall back to AntiqueWhite.
-                    // The list is only read here; AssetIdentifier pads it when such a row is set.
+                    // The list is only read here; ColorSwatch_Click pads it when such a row is set.
                     if (PredicateCandidate.importerCandidate.PatchCandidate().Count > i)
                         pictureBox.BackColor = PredicateCandidate.importerCandidate.PatchCandidate()[i];
                     else
@@ -328,15 +328,15 @@ namespace @void
                     pictureBox.BorderStyle = BorderStyle.FixedSingle;
                     // The swatch is placed 32 pixels from the right edge and anchored right, so it
                     // stays aligned when the group is resized.
-                    pictureBox.Location = new Point(this._AttrParser.Width - 32, y - 1);
+                    pictureBox.Location = new Point(this.serverColorsGroup.Width - 32, y - 1);
                     pictureBox.Anchor = AnchorStyles.Right | AnchorStyles.Top;
                     pictureBox.Size = new Size(16, 16);
-                    // The tag is a prefix plus the row index. AssetIdentifier splits it on ':' and
+                    // The tag is a prefix plus the row index. ColorSwatch_Click splits it on ':' and
                     // uses the second part as the list index. The row is only handled there if the
                     // split gives exactly two parts.
                     pictureBox.Tag = ReponseQueue.StartFilter(89064) + i.ToString();
-                    pictureBox.Click += new EventHandler(AssetIdentifier);
-                    this._AttrParser.Controls.Add(pictureBox);
+                    pictureBox.Click += new EventHandler(ColorSwatch_Click);
+                    this.serverColorsGroup.Controls.Add(pictureBox);
                 }
 
                 this.voiceEnableCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_Enable;
@@ -391,7 +391,7 @@ namespace @void
         /// settings family and the item picks the entry. Tags that do not split into exactly two
         /// parts are ignored.
         /// </summary>
-        private void AssetIdentifier(object spec, EventArgs cfg)
+        private void ColorSwatch_Click(object spec, EventArgs cfg)
         {
             string text = (string)((PictureBox)spec).Tag;
             string[] array = text.Split(':');
@@ -400,12 +400,12 @@ namespace @void
                 string group = array[0];
                 // Opens the dialog preset to the swatch's current colour. Cancelling leaves both
                 // the swatch and the settings unchanged.
-                this._ProxyParser.Color = ((PictureBox)spec).BackColor;
-                if (this._ProxyParser.ShowDialog() == DialogResult.OK)
+                this.colorDialog.Color = ((PictureBox)spec).BackColor;
+                if (this.colorDialog.ShowDialog() == DialogResult.OK)
                 {
                     // Every PictureBox with the same tag inside any group box in the panel gets
                     // the new colour, not only the one clicked.
-                    foreach (Control control in this.issuerParser.Controls)
+                    foreach (Control control in this.colorsPanel.Controls)
                     {
                         if (control.GetType() == typeof(GroupBox))
                         {
@@ -415,7 +415,7 @@ namespace @void
                                 {
                                     if ((string)child.Tag == text)
                                     {
-                                        child.BackColor = this._ProxyParser.Color;
+                                        child.BackColor = this.colorDialog.Color;
                                     }
                                 }
                             }
@@ -431,7 +431,7 @@ namespace @void
                                 int index = int.Parse(array[1]);
                                 while (PredicateCandidate.importerCandidate.PatchCandidate().Count <= index)
                                     PredicateCandidate.importerCandidate.PatchCandidate().Add(Color.AntiqueWhite);
-                                PredicateCandidate.importerCandidate.PatchCandidate()[index] = this._ProxyParser.Color;
+                                PredicateCandidate.importerCandidate.PatchCandidate()[index] = this.colorDialog.Color;
                                 PredicateCandidate.importerCandidate.LogoutFacade(new EventArgs());
                             }
                             if (group == ReponseQueue.StartFilter(89114))
@@ -439,27 +439,27 @@ namespace @void
                                 string item = array[1];
                                 if (item == ReponseQueue.StartFilter(89130))
                                 {
-                                    PredicateCandidate.importerCandidate.PlayerColor_Ore1 = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.PlayerColor_Ore1 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89138))
                                 {
-                                    PredicateCandidate.importerCandidate.PlayerColor_Ore2 = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.PlayerColor_Ore2 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89146))
                                 {
-                                    PredicateCandidate.importerCandidate.PlayerColor_Enm1 = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.PlayerColor_Enm1 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89154))
                                 {
-                                    PredicateCandidate.importerCandidate.PlayerColor_Enm2 = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.PlayerColor_Enm2 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89162))
                                 {
-                                    PredicateCandidate.importerCandidate.PlayerColor_Tre1 = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.PlayerColor_Tre1 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89170))
                                 {
-                                    PredicateCandidate.importerCandidate.PlayerColor_Tre2 = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.PlayerColor_Tre2 = this.colorDialog.Color;
                                 }
                             }
                             if (group == ReponseQueue.StartFilter(89178))
@@ -467,27 +467,27 @@ namespace @void
                                 string item = array[1];
                                 if (item == ReponseQueue.StartFilter(89130))
                                 {
-                                    PredicateCandidate.importerCandidate.DropColor_Ore1 = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.DropColor_Ore1 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89138))
                                 {
-                                    PredicateCandidate.importerCandidate.DropColor_Ore2 = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.DropColor_Ore2 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89146))
                                 {
-                                    PredicateCandidate.importerCandidate.DropColor_Enm1 = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.DropColor_Enm1 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89154))
                                 {
-                                    PredicateCandidate.importerCandidate.DropColor_Enm2 = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.DropColor_Enm2 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89162))
                                 {
-                                    PredicateCandidate.importerCandidate.DropColor_Tre1 = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.DropColor_Tre1 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89170))
                                 {
-                                    PredicateCandidate.importerCandidate.DropColor_Tre2 = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.DropColor_Tre2 = this.colorDialog.Color;
                                 }
                             }
                             if (group == ReponseQueue.StartFilter(89190))
@@ -495,27 +495,27 @@ namespace @void
                                 string item = array[1];
                                 if (item == ReponseQueue.StartFilter(89200))
                                 {
-                                    PredicateCandidate.importerCandidate.MapColor_DropToClaim1 = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.MapColor_DropToClaim1 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89212))
                                 {
-                                    PredicateCandidate.importerCandidate.MapColor_DropToClaim2 = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.MapColor_DropToClaim2 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89224))
                                 {
-                                    PredicateCandidate.importerCandidate.MapColor_HexGrid_Grid = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.MapColor_HexGrid_Grid = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89236))
                                 {
-                                    PredicateCandidate.importerCandidate.MapColor_HexGrid_Vector = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.MapColor_HexGrid_Vector = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89248))
                                 {
-                                    PredicateCandidate.importerCandidate.MapColor_HexGrid_DistX = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.MapColor_HexGrid_DistX = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89262))
                                 {
-                                    PredicateCandidate.importerCandidate.MapColor_HexGrid_DistY = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.MapColor_HexGrid_DistY = this.colorDialog.Color;
                                 }
                             }
                         }
@@ -1335,44 +1335,44 @@ namespace @void
             this.autoPositionCheckBox = new CheckBox();
             this.autoClaimsCheckBox = new CheckBox();
             this.autoDropsCheckBox = new CheckBox();
-            this._WatcherParser = new TabPage();
-            this.issuerParser = new Panel();
-            this.proccesorParser = new GroupBox();
-            this._MessageParser = new PictureBox();
-            this.authenticationParser = new PictureBox();
-            this._StubParser = new Label();
-            this.m_CreatorParser = new PictureBox();
-            this.m_DatabaseParser = new PictureBox();
-            this._ConnectionParser = new PictureBox();
-            this._SerializerParser = new PictureBox();
-            this._WrapperParser = new Label();
-            this._ProcessParser = new Label();
-            this.m_TokenizerParser = new Label();
-            this._AttrParser = new GroupBox();
-            this._EventParser = new GroupBox();
-            this.m_PublisherParser = new PictureBox();
-            this.clientParser = new PictureBox();
-            this.m_ConfigurationParser = new PictureBox();
-            this.m_StatusParser = new PictureBox();
-            this._ConsumerParser = new PictureBox();
-            this.codeParser = new PictureBox();
-            this._ComposerParser = new Label();
-            this.m_AccountParser = new Label();
-            this.m_RulesParser = new Label();
-            this._BaseParser = new GroupBox();
-            this.printerParser = new PictureBox();
-            this.m_ObjectParser = new PictureBox();
-            this.m_FieldParser = new PictureBox();
-            this._VisitorParser = new PictureBox();
-            this._InstanceParser = new PictureBox();
-            this._ParameterParser = new PictureBox();
-            this.m_ContextParser = new Label();
-            this.itemParser = new Label();
-            this._SetterParser = new Label();
+            this.colorsTab = new TabPage();
+            this.colorsPanel = new Panel();
+            this.mapColorsGroup = new GroupBox();
+            this.hexDistYSwatch = new PictureBox();
+            this.hexDistXSwatch = new PictureBox();
+            this.hexDistLabel = new Label();
+            this.hexVectorSwatch = new PictureBox();
+            this.hexGridSwatch = new PictureBox();
+            this.dropToClaim2Swatch = new PictureBox();
+            this.dropToClaim1Swatch = new PictureBox();
+            this.hexVectorLabel = new Label();
+            this.hexGridLabel = new Label();
+            this.dropToClaimLabel = new Label();
+            this.serverColorsGroup = new GroupBox();
+            this.dropColorsGroup = new GroupBox();
+            this.dropTre2Swatch = new PictureBox();
+            this.dropTre1Swatch = new PictureBox();
+            this.dropEnm2Swatch = new PictureBox();
+            this.dropOre2Swatch = new PictureBox();
+            this.dropEnm1Swatch = new PictureBox();
+            this.dropOre1Swatch = new PictureBox();
+            this.dropTreLabel = new Label();
+            this.dropEnmLabel = new Label();
+            this.dropOreLabel = new Label();
+            this.playerColorsGroup = new GroupBox();
+            this.playerTre2Swatch = new PictureBox();
+            this.playerTre1Swatch = new PictureBox();
+            this.playerEnm2Swatch = new PictureBox();
+            this.playerOre2Swatch = new PictureBox();
+            this.playerEnm1Swatch = new PictureBox();
+            this.playerOre1Swatch = new PictureBox();
+            this.playerTreLabel = new Label();
+            this.playerEnmLabel = new Label();
+            this.playerOreLabel = new Label();
             // The timer is created in the component container, so Dispose stops and frees it with
             // the form.
             this.captureTimer = new System.Windows.Forms.Timer(this._WriterCandidate);
-            this._ProxyParser = new ColorDialog();
+            this.colorDialog = new ColorDialog();
             this.firstRegionNoteLabel = new Label();
             this.workerCandidate.SuspendLayout();
             this.generalTab.SuspendLayout();
@@ -1389,36 +1389,36 @@ namespace @void
             this.autoTab.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)this.balanceIndicator).BeginInit();
             ((System.ComponentModel.ISupportInitialize)this.calibrationPictureBox).BeginInit();
-            this._WatcherParser.SuspendLayout();
-            this.issuerParser.SuspendLayout();
-            this.proccesorParser.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)this._MessageParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this.authenticationParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this.m_CreatorParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this.m_DatabaseParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this._ConnectionParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this._SerializerParser).BeginInit();
-            this._EventParser.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)this.m_PublisherParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this.clientParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this.m_ConfigurationParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this.m_StatusParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this._ConsumerParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this.codeParser).BeginInit();
-            this._BaseParser.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)this.printerParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this.m_ObjectParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this.m_FieldParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this._VisitorParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this._InstanceParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this._ParameterParser).BeginInit();
+            this.colorsTab.SuspendLayout();
+            this.colorsPanel.SuspendLayout();
+            this.mapColorsGroup.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.hexDistYSwatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.hexDistXSwatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.hexVectorSwatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.hexGridSwatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.dropToClaim2Swatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.dropToClaim1Swatch).BeginInit();
+            this.dropColorsGroup.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.dropTre2Swatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.dropTre1Swatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.dropEnm2Swatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.dropOre2Swatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.dropEnm1Swatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.dropOre1Swatch).BeginInit();
+            this.playerColorsGroup.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.playerTre2Swatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.playerTre1Swatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.playerEnm2Swatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.playerOre2Swatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.playerEnm1Swatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.playerOre1Swatch).BeginInit();
             base.SuspendLayout();
             this.workerCandidate.Controls.Add(this.generalTab);
             this.workerCandidate.Controls.Add(this.hotKeysTab);
             this.workerCandidate.Controls.Add(this.candidateParser);
             this.workerCandidate.Controls.Add(this.voiceTab);
             this.workerCandidate.Controls.Add(this.autoTab);
-            this.workerCandidate.Controls.Add(this._WatcherParser);
+            this.workerCandidate.Controls.Add(this.colorsTab);
             this.workerCandidate.Dock = DockStyle.Fill;
             this.workerCandidate.Location = new Point(0, 0);
             this.workerCandidate.Name = ReponseQueue.StartFilter(62680);
@@ -2075,308 +2075,308 @@ namespace @void
             this.autoDropsCheckBox.Text = ReponseQueue.StartFilter(94034);
             this.autoDropsCheckBox.UseVisualStyleBackColor = true;
             this.autoDropsCheckBox.CheckedChanged += AutoDropsCheckBox_CheckedChanged;
-            this._WatcherParser.Controls.Add(this.issuerParser);
-            this._WatcherParser.Location = new Point(4, 22);
-            this._WatcherParser.Name = ReponseQueue.StartFilter(94088);
-            this._WatcherParser.Padding = new Padding(3);
-            this._WatcherParser.Size = new Size(288, 461);
-            this._WatcherParser.TabIndex = 6;
-            this._WatcherParser.Text = ReponseQueue.StartFilter(94118);
-            this._WatcherParser.UseVisualStyleBackColor = true;
-            this.issuerParser.AutoScroll = true;
-            this.issuerParser.Controls.Add(this.proccesorParser);
-            this.issuerParser.Controls.Add(this._AttrParser);
-            this.issuerParser.Controls.Add(this._EventParser);
-            this.issuerParser.Controls.Add(this._BaseParser);
-            this.issuerParser.Dock = DockStyle.Fill;
-            this.issuerParser.Location = new Point(3, 3);
-            this.issuerParser.Name = ReponseQueue.StartFilter(94134);
-            this.issuerParser.Size = new Size(282, 455);
-            this.issuerParser.TabIndex = 0;
-            this.proccesorParser.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
-            this.proccesorParser.Controls.Add(this._MessageParser);
-            this.proccesorParser.Controls.Add(this.authenticationParser);
-            this.proccesorParser.Controls.Add(this._StubParser);
-            this.proccesorParser.Controls.Add(this.m_CreatorParser);
-            this.proccesorParser.Controls.Add(this.m_DatabaseParser);
-            this.proccesorParser.Controls.Add(this._ConnectionParser);
-            this.proccesorParser.Controls.Add(this._SerializerParser);
-            this.proccesorParser.Controls.Add(this._WrapperParser);
-            this.proccesorParser.Controls.Add(this._ProcessParser);
-            this.proccesorParser.Controls.Add(this.m_TokenizerParser);
-            this.proccesorParser.Location = new Point(0, 176);
-            this.proccesorParser.Name = ReponseQueue.StartFilter(79788);
-            this.proccesorParser.Size = new Size(262, 100);
-            this.proccesorParser.TabIndex = 3;
-            this.proccesorParser.TabStop = false;
-            this.proccesorParser.Text = ReponseQueue.StartFilter(73436);
-            this._MessageParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this._MessageParser.BorderStyle = BorderStyle.FixedSingle;
-            this._MessageParser.Location = new Point(240, 80);
-            this._MessageParser.Name = ReponseQueue.StartFilter(94158);
-            this._MessageParser.Size = new Size(16, 16);
-            this._MessageParser.TabIndex = 17;
-            this._MessageParser.TabStop = false;
-            this._MessageParser.Tag = ReponseQueue.StartFilter(94206);
-            this._MessageParser.Click += AssetIdentifier;
-            this.authenticationParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this.authenticationParser.BorderStyle = BorderStyle.FixedSingle;
-            this.authenticationParser.Location = new Point(218, 80);
-            this.authenticationParser.Name = ReponseQueue.StartFilter(94228);
-            this.authenticationParser.Size = new Size(16, 16);
-            this.authenticationParser.TabIndex = 16;
-            this.authenticationParser.TabStop = false;
-            this.authenticationParser.Tag = ReponseQueue.StartFilter(94276);
-            this.authenticationParser.Click += AssetIdentifier;
-            this._StubParser.AutoSize = true;
-            this._StubParser.Location = new Point(5, 80);
-            this._StubParser.Name = ReponseQueue.StartFilter(94298);
-            this._StubParser.Size = new Size(114, 13);
-            this._StubParser.TabIndex = 15;
-            this._StubParser.Text = ReponseQueue.StartFilter(94316);
-            this.m_CreatorParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this.m_CreatorParser.BorderStyle = BorderStyle.FixedSingle;
-            this.m_CreatorParser.Location = new Point(240, 60);
-            this.m_CreatorParser.Name = ReponseQueue.StartFilter(94364);
-            this.m_CreatorParser.Size = new Size(16, 16);
-            this.m_CreatorParser.TabIndex = 14;
-            this.m_CreatorParser.TabStop = false;
-            this.m_CreatorParser.Tag = ReponseQueue.StartFilter(94410);
-            this.m_CreatorParser.Click += AssetIdentifier;
-            this.m_DatabaseParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this.m_DatabaseParser.BorderStyle = BorderStyle.FixedSingle;
-            this.m_DatabaseParser.Location = new Point(240, 40);
-            this.m_DatabaseParser.Name = ReponseQueue.StartFilter(94430);
-            this.m_DatabaseParser.Size = new Size(16, 16);
-            this.m_DatabaseParser.TabIndex = 12;
-            this.m_DatabaseParser.TabStop = false;
-            this.m_DatabaseParser.Tag = ReponseQueue.StartFilter(94476);
-            this.m_DatabaseParser.Click += AssetIdentifier;
-            this._ConnectionParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this._ConnectionParser.BorderStyle = BorderStyle.FixedSingle;
-            this._ConnectionParser.Location = new Point(240, 20);
-            this._ConnectionParser.Name = ReponseQueue.StartFilter(94496);
-            this._ConnectionParser.Size = new Size(16, 16);
-            this._ConnectionParser.TabIndex = 11;
-            this._ConnectionParser.TabStop = false;
-            this._ConnectionParser.Tag = ReponseQueue.StartFilter(94544);
-            this._ConnectionParser.Click += AssetIdentifier;
-            this._SerializerParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this._SerializerParser.BorderStyle = BorderStyle.FixedSingle;
-            this._SerializerParser.Location = new Point(218, 20);
-            this._SerializerParser.Name = ReponseQueue.StartFilter(94564);
-            this._SerializerParser.Size = new Size(16, 16);
-            this._SerializerParser.TabIndex = 9;
-            this._SerializerParser.TabStop = false;
-            this._SerializerParser.Tag = ReponseQueue.StartFilter(94612);
-            this._SerializerParser.Click += AssetIdentifier;
-            this._WrapperParser.AutoSize = true;
-            this._WrapperParser.Location = new Point(5, 60);
-            this._WrapperParser.Name = ReponseQueue.StartFilter(94632);
-            this._WrapperParser.Size = new Size(88, 13);
-            this._WrapperParser.TabIndex = 2;
-            this._WrapperParser.Text = ReponseQueue.StartFilter(94650);
-            this._ProcessParser.AutoSize = true;
-            this._ProcessParser.Location = new Point(5, 40);
-            this._ProcessParser.Name = ReponseQueue.StartFilter(94688);
-            this._ProcessParser.Size = new Size(76, 13);
-            this._ProcessParser.TabIndex = 1;
-            this._ProcessParser.Text = ReponseQueue.StartFilter(94706);
-            this.m_TokenizerParser.AutoSize = true;
-            this.m_TokenizerParser.Location = new Point(5, 20);
-            this.m_TokenizerParser.Name = ReponseQueue.StartFilter(94740);
-            this.m_TokenizerParser.Size = new Size(93, 13);
-            this.m_TokenizerParser.TabIndex = 0;
-            this.m_TokenizerParser.Text = ReponseQueue.StartFilter(94758);
-            this._AttrParser.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
-            this._AttrParser.Location = new Point(0, 282);
-            this._AttrParser.Name = ReponseQueue.StartFilter(94798);
-            this._AttrParser.Size = new Size(262, 327);
-            this._AttrParser.TabIndex = 4;
-            this._AttrParser.TabStop = false;
-            this._AttrParser.Text = ReponseQueue.StartFilter(78776);
-            this._EventParser.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
-            this._EventParser.Controls.Add(this.m_PublisherParser);
-            this._EventParser.Controls.Add(this.clientParser);
-            this._EventParser.Controls.Add(this.m_ConfigurationParser);
-            this._EventParser.Controls.Add(this.m_StatusParser);
-            this._EventParser.Controls.Add(this._ConsumerParser);
-            this._EventParser.Controls.Add(this.codeParser);
-            this._EventParser.Controls.Add(this._ComposerParser);
-            this._EventParser.Controls.Add(this.m_AccountParser);
-            this._EventParser.Controls.Add(this.m_RulesParser);
-            this._EventParser.Location = new Point(0, 90);
-            this._EventParser.Name = ReponseQueue.StartFilter(94838);
-            this._EventParser.Size = new Size(262, 80);
-            this._EventParser.TabIndex = 2;
-            this._EventParser.TabStop = false;
-            this._EventParser.Text = ReponseQueue.StartFilter(78654);
-            this.m_PublisherParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this.m_PublisherParser.BorderStyle = BorderStyle.FixedSingle;
-            this.m_PublisherParser.Location = new Point(240, 59);
-            this.m_PublisherParser.Name = ReponseQueue.StartFilter(94876);
-            this.m_PublisherParser.Size = new Size(16, 16);
-            this.m_PublisherParser.TabIndex = 14;
-            this.m_PublisherParser.TabStop = false;
-            this.m_PublisherParser.Tag = ReponseQueue.StartFilter(94922);
-            this.m_PublisherParser.Click += AssetIdentifier;
-            this.clientParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this.clientParser.BorderStyle = BorderStyle.FixedSingle;
-            this.clientParser.Location = new Point(218, 59);
-            this.clientParser.Name = ReponseQueue.StartFilter(94940);
-            this.clientParser.Size = new Size(16, 16);
-            this.clientParser.TabIndex = 13;
-            this.clientParser.TabStop = false;
-            this.clientParser.Tag = ReponseQueue.StartFilter(94986);
-            this.clientParser.Click += AssetIdentifier;
-            this.m_ConfigurationParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this.m_ConfigurationParser.BorderStyle = BorderStyle.FixedSingle;
-            this.m_ConfigurationParser.Location = new Point(240, 39);
-            this.m_ConfigurationParser.Name = ReponseQueue.StartFilter(95004);
-            this.m_ConfigurationParser.Size = new Size(16, 16);
-            this.m_ConfigurationParser.TabIndex = 12;
-            this.m_ConfigurationParser.TabStop = false;
-            this.m_ConfigurationParser.Tag = ReponseQueue.StartFilter(95050);
-            this.m_ConfigurationParser.Click += AssetIdentifier;
-            this.m_StatusParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this.m_StatusParser.BorderStyle = BorderStyle.FixedSingle;
-            this.m_StatusParser.Location = new Point(240, 19);
-            this.m_StatusParser.Name = ReponseQueue.StartFilter(95068);
-            this.m_StatusParser.Size = new Size(16, 16);
-            this.m_StatusParser.TabIndex = 11;
-            this.m_StatusParser.TabStop = false;
-            this.m_StatusParser.Tag = ReponseQueue.StartFilter(95114);
-            this.m_StatusParser.Click += AssetIdentifier;
-            this._ConsumerParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this._ConsumerParser.BorderStyle = BorderStyle.FixedSingle;
-            this._ConsumerParser.Location = new Point(218, 39);
-            this._ConsumerParser.Name = ReponseQueue.StartFilter(95132);
-            this._ConsumerParser.Size = new Size(16, 16);
-            this._ConsumerParser.TabIndex = 10;
-            this._ConsumerParser.TabStop = false;
-            this._ConsumerParser.Tag = ReponseQueue.StartFilter(95178);
-            this._ConsumerParser.Click += AssetIdentifier;
-            this.codeParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this.codeParser.BorderStyle = BorderStyle.FixedSingle;
-            this.codeParser.Location = new Point(218, 19);
-            this.codeParser.Name = ReponseQueue.StartFilter(95196);
-            this.codeParser.Size = new Size(16, 16);
-            this.codeParser.TabIndex = 9;
-            this.codeParser.TabStop = false;
-            this.codeParser.Tag = ReponseQueue.StartFilter(95242);
-            this.codeParser.Click += AssetIdentifier;
-            this._ComposerParser.AutoSize = true;
-            this._ComposerParser.Location = new Point(5, 60);
-            this._ComposerParser.Name = ReponseQueue.StartFilter(95260);
-            this._ComposerParser.Size = new Size(49, 13);
-            this._ComposerParser.TabIndex = 2;
-            this._ComposerParser.Text = ReponseQueue.StartFilter(95278);
-            this.m_AccountParser.AutoSize = true;
-            this.m_AccountParser.Location = new Point(5, 40);
-            this.m_AccountParser.Name = ReponseQueue.StartFilter(95298);
-            this.m_AccountParser.Size = new Size(54, 13);
-            this.m_AccountParser.TabIndex = 1;
-            this.m_AccountParser.Text = ReponseQueue.StartFilter(95316);
-            this.m_RulesParser.AutoSize = true;
-            this.m_RulesParser.Location = new Point(5, 20);
-            this.m_RulesParser.Name = ReponseQueue.StartFilter(95336);
-            this.m_RulesParser.Size = new Size(50, 13);
-            this.m_RulesParser.TabIndex = 0;
-            this.m_RulesParser.Text = ReponseQueue.StartFilter(95354);
-            this._BaseParser.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
-            this._BaseParser.Controls.Add(this.printerParser);
-            this._BaseParser.Controls.Add(this.m_ObjectParser);
-            this._BaseParser.Controls.Add(this.m_FieldParser);
-            this._BaseParser.Controls.Add(this._VisitorParser);
-            this._BaseParser.Controls.Add(this._InstanceParser);
-            this._BaseParser.Controls.Add(this._ParameterParser);
-            this._BaseParser.Controls.Add(this.m_ContextParser);
-            this._BaseParser.Controls.Add(this.itemParser);
-            this._BaseParser.Controls.Add(this._SetterParser);
-            this._BaseParser.Location = new Point(0, 4);
-            this._BaseParser.Name = ReponseQueue.StartFilter(95374);
-            this._BaseParser.Size = new Size(262, 80);
-            this._BaseParser.TabIndex = 1;
-            this._BaseParser.TabStop = false;
-            this._BaseParser.Text = ReponseQueue.StartFilter(95416);
-            this.printerParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this.printerParser.BorderStyle = BorderStyle.FixedSingle;
-            this.printerParser.Location = new Point(240, 60);
-            this.printerParser.Name = ReponseQueue.StartFilter(95432);
-            this.printerParser.Size = new Size(16, 16);
-            this.printerParser.TabIndex = 8;
-            this.printerParser.TabStop = false;
-            this.printerParser.Tag = ReponseQueue.StartFilter(95482);
-            this.printerParser.Click += AssetIdentifier;
-            this.m_ObjectParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this.m_ObjectParser.BorderStyle = BorderStyle.FixedSingle;
-            this.m_ObjectParser.Location = new Point(218, 60);
-            this.m_ObjectParser.Name = ReponseQueue.StartFilter(95504);
-            this.m_ObjectParser.Size = new Size(16, 16);
-            this.m_ObjectParser.TabIndex = 7;
-            this.m_ObjectParser.TabStop = false;
-            this.m_ObjectParser.Tag = ReponseQueue.StartFilter(95554);
-            this.m_ObjectParser.Click += AssetIdentifier;
-            this.m_FieldParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this.m_FieldParser.BorderStyle = BorderStyle.FixedSingle;
-            this.m_FieldParser.Location = new Point(240, 40);
-            this.m_FieldParser.Name = ReponseQueue.StartFilter(95576);
-            this.m_FieldParser.Size = new Size(16, 16);
-            this.m_FieldParser.TabIndex = 6;
-            this.m_FieldParser.TabStop = false;
-            this.m_FieldParser.Tag = ReponseQueue.StartFilter(95626);
-            this.m_FieldParser.Click += AssetIdentifier;
-            this._VisitorParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this._VisitorParser.BorderStyle = BorderStyle.FixedSingle;
-            this._VisitorParser.Location = new Point(240, 20);
-            this._VisitorParser.Name = ReponseQueue.StartFilter(95648);
-            this._VisitorParser.Size = new Size(16, 16);
-            this._VisitorParser.TabIndex = 5;
-            this._VisitorParser.TabStop = false;
-            this._VisitorParser.Tag = ReponseQueue.StartFilter(95698);
-            this._VisitorParser.Click += AssetIdentifier;
-            this._InstanceParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this._InstanceParser.BorderStyle = BorderStyle.FixedSingle;
-            this._InstanceParser.Location = new Point(218, 40);
-            this._InstanceParser.Name = ReponseQueue.StartFilter(95720);
-            this._InstanceParser.Size = new Size(16, 16);
-            this._InstanceParser.TabIndex = 4;
-            this._InstanceParser.TabStop = false;
-            this._InstanceParser.Tag = ReponseQueue.StartFilter(95770);
-            this._InstanceParser.Click += AssetIdentifier;
-            this._ParameterParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this._ParameterParser.BorderStyle = BorderStyle.FixedSingle;
-            this._ParameterParser.Location = new Point(218, 20);
-            this._ParameterParser.Name = ReponseQueue.StartFilter(95792);
-            this._ParameterParser.Size = new Size(16, 16);
-            this._ParameterParser.TabIndex = 3;
-            this._ParameterParser.TabStop = false;
-            this._ParameterParser.Tag = ReponseQueue.StartFilter(95842);
-            this._ParameterParser.Click += AssetIdentifier;
-            this.m_ContextParser.AutoSize = true;
-            this.m_ContextParser.Location = new Point(5, 60);
-            this.m_ContextParser.Name = ReponseQueue.StartFilter(95864);
-            this.m_ContextParser.Size = new Size(59, 13);
-            this.m_ContextParser.TabIndex = 2;
-            this.m_ContextParser.Text = ReponseQueue.StartFilter(95882);
-            this.itemParser.AutoSize = true;
-            this.itemParser.Location = new Point(5, 40);
-            this.itemParser.Name = ReponseQueue.StartFilter(95906);
-            this.itemParser.Size = new Size(64, 13);
-            this.itemParser.TabIndex = 1;
-            this.itemParser.Text = ReponseQueue.StartFilter(95922);
-            this._SetterParser.AutoSize = true;
-            this._SetterParser.Location = new Point(5, 20);
-            this._SetterParser.Name = ReponseQueue.StartFilter(78792);
-            this._SetterParser.Size = new Size(60, 13);
-            this._SetterParser.TabIndex = 0;
-            this._SetterParser.Text = ReponseQueue.StartFilter(95946);
+            this.colorsTab.Controls.Add(this.colorsPanel);
+            this.colorsTab.Location = new Point(4, 22);
+            this.colorsTab.Name = ReponseQueue.StartFilter(94088);
+            this.colorsTab.Padding = new Padding(3);
+            this.colorsTab.Size = new Size(288, 461);
+            this.colorsTab.TabIndex = 6;
+            this.colorsTab.Text = ReponseQueue.StartFilter(94118);
+            this.colorsTab.UseVisualStyleBackColor = true;
+            this.colorsPanel.AutoScroll = true;
+            this.colorsPanel.Controls.Add(this.mapColorsGroup);
+            this.colorsPanel.Controls.Add(this.serverColorsGroup);
+            this.colorsPanel.Controls.Add(this.dropColorsGroup);
+            this.colorsPanel.Controls.Add(this.playerColorsGroup);
+            this.colorsPanel.Dock = DockStyle.Fill;
+            this.colorsPanel.Location = new Point(3, 3);
+            this.colorsPanel.Name = ReponseQueue.StartFilter(94134);
+            this.colorsPanel.Size = new Size(282, 455);
+            this.colorsPanel.TabIndex = 0;
+            this.mapColorsGroup.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
+            this.mapColorsGroup.Controls.Add(this.hexDistYSwatch);
+            this.mapColorsGroup.Controls.Add(this.hexDistXSwatch);
+            this.mapColorsGroup.Controls.Add(this.hexDistLabel);
+            this.mapColorsGroup.Controls.Add(this.hexVectorSwatch);
+            this.mapColorsGroup.Controls.Add(this.hexGridSwatch);
+            this.mapColorsGroup.Controls.Add(this.dropToClaim2Swatch);
+            this.mapColorsGroup.Controls.Add(this.dropToClaim1Swatch);
+            this.mapColorsGroup.Controls.Add(this.hexVectorLabel);
+            this.mapColorsGroup.Controls.Add(this.hexGridLabel);
+            this.mapColorsGroup.Controls.Add(this.dropToClaimLabel);
+            this.mapColorsGroup.Location = new Point(0, 176);
+            this.mapColorsGroup.Name = ReponseQueue.StartFilter(79788);
+            this.mapColorsGroup.Size = new Size(262, 100);
+            this.mapColorsGroup.TabIndex = 3;
+            this.mapColorsGroup.TabStop = false;
+            this.mapColorsGroup.Text = ReponseQueue.StartFilter(73436);
+            this.hexDistYSwatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.hexDistYSwatch.BorderStyle = BorderStyle.FixedSingle;
+            this.hexDistYSwatch.Location = new Point(240, 80);
+            this.hexDistYSwatch.Name = ReponseQueue.StartFilter(94158);
+            this.hexDistYSwatch.Size = new Size(16, 16);
+            this.hexDistYSwatch.TabIndex = 17;
+            this.hexDistYSwatch.TabStop = false;
+            this.hexDistYSwatch.Tag = ReponseQueue.StartFilter(94206);
+            this.hexDistYSwatch.Click += ColorSwatch_Click;
+            this.hexDistXSwatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.hexDistXSwatch.BorderStyle = BorderStyle.FixedSingle;
+            this.hexDistXSwatch.Location = new Point(218, 80);
+            this.hexDistXSwatch.Name = ReponseQueue.StartFilter(94228);
+            this.hexDistXSwatch.Size = new Size(16, 16);
+            this.hexDistXSwatch.TabIndex = 16;
+            this.hexDistXSwatch.TabStop = false;
+            this.hexDistXSwatch.Tag = ReponseQueue.StartFilter(94276);
+            this.hexDistXSwatch.Click += ColorSwatch_Click;
+            this.hexDistLabel.AutoSize = true;
+            this.hexDistLabel.Location = new Point(5, 80);
+            this.hexDistLabel.Name = ReponseQueue.StartFilter(94298);
+            this.hexDistLabel.Size = new Size(114, 13);
+            this.hexDistLabel.TabIndex = 15;
+            this.hexDistLabel.Text = ReponseQueue.StartFilter(94316);
+            this.hexVectorSwatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.hexVectorSwatch.BorderStyle = BorderStyle.FixedSingle;
+            this.hexVectorSwatch.Location = new Point(240, 60);
+            this.hexVectorSwatch.Name = ReponseQueue.StartFilter(94364);
+            this.hexVectorSwatch.Size = new Size(16, 16);
+            this.hexVectorSwatch.TabIndex = 14;
+            this.hexVectorSwatch.TabStop = false;
+            this.hexVectorSwatch.Tag = ReponseQueue.StartFilter(94410);
+            this.hexVectorSwatch.Click += ColorSwatch_Click;
+            this.hexGridSwatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.hexGridSwatch.BorderStyle = BorderStyle.FixedSingle;
+            this.hexGridSwatch.Location = new Point(240, 40);
+            this.hexGridSwatch.Name = ReponseQueue.StartFilter(94430);
+            this.hexGridSwatch.Size = new Size(16, 16);
+            this.hexGridSwatch.TabIndex = 12;
+            this.hexGridSwatch.TabStop = false;
+            this.hexGridSwatch.Tag = ReponseQueue.StartFilter(94476);
+            this.hexGridSwatch.Click += ColorSwatch_Click;
+            this.dropToClaim2Swatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.dropToClaim2Swatch.BorderStyle = BorderStyle.FixedSingle;
+            this.dropToClaim2Swatch.Location = new Point(240, 20);
+            this.dropToClaim2Swatch.Name = ReponseQueue.StartFilter(94496);
+            this.dropToClaim2Swatch.Size = new Size(16, 16);
+            this.dropToClaim2Swatch.TabIndex = 11;
+            this.dropToClaim2Swatch.TabStop = false;
+            this.dropToClaim2Swatch.Tag = ReponseQueue.StartFilter(94544);
+            this.dropToClaim2Swatch.Click += ColorSwatch_Click;
+            this.dropToClaim1Swatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.dropToClaim1Swatch.BorderStyle = BorderStyle.FixedSingle;
+            this.dropToClaim1Swatch.Location = new Point(218, 20);
+            this.dropToClaim1Swatch.Name = ReponseQueue.StartFilter(94564);
+            this.dropToClaim1Swatch.Size = new Size(16, 16);
+            this.dropToClaim1Swatch.TabIndex = 9;
+            this.dropToClaim1Swatch.TabStop = false;
+            this.dropToClaim1Swatch.Tag = ReponseQueue.StartFilter(94612);
+            this.dropToClaim1Swatch.Click += ColorSwatch_Click;
+            this.hexVectorLabel.AutoSize = true;
+            this.hexVectorLabel.Location = new Point(5, 60);
+            this.hexVectorLabel.Name = ReponseQueue.StartFilter(94632);
+            this.hexVectorLabel.Size = new Size(88, 13);
+            this.hexVectorLabel.TabIndex = 2;
+            this.hexVectorLabel.Text = ReponseQueue.StartFilter(94650);
+            this.hexGridLabel.AutoSize = true;
+            this.hexGridLabel.Location = new Point(5, 40);
+            this.hexGridLabel.Name = ReponseQueue.StartFilter(94688);
+            this.hexGridLabel.Size = new Size(76, 13);
+            this.hexGridLabel.TabIndex = 1;
+            this.hexGridLabel.Text = ReponseQueue.StartFilter(94706);
+            this.dropToClaimLabel.AutoSize = true;
+            this.dropToClaimLabel.Location = new Point(5, 20);
+            this.dropToClaimLabel.Name = ReponseQueue.StartFilter(94740);
+            this.dropToClaimLabel.Size = new Size(93, 13);
+            this.dropToClaimLabel.TabIndex = 0;
+            this.dropToClaimLabel.Text = ReponseQueue.StartFilter(94758);
+            this.serverColorsGroup.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
+            this.serverColorsGroup.Location = new Point(0, 282);
+            this.serverColorsGroup.Name = ReponseQueue.StartFilter(94798);
+            this.serverColorsGroup.Size = new Size(262, 327);
+            this.serverColorsGroup.TabIndex = 4;
+            this.serverColorsGroup.TabStop = false;
+            this.serverColorsGroup.Text = ReponseQueue.StartFilter(78776);
+            this.dropColorsGroup.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
+            this.dropColorsGroup.Controls.Add(this.dropTre2Swatch);
+            this.dropColorsGroup.Controls.Add(this.dropTre1Swatch);
+            this.dropColorsGroup.Controls.Add(this.dropEnm2Swatch);
+            this.dropColorsGroup.Controls.Add(this.dropOre2Swatch);
+            this.dropColorsGroup.Controls.Add(this.dropEnm1Swatch);
+            this.dropColorsGroup.Controls.Add(this.dropOre1Swatch);
+            this.dropColorsGroup.Controls.Add(this.dropTreLabel);
+            this.dropColorsGroup.Controls.Add(this.dropEnmLabel);
+            this.dropColorsGroup.Controls.Add(this.dropOreLabel);
+            this.dropColorsGroup.Location = new Point(0, 90);
+            this.dropColorsGroup.Name = ReponseQueue.StartFilter(94838);
+            this.dropColorsGroup.Size = new Size(262, 80);
+            this.dropColorsGroup.TabIndex = 2;
+            this.dropColorsGroup.TabStop = false;
+            this.dropColorsGroup.Text = ReponseQueue.StartFilter(78654);
+            this.dropTre2Swatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.dropTre2Swatch.BorderStyle = BorderStyle.FixedSingle;
+            this.dropTre2Swatch.Location = new Point(240, 59);
+            this.dropTre2Swatch.Name = ReponseQueue.StartFilter(94876);
+            this.dropTre2Swatch.Size = new Size(16, 16);
+            this.dropTre2Swatch.TabIndex = 14;
+            this.dropTre2Swatch.TabStop = false;
+            this.dropTre2Swatch.Tag = ReponseQueue.StartFilter(94922);
+            this.dropTre2Swatch.Click += ColorSwatch_Click;
+            this.dropTre1Swatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.dropTre1Swatch.BorderStyle = BorderStyle.FixedSingle;
+            this.dropTre1Swatch.Location = new Point(218, 59);
+            this.dropTre1Swatch.Name = ReponseQueue.StartFilter(94940);
+            this.dropTre1Swatch.Size = new Size(16, 16);
+            this.dropTre1Swatch.TabIndex = 13;
+            this.dropTre1Swatch.TabStop = false;
+            this.dropTre1Swatch.Tag = ReponseQueue.StartFilter(94986);
+            this.dropTre1Swatch.Click += ColorSwatch_Click;
+            this.dropEnm2Swatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.dropEnm2Swatch.BorderStyle = BorderStyle.FixedSingle;
+            this.dropEnm2Swatch.Location = new Point(240, 39);
+            this.dropEnm2Swatch.Name = ReponseQueue.StartFilter(95004);
+            this.dropEnm2Swatch.Size = new Size(16, 16);
+            this.dropEnm2Swatch.TabIndex = 12;
+            this.dropEnm2Swatch.TabStop = false;
+            this.dropEnm2Swatch.Tag = ReponseQueue.StartFilter(95050);
+            this.dropEnm2Swatch.Click += ColorSwatch_Click;
+            this.dropOre2Swatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.dropOre2Swatch.BorderStyle = BorderStyle.FixedSingle;
+            this.dropOre2Swatch.Location = new Point(240, 19);
+            this.dropOre2Swatch.Name = ReponseQueue.StartFilter(95068);
+            this.dropOre2Swatch.Size = new Size(16, 16);
+            this.dropOre2Swatch.TabIndex = 11;
+            this.dropOre2Swatch.TabStop = false;
+            this.dropOre2Swatch.Tag = ReponseQueue.StartFilter(95114);
+            this.dropOre2Swatch.Click += ColorSwatch_Click;
+            this.dropEnm1Swatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.dropEnm1Swatch.BorderStyle = BorderStyle.FixedSingle;
+            this.dropEnm1Swatch.Location = new Point(218, 39);
+            this.dropEnm1Swatch.Name = ReponseQueue.StartFilter(95132);
+            this.dropEnm1Swatch.Size = new Size(16, 16);
+            this.dropEnm1Swatch.TabIndex = 10;
+            this.dropEnm1Swatch.TabStop = false;
+            this.dropEnm1Swatch.Tag = ReponseQueue.StartFilter(95178);
+            this.dropEnm1Swatch.Click += ColorSwatch_Click;
+            this.dropOre1Swatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.dropOre1Swatch.BorderStyle = BorderStyle.FixedSingle;
+            this.dropOre1Swatch.Location = new Point(218, 19);
+            this.dropOre1Swatch.Name = ReponseQueue.StartFilter(95196);
+            this.dropOre1Swatch.Size = new Size(16, 16);
+            this.dropOre1Swatch.TabIndex = 9;
+            this.dropOre1Swatch.TabStop = false;
+            this.dropOre1Swatch.Tag = ReponseQueue.StartFilter(95242);
+            this.dropOre1Swatch.Click += ColorSwatch_Click;
+            this.dropTreLabel.AutoSize = true;
+            this.dropTreLabel.Location = new Point(5, 60);
+            this.dropTreLabel.Name = ReponseQueue.StartFilter(95260);
+            this.dropTreLabel.Size = new Size(49, 13);
+            this.dropTreLabel.TabIndex = 2;
+            this.dropTreLabel.Text = ReponseQueue.StartFilter(95278);
+            this.dropEnmLabel.AutoSize = true;
+            this.dropEnmLabel.Location = new Point(5, 40);
+            this.dropEnmLabel.Name = ReponseQueue.StartFilter(95298);
+            this.dropEnmLabel.Size = new Size(54, 13);
+            this.dropEnmLabel.TabIndex = 1;
+            this.dropEnmLabel.Text = ReponseQueue.StartFilter(95316);
+            this.dropOreLabel.AutoSize = true;
+            this.dropOreLabel.Location = new Point(5, 20);
+            this.dropOreLabel.Name = ReponseQueue.StartFilter(95336);
+            this.dropOreLabel.Size = new Size(50, 13);
+            this.dropOreLabel.TabIndex = 0;
+            this.dropOreLabel.Text = ReponseQueue.StartFilter(95354);
+            this.playerColorsGroup.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
+            this.playerColorsGroup.Controls.Add(this.playerTre2Swatch);
+            this.playerColorsGroup.Controls.Add(this.playerTre1Swatch);
+            this.playerColorsGroup.Controls.Add(this.playerEnm2Swatch);
+            this.playerColorsGroup.Controls.Add(this.playerOre2Swatch);
+            this.playerColorsGroup.Controls.Add(this.playerEnm1Swatch);
+            this.playerColorsGroup.Controls.Add(this.playerOre1Swatch);
+            this.playerColorsGroup.Controls.Add(this.playerTreLabel);
+            this.playerColorsGroup.Controls.Add(this.playerEnmLabel);
+            this.playerColorsGroup.Controls.Add(this.playerOreLabel);
+            this.playerColorsGroup.Location = new Point(0, 4);
+            this.playerColorsGroup.Name = ReponseQueue.StartFilter(95374);
+            this.playerColorsGroup.Size = new Size(262, 80);
+            this.playerColorsGroup.TabIndex = 1;
+            this.playerColorsGroup.TabStop = false;
+            this.playerColorsGroup.Text = ReponseQueue.StartFilter(95416);
+            this.playerTre2Swatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.playerTre2Swatch.BorderStyle = BorderStyle.FixedSingle;
+            this.playerTre2Swatch.Location = new Point(240, 60);
+            this.playerTre2Swatch.Name = ReponseQueue.StartFilter(95432);
+            this.playerTre2Swatch.Size = new Size(16, 16);
+            this.playerTre2Swatch.TabIndex = 8;
+            this.playerTre2Swatch.TabStop = false;
+            this.playerTre2Swatch.Tag = ReponseQueue.StartFilter(95482);
+            this.playerTre2Swatch.Click += ColorSwatch_Click;
+            this.playerTre1Swatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.playerTre1Swatch.BorderStyle = BorderStyle.FixedSingle;
+            this.playerTre1Swatch.Location = new Point(218, 60);
+            this.playerTre1Swatch.Name = ReponseQueue.StartFilter(95504);
+            this.playerTre1Swatch.Size = new Size(16, 16);
+            this.playerTre1Swatch.TabIndex = 7;
+            this.playerTre1Swatch.TabStop = false;
+            this.playerTre1Swatch.Tag = ReponseQueue.StartFilter(95554);
+            this.playerTre1Swatch.Click += ColorSwatch_Click;
+            this.playerEnm2Swatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.playerEnm2Swatch.BorderStyle = BorderStyle.FixedSingle;
+            this.playerEnm2Swatch.Location = new Point(240, 40);
+            this.playerEnm2Swatch.Name = ReponseQueue.StartFilter(95576);
+            this.playerEnm2Swatch.Size = new Size(16, 16);
+            this.playerEnm2Swatch.TabIndex = 6;
+            this.playerEnm2Swatch.TabStop = false;
+            this.playerEnm2Swatch.Tag = ReponseQueue.StartFilter(95626);
+            this.playerEnm2Swatch.Click += ColorSwatch_Click;
+            this.playerOre2Swatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.playerOre2Swatch.BorderStyle = BorderStyle.FixedSingle;
+            this.playerOre2Swatch.Location = new Point(240, 20);
+            this.playerOre2Swatch.Name = ReponseQueue.StartFilter(95648);
+            this.playerOre2Swatch.Size = new Size(16, 16);
+            this.playerOre2Swatch.TabIndex = 5;
+            this.playerOre2Swatch.TabStop = false;
+            this.playerOre2Swatch.Tag = ReponseQueue.StartFilter(95698);
+            this.playerOre2Swatch.Click += ColorSwatch_Click;
+            this.playerEnm1Swatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.playerEnm1Swatch.BorderStyle = BorderStyle.FixedSingle;
+            this.playerEnm1Swatch.Location = new Point(218, 40);
+            this.playerEnm1Swatch.Name = ReponseQueue.StartFilter(95720);
+            this.playerEnm1Swatch.Size = new Size(16, 16);
+            this.playerEnm1Swatch.TabIndex = 4;
+            this.playerEnm1Swatch.TabStop = false;
+            this.playerEnm1Swatch.Tag = ReponseQueue.StartFilter(95770);
+            this.playerEnm1Swatch.Click += ColorSwatch_Click;
+            this.playerOre1Swatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.playerOre1Swatch.BorderStyle = BorderStyle.FixedSingle;
+            this.playerOre1Swatch.Location = new Point(218, 20);
+            this.playerOre1Swatch.Name = ReponseQueue.StartFilter(95792);
+            this.playerOre1Swatch.Size = new Size(16, 16);
+            this.playerOre1Swatch.TabIndex = 3;
+            this.playerOre1Swatch.TabStop = false;
+            this.playerOre1Swatch.Tag = ReponseQueue.StartFilter(95842);
+            this.playerOre1Swatch.Click += ColorSwatch_Click;
+            this.playerTreLabel.AutoSize = true;
+            this.playerTreLabel.Location = new Point(5, 60);
+            this.playerTreLabel.Name = ReponseQueue.StartFilter(95864);
+            this.playerTreLabel.Size = new Size(59, 13);
+            this.playerTreLabel.TabIndex = 2;
+            this.playerTreLabel.Text = ReponseQueue.StartFilter(95882);
+            this.playerEnmLabel.AutoSize = true;
+            this.playerEnmLabel.Location = new Point(5, 40);
+            this.playerEnmLabel.Name = ReponseQueue.StartFilter(95906);
+            this.playerEnmLabel.Size = new Size(64, 13);
+            this.playerEnmLabel.TabIndex = 1;
+            this.playerEnmLabel.Text = ReponseQueue.StartFilter(95922);
+            this.playerOreLabel.AutoSize = true;
+            this.playerOreLabel.Location = new Point(5, 20);
+            this.playerOreLabel.Name = ReponseQueue.StartFilter(78792);
+            this.playerOreLabel.Size = new Size(60, 13);
+            this.playerOreLabel.TabIndex = 0;
+            this.playerOreLabel.Text = ReponseQueue.StartFilter(95946);
             this.captureTimer.Tick += CaptureTimer_Tick;
             // SolidColorOnly keeps picked colours solid, so the swatches and drawn overlays show
             // exactly the colour stored.
-            this._ProxyParser.AnyColor = true;
-            this._ProxyParser.FullOpen = true;
-            this._ProxyParser.SolidColorOnly = true;
+            this.colorDialog.AnyColor = true;
+            this.colorDialog.FullOpen = true;
+            this.colorDialog.SolidColorOnly = true;
             this.firstRegionNoteLabel.AutoSize = true;
             this.firstRegionNoteLabel.Location = new Point(187, 403);
             this.firstRegionNoteLabel.Name = ReponseQueue.StartFilter(95970);
@@ -2419,32 +2419,32 @@ namespace @void
             this.autoTab.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)this.balanceIndicator).EndInit();
             ((System.ComponentModel.ISupportInitialize)this.calibrationPictureBox).EndInit();
-            this._WatcherParser.ResumeLayout(false);
-            this.issuerParser.ResumeLayout(false);
-            this.proccesorParser.ResumeLayout(false);
-            this.proccesorParser.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)this._MessageParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this.authenticationParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this.m_CreatorParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this.m_DatabaseParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this._ConnectionParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this._SerializerParser).EndInit();
-            this._EventParser.ResumeLayout(false);
-            this._EventParser.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)this.m_PublisherParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this.clientParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this.m_ConfigurationParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this.m_StatusParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this._ConsumerParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this.codeParser).EndInit();
-            this._BaseParser.ResumeLayout(false);
-            this._BaseParser.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)this.printerParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this.m_ObjectParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this.m_FieldParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this._VisitorParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this._InstanceParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this._ParameterParser).EndInit();
+            this.colorsTab.ResumeLayout(false);
+            this.colorsPanel.ResumeLayout(false);
+            this.mapColorsGroup.ResumeLayout(false);
+            this.mapColorsGroup.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)this.hexDistYSwatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.hexDistXSwatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.hexVectorSwatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.hexGridSwatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.dropToClaim2Swatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.dropToClaim1Swatch).EndInit();
+            this.dropColorsGroup.ResumeLayout(false);
+            this.dropColorsGroup.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)this.dropTre2Swatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.dropTre1Swatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.dropEnm2Swatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.dropOre2Swatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.dropEnm1Swatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.dropOre1Swatch).EndInit();
+            this.playerColorsGroup.ResumeLayout(false);
+            this.playerColorsGroup.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)this.playerTre2Swatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.playerTre1Swatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.playerEnm2Swatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.playerOre2Swatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.playerEnm1Swatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.playerOre1Swatch).EndInit();
             base.ResumeLayout(false);
         }
 
