@@ -85,8 +85,8 @@ namespace @void
         /// Offset of the second picked pixel inside its zoom window, in source pixels.
         /// </summary>
         private Point secondPick;
-        private System.ComponentModel.IContainer _WriterCandidate;
-        private TabControl workerCandidate;
+        private System.ComponentModel.IContainer components;
+        private TabControl tabControl;
         private TabPage hotKeysTab;
         private Label hotKey1Label;
         private GroupBox hotKeysGroup;
@@ -217,8 +217,8 @@ namespace @void
 
         /// <summary>
         /// Builds the controls first, then fills them from the shared hot-key and settings objects.
-        /// Every control field is assigned in FillIdentifier, so nothing below may run before that
-        /// call.
+        /// Every control field is assigned in InitializeComponent, so nothing below may run before
+        /// that call.
         /// </summary>
         public GlobalCandidate()
         {
@@ -240,7 +240,7 @@ namespace @void
 
             // Must come before the try block, which reads and writes the controls this call
             // creates.
-            FillIdentifier();
+            InitializeComponent();
 
             try
             {
@@ -558,7 +558,7 @@ namespace @void
             {
                 // BeginInvoke queues the call and returns without waiting, so the raising thread
                 // is never blocked by the UI.
-                base.BeginInvoke(new CandidateQueue(this.OnHotKeysChanged), new object[]
+                base.BeginInvoke(new EventCallback(this.OnHotKeysChanged), new object[]
                 {
                     v,
                     map
@@ -577,7 +577,7 @@ namespace @void
         /// <summary>
         /// Set buttons. Each handler has the next key pressed go to one hot key by its index (1 to 7)
         /// and sets that label to a fixed text, without reading the hot key back. Index 0 is used by
-        /// InstantiateIdentifier when the window is hidden.
+        /// GlobalCandidate_FormClosing when the window is hidden.
         /// </summary>
         private void HotKey1Button_Click(object item, EventArgs attr)
         {
@@ -806,7 +806,7 @@ namespace @void
         /// Cancel and Hide sit outside the try, so the window hides even if the refresh fails, and
         /// the same instance can be shown again.
         /// </summary>
-        private void InstantiateIdentifier(object task, FormClosingEventArgs token)
+        private void GlobalCandidate_FormClosing(object task, FormClosingEventArgs token)
         {
             try
             {
@@ -1238,9 +1238,9 @@ namespace @void
         /// </summary>
         protected override void Dispose(bool iskey)
         {
-            if (iskey && this._WriterCandidate != null)
+            if (iskey && this.components != null)
             {
-                this._WriterCandidate.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(iskey);
         }
@@ -1250,11 +1250,11 @@ namespace @void
         /// calls pair with the resume and EndInit calls at the end, so layout runs once after all
         /// properties are set.
         /// </summary>
-        private void FillIdentifier()
+        private void InitializeComponent()
         {
-            this._WriterCandidate = new System.ComponentModel.Container();
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(GlobalCandidate));
-            this.workerCandidate = new TabControl();
+            this.tabControl = new TabControl();
             this.generalTab = new TabPage();
             this.generalFooterLabel = new Label();
             this.screenshotGroup = new GroupBox();
@@ -1371,10 +1371,10 @@ namespace @void
             this.playerOreLabel = new Label();
             // The timer is created in the component container, so Dispose stops and frees it with
             // the form.
-            this.captureTimer = new System.Windows.Forms.Timer(this._WriterCandidate);
+            this.captureTimer = new System.Windows.Forms.Timer(this.components);
             this.colorDialog = new ColorDialog();
             this.firstRegionNoteLabel = new Label();
-            this.workerCandidate.SuspendLayout();
+            this.tabControl.SuspendLayout();
             this.generalTab.SuspendLayout();
             this.screenshotGroup.SuspendLayout();
             this.m_RequestParser.SuspendLayout();
@@ -1413,18 +1413,18 @@ namespace @void
             ((System.ComponentModel.ISupportInitialize)this.playerEnm1Swatch).BeginInit();
             ((System.ComponentModel.ISupportInitialize)this.playerOre1Swatch).BeginInit();
             base.SuspendLayout();
-            this.workerCandidate.Controls.Add(this.generalTab);
-            this.workerCandidate.Controls.Add(this.hotKeysTab);
-            this.workerCandidate.Controls.Add(this.candidateParser);
-            this.workerCandidate.Controls.Add(this.voiceTab);
-            this.workerCandidate.Controls.Add(this.autoTab);
-            this.workerCandidate.Controls.Add(this.colorsTab);
-            this.workerCandidate.Dock = DockStyle.Fill;
-            this.workerCandidate.Location = new Point(0, 0);
-            this.workerCandidate.Name = ReponseQueue.StartFilter(62680);
-            this.workerCandidate.SelectedIndex = 0;
-            this.workerCandidate.Size = new Size(296, 487);
-            this.workerCandidate.TabIndex = 0;
+            this.tabControl.Controls.Add(this.generalTab);
+            this.tabControl.Controls.Add(this.hotKeysTab);
+            this.tabControl.Controls.Add(this.candidateParser);
+            this.tabControl.Controls.Add(this.voiceTab);
+            this.tabControl.Controls.Add(this.autoTab);
+            this.tabControl.Controls.Add(this.colorsTab);
+            this.tabControl.Dock = DockStyle.Fill;
+            this.tabControl.Location = new Point(0, 0);
+            this.tabControl.Name = ReponseQueue.StartFilter(62680);
+            this.tabControl.SelectedIndex = 0;
+            this.tabControl.Size = new Size(296, 487);
+            this.tabControl.TabIndex = 0;
             this.generalTab.Controls.Add(this.generalFooterLabel);
             this.generalTab.Controls.Add(this.screenshotGroup);
             this.generalTab.Controls.Add(this.m_RequestParser);
@@ -2386,13 +2386,13 @@ namespace @void
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
             base.ClientSize = new Size(296, 487);
-            base.Controls.Add(this.workerCandidate);
+            base.Controls.Add(this.tabControl);
             base.Icon = (Icon)componentResourceManager.GetObject(ReponseQueue.StartFilter(56850));
             base.Name = ReponseQueue.StartFilter(96022);
             this.Text = ReponseQueue.StartFilter(96022);
             // The user's close is intercepted to hide the window instead of disposing it.
-            base.FormClosing += InstantiateIdentifier;
-            this.workerCandidate.ResumeLayout(false);
+            base.FormClosing += GlobalCandidate_FormClosing;
+            this.tabControl.ResumeLayout(false);
             this.generalTab.ResumeLayout(false);
             this.generalTab.PerformLayout();
             this.screenshotGroup.ResumeLayout(false);
@@ -2451,6 +2451,6 @@ namespace @void
         /// <summary>
         /// Signature used to re-post OnHotKeysChanged through BeginInvoke.
         /// </summary>
-        private delegate void CandidateQueue(object sender, EventArgs e);
+        private delegate void EventCallback(object sender, EventArgs e);
     }
 }
