@@ -391,16 +391,16 @@ namespace @void
         /// settings family and the item picks the entry. Tags that do not split into exactly two
         /// parts are ignored.
         /// </summary>
-        private void ColorSwatch_Click(object spec, EventArgs cfg)
+        private void ColorSwatch_Click(object sender, EventArgs e)
         {
-            string text = (string)((PictureBox)spec).Tag;
+            string text = (string)((PictureBox)sender).Tag;
             string[] array = text.Split(':');
             if (array.Length == 2)
             {
                 string group = array[0];
                 // Opens the dialog preset to the swatch's current colour. Cancelling leaves both
                 // the swatch and the settings unchanged.
-                this.colorDialog.Color = ((PictureBox)spec).BackColor;
+                this.colorDialog.Color = ((PictureBox)sender).BackColor;
                 if (this.colorDialog.ShowDialog() == DialogResult.OK)
                 {
                     // Every PictureBox with the same tag inside any group box in the panel gets
@@ -529,7 +529,7 @@ namespace @void
         /// at 0 and pure red at 1. For example, 0.75 gives balance 0.5 and colour (127, 255, 0),
         /// and 0.25 gives (255, 127, 0).
         /// </summary>
-        private void OnReadingsChanged(object config, EventArgs result)
+        private void OnReadingsChanged(object sender, EventArgs e)
         {
             int red = 255;
             int green = 255;
@@ -552,7 +552,7 @@ namespace @void
         /// the call is re-posted with BeginInvoke, and control access happens only on the UI
         /// thread.
         /// </summary>
-        private void OnHotKeysChanged(object v, EventArgs map)
+        private void OnHotKeysChanged(object sender, EventArgs e)
         {
             if (this.InvokeRequired)
             {
@@ -560,8 +560,8 @@ namespace @void
                 // is never blocked by the UI.
                 base.BeginInvoke(new EventCallback(this.OnHotKeysChanged), new object[]
                 {
-                    v,
-                    map
+                    sender,
+                    e
                 });
                 return;
             }
@@ -579,7 +579,7 @@ namespace @void
         /// and sets that label to a fixed text, without reading the hot key back. Index 0 is used by
         /// GlobalCandidate_FormClosing when the window is hidden.
         /// </summary>
-        private void HotKey1Button_Click(object item, EventArgs attr)
+        private void HotKey1Button_Click(object sender, EventArgs e)
         {
             try
             {
@@ -592,7 +592,7 @@ namespace @void
             }
         }
 
-        private void HotKey2Button_Click(object i, EventArgs attr)
+        private void HotKey2Button_Click(object sender, EventArgs e)
         {
             try
             {
@@ -605,7 +605,7 @@ namespace @void
             }
         }
 
-        private void HotKey3Button_Click(object param, EventArgs b)
+        private void HotKey3Button_Click(object sender, EventArgs e)
         {
             try
             {
@@ -618,7 +618,7 @@ namespace @void
             }
         }
 
-        private void HotKey4Button_Click(object key, EventArgs cfg)
+        private void HotKey4Button_Click(object sender, EventArgs e)
         {
             try
             {
@@ -631,7 +631,7 @@ namespace @void
             }
         }
 
-        private void HotKey5Button_Click(object param, EventArgs counter)
+        private void HotKey5Button_Click(object sender, EventArgs e)
         {
             try
             {
@@ -644,7 +644,7 @@ namespace @void
             }
         }
 
-        private void HotKey6Button_Click(object v, EventArgs attr)
+        private void HotKey6Button_Click(object sender, EventArgs e)
         {
             try
             {
@@ -657,7 +657,7 @@ namespace @void
             }
         }
 
-        private void HotKey7Button_Click(object reference, EventArgs cont)
+        private void HotKey7Button_Click(object sender, EventArgs e)
         {
             try
             {
@@ -738,11 +738,11 @@ namespace @void
             }
         }
 
-        private void WriteIdentifier(object config, EventArgs ord)
+        private void WriteIdentifier(object sender, EventArgs e)
         {
         }
 
-        private void VisitIdentifier(object key, EventArgs cfg)
+        private void VisitIdentifier(object sender, EventArgs e)
         {
             PredicateCandidate.importerCandidate.ChangeHelper(this.m_MappingParser.Checked);
         }
@@ -752,7 +752,7 @@ namespace @void
         /// is replaced with the stored delay, and that replacement fires this handler again with a
         /// valid value.
         /// </summary>
-        private void AutoDelayTextBox_TextChanged(object sender, EventArgs reg)
+        private void AutoDelayTextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.autoDelayTextBox.Text != "")
             {
@@ -766,12 +766,12 @@ namespace @void
             }
         }
 
-        private void ScreenshotEnableCheckBox_CheckedChanged(object spec, EventArgs counter)
+        private void ScreenshotEnableCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             PredicateCandidate.importerCandidate.Screenshot_Enable = this.screenshotEnableCheckBox.Checked;
         }
 
-        private void PngRadioButton_CheckedChanged(object reference, EventArgs vis)
+        private void PngRadioButton_CheckedChanged(object sender, EventArgs e)
         {
             if (this.pngRadioButton.Checked)
             {
@@ -785,7 +785,7 @@ namespace @void
         /// Quality is stored clamped to 5..100. For example, 3 is stored as 5 and 250 as 100. The
         /// box keeps the typed text, so it can show a value different from the stored one.
         /// </summary>
-        private void JpegQualityTextBox_TextChanged(object info, EventArgs result)
+        private void JpegQualityTextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.jpegQualityTextBox.Text != "")
             {
@@ -806,7 +806,7 @@ namespace @void
         /// Cancel and Hide sit outside the try, so the window hides even if the refresh fails, and
         /// the same instance can be shown again.
         /// </summary>
-        private void GlobalCandidate_FormClosing(object task, FormClosingEventArgs token)
+        private void GlobalCandidate_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {
@@ -820,27 +820,27 @@ namespace @void
             {
                 PredicateCandidate.CollectIterator(1106, ex);
             }
-            if (token.CloseReason != CloseReason.UserClosing)
+            if (e.CloseReason != CloseReason.UserClosing)
                 return;
-            token.Cancel = true;
+            e.Cancel = true;
             base.Hide();
         }
 
         /// <summary>
         /// Keeps the capture button enabled only while automatic positioning is on.
         /// </summary>
-        private void AutoPositionCheckBox_CheckedChanged(object last, EventArgs second)
+        private void AutoPositionCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             PredicateCandidate.importerCandidate.Auto_Position = this.autoPositionCheckBox.Checked;
             this.captureButton.Enabled = this.autoPositionCheckBox.Checked;
         }
 
-        private void AutoDropsCheckBox_CheckedChanged(object last, EventArgs pred)
+        private void AutoDropsCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             PredicateCandidate.importerCandidate.Auto_Drops = this.autoDropsCheckBox.Checked;
         }
 
-        private void AutoClaimsCheckBox_CheckedChanged(object spec, EventArgs ivk)
+        private void AutoClaimsCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             PredicateCandidate.importerCandidate.Auto_Claims = this.autoClaimsCheckBox.Checked;
         }
@@ -850,7 +850,7 @@ namespace @void
         /// limit and clears the zoom flag. Stopping it clears the preview and resets all
         /// calibration flags, so the next capture begins from the first click.
         /// </summary>
-        private void CaptureButton_Click(object instance, EventArgs vis)
+        private void CaptureButton_Click(object sender, EventArgs e)
         {
             if (!this.captureTimer.Enabled)
             {
@@ -877,7 +877,7 @@ namespace @void
         /// screenshot is stored, shown stretched to fit the box, and the timer stops.
         /// screenCaptured is then set, so the first calibration click is accepted.
         /// </summary>
-        private void CaptureTimer_Tick(object task, EventArgs pred)
+        private void CaptureTimer_Tick(object sender, EventArgs e)
         {
             if (!BroadcasterHelper.FindQueue())
             {
@@ -912,65 +912,65 @@ namespace @void
         /// The alert-type group follows the master switch. The detail group needs both the master
         /// switch and the claim-data option, and VoiceClaimDataCheckBox_CheckedChanged applies the same rule.
         /// </summary>
-        private void VoiceEnableCheckBox_CheckedChanged(object setup, EventArgs cust)
+        private void VoiceEnableCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             PredicateCandidate.importerCandidate.Voice_Enable = this.voiceEnableCheckBox.Checked;
             this.voiceAlertsGroup.Enabled = this.voiceEnableCheckBox.Checked;
             this.voiceClaimDataGroup.Enabled = (this.voiceEnableCheckBox.Checked && this.voiceClaimDataCheckBox.Checked);
         }
 
-        private void VoiceFailureCheckBox_CheckedChanged(object sender, EventArgs attr)
+        private void VoiceFailureCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             PredicateCandidate.importerCandidate.Voice_Failure = this.voiceFailureCheckBox.Checked;
         }
 
-        private void VoiceWarningCheckBox_CheckedChanged(object spec, EventArgs cont)
+        private void VoiceWarningCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             PredicateCandidate.importerCandidate.Voice_Warning = this.voiceWarningCheckBox.Checked;
         }
 
-        private void VoiceCongratulationsCheckBox_CheckedChanged(object spec, EventArgs map)
+        private void VoiceCongratulationsCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             PredicateCandidate.importerCandidate.Voice_Congratulations = this.voiceCongratulationsCheckBox.Checked;
         }
 
-        private void VoiceDepletedCheckBox_CheckedChanged(object v, EventArgs pred)
+        private void VoiceDepletedCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             PredicateCandidate.importerCandidate.Voice_Depleted = this.voiceDepletedCheckBox.Checked;
         }
 
-        private void VoiceClaimDataCheckBox_CheckedChanged(object spec, EventArgs attr)
+        private void VoiceClaimDataCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             PredicateCandidate.importerCandidate.Voice_ClaimData = this.voiceClaimDataCheckBox.Checked;
             this.voiceClaimDataGroup.Enabled = (this.voiceEnableCheckBox.Checked && this.voiceClaimDataCheckBox.Checked);
         }
 
-        private void VoiceResourceNameCheckBox_CheckedChanged(object i, EventArgs second)
+        private void VoiceResourceNameCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             PredicateCandidate.importerCandidate.Voice_ResourceName = this.voiceResourceNameCheckBox.Checked;
         }
 
-        private void VoiceDepthCheckBox_CheckedChanged(object first, EventArgs ivk)
+        private void VoiceDepthCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             PredicateCandidate.importerCandidate.Voice_Depth = this.voiceDepthCheckBox.Checked;
         }
 
-        private void VoiceSizeCheckBox_CheckedChanged(object item, EventArgs cust)
+        private void VoiceSizeCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             PredicateCandidate.importerCandidate.Voice_Size = this.voiceSizeCheckBox.Checked;
         }
 
-        private void VoiceSizeNameCheckBox_CheckedChanged(object ident, EventArgs attr)
+        private void VoiceSizeNameCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             PredicateCandidate.importerCandidate.Voice_SizeName = this.voiceSizeNameCheckBox.Checked;
         }
 
-        private void VoiceDropCoverageCheckBox_CheckedChanged(object res, EventArgs cfg)
+        private void VoiceDropCoverageCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             PredicateCandidate.importerCandidate.Voice_DropCoverage = this.voiceDropCoverageCheckBox.Checked;
         }
 
-        private void VoiceValueRangeCheckBox_CheckedChanged(object init, EventArgs reg)
+        private void VoiceValueRangeCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             PredicateCandidate.importerCandidate.Voice_ValueRange = this.voiceValueRangeCheckBox.Checked;
         }
@@ -981,7 +981,7 @@ namespace @void
         /// zoom. Click 4 zooms again. Click 5 picks the second point and derives the screen regions
         /// from the two points.
         /// </summary>
-        private void CalibrationPictureBox_MouseClick(object reference, MouseEventArgs cfg)
+        private void CalibrationPictureBox_MouseClick(object sender, MouseEventArgs e)
         {
             int cropWidth = 500;
             int cropHeight = 560;
@@ -993,8 +993,8 @@ namespace @void
                 // Converts box coordinates to screenshot coordinates, because the screenshot is
                 // stretched to fit the box. For example, a 1920-wide image in the 250-wide box
                 // maps X = 125 to 960, which puts the crop's left edge at 960 - 250 = 710.
-                int sourceX = (int)((float)cfg.X * (float)this.capturedScreen.Width / (float)this.calibrationPictureBox.Width);
-                int sourceY = (int)((float)cfg.Y * (float)this.capturedScreen.Height / (float)this.calibrationPictureBox.Height);
+                int sourceX = (int)((float)e.X * (float)this.capturedScreen.Width / (float)this.calibrationPictureBox.Width);
+                int sourceY = (int)((float)e.Y * (float)this.capturedScreen.Height / (float)this.calibrationPictureBox.Height);
                 this.cropOrigin = new Point(sourceX - cropWidth / 2, sourceY - cropHeight / 2);
                 // The crop is first pulled back from the right and bottom edges, then clamped at
                 // 0. The order makes the 0 clamp win when the screenshot is smaller than the crop.
@@ -1029,8 +1029,8 @@ namespace @void
                 // wide and starts half a window before the click; the added 12 is 250 / 10 / 2. It
                 // is limited to 0 and the crop edge. For example, X = 100 gives min(200 + 12, 499)
                 // - 25 = 187.
-                int zoomX = Math.Max(Math.Min(cfg.X * 2 + zoomWidth / GlobalCandidate.zoomFactor / 2, cropWidth - 1) - zoomWidth / GlobalCandidate.zoomFactor, 0);
-                int zoomY = Math.Max(Math.Min(cfg.Y * 2 + zoomHeight / GlobalCandidate.zoomFactor / 2, cropHeight - 1) - zoomHeight / GlobalCandidate.zoomFactor, 0);
+                int zoomX = Math.Max(Math.Min(e.X * 2 + zoomWidth / GlobalCandidate.zoomFactor / 2, cropWidth - 1) - zoomWidth / GlobalCandidate.zoomFactor, 0);
+                int zoomY = Math.Max(Math.Min(e.Y * 2 + zoomHeight / GlobalCandidate.zoomFactor / 2, cropHeight - 1) - zoomHeight / GlobalCandidate.zoomFactor, 0);
                 this.firstZoomOrigin = new Point(zoomX, zoomY);
                 // Each of the 250x250 target pixels samples crop pixel (zoom origin + j/10, zoom
                 // origin + i/10), so every source pixel becomes a 10x10 block. The largest origin,
@@ -1054,7 +1054,7 @@ namespace @void
             {
                 // The zoom is shown unscaled in Normal mode, so dividing by 10 gives the source
                 // pixel offset, 0..24, inside the 25x25 window.
-                this.firstPick = new Point(cfg.X / GlobalCandidate.zoomFactor, cfg.Y / GlobalCandidate.zoomFactor);
+                this.firstPick = new Point(e.X / GlobalCandidate.zoomFactor, e.Y / GlobalCandidate.zoomFactor);
                 // Shows the crop again so the user can aim the second zoom.
                 this.calibrationPictureBox.Image = this.cropImage;
                 this.calibrationPictureBox.SizeMode = PictureBoxSizeMode.Zoom;
@@ -1065,8 +1065,8 @@ namespace @void
             if (this.screenCaptured && this.cropShown && this.firstZoomShown && !this.secondZoomShown)
             {
                 this.secondZoomShown = true;
-                int zoomX = Math.Max(Math.Min(cfg.X * 2 + zoomWidth / GlobalCandidate.zoomFactor / 2, cropWidth - 1) - zoomWidth / GlobalCandidate.zoomFactor, 0);
-                int zoomY = Math.Max(Math.Min(cfg.Y * 2 + zoomHeight / GlobalCandidate.zoomFactor / 2, cropHeight - 1) - zoomHeight / GlobalCandidate.zoomFactor, 0);
+                int zoomX = Math.Max(Math.Min(e.X * 2 + zoomWidth / GlobalCandidate.zoomFactor / 2, cropWidth - 1) - zoomWidth / GlobalCandidate.zoomFactor, 0);
+                int zoomY = Math.Max(Math.Min(e.Y * 2 + zoomHeight / GlobalCandidate.zoomFactor / 2, cropHeight - 1) - zoomHeight / GlobalCandidate.zoomFactor, 0);
                 this.secondZoomOrigin = new Point(zoomX, zoomY);
                 for (int k = 0; k < zoomHeight; k++)
                 {
@@ -1088,7 +1088,7 @@ namespace @void
             // shown again, as after the first point, and the second zoom is aimed anew.
             if (this.screenCaptured && !this.cropShown && this.firstZoomShown && this.secondZoomShown)
             {
-                this.secondPick = new Point(cfg.X / GlobalCandidate.zoomFactor, cfg.Y / GlobalCandidate.zoomFactor);
+                this.secondPick = new Point(e.X / GlobalCandidate.zoomFactor, e.Y / GlobalCandidate.zoomFactor);
                 if (this.secondZoomOrigin.Y + this.secondPick.Y < this.firstZoomOrigin.Y + this.firstPick.Y + 2)
                 {
                     this.calibrationPictureBox.Image = this.cropImage;
@@ -1135,13 +1135,13 @@ namespace @void
         /// Mouse-move highlight while a zoom view is shown. It works on a fresh copy of the zoom
         /// image, so the tint never builds up. The hovered 10x10 cell is clamped to the 25x25 grid.
         /// </summary>
-        private void CalibrationPictureBox_MouseMove(object config, MouseEventArgs b)
+        private void CalibrationPictureBox_MouseMove(object sender, MouseEventArgs e)
         {
             if (!this.cropShown && (this.firstZoomShown || this.secondZoomShown))
             {
                 Bitmap bitmap = (!this.secondZoomShown) ? new Bitmap(this.firstZoomImage) : new Bitmap(this.secondZoomImage);
-                int cellX = Math.Min(Math.Max(b.X / GlobalCandidate.zoomFactor, 0), bitmap.Width / GlobalCandidate.zoomFactor - 1);
-                int cellY = Math.Min(Math.Max(b.Y / GlobalCandidate.zoomFactor, 0), bitmap.Height / GlobalCandidate.zoomFactor - 1);
+                int cellX = Math.Min(Math.Max(e.X / GlobalCandidate.zoomFactor, 0), bitmap.Width / GlobalCandidate.zoomFactor - 1);
+                int cellY = Math.Min(Math.Max(e.Y / GlobalCandidate.zoomFactor, 0), bitmap.Height / GlobalCandidate.zoomFactor - 1);
                 for (int i = 0; i < GlobalCandidate.zoomFactor; i++)
                 {
                     for (int j = 0; j < GlobalCandidate.zoomFactor; j++)
@@ -1164,7 +1164,7 @@ namespace @void
         /// <summary>
         /// Shows the crop again whenever the crop-view flag is set.
         /// </summary>
-        private void ShowCrop(object config, EventArgs caller)
+        private void ShowCrop(object sender, EventArgs e)
         {
             if (this.cropShown)
             {
@@ -1177,7 +1177,7 @@ namespace @void
         /// redraws the preview. int.TryParse sets the value to 0 on failure, so the initial 1 is
         /// never used and empty or invalid text stores 0.
         /// </summary>
-        private void FirstRegionWidthTextBox_TextChanged(object spec, EventArgs pol)
+        private void FirstRegionWidthTextBox_TextChanged(object sender, EventArgs e)
         {
             int value = 1;
             int.TryParse(this.firstRegionWidthTextBox.Text, out value);
@@ -1185,7 +1185,7 @@ namespace @void
             this.ShowRegionsPreview();
         }
 
-        private void FirstRegionHeightTextBox_TextChanged(object i, EventArgs pred)
+        private void FirstRegionHeightTextBox_TextChanged(object sender, EventArgs e)
         {
             int value = 1;
             int.TryParse(this.firstRegionHeightTextBox.Text, out value);
@@ -1193,7 +1193,7 @@ namespace @void
             this.ShowRegionsPreview();
         }
 
-        private void FirstRegionXTextBox_TextChanged(object last, EventArgs ivk)
+        private void FirstRegionXTextBox_TextChanged(object sender, EventArgs e)
         {
             int value = 1;
             int.TryParse(this.firstRegionXTextBox.Text, out value);
@@ -1201,7 +1201,7 @@ namespace @void
             this.ShowRegionsPreview();
         }
 
-        private void FirstRegionYTextBox_TextChanged(object config, EventArgs second)
+        private void FirstRegionYTextBox_TextChanged(object sender, EventArgs e)
         {
             int value = 1;
             int.TryParse(this.firstRegionYTextBox.Text, out value);
@@ -1236,13 +1236,13 @@ namespace @void
         /// Disposes the designer component container, which owns the capture timer. The form's
         /// bitmaps are not released here.
         /// </summary>
-        protected override void Dispose(bool iskey)
+        protected override void Dispose(bool disposing)
         {
-            if (iskey && this.components != null)
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }
-            base.Dispose(iskey);
+            base.Dispose(disposing);
         }
 
         /// <summary>
