@@ -1103,30 +1103,30 @@ namespace @void
                 this.firstZoomShown = false;
                 this.secondZoomShown = false;
                 this.calibrationHintLabel.Text = ReponseQueue.StartFilter(89966);
-                Point point = new Point(this.cropOrigin.X + this.firstZoomOrigin.X + this.firstPick.X, this.cropOrigin.Y + this.firstZoomOrigin.Y + this.firstPick.Y);
-                Point point2 = new Point(this.cropOrigin.X + this.secondZoomOrigin.X + this.secondPick.X, this.cropOrigin.Y + this.secondZoomOrigin.Y + this.secondPick.Y);
+                Point firstPoint = new Point(this.cropOrigin.X + this.firstZoomOrigin.X + this.firstPick.X, this.cropOrigin.Y + this.firstZoomOrigin.Y + this.firstPick.Y);
+                Point secondPoint = new Point(this.cropOrigin.X + this.secondZoomOrigin.X + this.secondPick.X, this.cropOrigin.Y + this.secondZoomOrigin.Y + this.secondPick.Y);
                 // The vertical distance between the two points sets the scale, with 390 pixels as
                 // scale 1. At scale 1 the first region sits at (-352, +384) from the first point
                 // with size 126x58, and the second sits at (-325, 0) with size 386x386. A distance
                 // of 195 halves all of these, for example to 63x29. The second point is at least
                 // 2 pixels below the first, so the scale is positive and the second region at
                 // least 1 pixel wide.
-                float scale = (float)(point2.Y - point.Y) / 390f;
-                Point point3 = new Point(point.X - (int)(scale * 352f), point.Y + (int)(scale * 384f));
-                Size size = new Size((int)(scale * 126f), (int)(scale * 58f));
-                Point point4 = new Point(point.X - (int)(scale * 325f), point.Y);
-                Size size2 = new Size((int)(scale * 386f), (int)(scale * 386f));
+                float scale = (float)(secondPoint.Y - firstPoint.Y) / 390f;
+                Point firstRegionLocation = new Point(firstPoint.X - (int)(scale * 352f), firstPoint.Y + (int)(scale * 384f));
+                Size firstRegionSize = new Size((int)(scale * 126f), (int)(scale * 58f));
+                Point secondRegionLocation = new Point(firstPoint.X - (int)(scale * 325f), firstPoint.Y);
+                Size secondRegionSize = new Size((int)(scale * 386f), (int)(scale * 386f));
                 // The second region is stored directly. The first goes through the text boxes,
                 // whose TextChanged handlers store each value and redraw the preview, so
                 // ShowRegionsPreview runs once per box and once more below.
-                PredicateCandidate.importerCandidate.ComputeCandidate(point4.X);
-                PredicateCandidate.importerCandidate.PrepareCandidate(point4.Y);
-                PredicateCandidate.importerCandidate.PushCandidate(size2.Width);
-                PredicateCandidate.importerCandidate.InvokeCandidate(size2.Height);
-                this.firstRegionXTextBox.Text = point3.X.ToString();
-                this.firstRegionYTextBox.Text = point3.Y.ToString();
-                this.firstRegionWidthTextBox.Text = size.Width.ToString();
-                this.firstRegionHeightTextBox.Text = size.Height.ToString();
+                PredicateCandidate.importerCandidate.ComputeCandidate(secondRegionLocation.X);
+                PredicateCandidate.importerCandidate.PrepareCandidate(secondRegionLocation.Y);
+                PredicateCandidate.importerCandidate.PushCandidate(secondRegionSize.Width);
+                PredicateCandidate.importerCandidate.InvokeCandidate(secondRegionSize.Height);
+                this.firstRegionXTextBox.Text = firstRegionLocation.X.ToString();
+                this.firstRegionYTextBox.Text = firstRegionLocation.Y.ToString();
+                this.firstRegionWidthTextBox.Text = firstRegionSize.Width.ToString();
+                this.firstRegionHeightTextBox.Text = firstRegionSize.Height.ToString();
                 this.ShowRegionsPreview();
             }
         }
