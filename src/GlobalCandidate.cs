@@ -535,7 +535,7 @@ namespace @void
             int green = 255;
             // Rescales a value in 0..1 to -1..1. A result outside 0..1 would push one channel
             // outside 0..255, and Color.FromArgb throws for that.
-            float balance = (float)(PredicateCandidate.poolCandidate.PopPage() - 0.5f) * 2f;
+            float balance = (PredicateCandidate.poolCandidate.PopPage() - 0.5f) * 2f;
             if (balance > 0f)
             {
                 red = (int)(255f * (1f - balance));
@@ -993,8 +993,8 @@ namespace @void
                 // Converts box coordinates to screenshot coordinates, because the screenshot is
                 // stretched to fit the box. For example, a 1920-wide image in the 250-wide box
                 // maps X = 125 to 960, which puts the crop's left edge at 960 - 250 = 710.
-                int sourceX = (int)((float)e.X * (float)this.capturedScreen.Width / (float)this.calibrationPictureBox.Width);
-                int sourceY = (int)((float)e.Y * (float)this.capturedScreen.Height / (float)this.calibrationPictureBox.Height);
+                int sourceX = (int)((float)e.X * this.capturedScreen.Width / this.calibrationPictureBox.Width);
+                int sourceY = (int)((float)e.Y * this.capturedScreen.Height / this.calibrationPictureBox.Height);
                 this.cropOrigin = new Point(sourceX - cropWidth / 2, sourceY - cropHeight / 2);
                 // The crop is first pulled back from the right and bottom edges, then clamped at
                 // 0. The order makes the 0 clamp win when the screenshot is smaller than the crop.
@@ -1111,7 +1111,7 @@ namespace @void
                 // of 195 halves all of these, for example to 63x29. The second point is at least
                 // 2 pixels below the first, so the scale is positive and the second region at
                 // least 1 pixel wide.
-                float scale = (float)(secondPoint.Y - firstPoint.Y) / 390f;
+                float scale = (secondPoint.Y - firstPoint.Y) / 390f;
                 Point firstRegionLocation = new Point(firstPoint.X - (int)(scale * 352f), firstPoint.Y + (int)(scale * 384f));
                 Size firstRegionSize = new Size((int)(scale * 126f), (int)(scale * 58f));
                 Point secondRegionLocation = new Point(firstPoint.X - (int)(scale * 325f), firstPoint.Y);
@@ -1149,7 +1149,7 @@ namespace @void
                         Color pixel = bitmap.GetPixel(cellX * GlobalCandidate.zoomFactor + j, cellY * GlobalCandidate.zoomFactor + i);
                         // Tints toward red: red becomes 127..255, and green and blue are halved.
                         // For example, (0, 200, 100) becomes (127, 100, 50).
-                        Color color = Color.FromArgb((int)(127.5 + 0.5 * (double)pixel.R), (int)(0.5 * (double)pixel.G), (int)(0.5 * (double)pixel.B));
+                        Color color = Color.FromArgb((int)(127.5 + 0.5 * pixel.R), (int)(0.5 * pixel.G), (int)(0.5 * pixel.B));
                         bitmap.SetPixel(cellX * GlobalCandidate.zoomFactor + j, cellY * GlobalCandidate.zoomFactor + i, color);
                     }
                 }
