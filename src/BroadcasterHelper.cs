@@ -454,7 +454,7 @@ namespace @void
                                             // Spot check at the last anchor first. Only on a miss
                                             // is the whole frame searched.
                                             if (RequestThread.TemplateMatchesAt(frame,
-                                                Resources.CancelRepository(), 15, dropAnchor.X,
+                                                Resources.DropAnchorTemplate(), 15, dropAnchor.X,
                                                 dropAnchor.Y))
                                             {
                                                 dropPoint = dropAnchor;
@@ -470,7 +470,7 @@ namespace @void
                                             else
                                             {
                                                 dropPoint = RequestThread.FindTemplate(frame,
-                                                    Resources.CancelRepository(), 15);
+                                                    Resources.DropAnchorTemplate(), 15);
                                                 if (dropPoint != m_NotFound)
                                                 {
                                                     // Traces a newly found anchor when the previous pass

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 namespace @void
 {
     /// <summary>
-    /// Settings window. Its tabs show and reset the tracked counters and set up screenshots, the
+    /// Settings window. Its tabs show and set the hot keys and set up screenshots, the
     /// key, spoken alerts, screen-region calibration and display colours. The user's close only
     /// hides it, so one instance lives for the whole session.
     /// </summary>
@@ -18,89 +18,89 @@ namespace @void
     {
         private int tokenCandidate;
         /// <summary>
-        /// Calibration state flag, set once a screenshot has been captured into m_ManagerCandidate.
-        /// PostIdentifier ignores clicks until this is true.
+        /// Calibration state flag, set once a screenshot has been captured into capturedScreen.
+        /// CalibrationPictureBox_MouseClick ignores clicks until this is true.
         /// </summary>
-        private bool paramCandidate;
+        private bool screenCaptured;
         /// <summary>
-        /// Calibration state flag. PostIdentifier flips it on each click. While it is true the
+        /// Calibration state flag. CalibrationPictureBox_MouseClick flips it on each click. While it is true the
         /// picture box shows the 500x560 crop, and while it is false it shows a zoomed view.
         /// </summary>
-        private bool _ClassCandidate;
+        private bool cropShown;
         /// <summary>
         /// Calibration state flag, set once the first zoom has been shown. It stays set through the
         /// pick of the first point.
         /// </summary>
-        private bool m_ComparatorCandidate;
+        private bool firstZoomShown;
         /// <summary>
         /// Calibration state flag, set once the second zoom has been shown. The next click finishes
         /// the calibration.
         /// </summary>
-        private bool testsCandidate;
+        private bool secondZoomShown;
         /// <summary>
-        /// Start time of the current capture wait. EnableIdentifier stops waiting once more than
+        /// Start time of the current capture wait. CaptureTimer_Tick stops waiting once more than
         /// 300 seconds have passed since this moment.
         /// </summary>
-        private DateTime serviceCandidate;
+        private DateTime captureStart;
         /// <summary>
         /// Zoom factor for the calibration views. Each source pixel is drawn as a square of this
         /// many screen pixels, and the mouse position is divided by it to get back to a source
         /// pixel.
         /// </summary>
-        private static int collectionCandidate;
+        private static int zoomFactor;
         /// <summary>
-        /// Full captured screenshot. It starts as a 1x1 placeholder, so ConnectIdentifier draws
+        /// Full captured screenshot. It starts as a 1x1 placeholder, so ShowRegionsPreview draws
         /// nothing until a real capture replaces it.
         /// </summary>
-        private Bitmap m_ManagerCandidate;
+        private Bitmap capturedScreen;
         /// <summary>
         /// The 500x560 crop cut from the screenshot around the first calibration click.
         /// </summary>
-        private Bitmap callbackCandidate;
+        private Bitmap cropImage;
         /// <summary>
         /// 250x250 zoom image for the first point: 25x25 crop pixels, each drawn 10x10.
         /// </summary>
-        private Bitmap m_ErrorCandidate;
+        private Bitmap firstZoomImage;
         /// <summary>
-        /// 250x250 zoom image for the second point, built the same way as m_ErrorCandidate.
+        /// 250x250 zoom image for the second point, built the same way as firstZoomImage.
         /// </summary>
-        private Bitmap adapterCandidate;
+        private Bitmap secondZoomImage;
         /// <summary>
         /// Top-left corner of the crop inside the full screenshot.
         /// </summary>
-        private Point m_InterpreterCandidate;
+        private Point cropOrigin;
         /// <summary>
         /// Top-left corner of the first zoom window inside the crop.
         /// </summary>
-        private Point customerCandidate;
+        private Point firstZoomOrigin;
         /// <summary>
         /// Crop-relative offset of the first picked pixel inside its zoom window, in source pixels.
         /// </summary>
-        private Point _ExceptionCandidate;
+        private Point firstPick;
         /// <summary>
         /// Top-left corner of the second zoom window inside the crop.
         /// </summary>
-        private Point m_TagCandidate;
+        private Point secondZoomOrigin;
         /// <summary>
         /// Offset of the second picked pixel inside its zoom window, in source pixels.
         /// </summary>
-        private Point ruleCandidate;
-        private System.ComponentModel.IContainer _WriterCandidate;
-        private TabControl workerCandidate;
-        private TabPage _AdvisorCandidate;
-        private Label _BroadcasterCandidate;
-        private GroupBox m_InitializerCandidate;
-        private Label _SingletonCandidate;
-        private Label structCandidate;
-        private Label _SpecificationCandidate;
-        private Button propertyCandidate;
-        private Button containerCandidate;
-        private Button procCandidate;
-        private Label m_RegParser;
-        private Label pageParser;
-        private Button m_RecordParser;
-        private Label helperParser;
-        private Label threadParser;
+        private Point secondPick;
+        private System.ComponentModel.IContainer components;
+        private TabControl tabControl;
+        private TabPage hotKeysTab;
+        private Label hotKey1Label;
+        private GroupBox hotKeysGroup;
+        private Label hotKey2KeyLabel;
+        private Label hotKey1KeyLabel;
+        private Label hotKey2Label;
+        private Button hotKey2Button;
+        private Button hotKey1Button;
+        private Button hotKey4Button;
+        private Label hotKey4KeyLabel;
+        private Label hotKey4Label;
+        private Button hotKey5Button;
+        private Label hotKey5KeyLabel;
+        private Label hotKey5Label;
         private TabPage candidateParser;
         private Button _ParserParser;
         private CheckBox _AttributeParser;
@@ -109,101 +109,101 @@ namespace @void
         private GroupBox iteratorParser;
         private TextBox _IdentifierParser;
         private Label invocationParser;
-        private TabPage m_RepositoryParser;
+        private TabPage generalTab;
         private CheckBox policyParser;
         private GroupBox m_RequestParser;
         private CheckBox m_MappingParser;
         private GroupBox roleParser;
-        private GroupBox m_ReponseParser;
-        private TextBox getterParser;
-        private Label _IndexerParser;
-        private Button m_ProducerParser;
-        private Label m_FilterParser;
-        private Label m_FacadeParser;
-        private Label annotationParser;
-        private Label interceptorParser;
-        private RadioButton dicParser;
-        private TextBox m_TaskParser;
-        private Label serverParser;
-        private RadioButton _PrototypeParser;
-        private CheckBox m_ConfigParser;
-        private TabPage listenerParser;
-        private CheckBox m_DecoratorParser;
-        private Label _ProductParser;
-        private TabPage templateParser;
-        private CheckBox _ValParser;
-        private CheckBox m_StateParser;
-        private CheckBox _StrategyParser;
-        private Button _SystemParser;
-        private Label _UtilsParser;
-        private Label m_DefinitionParser;
-        private Label _ExporterParser;
-        private PictureBox _DescriptorParser;
-        private Button _InfoParser;
-        private System.Windows.Forms.Timer _ParamsParser;
-        private PictureBox _DispatcherParser;
-        private GroupBox predicateParser;
-        private CheckBox bridgeParser;
-        private CheckBox m_ReaderParser;
-        private CheckBox mapperParser;
-        private CheckBox importerParser;
-        private CheckBox m_ObserverParser;
-        private GroupBox poolParser;
-        private CheckBox refParser;
-        private CheckBox m_SchemaParser;
-        private CheckBox algoParser;
-        private CheckBox _ValueParser;
-        private CheckBox m_RegistryParser;
-        private CheckBox _FactoryParser;
-        private Button _ModelParser;
-        private Label m_ExpressionParser;
-        private Label resolverParser;
-        private TabPage _WatcherParser;
-        private ColorDialog _ProxyParser;
-        private Panel issuerParser;
-        private GroupBox _BaseParser;
-        private GroupBox _AttrParser;
-        private GroupBox _EventParser;
-        private PictureBox m_PublisherParser;
-        private PictureBox clientParser;
-        private PictureBox m_ConfigurationParser;
-        private PictureBox m_StatusParser;
-        private PictureBox _ConsumerParser;
-        private PictureBox codeParser;
-        private Label _ComposerParser;
-        private Label m_AccountParser;
-        private Label m_RulesParser;
-        private PictureBox printerParser;
-        private PictureBox m_ObjectParser;
-        private PictureBox m_FieldParser;
-        private PictureBox _VisitorParser;
-        private PictureBox _InstanceParser;
-        private PictureBox _ParameterParser;
-        private Label m_ContextParser;
-        private Label itemParser;
-        private Label _SetterParser;
-        private GroupBox proccesorParser;
-        private PictureBox _MessageParser;
-        private PictureBox authenticationParser;
-        private Label _StubParser;
-        private PictureBox m_CreatorParser;
-        private PictureBox m_DatabaseParser;
-        private PictureBox _ConnectionParser;
-        private PictureBox _SerializerParser;
-        private Label _WrapperParser;
-        private Label _ProcessParser;
-        private Label m_TokenizerParser;
-        private Label methodParser;
-        private Label _MerchantParser;
-        private Label _GlobalParser;
-        private TextBox _TokenParser;
-        private Label m_ParamParser;
-        private TextBox m_ClassParser;
-        private Label m_ComparatorParser;
-        private TextBox _TestsParser;
-        private Label serviceParser;
-        private TextBox collectionParser;
-        private Label m_ManagerParser;
+        private GroupBox screenshotGroup;
+        private TextBox autoDelayTextBox;
+        private Label autoDelayLabel;
+        private Button hotKey6Button;
+        private Label hotKey6KeyLabel;
+        private Label hotKey6Label;
+        private Label generalFooterLabel;
+        private Label hotKeysFooterLabel;
+        private RadioButton pngRadioButton;
+        private TextBox jpegQualityTextBox;
+        private Label jpegQualityLabel;
+        private RadioButton jpegRadioButton;
+        private CheckBox screenshotEnableCheckBox;
+        private TabPage voiceTab;
+        private CheckBox voiceEnableCheckBox;
+        private Label voiceFooterLabel;
+        private TabPage autoTab;
+        private CheckBox autoPositionCheckBox;
+        private CheckBox autoClaimsCheckBox;
+        private CheckBox autoDropsCheckBox;
+        private Button hotKey3Button;
+        private Label hotKey3KeyLabel;
+        private Label hotKey3Label;
+        private Label autoFooterLabel;
+        private PictureBox calibrationPictureBox;
+        private Button captureButton;
+        private System.Windows.Forms.Timer captureTimer;
+        private PictureBox balanceIndicator;
+        private GroupBox voiceAlertsGroup;
+        private CheckBox voiceFailureCheckBox;
+        private CheckBox voiceClaimDataCheckBox;
+        private CheckBox voiceWarningCheckBox;
+        private CheckBox voiceDepletedCheckBox;
+        private CheckBox voiceCongratulationsCheckBox;
+        private GroupBox voiceClaimDataGroup;
+        private CheckBox voiceDropCoverageCheckBox;
+        private CheckBox voiceSizeNameCheckBox;
+        private CheckBox voiceSizeCheckBox;
+        private CheckBox voiceDepthCheckBox;
+        private CheckBox voiceResourceNameCheckBox;
+        private CheckBox voiceValueRangeCheckBox;
+        private Button hotKey7Button;
+        private Label hotKey7KeyLabel;
+        private Label hotKey7Label;
+        private TabPage colorsTab;
+        private ColorDialog colorDialog;
+        private Panel colorsPanel;
+        private GroupBox playerColorsGroup;
+        private GroupBox serverColorsGroup;
+        private GroupBox dropColorsGroup;
+        private PictureBox dropTre2Swatch;
+        private PictureBox dropTre1Swatch;
+        private PictureBox dropEnm2Swatch;
+        private PictureBox dropOre2Swatch;
+        private PictureBox dropEnm1Swatch;
+        private PictureBox dropOre1Swatch;
+        private Label dropTreLabel;
+        private Label dropEnmLabel;
+        private Label dropOreLabel;
+        private PictureBox playerTre2Swatch;
+        private PictureBox playerTre1Swatch;
+        private PictureBox playerEnm2Swatch;
+        private PictureBox playerOre2Swatch;
+        private PictureBox playerEnm1Swatch;
+        private PictureBox playerOre1Swatch;
+        private Label playerTreLabel;
+        private Label playerEnmLabel;
+        private Label playerOreLabel;
+        private GroupBox mapColorsGroup;
+        private PictureBox hexDistYSwatch;
+        private PictureBox hexDistXSwatch;
+        private Label hexDistLabel;
+        private PictureBox hexVectorSwatch;
+        private PictureBox hexGridSwatch;
+        private PictureBox dropToClaim2Swatch;
+        private PictureBox dropToClaim1Swatch;
+        private Label hexVectorLabel;
+        private Label hexGridLabel;
+        private Label dropToClaimLabel;
+        private Label calibrationHintLabel;
+        private Label screenshotNoteLabel;
+        private Label firstRegionWidthLabel;
+        private TextBox firstRegionYTextBox;
+        private Label firstRegionYLabel;
+        private TextBox firstRegionXTextBox;
+        private Label firstRegionXLabel;
+        private TextBox firstRegionHeightTextBox;
+        private Label firstRegionHeightLabel;
+        private TextBox firstRegionWidthTextBox;
+        private Label firstRegionNoteLabel;
 
         /// <summary>
         /// Sets the zoom factor to 10. All calibration math assumes this value divides the
@@ -212,100 +212,100 @@ namespace @void
         static GlobalCandidate()
         {
             ConfigurationQueue.VerifyAdvisor();
-            collectionCandidate = 10;
+            zoomFactor = 10;
         }
 
         /// <summary>
-        /// Builds the controls first, then fills them from the shared counter and settings objects.
-        /// Every control field is assigned in FillIdentifier, so nothing below may run before that
-        /// call.
+        /// Builds the controls first, then fills them from the shared hot-key and settings objects.
+        /// Every control field is assigned in InitializeComponent, so nothing below may run before
+        /// that call.
         /// </summary>
         public GlobalCandidate()
         {
             ConfigurationQueue.VerifyAdvisor();
 
             tokenCandidate = 1;
-            serviceCandidate = DateTime.Now;
+            captureStart = DateTime.Now;
             // The 1x1 placeholders keep Width and Height readable before any capture. The zoom
             // targets are 250x250 because 25 source pixels times a factor of 10 is 250.
-            this.m_ManagerCandidate = new Bitmap(1, 1);
-            this.callbackCandidate = new Bitmap(1, 1);
-            this.m_ErrorCandidate = new Bitmap(250, 250);
-            this.adapterCandidate = new Bitmap(250, 250);
-            this.m_InterpreterCandidate = new Point(0, 0);
-            this.customerCandidate = new Point(0, 0);
-            this._ExceptionCandidate = new Point(0, 0);
-            this.m_TagCandidate = new Point(0, 0);
-            this.ruleCandidate = new Point(0, 0);
+            this.capturedScreen = new Bitmap(1, 1);
+            this.cropImage = new Bitmap(1, 1);
+            this.firstZoomImage = new Bitmap(250, 250);
+            this.secondZoomImage = new Bitmap(250, 250);
+            this.cropOrigin = new Point(0, 0);
+            this.firstZoomOrigin = new Point(0, 0);
+            this.firstPick = new Point(0, 0);
+            this.secondZoomOrigin = new Point(0, 0);
+            this.secondPick = new Point(0, 0);
 
             // Must come before the try block, which reads and writes the controls this call
             // creates.
-            FillIdentifier();
+            InitializeComponent();
 
             try
             {
-                // When FindParser reports false, every counter reset button is disabled and the
-                // counter group caption is replaced with a red notice. The counters are still
+                // When FindParser reports false, every hot-key set button is disabled and the
+                // hot-key group caption is replaced with a red notice. The hot keys are still
                 // displayed below.
                 if (!PredicateCandidate.readerCandidate.FindParser())
                 {
-                    this.containerCandidate.Enabled = false;
-                    this.propertyCandidate.Enabled = false;
-                    this.procCandidate.Enabled = false;
-                    this.m_RecordParser.Enabled = false;
-                    this.m_ProducerParser.Enabled = false;
-                    this._SystemParser.Enabled = false;
-                    this.m_InitializerCandidate.Text = ReponseQueue.StartFilter(89020);
-                    this.m_InitializerCandidate.ForeColor = Color.Red;
+                    this.hotKey1Button.Enabled = false;
+                    this.hotKey2Button.Enabled = false;
+                    this.hotKey4Button.Enabled = false;
+                    this.hotKey5Button.Enabled = false;
+                    this.hotKey6Button.Enabled = false;
+                    this.hotKey3Button.Enabled = false;
+                    this.hotKeysGroup.Text = ReponseQueue.StartFilter(89020);
+                    this.hotKeysGroup.ForeColor = Color.Red;
                 }
 
-                // The first refresh of the counter labels. It leaves out m_ExpressionParser, which
-                // is only filled by InitIdentifier once the counter object raises its event.
-                this.structCandidate.Text = PredicateCandidate.readerCandidate.ManageParser().ToString();
-                this._SingletonCandidate.Text = PredicateCandidate.readerCandidate.PrintParser().ToString();
-                this._UtilsParser.Text = PredicateCandidate.readerCandidate.ResolveAttribute().ToString();
-                this.m_RegParser.Text = PredicateCandidate.readerCandidate.UpdateAttribute().ToString();
-                this.helperParser.Text = PredicateCandidate.readerCandidate.PopAttribute().ToString();
-                this.m_FilterParser.Text = PredicateCandidate.readerCandidate.AssetAttribute().ToString();
+                // The first refresh of the hot-key labels. It leaves out hotKey7KeyLabel, which
+                // is only filled by OnHotKeysChanged once the hot-key object raises its event.
+                this.hotKey1KeyLabel.Text = PredicateCandidate.readerCandidate.ManageParser().ToString();
+                this.hotKey2KeyLabel.Text = PredicateCandidate.readerCandidate.PrintParser().ToString();
+                this.hotKey3KeyLabel.Text = PredicateCandidate.readerCandidate.ResolveAttribute().ToString();
+                this.hotKey4KeyLabel.Text = PredicateCandidate.readerCandidate.UpdateAttribute().ToString();
+                this.hotKey5KeyLabel.Text = PredicateCandidate.readerCandidate.PopAttribute().ToString();
+                this.hotKey6KeyLabel.Text = PredicateCandidate.readerCandidate.AssetAttribute().ToString();
 
-                this.m_ConfigParser.Checked = PredicateCandidate.importerCandidate.Screenshot_Enable;
-                this.getterParser.Text = PredicateCandidate.importerCandidate.Screenshot_AutoDelay.ToString();
+                this.screenshotEnableCheckBox.Checked = PredicateCandidate.importerCandidate.Screenshot_Enable;
+                this.autoDelayTextBox.Text = PredicateCandidate.importerCandidate.Screenshot_AutoDelay.ToString();
 
                 // The two radio buttons form one group, so checking one unchecks the other. Only
-                // dicParser has a CheckedChanged handler, and AddIdentifier reads dicParser for
+                // pngRadioButton has a CheckedChanged handler, and PngRadioButton_CheckedChanged reads pngRadioButton for
                 // either choice.
                 if (PredicateCandidate.importerCandidate.Screenshot_IsPng)
                 {
-                    this.dicParser.Checked = true;
+                    this.pngRadioButton.Checked = true;
                 }
                 else
                 {
-                    this._PrototypeParser.Checked = true;
+                    this.jpegRadioButton.Checked = true;
                 }
-                this.m_TaskParser.Text = PredicateCandidate.importerCandidate.Screenshot_JpegQuality.ToString();
+                this.jpegQualityTextBox.Text = PredicateCandidate.importerCandidate.Screenshot_JpegQuality.ToString();
 
-                this._ParameterParser.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Ore1;
-                this._VisitorParser.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Ore2;
-                this._InstanceParser.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Enm1;
-                this.m_FieldParser.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Enm2;
-                this.m_ObjectParser.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Tre1;
-                this.printerParser.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Tre2;
-                this.codeParser.BackColor = PredicateCandidate.importerCandidate.DropColor_Ore1;
-                this.m_StatusParser.BackColor = PredicateCandidate.importerCandidate.DropColor_Ore2;
-                this._ConsumerParser.BackColor = PredicateCandidate.importerCandidate.DropColor_Enm1;
-                this.m_ConfigurationParser.BackColor = PredicateCandidate.importerCandidate.DropColor_Enm2;
-                this.clientParser.BackColor = PredicateCandidate.importerCandidate.DropColor_Tre1;
-                this.m_PublisherParser.BackColor = PredicateCandidate.importerCandidate.DropColor_Tre2;
-                this._SerializerParser.BackColor = PredicateCandidate.importerCandidate.MapColor_DropToClaim1;
-                this._ConnectionParser.BackColor = PredicateCandidate.importerCandidate.MapColor_DropToClaim2;
-                this.m_DatabaseParser.BackColor = PredicateCandidate.importerCandidate.MapColor_HexGrid_Grid;
-                this.m_CreatorParser.BackColor = PredicateCandidate.importerCandidate.MapColor_HexGrid_Vector;
-                this.authenticationParser.BackColor = PredicateCandidate.importerCandidate.MapColor_HexGrid_DistX;
-                this._MessageParser.BackColor = PredicateCandidate.importerCandidate.MapColor_HexGrid_DistY;
+                this.playerOre1Swatch.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Ore1;
+                this.playerOre2Swatch.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Ore2;
+                this.playerEnm1Swatch.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Enm1;
+                this.playerEnm2Swatch.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Enm2;
+                this.playerTre1Swatch.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Tre1;
+                this.playerTre2Swatch.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Tre2;
+                this.dropOre1Swatch.BackColor = PredicateCandidate.importerCandidate.DropColor_Ore1;
+                this.dropOre2Swatch.BackColor = PredicateCandidate.importerCandidate.DropColor_Ore2;
+                this.dropEnm1Swatch.BackColor = PredicateCandidate.importerCandidate.DropColor_Enm1;
+                this.dropEnm2Swatch.BackColor = PredicateCandidate.importerCandidate.DropColor_Enm2;
+                this.dropTre1Swatch.BackColor = PredicateCandidate.importerCandidate.DropColor_Tre1;
+                this.dropTre2Swatch.BackColor = PredicateCandidate.importerCandidate.DropColor_Tre2;
+                this.dropToClaim1Swatch.BackColor = PredicateCandidate.importerCandidate.MapColor_DropToClaim1;
+                this.dropToClaim2Swatch.BackColor = PredicateCandidate.importerCandidate.MapColor_DropToClaim2;
+                this.hexGridSwatch.BackColor = PredicateCandidate.importerCandidate.MapColor_HexGrid_Grid;
+                this.hexVectorSwatch.BackColor = PredicateCandidate.importerCandidate.MapColor_HexGrid_Vector;
+                this.hexDistXSwatch.BackColor = PredicateCandidate.importerCandidate.MapColor_HexGrid_DistX;
+                this.hexDistYSwatch.BackColor = PredicateCandidate.importerCandidate.MapColor_HexGrid_DistY;
 
                 // Sizes the group to fit one 20-pixel row per entry, plus 15 pixels above and 5
                 // below. For example, 5 entries give 15 + 100 + 5 = 120.
-                this._AttrParser.Height = 15 + PredicateCandidate._ObserverCandidate._Service.Length * 20 + 5;
+                this.serverColorsGroup.Height = 15 + PredicateCandidate._ObserverCandidate._Service.Length * 20 + 5;
                 for (int i = 0; i < PredicateCandidate._ObserverCandidate._Service.Length; i++)
                 {
                     // The first row starts at y = 20, just below the group caption. The swatch is
@@ -316,11 +316,11 @@ namespace @void
                     label.Text = PredicateCandidate._ObserverCandidate._Service[i];
                     label.Location = new Point(5, y);
                     label.AutoSize = true;
-                    this._AttrParser.Controls.Add(label);
+                    this.serverColorsGroup.Controls.Add(label);
 
                     PictureBox pictureBox = new PictureBox();
                     // Entries beyond the end of the stored colour list fall back to AntiqueWhite.
-                    // The list is only read here; AssetIdentifier pads it when such a row is set.
+                    // The list is only read here; ColorSwatch_Click pads it when such a row is set.
                     if (PredicateCandidate.importerCandidate.PatchCandidate().Count > i)
                         pictureBox.BackColor = PredicateCandidate.importerCandidate.PatchCandidate()[i];
                     else
@@ -328,55 +328,55 @@ namespace @void
                     pictureBox.BorderStyle = BorderStyle.FixedSingle;
                     // The swatch is placed 32 pixels from the right edge and anchored right, so it
                     // stays aligned when the group is resized.
-                    pictureBox.Location = new Point(this._AttrParser.Width - 32, y - 1);
+                    pictureBox.Location = new Point(this.serverColorsGroup.Width - 32, y - 1);
                     pictureBox.Anchor = AnchorStyles.Right | AnchorStyles.Top;
                     pictureBox.Size = new Size(16, 16);
-                    // The tag is a prefix plus the row index. AssetIdentifier splits it on ':' and
+                    // The tag is a prefix plus the row index. ColorSwatch_Click splits it on ':' and
                     // uses the second part as the list index. The row is only handled there if the
                     // split gives exactly two parts.
                     pictureBox.Tag = ReponseQueue.StartFilter(89064) + i.ToString();
-                    pictureBox.Click += new EventHandler(AssetIdentifier);
-                    this._AttrParser.Controls.Add(pictureBox);
+                    pictureBox.Click += new EventHandler(ColorSwatch_Click);
+                    this.serverColorsGroup.Controls.Add(pictureBox);
                 }
 
-                this.m_DecoratorParser.Checked = PredicateCandidate.importerCandidate.Voice_Enable;
-                this.bridgeParser.Checked = PredicateCandidate.importerCandidate.Voice_Failure;
-                this.mapperParser.Checked = PredicateCandidate.importerCandidate.Voice_Warning;
-                this.m_ObserverParser.Checked = PredicateCandidate.importerCandidate.Voice_Congratulations;
-                this.importerParser.Checked = PredicateCandidate.importerCandidate.Voice_Depleted;
-                this.m_ReaderParser.Checked = PredicateCandidate.importerCandidate.Voice_ClaimData;
-                this.m_RegistryParser.Checked = PredicateCandidate.importerCandidate.Voice_ResourceName;
-                this._ValueParser.Checked = PredicateCandidate.importerCandidate.Voice_Depth;
-                this.algoParser.Checked = PredicateCandidate.importerCandidate.Voice_Size;
-                this.m_SchemaParser.Checked = PredicateCandidate.importerCandidate.Voice_SizeName;
-                this.refParser.Checked = PredicateCandidate.importerCandidate.Voice_DropCoverage;
-                this._FactoryParser.Checked = PredicateCandidate.importerCandidate.Voice_ValueRange;
+                this.voiceEnableCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_Enable;
+                this.voiceFailureCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_Failure;
+                this.voiceWarningCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_Warning;
+                this.voiceCongratulationsCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_Congratulations;
+                this.voiceDepletedCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_Depleted;
+                this.voiceClaimDataCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_ClaimData;
+                this.voiceResourceNameCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_ResourceName;
+                this.voiceDepthCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_Depth;
+                this.voiceSizeCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_Size;
+                this.voiceSizeNameCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_SizeName;
+                this.voiceDropCoverageCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_DropCoverage;
+                this.voiceValueRangeCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_ValueRange;
                 // Setting a checkbox to the state it already has raises no CheckedChanged, so the
-                // two voice groups are set from the master switch here, as QueryIdentifier does
+                // two voice groups are set from the master switch here, as VoiceEnableCheckBox_CheckedChanged does
                 // when it is toggled.
-                QueryIdentifier(this.m_DecoratorParser, EventArgs.Empty);
+                VoiceEnableCheckBox_CheckedChanged(this.voiceEnableCheckBox, EventArgs.Empty);
                 // Fills the registration tab from the stored key data.
                 RateIdentifier();
 
-                this._ValParser.Checked = PredicateCandidate.importerCandidate.Auto_Position;
-                this._StrategyParser.Checked = PredicateCandidate.importerCandidate.Auto_Drops;
-                this.m_StateParser.Checked = PredicateCandidate.importerCandidate.Auto_Claims;
+                this.autoPositionCheckBox.Checked = PredicateCandidate.importerCandidate.Auto_Position;
+                this.autoDropsCheckBox.Checked = PredicateCandidate.importerCandidate.Auto_Drops;
+                this.autoClaimsCheckBox.Checked = PredicateCandidate.importerCandidate.Auto_Claims;
                 // The capture button is only usable while automatic positioning is on.
-                // RegisterIdentifier keeps this in step afterwards.
-                this._InfoParser.Enabled = PredicateCandidate.importerCandidate.Auto_Position;
+                // AutoPositionCheckBox_CheckedChanged keeps this in step afterwards.
+                this.captureButton.Enabled = PredicateCandidate.importerCandidate.Auto_Position;
 
                 // Writing these texts fires their TextChanged handlers. Each one parses its box,
-                // stores the value again and calls ConnectIdentifier, so the preview is redrawn
+                // stores the value again and calls ShowRegionsPreview, so the preview is redrawn
                 // during construction.
-                this.collectionParser.Text = PredicateCandidate.importerCandidate.ResolveCandidate().ToString();
-                this._TestsParser.Text = PredicateCandidate.importerCandidate.UpdateCandidate().ToString();
-                this.m_ClassParser.Text = PredicateCandidate.importerCandidate.ManageThread().ToString();
-                this._TokenParser.Text = PredicateCandidate.importerCandidate.PrintThread().ToString();
+                this.firstRegionWidthTextBox.Text = PredicateCandidate.importerCandidate.ResolveCandidate().ToString();
+                this.firstRegionHeightTextBox.Text = PredicateCandidate.importerCandidate.UpdateCandidate().ToString();
+                this.firstRegionXTextBox.Text = PredicateCandidate.importerCandidate.ManageThread().ToString();
+                this.firstRegionYTextBox.Text = PredicateCandidate.importerCandidate.PrintThread().ToString();
 
-                // Subscribes to counter changes and balance updates. The counter callback may
-                // arrive on another thread, so InitIdentifier marshals itself to the UI thread.
-                PredicateCandidate.readerCandidate.NewAttribute += new System.EventHandler(InitIdentifier);
-                PredicateCandidate.poolCandidate.FlushPage(new System.EventHandler(PrepareIdentifier));
+                // Subscribes to hot-key changes and balance updates. The hot-key callback may
+                // arrive on another thread, so OnHotKeysChanged marshals itself to the UI thread.
+                PredicateCandidate.readerCandidate.NewAttribute += new System.EventHandler(OnHotKeysChanged);
+                PredicateCandidate.poolCandidate.FlushPage(new System.EventHandler(OnReadingsChanged));
             }
             catch (Exception ex)
             {
@@ -391,21 +391,21 @@ namespace @void
         /// settings family and the item picks the entry. Tags that do not split into exactly two
         /// parts are ignored.
         /// </summary>
-        private void AssetIdentifier(object spec, EventArgs cfg)
+        private void ColorSwatch_Click(object sender, EventArgs e)
         {
-            string text = (string)((PictureBox)spec).Tag;
+            string text = (string)((PictureBox)sender).Tag;
             string[] array = text.Split(':');
             if (array.Length == 2)
             {
                 string group = array[0];
                 // Opens the dialog preset to the swatch's current colour. Cancelling leaves both
                 // the swatch and the settings unchanged.
-                this._ProxyParser.Color = ((PictureBox)spec).BackColor;
-                if (this._ProxyParser.ShowDialog() == DialogResult.OK)
+                this.colorDialog.Color = ((PictureBox)sender).BackColor;
+                if (this.colorDialog.ShowDialog() == DialogResult.OK)
                 {
                     // Every PictureBox with the same tag inside any group box in the panel gets
                     // the new colour, not only the one clicked.
-                    foreach (Control control in this.issuerParser.Controls)
+                    foreach (Control control in this.colorsPanel.Controls)
                     {
                         if (control.GetType() == typeof(GroupBox))
                         {
@@ -415,7 +415,7 @@ namespace @void
                                 {
                                     if ((string)child.Tag == text)
                                     {
-                                        child.BackColor = this._ProxyParser.Color;
+                                        child.BackColor = this.colorDialog.Color;
                                     }
                                 }
                             }
@@ -431,7 +431,7 @@ namespace @void
                                 int index = int.Parse(array[1]);
                                 while (PredicateCandidate.importerCandidate.PatchCandidate().Count <= index)
                                     PredicateCandidate.importerCandidate.PatchCandidate().Add(Color.AntiqueWhite);
-                                PredicateCandidate.importerCandidate.PatchCandidate()[index] = this._ProxyParser.Color;
+                                PredicateCandidate.importerCandidate.PatchCandidate()[index] = this.colorDialog.Color;
                                 PredicateCandidate.importerCandidate.LogoutFacade(new EventArgs());
                             }
                             if (group == ReponseQueue.StartFilter(89114))
@@ -439,27 +439,27 @@ namespace @void
                                 string item = array[1];
                                 if (item == ReponseQueue.StartFilter(89130))
                                 {
-                                    PredicateCandidate.importerCandidate.PlayerColor_Ore1 = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.PlayerColor_Ore1 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89138))
                                 {
-                                    PredicateCandidate.importerCandidate.PlayerColor_Ore2 = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.PlayerColor_Ore2 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89146))
                                 {
-                                    PredicateCandidate.importerCandidate.PlayerColor_Enm1 = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.PlayerColor_Enm1 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89154))
                                 {
-                                    PredicateCandidate.importerCandidate.PlayerColor_Enm2 = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.PlayerColor_Enm2 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89162))
                                 {
-                                    PredicateCandidate.importerCandidate.PlayerColor_Tre1 = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.PlayerColor_Tre1 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89170))
                                 {
-                                    PredicateCandidate.importerCandidate.PlayerColor_Tre2 = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.PlayerColor_Tre2 = this.colorDialog.Color;
                                 }
                             }
                             if (group == ReponseQueue.StartFilter(89178))
@@ -467,27 +467,27 @@ namespace @void
                                 string item = array[1];
                                 if (item == ReponseQueue.StartFilter(89130))
                                 {
-                                    PredicateCandidate.importerCandidate.DropColor_Ore1 = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.DropColor_Ore1 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89138))
                                 {
-                                    PredicateCandidate.importerCandidate.DropColor_Ore2 = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.DropColor_Ore2 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89146))
                                 {
-                                    PredicateCandidate.importerCandidate.DropColor_Enm1 = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.DropColor_Enm1 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89154))
                                 {
-                                    PredicateCandidate.importerCandidate.DropColor_Enm2 = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.DropColor_Enm2 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89162))
                                 {
-                                    PredicateCandidate.importerCandidate.DropColor_Tre1 = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.DropColor_Tre1 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89170))
                                 {
-                                    PredicateCandidate.importerCandidate.DropColor_Tre2 = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.DropColor_Tre2 = this.colorDialog.Color;
                                 }
                             }
                             if (group == ReponseQueue.StartFilter(89190))
@@ -495,27 +495,27 @@ namespace @void
                                 string item = array[1];
                                 if (item == ReponseQueue.StartFilter(89200))
                                 {
-                                    PredicateCandidate.importerCandidate.MapColor_DropToClaim1 = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.MapColor_DropToClaim1 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89212))
                                 {
-                                    PredicateCandidate.importerCandidate.MapColor_DropToClaim2 = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.MapColor_DropToClaim2 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89224))
                                 {
-                                    PredicateCandidate.importerCandidate.MapColor_HexGrid_Grid = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.MapColor_HexGrid_Grid = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89236))
                                 {
-                                    PredicateCandidate.importerCandidate.MapColor_HexGrid_Vector = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.MapColor_HexGrid_Vector = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89248))
                                 {
-                                    PredicateCandidate.importerCandidate.MapColor_HexGrid_DistX = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.MapColor_HexGrid_DistX = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89262))
                                 {
-                                    PredicateCandidate.importerCandidate.MapColor_HexGrid_DistY = this._ProxyParser.Color;
+                                    PredicateCandidate.importerCandidate.MapColor_HexGrid_DistY = this.colorDialog.Color;
                                 }
                             }
                         }
@@ -529,13 +529,13 @@ namespace @void
         /// at 0 and pure red at 1. For example, 0.75 gives balance 0.5 and colour (127, 255, 0),
         /// and 0.25 gives (255, 127, 0).
         /// </summary>
-        private void PrepareIdentifier(object config, EventArgs result)
+        private void OnReadingsChanged(object sender, EventArgs e)
         {
             int red = 255;
             int green = 255;
             // Rescales a value in 0..1 to -1..1. A result outside 0..1 would push one channel
             // outside 0..255, and Color.FromArgb throws for that.
-            float balance = (float)(PredicateCandidate.poolCandidate.PopPage() - 0.5f) * 2f;
+            float balance = (PredicateCandidate.poolCandidate.PopPage() - 0.5f) * 2f;
             if (balance > 0f)
             {
                 red = (int)(255f * (1f - balance));
@@ -544,47 +544,47 @@ namespace @void
             {
                 green = (int)(255f * (1f + balance));
             }
-            this._DispatcherParser.BackColor = Color.FromArgb(red, green, 0);
+            this.balanceIndicator.BackColor = Color.FromArgb(red, green, 0);
         }
 
         /// <summary>
-        /// Refreshes all seven counter labels. Counter events can be raised off the UI thread, so
+        /// Refreshes all seven hot-key labels. Hot-key events can be raised off the UI thread, so
         /// the call is re-posted with BeginInvoke, and control access happens only on the UI
         /// thread.
         /// </summary>
-        private void InitIdentifier(object v, EventArgs map)
+        private void OnHotKeysChanged(object sender, EventArgs e)
         {
             if (this.InvokeRequired)
             {
                 // BeginInvoke queues the call and returns without waiting, so the raising thread
                 // is never blocked by the UI.
-                base.BeginInvoke(new CandidateQueue(this.InitIdentifier), new object[]
+                base.BeginInvoke(new EventCallback(this.OnHotKeysChanged), new object[]
                 {
-                    v,
-                    map
+                    sender,
+                    e
                 });
                 return;
             }
-            this.structCandidate.Text = PredicateCandidate.readerCandidate.ManageParser().ToString();
-            this._SingletonCandidate.Text = PredicateCandidate.readerCandidate.PrintParser().ToString();
-            this._UtilsParser.Text = PredicateCandidate.readerCandidate.ResolveAttribute().ToString();
-            this.m_RegParser.Text = PredicateCandidate.readerCandidate.UpdateAttribute().ToString();
-            this.helperParser.Text = PredicateCandidate.readerCandidate.PopAttribute().ToString();
-            this.m_FilterParser.Text = PredicateCandidate.readerCandidate.AssetAttribute().ToString();
-            this.m_ExpressionParser.Text = PredicateCandidate.readerCandidate.ConcatAttribute().ToString();
+            this.hotKey1KeyLabel.Text = PredicateCandidate.readerCandidate.ManageParser().ToString();
+            this.hotKey2KeyLabel.Text = PredicateCandidate.readerCandidate.PrintParser().ToString();
+            this.hotKey3KeyLabel.Text = PredicateCandidate.readerCandidate.ResolveAttribute().ToString();
+            this.hotKey4KeyLabel.Text = PredicateCandidate.readerCandidate.UpdateAttribute().ToString();
+            this.hotKey5KeyLabel.Text = PredicateCandidate.readerCandidate.PopAttribute().ToString();
+            this.hotKey6KeyLabel.Text = PredicateCandidate.readerCandidate.AssetAttribute().ToString();
+            this.hotKey7KeyLabel.Text = PredicateCandidate.readerCandidate.ConcatAttribute().ToString();
         }
 
         /// <summary>
-        /// Reset buttons. Each handler clears one counter by its index (1 to 7) and sets that label
-        /// to a fixed text, without reading the counter back. Index 0 is used by
-        /// InstantiateIdentifier when the window is hidden.
+        /// Set buttons. Each handler has the next key pressed go to one hot key by its index (1 to 7)
+        /// and sets that label to a fixed text, without reading the hot key back. Index 0 is used by
+        /// GlobalCandidate_FormClosing when the window is hidden.
         /// </summary>
-        private void ConcatIdentifier(object item, EventArgs attr)
+        private void HotKey1Button_Click(object sender, EventArgs e)
         {
             try
             {
                 PredicateCandidate.readerCandidate.ExcludeParser(1);
-                this.structCandidate.Text = ReponseQueue.StartFilter(89276);
+                this.hotKey1KeyLabel.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
             {
@@ -592,12 +592,12 @@ namespace @void
             }
         }
 
-        private void PushIdentifier(object i, EventArgs attr)
+        private void HotKey2Button_Click(object sender, EventArgs e)
         {
             try
             {
                 PredicateCandidate.readerCandidate.ExcludeParser(2);
-                this._SingletonCandidate.Text = ReponseQueue.StartFilter(89276);
+                this.hotKey2KeyLabel.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
             {
@@ -605,12 +605,12 @@ namespace @void
             }
         }
 
-        private void OrderIdentifier(object param, EventArgs b)
+        private void HotKey3Button_Click(object sender, EventArgs e)
         {
             try
             {
                 PredicateCandidate.readerCandidate.ExcludeParser(3);
-                this._UtilsParser.Text = ReponseQueue.StartFilter(89276);
+                this.hotKey3KeyLabel.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
             {
@@ -618,12 +618,12 @@ namespace @void
             }
         }
 
-        private void NewIdentifier(object key, EventArgs cfg)
+        private void HotKey4Button_Click(object sender, EventArgs e)
         {
             try
             {
                 PredicateCandidate.readerCandidate.ExcludeParser(4);
-                this.m_RegParser.Text = ReponseQueue.StartFilter(89276);
+                this.hotKey4KeyLabel.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
             {
@@ -631,12 +631,12 @@ namespace @void
             }
         }
 
-        private void InvokeIdentifier(object param, EventArgs counter)
+        private void HotKey5Button_Click(object sender, EventArgs e)
         {
             try
             {
                 PredicateCandidate.readerCandidate.ExcludeParser(5);
-                this.helperParser.Text = ReponseQueue.StartFilter(89276);
+                this.hotKey5KeyLabel.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
             {
@@ -644,12 +644,12 @@ namespace @void
             }
         }
 
-        private void CancelIdentifier(object v, EventArgs attr)
+        private void HotKey6Button_Click(object sender, EventArgs e)
         {
             try
             {
                 PredicateCandidate.readerCandidate.ExcludeParser(6);
-                this.m_FilterParser.Text = ReponseQueue.StartFilter(89276);
+                this.hotKey6KeyLabel.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
             {
@@ -657,12 +657,12 @@ namespace @void
             }
         }
 
-        private void SearchIdentifier(object reference, EventArgs cont)
+        private void HotKey7Button_Click(object sender, EventArgs e)
         {
             try
             {
                 PredicateCandidate.readerCandidate.ExcludeParser(7);
-                this.m_ExpressionParser.Text = ReponseQueue.StartFilter(89276);
+                this.hotKey7KeyLabel.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
             {
@@ -738,11 +738,11 @@ namespace @void
             }
         }
 
-        private void WriteIdentifier(object config, EventArgs ord)
+        private void WriteIdentifier(object sender, EventArgs e)
         {
         }
 
-        private void VisitIdentifier(object key, EventArgs cfg)
+        private void VisitIdentifier(object sender, EventArgs e)
         {
             PredicateCandidate.importerCandidate.ChangeHelper(this.m_MappingParser.Checked);
         }
@@ -752,28 +752,28 @@ namespace @void
         /// is replaced with the stored delay, and that replacement fires this handler again with a
         /// valid value.
         /// </summary>
-        private void CreateIdentifier(object sender, EventArgs reg)
+        private void AutoDelayTextBox_TextChanged(object sender, EventArgs e)
         {
-            if (this.getterParser.Text != "")
+            if (this.autoDelayTextBox.Text != "")
             {
                 int screenshot_AutoDelay;
-                if (int.TryParse(this.getterParser.Text, out screenshot_AutoDelay))
+                if (int.TryParse(this.autoDelayTextBox.Text, out screenshot_AutoDelay))
                 {
                     PredicateCandidate.importerCandidate.Screenshot_AutoDelay = screenshot_AutoDelay;
                     return;
                 }
-                this.getterParser.Text = PredicateCandidate.importerCandidate.Screenshot_AutoDelay.ToString();
+                this.autoDelayTextBox.Text = PredicateCandidate.importerCandidate.Screenshot_AutoDelay.ToString();
             }
         }
 
-        private void ReflectIdentifier(object spec, EventArgs counter)
+        private void ScreenshotEnableCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Screenshot_Enable = this.m_ConfigParser.Checked;
+            PredicateCandidate.importerCandidate.Screenshot_Enable = this.screenshotEnableCheckBox.Checked;
         }
 
-        private void AddIdentifier(object reference, EventArgs vis)
+        private void PngRadioButton_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.dicParser.Checked)
+            if (this.pngRadioButton.Checked)
             {
                 PredicateCandidate.importerCandidate.Screenshot_IsPng = true;
                 return;
@@ -785,63 +785,64 @@ namespace @void
         /// Quality is stored clamped to 5..100. For example, 3 is stored as 5 and 250 as 100. The
         /// box keeps the typed text, so it can show a value different from the stored one.
         /// </summary>
-        private void SetIdentifier(object info, EventArgs result)
+        private void JpegQualityTextBox_TextChanged(object sender, EventArgs e)
         {
-            if (this.m_TaskParser.Text != "")
+            if (this.jpegQualityTextBox.Text != "")
             {
                 int screenshot_JpegQuality;
-                if (int.TryParse(this.m_TaskParser.Text, out screenshot_JpegQuality))
+                if (int.TryParse(this.jpegQualityTextBox.Text, out screenshot_JpegQuality))
                 {
                     PredicateCandidate.importerCandidate.Screenshot_JpegQuality = Math.Min(Math.Max(screenshot_JpegQuality, 5), 100);
                     return;
                 }
-                this.m_TaskParser.Text = PredicateCandidate.importerCandidate.Screenshot_JpegQuality.ToString();
+                this.jpegQualityTextBox.Text = PredicateCandidate.importerCandidate.Screenshot_JpegQuality.ToString();
             }
         }
 
         /// <summary>
-        /// Closing the window resets counter 0, refreshes four labels, and then cancels the user's
-        /// close and hides the form; other closes (application exit, log-off, shutdown) go ahead.
+        /// Closing the window clears the hot-key selector (index 0), refreshes four labels, and
+        /// then cancels the user's close and hides the form; other closes (application exit,
+        /// log-off, shutdown) go ahead.
         /// Cancel and Hide sit outside the try, so the window hides even if the refresh fails, and
         /// the same instance can be shown again.
         /// </summary>
-        private void InstantiateIdentifier(object task, FormClosingEventArgs token)
+        private void GlobalCandidate_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {
                 PredicateCandidate.readerCandidate.ExcludeParser(0);
-                this.structCandidate.Text = PredicateCandidate.readerCandidate.ManageParser().ToString();
-                this._SingletonCandidate.Text = PredicateCandidate.readerCandidate.PrintParser().ToString();
-                this.m_RegParser.Text = PredicateCandidate.readerCandidate.UpdateAttribute().ToString();
-                this.helperParser.Text = PredicateCandidate.readerCandidate.PopAttribute().ToString();
+                this.hotKey1KeyLabel.Text = PredicateCandidate.readerCandidate.ManageParser().ToString();
+                this.hotKey2KeyLabel.Text = PredicateCandidate.readerCandidate.PrintParser().ToString();
+                this.hotKey4KeyLabel.Text = PredicateCandidate.readerCandidate.UpdateAttribute().ToString();
+                this.hotKey5KeyLabel.Text = PredicateCandidate.readerCandidate.PopAttribute().ToString();
             }
             catch (Exception ex)
             {
                 PredicateCandidate.CollectIterator(1106, ex);
             }
-            if (token.CloseReason != CloseReason.UserClosing)
+            if (e.CloseReason != CloseReason.UserClosing)
                 return;
-            token.Cancel = true;
+            e.Cancel = true;
             base.Hide();
         }
 
         /// <summary>
         /// Keeps the capture button enabled only while automatic positioning is on.
         /// </summary>
-        private void RegisterIdentifier(object last, EventArgs second)
+        private void AutoPositionCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Auto_Position = this._ValParser.Checked;
-            this._InfoParser.Enabled = this._ValParser.Checked;
+            PredicateCandidate.importerCandidate.Auto_Position = this.autoPositionCheckBox.Checked;
+            this.captureButton.Enabled = this.autoPositionCheckBox.Checked;
         }
 
-        private void CalculateIdentifier(object last, EventArgs pred)
+        private void AutoDropsCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Auto_Drops = this._StrategyParser.Checked;
+            PredicateCandidate.importerCandidate.Auto_Drops = this.autoDropsCheckBox.Checked;
         }
 
-        private void RunIdentifier(object spec, EventArgs ivk)
+        private void AutoClaimsCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Auto_Claims = this.m_StateParser.Checked;
+            PredicateCandidate.importerCandidate.Auto_Claims = this.autoClaimsCheckBox.Checked;
         }
 
         /// <summary>
@@ -849,129 +850,129 @@ namespace @void
         /// limit and clears the zoom flag. Stopping it clears the preview and resets all
         /// calibration flags, so the next capture begins from the first click.
         /// </summary>
-        private void SetupIdentifier(object instance, EventArgs vis)
+        private void CaptureButton_Click(object sender, EventArgs e)
         {
-            if (!this._ParamsParser.Enabled)
+            if (!this.captureTimer.Enabled)
             {
-                this.serviceCandidate = DateTime.Now;
-                this._InfoParser.Text = ReponseQueue.StartFilter(89378);
-                this._ClassCandidate = false;
+                this.captureStart = DateTime.Now;
+                this.captureButton.Text = ReponseQueue.StartFilter(89378);
+                this.cropShown = false;
                 BroadcasterHelper.SetFrameRequested(true);
-                this._ParamsParser.Start();
+                this.captureTimer.Start();
                 return;
             }
-            this._ParamsParser.Stop();
-            this._InfoParser.Text = ReponseQueue.StartFilter(89408);
-            this._DescriptorParser.Image = new Bitmap(1, 1);
+            this.captureTimer.Stop();
+            this.captureButton.Text = ReponseQueue.StartFilter(89408);
+            this.calibrationPictureBox.Image = new Bitmap(1, 1);
             BroadcasterHelper.SetFrameRequested(false);
-            this.paramCandidate = false;
-            this._ClassCandidate = false;
-            this.m_ComparatorCandidate = false;
-            this.testsCandidate = false;
-            this.methodParser.Text = ReponseQueue.StartFilter(89436);
+            this.screenCaptured = false;
+            this.cropShown = false;
+            this.firstZoomShown = false;
+            this.secondZoomShown = false;
+            this.calibrationHintLabel.Text = ReponseQueue.StartFilter(89436);
         }
 
         /// <summary>
         /// Timer tick while waiting for a capture. Once IsFrameRequested reports false, the captured
         /// screenshot is stored, shown stretched to fit the box, and the timer stops.
-        /// paramCandidate is then set, so the first calibration click is accepted.
+        /// screenCaptured is then set, so the first calibration click is accepted.
         /// </summary>
-        private void EnableIdentifier(object task, EventArgs pred)
+        private void CaptureTimer_Tick(object sender, EventArgs e)
         {
             if (!BroadcasterHelper.IsFrameRequested())
             {
-                this.m_ManagerCandidate = BroadcasterHelper.GetSharedFrame();
-                this._DescriptorParser.Image = this.m_ManagerCandidate;
-                this._DescriptorParser.SizeMode = PictureBoxSizeMode.StretchImage;
-                this._ParamsParser.Stop();
-                this._InfoParser.Text = ReponseQueue.StartFilter(89408);
-                this.paramCandidate = true;
-                this._ClassCandidate = false;
-                this.m_ComparatorCandidate = false;
-                this.testsCandidate = false;
-                this.methodParser.Text = ReponseQueue.StartFilter(89500);
+                this.capturedScreen = BroadcasterHelper.GetSharedFrame();
+                this.calibrationPictureBox.Image = this.capturedScreen;
+                this.calibrationPictureBox.SizeMode = PictureBoxSizeMode.StretchImage;
+                this.captureTimer.Stop();
+                this.captureButton.Text = ReponseQueue.StartFilter(89408);
+                this.screenCaptured = true;
+                this.cropShown = false;
+                this.firstZoomShown = false;
+                this.secondZoomShown = false;
+                this.calibrationHintLabel.Text = ReponseQueue.StartFilter(89500);
             }
             // Stops waiting after 300 seconds with no capture. The reset matches the stop branch
-            // of SetupIdentifier.
-            if ((DateTime.Now - this.serviceCandidate).TotalSeconds > 300.0)
+            // of CaptureButton_Click.
+            if ((DateTime.Now - this.captureStart).TotalSeconds > 300.0)
             {
-                this._ParamsParser.Stop();
-                this._InfoParser.Text = ReponseQueue.StartFilter(89408);
-                this._DescriptorParser.Image = new Bitmap(1, 1);
+                this.captureTimer.Stop();
+                this.captureButton.Text = ReponseQueue.StartFilter(89408);
+                this.calibrationPictureBox.Image = new Bitmap(1, 1);
                 BroadcasterHelper.SetFrameRequested(false);
-                this.paramCandidate = false;
-                this._ClassCandidate = false;
-                this.m_ComparatorCandidate = false;
-                this.testsCandidate = false;
-                this.methodParser.Text = ReponseQueue.StartFilter(89436);
+                this.screenCaptured = false;
+                this.cropShown = false;
+                this.firstZoomShown = false;
+                this.secondZoomShown = false;
+                this.calibrationHintLabel.Text = ReponseQueue.StartFilter(89436);
             }
         }
 
         /// <summary>
         /// The alert-type group follows the master switch. The detail group needs both the master
-        /// switch and the claim-data option, and CustomizeIdentifier applies the same rule.
+        /// switch and the claim-data option, and VoiceClaimDataCheckBox_CheckedChanged applies the same rule.
         /// </summary>
-        private void QueryIdentifier(object setup, EventArgs cust)
+        private void VoiceEnableCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Voice_Enable = this.m_DecoratorParser.Checked;
-            this.predicateParser.Enabled = this.m_DecoratorParser.Checked;
-            this.poolParser.Enabled = (this.m_DecoratorParser.Checked && this.m_ReaderParser.Checked);
+            PredicateCandidate.importerCandidate.Voice_Enable = this.voiceEnableCheckBox.Checked;
+            this.voiceAlertsGroup.Enabled = this.voiceEnableCheckBox.Checked;
+            this.voiceClaimDataGroup.Enabled = (this.voiceEnableCheckBox.Checked && this.voiceClaimDataCheckBox.Checked);
         }
 
-        private void LoginIdentifier(object sender, EventArgs attr)
+        private void VoiceFailureCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Voice_Failure = this.bridgeParser.Checked;
+            PredicateCandidate.importerCandidate.Voice_Failure = this.voiceFailureCheckBox.Checked;
         }
 
-        private void MoveIdentifier(object spec, EventArgs cont)
+        private void VoiceWarningCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Voice_Warning = this.mapperParser.Checked;
+            PredicateCandidate.importerCandidate.Voice_Warning = this.voiceWarningCheckBox.Checked;
         }
 
-        private void StopIdentifier(object spec, EventArgs map)
+        private void VoiceCongratulationsCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Voice_Congratulations = this.m_ObserverParser.Checked;
+            PredicateCandidate.importerCandidate.Voice_Congratulations = this.voiceCongratulationsCheckBox.Checked;
         }
 
-        private void ForgotIdentifier(object v, EventArgs pred)
+        private void VoiceDepletedCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Voice_Depleted = this.importerParser.Checked;
+            PredicateCandidate.importerCandidate.Voice_Depleted = this.voiceDepletedCheckBox.Checked;
         }
 
-        private void CustomizeIdentifier(object spec, EventArgs attr)
+        private void VoiceClaimDataCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Voice_ClaimData = this.m_ReaderParser.Checked;
-            this.poolParser.Enabled = (this.m_DecoratorParser.Checked && this.m_ReaderParser.Checked);
+            PredicateCandidate.importerCandidate.Voice_ClaimData = this.voiceClaimDataCheckBox.Checked;
+            this.voiceClaimDataGroup.Enabled = (this.voiceEnableCheckBox.Checked && this.voiceClaimDataCheckBox.Checked);
         }
 
-        private void GetIdentifier(object i, EventArgs second)
+        private void VoiceResourceNameCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Voice_ResourceName = this.m_RegistryParser.Checked;
+            PredicateCandidate.importerCandidate.Voice_ResourceName = this.voiceResourceNameCheckBox.Checked;
         }
 
-        private void InterruptIdentifier(object first, EventArgs ivk)
+        private void VoiceDepthCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Voice_Depth = this._ValueParser.Checked;
+            PredicateCandidate.importerCandidate.Voice_Depth = this.voiceDepthCheckBox.Checked;
         }
 
-        private void ResetIdentifier(object item, EventArgs cust)
+        private void VoiceSizeCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Voice_Size = this.algoParser.Checked;
+            PredicateCandidate.importerCandidate.Voice_Size = this.voiceSizeCheckBox.Checked;
         }
 
-        private void DeleteIdentifier(object ident, EventArgs attr)
+        private void VoiceSizeNameCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Voice_SizeName = this.m_SchemaParser.Checked;
+            PredicateCandidate.importerCandidate.Voice_SizeName = this.voiceSizeNameCheckBox.Checked;
         }
 
-        private void CloneIdentifier(object res, EventArgs cfg)
+        private void VoiceDropCoverageCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Voice_DropCoverage = this.refParser.Checked;
+            PredicateCandidate.importerCandidate.Voice_DropCoverage = this.voiceDropCoverageCheckBox.Checked;
         }
 
-        private void FlushIdentifier(object init, EventArgs reg)
+        private void VoiceValueRangeCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Voice_ValueRange = this._FactoryParser.Checked;
+            PredicateCandidate.importerCandidate.Voice_ValueRange = this.voiceValueRangeCheckBox.Checked;
         }
 
         /// <summary>
@@ -980,57 +981,57 @@ namespace @void
         /// zoom. Click 4 zooms again. Click 5 picks the second point and derives the screen regions
         /// from the two points.
         /// </summary>
-        private void PostIdentifier(object reference, MouseEventArgs cfg)
+        private void CalibrationPictureBox_MouseClick(object sender, MouseEventArgs e)
         {
             int cropWidth = 500;
             int cropHeight = 560;
             int zoomWidth = 250;
             int zoomHeight = 250;
-            if (this.paramCandidate && !this._ClassCandidate && !this.m_ComparatorCandidate && !this.testsCandidate)
+            if (this.screenCaptured && !this.cropShown && !this.firstZoomShown && !this.secondZoomShown)
             {
-                this._ClassCandidate = true;
+                this.cropShown = true;
                 // Converts box coordinates to screenshot coordinates, because the screenshot is
                 // stretched to fit the box. For example, a 1920-wide image in the 250-wide box
                 // maps X = 125 to 960, which puts the crop's left edge at 960 - 250 = 710.
-                int sourceX = (int)((float)cfg.X * (float)this.m_ManagerCandidate.Width / (float)this._DescriptorParser.Width);
-                int sourceY = (int)((float)cfg.Y * (float)this.m_ManagerCandidate.Height / (float)this._DescriptorParser.Height);
-                this.m_InterpreterCandidate = new Point(sourceX - cropWidth / 2, sourceY - cropHeight / 2);
+                int sourceX = (int)((float)e.X * this.capturedScreen.Width / this.calibrationPictureBox.Width);
+                int sourceY = (int)((float)e.Y * this.capturedScreen.Height / this.calibrationPictureBox.Height);
+                this.cropOrigin = new Point(sourceX - cropWidth / 2, sourceY - cropHeight / 2);
                 // The crop is first pulled back from the right and bottom edges, then clamped at
                 // 0. The order makes the 0 clamp win when the screenshot is smaller than the crop.
                 // Clone would then ask for a rectangle larger than the image.
-                if (this.m_InterpreterCandidate.X >= this.m_ManagerCandidate.Width - cropWidth)
+                if (this.cropOrigin.X >= this.capturedScreen.Width - cropWidth)
                 {
-                    this.m_InterpreterCandidate.X = this.m_ManagerCandidate.Width - cropWidth - 1;
+                    this.cropOrigin.X = this.capturedScreen.Width - cropWidth - 1;
                 }
-                if (this.m_InterpreterCandidate.Y >= this.m_ManagerCandidate.Height - cropHeight)
+                if (this.cropOrigin.Y >= this.capturedScreen.Height - cropHeight)
                 {
-                    this.m_InterpreterCandidate.Y = this.m_ManagerCandidate.Height - cropHeight - 1;
+                    this.cropOrigin.Y = this.capturedScreen.Height - cropHeight - 1;
                 }
-                if (this.m_InterpreterCandidate.X < 0)
+                if (this.cropOrigin.X < 0)
                 {
-                    this.m_InterpreterCandidate.X = 0;
+                    this.cropOrigin.X = 0;
                 }
-                if (this.m_InterpreterCandidate.Y < 0)
+                if (this.cropOrigin.Y < 0)
                 {
-                    this.m_InterpreterCandidate.Y = 0;
+                    this.cropOrigin.Y = 0;
                 }
-                this.callbackCandidate = this.m_ManagerCandidate.Clone(new Rectangle(this.m_InterpreterCandidate.X, this.m_InterpreterCandidate.Y, cropWidth, cropHeight), this.callbackCandidate.PixelFormat);
-                this._DescriptorParser.Image = this.callbackCandidate;
-                this._DescriptorParser.SizeMode = PictureBoxSizeMode.Zoom;
-                this.methodParser.Text = ReponseQueue.StartFilter(89582);
+                this.cropImage = this.capturedScreen.Clone(new Rectangle(this.cropOrigin.X, this.cropOrigin.Y, cropWidth, cropHeight), this.cropImage.PixelFormat);
+                this.calibrationPictureBox.Image = this.cropImage;
+                this.calibrationPictureBox.SizeMode = PictureBoxSizeMode.Zoom;
+                this.calibrationHintLabel.Text = ReponseQueue.StartFilter(89582);
                 return;
             }
-            if (this.paramCandidate && this._ClassCandidate && !this.m_ComparatorCandidate && !this.testsCandidate)
+            if (this.screenCaptured && this.cropShown && !this.firstZoomShown && !this.secondZoomShown)
             {
-                this.m_ComparatorCandidate = true;
+                this.firstZoomShown = true;
                 // The crop (500x560) is shown in Zoom mode in the 250x280 box, which is half
                 // scale, so the click is doubled to reach crop pixels. The window is 25 pixels
                 // wide and starts half a window before the click; the added 12 is 250 / 10 / 2. It
                 // is limited to 0 and the crop edge. For example, X = 100 gives min(200 + 12, 499)
                 // - 25 = 187.
-                int zoomX = Math.Max(Math.Min(cfg.X * 2 + zoomWidth / GlobalCandidate.collectionCandidate / 2, cropWidth - 1) - zoomWidth / GlobalCandidate.collectionCandidate, 0);
-                int zoomY = Math.Max(Math.Min(cfg.Y * 2 + zoomHeight / GlobalCandidate.collectionCandidate / 2, cropHeight - 1) - zoomHeight / GlobalCandidate.collectionCandidate, 0);
-                this.customerCandidate = new Point(zoomX, zoomY);
+                int zoomX = Math.Max(Math.Min(e.X * 2 + zoomWidth / GlobalCandidate.zoomFactor / 2, cropWidth - 1) - zoomWidth / GlobalCandidate.zoomFactor, 0);
+                int zoomY = Math.Max(Math.Min(e.Y * 2 + zoomHeight / GlobalCandidate.zoomFactor / 2, cropHeight - 1) - zoomHeight / GlobalCandidate.zoomFactor, 0);
+                this.firstZoomOrigin = new Point(zoomX, zoomY);
                 // Each of the 250x250 target pixels samples crop pixel (zoom origin + j/10, zoom
                 // origin + i/10), so every source pixel becomes a 10x10 block. The largest origin,
                 // 474, reads up to pixel 498, which is still inside the crop.
@@ -1038,46 +1039,46 @@ namespace @void
                 {
                     for (int j = 0; j < zoomWidth; j++)
                     {
-                        this.m_ErrorCandidate.SetPixel(j, i, this.callbackCandidate.GetPixel(zoomX + j / GlobalCandidate.collectionCandidate, zoomY + i / GlobalCandidate.collectionCandidate));
+                        this.firstZoomImage.SetPixel(j, i, this.cropImage.GetPixel(zoomX + j / GlobalCandidate.zoomFactor, zoomY + i / GlobalCandidate.zoomFactor));
                     }
                 }
-                this._DescriptorParser.Image = this.m_ErrorCandidate;
-                this._DescriptorParser.SizeMode = PictureBoxSizeMode.Normal;
-                this.methodParser.Text = ReponseQueue.StartFilter(89670);
+                this.calibrationPictureBox.Image = this.firstZoomImage;
+                this.calibrationPictureBox.SizeMode = PictureBoxSizeMode.Normal;
+                this.calibrationHintLabel.Text = ReponseQueue.StartFilter(89670);
                 // Clearing this flag while the zoom flag stays set moves the state to the pick
-                // step. SortIdentifier then starts highlighting the hovered cell.
-                this._ClassCandidate = false;
+                // step. CalibrationPictureBox_MouseMove then starts highlighting the hovered cell.
+                this.cropShown = false;
                 return;
             }
-            if (this.paramCandidate && !this._ClassCandidate && this.m_ComparatorCandidate && !this.testsCandidate)
+            if (this.screenCaptured && !this.cropShown && this.firstZoomShown && !this.secondZoomShown)
             {
                 // The zoom is shown unscaled in Normal mode, so dividing by 10 gives the source
                 // pixel offset, 0..24, inside the 25x25 window.
-                this._ExceptionCandidate = new Point(cfg.X / GlobalCandidate.collectionCandidate, cfg.Y / GlobalCandidate.collectionCandidate);
+                this.firstPick = new Point(e.X / GlobalCandidate.zoomFactor, e.Y / GlobalCandidate.zoomFactor);
                 // Shows the crop again so the user can aim the second zoom.
-                this._DescriptorParser.Image = this.callbackCandidate;
-                this._DescriptorParser.SizeMode = PictureBoxSizeMode.Zoom;
-                this.methodParser.Text = ReponseQueue.StartFilter(89770);
-                this._ClassCandidate = true;
+                this.calibrationPictureBox.Image = this.cropImage;
+                this.calibrationPictureBox.SizeMode = PictureBoxSizeMode.Zoom;
+                this.calibrationHintLabel.Text = ReponseQueue.StartFilter(89770);
+                this.cropShown = true;
                 return;
             }
-            if (this.paramCandidate && this._ClassCandidate && this.m_ComparatorCandidate && !this.testsCandidate)
+            if (this.screenCaptured && this.cropShown && this.firstZoomShown && !this.secondZoomShown)
             {
-                this.testsCandidate = true;
-                int zoomX = Math.Max(Math.Min(cfg.X * 2 + zoomWidth / GlobalCandidate.collectionCandidate / 2, cropWidth - 1) - zoomWidth / GlobalCandidate.collectionCandidate, 0);
-                int zoomY = Math.Max(Math.Min(cfg.Y * 2 + zoomHeight / GlobalCandidate.collectionCandidate / 2, cropHeight - 1) - zoomHeight / GlobalCandidate.collectionCandidate, 0);
-                this.m_TagCandidate = new Point(zoomX, zoomY);
+                this.secondZoomShown = true;
+                int zoomX = Math.Max(Math.Min(e.X * 2 + zoomWidth / GlobalCandidate.zoomFactor / 2, cropWidth - 1) - zoomWidth / GlobalCandidate.zoomFactor, 0);
+                int zoomY = Math.Max(Math.Min(e.Y * 2 + zoomHeight / GlobalCandidate.zoomFactor / 2, cropHeight - 1) - zoomHeight / GlobalCandidate.zoomFactor, 0);
+                this.secondZoomOrigin = new Point(zoomX, zoomY);
                 for (int k = 0; k < zoomHeight; k++)
                 {
                     for (int l = 0; l < zoomWidth; l++)
                     {
-                        this.adapterCandidate.SetPixel(l, k, this.callbackCandidate.GetPixel(zoomX + l / GlobalCandidate.collectionCandidate, zoomY + k / GlobalCandidate.collectionCandidate));
+                        this.secondZoomImage.SetPixel(l, k, this.cropImage.GetPixel(zoomX + l / GlobalCandidate.zoomFactor, zoomY + k / GlobalCandidate.zoomFactor));
                     }
                 }
-                this._DescriptorParser.Image = this.adapterCandidate;
-                this._DescriptorParser.SizeMode = PictureBoxSizeMode.Normal;
-                this.methodParser.Text = ReponseQueue.StartFilter(89874);
-                this._ClassCandidate = false;
+                this.calibrationPictureBox.Image = this.secondZoomImage;
+                this.calibrationPictureBox.SizeMode = PictureBoxSizeMode.Normal;
+                this.calibrationHintLabel.Text = ReponseQueue.StartFilter(89874);
+                this.cropShown = false;
                 return;
             }
             // Final click. It records the second point and resets the flags so the next capture
@@ -1085,48 +1086,48 @@ namespace @void
             // offset, which gives screenshot coordinates. A second point less than 2 pixels below
             // the first would give both regions no width (or a negative one), so the crop is
             // shown again, as after the first point, and the second zoom is aimed anew.
-            if (this.paramCandidate && !this._ClassCandidate && this.m_ComparatorCandidate && this.testsCandidate)
+            if (this.screenCaptured && !this.cropShown && this.firstZoomShown && this.secondZoomShown)
             {
-                this.ruleCandidate = new Point(cfg.X / GlobalCandidate.collectionCandidate, cfg.Y / GlobalCandidate.collectionCandidate);
-                if (this.m_TagCandidate.Y + this.ruleCandidate.Y < this.customerCandidate.Y + this._ExceptionCandidate.Y + 2)
+                this.secondPick = new Point(e.X / GlobalCandidate.zoomFactor, e.Y / GlobalCandidate.zoomFactor);
+                if (this.secondZoomOrigin.Y + this.secondPick.Y < this.firstZoomOrigin.Y + this.firstPick.Y + 2)
                 {
-                    this._DescriptorParser.Image = this.callbackCandidate;
-                    this._DescriptorParser.SizeMode = PictureBoxSizeMode.Zoom;
-                    this.methodParser.Text = ReponseQueue.StartFilter(89770);
-                    this._ClassCandidate = true;
-                    this.testsCandidate = false;
+                    this.calibrationPictureBox.Image = this.cropImage;
+                    this.calibrationPictureBox.SizeMode = PictureBoxSizeMode.Zoom;
+                    this.calibrationHintLabel.Text = ReponseQueue.StartFilter(89770);
+                    this.cropShown = true;
+                    this.secondZoomShown = false;
                     return;
                 }
-                this.paramCandidate = false;
-                this._ClassCandidate = false;
-                this.m_ComparatorCandidate = false;
-                this.testsCandidate = false;
-                this.methodParser.Text = ReponseQueue.StartFilter(89966);
-                Point point = new Point(this.m_InterpreterCandidate.X + this.customerCandidate.X + this._ExceptionCandidate.X, this.m_InterpreterCandidate.Y + this.customerCandidate.Y + this._ExceptionCandidate.Y);
-                Point point2 = new Point(this.m_InterpreterCandidate.X + this.m_TagCandidate.X + this.ruleCandidate.X, this.m_InterpreterCandidate.Y + this.m_TagCandidate.Y + this.ruleCandidate.Y);
+                this.screenCaptured = false;
+                this.cropShown = false;
+                this.firstZoomShown = false;
+                this.secondZoomShown = false;
+                this.calibrationHintLabel.Text = ReponseQueue.StartFilter(89966);
+                Point firstPoint = new Point(this.cropOrigin.X + this.firstZoomOrigin.X + this.firstPick.X, this.cropOrigin.Y + this.firstZoomOrigin.Y + this.firstPick.Y);
+                Point secondPoint = new Point(this.cropOrigin.X + this.secondZoomOrigin.X + this.secondPick.X, this.cropOrigin.Y + this.secondZoomOrigin.Y + this.secondPick.Y);
                 // The vertical distance between the two points sets the scale, with 390 pixels as
                 // scale 1. At scale 1 the first region sits at (-352, +384) from the first point
                 // with size 126x58, and the second sits at (-325, 0) with size 386x386. A distance
                 // of 195 halves all of these, for example to 63x29. The second point is at least
                 // 2 pixels below the first, so the scale is positive and the second region at
                 // least 1 pixel wide.
-                float scale = (float)(point2.Y - point.Y) / 390f;
-                Point point3 = new Point(point.X - (int)(scale * 352f), point.Y + (int)(scale * 384f));
-                Size size = new Size((int)(scale * 126f), (int)(scale * 58f));
-                Point point4 = new Point(point.X - (int)(scale * 325f), point.Y);
-                Size size2 = new Size((int)(scale * 386f), (int)(scale * 386f));
+                float scale = (secondPoint.Y - firstPoint.Y) / 390f;
+                Point firstRegionLocation = new Point(firstPoint.X - (int)(scale * 352f), firstPoint.Y + (int)(scale * 384f));
+                Size firstRegionSize = new Size((int)(scale * 126f), (int)(scale * 58f));
+                Point secondRegionLocation = new Point(firstPoint.X - (int)(scale * 325f), firstPoint.Y);
+                Size secondRegionSize = new Size((int)(scale * 386f), (int)(scale * 386f));
                 // The second region is stored directly. The first goes through the text boxes,
                 // whose TextChanged handlers store each value and redraw the preview, so
-                // ConnectIdentifier runs once per box and once more below.
-                PredicateCandidate.importerCandidate.ComputeCandidate(point4.X);
-                PredicateCandidate.importerCandidate.PrepareCandidate(point4.Y);
-                PredicateCandidate.importerCandidate.PushCandidate(size2.Width);
-                PredicateCandidate.importerCandidate.InvokeCandidate(size2.Height);
-                this.m_ClassParser.Text = point3.X.ToString();
-                this._TokenParser.Text = point3.Y.ToString();
-                this.collectionParser.Text = size.Width.ToString();
-                this._TestsParser.Text = size.Height.ToString();
-                this.ConnectIdentifier();
+                // ShowRegionsPreview runs once per box and once more below.
+                PredicateCandidate.importerCandidate.ComputeCandidate(secondRegionLocation.X);
+                PredicateCandidate.importerCandidate.PrepareCandidate(secondRegionLocation.Y);
+                PredicateCandidate.importerCandidate.PushCandidate(secondRegionSize.Width);
+                PredicateCandidate.importerCandidate.InvokeCandidate(secondRegionSize.Height);
+                this.firstRegionXTextBox.Text = firstRegionLocation.X.ToString();
+                this.firstRegionYTextBox.Text = firstRegionLocation.Y.ToString();
+                this.firstRegionWidthTextBox.Text = firstRegionSize.Width.ToString();
+                this.firstRegionHeightTextBox.Text = firstRegionSize.Height.ToString();
+                this.ShowRegionsPreview();
             }
         }
 
@@ -1134,28 +1135,28 @@ namespace @void
         /// Mouse-move highlight while a zoom view is shown. It works on a fresh copy of the zoom
         /// image, so the tint never builds up. The hovered 10x10 cell is clamped to the 25x25 grid.
         /// </summary>
-        private void SortIdentifier(object config, MouseEventArgs b)
+        private void CalibrationPictureBox_MouseMove(object sender, MouseEventArgs e)
         {
-            if (!this._ClassCandidate && (this.m_ComparatorCandidate || this.testsCandidate))
+            if (!this.cropShown && (this.firstZoomShown || this.secondZoomShown))
             {
-                Bitmap bitmap = (!this.testsCandidate) ? new Bitmap(this.m_ErrorCandidate) : new Bitmap(this.adapterCandidate);
-                int cellX = Math.Min(Math.Max(b.X / GlobalCandidate.collectionCandidate, 0), bitmap.Width / GlobalCandidate.collectionCandidate - 1);
-                int cellY = Math.Min(Math.Max(b.Y / GlobalCandidate.collectionCandidate, 0), bitmap.Height / GlobalCandidate.collectionCandidate - 1);
-                for (int i = 0; i < GlobalCandidate.collectionCandidate; i++)
+                Bitmap bitmap = (!this.secondZoomShown) ? new Bitmap(this.firstZoomImage) : new Bitmap(this.secondZoomImage);
+                int cellX = Math.Min(Math.Max(e.X / GlobalCandidate.zoomFactor, 0), bitmap.Width / GlobalCandidate.zoomFactor - 1);
+                int cellY = Math.Min(Math.Max(e.Y / GlobalCandidate.zoomFactor, 0), bitmap.Height / GlobalCandidate.zoomFactor - 1);
+                for (int i = 0; i < GlobalCandidate.zoomFactor; i++)
                 {
-                    for (int j = 0; j < GlobalCandidate.collectionCandidate; j++)
+                    for (int j = 0; j < GlobalCandidate.zoomFactor; j++)
                     {
-                        Color pixel = bitmap.GetPixel(cellX * GlobalCandidate.collectionCandidate + j, cellY * GlobalCandidate.collectionCandidate + i);
+                        Color pixel = bitmap.GetPixel(cellX * GlobalCandidate.zoomFactor + j, cellY * GlobalCandidate.zoomFactor + i);
                         // Tints toward red: red becomes 127..255, and green and blue are halved.
                         // For example, (0, 200, 100) becomes (127, 100, 50).
-                        Color color = Color.FromArgb((int)(127.5 + 0.5 * (double)pixel.R), (int)(0.5 * (double)pixel.G), (int)(0.5 * (double)pixel.B));
-                        bitmap.SetPixel(cellX * GlobalCandidate.collectionCandidate + j, cellY * GlobalCandidate.collectionCandidate + i, color);
+                        Color color = Color.FromArgb((int)(127.5 + 0.5 * pixel.R), (int)(0.5 * pixel.G), (int)(0.5 * pixel.B));
+                        bitmap.SetPixel(cellX * GlobalCandidate.zoomFactor + j, cellY * GlobalCandidate.zoomFactor + i, color);
                     }
                 }
                 // The previous highlight is released; the zoom images themselves are kept.
-                Image old = this._DescriptorParser.Image;
-                this._DescriptorParser.Image = bitmap;
-                if (old != this.m_ErrorCandidate && old != this.adapterCandidate)
+                Image old = this.calibrationPictureBox.Image;
+                this.calibrationPictureBox.Image = bitmap;
+                if (old != this.firstZoomImage && old != this.secondZoomImage)
                     old.Dispose();
             }
         }
@@ -1163,11 +1164,11 @@ namespace @void
         /// <summary>
         /// Shows the crop again whenever the crop-view flag is set.
         /// </summary>
-        private void ValidateIdentifier(object config, EventArgs caller)
+        private void ShowCrop(object sender, EventArgs e)
         {
-            if (this._ClassCandidate)
+            if (this.cropShown)
             {
-                this._DescriptorParser.Image = this.callbackCandidate;
+                this.calibrationPictureBox.Image = this.cropImage;
             }
         }
 
@@ -1176,36 +1177,36 @@ namespace @void
         /// redraws the preview. int.TryParse sets the value to 0 on failure, so the initial 1 is
         /// never used and empty or invalid text stores 0.
         /// </summary>
-        private void TestIdentifier(object spec, EventArgs pol)
+        private void FirstRegionWidthTextBox_TextChanged(object sender, EventArgs e)
         {
             int value = 1;
-            int.TryParse(this.collectionParser.Text, out value);
+            int.TryParse(this.firstRegionWidthTextBox.Text, out value);
             PredicateCandidate.importerCandidate.IncludeCandidate(value);
-            this.ConnectIdentifier();
+            this.ShowRegionsPreview();
         }
 
-        private void DestroyIdentifier(object i, EventArgs pred)
+        private void FirstRegionHeightTextBox_TextChanged(object sender, EventArgs e)
         {
             int value = 1;
-            int.TryParse(this._TestsParser.Text, out value);
+            int.TryParse(this.firstRegionHeightTextBox.Text, out value);
             PredicateCandidate.importerCandidate.DisableCandidate(value);
-            this.ConnectIdentifier();
+            this.ShowRegionsPreview();
         }
 
-        private void ListIdentifier(object last, EventArgs ivk)
+        private void FirstRegionXTextBox_TextChanged(object sender, EventArgs e)
         {
             int value = 1;
-            int.TryParse(this.m_ClassParser.Text, out value);
+            int.TryParse(this.firstRegionXTextBox.Text, out value);
             PredicateCandidate.importerCandidate.RemoveThread(value);
-            this.ConnectIdentifier();
+            this.ShowRegionsPreview();
         }
 
-        private void CompareIdentifier(object config, EventArgs second)
+        private void FirstRegionYTextBox_TextChanged(object sender, EventArgs e)
         {
             int value = 1;
-            int.TryParse(this._TokenParser.Text, out value);
+            int.TryParse(this.firstRegionYTextBox.Text, out value);
             PredicateCandidate.importerCandidate.RevertThread(value);
-            this.ConnectIdentifier();
+            this.ShowRegionsPreview();
         }
 
         /// <summary>
@@ -1214,20 +1215,20 @@ namespace @void
         /// the first region on top, a 20-pixel gap, then the second. The width is the larger of the
         /// two widths.
         /// </summary>
-        private void ConnectIdentifier()
+        private void ShowRegionsPreview()
         {
-            if (this.m_ManagerCandidate.Width > PredicateCandidate.importerCandidate.ManageThread() + PredicateCandidate.importerCandidate.ResolveCandidate() && this.m_ManagerCandidate.Height > PredicateCandidate.importerCandidate.PrintThread() + PredicateCandidate.importerCandidate.UpdateCandidate() && this.m_ManagerCandidate.Width > PredicateCandidate.importerCandidate.PopCandidate() + PredicateCandidate.importerCandidate.ConcatCandidate() && this.m_ManagerCandidate.Height > PredicateCandidate.importerCandidate.AssetCandidate() + PredicateCandidate.importerCandidate.NewCandidate())
+            if (this.capturedScreen.Width > PredicateCandidate.importerCandidate.ManageThread() + PredicateCandidate.importerCandidate.ResolveCandidate() && this.capturedScreen.Height > PredicateCandidate.importerCandidate.PrintThread() + PredicateCandidate.importerCandidate.UpdateCandidate() && this.capturedScreen.Width > PredicateCandidate.importerCandidate.PopCandidate() + PredicateCandidate.importerCandidate.ConcatCandidate() && this.capturedScreen.Height > PredicateCandidate.importerCandidate.AssetCandidate() + PredicateCandidate.importerCandidate.NewCandidate())
             {
                 // Bitmap throws for zero or negative sizes, so a region stored as 0 wide here
                 // stops the redraw with an exception.
                 Bitmap bitmap = new Bitmap(Math.Max(PredicateCandidate.importerCandidate.ResolveCandidate(), PredicateCandidate.importerCandidate.ConcatCandidate()), PredicateCandidate.importerCandidate.UpdateCandidate() + 20 + PredicateCandidate.importerCandidate.NewCandidate());
                 using (Graphics graphics = Graphics.FromImage(bitmap))
                 {
-                    graphics.DrawImage(this.m_ManagerCandidate, new Rectangle(0, 0, PredicateCandidate.importerCandidate.ResolveCandidate(), PredicateCandidate.importerCandidate.UpdateCandidate()), new Rectangle(PredicateCandidate.importerCandidate.ManageThread(), PredicateCandidate.importerCandidate.PrintThread(), PredicateCandidate.importerCandidate.ResolveCandidate(), PredicateCandidate.importerCandidate.UpdateCandidate()), GraphicsUnit.Pixel);
-                    graphics.DrawImage(this.m_ManagerCandidate, new Rectangle(0, PredicateCandidate.importerCandidate.UpdateCandidate() + 20, PredicateCandidate.importerCandidate.ConcatCandidate(), PredicateCandidate.importerCandidate.NewCandidate()), new Rectangle(PredicateCandidate.importerCandidate.PopCandidate(), PredicateCandidate.importerCandidate.AssetCandidate(), PredicateCandidate.importerCandidate.ConcatCandidate(), PredicateCandidate.importerCandidate.NewCandidate()), GraphicsUnit.Pixel);
+                    graphics.DrawImage(this.capturedScreen, new Rectangle(0, 0, PredicateCandidate.importerCandidate.ResolveCandidate(), PredicateCandidate.importerCandidate.UpdateCandidate()), new Rectangle(PredicateCandidate.importerCandidate.ManageThread(), PredicateCandidate.importerCandidate.PrintThread(), PredicateCandidate.importerCandidate.ResolveCandidate(), PredicateCandidate.importerCandidate.UpdateCandidate()), GraphicsUnit.Pixel);
+                    graphics.DrawImage(this.capturedScreen, new Rectangle(0, PredicateCandidate.importerCandidate.UpdateCandidate() + 20, PredicateCandidate.importerCandidate.ConcatCandidate(), PredicateCandidate.importerCandidate.NewCandidate()), new Rectangle(PredicateCandidate.importerCandidate.PopCandidate(), PredicateCandidate.importerCandidate.AssetCandidate(), PredicateCandidate.importerCandidate.ConcatCandidate(), PredicateCandidate.importerCandidate.NewCandidate()), GraphicsUnit.Pixel);
                 }
-                this._DescriptorParser.Image = bitmap;
-                this._DescriptorParser.SizeMode = PictureBoxSizeMode.Normal;
+                this.calibrationPictureBox.Image = bitmap;
+                this.calibrationPictureBox.SizeMode = PictureBoxSizeMode.Normal;
             }
         }
 
@@ -1235,13 +1236,13 @@ namespace @void
         /// Disposes the designer component container, which owns the capture timer. The form's
         /// bitmaps are not released here.
         /// </summary>
-        protected override void Dispose(bool iskey)
+        protected override void Dispose(bool disposing)
         {
-            if (iskey && this._WriterCandidate != null)
+            if (disposing && this.components != null)
             {
-                this._WriterCandidate.Dispose();
+                this.components.Dispose();
             }
-            base.Dispose(iskey);
+            base.Dispose(disposing);
         }
 
         /// <summary>
@@ -1249,50 +1250,50 @@ namespace @void
         /// calls pair with the resume and EndInit calls at the end, so layout runs once after all
         /// properties are set.
         /// </summary>
-        private void FillIdentifier()
+        private void InitializeComponent()
         {
-            this._WriterCandidate = new System.ComponentModel.Container();
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(GlobalCandidate));
-            this.workerCandidate = new TabControl();
-            this.m_RepositoryParser = new TabPage();
-            this.annotationParser = new Label();
-            this.m_ReponseParser = new GroupBox();
-            this._MerchantParser = new Label();
-            this.m_ConfigParser = new CheckBox();
-            this.m_TaskParser = new TextBox();
-            this.serverParser = new Label();
-            this._PrototypeParser = new RadioButton();
-            this.dicParser = new RadioButton();
-            this.getterParser = new TextBox();
-            this._IndexerParser = new Label();
+            this.tabControl = new TabControl();
+            this.generalTab = new TabPage();
+            this.generalFooterLabel = new Label();
+            this.screenshotGroup = new GroupBox();
+            this.screenshotNoteLabel = new Label();
+            this.screenshotEnableCheckBox = new CheckBox();
+            this.jpegQualityTextBox = new TextBox();
+            this.jpegQualityLabel = new Label();
+            this.jpegRadioButton = new RadioButton();
+            this.pngRadioButton = new RadioButton();
+            this.autoDelayTextBox = new TextBox();
+            this.autoDelayLabel = new Label();
             this.m_RequestParser = new GroupBox();
             this.m_MappingParser = new CheckBox();
             this.roleParser = new GroupBox();
             this.policyParser = new CheckBox();
-            this._AdvisorCandidate = new TabPage();
-            this.interceptorParser = new Label();
-            this.m_InitializerCandidate = new GroupBox();
-            this._ModelParser = new Button();
-            this.m_ExpressionParser = new Label();
-            this.resolverParser = new Label();
-            this._SystemParser = new Button();
-            this._UtilsParser = new Label();
-            this.m_DefinitionParser = new Label();
-            this.m_ProducerParser = new Button();
-            this.m_FilterParser = new Label();
-            this.m_FacadeParser = new Label();
-            this.m_RecordParser = new Button();
-            this.helperParser = new Label();
-            this.threadParser = new Label();
-            this.procCandidate = new Button();
-            this.m_RegParser = new Label();
-            this.pageParser = new Label();
-            this.propertyCandidate = new Button();
-            this.containerCandidate = new Button();
-            this._SingletonCandidate = new Label();
-            this.structCandidate = new Label();
-            this._SpecificationCandidate = new Label();
-            this._BroadcasterCandidate = new Label();
+            this.hotKeysTab = new TabPage();
+            this.hotKeysFooterLabel = new Label();
+            this.hotKeysGroup = new GroupBox();
+            this.hotKey7Button = new Button();
+            this.hotKey7KeyLabel = new Label();
+            this.hotKey7Label = new Label();
+            this.hotKey3Button = new Button();
+            this.hotKey3KeyLabel = new Label();
+            this.hotKey3Label = new Label();
+            this.hotKey6Button = new Button();
+            this.hotKey6KeyLabel = new Label();
+            this.hotKey6Label = new Label();
+            this.hotKey5Button = new Button();
+            this.hotKey5KeyLabel = new Label();
+            this.hotKey5Label = new Label();
+            this.hotKey4Button = new Button();
+            this.hotKey4KeyLabel = new Label();
+            this.hotKey4Label = new Label();
+            this.hotKey2Button = new Button();
+            this.hotKey1Button = new Button();
+            this.hotKey2KeyLabel = new Label();
+            this.hotKey1KeyLabel = new Label();
+            this.hotKey2Label = new Label();
+            this.hotKey1Label = new Label();
             this.candidateParser = new TabPage();
             this.invocationParser = new Label();
             this.iteratorParser = new GroupBox();
@@ -1301,219 +1302,219 @@ namespace @void
             this._QueueParser = new TextBox();
             this._AttributeParser = new CheckBox();
             this._ParserParser = new Button();
-            this.listenerParser = new TabPage();
-            this.poolParser = new GroupBox();
-            this._FactoryParser = new CheckBox();
-            this.refParser = new CheckBox();
-            this.m_SchemaParser = new CheckBox();
-            this.algoParser = new CheckBox();
-            this._ValueParser = new CheckBox();
-            this.m_RegistryParser = new CheckBox();
-            this.predicateParser = new GroupBox();
-            this.bridgeParser = new CheckBox();
-            this.m_ReaderParser = new CheckBox();
-            this.mapperParser = new CheckBox();
-            this.importerParser = new CheckBox();
-            this.m_ObserverParser = new CheckBox();
-            this._ProductParser = new Label();
-            this.m_DecoratorParser = new CheckBox();
-            this.templateParser = new TabPage();
-            this._TokenParser = new TextBox();
-            this.m_ParamParser = new Label();
-            this.m_ClassParser = new TextBox();
-            this.m_ComparatorParser = new Label();
-            this._TestsParser = new TextBox();
-            this.serviceParser = new Label();
-            this.collectionParser = new TextBox();
-            this._GlobalParser = new Label();
-            this.methodParser = new Label();
-            this._DispatcherParser = new PictureBox();
-            this._InfoParser = new Button();
-            this._DescriptorParser = new PictureBox();
-            this._ExporterParser = new Label();
-            this._ValParser = new CheckBox();
-            this.m_StateParser = new CheckBox();
-            this._StrategyParser = new CheckBox();
-            this._WatcherParser = new TabPage();
-            this.issuerParser = new Panel();
-            this.proccesorParser = new GroupBox();
-            this._MessageParser = new PictureBox();
-            this.authenticationParser = new PictureBox();
-            this._StubParser = new Label();
-            this.m_CreatorParser = new PictureBox();
-            this.m_DatabaseParser = new PictureBox();
-            this._ConnectionParser = new PictureBox();
-            this._SerializerParser = new PictureBox();
-            this._WrapperParser = new Label();
-            this._ProcessParser = new Label();
-            this.m_TokenizerParser = new Label();
-            this._AttrParser = new GroupBox();
-            this._EventParser = new GroupBox();
-            this.m_PublisherParser = new PictureBox();
-            this.clientParser = new PictureBox();
-            this.m_ConfigurationParser = new PictureBox();
-            this.m_StatusParser = new PictureBox();
-            this._ConsumerParser = new PictureBox();
-            this.codeParser = new PictureBox();
-            this._ComposerParser = new Label();
-            this.m_AccountParser = new Label();
-            this.m_RulesParser = new Label();
-            this._BaseParser = new GroupBox();
-            this.printerParser = new PictureBox();
-            this.m_ObjectParser = new PictureBox();
-            this.m_FieldParser = new PictureBox();
-            this._VisitorParser = new PictureBox();
-            this._InstanceParser = new PictureBox();
-            this._ParameterParser = new PictureBox();
-            this.m_ContextParser = new Label();
-            this.itemParser = new Label();
-            this._SetterParser = new Label();
+            this.voiceTab = new TabPage();
+            this.voiceClaimDataGroup = new GroupBox();
+            this.voiceValueRangeCheckBox = new CheckBox();
+            this.voiceDropCoverageCheckBox = new CheckBox();
+            this.voiceSizeNameCheckBox = new CheckBox();
+            this.voiceSizeCheckBox = new CheckBox();
+            this.voiceDepthCheckBox = new CheckBox();
+            this.voiceResourceNameCheckBox = new CheckBox();
+            this.voiceAlertsGroup = new GroupBox();
+            this.voiceFailureCheckBox = new CheckBox();
+            this.voiceClaimDataCheckBox = new CheckBox();
+            this.voiceWarningCheckBox = new CheckBox();
+            this.voiceDepletedCheckBox = new CheckBox();
+            this.voiceCongratulationsCheckBox = new CheckBox();
+            this.voiceFooterLabel = new Label();
+            this.voiceEnableCheckBox = new CheckBox();
+            this.autoTab = new TabPage();
+            this.firstRegionYTextBox = new TextBox();
+            this.firstRegionYLabel = new Label();
+            this.firstRegionXTextBox = new TextBox();
+            this.firstRegionXLabel = new Label();
+            this.firstRegionHeightTextBox = new TextBox();
+            this.firstRegionHeightLabel = new Label();
+            this.firstRegionWidthTextBox = new TextBox();
+            this.firstRegionWidthLabel = new Label();
+            this.calibrationHintLabel = new Label();
+            this.balanceIndicator = new PictureBox();
+            this.captureButton = new Button();
+            this.calibrationPictureBox = new PictureBox();
+            this.autoFooterLabel = new Label();
+            this.autoPositionCheckBox = new CheckBox();
+            this.autoClaimsCheckBox = new CheckBox();
+            this.autoDropsCheckBox = new CheckBox();
+            this.colorsTab = new TabPage();
+            this.colorsPanel = new Panel();
+            this.mapColorsGroup = new GroupBox();
+            this.hexDistYSwatch = new PictureBox();
+            this.hexDistXSwatch = new PictureBox();
+            this.hexDistLabel = new Label();
+            this.hexVectorSwatch = new PictureBox();
+            this.hexGridSwatch = new PictureBox();
+            this.dropToClaim2Swatch = new PictureBox();
+            this.dropToClaim1Swatch = new PictureBox();
+            this.hexVectorLabel = new Label();
+            this.hexGridLabel = new Label();
+            this.dropToClaimLabel = new Label();
+            this.serverColorsGroup = new GroupBox();
+            this.dropColorsGroup = new GroupBox();
+            this.dropTre2Swatch = new PictureBox();
+            this.dropTre1Swatch = new PictureBox();
+            this.dropEnm2Swatch = new PictureBox();
+            this.dropOre2Swatch = new PictureBox();
+            this.dropEnm1Swatch = new PictureBox();
+            this.dropOre1Swatch = new PictureBox();
+            this.dropTreLabel = new Label();
+            this.dropEnmLabel = new Label();
+            this.dropOreLabel = new Label();
+            this.playerColorsGroup = new GroupBox();
+            this.playerTre2Swatch = new PictureBox();
+            this.playerTre1Swatch = new PictureBox();
+            this.playerEnm2Swatch = new PictureBox();
+            this.playerOre2Swatch = new PictureBox();
+            this.playerEnm1Swatch = new PictureBox();
+            this.playerOre1Swatch = new PictureBox();
+            this.playerTreLabel = new Label();
+            this.playerEnmLabel = new Label();
+            this.playerOreLabel = new Label();
             // The timer is created in the component container, so Dispose stops and frees it with
             // the form.
-            this._ParamsParser = new System.Windows.Forms.Timer(this._WriterCandidate);
-            this._ProxyParser = new ColorDialog();
-            this.m_ManagerParser = new Label();
-            this.workerCandidate.SuspendLayout();
-            this.m_RepositoryParser.SuspendLayout();
-            this.m_ReponseParser.SuspendLayout();
+            this.captureTimer = new System.Windows.Forms.Timer(this.components);
+            this.colorDialog = new ColorDialog();
+            this.firstRegionNoteLabel = new Label();
+            this.tabControl.SuspendLayout();
+            this.generalTab.SuspendLayout();
+            this.screenshotGroup.SuspendLayout();
             this.m_RequestParser.SuspendLayout();
             this.roleParser.SuspendLayout();
-            this._AdvisorCandidate.SuspendLayout();
-            this.m_InitializerCandidate.SuspendLayout();
+            this.hotKeysTab.SuspendLayout();
+            this.hotKeysGroup.SuspendLayout();
             this.candidateParser.SuspendLayout();
             this.iteratorParser.SuspendLayout();
-            this.listenerParser.SuspendLayout();
-            this.poolParser.SuspendLayout();
-            this.predicateParser.SuspendLayout();
-            this.templateParser.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)this._DispatcherParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this._DescriptorParser).BeginInit();
-            this._WatcherParser.SuspendLayout();
-            this.issuerParser.SuspendLayout();
-            this.proccesorParser.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)this._MessageParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this.authenticationParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this.m_CreatorParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this.m_DatabaseParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this._ConnectionParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this._SerializerParser).BeginInit();
-            this._EventParser.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)this.m_PublisherParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this.clientParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this.m_ConfigurationParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this.m_StatusParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this._ConsumerParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this.codeParser).BeginInit();
-            this._BaseParser.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)this.printerParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this.m_ObjectParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this.m_FieldParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this._VisitorParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this._InstanceParser).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this._ParameterParser).BeginInit();
+            this.voiceTab.SuspendLayout();
+            this.voiceClaimDataGroup.SuspendLayout();
+            this.voiceAlertsGroup.SuspendLayout();
+            this.autoTab.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.balanceIndicator).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.calibrationPictureBox).BeginInit();
+            this.colorsTab.SuspendLayout();
+            this.colorsPanel.SuspendLayout();
+            this.mapColorsGroup.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.hexDistYSwatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.hexDistXSwatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.hexVectorSwatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.hexGridSwatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.dropToClaim2Swatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.dropToClaim1Swatch).BeginInit();
+            this.dropColorsGroup.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.dropTre2Swatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.dropTre1Swatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.dropEnm2Swatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.dropOre2Swatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.dropEnm1Swatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.dropOre1Swatch).BeginInit();
+            this.playerColorsGroup.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.playerTre2Swatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.playerTre1Swatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.playerEnm2Swatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.playerOre2Swatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.playerEnm1Swatch).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.playerOre1Swatch).BeginInit();
             base.SuspendLayout();
-            this.workerCandidate.Controls.Add(this.m_RepositoryParser);
-            this.workerCandidate.Controls.Add(this._AdvisorCandidate);
-            this.workerCandidate.Controls.Add(this.candidateParser);
-            this.workerCandidate.Controls.Add(this.listenerParser);
-            this.workerCandidate.Controls.Add(this.templateParser);
-            this.workerCandidate.Controls.Add(this._WatcherParser);
-            this.workerCandidate.Dock = DockStyle.Fill;
-            this.workerCandidate.Location = new Point(0, 0);
-            this.workerCandidate.Name = ReponseQueue.StartFilter(62680);
-            this.workerCandidate.SelectedIndex = 0;
-            this.workerCandidate.Size = new Size(296, 487);
-            this.workerCandidate.TabIndex = 0;
-            this.m_RepositoryParser.Controls.Add(this.annotationParser);
-            this.m_RepositoryParser.Controls.Add(this.m_ReponseParser);
-            this.m_RepositoryParser.Controls.Add(this.m_RequestParser);
-            this.m_RepositoryParser.Controls.Add(this.roleParser);
-            this.m_RepositoryParser.Location = new Point(4, 22);
-            this.m_RepositoryParser.Name = ReponseQueue.StartFilter(79402);
-            this.m_RepositoryParser.Padding = new Padding(3);
-            this.m_RepositoryParser.Size = new Size(288, 461);
-            this.m_RepositoryParser.TabIndex = 3;
-            this.m_RepositoryParser.Text = ReponseQueue.StartFilter(90040);
-            this.m_RepositoryParser.UseVisualStyleBackColor = true;
-            this.annotationParser.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
-            this.annotationParser.AutoSize = true;
-            this.annotationParser.ForeColor = Color.DimGray;
-            this.annotationParser.Location = new Point(-3, 448);
-            this.annotationParser.Name = ReponseQueue.StartFilter(90058);
-            this.annotationParser.Size = new Size(116, 13);
-            this.annotationParser.TabIndex = 9;
-            this.annotationParser.Text = ReponseQueue.StartFilter(90076);
-            this.m_ReponseParser.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
-            this.m_ReponseParser.Controls.Add(this._MerchantParser);
-            this.m_ReponseParser.Controls.Add(this.m_ConfigParser);
-            this.m_ReponseParser.Controls.Add(this.m_TaskParser);
-            this.m_ReponseParser.Controls.Add(this.serverParser);
-            this.m_ReponseParser.Controls.Add(this._PrototypeParser);
-            this.m_ReponseParser.Controls.Add(this.dicParser);
-            this.m_ReponseParser.Controls.Add(this.getterParser);
-            this.m_ReponseParser.Controls.Add(this._IndexerParser);
-            this.m_ReponseParser.Location = new Point(0, 107);
-            this.m_ReponseParser.Name = ReponseQueue.StartFilter(90126);
-            this.m_ReponseParser.Size = new Size(288, 113);
-            this.m_ReponseParser.TabIndex = 4;
-            this.m_ReponseParser.TabStop = false;
-            this.m_ReponseParser.Text = ReponseQueue.StartFilter(90148);
-            this._MerchantParser.AutoSize = true;
-            this._MerchantParser.Location = new Point(6, 91);
-            this._MerchantParser.Name = ReponseQueue.StartFilter(90188);
-            this._MerchantParser.Size = new Size(198, 13);
-            this._MerchantParser.TabIndex = 7;
-            this._MerchantParser.Text = ReponseQueue.StartFilter(90206);
-            this.m_ConfigParser.AutoSize = true;
-            this.m_ConfigParser.Location = new Point(6, 19);
-            this.m_ConfigParser.Name = ReponseQueue.StartFilter(90286);
-            this.m_ConfigParser.Size = new Size(158, 17);
-            this.m_ConfigParser.TabIndex = 6;
-            this.m_ConfigParser.Text = ReponseQueue.StartFilter(90338);
-            this.m_ConfigParser.UseVisualStyleBackColor = true;
-            this.m_ConfigParser.CheckedChanged += ReflectIdentifier;
-            this.m_TaskParser.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
-            this.m_TaskParser.Location = new Point(179, 66);
-            this.m_TaskParser.Name = ReponseQueue.StartFilter(90394);
-            this.m_TaskParser.Size = new Size(103, 20);
-            this.m_TaskParser.TabIndex = 5;
-            this.m_TaskParser.TextChanged += SetIdentifier;
-            this.serverParser.AutoSize = true;
-            this.serverParser.Location = new Point(106, 69);
-            this.serverParser.Name = ReponseQueue.StartFilter(90452);
-            this.serverParser.Size = new Size(67, 13);
-            this.serverParser.TabIndex = 4;
-            this.serverParser.Text = ReponseQueue.StartFilter(90470);
-            this._PrototypeParser.AutoSize = true;
-            this._PrototypeParser.Location = new Point(58, 67);
-            this._PrototypeParser.Name = ReponseQueue.StartFilter(90500);
-            this._PrototypeParser.Size = new Size(42, 17);
-            this._PrototypeParser.TabIndex = 3;
-            this._PrototypeParser.TabStop = true;
-            this._PrototypeParser.Text = ReponseQueue.StartFilter(67242);
-            this._PrototypeParser.UseVisualStyleBackColor = true;
-            this.dicParser.AutoSize = true;
-            this.dicParser.Location = new Point(6, 67);
-            this.dicParser.Name = ReponseQueue.StartFilter(90532);
-            this.dicParser.Size = new Size(46, 17);
-            this.dicParser.TabIndex = 2;
-            this.dicParser.TabStop = true;
-            this.dicParser.Text = ReponseQueue.StartFilter(67254);
-            this.dicParser.UseVisualStyleBackColor = true;
-            this.dicParser.CheckedChanged += AddIdentifier;
-            this.getterParser.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
-            this.getterParser.Location = new Point(122, 40);
-            this.getterParser.Name = ReponseQueue.StartFilter(90564);
-            this.getterParser.Size = new Size(160, 20);
-            this.getterParser.TabIndex = 1;
-            this.getterParser.Text = ReponseQueue.StartFilter(146);
-            this.getterParser.TextChanged += CreateIdentifier;
-            this._IndexerParser.AutoSize = true;
-            this._IndexerParser.Location = new Point(3, 43);
-            this._IndexerParser.Name = ReponseQueue.StartFilter(90612);
-            this._IndexerParser.Size = new Size(113, 13);
-            this._IndexerParser.TabIndex = 0;
-            this._IndexerParser.Text = ReponseQueue.StartFilter(90630);
+            this.tabControl.Controls.Add(this.generalTab);
+            this.tabControl.Controls.Add(this.hotKeysTab);
+            this.tabControl.Controls.Add(this.candidateParser);
+            this.tabControl.Controls.Add(this.voiceTab);
+            this.tabControl.Controls.Add(this.autoTab);
+            this.tabControl.Controls.Add(this.colorsTab);
+            this.tabControl.Dock = DockStyle.Fill;
+            this.tabControl.Location = new Point(0, 0);
+            this.tabControl.Name = ReponseQueue.StartFilter(62680);
+            this.tabControl.SelectedIndex = 0;
+            this.tabControl.Size = new Size(296, 487);
+            this.tabControl.TabIndex = 0;
+            this.generalTab.Controls.Add(this.generalFooterLabel);
+            this.generalTab.Controls.Add(this.screenshotGroup);
+            this.generalTab.Controls.Add(this.m_RequestParser);
+            this.generalTab.Controls.Add(this.roleParser);
+            this.generalTab.Location = new Point(4, 22);
+            this.generalTab.Name = ReponseQueue.StartFilter(79402);
+            this.generalTab.Padding = new Padding(3);
+            this.generalTab.Size = new Size(288, 461);
+            this.generalTab.TabIndex = 3;
+            this.generalTab.Text = ReponseQueue.StartFilter(90040);
+            this.generalTab.UseVisualStyleBackColor = true;
+            this.generalFooterLabel.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
+            this.generalFooterLabel.AutoSize = true;
+            this.generalFooterLabel.ForeColor = Color.DimGray;
+            this.generalFooterLabel.Location = new Point(-3, 448);
+            this.generalFooterLabel.Name = ReponseQueue.StartFilter(90058);
+            this.generalFooterLabel.Size = new Size(116, 13);
+            this.generalFooterLabel.TabIndex = 9;
+            this.generalFooterLabel.Text = ReponseQueue.StartFilter(90076);
+            this.screenshotGroup.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
+            this.screenshotGroup.Controls.Add(this.screenshotNoteLabel);
+            this.screenshotGroup.Controls.Add(this.screenshotEnableCheckBox);
+            this.screenshotGroup.Controls.Add(this.jpegQualityTextBox);
+            this.screenshotGroup.Controls.Add(this.jpegQualityLabel);
+            this.screenshotGroup.Controls.Add(this.jpegRadioButton);
+            this.screenshotGroup.Controls.Add(this.pngRadioButton);
+            this.screenshotGroup.Controls.Add(this.autoDelayTextBox);
+            this.screenshotGroup.Controls.Add(this.autoDelayLabel);
+            this.screenshotGroup.Location = new Point(0, 107);
+            this.screenshotGroup.Name = ReponseQueue.StartFilter(90126);
+            this.screenshotGroup.Size = new Size(288, 113);
+            this.screenshotGroup.TabIndex = 4;
+            this.screenshotGroup.TabStop = false;
+            this.screenshotGroup.Text = ReponseQueue.StartFilter(90148);
+            this.screenshotNoteLabel.AutoSize = true;
+            this.screenshotNoteLabel.Location = new Point(6, 91);
+            this.screenshotNoteLabel.Name = ReponseQueue.StartFilter(90188);
+            this.screenshotNoteLabel.Size = new Size(198, 13);
+            this.screenshotNoteLabel.TabIndex = 7;
+            this.screenshotNoteLabel.Text = ReponseQueue.StartFilter(90206);
+            this.screenshotEnableCheckBox.AutoSize = true;
+            this.screenshotEnableCheckBox.Location = new Point(6, 19);
+            this.screenshotEnableCheckBox.Name = ReponseQueue.StartFilter(90286);
+            this.screenshotEnableCheckBox.Size = new Size(158, 17);
+            this.screenshotEnableCheckBox.TabIndex = 6;
+            this.screenshotEnableCheckBox.Text = ReponseQueue.StartFilter(90338);
+            this.screenshotEnableCheckBox.UseVisualStyleBackColor = true;
+            this.screenshotEnableCheckBox.CheckedChanged += ScreenshotEnableCheckBox_CheckedChanged;
+            this.jpegQualityTextBox.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
+            this.jpegQualityTextBox.Location = new Point(179, 66);
+            this.jpegQualityTextBox.Name = ReponseQueue.StartFilter(90394);
+            this.jpegQualityTextBox.Size = new Size(103, 20);
+            this.jpegQualityTextBox.TabIndex = 5;
+            this.jpegQualityTextBox.TextChanged += JpegQualityTextBox_TextChanged;
+            this.jpegQualityLabel.AutoSize = true;
+            this.jpegQualityLabel.Location = new Point(106, 69);
+            this.jpegQualityLabel.Name = ReponseQueue.StartFilter(90452);
+            this.jpegQualityLabel.Size = new Size(67, 13);
+            this.jpegQualityLabel.TabIndex = 4;
+            this.jpegQualityLabel.Text = ReponseQueue.StartFilter(90470);
+            this.jpegRadioButton.AutoSize = true;
+            this.jpegRadioButton.Location = new Point(58, 67);
+            this.jpegRadioButton.Name = ReponseQueue.StartFilter(90500);
+            this.jpegRadioButton.Size = new Size(42, 17);
+            this.jpegRadioButton.TabIndex = 3;
+            this.jpegRadioButton.TabStop = true;
+            this.jpegRadioButton.Text = ReponseQueue.StartFilter(67242);
+            this.jpegRadioButton.UseVisualStyleBackColor = true;
+            this.pngRadioButton.AutoSize = true;
+            this.pngRadioButton.Location = new Point(6, 67);
+            this.pngRadioButton.Name = ReponseQueue.StartFilter(90532);
+            this.pngRadioButton.Size = new Size(46, 17);
+            this.pngRadioButton.TabIndex = 2;
+            this.pngRadioButton.TabStop = true;
+            this.pngRadioButton.Text = ReponseQueue.StartFilter(67254);
+            this.pngRadioButton.UseVisualStyleBackColor = true;
+            this.pngRadioButton.CheckedChanged += PngRadioButton_CheckedChanged;
+            this.autoDelayTextBox.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
+            this.autoDelayTextBox.Location = new Point(122, 40);
+            this.autoDelayTextBox.Name = ReponseQueue.StartFilter(90564);
+            this.autoDelayTextBox.Size = new Size(160, 20);
+            this.autoDelayTextBox.TabIndex = 1;
+            this.autoDelayTextBox.Text = ReponseQueue.StartFilter(146);
+            this.autoDelayTextBox.TextChanged += AutoDelayTextBox_TextChanged;
+            this.autoDelayLabel.AutoSize = true;
+            this.autoDelayLabel.Location = new Point(3, 43);
+            this.autoDelayLabel.Name = ReponseQueue.StartFilter(90612);
+            this.autoDelayLabel.Size = new Size(113, 13);
+            this.autoDelayLabel.TabIndex = 0;
+            this.autoDelayLabel.Text = ReponseQueue.StartFilter(90630);
             this.m_RequestParser.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
             this.m_RequestParser.Controls.Add(this.m_MappingParser);
             this.m_RequestParser.Location = new Point(0, 51);
@@ -1546,191 +1547,191 @@ namespace @void
             this.policyParser.TabIndex = 0;
             this.policyParser.Text = ReponseQueue.StartFilter(90920);
             this.policyParser.UseVisualStyleBackColor = true;
-            this._AdvisorCandidate.Controls.Add(this.interceptorParser);
-            this._AdvisorCandidate.Controls.Add(this.m_InitializerCandidate);
-            this._AdvisorCandidate.Location = new Point(4, 22);
-            this._AdvisorCandidate.Name = ReponseQueue.StartFilter(77040);
-            this._AdvisorCandidate.Padding = new Padding(3);
-            this._AdvisorCandidate.Size = new Size(288, 461);
-            this._AdvisorCandidate.TabIndex = 0;
-            this._AdvisorCandidate.Text = ReponseQueue.StartFilter(90978);
-            this._AdvisorCandidate.UseVisualStyleBackColor = true;
-            this.interceptorParser.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
-            this.interceptorParser.AutoSize = true;
-            this.interceptorParser.ForeColor = Color.DimGray;
-            this.interceptorParser.Location = new Point(-3, 448);
-            this.interceptorParser.Name = ReponseQueue.StartFilter(91000);
-            this.interceptorParser.Size = new Size(116, 13);
-            this.interceptorParser.TabIndex = 9;
-            this.interceptorParser.Text = ReponseQueue.StartFilter(90076);
-            this.m_InitializerCandidate.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
-            this.m_InitializerCandidate.Controls.Add(this._ModelParser);
-            this.m_InitializerCandidate.Controls.Add(this.m_ExpressionParser);
-            this.m_InitializerCandidate.Controls.Add(this.resolverParser);
-            this.m_InitializerCandidate.Controls.Add(this._SystemParser);
-            this.m_InitializerCandidate.Controls.Add(this._UtilsParser);
-            this.m_InitializerCandidate.Controls.Add(this.m_DefinitionParser);
-            this.m_InitializerCandidate.Controls.Add(this.m_ProducerParser);
-            this.m_InitializerCandidate.Controls.Add(this.m_FilterParser);
-            this.m_InitializerCandidate.Controls.Add(this.m_FacadeParser);
-            this.m_InitializerCandidate.Controls.Add(this.m_RecordParser);
-            this.m_InitializerCandidate.Controls.Add(this.helperParser);
-            this.m_InitializerCandidate.Controls.Add(this.threadParser);
-            this.m_InitializerCandidate.Controls.Add(this.procCandidate);
-            this.m_InitializerCandidate.Controls.Add(this.m_RegParser);
-            this.m_InitializerCandidate.Controls.Add(this.pageParser);
-            this.m_InitializerCandidate.Controls.Add(this.propertyCandidate);
-            this.m_InitializerCandidate.Controls.Add(this.containerCandidate);
-            this.m_InitializerCandidate.Controls.Add(this._SingletonCandidate);
-            this.m_InitializerCandidate.Controls.Add(this.structCandidate);
-            this.m_InitializerCandidate.Controls.Add(this._SpecificationCandidate);
-            this.m_InitializerCandidate.Controls.Add(this._BroadcasterCandidate);
-            this.m_InitializerCandidate.Location = new Point(0, 3);
-            this.m_InitializerCandidate.Name = ReponseQueue.StartFilter(79042);
-            this.m_InitializerCandidate.Size = new Size(288, 195);
-            this.m_InitializerCandidate.TabIndex = 1;
-            this.m_InitializerCandidate.TabStop = false;
-            this.m_InitializerCandidate.Text = ReponseQueue.StartFilter(91018);
-            this._ModelParser.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
-            this._ModelParser.Location = new Point(241, 162);
-            this._ModelParser.Name = ReponseQueue.StartFilter(91040);
-            this._ModelParser.Size = new Size(41, 23);
-            this._ModelParser.TabIndex = 20;
-            this._ModelParser.Text = ReponseQueue.StartFilter(91058);
-            this._ModelParser.UseVisualStyleBackColor = true;
-            this._ModelParser.Click += SearchIdentifier;
-            this.m_ExpressionParser.AutoSize = true;
-            this.m_ExpressionParser.Location = new Point(94, 167);
-            this.m_ExpressionParser.Name = ReponseQueue.StartFilter(91068);
-            this.m_ExpressionParser.Size = new Size(90, 13);
-            this.m_ExpressionParser.TabIndex = 19;
-            this.m_ExpressionParser.Text = ReponseQueue.StartFilter(91110);
-            this.resolverParser.AutoSize = true;
-            this.resolverParser.Location = new Point(6, 167);
-            this.resolverParser.Name = ReponseQueue.StartFilter(79716);
-            this.resolverParser.Size = new Size(84, 13);
-            this.resolverParser.TabIndex = 18;
-            this.resolverParser.Text = ReponseQueue.StartFilter(91142);
-            this._SystemParser.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
-            this._SystemParser.Location = new Point(241, 61);
-            this._SystemParser.Name = ReponseQueue.StartFilter(91176);
-            this._SystemParser.Size = new Size(41, 23);
-            this._SystemParser.TabIndex = 17;
-            this._SystemParser.Text = ReponseQueue.StartFilter(91058);
-            this._SystemParser.UseVisualStyleBackColor = true;
-            this._SystemParser.Click += OrderIdentifier;
-            this._UtilsParser.AutoSize = true;
-            this._UtilsParser.Location = new Point(94, 66);
-            this._UtilsParser.Name = ReponseQueue.StartFilter(91194);
-            this._UtilsParser.Size = new Size(19, 13);
-            this._UtilsParser.TabIndex = 16;
-            this._UtilsParser.Text = ReponseQueue.StartFilter(91240);
-            this.m_DefinitionParser.AutoSize = true;
-            this.m_DefinitionParser.Location = new Point(6, 66);
-            this.m_DefinitionParser.Name = ReponseQueue.StartFilter(91248);
-            this.m_DefinitionParser.Size = new Size(75, 13);
-            this.m_DefinitionParser.TabIndex = 15;
-            this.m_DefinitionParser.Text = ReponseQueue.StartFilter(91266);
-            this.m_ProducerParser.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
-            this.m_ProducerParser.Location = new Point(241, 136);
-            this.m_ProducerParser.Name = ReponseQueue.StartFilter(91296);
-            this.m_ProducerParser.Size = new Size(41, 23);
-            this.m_ProducerParser.TabIndex = 14;
-            this.m_ProducerParser.Text = ReponseQueue.StartFilter(91058);
-            this.m_ProducerParser.UseVisualStyleBackColor = true;
-            this.m_ProducerParser.Click += CancelIdentifier;
-            this.m_FilterParser.AutoSize = true;
-            this.m_FilterParser.Location = new Point(94, 141);
-            this.m_FilterParser.Name = ReponseQueue.StartFilter(91314);
-            this.m_FilterParser.Size = new Size(33, 13);
-            this.m_FilterParser.TabIndex = 13;
-            this.m_FilterParser.Text = ReponseQueue.StartFilter(91342);
-            this.m_FacadeParser.AutoSize = true;
-            this.m_FacadeParser.Location = new Point(6, 141);
-            this.m_FacadeParser.Name = ReponseQueue.StartFilter(91358);
-            this.m_FacadeParser.Size = new Size(72, 13);
-            this.m_FacadeParser.TabIndex = 12;
-            this.m_FacadeParser.Text = ReponseQueue.StartFilter(91376);
-            this.m_RecordParser.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
-            this.m_RecordParser.Location = new Point(241, 111);
-            this.m_RecordParser.Name = ReponseQueue.StartFilter(91406);
-            this.m_RecordParser.Size = new Size(41, 23);
-            this.m_RecordParser.TabIndex = 11;
-            this.m_RecordParser.Text = ReponseQueue.StartFilter(91058);
-            this.m_RecordParser.UseVisualStyleBackColor = true;
-            this.m_RecordParser.Click += InvokeIdentifier;
-            this.helperParser.AutoSize = true;
-            this.helperParser.Location = new Point(94, 116);
-            this.helperParser.Name = ReponseQueue.StartFilter(91424);
-            this.helperParser.Size = new Size(25, 13);
-            this.helperParser.TabIndex = 10;
-            this.helperParser.Text = ReponseQueue.StartFilter(91446);
-            this.threadParser.AutoSize = true;
-            this.threadParser.Location = new Point(6, 116);
-            this.threadParser.Name = ReponseQueue.StartFilter(78712);
-            this.threadParser.Size = new Size(58, 13);
-            this.threadParser.TabIndex = 9;
-            this.threadParser.Text = ReponseQueue.StartFilter(91456);
-            this.procCandidate.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
-            this.procCandidate.Location = new Point(241, 86);
-            this.procCandidate.Name = ReponseQueue.StartFilter(91476);
-            this.procCandidate.Size = new Size(41, 23);
-            this.procCandidate.TabIndex = 8;
-            this.procCandidate.Text = ReponseQueue.StartFilter(91058);
-            this.procCandidate.UseVisualStyleBackColor = true;
-            this.procCandidate.Click += NewIdentifier;
-            this.m_RegParser.AutoSize = true;
-            this.m_RegParser.Location = new Point(94, 91);
-            this.m_RegParser.Name = ReponseQueue.StartFilter(91494);
-            this.m_RegParser.Size = new Size(62, 13);
-            this.m_RegParser.TabIndex = 7;
-            this.m_RegParser.Text = ReponseQueue.StartFilter(91526);
-            this.pageParser.AutoSize = true;
-            this.pageParser.Location = new Point(6, 91);
-            this.pageParser.Name = ReponseQueue.StartFilter(78942);
-            this.pageParser.Size = new Size(60, 13);
-            this.pageParser.TabIndex = 6;
-            this.pageParser.Text = ReponseQueue.StartFilter(91552);
-            this.propertyCandidate.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
-            this.propertyCandidate.Location = new Point(241, 36);
-            this.propertyCandidate.Name = ReponseQueue.StartFilter(91576);
-            this.propertyCandidate.Size = new Size(41, 23);
-            this.propertyCandidate.TabIndex = 5;
-            this.propertyCandidate.Text = ReponseQueue.StartFilter(91058);
-            this.propertyCandidate.UseVisualStyleBackColor = true;
-            this.propertyCandidate.Click += PushIdentifier;
-            this.containerCandidate.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
-            this.containerCandidate.Location = new Point(241, 11);
-            this.containerCandidate.Name = ReponseQueue.StartFilter(91594);
-            this.containerCandidate.Size = new Size(41, 23);
-            this.containerCandidate.TabIndex = 4;
-            this.containerCandidate.Text = ReponseQueue.StartFilter(91058);
-            this.containerCandidate.UseVisualStyleBackColor = true;
-            this.containerCandidate.Click += ConcatIdentifier;
-            this._SingletonCandidate.AutoSize = true;
-            this._SingletonCandidate.Location = new Point(94, 41);
-            this._SingletonCandidate.Name = ReponseQueue.StartFilter(91612);
-            this._SingletonCandidate.Size = new Size(25, 13);
-            this._SingletonCandidate.TabIndex = 3;
-            this._SingletonCandidate.Text = ReponseQueue.StartFilter(91652);
-            this.structCandidate.AutoSize = true;
-            this.structCandidate.Location = new Point(94, 16);
-            this.structCandidate.Name = ReponseQueue.StartFilter(91662);
-            this.structCandidate.Size = new Size(25, 13);
-            this.structCandidate.TabIndex = 2;
-            this.structCandidate.Text = ReponseQueue.StartFilter(91700);
-            this._SpecificationCandidate.AutoSize = true;
-            this._SpecificationCandidate.Location = new Point(6, 41);
-            this._SpecificationCandidate.Name = ReponseQueue.StartFilter(64726);
-            this._SpecificationCandidate.Size = new Size(75, 13);
-            this._SpecificationCandidate.TabIndex = 1;
-            this._SpecificationCandidate.Text = ReponseQueue.StartFilter(91710);
-            this._BroadcasterCandidate.AutoSize = true;
-            this._BroadcasterCandidate.Location = new Point(6, 16);
-            this._BroadcasterCandidate.Name = ReponseQueue.StartFilter(63006);
-            this._BroadcasterCandidate.Size = new Size(50, 13);
-            this._BroadcasterCandidate.TabIndex = 0;
-            this._BroadcasterCandidate.Text = ReponseQueue.StartFilter(91740);
+            this.hotKeysTab.Controls.Add(this.hotKeysFooterLabel);
+            this.hotKeysTab.Controls.Add(this.hotKeysGroup);
+            this.hotKeysTab.Location = new Point(4, 22);
+            this.hotKeysTab.Name = ReponseQueue.StartFilter(77040);
+            this.hotKeysTab.Padding = new Padding(3);
+            this.hotKeysTab.Size = new Size(288, 461);
+            this.hotKeysTab.TabIndex = 0;
+            this.hotKeysTab.Text = ReponseQueue.StartFilter(90978);
+            this.hotKeysTab.UseVisualStyleBackColor = true;
+            this.hotKeysFooterLabel.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
+            this.hotKeysFooterLabel.AutoSize = true;
+            this.hotKeysFooterLabel.ForeColor = Color.DimGray;
+            this.hotKeysFooterLabel.Location = new Point(-3, 448);
+            this.hotKeysFooterLabel.Name = ReponseQueue.StartFilter(91000);
+            this.hotKeysFooterLabel.Size = new Size(116, 13);
+            this.hotKeysFooterLabel.TabIndex = 9;
+            this.hotKeysFooterLabel.Text = ReponseQueue.StartFilter(90076);
+            this.hotKeysGroup.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
+            this.hotKeysGroup.Controls.Add(this.hotKey7Button);
+            this.hotKeysGroup.Controls.Add(this.hotKey7KeyLabel);
+            this.hotKeysGroup.Controls.Add(this.hotKey7Label);
+            this.hotKeysGroup.Controls.Add(this.hotKey3Button);
+            this.hotKeysGroup.Controls.Add(this.hotKey3KeyLabel);
+            this.hotKeysGroup.Controls.Add(this.hotKey3Label);
+            this.hotKeysGroup.Controls.Add(this.hotKey6Button);
+            this.hotKeysGroup.Controls.Add(this.hotKey6KeyLabel);
+            this.hotKeysGroup.Controls.Add(this.hotKey6Label);
+            this.hotKeysGroup.Controls.Add(this.hotKey5Button);
+            this.hotKeysGroup.Controls.Add(this.hotKey5KeyLabel);
+            this.hotKeysGroup.Controls.Add(this.hotKey5Label);
+            this.hotKeysGroup.Controls.Add(this.hotKey4Button);
+            this.hotKeysGroup.Controls.Add(this.hotKey4KeyLabel);
+            this.hotKeysGroup.Controls.Add(this.hotKey4Label);
+            this.hotKeysGroup.Controls.Add(this.hotKey2Button);
+            this.hotKeysGroup.Controls.Add(this.hotKey1Button);
+            this.hotKeysGroup.Controls.Add(this.hotKey2KeyLabel);
+            this.hotKeysGroup.Controls.Add(this.hotKey1KeyLabel);
+            this.hotKeysGroup.Controls.Add(this.hotKey2Label);
+            this.hotKeysGroup.Controls.Add(this.hotKey1Label);
+            this.hotKeysGroup.Location = new Point(0, 3);
+            this.hotKeysGroup.Name = ReponseQueue.StartFilter(79042);
+            this.hotKeysGroup.Size = new Size(288, 195);
+            this.hotKeysGroup.TabIndex = 1;
+            this.hotKeysGroup.TabStop = false;
+            this.hotKeysGroup.Text = ReponseQueue.StartFilter(91018);
+            this.hotKey7Button.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
+            this.hotKey7Button.Location = new Point(241, 162);
+            this.hotKey7Button.Name = ReponseQueue.StartFilter(91040);
+            this.hotKey7Button.Size = new Size(41, 23);
+            this.hotKey7Button.TabIndex = 20;
+            this.hotKey7Button.Text = ReponseQueue.StartFilter(91058);
+            this.hotKey7Button.UseVisualStyleBackColor = true;
+            this.hotKey7Button.Click += HotKey7Button_Click;
+            this.hotKey7KeyLabel.AutoSize = true;
+            this.hotKey7KeyLabel.Location = new Point(94, 167);
+            this.hotKey7KeyLabel.Name = ReponseQueue.StartFilter(91068);
+            this.hotKey7KeyLabel.Size = new Size(90, 13);
+            this.hotKey7KeyLabel.TabIndex = 19;
+            this.hotKey7KeyLabel.Text = ReponseQueue.StartFilter(91110);
+            this.hotKey7Label.AutoSize = true;
+            this.hotKey7Label.Location = new Point(6, 167);
+            this.hotKey7Label.Name = ReponseQueue.StartFilter(79716);
+            this.hotKey7Label.Size = new Size(84, 13);
+            this.hotKey7Label.TabIndex = 18;
+            this.hotKey7Label.Text = ReponseQueue.StartFilter(91142);
+            this.hotKey3Button.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
+            this.hotKey3Button.Location = new Point(241, 61);
+            this.hotKey3Button.Name = ReponseQueue.StartFilter(91176);
+            this.hotKey3Button.Size = new Size(41, 23);
+            this.hotKey3Button.TabIndex = 17;
+            this.hotKey3Button.Text = ReponseQueue.StartFilter(91058);
+            this.hotKey3Button.UseVisualStyleBackColor = true;
+            this.hotKey3Button.Click += HotKey3Button_Click;
+            this.hotKey3KeyLabel.AutoSize = true;
+            this.hotKey3KeyLabel.Location = new Point(94, 66);
+            this.hotKey3KeyLabel.Name = ReponseQueue.StartFilter(91194);
+            this.hotKey3KeyLabel.Size = new Size(19, 13);
+            this.hotKey3KeyLabel.TabIndex = 16;
+            this.hotKey3KeyLabel.Text = ReponseQueue.StartFilter(91240);
+            this.hotKey3Label.AutoSize = true;
+            this.hotKey3Label.Location = new Point(6, 66);
+            this.hotKey3Label.Name = ReponseQueue.StartFilter(91248);
+            this.hotKey3Label.Size = new Size(75, 13);
+            this.hotKey3Label.TabIndex = 15;
+            this.hotKey3Label.Text = ReponseQueue.StartFilter(91266);
+            this.hotKey6Button.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
+            this.hotKey6Button.Location = new Point(241, 136);
+            this.hotKey6Button.Name = ReponseQueue.StartFilter(91296);
+            this.hotKey6Button.Size = new Size(41, 23);
+            this.hotKey6Button.TabIndex = 14;
+            this.hotKey6Button.Text = ReponseQueue.StartFilter(91058);
+            this.hotKey6Button.UseVisualStyleBackColor = true;
+            this.hotKey6Button.Click += HotKey6Button_Click;
+            this.hotKey6KeyLabel.AutoSize = true;
+            this.hotKey6KeyLabel.Location = new Point(94, 141);
+            this.hotKey6KeyLabel.Name = ReponseQueue.StartFilter(91314);
+            this.hotKey6KeyLabel.Size = new Size(33, 13);
+            this.hotKey6KeyLabel.TabIndex = 13;
+            this.hotKey6KeyLabel.Text = ReponseQueue.StartFilter(91342);
+            this.hotKey6Label.AutoSize = true;
+            this.hotKey6Label.Location = new Point(6, 141);
+            this.hotKey6Label.Name = ReponseQueue.StartFilter(91358);
+            this.hotKey6Label.Size = new Size(72, 13);
+            this.hotKey6Label.TabIndex = 12;
+            this.hotKey6Label.Text = ReponseQueue.StartFilter(91376);
+            this.hotKey5Button.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
+            this.hotKey5Button.Location = new Point(241, 111);
+            this.hotKey5Button.Name = ReponseQueue.StartFilter(91406);
+            this.hotKey5Button.Size = new Size(41, 23);
+            this.hotKey5Button.TabIndex = 11;
+            this.hotKey5Button.Text = ReponseQueue.StartFilter(91058);
+            this.hotKey5Button.UseVisualStyleBackColor = true;
+            this.hotKey5Button.Click += HotKey5Button_Click;
+            this.hotKey5KeyLabel.AutoSize = true;
+            this.hotKey5KeyLabel.Location = new Point(94, 116);
+            this.hotKey5KeyLabel.Name = ReponseQueue.StartFilter(91424);
+            this.hotKey5KeyLabel.Size = new Size(25, 13);
+            this.hotKey5KeyLabel.TabIndex = 10;
+            this.hotKey5KeyLabel.Text = ReponseQueue.StartFilter(91446);
+            this.hotKey5Label.AutoSize = true;
+            this.hotKey5Label.Location = new Point(6, 116);
+            this.hotKey5Label.Name = ReponseQueue.StartFilter(78712);
+            this.hotKey5Label.Size = new Size(58, 13);
+            this.hotKey5Label.TabIndex = 9;
+            this.hotKey5Label.Text = ReponseQueue.StartFilter(91456);
+            this.hotKey4Button.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
+            this.hotKey4Button.Location = new Point(241, 86);
+            this.hotKey4Button.Name = ReponseQueue.StartFilter(91476);
+            this.hotKey4Button.Size = new Size(41, 23);
+            this.hotKey4Button.TabIndex = 8;
+            this.hotKey4Button.Text = ReponseQueue.StartFilter(91058);
+            this.hotKey4Button.UseVisualStyleBackColor = true;
+            this.hotKey4Button.Click += HotKey4Button_Click;
+            this.hotKey4KeyLabel.AutoSize = true;
+            this.hotKey4KeyLabel.Location = new Point(94, 91);
+            this.hotKey4KeyLabel.Name = ReponseQueue.StartFilter(91494);
+            this.hotKey4KeyLabel.Size = new Size(62, 13);
+            this.hotKey4KeyLabel.TabIndex = 7;
+            this.hotKey4KeyLabel.Text = ReponseQueue.StartFilter(91526);
+            this.hotKey4Label.AutoSize = true;
+            this.hotKey4Label.Location = new Point(6, 91);
+            this.hotKey4Label.Name = ReponseQueue.StartFilter(78942);
+            this.hotKey4Label.Size = new Size(60, 13);
+            this.hotKey4Label.TabIndex = 6;
+            this.hotKey4Label.Text = ReponseQueue.StartFilter(91552);
+            this.hotKey2Button.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
+            this.hotKey2Button.Location = new Point(241, 36);
+            this.hotKey2Button.Name = ReponseQueue.StartFilter(91576);
+            this.hotKey2Button.Size = new Size(41, 23);
+            this.hotKey2Button.TabIndex = 5;
+            this.hotKey2Button.Text = ReponseQueue.StartFilter(91058);
+            this.hotKey2Button.UseVisualStyleBackColor = true;
+            this.hotKey2Button.Click += HotKey2Button_Click;
+            this.hotKey1Button.Anchor = (AnchorStyles.Right | AnchorStyles.Top);
+            this.hotKey1Button.Location = new Point(241, 11);
+            this.hotKey1Button.Name = ReponseQueue.StartFilter(91594);
+            this.hotKey1Button.Size = new Size(41, 23);
+            this.hotKey1Button.TabIndex = 4;
+            this.hotKey1Button.Text = ReponseQueue.StartFilter(91058);
+            this.hotKey1Button.UseVisualStyleBackColor = true;
+            this.hotKey1Button.Click += HotKey1Button_Click;
+            this.hotKey2KeyLabel.AutoSize = true;
+            this.hotKey2KeyLabel.Location = new Point(94, 41);
+            this.hotKey2KeyLabel.Name = ReponseQueue.StartFilter(91612);
+            this.hotKey2KeyLabel.Size = new Size(25, 13);
+            this.hotKey2KeyLabel.TabIndex = 3;
+            this.hotKey2KeyLabel.Text = ReponseQueue.StartFilter(91652);
+            this.hotKey1KeyLabel.AutoSize = true;
+            this.hotKey1KeyLabel.Location = new Point(94, 16);
+            this.hotKey1KeyLabel.Name = ReponseQueue.StartFilter(91662);
+            this.hotKey1KeyLabel.Size = new Size(25, 13);
+            this.hotKey1KeyLabel.TabIndex = 2;
+            this.hotKey1KeyLabel.Text = ReponseQueue.StartFilter(91700);
+            this.hotKey2Label.AutoSize = true;
+            this.hotKey2Label.Location = new Point(6, 41);
+            this.hotKey2Label.Name = ReponseQueue.StartFilter(64726);
+            this.hotKey2Label.Size = new Size(75, 13);
+            this.hotKey2Label.TabIndex = 1;
+            this.hotKey2Label.Text = ReponseQueue.StartFilter(91710);
+            this.hotKey1Label.AutoSize = true;
+            this.hotKey1Label.Location = new Point(6, 16);
+            this.hotKey1Label.Name = ReponseQueue.StartFilter(63006);
+            this.hotKey1Label.Size = new Size(50, 13);
+            this.hotKey1Label.TabIndex = 0;
+            this.hotKey1Label.Text = ReponseQueue.StartFilter(91740);
             this.candidateParser.Controls.Add(this.invocationParser);
             this.candidateParser.Controls.Add(this.iteratorParser);
             this.candidateParser.Controls.Add(this._ParserParser);
@@ -1799,657 +1800,657 @@ namespace @void
             this._ParserParser.Text = ReponseQueue.StartFilter(64908);
             this._ParserParser.UseVisualStyleBackColor = true;
             this._ParserParser.Click += InsertIdentifier;
-            this.listenerParser.Controls.Add(this.poolParser);
-            this.listenerParser.Controls.Add(this.predicateParser);
-            this.listenerParser.Controls.Add(this._ProductParser);
-            this.listenerParser.Controls.Add(this.m_DecoratorParser);
-            this.listenerParser.Location = new Point(4, 22);
-            this.listenerParser.Name = ReponseQueue.StartFilter(92114);
-            this.listenerParser.Padding = new Padding(3);
-            this.listenerParser.Size = new Size(288, 461);
-            this.listenerParser.TabIndex = 4;
-            this.listenerParser.Text = ReponseQueue.StartFilter(92134);
-            this.listenerParser.UseVisualStyleBackColor = true;
-            this.poolParser.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
-            this.poolParser.Controls.Add(this._FactoryParser);
-            this.poolParser.Controls.Add(this.refParser);
-            this.poolParser.Controls.Add(this.m_SchemaParser);
-            this.poolParser.Controls.Add(this.algoParser);
-            this.poolParser.Controls.Add(this._ValueParser);
-            this.poolParser.Controls.Add(this.m_RegistryParser);
-            this.poolParser.Location = new Point(0, 126);
-            this.poolParser.Name = ReponseQueue.StartFilter(92148);
-            this.poolParser.Size = new Size(288, 90);
-            this.poolParser.TabIndex = 18;
-            this.poolParser.TabStop = false;
-            this.poolParser.Text = ReponseQueue.StartFilter(92212);
-            this._FactoryParser.AutoSize = true;
-            this._FactoryParser.Location = new Point(118, 66);
-            this._FactoryParser.Name = ReponseQueue.StartFilter(92252);
-            this._FactoryParser.Size = new Size(88, 17);
-            this._FactoryParser.TabIndex = 5;
-            this._FactoryParser.Text = ReponseQueue.StartFilter(92304);
-            this._FactoryParser.UseVisualStyleBackColor = true;
-            this._FactoryParser.CheckedChanged += FlushIdentifier;
-            this.refParser.AutoSize = true;
-            this.refParser.Location = new Point(118, 42);
-            this.refParser.Name = ReponseQueue.StartFilter(92330);
-            this.refParser.Size = new Size(109, 17);
-            this.refParser.TabIndex = 4;
-            this.refParser.Text = ReponseQueue.StartFilter(92386);
-            this.refParser.UseVisualStyleBackColor = true;
-            this.refParser.CheckedChanged += CloneIdentifier;
-            this.m_SchemaParser.AutoSize = true;
-            this.m_SchemaParser.Location = new Point(118, 19);
-            this.m_SchemaParser.Name = ReponseQueue.StartFilter(92420);
-            this.m_SchemaParser.Size = new Size(77, 17);
-            this.m_SchemaParser.TabIndex = 3;
-            this.m_SchemaParser.Text = ReponseQueue.StartFilter(92468);
-            this.m_SchemaParser.UseVisualStyleBackColor = true;
-            this.m_SchemaParser.CheckedChanged += DeleteIdentifier;
-            this.algoParser.AutoSize = true;
-            this.algoParser.Location = new Point(9, 68);
-            this.algoParser.Name = ReponseQueue.StartFilter(92490);
-            this.algoParser.Size = new Size(46, 17);
-            this.algoParser.TabIndex = 2;
-            this.algoParser.Text = ReponseQueue.StartFilter(77136);
-            this.algoParser.UseVisualStyleBackColor = true;
-            this.algoParser.CheckedChanged += ResetIdentifier;
-            this._ValueParser.AutoSize = true;
-            this._ValueParser.Location = new Point(9, 44);
-            this._ValueParser.Name = ReponseQueue.StartFilter(92530);
-            this._ValueParser.Size = new Size(55, 17);
-            this._ValueParser.TabIndex = 1;
-            this._ValueParser.Text = ReponseQueue.StartFilter(78844);
-            this._ValueParser.UseVisualStyleBackColor = true;
-            this._ValueParser.CheckedChanged += InterruptIdentifier;
-            this.m_RegistryParser.AutoSize = true;
-            this.m_RegistryParser.Location = new Point(9, 20);
-            this.m_RegistryParser.Name = ReponseQueue.StartFilter(92572);
-            this.m_RegistryParser.Size = new Size(103, 17);
-            this.m_RegistryParser.TabIndex = 0;
-            this.m_RegistryParser.Text = ReponseQueue.StartFilter(92628);
-            this.m_RegistryParser.UseVisualStyleBackColor = true;
-            this.m_RegistryParser.CheckedChanged += GetIdentifier;
-            this.predicateParser.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
-            this.predicateParser.Controls.Add(this.bridgeParser);
-            this.predicateParser.Controls.Add(this.m_ReaderParser);
-            this.predicateParser.Controls.Add(this.mapperParser);
-            this.predicateParser.Controls.Add(this.importerParser);
-            this.predicateParser.Controls.Add(this.m_ObserverParser);
-            this.predicateParser.Location = new Point(0, 30);
-            this.predicateParser.Name = ReponseQueue.StartFilter(92658);
-            this.predicateParser.Size = new Size(288, 90);
-            this.predicateParser.TabIndex = 17;
-            this.predicateParser.TabStop = false;
-            this.predicateParser.Text = ReponseQueue.StartFilter(92704);
-            this.bridgeParser.AutoSize = true;
-            this.bridgeParser.Location = new Point(6, 19);
-            this.bridgeParser.Name = ReponseQueue.StartFilter(92736);
-            this.bridgeParser.Size = new Size(57, 17);
-            this.bridgeParser.TabIndex = 11;
-            this.bridgeParser.Text = ReponseQueue.StartFilter(92782);
-            this.bridgeParser.UseVisualStyleBackColor = true;
-            this.bridgeParser.CheckedChanged += LoginIdentifier;
-            this.m_ReaderParser.AutoSize = true;
-            this.m_ReaderParser.Location = new Point(118, 43);
-            this.m_ReaderParser.Name = ReponseQueue.StartFilter(92800);
-            this.m_ReaderParser.Size = new Size(77, 17);
-            this.m_ReaderParser.TabIndex = 16;
-            this.m_ReaderParser.Text = ReponseQueue.StartFilter(92850);
-            this.m_ReaderParser.UseVisualStyleBackColor = true;
-            this.m_ReaderParser.CheckedChanged += CustomizeIdentifier;
-            this.mapperParser.AutoSize = true;
-            this.mapperParser.Location = new Point(6, 42);
-            this.mapperParser.Name = ReponseQueue.StartFilter(92874);
-            this.mapperParser.Size = new Size(66, 17);
-            this.mapperParser.TabIndex = 12;
-            this.mapperParser.Text = ReponseQueue.StartFilter(92920);
-            this.mapperParser.UseVisualStyleBackColor = true;
-            this.mapperParser.CheckedChanged += MoveIdentifier;
-            this.importerParser.AutoSize = true;
-            this.importerParser.Location = new Point(118, 19);
-            this.importerParser.Name = ReponseQueue.StartFilter(92938);
-            this.importerParser.Size = new Size(160, 17);
-            this.importerParser.TabIndex = 15;
-            this.importerParser.Text = ReponseQueue.StartFilter(92986);
-            this.importerParser.UseVisualStyleBackColor = true;
-            this.importerParser.CheckedChanged += ForgotIdentifier;
-            this.m_ObserverParser.AutoSize = true;
-            this.m_ObserverParser.Location = new Point(6, 65);
-            this.m_ObserverParser.Name = ReponseQueue.StartFilter(93040);
-            this.m_ObserverParser.Size = new Size(99, 17);
-            this.m_ObserverParser.TabIndex = 13;
-            this.m_ObserverParser.Text = ReponseQueue.StartFilter(93102);
-            this.m_ObserverParser.UseVisualStyleBackColor = true;
-            this.m_ObserverParser.CheckedChanged += StopIdentifier;
-            this._ProductParser.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
-            this._ProductParser.AutoSize = true;
-            this._ProductParser.ForeColor = Color.DimGray;
-            this._ProductParser.Location = new Point(-3, 448);
-            this._ProductParser.Name = ReponseQueue.StartFilter(93136);
-            this._ProductParser.Size = new Size(116, 13);
-            this._ProductParser.TabIndex = 10;
-            this._ProductParser.Text = ReponseQueue.StartFilter(90076);
-            this.m_DecoratorParser.AutoSize = true;
-            this.m_DecoratorParser.Location = new Point(7, 7);
-            this.m_DecoratorParser.Name = ReponseQueue.StartFilter(93154);
-            this.m_DecoratorParser.Size = new Size(89, 17);
-            this.m_DecoratorParser.TabIndex = 0;
-            this.m_DecoratorParser.Text = ReponseQueue.StartFilter(93196);
-            this.m_DecoratorParser.UseVisualStyleBackColor = true;
-            this.m_DecoratorParser.CheckedChanged += QueryIdentifier;
-            this.templateParser.Controls.Add(this.m_ManagerParser);
-            this.templateParser.Controls.Add(this._TokenParser);
-            this.templateParser.Controls.Add(this.m_ParamParser);
-            this.templateParser.Controls.Add(this.m_ClassParser);
-            this.templateParser.Controls.Add(this.m_ComparatorParser);
-            this.templateParser.Controls.Add(this._TestsParser);
-            this.templateParser.Controls.Add(this.serviceParser);
-            this.templateParser.Controls.Add(this.collectionParser);
-            this.templateParser.Controls.Add(this._GlobalParser);
-            this.templateParser.Controls.Add(this.methodParser);
-            this.templateParser.Controls.Add(this._DispatcherParser);
-            this.templateParser.Controls.Add(this._InfoParser);
-            this.templateParser.Controls.Add(this._DescriptorParser);
-            this.templateParser.Controls.Add(this._ExporterParser);
-            this.templateParser.Controls.Add(this._ValParser);
-            this.templateParser.Controls.Add(this.m_StateParser);
-            this.templateParser.Controls.Add(this._StrategyParser);
-            this.templateParser.Location = new Point(4, 22);
-            this.templateParser.Name = ReponseQueue.StartFilter(93224);
-            this.templateParser.Padding = new Padding(3);
-            this.templateParser.Size = new Size(288, 461);
-            this.templateParser.TabIndex = 5;
-            this.templateParser.Text = ReponseQueue.StartFilter(93244);
-            this.templateParser.UseVisualStyleBackColor = true;
-            this._TokenParser.Location = new Point(163, 423);
-            this._TokenParser.Name = ReponseQueue.StartFilter(93256);
-            this._TokenParser.Size = new Size(39, 20);
-            this._TokenParser.TabIndex = 23;
-            this._TokenParser.Text = ReponseQueue.StartFilter(146);
-            this._TokenParser.TextChanged += CompareIdentifier;
-            this.m_ParamParser.AutoSize = true;
-            this.m_ParamParser.Location = new Point(111, 426);
-            this.m_ParamParser.Name = ReponseQueue.StartFilter(93288);
-            this.m_ParamParser.Size = new Size(53, 13);
-            this.m_ParamParser.TabIndex = 22;
-            this.m_ParamParser.Text = ReponseQueue.StartFilter(93306);
-            this.m_ClassParser.Location = new Point(69, 423);
-            this.m_ClassParser.Name = ReponseQueue.StartFilter(93326);
-            this.m_ClassParser.Size = new Size(39, 20);
-            this.m_ClassParser.TabIndex = 21;
-            this.m_ClassParser.Text = ReponseQueue.StartFilter(146);
-            this.m_ClassParser.TextChanged += ListIdentifier;
-            this.m_ComparatorParser.AutoSize = true;
-            this.m_ComparatorParser.Location = new Point(23, 426);
-            this.m_ComparatorParser.Name = ReponseQueue.StartFilter(93358);
-            this.m_ComparatorParser.Size = new Size(46, 13);
-            this.m_ComparatorParser.TabIndex = 20;
-            this.m_ComparatorParser.Text = ReponseQueue.StartFilter(93376);
-            this._TestsParser.Location = new Point(142, 400);
-            this._TestsParser.Name = ReponseQueue.StartFilter(93400);
-            this._TestsParser.Size = new Size(39, 20);
-            this._TestsParser.TabIndex = 19;
-            this._TestsParser.Text = ReponseQueue.StartFilter(93442);
-            this._TestsParser.TextChanged += DestroyIdentifier;
-            this.serviceParser.AutoSize = true;
-            this.serviceParser.Location = new Point(111, 403);
-            this.serviceParser.Name = ReponseQueue.StartFilter(93450);
-            this.serviceParser.Size = new Size(33, 13);
-            this.serviceParser.TabIndex = 18;
-            this.serviceParser.Text = ReponseQueue.StartFilter(93468);
-            this.collectionParser.Location = new Point(69, 400);
-            this.collectionParser.Name = ReponseQueue.StartFilter(93482);
-            this.collectionParser.Size = new Size(39, 20);
-            this.collectionParser.TabIndex = 17;
-            this.collectionParser.Text = ReponseQueue.StartFilter(93522);
-            this.collectionParser.TextChanged += TestIdentifier;
-            this._GlobalParser.AutoSize = true;
-            this._GlobalParser.Location = new Point(6, 403);
-            this._GlobalParser.Name = ReponseQueue.StartFilter(93532);
-            this._GlobalParser.Size = new Size(64, 13);
-            this._GlobalParser.TabIndex = 16;
-            this._GlobalParser.Text = ReponseQueue.StartFilter(93550);
-            this.methodParser.AutoSize = true;
-            this.methodParser.ForeColor = Color.MediumSeaGreen;
-            this.methodParser.Location = new Point(6, 72);
-            this.methodParser.Name = ReponseQueue.StartFilter(93578);
-            this.methodParser.Size = new Size(154, 13);
-            this.methodParser.TabIndex = 15;
-            this.methodParser.Text = ReponseQueue.StartFilter(89436);
-            this._DispatcherParser.BackColor = Color.Red;
-            this._DispatcherParser.Location = new Point(262, 117);
-            this._DispatcherParser.Name = ReponseQueue.StartFilter(93610);
-            this._DispatcherParser.Size = new Size(18, 106);
-            this._DispatcherParser.TabIndex = 14;
-            this._DispatcherParser.TabStop = false;
-            this._InfoParser.Location = new Point(6, 88);
-            this._InfoParser.Name = ReponseQueue.StartFilter(93656);
-            this._InfoParser.Size = new Size(140, 23);
-            this._InfoParser.TabIndex = 12;
-            this._InfoParser.Text = ReponseQueue.StartFilter(93694);
-            this._InfoParser.UseVisualStyleBackColor = true;
-            this._InfoParser.Click += SetupIdentifier;
-            this._DescriptorParser.BackColor = Color.WhiteSmoke;
-            this._DescriptorParser.BorderStyle = BorderStyle.FixedSingle;
-            this._DescriptorParser.Location = new Point(6, 117);
-            this._DescriptorParser.Name = ReponseQueue.StartFilter(93746);
-            this._DescriptorParser.Size = new Size(250, 280);
-            this._DescriptorParser.TabIndex = 11;
-            this._DescriptorParser.TabStop = false;
+            this.voiceTab.Controls.Add(this.voiceClaimDataGroup);
+            this.voiceTab.Controls.Add(this.voiceAlertsGroup);
+            this.voiceTab.Controls.Add(this.voiceFooterLabel);
+            this.voiceTab.Controls.Add(this.voiceEnableCheckBox);
+            this.voiceTab.Location = new Point(4, 22);
+            this.voiceTab.Name = ReponseQueue.StartFilter(92114);
+            this.voiceTab.Padding = new Padding(3);
+            this.voiceTab.Size = new Size(288, 461);
+            this.voiceTab.TabIndex = 4;
+            this.voiceTab.Text = ReponseQueue.StartFilter(92134);
+            this.voiceTab.UseVisualStyleBackColor = true;
+            this.voiceClaimDataGroup.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
+            this.voiceClaimDataGroup.Controls.Add(this.voiceValueRangeCheckBox);
+            this.voiceClaimDataGroup.Controls.Add(this.voiceDropCoverageCheckBox);
+            this.voiceClaimDataGroup.Controls.Add(this.voiceSizeNameCheckBox);
+            this.voiceClaimDataGroup.Controls.Add(this.voiceSizeCheckBox);
+            this.voiceClaimDataGroup.Controls.Add(this.voiceDepthCheckBox);
+            this.voiceClaimDataGroup.Controls.Add(this.voiceResourceNameCheckBox);
+            this.voiceClaimDataGroup.Location = new Point(0, 126);
+            this.voiceClaimDataGroup.Name = ReponseQueue.StartFilter(92148);
+            this.voiceClaimDataGroup.Size = new Size(288, 90);
+            this.voiceClaimDataGroup.TabIndex = 18;
+            this.voiceClaimDataGroup.TabStop = false;
+            this.voiceClaimDataGroup.Text = ReponseQueue.StartFilter(92212);
+            this.voiceValueRangeCheckBox.AutoSize = true;
+            this.voiceValueRangeCheckBox.Location = new Point(118, 66);
+            this.voiceValueRangeCheckBox.Name = ReponseQueue.StartFilter(92252);
+            this.voiceValueRangeCheckBox.Size = new Size(88, 17);
+            this.voiceValueRangeCheckBox.TabIndex = 5;
+            this.voiceValueRangeCheckBox.Text = ReponseQueue.StartFilter(92304);
+            this.voiceValueRangeCheckBox.UseVisualStyleBackColor = true;
+            this.voiceValueRangeCheckBox.CheckedChanged += VoiceValueRangeCheckBox_CheckedChanged;
+            this.voiceDropCoverageCheckBox.AutoSize = true;
+            this.voiceDropCoverageCheckBox.Location = new Point(118, 42);
+            this.voiceDropCoverageCheckBox.Name = ReponseQueue.StartFilter(92330);
+            this.voiceDropCoverageCheckBox.Size = new Size(109, 17);
+            this.voiceDropCoverageCheckBox.TabIndex = 4;
+            this.voiceDropCoverageCheckBox.Text = ReponseQueue.StartFilter(92386);
+            this.voiceDropCoverageCheckBox.UseVisualStyleBackColor = true;
+            this.voiceDropCoverageCheckBox.CheckedChanged += VoiceDropCoverageCheckBox_CheckedChanged;
+            this.voiceSizeNameCheckBox.AutoSize = true;
+            this.voiceSizeNameCheckBox.Location = new Point(118, 19);
+            this.voiceSizeNameCheckBox.Name = ReponseQueue.StartFilter(92420);
+            this.voiceSizeNameCheckBox.Size = new Size(77, 17);
+            this.voiceSizeNameCheckBox.TabIndex = 3;
+            this.voiceSizeNameCheckBox.Text = ReponseQueue.StartFilter(92468);
+            this.voiceSizeNameCheckBox.UseVisualStyleBackColor = true;
+            this.voiceSizeNameCheckBox.CheckedChanged += VoiceSizeNameCheckBox_CheckedChanged;
+            this.voiceSizeCheckBox.AutoSize = true;
+            this.voiceSizeCheckBox.Location = new Point(9, 68);
+            this.voiceSizeCheckBox.Name = ReponseQueue.StartFilter(92490);
+            this.voiceSizeCheckBox.Size = new Size(46, 17);
+            this.voiceSizeCheckBox.TabIndex = 2;
+            this.voiceSizeCheckBox.Text = ReponseQueue.StartFilter(77136);
+            this.voiceSizeCheckBox.UseVisualStyleBackColor = true;
+            this.voiceSizeCheckBox.CheckedChanged += VoiceSizeCheckBox_CheckedChanged;
+            this.voiceDepthCheckBox.AutoSize = true;
+            this.voiceDepthCheckBox.Location = new Point(9, 44);
+            this.voiceDepthCheckBox.Name = ReponseQueue.StartFilter(92530);
+            this.voiceDepthCheckBox.Size = new Size(55, 17);
+            this.voiceDepthCheckBox.TabIndex = 1;
+            this.voiceDepthCheckBox.Text = ReponseQueue.StartFilter(78844);
+            this.voiceDepthCheckBox.UseVisualStyleBackColor = true;
+            this.voiceDepthCheckBox.CheckedChanged += VoiceDepthCheckBox_CheckedChanged;
+            this.voiceResourceNameCheckBox.AutoSize = true;
+            this.voiceResourceNameCheckBox.Location = new Point(9, 20);
+            this.voiceResourceNameCheckBox.Name = ReponseQueue.StartFilter(92572);
+            this.voiceResourceNameCheckBox.Size = new Size(103, 17);
+            this.voiceResourceNameCheckBox.TabIndex = 0;
+            this.voiceResourceNameCheckBox.Text = ReponseQueue.StartFilter(92628);
+            this.voiceResourceNameCheckBox.UseVisualStyleBackColor = true;
+            this.voiceResourceNameCheckBox.CheckedChanged += VoiceResourceNameCheckBox_CheckedChanged;
+            this.voiceAlertsGroup.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
+            this.voiceAlertsGroup.Controls.Add(this.voiceFailureCheckBox);
+            this.voiceAlertsGroup.Controls.Add(this.voiceClaimDataCheckBox);
+            this.voiceAlertsGroup.Controls.Add(this.voiceWarningCheckBox);
+            this.voiceAlertsGroup.Controls.Add(this.voiceDepletedCheckBox);
+            this.voiceAlertsGroup.Controls.Add(this.voiceCongratulationsCheckBox);
+            this.voiceAlertsGroup.Location = new Point(0, 30);
+            this.voiceAlertsGroup.Name = ReponseQueue.StartFilter(92658);
+            this.voiceAlertsGroup.Size = new Size(288, 90);
+            this.voiceAlertsGroup.TabIndex = 17;
+            this.voiceAlertsGroup.TabStop = false;
+            this.voiceAlertsGroup.Text = ReponseQueue.StartFilter(92704);
+            this.voiceFailureCheckBox.AutoSize = true;
+            this.voiceFailureCheckBox.Location = new Point(6, 19);
+            this.voiceFailureCheckBox.Name = ReponseQueue.StartFilter(92736);
+            this.voiceFailureCheckBox.Size = new Size(57, 17);
+            this.voiceFailureCheckBox.TabIndex = 11;
+            this.voiceFailureCheckBox.Text = ReponseQueue.StartFilter(92782);
+            this.voiceFailureCheckBox.UseVisualStyleBackColor = true;
+            this.voiceFailureCheckBox.CheckedChanged += VoiceFailureCheckBox_CheckedChanged;
+            this.voiceClaimDataCheckBox.AutoSize = true;
+            this.voiceClaimDataCheckBox.Location = new Point(118, 43);
+            this.voiceClaimDataCheckBox.Name = ReponseQueue.StartFilter(92800);
+            this.voiceClaimDataCheckBox.Size = new Size(77, 17);
+            this.voiceClaimDataCheckBox.TabIndex = 16;
+            this.voiceClaimDataCheckBox.Text = ReponseQueue.StartFilter(92850);
+            this.voiceClaimDataCheckBox.UseVisualStyleBackColor = true;
+            this.voiceClaimDataCheckBox.CheckedChanged += VoiceClaimDataCheckBox_CheckedChanged;
+            this.voiceWarningCheckBox.AutoSize = true;
+            this.voiceWarningCheckBox.Location = new Point(6, 42);
+            this.voiceWarningCheckBox.Name = ReponseQueue.StartFilter(92874);
+            this.voiceWarningCheckBox.Size = new Size(66, 17);
+            this.voiceWarningCheckBox.TabIndex = 12;
+            this.voiceWarningCheckBox.Text = ReponseQueue.StartFilter(92920);
+            this.voiceWarningCheckBox.UseVisualStyleBackColor = true;
+            this.voiceWarningCheckBox.CheckedChanged += VoiceWarningCheckBox_CheckedChanged;
+            this.voiceDepletedCheckBox.AutoSize = true;
+            this.voiceDepletedCheckBox.Location = new Point(118, 19);
+            this.voiceDepletedCheckBox.Name = ReponseQueue.StartFilter(92938);
+            this.voiceDepletedCheckBox.Size = new Size(160, 17);
+            this.voiceDepletedCheckBox.TabIndex = 15;
+            this.voiceDepletedCheckBox.Text = ReponseQueue.StartFilter(92986);
+            this.voiceDepletedCheckBox.UseVisualStyleBackColor = true;
+            this.voiceDepletedCheckBox.CheckedChanged += VoiceDepletedCheckBox_CheckedChanged;
+            this.voiceCongratulationsCheckBox.AutoSize = true;
+            this.voiceCongratulationsCheckBox.Location = new Point(6, 65);
+            this.voiceCongratulationsCheckBox.Name = ReponseQueue.StartFilter(93040);
+            this.voiceCongratulationsCheckBox.Size = new Size(99, 17);
+            this.voiceCongratulationsCheckBox.TabIndex = 13;
+            this.voiceCongratulationsCheckBox.Text = ReponseQueue.StartFilter(93102);
+            this.voiceCongratulationsCheckBox.UseVisualStyleBackColor = true;
+            this.voiceCongratulationsCheckBox.CheckedChanged += VoiceCongratulationsCheckBox_CheckedChanged;
+            this.voiceFooterLabel.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
+            this.voiceFooterLabel.AutoSize = true;
+            this.voiceFooterLabel.ForeColor = Color.DimGray;
+            this.voiceFooterLabel.Location = new Point(-3, 448);
+            this.voiceFooterLabel.Name = ReponseQueue.StartFilter(93136);
+            this.voiceFooterLabel.Size = new Size(116, 13);
+            this.voiceFooterLabel.TabIndex = 10;
+            this.voiceFooterLabel.Text = ReponseQueue.StartFilter(90076);
+            this.voiceEnableCheckBox.AutoSize = true;
+            this.voiceEnableCheckBox.Location = new Point(7, 7);
+            this.voiceEnableCheckBox.Name = ReponseQueue.StartFilter(93154);
+            this.voiceEnableCheckBox.Size = new Size(89, 17);
+            this.voiceEnableCheckBox.TabIndex = 0;
+            this.voiceEnableCheckBox.Text = ReponseQueue.StartFilter(93196);
+            this.voiceEnableCheckBox.UseVisualStyleBackColor = true;
+            this.voiceEnableCheckBox.CheckedChanged += VoiceEnableCheckBox_CheckedChanged;
+            this.autoTab.Controls.Add(this.firstRegionNoteLabel);
+            this.autoTab.Controls.Add(this.firstRegionYTextBox);
+            this.autoTab.Controls.Add(this.firstRegionYLabel);
+            this.autoTab.Controls.Add(this.firstRegionXTextBox);
+            this.autoTab.Controls.Add(this.firstRegionXLabel);
+            this.autoTab.Controls.Add(this.firstRegionHeightTextBox);
+            this.autoTab.Controls.Add(this.firstRegionHeightLabel);
+            this.autoTab.Controls.Add(this.firstRegionWidthTextBox);
+            this.autoTab.Controls.Add(this.firstRegionWidthLabel);
+            this.autoTab.Controls.Add(this.calibrationHintLabel);
+            this.autoTab.Controls.Add(this.balanceIndicator);
+            this.autoTab.Controls.Add(this.captureButton);
+            this.autoTab.Controls.Add(this.calibrationPictureBox);
+            this.autoTab.Controls.Add(this.autoFooterLabel);
+            this.autoTab.Controls.Add(this.autoPositionCheckBox);
+            this.autoTab.Controls.Add(this.autoClaimsCheckBox);
+            this.autoTab.Controls.Add(this.autoDropsCheckBox);
+            this.autoTab.Location = new Point(4, 22);
+            this.autoTab.Name = ReponseQueue.StartFilter(93224);
+            this.autoTab.Padding = new Padding(3);
+            this.autoTab.Size = new Size(288, 461);
+            this.autoTab.TabIndex = 5;
+            this.autoTab.Text = ReponseQueue.StartFilter(93244);
+            this.autoTab.UseVisualStyleBackColor = true;
+            this.firstRegionYTextBox.Location = new Point(163, 423);
+            this.firstRegionYTextBox.Name = ReponseQueue.StartFilter(93256);
+            this.firstRegionYTextBox.Size = new Size(39, 20);
+            this.firstRegionYTextBox.TabIndex = 23;
+            this.firstRegionYTextBox.Text = ReponseQueue.StartFilter(146);
+            this.firstRegionYTextBox.TextChanged += FirstRegionYTextBox_TextChanged;
+            this.firstRegionYLabel.AutoSize = true;
+            this.firstRegionYLabel.Location = new Point(111, 426);
+            this.firstRegionYLabel.Name = ReponseQueue.StartFilter(93288);
+            this.firstRegionYLabel.Size = new Size(53, 13);
+            this.firstRegionYLabel.TabIndex = 22;
+            this.firstRegionYLabel.Text = ReponseQueue.StartFilter(93306);
+            this.firstRegionXTextBox.Location = new Point(69, 423);
+            this.firstRegionXTextBox.Name = ReponseQueue.StartFilter(93326);
+            this.firstRegionXTextBox.Size = new Size(39, 20);
+            this.firstRegionXTextBox.TabIndex = 21;
+            this.firstRegionXTextBox.Text = ReponseQueue.StartFilter(146);
+            this.firstRegionXTextBox.TextChanged += FirstRegionXTextBox_TextChanged;
+            this.firstRegionXLabel.AutoSize = true;
+            this.firstRegionXLabel.Location = new Point(23, 426);
+            this.firstRegionXLabel.Name = ReponseQueue.StartFilter(93358);
+            this.firstRegionXLabel.Size = new Size(46, 13);
+            this.firstRegionXLabel.TabIndex = 20;
+            this.firstRegionXLabel.Text = ReponseQueue.StartFilter(93376);
+            this.firstRegionHeightTextBox.Location = new Point(142, 400);
+            this.firstRegionHeightTextBox.Name = ReponseQueue.StartFilter(93400);
+            this.firstRegionHeightTextBox.Size = new Size(39, 20);
+            this.firstRegionHeightTextBox.TabIndex = 19;
+            this.firstRegionHeightTextBox.Text = ReponseQueue.StartFilter(93442);
+            this.firstRegionHeightTextBox.TextChanged += FirstRegionHeightTextBox_TextChanged;
+            this.firstRegionHeightLabel.AutoSize = true;
+            this.firstRegionHeightLabel.Location = new Point(111, 403);
+            this.firstRegionHeightLabel.Name = ReponseQueue.StartFilter(93450);
+            this.firstRegionHeightLabel.Size = new Size(33, 13);
+            this.firstRegionHeightLabel.TabIndex = 18;
+            this.firstRegionHeightLabel.Text = ReponseQueue.StartFilter(93468);
+            this.firstRegionWidthTextBox.Location = new Point(69, 400);
+            this.firstRegionWidthTextBox.Name = ReponseQueue.StartFilter(93482);
+            this.firstRegionWidthTextBox.Size = new Size(39, 20);
+            this.firstRegionWidthTextBox.TabIndex = 17;
+            this.firstRegionWidthTextBox.Text = ReponseQueue.StartFilter(93522);
+            this.firstRegionWidthTextBox.TextChanged += FirstRegionWidthTextBox_TextChanged;
+            this.firstRegionWidthLabel.AutoSize = true;
+            this.firstRegionWidthLabel.Location = new Point(6, 403);
+            this.firstRegionWidthLabel.Name = ReponseQueue.StartFilter(93532);
+            this.firstRegionWidthLabel.Size = new Size(64, 13);
+            this.firstRegionWidthLabel.TabIndex = 16;
+            this.firstRegionWidthLabel.Text = ReponseQueue.StartFilter(93550);
+            this.calibrationHintLabel.AutoSize = true;
+            this.calibrationHintLabel.ForeColor = Color.MediumSeaGreen;
+            this.calibrationHintLabel.Location = new Point(6, 72);
+            this.calibrationHintLabel.Name = ReponseQueue.StartFilter(93578);
+            this.calibrationHintLabel.Size = new Size(154, 13);
+            this.calibrationHintLabel.TabIndex = 15;
+            this.calibrationHintLabel.Text = ReponseQueue.StartFilter(89436);
+            this.balanceIndicator.BackColor = Color.Red;
+            this.balanceIndicator.Location = new Point(262, 117);
+            this.balanceIndicator.Name = ReponseQueue.StartFilter(93610);
+            this.balanceIndicator.Size = new Size(18, 106);
+            this.balanceIndicator.TabIndex = 14;
+            this.balanceIndicator.TabStop = false;
+            this.captureButton.Location = new Point(6, 88);
+            this.captureButton.Name = ReponseQueue.StartFilter(93656);
+            this.captureButton.Size = new Size(140, 23);
+            this.captureButton.TabIndex = 12;
+            this.captureButton.Text = ReponseQueue.StartFilter(93694);
+            this.captureButton.UseVisualStyleBackColor = true;
+            this.captureButton.Click += CaptureButton_Click;
+            this.calibrationPictureBox.BackColor = Color.WhiteSmoke;
+            this.calibrationPictureBox.BorderStyle = BorderStyle.FixedSingle;
+            this.calibrationPictureBox.Location = new Point(6, 117);
+            this.calibrationPictureBox.Name = ReponseQueue.StartFilter(93746);
+            this.calibrationPictureBox.Size = new Size(250, 280);
+            this.calibrationPictureBox.TabIndex = 11;
+            this.calibrationPictureBox.TabStop = false;
             // A click advances calibration and a mouse move only highlights, so they use separate
             // events.
-            this._DescriptorParser.MouseClick += PostIdentifier;
-            this._DescriptorParser.MouseMove += SortIdentifier;
-            this._ExporterParser.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
-            this._ExporterParser.AutoSize = true;
-            this._ExporterParser.ForeColor = Color.DimGray;
-            this._ExporterParser.Location = new Point(-3, 448);
-            this._ExporterParser.Name = ReponseQueue.StartFilter(93794);
-            this._ExporterParser.Size = new Size(116, 13);
-            this._ExporterParser.TabIndex = 10;
-            this._ExporterParser.Text = ReponseQueue.StartFilter(90076);
-            this._ValParser.AutoSize = true;
-            this._ValParser.Location = new Point(6, 6);
-            this._ValParser.Name = ReponseQueue.StartFilter(93812);
-            this._ValParser.Size = new Size(147, 17);
-            this._ValParser.TabIndex = 3;
-            this._ValParser.Text = ReponseQueue.StartFilter(93856);
-            this._ValParser.UseVisualStyleBackColor = true;
-            this._ValParser.CheckedChanged += RegisterIdentifier;
-            this.m_StateParser.AutoSize = true;
-            this.m_StateParser.Location = new Point(6, 52);
-            this.m_StateParser.Name = ReponseQueue.StartFilter(93908);
-            this.m_StateParser.Size = new Size(140, 17);
-            this.m_StateParser.TabIndex = 1;
-            this.m_StateParser.Text = ReponseQueue.StartFilter(93948);
-            this.m_StateParser.UseVisualStyleBackColor = true;
-            this.m_StateParser.CheckedChanged += RunIdentifier;
-            this._StrategyParser.AutoSize = true;
-            this._StrategyParser.Location = new Point(6, 29);
-            this._StrategyParser.Name = ReponseQueue.StartFilter(93996);
-            this._StrategyParser.Size = new Size(155, 17);
-            this._StrategyParser.TabIndex = 0;
-            this._StrategyParser.Text = ReponseQueue.StartFilter(94034);
-            this._StrategyParser.UseVisualStyleBackColor = true;
-            this._StrategyParser.CheckedChanged += CalculateIdentifier;
-            this._WatcherParser.Controls.Add(this.issuerParser);
-            this._WatcherParser.Location = new Point(4, 22);
-            this._WatcherParser.Name = ReponseQueue.StartFilter(94088);
-            this._WatcherParser.Padding = new Padding(3);
-            this._WatcherParser.Size = new Size(288, 461);
-            this._WatcherParser.TabIndex = 6;
-            this._WatcherParser.Text = ReponseQueue.StartFilter(94118);
-            this._WatcherParser.UseVisualStyleBackColor = true;
-            this.issuerParser.AutoScroll = true;
-            this.issuerParser.Controls.Add(this.proccesorParser);
-            this.issuerParser.Controls.Add(this._AttrParser);
-            this.issuerParser.Controls.Add(this._EventParser);
-            this.issuerParser.Controls.Add(this._BaseParser);
-            this.issuerParser.Dock = DockStyle.Fill;
-            this.issuerParser.Location = new Point(3, 3);
-            this.issuerParser.Name = ReponseQueue.StartFilter(94134);
-            this.issuerParser.Size = new Size(282, 455);
-            this.issuerParser.TabIndex = 0;
-            this.proccesorParser.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
-            this.proccesorParser.Controls.Add(this._MessageParser);
-            this.proccesorParser.Controls.Add(this.authenticationParser);
-            this.proccesorParser.Controls.Add(this._StubParser);
-            this.proccesorParser.Controls.Add(this.m_CreatorParser);
-            this.proccesorParser.Controls.Add(this.m_DatabaseParser);
-            this.proccesorParser.Controls.Add(this._ConnectionParser);
-            this.proccesorParser.Controls.Add(this._SerializerParser);
-            this.proccesorParser.Controls.Add(this._WrapperParser);
-            this.proccesorParser.Controls.Add(this._ProcessParser);
-            this.proccesorParser.Controls.Add(this.m_TokenizerParser);
-            this.proccesorParser.Location = new Point(0, 176);
-            this.proccesorParser.Name = ReponseQueue.StartFilter(79788);
-            this.proccesorParser.Size = new Size(262, 100);
-            this.proccesorParser.TabIndex = 3;
-            this.proccesorParser.TabStop = false;
-            this.proccesorParser.Text = ReponseQueue.StartFilter(73436);
-            this._MessageParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this._MessageParser.BorderStyle = BorderStyle.FixedSingle;
-            this._MessageParser.Location = new Point(240, 80);
-            this._MessageParser.Name = ReponseQueue.StartFilter(94158);
-            this._MessageParser.Size = new Size(16, 16);
-            this._MessageParser.TabIndex = 17;
-            this._MessageParser.TabStop = false;
-            this._MessageParser.Tag = ReponseQueue.StartFilter(94206);
-            this._MessageParser.Click += AssetIdentifier;
-            this.authenticationParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this.authenticationParser.BorderStyle = BorderStyle.FixedSingle;
-            this.authenticationParser.Location = new Point(218, 80);
-            this.authenticationParser.Name = ReponseQueue.StartFilter(94228);
-            this.authenticationParser.Size = new Size(16, 16);
-            this.authenticationParser.TabIndex = 16;
-            this.authenticationParser.TabStop = false;
-            this.authenticationParser.Tag = ReponseQueue.StartFilter(94276);
-            this.authenticationParser.Click += AssetIdentifier;
-            this._StubParser.AutoSize = true;
-            this._StubParser.Location = new Point(5, 80);
-            this._StubParser.Name = ReponseQueue.StartFilter(94298);
-            this._StubParser.Size = new Size(114, 13);
-            this._StubParser.TabIndex = 15;
-            this._StubParser.Text = ReponseQueue.StartFilter(94316);
-            this.m_CreatorParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this.m_CreatorParser.BorderStyle = BorderStyle.FixedSingle;
-            this.m_CreatorParser.Location = new Point(240, 60);
-            this.m_CreatorParser.Name = ReponseQueue.StartFilter(94364);
-            this.m_CreatorParser.Size = new Size(16, 16);
-            this.m_CreatorParser.TabIndex = 14;
-            this.m_CreatorParser.TabStop = false;
-            this.m_CreatorParser.Tag = ReponseQueue.StartFilter(94410);
-            this.m_CreatorParser.Click += AssetIdentifier;
-            this.m_DatabaseParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this.m_DatabaseParser.BorderStyle = BorderStyle.FixedSingle;
-            this.m_DatabaseParser.Location = new Point(240, 40);
-            this.m_DatabaseParser.Name = ReponseQueue.StartFilter(94430);
-            this.m_DatabaseParser.Size = new Size(16, 16);
-            this.m_DatabaseParser.TabIndex = 12;
-            this.m_DatabaseParser.TabStop = false;
-            this.m_DatabaseParser.Tag = ReponseQueue.StartFilter(94476);
-            this.m_DatabaseParser.Click += AssetIdentifier;
-            this._ConnectionParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this._ConnectionParser.BorderStyle = BorderStyle.FixedSingle;
-            this._ConnectionParser.Location = new Point(240, 20);
-            this._ConnectionParser.Name = ReponseQueue.StartFilter(94496);
-            this._ConnectionParser.Size = new Size(16, 16);
-            this._ConnectionParser.TabIndex = 11;
-            this._ConnectionParser.TabStop = false;
-            this._ConnectionParser.Tag = ReponseQueue.StartFilter(94544);
-            this._ConnectionParser.Click += AssetIdentifier;
-            this._SerializerParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this._SerializerParser.BorderStyle = BorderStyle.FixedSingle;
-            this._SerializerParser.Location = new Point(218, 20);
-            this._SerializerParser.Name = ReponseQueue.StartFilter(94564);
-            this._SerializerParser.Size = new Size(16, 16);
-            this._SerializerParser.TabIndex = 9;
-            this._SerializerParser.TabStop = false;
-            this._SerializerParser.Tag = ReponseQueue.StartFilter(94612);
-            this._SerializerParser.Click += AssetIdentifier;
-            this._WrapperParser.AutoSize = true;
-            this._WrapperParser.Location = new Point(5, 60);
-            this._WrapperParser.Name = ReponseQueue.StartFilter(94632);
-            this._WrapperParser.Size = new Size(88, 13);
-            this._WrapperParser.TabIndex = 2;
-            this._WrapperParser.Text = ReponseQueue.StartFilter(94650);
-            this._ProcessParser.AutoSize = true;
-            this._ProcessParser.Location = new Point(5, 40);
-            this._ProcessParser.Name = ReponseQueue.StartFilter(94688);
-            this._ProcessParser.Size = new Size(76, 13);
-            this._ProcessParser.TabIndex = 1;
-            this._ProcessParser.Text = ReponseQueue.StartFilter(94706);
-            this.m_TokenizerParser.AutoSize = true;
-            this.m_TokenizerParser.Location = new Point(5, 20);
-            this.m_TokenizerParser.Name = ReponseQueue.StartFilter(94740);
-            this.m_TokenizerParser.Size = new Size(93, 13);
-            this.m_TokenizerParser.TabIndex = 0;
-            this.m_TokenizerParser.Text = ReponseQueue.StartFilter(94758);
-            this._AttrParser.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
-            this._AttrParser.Location = new Point(0, 282);
-            this._AttrParser.Name = ReponseQueue.StartFilter(94798);
-            this._AttrParser.Size = new Size(262, 327);
-            this._AttrParser.TabIndex = 4;
-            this._AttrParser.TabStop = false;
-            this._AttrParser.Text = ReponseQueue.StartFilter(78776);
-            this._EventParser.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
-            this._EventParser.Controls.Add(this.m_PublisherParser);
-            this._EventParser.Controls.Add(this.clientParser);
-            this._EventParser.Controls.Add(this.m_ConfigurationParser);
-            this._EventParser.Controls.Add(this.m_StatusParser);
-            this._EventParser.Controls.Add(this._ConsumerParser);
-            this._EventParser.Controls.Add(this.codeParser);
-            this._EventParser.Controls.Add(this._ComposerParser);
-            this._EventParser.Controls.Add(this.m_AccountParser);
-            this._EventParser.Controls.Add(this.m_RulesParser);
-            this._EventParser.Location = new Point(0, 90);
-            this._EventParser.Name = ReponseQueue.StartFilter(94838);
-            this._EventParser.Size = new Size(262, 80);
-            this._EventParser.TabIndex = 2;
-            this._EventParser.TabStop = false;
-            this._EventParser.Text = ReponseQueue.StartFilter(78654);
-            this.m_PublisherParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this.m_PublisherParser.BorderStyle = BorderStyle.FixedSingle;
-            this.m_PublisherParser.Location = new Point(240, 59);
-            this.m_PublisherParser.Name = ReponseQueue.StartFilter(94876);
-            this.m_PublisherParser.Size = new Size(16, 16);
-            this.m_PublisherParser.TabIndex = 14;
-            this.m_PublisherParser.TabStop = false;
-            this.m_PublisherParser.Tag = ReponseQueue.StartFilter(94922);
-            this.m_PublisherParser.Click += AssetIdentifier;
-            this.clientParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this.clientParser.BorderStyle = BorderStyle.FixedSingle;
-            this.clientParser.Location = new Point(218, 59);
-            this.clientParser.Name = ReponseQueue.StartFilter(94940);
-            this.clientParser.Size = new Size(16, 16);
-            this.clientParser.TabIndex = 13;
-            this.clientParser.TabStop = false;
-            this.clientParser.Tag = ReponseQueue.StartFilter(94986);
-            this.clientParser.Click += AssetIdentifier;
-            this.m_ConfigurationParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this.m_ConfigurationParser.BorderStyle = BorderStyle.FixedSingle;
-            this.m_ConfigurationParser.Location = new Point(240, 39);
-            this.m_ConfigurationParser.Name = ReponseQueue.StartFilter(95004);
-            this.m_ConfigurationParser.Size = new Size(16, 16);
-            this.m_ConfigurationParser.TabIndex = 12;
-            this.m_ConfigurationParser.TabStop = false;
-            this.m_ConfigurationParser.Tag = ReponseQueue.StartFilter(95050);
-            this.m_ConfigurationParser.Click += AssetIdentifier;
-            this.m_StatusParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this.m_StatusParser.BorderStyle = BorderStyle.FixedSingle;
-            this.m_StatusParser.Location = new Point(240, 19);
-            this.m_StatusParser.Name = ReponseQueue.StartFilter(95068);
-            this.m_StatusParser.Size = new Size(16, 16);
-            this.m_StatusParser.TabIndex = 11;
-            this.m_StatusParser.TabStop = false;
-            this.m_StatusParser.Tag = ReponseQueue.StartFilter(95114);
-            this.m_StatusParser.Click += AssetIdentifier;
-            this._ConsumerParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this._ConsumerParser.BorderStyle = BorderStyle.FixedSingle;
-            this._ConsumerParser.Location = new Point(218, 39);
-            this._ConsumerParser.Name = ReponseQueue.StartFilter(95132);
-            this._ConsumerParser.Size = new Size(16, 16);
-            this._ConsumerParser.TabIndex = 10;
-            this._ConsumerParser.TabStop = false;
-            this._ConsumerParser.Tag = ReponseQueue.StartFilter(95178);
-            this._ConsumerParser.Click += AssetIdentifier;
-            this.codeParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this.codeParser.BorderStyle = BorderStyle.FixedSingle;
-            this.codeParser.Location = new Point(218, 19);
-            this.codeParser.Name = ReponseQueue.StartFilter(95196);
-            this.codeParser.Size = new Size(16, 16);
-            this.codeParser.TabIndex = 9;
-            this.codeParser.TabStop = false;
-            this.codeParser.Tag = ReponseQueue.StartFilter(95242);
-            this.codeParser.Click += AssetIdentifier;
-            this._ComposerParser.AutoSize = true;
-            this._ComposerParser.Location = new Point(5, 60);
-            this._ComposerParser.Name = ReponseQueue.StartFilter(95260);
-            this._ComposerParser.Size = new Size(49, 13);
-            this._ComposerParser.TabIndex = 2;
-            this._ComposerParser.Text = ReponseQueue.StartFilter(95278);
-            this.m_AccountParser.AutoSize = true;
-            this.m_AccountParser.Location = new Point(5, 40);
-            this.m_AccountParser.Name = ReponseQueue.StartFilter(95298);
-            this.m_AccountParser.Size = new Size(54, 13);
-            this.m_AccountParser.TabIndex = 1;
-            this.m_AccountParser.Text = ReponseQueue.StartFilter(95316);
-            this.m_RulesParser.AutoSize = true;
-            this.m_RulesParser.Location = new Point(5, 20);
-            this.m_RulesParser.Name = ReponseQueue.StartFilter(95336);
-            this.m_RulesParser.Size = new Size(50, 13);
-            this.m_RulesParser.TabIndex = 0;
-            this.m_RulesParser.Text = ReponseQueue.StartFilter(95354);
-            this._BaseParser.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
-            this._BaseParser.Controls.Add(this.printerParser);
-            this._BaseParser.Controls.Add(this.m_ObjectParser);
-            this._BaseParser.Controls.Add(this.m_FieldParser);
-            this._BaseParser.Controls.Add(this._VisitorParser);
-            this._BaseParser.Controls.Add(this._InstanceParser);
-            this._BaseParser.Controls.Add(this._ParameterParser);
-            this._BaseParser.Controls.Add(this.m_ContextParser);
-            this._BaseParser.Controls.Add(this.itemParser);
-            this._BaseParser.Controls.Add(this._SetterParser);
-            this._BaseParser.Location = new Point(0, 4);
-            this._BaseParser.Name = ReponseQueue.StartFilter(95374);
-            this._BaseParser.Size = new Size(262, 80);
-            this._BaseParser.TabIndex = 1;
-            this._BaseParser.TabStop = false;
-            this._BaseParser.Text = ReponseQueue.StartFilter(95416);
-            this.printerParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this.printerParser.BorderStyle = BorderStyle.FixedSingle;
-            this.printerParser.Location = new Point(240, 60);
-            this.printerParser.Name = ReponseQueue.StartFilter(95432);
-            this.printerParser.Size = new Size(16, 16);
-            this.printerParser.TabIndex = 8;
-            this.printerParser.TabStop = false;
-            this.printerParser.Tag = ReponseQueue.StartFilter(95482);
-            this.printerParser.Click += AssetIdentifier;
-            this.m_ObjectParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this.m_ObjectParser.BorderStyle = BorderStyle.FixedSingle;
-            this.m_ObjectParser.Location = new Point(218, 60);
-            this.m_ObjectParser.Name = ReponseQueue.StartFilter(95504);
-            this.m_ObjectParser.Size = new Size(16, 16);
-            this.m_ObjectParser.TabIndex = 7;
-            this.m_ObjectParser.TabStop = false;
-            this.m_ObjectParser.Tag = ReponseQueue.StartFilter(95554);
-            this.m_ObjectParser.Click += AssetIdentifier;
-            this.m_FieldParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this.m_FieldParser.BorderStyle = BorderStyle.FixedSingle;
-            this.m_FieldParser.Location = new Point(240, 40);
-            this.m_FieldParser.Name = ReponseQueue.StartFilter(95576);
-            this.m_FieldParser.Size = new Size(16, 16);
-            this.m_FieldParser.TabIndex = 6;
-            this.m_FieldParser.TabStop = false;
-            this.m_FieldParser.Tag = ReponseQueue.StartFilter(95626);
-            this.m_FieldParser.Click += AssetIdentifier;
-            this._VisitorParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this._VisitorParser.BorderStyle = BorderStyle.FixedSingle;
-            this._VisitorParser.Location = new Point(240, 20);
-            this._VisitorParser.Name = ReponseQueue.StartFilter(95648);
-            this._VisitorParser.Size = new Size(16, 16);
-            this._VisitorParser.TabIndex = 5;
-            this._VisitorParser.TabStop = false;
-            this._VisitorParser.Tag = ReponseQueue.StartFilter(95698);
-            this._VisitorParser.Click += AssetIdentifier;
-            this._InstanceParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this._InstanceParser.BorderStyle = BorderStyle.FixedSingle;
-            this._InstanceParser.Location = new Point(218, 40);
-            this._InstanceParser.Name = ReponseQueue.StartFilter(95720);
-            this._InstanceParser.Size = new Size(16, 16);
-            this._InstanceParser.TabIndex = 4;
-            this._InstanceParser.TabStop = false;
-            this._InstanceParser.Tag = ReponseQueue.StartFilter(95770);
-            this._InstanceParser.Click += AssetIdentifier;
-            this._ParameterParser.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            this._ParameterParser.BorderStyle = BorderStyle.FixedSingle;
-            this._ParameterParser.Location = new Point(218, 20);
-            this._ParameterParser.Name = ReponseQueue.StartFilter(95792);
-            this._ParameterParser.Size = new Size(16, 16);
-            this._ParameterParser.TabIndex = 3;
-            this._ParameterParser.TabStop = false;
-            this._ParameterParser.Tag = ReponseQueue.StartFilter(95842);
-            this._ParameterParser.Click += AssetIdentifier;
-            this.m_ContextParser.AutoSize = true;
-            this.m_ContextParser.Location = new Point(5, 60);
-            this.m_ContextParser.Name = ReponseQueue.StartFilter(95864);
-            this.m_ContextParser.Size = new Size(59, 13);
-            this.m_ContextParser.TabIndex = 2;
-            this.m_ContextParser.Text = ReponseQueue.StartFilter(95882);
-            this.itemParser.AutoSize = true;
-            this.itemParser.Location = new Point(5, 40);
-            this.itemParser.Name = ReponseQueue.StartFilter(95906);
-            this.itemParser.Size = new Size(64, 13);
-            this.itemParser.TabIndex = 1;
-            this.itemParser.Text = ReponseQueue.StartFilter(95922);
-            this._SetterParser.AutoSize = true;
-            this._SetterParser.Location = new Point(5, 20);
-            this._SetterParser.Name = ReponseQueue.StartFilter(78792);
-            this._SetterParser.Size = new Size(60, 13);
-            this._SetterParser.TabIndex = 0;
-            this._SetterParser.Text = ReponseQueue.StartFilter(95946);
-            this._ParamsParser.Tick += EnableIdentifier;
+            this.calibrationPictureBox.MouseClick += CalibrationPictureBox_MouseClick;
+            this.calibrationPictureBox.MouseMove += CalibrationPictureBox_MouseMove;
+            this.autoFooterLabel.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
+            this.autoFooterLabel.AutoSize = true;
+            this.autoFooterLabel.ForeColor = Color.DimGray;
+            this.autoFooterLabel.Location = new Point(-3, 448);
+            this.autoFooterLabel.Name = ReponseQueue.StartFilter(93794);
+            this.autoFooterLabel.Size = new Size(116, 13);
+            this.autoFooterLabel.TabIndex = 10;
+            this.autoFooterLabel.Text = ReponseQueue.StartFilter(90076);
+            this.autoPositionCheckBox.AutoSize = true;
+            this.autoPositionCheckBox.Location = new Point(6, 6);
+            this.autoPositionCheckBox.Name = ReponseQueue.StartFilter(93812);
+            this.autoPositionCheckBox.Size = new Size(147, 17);
+            this.autoPositionCheckBox.TabIndex = 3;
+            this.autoPositionCheckBox.Text = ReponseQueue.StartFilter(93856);
+            this.autoPositionCheckBox.UseVisualStyleBackColor = true;
+            this.autoPositionCheckBox.CheckedChanged += AutoPositionCheckBox_CheckedChanged;
+            this.autoClaimsCheckBox.AutoSize = true;
+            this.autoClaimsCheckBox.Location = new Point(6, 52);
+            this.autoClaimsCheckBox.Name = ReponseQueue.StartFilter(93908);
+            this.autoClaimsCheckBox.Size = new Size(140, 17);
+            this.autoClaimsCheckBox.TabIndex = 1;
+            this.autoClaimsCheckBox.Text = ReponseQueue.StartFilter(93948);
+            this.autoClaimsCheckBox.UseVisualStyleBackColor = true;
+            this.autoClaimsCheckBox.CheckedChanged += AutoClaimsCheckBox_CheckedChanged;
+            this.autoDropsCheckBox.AutoSize = true;
+            this.autoDropsCheckBox.Location = new Point(6, 29);
+            this.autoDropsCheckBox.Name = ReponseQueue.StartFilter(93996);
+            this.autoDropsCheckBox.Size = new Size(155, 17);
+            this.autoDropsCheckBox.TabIndex = 0;
+            this.autoDropsCheckBox.Text = ReponseQueue.StartFilter(94034);
+            this.autoDropsCheckBox.UseVisualStyleBackColor = true;
+            this.autoDropsCheckBox.CheckedChanged += AutoDropsCheckBox_CheckedChanged;
+            this.colorsTab.Controls.Add(this.colorsPanel);
+            this.colorsTab.Location = new Point(4, 22);
+            this.colorsTab.Name = ReponseQueue.StartFilter(94088);
+            this.colorsTab.Padding = new Padding(3);
+            this.colorsTab.Size = new Size(288, 461);
+            this.colorsTab.TabIndex = 6;
+            this.colorsTab.Text = ReponseQueue.StartFilter(94118);
+            this.colorsTab.UseVisualStyleBackColor = true;
+            this.colorsPanel.AutoScroll = true;
+            this.colorsPanel.Controls.Add(this.mapColorsGroup);
+            this.colorsPanel.Controls.Add(this.serverColorsGroup);
+            this.colorsPanel.Controls.Add(this.dropColorsGroup);
+            this.colorsPanel.Controls.Add(this.playerColorsGroup);
+            this.colorsPanel.Dock = DockStyle.Fill;
+            this.colorsPanel.Location = new Point(3, 3);
+            this.colorsPanel.Name = ReponseQueue.StartFilter(94134);
+            this.colorsPanel.Size = new Size(282, 455);
+            this.colorsPanel.TabIndex = 0;
+            this.mapColorsGroup.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
+            this.mapColorsGroup.Controls.Add(this.hexDistYSwatch);
+            this.mapColorsGroup.Controls.Add(this.hexDistXSwatch);
+            this.mapColorsGroup.Controls.Add(this.hexDistLabel);
+            this.mapColorsGroup.Controls.Add(this.hexVectorSwatch);
+            this.mapColorsGroup.Controls.Add(this.hexGridSwatch);
+            this.mapColorsGroup.Controls.Add(this.dropToClaim2Swatch);
+            this.mapColorsGroup.Controls.Add(this.dropToClaim1Swatch);
+            this.mapColorsGroup.Controls.Add(this.hexVectorLabel);
+            this.mapColorsGroup.Controls.Add(this.hexGridLabel);
+            this.mapColorsGroup.Controls.Add(this.dropToClaimLabel);
+            this.mapColorsGroup.Location = new Point(0, 176);
+            this.mapColorsGroup.Name = ReponseQueue.StartFilter(79788);
+            this.mapColorsGroup.Size = new Size(262, 100);
+            this.mapColorsGroup.TabIndex = 3;
+            this.mapColorsGroup.TabStop = false;
+            this.mapColorsGroup.Text = ReponseQueue.StartFilter(73436);
+            this.hexDistYSwatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.hexDistYSwatch.BorderStyle = BorderStyle.FixedSingle;
+            this.hexDistYSwatch.Location = new Point(240, 80);
+            this.hexDistYSwatch.Name = ReponseQueue.StartFilter(94158);
+            this.hexDistYSwatch.Size = new Size(16, 16);
+            this.hexDistYSwatch.TabIndex = 17;
+            this.hexDistYSwatch.TabStop = false;
+            this.hexDistYSwatch.Tag = ReponseQueue.StartFilter(94206);
+            this.hexDistYSwatch.Click += ColorSwatch_Click;
+            this.hexDistXSwatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.hexDistXSwatch.BorderStyle = BorderStyle.FixedSingle;
+            this.hexDistXSwatch.Location = new Point(218, 80);
+            this.hexDistXSwatch.Name = ReponseQueue.StartFilter(94228);
+            this.hexDistXSwatch.Size = new Size(16, 16);
+            this.hexDistXSwatch.TabIndex = 16;
+            this.hexDistXSwatch.TabStop = false;
+            this.hexDistXSwatch.Tag = ReponseQueue.StartFilter(94276);
+            this.hexDistXSwatch.Click += ColorSwatch_Click;
+            this.hexDistLabel.AutoSize = true;
+            this.hexDistLabel.Location = new Point(5, 80);
+            this.hexDistLabel.Name = ReponseQueue.StartFilter(94298);
+            this.hexDistLabel.Size = new Size(114, 13);
+            this.hexDistLabel.TabIndex = 15;
+            this.hexDistLabel.Text = ReponseQueue.StartFilter(94316);
+            this.hexVectorSwatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.hexVectorSwatch.BorderStyle = BorderStyle.FixedSingle;
+            this.hexVectorSwatch.Location = new Point(240, 60);
+            this.hexVectorSwatch.Name = ReponseQueue.StartFilter(94364);
+            this.hexVectorSwatch.Size = new Size(16, 16);
+            this.hexVectorSwatch.TabIndex = 14;
+            this.hexVectorSwatch.TabStop = false;
+            this.hexVectorSwatch.Tag = ReponseQueue.StartFilter(94410);
+            this.hexVectorSwatch.Click += ColorSwatch_Click;
+            this.hexGridSwatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.hexGridSwatch.BorderStyle = BorderStyle.FixedSingle;
+            this.hexGridSwatch.Location = new Point(240, 40);
+            this.hexGridSwatch.Name = ReponseQueue.StartFilter(94430);
+            this.hexGridSwatch.Size = new Size(16, 16);
+            this.hexGridSwatch.TabIndex = 12;
+            this.hexGridSwatch.TabStop = false;
+            this.hexGridSwatch.Tag = ReponseQueue.StartFilter(94476);
+            this.hexGridSwatch.Click += ColorSwatch_Click;
+            this.dropToClaim2Swatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.dropToClaim2Swatch.BorderStyle = BorderStyle.FixedSingle;
+            this.dropToClaim2Swatch.Location = new Point(240, 20);
+            this.dropToClaim2Swatch.Name = ReponseQueue.StartFilter(94496);
+            this.dropToClaim2Swatch.Size = new Size(16, 16);
+            this.dropToClaim2Swatch.TabIndex = 11;
+            this.dropToClaim2Swatch.TabStop = false;
+            this.dropToClaim2Swatch.Tag = ReponseQueue.StartFilter(94544);
+            this.dropToClaim2Swatch.Click += ColorSwatch_Click;
+            this.dropToClaim1Swatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.dropToClaim1Swatch.BorderStyle = BorderStyle.FixedSingle;
+            this.dropToClaim1Swatch.Location = new Point(218, 20);
+            this.dropToClaim1Swatch.Name = ReponseQueue.StartFilter(94564);
+            this.dropToClaim1Swatch.Size = new Size(16, 16);
+            this.dropToClaim1Swatch.TabIndex = 9;
+            this.dropToClaim1Swatch.TabStop = false;
+            this.dropToClaim1Swatch.Tag = ReponseQueue.StartFilter(94612);
+            this.dropToClaim1Swatch.Click += ColorSwatch_Click;
+            this.hexVectorLabel.AutoSize = true;
+            this.hexVectorLabel.Location = new Point(5, 60);
+            this.hexVectorLabel.Name = ReponseQueue.StartFilter(94632);
+            this.hexVectorLabel.Size = new Size(88, 13);
+            this.hexVectorLabel.TabIndex = 2;
+            this.hexVectorLabel.Text = ReponseQueue.StartFilter(94650);
+            this.hexGridLabel.AutoSize = true;
+            this.hexGridLabel.Location = new Point(5, 40);
+            this.hexGridLabel.Name = ReponseQueue.StartFilter(94688);
+            this.hexGridLabel.Size = new Size(76, 13);
+            this.hexGridLabel.TabIndex = 1;
+            this.hexGridLabel.Text = ReponseQueue.StartFilter(94706);
+            this.dropToClaimLabel.AutoSize = true;
+            this.dropToClaimLabel.Location = new Point(5, 20);
+            this.dropToClaimLabel.Name = ReponseQueue.StartFilter(94740);
+            this.dropToClaimLabel.Size = new Size(93, 13);
+            this.dropToClaimLabel.TabIndex = 0;
+            this.dropToClaimLabel.Text = ReponseQueue.StartFilter(94758);
+            this.serverColorsGroup.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
+            this.serverColorsGroup.Location = new Point(0, 282);
+            this.serverColorsGroup.Name = ReponseQueue.StartFilter(94798);
+            this.serverColorsGroup.Size = new Size(262, 327);
+            this.serverColorsGroup.TabIndex = 4;
+            this.serverColorsGroup.TabStop = false;
+            this.serverColorsGroup.Text = ReponseQueue.StartFilter(78776);
+            this.dropColorsGroup.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
+            this.dropColorsGroup.Controls.Add(this.dropTre2Swatch);
+            this.dropColorsGroup.Controls.Add(this.dropTre1Swatch);
+            this.dropColorsGroup.Controls.Add(this.dropEnm2Swatch);
+            this.dropColorsGroup.Controls.Add(this.dropOre2Swatch);
+            this.dropColorsGroup.Controls.Add(this.dropEnm1Swatch);
+            this.dropColorsGroup.Controls.Add(this.dropOre1Swatch);
+            this.dropColorsGroup.Controls.Add(this.dropTreLabel);
+            this.dropColorsGroup.Controls.Add(this.dropEnmLabel);
+            this.dropColorsGroup.Controls.Add(this.dropOreLabel);
+            this.dropColorsGroup.Location = new Point(0, 90);
+            this.dropColorsGroup.Name = ReponseQueue.StartFilter(94838);
+            this.dropColorsGroup.Size = new Size(262, 80);
+            this.dropColorsGroup.TabIndex = 2;
+            this.dropColorsGroup.TabStop = false;
+            this.dropColorsGroup.Text = ReponseQueue.StartFilter(78654);
+            this.dropTre2Swatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.dropTre2Swatch.BorderStyle = BorderStyle.FixedSingle;
+            this.dropTre2Swatch.Location = new Point(240, 59);
+            this.dropTre2Swatch.Name = ReponseQueue.StartFilter(94876);
+            this.dropTre2Swatch.Size = new Size(16, 16);
+            this.dropTre2Swatch.TabIndex = 14;
+            this.dropTre2Swatch.TabStop = false;
+            this.dropTre2Swatch.Tag = ReponseQueue.StartFilter(94922);
+            this.dropTre2Swatch.Click += ColorSwatch_Click;
+            this.dropTre1Swatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.dropTre1Swatch.BorderStyle = BorderStyle.FixedSingle;
+            this.dropTre1Swatch.Location = new Point(218, 59);
+            this.dropTre1Swatch.Name = ReponseQueue.StartFilter(94940);
+            this.dropTre1Swatch.Size = new Size(16, 16);
+            this.dropTre1Swatch.TabIndex = 13;
+            this.dropTre1Swatch.TabStop = false;
+            this.dropTre1Swatch.Tag = ReponseQueue.StartFilter(94986);
+            this.dropTre1Swatch.Click += ColorSwatch_Click;
+            this.dropEnm2Swatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.dropEnm2Swatch.BorderStyle = BorderStyle.FixedSingle;
+            this.dropEnm2Swatch.Location = new Point(240, 39);
+            this.dropEnm2Swatch.Name = ReponseQueue.StartFilter(95004);
+            this.dropEnm2Swatch.Size = new Size(16, 16);
+            this.dropEnm2Swatch.TabIndex = 12;
+            this.dropEnm2Swatch.TabStop = false;
+            this.dropEnm2Swatch.Tag = ReponseQueue.StartFilter(95050);
+            this.dropEnm2Swatch.Click += ColorSwatch_Click;
+            this.dropOre2Swatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.dropOre2Swatch.BorderStyle = BorderStyle.FixedSingle;
+            this.dropOre2Swatch.Location = new Point(240, 19);
+            this.dropOre2Swatch.Name = ReponseQueue.StartFilter(95068);
+            this.dropOre2Swatch.Size = new Size(16, 16);
+            this.dropOre2Swatch.TabIndex = 11;
+            this.dropOre2Swatch.TabStop = false;
+            this.dropOre2Swatch.Tag = ReponseQueue.StartFilter(95114);
+            this.dropOre2Swatch.Click += ColorSwatch_Click;
+            this.dropEnm1Swatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.dropEnm1Swatch.BorderStyle = BorderStyle.FixedSingle;
+            this.dropEnm1Swatch.Location = new Point(218, 39);
+            this.dropEnm1Swatch.Name = ReponseQueue.StartFilter(95132);
+            this.dropEnm1Swatch.Size = new Size(16, 16);
+            this.dropEnm1Swatch.TabIndex = 10;
+            this.dropEnm1Swatch.TabStop = false;
+            this.dropEnm1Swatch.Tag = ReponseQueue.StartFilter(95178);
+            this.dropEnm1Swatch.Click += ColorSwatch_Click;
+            this.dropOre1Swatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.dropOre1Swatch.BorderStyle = BorderStyle.FixedSingle;
+            this.dropOre1Swatch.Location = new Point(218, 19);
+            this.dropOre1Swatch.Name = ReponseQueue.StartFilter(95196);
+            this.dropOre1Swatch.Size = new Size(16, 16);
+            this.dropOre1Swatch.TabIndex = 9;
+            this.dropOre1Swatch.TabStop = false;
+            this.dropOre1Swatch.Tag = ReponseQueue.StartFilter(95242);
+            this.dropOre1Swatch.Click += ColorSwatch_Click;
+            this.dropTreLabel.AutoSize = true;
+            this.dropTreLabel.Location = new Point(5, 60);
+            this.dropTreLabel.Name = ReponseQueue.StartFilter(95260);
+            this.dropTreLabel.Size = new Size(49, 13);
+            this.dropTreLabel.TabIndex = 2;
+            this.dropTreLabel.Text = ReponseQueue.StartFilter(95278);
+            this.dropEnmLabel.AutoSize = true;
+            this.dropEnmLabel.Location = new Point(5, 40);
+            this.dropEnmLabel.Name = ReponseQueue.StartFilter(95298);
+            this.dropEnmLabel.Size = new Size(54, 13);
+            this.dropEnmLabel.TabIndex = 1;
+            this.dropEnmLabel.Text = ReponseQueue.StartFilter(95316);
+            this.dropOreLabel.AutoSize = true;
+            this.dropOreLabel.Location = new Point(5, 20);
+            this.dropOreLabel.Name = ReponseQueue.StartFilter(95336);
+            this.dropOreLabel.Size = new Size(50, 13);
+            this.dropOreLabel.TabIndex = 0;
+            this.dropOreLabel.Text = ReponseQueue.StartFilter(95354);
+            this.playerColorsGroup.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
+            this.playerColorsGroup.Controls.Add(this.playerTre2Swatch);
+            this.playerColorsGroup.Controls.Add(this.playerTre1Swatch);
+            this.playerColorsGroup.Controls.Add(this.playerEnm2Swatch);
+            this.playerColorsGroup.Controls.Add(this.playerOre2Swatch);
+            this.playerColorsGroup.Controls.Add(this.playerEnm1Swatch);
+            this.playerColorsGroup.Controls.Add(this.playerOre1Swatch);
+            this.playerColorsGroup.Controls.Add(this.playerTreLabel);
+            this.playerColorsGroup.Controls.Add(this.playerEnmLabel);
+            this.playerColorsGroup.Controls.Add(this.playerOreLabel);
+            this.playerColorsGroup.Location = new Point(0, 4);
+            this.playerColorsGroup.Name = ReponseQueue.StartFilter(95374);
+            this.playerColorsGroup.Size = new Size(262, 80);
+            this.playerColorsGroup.TabIndex = 1;
+            this.playerColorsGroup.TabStop = false;
+            this.playerColorsGroup.Text = ReponseQueue.StartFilter(95416);
+            this.playerTre2Swatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.playerTre2Swatch.BorderStyle = BorderStyle.FixedSingle;
+            this.playerTre2Swatch.Location = new Point(240, 60);
+            this.playerTre2Swatch.Name = ReponseQueue.StartFilter(95432);
+            this.playerTre2Swatch.Size = new Size(16, 16);
+            this.playerTre2Swatch.TabIndex = 8;
+            this.playerTre2Swatch.TabStop = false;
+            this.playerTre2Swatch.Tag = ReponseQueue.StartFilter(95482);
+            this.playerTre2Swatch.Click += ColorSwatch_Click;
+            this.playerTre1Swatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.playerTre1Swatch.BorderStyle = BorderStyle.FixedSingle;
+            this.playerTre1Swatch.Location = new Point(218, 60);
+            this.playerTre1Swatch.Name = ReponseQueue.StartFilter(95504);
+            this.playerTre1Swatch.Size = new Size(16, 16);
+            this.playerTre1Swatch.TabIndex = 7;
+            this.playerTre1Swatch.TabStop = false;
+            this.playerTre1Swatch.Tag = ReponseQueue.StartFilter(95554);
+            this.playerTre1Swatch.Click += ColorSwatch_Click;
+            this.playerEnm2Swatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.playerEnm2Swatch.BorderStyle = BorderStyle.FixedSingle;
+            this.playerEnm2Swatch.Location = new Point(240, 40);
+            this.playerEnm2Swatch.Name = ReponseQueue.StartFilter(95576);
+            this.playerEnm2Swatch.Size = new Size(16, 16);
+            this.playerEnm2Swatch.TabIndex = 6;
+            this.playerEnm2Swatch.TabStop = false;
+            this.playerEnm2Swatch.Tag = ReponseQueue.StartFilter(95626);
+            this.playerEnm2Swatch.Click += ColorSwatch_Click;
+            this.playerOre2Swatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.playerOre2Swatch.BorderStyle = BorderStyle.FixedSingle;
+            this.playerOre2Swatch.Location = new Point(240, 20);
+            this.playerOre2Swatch.Name = ReponseQueue.StartFilter(95648);
+            this.playerOre2Swatch.Size = new Size(16, 16);
+            this.playerOre2Swatch.TabIndex = 5;
+            this.playerOre2Swatch.TabStop = false;
+            this.playerOre2Swatch.Tag = ReponseQueue.StartFilter(95698);
+            this.playerOre2Swatch.Click += ColorSwatch_Click;
+            this.playerEnm1Swatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.playerEnm1Swatch.BorderStyle = BorderStyle.FixedSingle;
+            this.playerEnm1Swatch.Location = new Point(218, 40);
+            this.playerEnm1Swatch.Name = ReponseQueue.StartFilter(95720);
+            this.playerEnm1Swatch.Size = new Size(16, 16);
+            this.playerEnm1Swatch.TabIndex = 4;
+            this.playerEnm1Swatch.TabStop = false;
+            this.playerEnm1Swatch.Tag = ReponseQueue.StartFilter(95770);
+            this.playerEnm1Swatch.Click += ColorSwatch_Click;
+            this.playerOre1Swatch.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
+            this.playerOre1Swatch.BorderStyle = BorderStyle.FixedSingle;
+            this.playerOre1Swatch.Location = new Point(218, 20);
+            this.playerOre1Swatch.Name = ReponseQueue.StartFilter(95792);
+            this.playerOre1Swatch.Size = new Size(16, 16);
+            this.playerOre1Swatch.TabIndex = 3;
+            this.playerOre1Swatch.TabStop = false;
+            this.playerOre1Swatch.Tag = ReponseQueue.StartFilter(95842);
+            this.playerOre1Swatch.Click += ColorSwatch_Click;
+            this.playerTreLabel.AutoSize = true;
+            this.playerTreLabel.Location = new Point(5, 60);
+            this.playerTreLabel.Name = ReponseQueue.StartFilter(95864);
+            this.playerTreLabel.Size = new Size(59, 13);
+            this.playerTreLabel.TabIndex = 2;
+            this.playerTreLabel.Text = ReponseQueue.StartFilter(95882);
+            this.playerEnmLabel.AutoSize = true;
+            this.playerEnmLabel.Location = new Point(5, 40);
+            this.playerEnmLabel.Name = ReponseQueue.StartFilter(95906);
+            this.playerEnmLabel.Size = new Size(64, 13);
+            this.playerEnmLabel.TabIndex = 1;
+            this.playerEnmLabel.Text = ReponseQueue.StartFilter(95922);
+            this.playerOreLabel.AutoSize = true;
+            this.playerOreLabel.Location = new Point(5, 20);
+            this.playerOreLabel.Name = ReponseQueue.StartFilter(78792);
+            this.playerOreLabel.Size = new Size(60, 13);
+            this.playerOreLabel.TabIndex = 0;
+            this.playerOreLabel.Text = ReponseQueue.StartFilter(95946);
+            this.captureTimer.Tick += CaptureTimer_Tick;
             // SolidColorOnly keeps picked colours solid, so the swatches and drawn overlays show
             // exactly the colour stored.
-            this._ProxyParser.AnyColor = true;
-            this._ProxyParser.FullOpen = true;
-            this._ProxyParser.SolidColorOnly = true;
-            this.m_ManagerParser.AutoSize = true;
-            this.m_ManagerParser.Location = new Point(187, 403);
-            this.m_ManagerParser.Name = ReponseQueue.StartFilter(95970);
-            this.m_ManagerParser.Size = new Size(78, 13);
-            this.m_ManagerParser.TabIndex = 24;
-            this.m_ManagerParser.Text = ReponseQueue.StartFilter(95988);
+            this.colorDialog.AnyColor = true;
+            this.colorDialog.FullOpen = true;
+            this.colorDialog.SolidColorOnly = true;
+            this.firstRegionNoteLabel.AutoSize = true;
+            this.firstRegionNoteLabel.Location = new Point(187, 403);
+            this.firstRegionNoteLabel.Name = ReponseQueue.StartFilter(95970);
+            this.firstRegionNoteLabel.Size = new Size(78, 13);
+            this.firstRegionNoteLabel.TabIndex = 24;
+            this.firstRegionNoteLabel.Text = ReponseQueue.StartFilter(95988);
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
             base.ClientSize = new Size(296, 487);
-            base.Controls.Add(this.workerCandidate);
+            base.Controls.Add(this.tabControl);
             base.Icon = (Icon)componentResourceManager.GetObject(ReponseQueue.StartFilter(56850));
             base.Name = ReponseQueue.StartFilter(96022);
             this.Text = ReponseQueue.StartFilter(96022);
             // The user's close is intercepted to hide the window instead of disposing it.
-            base.FormClosing += InstantiateIdentifier;
-            this.workerCandidate.ResumeLayout(false);
-            this.m_RepositoryParser.ResumeLayout(false);
-            this.m_RepositoryParser.PerformLayout();
-            this.m_ReponseParser.ResumeLayout(false);
-            this.m_ReponseParser.PerformLayout();
+            base.FormClosing += GlobalCandidate_FormClosing;
+            this.tabControl.ResumeLayout(false);
+            this.generalTab.ResumeLayout(false);
+            this.generalTab.PerformLayout();
+            this.screenshotGroup.ResumeLayout(false);
+            this.screenshotGroup.PerformLayout();
             this.m_RequestParser.ResumeLayout(false);
             this.m_RequestParser.PerformLayout();
             this.roleParser.ResumeLayout(false);
             this.roleParser.PerformLayout();
-            this._AdvisorCandidate.ResumeLayout(false);
-            this._AdvisorCandidate.PerformLayout();
-            this.m_InitializerCandidate.ResumeLayout(false);
-            this.m_InitializerCandidate.PerformLayout();
+            this.hotKeysTab.ResumeLayout(false);
+            this.hotKeysTab.PerformLayout();
+            this.hotKeysGroup.ResumeLayout(false);
+            this.hotKeysGroup.PerformLayout();
             this.candidateParser.ResumeLayout(false);
             this.candidateParser.PerformLayout();
             this.iteratorParser.ResumeLayout(false);
             this.iteratorParser.PerformLayout();
-            this.listenerParser.ResumeLayout(false);
-            this.listenerParser.PerformLayout();
-            this.poolParser.ResumeLayout(false);
-            this.poolParser.PerformLayout();
-            this.predicateParser.ResumeLayout(false);
-            this.predicateParser.PerformLayout();
-            this.templateParser.ResumeLayout(false);
-            this.templateParser.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)this._DispatcherParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this._DescriptorParser).EndInit();
-            this._WatcherParser.ResumeLayout(false);
-            this.issuerParser.ResumeLayout(false);
-            this.proccesorParser.ResumeLayout(false);
-            this.proccesorParser.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)this._MessageParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this.authenticationParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this.m_CreatorParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this.m_DatabaseParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this._ConnectionParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this._SerializerParser).EndInit();
-            this._EventParser.ResumeLayout(false);
-            this._EventParser.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)this.m_PublisherParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this.clientParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this.m_ConfigurationParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this.m_StatusParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this._ConsumerParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this.codeParser).EndInit();
-            this._BaseParser.ResumeLayout(false);
-            this._BaseParser.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)this.printerParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this.m_ObjectParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this.m_FieldParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this._VisitorParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this._InstanceParser).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this._ParameterParser).EndInit();
+            this.voiceTab.ResumeLayout(false);
+            this.voiceTab.PerformLayout();
+            this.voiceClaimDataGroup.ResumeLayout(false);
+            this.voiceClaimDataGroup.PerformLayout();
+            this.voiceAlertsGroup.ResumeLayout(false);
+            this.voiceAlertsGroup.PerformLayout();
+            this.autoTab.ResumeLayout(false);
+            this.autoTab.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)this.balanceIndicator).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.calibrationPictureBox).EndInit();
+            this.colorsTab.ResumeLayout(false);
+            this.colorsPanel.ResumeLayout(false);
+            this.mapColorsGroup.ResumeLayout(false);
+            this.mapColorsGroup.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)this.hexDistYSwatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.hexDistXSwatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.hexVectorSwatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.hexGridSwatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.dropToClaim2Swatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.dropToClaim1Swatch).EndInit();
+            this.dropColorsGroup.ResumeLayout(false);
+            this.dropColorsGroup.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)this.dropTre2Swatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.dropTre1Swatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.dropEnm2Swatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.dropOre2Swatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.dropEnm1Swatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.dropOre1Swatch).EndInit();
+            this.playerColorsGroup.ResumeLayout(false);
+            this.playerColorsGroup.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)this.playerTre2Swatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.playerTre1Swatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.playerEnm2Swatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.playerOre2Swatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.playerEnm1Swatch).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.playerOre1Swatch).EndInit();
             base.ResumeLayout(false);
         }
 
         /// <summary>
-        /// Signature used to re-post InitIdentifier through BeginInvoke.
+        /// Signature used to re-post OnHotKeysChanged through BeginInvoke.
         /// </summary>
-        private delegate void CandidateQueue(object sender, EventArgs e);
+        private delegate void EventCallback(object sender, EventArgs e);
     }
 }
