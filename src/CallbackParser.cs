@@ -9,7 +9,7 @@ namespace @void
     /// </summary>
     class CallbackParser : Microsoft.VisualBasic.ApplicationServices.WindowsFormsApplicationBase
     {
-        private ReadOnlyCollection<string> errorParser;
+        private ReadOnlyCollection<string> commandLine;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public CallbackParser()
@@ -22,10 +22,10 @@ namespace @void
 
         // 第一次打开程序实例时执行
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected override bool OnStartup(StartupEventArgs info)
+        protected override bool OnStartup(StartupEventArgs eventArgs)
         {
-            DefineIdentifier();
-            errorParser = info.CommandLine;
+            StartProgram();
+            commandLine = eventArgs.CommandLine;
             // Returning false tells the framework not to continue with a normal startup, so no
             // main form is created from here.
             return false;
@@ -33,18 +33,18 @@ namespace @void
 
         // 重复打开时执行
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected override void OnStartupNextInstance(StartupNextInstanceEventArgs instance)
+        protected override void OnStartupNextInstance(StartupNextInstanceEventArgs eventArgs)
         {
             // Calling the base keeps the default behaviour for a repeat launch before its command
             // line replaces the stored one.
-            base.OnStartupNextInstance(instance);
+            base.OnStartupNextInstance(eventArgs);
 
             // 传递命令行参数
-            errorParser = instance.CommandLine;
+            commandLine = eventArgs.CommandLine;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void DefineIdentifier()
+        private void StartProgram()
         {
             System.Threading.Mutex mutex;
             if (ClientCandidate.StartIterator(System.Linq.Enumerable.ToArray(CommandLineArgs), out mutex))
