@@ -729,7 +729,7 @@ namespace @void
                 // debug
                 if (i > 0)
                 {
-                    ClientCandidate.m_PrinterCandidate.TraceEvent(TraceEventType.Information, 101, DateTime.Now.ToString() + ReponseQueue.StartFilter(12394) + i.ToString() + ReponseQueue.StartFilter(12474));
+                    ClientCandidate.programTrace.TraceEvent(TraceEventType.Information, 101, DateTime.Now.ToString() + ReponseQueue.StartFilter(12394) + i.ToString() + ReponseQueue.StartFilter(12474));
                 }
             }
 
@@ -779,7 +779,7 @@ namespace @void
                                             }
                                         }
                                         catch (Exception ex) { 
-                                             ClientCandidate.m_PrinterCandidate.TraceEvent(TraceEventType.Critical, 105, DateTime.Now.ToString() + ReponseQueue.StartFilter(14404) + @PrinterAttribute.serialQuery.ToString() + ReponseQueue.StartFilter(14474) + global.ToString() + ReponseQueue.StartFilter(14524) + ex.ToString());
+                                             ClientCandidate.programTrace.TraceEvent(TraceEventType.Critical, 105, DateTime.Now.ToString() + ReponseQueue.StartFilter(14404) + @PrinterAttribute.serialQuery.ToString() + ReponseQueue.StartFilter(14474) + global.ToString() + ReponseQueue.StartFilter(14524) + ex.ToString());
                                              PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(14550), ex); 
                                         }
 
@@ -812,7 +812,7 @@ namespace @void
             #endregion
         }
         catch (Exception ex) { 
-             ClientCandidate.m_PrinterCandidate.TraceEvent(TraceEventType.Critical, 106, DateTime.Now.ToString() + ReponseQueue.StartFilter(14608) + ex.ToString()); 
+             ClientCandidate.programTrace.TraceEvent(TraceEventType.Critical, 106, DateTime.Now.ToString() + ReponseQueue.StartFilter(14608) + ex.ToString()); 
              PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(14706), ex); 
         }
     }

@@ -157,7 +157,7 @@ namespace @void
                 var pollTotal = 0;
                 var pushTotal = 0;
                 var messages = 0;
-                ClientCandidate._ComposerCandidate.TraceEvent(TraceEventType.Start, 0,
+                ClientCandidate.readerTrace.TraceEvent(TraceEventType.Start, 0,
                     DateTime.Now + ReponseQueue.StartFilter(65026));
                 // Measures the statistics window. A summary is only written once more than 5000 ms
                 // have passed.
@@ -400,7 +400,7 @@ namespace @void
                                                     // not every successful pass.
                                                     if (!threads)
                                                     {
-                                                        ClientCandidate._ComposerCandidate.TraceEvent(
+                                                        ClientCandidate.readerTrace.TraceEvent(
                                                             TraceEventType.Information
                                                             , 103, DateTime.Now +
                                                                    ReponseQueue.StartFilter(65190)
@@ -420,7 +420,7 @@ namespace @void
                                                     _RepositoryThread = m_PolicyThread;
                                                     if (threads)
                                                     {
-                                                        ClientCandidate._ComposerCandidate.TraceEvent(
+                                                        ClientCandidate.readerTrace.TraceEvent(
                                                             TraceEventType.Information, 104, DateTime.Now +
                                                                                              ReponseQueue.StartFilter(65334)
                                                                                              + rank2A +
@@ -460,7 +460,7 @@ namespace @void
                                                 attackPoint = _SourceThread;
                                                 if (!records)
                                                 {
-                                                    ClientCandidate._ComposerCandidate.TraceEvent(
+                                                    ClientCandidate.readerTrace.TraceEvent(
                                                         TraceEventType.Information, 202, DateTime.Now +
                                                                                          ReponseQueue.StartFilter(65444)
                                                                                          + attackPoint);
@@ -477,7 +477,7 @@ namespace @void
                                                     // had none or the anchor moved.
                                                     if (!records || attackPoint != _SourceThread & records)
                                                     {
-                                                        ClientCandidate._ComposerCandidate.TraceEvent(
+                                                        ClientCandidate.readerTrace.TraceEvent(
                                                             TraceEventType.Information, 202, DateTime.Now +
                                                                                              ReponseQueue.StartFilter(65444)
                                                                                              + attackPoint);
@@ -616,7 +616,7 @@ namespace @void
                                                             _SourceThread.Y + 46))
                                                         {
                                                             invocationThread = Side.Visit;
-                                                            ClientCandidate._ComposerCandidate.TraceEvent(
+                                                            ClientCandidate.readerTrace.TraceEvent(
                                                                 TraceEventType.Information, 203, DateTime.Now +
                                                                                                  ReponseQueue.StartFilter(65540));
                                                         }
@@ -631,7 +631,7 @@ namespace @void
                                                             _SourceThread.Y + 46))
                                                         {
                                                             invocationThread = Side.Delete;
-                                                            ClientCandidate._ComposerCandidate.TraceEvent(
+                                                            ClientCandidate.readerTrace.TraceEvent(
                                                                 TraceEventType.Information, 204, DateTime.Now +
                                                                                                  ReponseQueue.StartFilter(65594));
                                                         }
@@ -657,12 +657,12 @@ namespace @void
                                                             // the change into Enable or Run, and the choices are
                                                             // traced.
                                                             if (clickLogin)
-                                                                ClientCandidate.configurationCandidate.LoginMock();
+                                                                ClientCandidate.mainWindow.LoginMock();
                                                             if (clickSettings)
-                                                                ClientCandidate.configurationCandidate.MoveMock();
+                                                                ClientCandidate.mainWindow.MoveMock();
                                                             if (clickStop)
-                                                                ClientCandidate.configurationCandidate.StopMock();
-                                                            ClientCandidate._ComposerCandidate.TraceEvent(
+                                                                ClientCandidate.mainWindow.StopMock();
+                                                            ClientCandidate.readerTrace.TraceEvent(
                                                                 TraceEventType.Information, 206, DateTime.Now +
                                                                                                  ReponseQueue.StartFilter(65676) +
                                                                                                  (clickLogin
@@ -689,7 +689,7 @@ namespace @void
                                             }
                                             else if (records)
                                             {
-                                                ClientCandidate._ComposerCandidate.TraceEvent(TraceEventType.Information
+                                                ClientCandidate.readerTrace.TraceEvent(TraceEventType.Information
                                                     , 201, DateTime.Now + ReponseQueue.StartFilter(65770));
                                                 records = false;
                                             }
@@ -717,7 +717,7 @@ namespace @void
                                                 retPoint = _EntityThread;
                                                 if (!action)
                                                 {
-                                                    ClientCandidate._ComposerCandidate.TraceEvent(
+                                                    ClientCandidate.readerTrace.TraceEvent(
                                                         TraceEventType.Information, 202, DateTime.Now +
                                                                                          ReponseQueue.StartFilter(65840)
                                                                                          + retPoint);
@@ -732,7 +732,7 @@ namespace @void
                                                 {
                                                     if (!action || retPoint != _EntityThread & action)
                                                     {
-                                                        ClientCandidate._ComposerCandidate.TraceEvent(
+                                                        ClientCandidate.readerTrace.TraceEvent(
                                                             TraceEventType.Information, 302, DateTime.Now +
                                                                                              ReponseQueue.StartFilter(65840)
                                                                                              + retPoint);
@@ -756,9 +756,9 @@ namespace @void
                                                     doneSomething = true;
                                                     // The claim is traced only when InterruptMock
                                                     // reports it was stored.
-                                                    if (ClientCandidate.configurationCandidate.InterruptMock(
+                                                    if (ClientCandidate.mainWindow.InterruptMock(
                                                         page))
-                                                        ClientCandidate._ComposerCandidate.TraceEvent(
+                                                        ClientCandidate.readerTrace.TraceEvent(
                                                             TraceEventType.Information, 303, DateTime.Now +
                                                                                              ReponseQueue.StartFilter(65942)
                                                                                              + page._Thread +
@@ -773,7 +773,7 @@ namespace @void
                                             }
                                             else if (action)
                                             {
-                                                ClientCandidate._ComposerCandidate.TraceEvent(
+                                                ClientCandidate.readerTrace.TraceEvent(
                                                     TraceEventType.Information, 301, DateTime.Now +
                                                                                      ReponseQueue.StartFilter(66136));
                                                 action = false;
@@ -843,7 +843,7 @@ namespace @void
                         {
                             if (DateTime.Now.Second == 0)
                             {
-                                ClientCandidate._ComposerCandidate.TraceEvent(
+                                ClientCandidate.readerTrace.TraceEvent(
                                     TraceEventType.Information, 402, DateTime.Now +
                                                                      ReponseQueue.StartFilter(66214) +
                                                                      string.Format(ReponseQueue.StartFilter(66284),
@@ -940,24 +940,24 @@ namespace @void
                     {
                         // A failing pass is logged and the loop goes on. Only the stop flag ends
                         // the loop.
-                        ClientCandidate._ComposerCandidate.TraceEvent(TraceEventType.Error, 13,
+                        ClientCandidate.readerTrace.TraceEvent(TraceEventType.Error, 13,
                             DateTime.Now + ReponseQueue.StartFilter(66478) + ex);
                         PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(66580), ex);
                     }
                 }
 
-                ClientCandidate._ComposerCandidate.TraceEvent(TraceEventType.Stop, 91,
+                ClientCandidate.readerTrace.TraceEvent(TraceEventType.Stop, 91,
                     DateTime.Now + ReponseQueue.StartFilter(66652));
             }
             catch (Exception ex)
             {
-                ClientCandidate._ComposerCandidate.TraceEvent(TraceEventType.Error, 12,
+                ClientCandidate.readerTrace.TraceEvent(TraceEventType.Error, 12,
                     DateTime.Now + ReponseQueue.StartFilter(66694) + ex);
                 PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(66770), ex);
             }
             finally
             {
-                ClientCandidate._ComposerCandidate.TraceEvent(TraceEventType.Stop, 90,
+                ClientCandidate.readerTrace.TraceEvent(TraceEventType.Stop, 90,
                     DateTime.Now + ReponseQueue.StartFilter(66862));
                 // Set in finally so waiting code learns the loop has ended, even after an outer
                 // exception.
@@ -976,7 +976,7 @@ namespace @void
                 if (spec == PredicateCandidate._ObserverCandidate.m_Tests[i]
                     && i != PredicateCandidate.bridgeCandidate.LoginParser())
                 {
-                    ClientCandidate._ComposerCandidate.TraceEvent(TraceEventType.Information,
+                    ClientCandidate.readerTrace.TraceEvent(TraceEventType.Information,
                         401, DateTime.Now + ReponseQueue.StartFilter(66942)
                                           + spec
                                           + (PredicateCandidate.refCandidate.DisableRecord()

@@ -47,8 +47,8 @@ namespace @void
         private void StartProgram()
         {
             System.Threading.Mutex mutex;
-            if (ClientCandidate.StartIterator(System.Linq.Enumerable.ToArray(CommandLineArgs), out mutex))
-                ClientCandidate.RunIterator(form => MainForm = form);
+            if (ClientCandidate.RunStartupChecks(System.Linq.Enumerable.ToArray(CommandLineArgs), out mutex))
+                ClientCandidate.RunLoginAndMainWindow(form => MainForm = form);
             System.GC.KeepAlive(mutex);
         }
     }

@@ -12,11 +12,11 @@ namespace @void
     /// </summary>
     static class ClientCandidate
     {
-        internal static TraceSource m_PrinterCandidate = new TraceSource("DrasaNia", SourceLevels.All);
-        internal static TraceSource objectCandidate = new TraceSource("DrasaNia.Store", SourceLevels.All);
-        internal static TraceSource _ComposerCandidate = new TraceSource("DrasaNia.Reader", SourceLevels.All);
-        internal static FacadeThread configurationCandidate;
-        internal static bool m_StatusCandidate;
+        internal static TraceSource programTrace = new TraceSource("DrasaNia", SourceLevels.All);
+        internal static TraceSource storeTrace = new TraceSource("DrasaNia.Store", SourceLevels.All);
+        internal static TraceSource readerTrace = new TraceSource("DrasaNia.Reader", SourceLevels.All);
+        internal static FacadeThread mainWindow;
+        internal static bool logOutRequested;
 
         [STAThread]
         internal static void Main(string[] args)
@@ -53,7 +53,7 @@ namespace @void
         /// Runs the start-up checks in the order of their codes; false when one fails. Mutex is
         /// kept for the program's life.
         /// </summary>
-        internal static bool StartIterator(string[] args, out Mutex mutex)
+        internal static bool RunStartupChecks(string[] args, out Mutex mutex)
         {
             mutex = null;
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
@@ -85,22 +85,22 @@ namespace @void
         /// <summary>
         /// Login, then the main window until it closes; after a log-out the program starts afresh.
         /// </summary>
-        internal static void RunIterator(Action<Form> setMainForm)
+        internal static void RunLoginAndMainWindow(Action<Form> setMainForm)
         {
-            m_StatusCandidate = false;
+            logOutRequested = false;
             using (var login = new SerializerThread())
             {
                 if (login.ShowDialog() != DialogResult.OK)
                     return;
             }
-            configurationCandidate = new FacadeThread();
-            setMainForm(configurationCandidate);
+            mainWindow = new FacadeThread();
+            setMainForm(mainWindow);
             var workers = new WorkerRecord();
             workers.StartThreads();
-            Application.Run(configurationCandidate);
+            Application.Run(mainWindow);
             workers.StopThreads();
             PredicateCandidate.importerCandidate.Save();
-            if (m_StatusCandidate)
+            if (logOutRequested)
                 Application.Restart();
         }
     }

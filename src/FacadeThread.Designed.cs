@@ -333,7 +333,7 @@ internal class FacadeThread : Form{
         // A cancelled run means FindMock cancelled it during shutdown. The close is therefore
         // repeated here through the form reference held by ClientCandidate.
         if (selection.Cancelled)
-            ClientCandidate.configurationCandidate.Close();
+            ClientCandidate.mainWindow.Close();
     }
 
     /// <summary>
@@ -940,14 +940,14 @@ internal class FacadeThread : Form{
     }
 
     /// <summary>
-    /// Clears the stored login and auto-login, and sets m_StatusCandidate before closing. The flag
+    /// Clears the stored login and auto-login, and sets logOutRequested before closing. The flag
     /// is therefore in place before any closing logic runs.
     /// </summary>
     private void ViewMock(object def, EventArgs pol){
         PredicateCandidate.importerCandidate.Login_UserName = "";
         PredicateCandidate.importerCandidate.Login_Password = "";
         PredicateCandidate.importerCandidate.Login_AutoLog = false;
-        ClientCandidate.m_StatusCandidate = true;
+        ClientCandidate.logOutRequested = true;
         Close();
     }
 
@@ -959,14 +959,14 @@ internal class FacadeThread : Form{
     private void FindMock(object sender, FormClosingEventArgs reg){
         if (!_BaseThread.Enabled){
             PredicateCandidate.importerCandidate.Window_Position_Main = PredicateCandidate.importerCandidate.GetRecord(this);
-            PredicateCandidate.importerCandidate.Window_Position_Map = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate._AnnotationThread);
-            PredicateCandidate.importerCandidate.Window_Position_Filters = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.m_DicThread);
-            PredicateCandidate.importerCandidate.Window_Position_Tools = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate._DecoratorThread);
-            PredicateCandidate.importerCandidate.Window_Position_Runs = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.m_InterceptorThread);
-            PredicateCandidate.importerCandidate.Window_Position_Stats = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.serverThread);
-            PredicateCandidate.importerCandidate.Window_Position_Store = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.listenerThread);
-            PredicateCandidate.importerCandidate.Window_Position_Settings = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate._PrototypeThread);
-            PredicateCandidate.importerCandidate.Window_Position_PeriodicTable = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.m_TaskThread);
+            PredicateCandidate.importerCandidate.Window_Position_Map = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.mainWindow._AnnotationThread);
+            PredicateCandidate.importerCandidate.Window_Position_Filters = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.mainWindow.m_DicThread);
+            PredicateCandidate.importerCandidate.Window_Position_Tools = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.mainWindow._DecoratorThread);
+            PredicateCandidate.importerCandidate.Window_Position_Runs = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.mainWindow.m_InterceptorThread);
+            PredicateCandidate.importerCandidate.Window_Position_Stats = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.mainWindow.serverThread);
+            PredicateCandidate.importerCandidate.Window_Position_Store = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.mainWindow.listenerThread);
+            PredicateCandidate.importerCandidate.Window_Position_Settings = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.mainWindow._PrototypeThread);
+            PredicateCandidate.importerCandidate.Window_Position_PeriodicTable = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.mainWindow.m_TaskThread);
             RestartMock();
             _BaseThread.Start();
         }

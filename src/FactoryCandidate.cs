@@ -27,17 +27,17 @@ namespace @void
                         if (bindings.RestartParser() != 0)
                             bindings.CalcParser(key);
                         else if (key == bindings.ManageParser())
-                            ClientCandidate.configurationCandidate.LoginMock();
+                            ClientCandidate.mainWindow.LoginMock();
                         else if (key == bindings.PrintParser())
-                            ClientCandidate.configurationCandidate.MoveMock();
+                            ClientCandidate.mainWindow.MoveMock();
                         else if (key == bindings.ResolveAttribute())
-                            ClientCandidate.configurationCandidate.StopMock();
+                            ClientCandidate.mainWindow.StopMock();
                         else if (key == bindings.UpdateAttribute())
-                            ClientCandidate.configurationCandidate.CustomizeMock();
+                            ClientCandidate.mainWindow.CustomizeMock();
                         else if (key == bindings.PopAttribute())
-                            ClientCandidate.configurationCandidate.GetMock();
+                            ClientCandidate.mainWindow.GetMock();
                         else if (key == bindings.AssetAttribute())
-                            ClientCandidate.configurationCandidate.ForgotMock();
+                            ClientCandidate.mainWindow.ForgotMock();
                     }
                     Thread.Sleep(50);
                 }

@@ -390,15 +390,15 @@ namespace @void
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OverlayButton_Click(object sender, EventArgs e)
         {
-            if (!ClientCandidate.configurationCandidate._AnnotationThread.Visible)
+            if (!ClientCandidate.mainWindow._AnnotationThread.Visible)
             {
-                ClientCandidate.configurationCandidate._AnnotationThread.Show();
-                ClientCandidate.configurationCandidate._AnnotationThread.Invalidate();
-                ClientCandidate.configurationCandidate._AnnotationThread.Update();
+                ClientCandidate.mainWindow._AnnotationThread.Show();
+                ClientCandidate.mainWindow._AnnotationThread.Invalidate();
+                ClientCandidate.mainWindow._AnnotationThread.Update();
             }
             else
             {
-                ClientCandidate.configurationCandidate._AnnotationThread.Hide();
+                ClientCandidate.mainWindow._AnnotationThread.Hide();
             }
         }
 

@@ -19,7 +19,7 @@ namespace @void
         /// </summary>
         internal static Keys[] ReadKeys()
         {
-            FacadeThread window = ClientCandidate.configurationCandidate;
+            FacadeThread window = ClientCandidate.mainWindow;
             if (!registered && window != null && window.IsHandleCreated)
             {
                 registered = true;

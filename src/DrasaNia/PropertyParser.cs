@@ -593,7 +593,7 @@ namespace DrasaNia
         internal static bool decoratorAttribute;
         internal static void SearchInvocation()
         {
-            ClientCandidate.m_PrinterCandidate.TraceEvent(System.Diagnostics.TraceEventType.Start, 0, System.DateTime.Now.ToString() + " - Starting CheckUnplayed");
+            ClientCandidate.programTrace.TraceEvent(System.Diagnostics.TraceEventType.Start, 0, System.DateTime.Now.ToString() + " - Starting CheckUnplayed");
             // Runs until configAttribute is set by another thread. The work is done only while
             // m_Process is true, but the wait still happens every pass.
             while (!configAttribute)
@@ -614,7 +614,7 @@ namespace DrasaNia
                     }
                 }
             }
-            ClientCandidate.m_PrinterCandidate.TraceEvent(System.Diagnostics.TraceEventType.Stop, 90, System.DateTime.Now.ToString() + " - Finishing CheckUnplayed");
+            ClientCandidate.programTrace.TraceEvent(System.Diagnostics.TraceEventType.Stop, 90, System.DateTime.Now.ToString() + " - Finishing CheckUnplayed");
             // Set only after the loop ends and the stop trace is written, so a waiter polling this
             // flag knows the loop has fully finished.
             _ListenerAttribute = true;
@@ -622,7 +622,7 @@ namespace DrasaNia
 
         internal static void RateInvocation()
         {
-            ClientCandidate.objectCandidate.TraceEvent(System.Diagnostics.TraceEventType.Start, 0, System.DateTime.Now.ToString() + " - Starting FetchCovers");
+            ClientCandidate.storeTrace.TraceEvent(System.Diagnostics.TraceEventType.Start, 0, System.DateTime.Now.ToString() + " - Starting FetchCovers");
             while (!configAttribute)
             {
                 if (PredicateCandidate._ObserverCandidate.m_Process)
@@ -640,7 +640,7 @@ namespace DrasaNia
                     }
                 }
             }
-            ClientCandidate.objectCandidate.TraceEvent(System.Diagnostics.TraceEventType.Stop, 90, System.DateTime.Now.ToString() + " - Finishing FetchCovers");
+            ClientCandidate.storeTrace.TraceEvent(System.Diagnostics.TraceEventType.Stop, 90, System.DateTime.Now.ToString() + " - Finishing FetchCovers");
             // Set only after the loop ends, as the completion signal for RateInvocation.
             decoratorAttribute = true;
         }

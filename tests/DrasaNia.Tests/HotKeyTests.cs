@@ -15,13 +15,13 @@ namespace DrasaNia.Tests
         {
             Sta.Run(() =>
             {
-                FacadeThread before = ClientCandidate.configurationCandidate;
+                FacadeThread before = ClientCandidate.mainWindow;
                 var window = new FacadeThread();
                 var loop = new Thread(FactoryCandidate.CalcIterator) { IsBackground = true };
                 try
                 {
                     IntPtr handle = window.Handle;
-                    ClientCandidate.configurationCandidate = window;
+                    ClientCandidate.mainWindow = window;
                     FactoryCandidate._ModelCandidate = false;
                     loop.Start();
                     body(window);
@@ -32,7 +32,7 @@ namespace DrasaNia.Tests
                     if (loop.IsAlive) loop.Join();
                     FactoryCandidate._ModelCandidate = false;
                     FactoryCandidate.m_ExpressionCandidate = false;
-                    ClientCandidate.configurationCandidate = before;
+                    ClientCandidate.mainWindow = before;
                     window.Dispose();
                 }
             });

@@ -32,7 +32,7 @@ namespace DrasaNia.Tests
             Sta.Run(() =>
             {
                 Mutex mutex;
-                Assert.True(ClientCandidate.StartIterator(new[] { "hidden" }, out mutex));
+                Assert.True(ClientCandidate.RunStartupChecks(new[] { "hidden" }, out mutex));
                 Assert.NotNull(mutex);
 
                 // A saved auto-login logs in as the login window loads.
@@ -43,7 +43,7 @@ namespace DrasaNia.Tests
                 int toggled = 0;
                 Form main = null;
                 Exception failure = null;
-                ClientCandidate.RunIterator(form =>
+                ClientCandidate.RunLoginAndMainWindow(form =>
                 {
                     main = form;
                     form.Shown += (s, e) =>
@@ -70,7 +70,7 @@ namespace DrasaNia.Tests
                 });
                 if (failure != null)
                     throw failure;
-                Assert.Same(main, ClientCandidate.configurationCandidate);
+                Assert.Same(main, ClientCandidate.mainWindow);
                 Assert.Equal("player", PredicateCandidate.bridgeCandidate.InsertParser());
                 Assert.Equal(7, toggled); // each of the toolbar's seven buttons
                 Assert.True(BroadcasterHelper.m_StructHelper && IssuerCandidate.m_AttrCandidate, "worker threads stopped");
