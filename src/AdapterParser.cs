@@ -20,7 +20,7 @@ namespace @void
         {
             try
             {
-                if (PredicateCandidate.importerCandidate.Voice_Enable)
+                if (PredicateCandidate.preferences.Voice_Enable)
                 {
                     // 播放语音（异步）
                     m_InterpreterParser.Speak(value, SpeechVoiceSpeakFlags.SVSFlagsAsync);
@@ -30,7 +30,7 @@ namespace @void
             {
                 // After any COM failure, speech is switched off, so later calls do nothing until
                 // it is enabled again.
-                PredicateCandidate.importerCandidate.Voice_Enable = false;
+                PredicateCandidate.preferences.Voice_Enable = false;
             }
         }
     }

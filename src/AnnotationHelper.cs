@@ -24,7 +24,7 @@ namespace @void
 
             InitializeComponent();
 
-            PredicateCandidate._ObserverCandidate.CalcReg(OnDataChanged);
+            PredicateCandidate.findsDatabase.CalcReg(OnDataChanged);
             PredicateCandidate.bridgeCandidate.PublishParser += OnSourceChanged;
 
             // m_Loaded is always false here on first construction, so the icons load at once when
@@ -74,9 +74,9 @@ namespace @void
         {
             // Icons are built only once the observer has data. Otherwise m_Loaded stays false, so
             // the next data change retries.
-            if (PredicateCandidate._ObserverCandidate.m_Process)
+            if (PredicateCandidate.findsDatabase.m_Process)
             {
-                m_SortedItems = new List<Publisher>(PredicateCandidate._ObserverCandidate.tag);
+                m_SortedItems = new List<Publisher>(PredicateCandidate.findsDatabase.tag);
                 m_SortedItems.Sort(delegate (Publisher first, Publisher second)
                 {
                     return first.m_Rules.CompareTo(second.m_Rules);
@@ -89,12 +89,12 @@ namespace @void
                 foreach (var item in m_SortedItems)
                 {
                     // Entries whose resource name matches either excluded value get no icon.
-                    if (PredicateCandidate._ObserverCandidate.interpreter[item.client] != ReponseQueue.StartFilter(62664) && PredicateCandidate._ObserverCandidate.interpreter[item.client] != ReponseQueue.StartFilter(8864))
+                    if (PredicateCandidate.findsDatabase.interpreter[item.client] != ReponseQueue.StartFilter(62664) && PredicateCandidate.findsDatabase.interpreter[item.client] != ReponseQueue.StartFilter(8864))
                     {
                         var picture = new PictureBox();
                         // The resource with the suffix is shown at rest, and the plain name is
                         // shown on hover. Both resources must exist.
-                        picture.Image = (Image)(Bitmap)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.client] + ReponseQueue.StartFilter(62670));
+                        picture.Image = (Image)(Bitmap)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate.findsDatabase.interpreter[item.client] + ReponseQueue.StartFilter(62670));
 
                         picture.Width = m_IconSize;
                         picture.Height = m_IconSize;
@@ -107,12 +107,12 @@ namespace @void
                         picture.MouseEnter += delegate (Object sender, EventArgs args)
                         {
                             using (((PictureBox)sender).Image)
-                                ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.client]);
+                                ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate.findsDatabase.interpreter[item.client]);
                         };
                         picture.MouseLeave += delegate (Object sender, EventArgs args)
                         {
                             using (((PictureBox)sender).Image)
-                                ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.client] + ReponseQueue.StartFilter(62670));
+                                ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate.findsDatabase.interpreter[item.client] + ReponseQueue.StartFilter(62670));
                         };
 
                         // Only items whose m_Composer matches the current bridge value are shown.
@@ -280,7 +280,7 @@ namespace @void
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(709, ex);
+                PredicateCandidate.LogError(709, ex);
             }
             return bestIndex;
         }
@@ -314,7 +314,7 @@ namespace @void
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(700, ex);
+                PredicateCandidate.LogError(700, ex);
                 return 0;
             }
         }
@@ -502,16 +502,16 @@ namespace @void
                     if (int.TryParse(numberText.Replace(ReponseQueue.StartFilter(62932), "").Trim(), out v.record))
                     {
                         v.m_Helper = -1;
-                        var callbackIndex = ProductHelper.ChangeQueue(callbackText.Replace(ReponseQueue.StartFilter(6), ReponseQueue.StartFilter(62926)).Replace(ReponseQueue.StartFilter(62938), ReponseQueue.StartFilter(62944)).Replace(ReponseQueue.StartFilter(56918), ReponseQueue.StartFilter(62944)).Split(new char[] { '(' })[0].Trim(), PredicateCandidate._ObserverCandidate._Callback);
+                        var callbackIndex = ProductHelper.ChangeQueue(callbackText.Replace(ReponseQueue.StartFilter(6), ReponseQueue.StartFilter(62926)).Replace(ReponseQueue.StartFilter(62938), ReponseQueue.StartFilter(62944)).Replace(ReponseQueue.StartFilter(56918), ReponseQueue.StartFilter(62944)).Split(new char[] { '(' })[0].Trim(), PredicateCandidate.findsDatabase._Callback);
                         // A result equal to the list length means no entry was within the distance
                         // threshold, so the method returns policy 3.
-                        if (callbackIndex == PredicateCandidate._ObserverCandidate._Callback.Length)
+                        if (callbackIndex == PredicateCandidate.findsDatabase._Callback.Length)
                         {
                             failure._Policy = 3;
                             return failure;
                         }
                         else
-                            _ = PredicateCandidate._ObserverCandidate._Callback[callbackIndex];
+                            _ = PredicateCandidate.findsDatabase._Callback[callbackIndex];
                         v.m_Helper = callbackIndex;
                         if (v.m_Helper == -1)
                         {
@@ -524,14 +524,14 @@ namespace @void
                             serviceText = serviceText.Replace(ReponseQueue.StartFilter(40618), ReponseQueue.StartFilter(8496));
                         }
 
-                        var serviceIndex = ProductHelper.ChangeQueue(serviceText.Trim(), PredicateCandidate._ObserverCandidate._Service);
-                        if (serviceIndex == PredicateCandidate._ObserverCandidate._Service.Length)
+                        var serviceIndex = ProductHelper.ChangeQueue(serviceText.Trim(), PredicateCandidate.findsDatabase._Service);
+                        if (serviceIndex == PredicateCandidate.findsDatabase._Service.Length)
                         {
                             failure._Policy = 4;
                             return failure;
                         }
                         else
-                            v._Thread = PredicateCandidate._ObserverCandidate._Service[serviceIndex];
+                            v._Thread = PredicateCandidate.findsDatabase._Service[serviceIndex];
                         v.m_Candidate = serviceIndex;
 
                         if (m_StrategyHelper)
@@ -599,14 +599,14 @@ namespace @void
                             var xText = coords[0].Trim().Replace(ReponseQueue.StartFilter(62902), ReponseQueue.StartFilter(146)).Replace(ReponseQueue.StartFilter(62908), ReponseQueue.StartFilter(158)).Replace(ReponseQueue.StartFilter(62914), ReponseQueue.StartFilter(62920)).Replace(ReponseQueue.StartFilter(62944), "");
                             var yText = coords[1].Trim().Replace(ReponseQueue.StartFilter(62902), ReponseQueue.StartFilter(146)).Replace(ReponseQueue.StartFilter(62908), ReponseQueue.StartFilter(158)).Replace(ReponseQueue.StartFilter(62914), ReponseQueue.StartFilter(62920));
                             var zText = coords[2].Trim().Replace(ReponseQueue.StartFilter(62902), ReponseQueue.StartFilter(146)).Replace(ReponseQueue.StartFilter(62908), ReponseQueue.StartFilter(158)).Replace(ReponseQueue.StartFilter(62914), ReponseQueue.StartFilter(62920)).Replace(ReponseQueue.StartFilter(19938), "");
-                            var testIndex = ProductHelper.ChangeQueue(nameAndCoords[0].Trim().Replace(ReponseQueue.StartFilter(62968), "").Replace(ReponseQueue.StartFilter(62982), ReponseQueue.StartFilter(62994)), PredicateCandidate._ObserverCandidate.m_Tests);
-                            if (testIndex == PredicateCandidate._ObserverCandidate.m_Tests.Length)
+                            var testIndex = ProductHelper.ChangeQueue(nameAndCoords[0].Trim().Replace(ReponseQueue.StartFilter(62968), "").Replace(ReponseQueue.StartFilter(62982), ReponseQueue.StartFilter(62994)), PredicateCandidate.findsDatabase.m_Tests);
+                            if (testIndex == PredicateCandidate.findsDatabase.m_Tests.Length)
                             {
                                 failure._Policy = 6;
                                 return failure;
                             }
                             else
-                                _ = PredicateCandidate._ObserverCandidate.m_Tests[testIndex];
+                                _ = PredicateCandidate.findsDatabase.m_Tests[testIndex];
                             v.attribute = testIndex;
                             if (int.TryParse(xText, out var xValue))
                             {
@@ -642,7 +642,7 @@ namespace @void
                             // already be among the drops of the current run. For example, a claim
                             // at (110, 100) seen from a player at (100, 100) with a maximum of 1
                             // is 10 away, which exceeds 5.
-                            if (Math.Sqrt(Math.Pow(v.m_Queue.X - PredicateCandidate.bridgeCandidate.VisitParser(), 2) + Math.Pow(v.m_Queue.Y - PredicateCandidate.bridgeCandidate.AddParser(), 2)) > 5 * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser()) && !PredicateCandidate._ObserverCandidate.CheckIfClaimInDropsOfCurrentRun(v, PredicateCandidate.schemaCandidate.NewReg().reponse))
+                            if (Math.Sqrt(Math.Pow(v.m_Queue.X - PredicateCandidate.bridgeCandidate.VisitParser(), 2) + Math.Pow(v.m_Queue.Y - PredicateCandidate.bridgeCandidate.AddParser(), 2)) > 5 * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser()) && !PredicateCandidate.findsDatabase.CheckIfClaimInDropsOfCurrentRun(v, PredicateCandidate.runSessions.NewReg().reponse))
                             {
                                 failure._Policy = 7;
                                 return failure;
@@ -670,7 +670,7 @@ namespace @void
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(710, ex);
+                PredicateCandidate.LogError(710, ex);
             }
 
             // This point is reached only after an exception, or when the number fails to parse.

@@ -784,14 +784,14 @@ namespace @void
                                         }
 
                                         int offIndex = 0;
-                                        lock (PredicateCandidate.refCandidate.m_ServerPage)
+                                        lock (PredicateCandidate.mapState.m_ServerPage)
                                         {
-                                            offIndex = PredicateCandidate.refCandidate.descriptorPage.FindIndex(@PrinterAttribute.AddFilter);
+                                            offIndex = PredicateCandidate.mapState.descriptorPage.FindIndex(@PrinterAttribute.AddFilter);
                                             if (offIndex >= 0)
                                             {
-                                                ClientHelper clientHelper = PredicateCandidate.refCandidate.descriptorPage[offIndex];
+                                                ClientHelper clientHelper = PredicateCandidate.mapState.descriptorPage[offIndex];
                                                 clientHelper.printerHelper = global;
-                                                PredicateCandidate.refCandidate.descriptorPage[offIndex] = clientHelper;
+                                                PredicateCandidate.mapState.descriptorPage[offIndex] = clientHelper;
                                             }
                                         }
                                     }
@@ -899,7 +899,7 @@ namespace @void
 
                                     thisrule = new Template();
                                     #region execute rule
-                                    cmd.CommandText = ReponseQueue.StartFilter(17214) + claimDeed.parser.ToString() + ReponseQueue.StartFilter(17362) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(17432) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(17508) + PredicateCandidate.schemaCandidate.NewReg().reponse.ToString() + ReponseQueue.StartFilter(17580) + PredicateCandidate.poolCandidate.DisablePage().AddSeconds(-PredicateCandidate.importerCandidate.Player_ClaimToDropMatchXHours * 3600.0).ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(17624);
+                                    cmd.CommandText = ReponseQueue.StartFilter(17214) + claimDeed.parser.ToString() + ReponseQueue.StartFilter(17362) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(17432) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(17508) + PredicateCandidate.runSessions.NewReg().reponse.ToString() + ReponseQueue.StartFilter(17580) + PredicateCandidate.poolCandidate.DisablePage().AddSeconds(-PredicateCandidate.preferences.Player_ClaimToDropMatchXHours * 3600.0).ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(17624);
                                     double aDist = 0, closestDist = 0; bool found = false;
                                     using (SQLiteDataReader sqlite_datareader = cmd.ExecuteReader())
                                     {
@@ -942,7 +942,7 @@ namespace @void
                                         }
 
                                         double distUsed = Math.Min(closestDist, thisrule.m_System);
-                                        if (!PredicateCandidate.importerCandidate.Drop_ShrinkToClaim)
+                                        if (!PredicateCandidate.preferences.Drop_ShrinkToClaim)
                                         {
                                             distUsed = thisrule.m_System;
                                         }
@@ -1327,7 +1327,7 @@ namespace @void
     {
         try
         {
-            if (PredicateCandidate.importerCandidate.Map_ShowClaimTimers)
+            if (PredicateCandidate.preferences.Map_ShowClaimTimers)
             {
                 // query claims
                 if (m_Process) 
@@ -1339,7 +1339,7 @@ namespace @void
                         {
                             cmd.CommandText = ReponseQueue.StartFilter(36804) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(36886);
                             cmd.ExecuteNonQuery();
-                            cmd.CommandText = ReponseQueue.StartFilter(36894) + PredicateCandidate.refCandidate.ManagePage().ToString() + ReponseQueue.StartFilter(37128) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(36886);
+                            cmd.CommandText = ReponseQueue.StartFilter(36894) + PredicateCandidate.mapState.ManagePage().ToString() + ReponseQueue.StartFilter(37128) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(36886);
 
                             SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
 
@@ -1360,7 +1360,7 @@ namespace @void
                             }
                             sqlite_datareader.Close();
 
-                            PredicateCandidate.refCandidate.AwakeRecord(claimItems);
+                            PredicateCandidate.mapState.AwakeRecord(claimItems);
                             
                         }
                         c_.Close();
@@ -1370,7 +1370,7 @@ namespace @void
             else
             {
                 // no claims claim list is empty
-                PredicateCandidate.refCandidate.AwakeRecord(new List<CreatorHelper>());
+                PredicateCandidate.mapState.AwakeRecord(new List<CreatorHelper>());
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(37168), ex); }
@@ -1742,7 +1742,7 @@ namespace @void
                     cfg_together = false; 
                 }
                 
-                if (claimDeed.m_Queue.X >= 0 && claimDeed.m_Queue.Y >= 0 && claimDeed.m_Helper >= 0 && claimDeed.m_Helper < 38 && claimDeed.m_Candidate >= 0 && claimDeed.m_Candidate < PredicateCandidate._ObserverCandidate._Service.Length && claimDeed.@record >= 0 && dtime <= PredicateCandidate.poolCandidate.DisablePage() && claimDeed.attribute > 0)
+                if (claimDeed.m_Queue.X >= 0 && claimDeed.m_Queue.Y >= 0 && claimDeed.m_Helper >= 0 && claimDeed.m_Helper < 38 && claimDeed.m_Candidate >= 0 && claimDeed.m_Candidate < PredicateCandidate.findsDatabase._Service.Length && claimDeed.@record >= 0 && dtime <= PredicateCandidate.poolCandidate.DisablePage() && claimDeed.attribute > 0)
                 {
                     // is only config
                     if (!cfg_only || 
@@ -1930,11 +1930,11 @@ namespace @void
     internal void PublishReg()
     {
         Rule = ReponseQueue.StartFilter(45022);
-        foreach (int rule_test_item in PredicateCandidate.importerCandidate.ExcludeHelper())
+        foreach (int rule_test_item in PredicateCandidate.preferences.ExcludeHelper())
         {
             Rule = Rule + rule_test_item.ToString() + ReponseQueue.StartFilter(45060);
         }
-        if (PredicateCandidate.importerCandidate.ExcludeHelper().Count > 0)
+        if (PredicateCandidate.preferences.ExcludeHelper().Count > 0)
         {
             Rule = Rule.Remove(Rule.LastIndexOf(ReponseQueue.StartFilter(16392))) + ReponseQueue.StartFilter(45068);
         }
@@ -1944,11 +1944,11 @@ namespace @void
         }
 
         Writer = ReponseQueue.StartFilter(45086);
-        foreach (int rule_test_item in PredicateCandidate.importerCandidate.PatchHelper())
+        foreach (int rule_test_item in PredicateCandidate.preferences.PatchHelper())
         {
             Writer = Writer + rule_test_item.ToString() + ReponseQueue.StartFilter(45060);
         }
-        if (PredicateCandidate.importerCandidate.PatchHelper().Count > 0)
+        if (PredicateCandidate.preferences.PatchHelper().Count > 0)
         {
             Writer = Writer.Remove(Writer.LastIndexOf(ReponseQueue.StartFilter(16392))) + ReponseQueue.StartFilter(45068);
         }
@@ -1959,41 +1959,41 @@ namespace @void
 
         // filter for claims
         Worker = ReponseQueue.StartFilter(45110);
-        if (PredicateCandidate.importerCandidate.Map_UseDateFilterForClaims)
+        if (PredicateCandidate.preferences.Map_UseDateFilterForClaims)
         {
-            Worker = ReponseQueue.StartFilter(45120) + PredicateCandidate.importerCandidate.Map_UseDateFilterFrom.ToString(ReponseQueue.StartFilter(45152)) + ReponseQueue.StartFilter(45176) + PredicateCandidate.importerCandidate.Map_UseDateFilterTill.ToString(ReponseQueue.StartFilter(45152)) + ReponseQueue.StartFilter(45218);
+            Worker = ReponseQueue.StartFilter(45120) + PredicateCandidate.preferences.Map_UseDateFilterFrom.ToString(ReponseQueue.StartFilter(45152)) + ReponseQueue.StartFilter(45176) + PredicateCandidate.preferences.Map_UseDateFilterTill.ToString(ReponseQueue.StartFilter(45152)) + ReponseQueue.StartFilter(45218);
         }
 
         Broadcaster = ReponseQueue.StartFilter(45110);
-        if (PredicateCandidate.importerCandidate.Map_UseDepthFilter)
+        if (PredicateCandidate.preferences.Map_UseDepthFilter)
         {
-            Broadcaster = ReponseQueue.StartFilter(45226) + PredicateCandidate.importerCandidate.Map_UseDepthFilterFrom.ToString() + ReponseQueue.StartFilter(45248) + PredicateCandidate.importerCandidate.Map_UseDepthFilterTill.ToString() + ReponseQueue.StartFilter(8496);
+            Broadcaster = ReponseQueue.StartFilter(45226) + PredicateCandidate.preferences.Map_UseDepthFilterFrom.ToString() + ReponseQueue.StartFilter(45248) + PredicateCandidate.preferences.Map_UseDepthFilterTill.ToString() + ReponseQueue.StartFilter(8496);
         }
 
         Initializer = ReponseQueue.StartFilter(45110);
-        if (PredicateCandidate.importerCandidate.Map_UseCoordFilterForClaims)
+        if (PredicateCandidate.preferences.Map_UseCoordFilterForClaims)
         {
-            Initializer = ReponseQueue.StartFilter(45278) + PredicateCandidate.importerCandidate.Map_UseCoordFilterX1.ToString() + ReponseQueue.StartFilter(39252);
-            Initializer = Initializer + ReponseQueue.StartFilter(45298) + PredicateCandidate.importerCandidate.Map_UseCoordFilterX2.ToString() + ReponseQueue.StartFilter(39252);
-            Initializer = Initializer + ReponseQueue.StartFilter(45318) + PredicateCandidate.importerCandidate.Map_UseCoordFilterY1.ToString() + ReponseQueue.StartFilter(39252);
-            Initializer = Initializer + ReponseQueue.StartFilter(45338) + PredicateCandidate.importerCandidate.Map_UseCoordFilterY2.ToString() + ReponseQueue.StartFilter(8496);
+            Initializer = ReponseQueue.StartFilter(45278) + PredicateCandidate.preferences.Map_UseCoordFilterX1.ToString() + ReponseQueue.StartFilter(39252);
+            Initializer = Initializer + ReponseQueue.StartFilter(45298) + PredicateCandidate.preferences.Map_UseCoordFilterX2.ToString() + ReponseQueue.StartFilter(39252);
+            Initializer = Initializer + ReponseQueue.StartFilter(45318) + PredicateCandidate.preferences.Map_UseCoordFilterY1.ToString() + ReponseQueue.StartFilter(39252);
+            Initializer = Initializer + ReponseQueue.StartFilter(45338) + PredicateCandidate.preferences.Map_UseCoordFilterY2.ToString() + ReponseQueue.StartFilter(8496);
         }
 
         Singleton = ReponseQueue.StartFilter(45110);
-        if (PredicateCandidate.importerCandidate.Map_ShowOnlyMyClaims)
+        if (PredicateCandidate.preferences.Map_ShowOnlyMyClaims)
         {
             Singleton = ReponseQueue.StartFilter(45358) + PredicateCandidate.bridgeCandidate.CancelParser().ToString() + ReponseQueue.StartFilter(8496);
         }
 
 
-        int backThreads = PredicateCandidate.refCandidate.processPage;
-        int maxThreadIndex = PredicateCandidate.refCandidate.m_TokenizerPage;
-        int ackShortCount = PredicateCandidate.refCandidate.methodPage * PredicateCandidate.refCandidate.globalPage;
-        int maxAckIndex = PredicateCandidate.refCandidate.merchantPage * PredicateCandidate.refCandidate.globalPage;
+        int backThreads = PredicateCandidate.mapState.processPage;
+        int maxThreadIndex = PredicateCandidate.mapState.m_TokenizerPage;
+        int ackShortCount = PredicateCandidate.mapState.methodPage * PredicateCandidate.mapState.globalPage;
+        int maxAckIndex = PredicateCandidate.mapState.merchantPage * PredicateCandidate.mapState.globalPage;
 
         
         // load drops from server
-        Struct = ReponseQueue.StartFilter(45384) + PredicateCandidate.refCandidate.ManagePage().ToString() + ReponseQueue.StartFilter(8496);
+        Struct = ReponseQueue.StartFilter(45384) + PredicateCandidate.mapState.ManagePage().ToString() + ReponseQueue.StartFilter(8496);
 
         try
         {
@@ -2008,10 +2008,10 @@ namespace @void
 
 
                         SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
-                        lock (PredicateCandidate.refCandidate.m_ServerPage)
+                        lock (PredicateCandidate.mapState.m_ServerPage)
                         {
-                            PredicateCandidate.refCandidate.infoPage.Clear();
-                            PredicateCandidate.refCandidate.descriptorPage.Clear();
+                            PredicateCandidate.mapState.infoPage.Clear();
+                            PredicateCandidate.mapState.descriptorPage.Clear();
                         }
 
                         while (sqlite_datareader.Read())
@@ -2024,12 +2024,12 @@ namespace @void
                             int state = sqlite_datareader.GetInt32(5);
                             DateTime dtime = sqlite_datareader.GetDateTime(6);
 
-                            PredicateCandidate.refCandidate.ViewPage(x, y, ownerid, itemid, state, dtime, createdid);
+                            PredicateCandidate.mapState.ViewPage(x, y, ownerid, itemid, state, dtime, createdid);
                         }
 
                         sqlite_datareader.Close();
 
-                        if (!PredicateCandidate.importerCandidate.Map_ShowOnlyMyClaims)
+                        if (!PredicateCandidate.preferences.Map_ShowOnlyMyClaims)
                         {
                             cmd.CommandText = ReponseQueue.StartFilter(45650) + Rule + ReponseQueue.StartFilter(39252) + Writer + ReponseQueue.StartFilter(39252) + Worker + ReponseQueue.StartFilter(39252) + Broadcaster + ReponseQueue.StartFilter(39252) + Initializer + ReponseQueue.StartFilter(39252) + Singleton + ReponseQueue.StartFilter(45554) + backThreads.ToString() + ReponseQueue.StartFilter(45578) + (backThreads + ackShortCount).ToString() + ReponseQueue.StartFilter(45602) + maxThreadIndex.ToString() + ReponseQueue.StartFilter(45626) + (maxThreadIndex + maxAckIndex).ToString() + ReponseQueue.StartFilter(39252) + Struct;
 
@@ -2044,7 +2044,7 @@ namespace @void
                                 int state = sqlite_datareader.GetInt32(5);
                                 DateTime dtime = sqlite_datareader.GetDateTime(6);
 
-                                PredicateCandidate.refCandidate.ViewPage(x, y, ownerid, itemid, state, dtime, 0);
+                                PredicateCandidate.mapState.ViewPage(x, y, ownerid, itemid, state, dtime, 0);
                             }
                             sqlite_datareader.Close();
                         }
@@ -2059,29 +2059,29 @@ namespace @void
     internal void CallReg()
     {
         Property = ReponseQueue.StartFilter(45110);
-        if (PredicateCandidate.importerCandidate.Map_UseDateFilterForDrops)
+        if (PredicateCandidate.preferences.Map_UseDateFilterForDrops)
         {
-            Property = ReponseQueue.StartFilter(45840) + PredicateCandidate.importerCandidate.Map_UseDateFilterFrom.ToString(ReponseQueue.StartFilter(45152)) + ReponseQueue.StartFilter(45892) + PredicateCandidate.importerCandidate.Map_UseDateFilterTill.ToString(ReponseQueue.StartFilter(45152)) + ReponseQueue.StartFilter(45218);
+            Property = ReponseQueue.StartFilter(45840) + PredicateCandidate.preferences.Map_UseDateFilterFrom.ToString(ReponseQueue.StartFilter(45152)) + ReponseQueue.StartFilter(45892) + PredicateCandidate.preferences.Map_UseDateFilterTill.ToString(ReponseQueue.StartFilter(45152)) + ReponseQueue.StartFilter(45218);
         }
 
         Container = ReponseQueue.StartFilter(45110);
-        if (PredicateCandidate.importerCandidate.Map_UseCoordFilterForDrops)
+        if (PredicateCandidate.preferences.Map_UseCoordFilterForDrops)
         {
-            Container = ReponseQueue.StartFilter(45954) + PredicateCandidate.importerCandidate.Map_UseCoordFilterX1.ToString() + ReponseQueue.StartFilter(39252);
-            Container = Container + ReponseQueue.StartFilter(45994) + PredicateCandidate.importerCandidate.Map_UseCoordFilterX2.ToString() + ReponseQueue.StartFilter(39252);
-            Container = Container + ReponseQueue.StartFilter(46034) + PredicateCandidate.importerCandidate.Map_UseCoordFilterY1.ToString() + ReponseQueue.StartFilter(39252);
-            Container = Container + ReponseQueue.StartFilter(46074) + PredicateCandidate.importerCandidate.Map_UseCoordFilterY2.ToString() + ReponseQueue.StartFilter(8496);
+            Container = ReponseQueue.StartFilter(45954) + PredicateCandidate.preferences.Map_UseCoordFilterX1.ToString() + ReponseQueue.StartFilter(39252);
+            Container = Container + ReponseQueue.StartFilter(45994) + PredicateCandidate.preferences.Map_UseCoordFilterX2.ToString() + ReponseQueue.StartFilter(39252);
+            Container = Container + ReponseQueue.StartFilter(46034) + PredicateCandidate.preferences.Map_UseCoordFilterY1.ToString() + ReponseQueue.StartFilter(39252);
+            Container = Container + ReponseQueue.StartFilter(46074) + PredicateCandidate.preferences.Map_UseCoordFilterY2.ToString() + ReponseQueue.StartFilter(8496);
         }
 
         RegPage = ReponseQueue.StartFilter(45110);
-        if (PredicateCandidate.importerCandidate.Drops_UseLastXHours)
+        if (PredicateCandidate.preferences.Drops_UseLastXHours)
         {
-            RegPage = ReponseQueue.StartFilter(45840) + PredicateCandidate.poolCandidate.DisablePage().AddSeconds(-PredicateCandidate.importerCandidate.Drops_LastXHoursValue * 3600.0).ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(45218);
+            RegPage = ReponseQueue.StartFilter(45840) + PredicateCandidate.poolCandidate.DisablePage().AddSeconds(-PredicateCandidate.preferences.Drops_LastXHoursValue * 3600.0).ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(45218);
         }
 
         // filtering testfield
         _PagePage = ReponseQueue.StartFilter(46114);
-        if (PredicateCandidate.importerCandidate.Drops_ShowOre)
+        if (PredicateCandidate.preferences.Drops_ShowOre)
         {
             _PagePage += ReponseQueue.StartFilter(46124);
         }
@@ -2089,7 +2089,7 @@ namespace @void
         {
             _PagePage += ReponseQueue.StartFilter(45076);
         }
-        if (PredicateCandidate.importerCandidate.Drops_ShowEnm)
+        if (PredicateCandidate.preferences.Drops_ShowEnm)
         {
             _PagePage += ReponseQueue.StartFilter(46174);
         }
@@ -2097,7 +2097,7 @@ namespace @void
         {
             _PagePage += ReponseQueue.StartFilter(46230);
         }
-        if (PredicateCandidate.importerCandidate.Drops_ShowTre)
+        if (PredicateCandidate.preferences.Drops_ShowTre)
         {
             _PagePage += ReponseQueue.StartFilter(46246);
         }
@@ -2107,8 +2107,8 @@ namespace @void
         }
         _PagePage += ReponseQueue.StartFilter(46302);
 
-        Specification = ReponseQueue.StartFilter(46312) + PredicateCandidate.schemaCandidate.ConcatReg().ToString();
-        foreach (int pickTI in PredicateCandidate.importerCandidate.SelectThread())
+        Specification = ReponseQueue.StartFilter(46312) + PredicateCandidate.runSessions.ConcatReg().ToString();
+        foreach (int pickTI in PredicateCandidate.preferences.SelectThread())
         {
             Specification = Specification + ReponseQueue.StartFilter(45060) + pickTI.ToString();
         }
@@ -2122,11 +2122,11 @@ namespace @void
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
                     {
-                        cmd.CommandText = ReponseQueue.StartFilter(46360) + PredicateCandidate.refCandidate.ManagePage().ToString() + ReponseQueue.StartFilter(39252) + Specification + ReponseQueue.StartFilter(39252) + Property + ReponseQueue.StartFilter(39252) + Container + ReponseQueue.StartFilter(39252) + RegPage + ReponseQueue.StartFilter(39252) + _PagePage;
+                        cmd.CommandText = ReponseQueue.StartFilter(46360) + PredicateCandidate.mapState.ManagePage().ToString() + ReponseQueue.StartFilter(39252) + Specification + ReponseQueue.StartFilter(39252) + Property + ReponseQueue.StartFilter(39252) + Container + ReponseQueue.StartFilter(39252) + RegPage + ReponseQueue.StartFilter(39252) + _PagePage;
 
                         SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
-                        PredicateCandidate.refCandidate.paramsPage.Clear();
-                        PredicateCandidate.refCandidate.m_DispatcherPage.Clear();
+                        PredicateCandidate.mapState.paramsPage.Clear();
+                        PredicateCandidate.mapState.m_DispatcherPage.Clear();
                         while (sqlite_datareader.Read())
                         {
                             Template thisrule = new Template();
@@ -2136,7 +2136,7 @@ namespace @void
                             thisrule.definition.Y = sqlite_datareader.GetInt32(3);
                             thisrule._Exporter = sqlite_datareader.GetInt64(4);
 
-                            PredicateCandidate.refCandidate.FindPage(thisrule);
+                            PredicateCandidate.mapState.FindPage(thisrule);
 
                             if (thisrule._Exporter > 0)
                             {
@@ -2144,7 +2144,7 @@ namespace @void
                                 int charMod = sqlite_datareader.GetInt32(6);
                                 if (attackMod > 0 && charMod > 0)
                                 {
-                                    PredicateCandidate.refCandidate.VerifyPage(thisrule.definition.X, thisrule.definition.Y, attackMod, charMod);
+                                    PredicateCandidate.mapState.VerifyPage(thisrule.definition.X, thisrule.definition.Y, attackMod, charMod);
                                 }
                             }
                         }

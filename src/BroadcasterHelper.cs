@@ -224,10 +224,10 @@ namespace @void
                                 // pending, its height of 1 fails the >50 check below, and all
                                 // stages are skipped.
                                 var backupImage = new Bitmap(1, 1);
-                                if (PredicateCandidate.importerCandidate.Auto_Position
-                                    || PredicateCandidate.importerCandidate.Auto_Drops
-                                    || PredicateCandidate.importerCandidate.Auto_Claims
-                                    || PredicateCandidate.importerCandidate.ConnectRecord())
+                                if (PredicateCandidate.preferences.Auto_Position
+                                    || PredicateCandidate.preferences.Auto_Drops
+                                    || PredicateCandidate.preferences.Auto_Claims
+                                    || PredicateCandidate.preferences.ConnectRecord())
                                     if (!singletonHelper)
                                     {
                                         // Captures the window. The request flag is only served
@@ -256,16 +256,16 @@ namespace @void
                                     if (!singletonHelper)
                                     {
                                         var doneSomething = false;
-                                        if (PredicateCandidate.importerCandidate.Auto_Position)
+                                        if (PredicateCandidate.preferences.Auto_Position)
                                         {
                                             // Coordinates are read only when the configured box
                                             // lies inside the frame on both axes. Otherwise Clone
                                             // would throw.
-                                            if (PredicateCandidate.importerCandidate.ManageThread() +
-                                                PredicateCandidate.importerCandidate.ResolveCandidate() <
+                                            if (PredicateCandidate.preferences.ManageThread() +
+                                                PredicateCandidate.preferences.ResolveCandidate() <
                                                 backupImage.Width
-                                                && PredicateCandidate.importerCandidate.PrintThread() +
-                                                PredicateCandidate.importerCandidate.UpdateCandidate() <
+                                                && PredicateCandidate.preferences.PrintThread() +
+                                                PredicateCandidate.preferences.UpdateCandidate() <
                                                 backupImage.Height)
                                             {
                                                 var percText = "";
@@ -280,32 +280,32 @@ namespace @void
                                                 // each.
                                                 var xradarImage = backupImage.Clone(
                                                     new Rectangle(
-                                                        PredicateCandidate.importerCandidate
+                                                        PredicateCandidate.preferences
                                                             .ManageThread(),
-                                                        PredicateCandidate.importerCandidate
+                                                        PredicateCandidate.preferences
                                                             .PrintThread(),
                                                         Max(
-                                                            PredicateCandidate.importerCandidate
+                                                            PredicateCandidate.preferences
                                                                 .ResolveCandidate(),
                                                             1),
                                                         Max(
-                                                            PredicateCandidate.importerCandidate
+                                                            PredicateCandidate.preferences
                                                                 .UpdateCandidate(),
                                                             2) / 2), backupImage.PixelFormat);
                                                 var yradarImage = backupImage.Clone(
                                                     new Rectangle(
-                                                        PredicateCandidate.importerCandidate
+                                                        PredicateCandidate.preferences
                                                             .ManageThread(),
-                                                        PredicateCandidate.importerCandidate
+                                                        PredicateCandidate.preferences
                                                             .PrintThread() +
-                                                        PredicateCandidate.importerCandidate
+                                                        PredicateCandidate.preferences
                                                             .UpdateCandidate() / 2,
                                                         Max(
-                                                            PredicateCandidate.importerCandidate
+                                                            PredicateCandidate.preferences
                                                                 .ResolveCandidate(),
                                                             1),
                                                         Max(
-                                                            PredicateCandidate.importerCandidate
+                                                            PredicateCandidate.preferences
                                                                 .UpdateCandidate(),
                                                             2) / 2), backupImage.PixelFormat);
                                                 // Two rounds of pixel processing come before the
@@ -448,7 +448,7 @@ namespace @void
                                     if (!singletonHelper)
                                     {
                                         var doneSomething = false;
-                                        if (PredicateCandidate.importerCandidate.Auto_Drops)
+                                        if (PredicateCandidate.preferences.Auto_Drops)
                                         {
                                             var attackPoint = new Point(-1, -1);
                                             // Spot check at the last anchor first. Only on a miss
@@ -705,7 +705,7 @@ namespace @void
                                     if (!singletonHelper)
                                     {
                                         var doneSomething = false;
-                                        if (PredicateCandidate.importerCandidate.Auto_Claims)
+                                        if (PredicateCandidate.preferences.Auto_Claims)
                                         {
                                             // Claims follow the same spot-check-then-search
                                             // pattern as drops, with tolerance 30 instead of 15.
@@ -796,14 +796,14 @@ namespace @void
                         // waiting.
                         timer = (int) _SelectorThread.ElapsedMilliseconds;
                         _SelectorThread.Reset();
-                        if (PredicateCandidate.importerCandidate.Map_ShowPerformaceStats) PredicateCandidate.poolCandidate.ChangePage(timer, callback, report, error, poll, push);
+                        if (PredicateCandidate.preferences.Map_ShowPerformaceStats) PredicateCandidate.poolCandidate.ChangePage(timer, callback, report, error, poll, push);
                         // Remaining wait in 50 ms slices. For example, a 1000 ms frequency and a
                         // 230 ms pass give 15 slices, plus the one always-slept 50 ms, for 800 ms.
                         // When the pass overruns, the count is negative and only the single 50 ms
                         // sleep happens. Sleeping in slices lets a stop request end the wait
                         // within 50 ms.
                         var remainingSampleWaitAmountMilliseconds =
-                            (PredicateCandidate.importerCandidate.Auto_SampleFrequencyMs - timer) /
+                            (PredicateCandidate.preferences.Auto_SampleFrequencyMs - timer) /
                             50;
                         if (!singletonHelper) Sleep(50);
                         for (var i = 0;
@@ -971,23 +971,23 @@ namespace @void
         {
             if (spec == ReponseQueue.StartFilter(66928)) spec = ReponseQueue.StartFilter(48824);
             for (var i = 0;
-                i < PredicateCandidate._ObserverCandidate.m_Tests.Length;
+                i < PredicateCandidate.findsDatabase.m_Tests.Length;
                 i++)
-                if (spec == PredicateCandidate._ObserverCandidate.m_Tests[i]
+                if (spec == PredicateCandidate.findsDatabase.m_Tests[i]
                     && i != PredicateCandidate.bridgeCandidate.LoginParser())
                 {
                     ClientCandidate.readerTrace.TraceEvent(TraceEventType.Information,
                         401, DateTime.Now + ReponseQueue.StartFilter(66942)
                                           + spec
-                                          + (PredicateCandidate.refCandidate.DisableRecord()
+                                          + (PredicateCandidate.mapState.DisableRecord()
                                               ? ReponseQueue.StartFilter(67134)
                                               : ReponseQueue.StartFilter(67074)));
                     PredicateCandidate.bridgeCandidate.NewParser(i);
-                    if (PredicateCandidate.refCandidate.DisableRecord())
+                    if (PredicateCandidate.mapState.DisableRecord())
                     {
-                        PredicateCandidate.refCandidate.CalcPage(i);
+                        PredicateCandidate.mapState.CalcPage(i);
                         if (PredicateCandidate.bridgeCandidate.LoginParser() != 0)
-                            PredicateCandidate.refCandidate.RestartPage((float) PredicateCandidate
+                            PredicateCandidate.mapState.RestartPage((float) PredicateCandidate
                                 .bridgeCandidate.DestroyParser());
                     }
                 }

@@ -64,7 +64,7 @@ namespace @void
             try
             {
                 PredicateCandidate.poolCandidate.mockPage.Start();
-                PredicateCandidate.importerCandidate.Load();
+                PredicateCandidate.preferences.Load();
                 if (!ProducerHelper.CalcAttribute() || !ProducerHelper.ViewAttribute(args)
                     || !ProducerHelper.RestartAttribute(out mutex) || !ProducerHelper.VerifyAttribute()
                     || !ProducerHelper.FindAttribute(Assembly.GetExecutingAssembly().GetName().Version)
@@ -99,7 +99,7 @@ namespace @void
             workers.StartThreads();
             Application.Run(mainWindow);
             workers.StopThreads();
-            PredicateCandidate.importerCandidate.Save();
+            PredicateCandidate.preferences.Save();
             if (logOutRequested)
                 Application.Restart();
         }

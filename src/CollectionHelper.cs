@@ -36,7 +36,7 @@ namespace @void
                 this.owner = owner;
                 // Loads the mapping by id; if this throws, the dialog still opens with empty
                 // fields and mapping stays null, so Save and Delete then fail into their catch.
-                this.mapping = PredicateCandidate._ObserverCandidate.DeleteReg(mappingId);
+                this.mapping = PredicateCandidate.findsDatabase.DeleteReg(mappingId);
                 this.textBoxName.Text = this.mapping.m_Indexer;
                 this.textBoxEndState.Text = this.mapping.m_Producer.ToString(@"N");
                 // Fractions are scaled to percent with three integer digits, e.g. 0.1234 shows as
@@ -59,7 +59,7 @@ movie_pending_equation " + Math.Round(this.mapping._Filter / 100d + this.mapping
             } //end statements
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(900, ex);
+                PredicateCandidate.LogError(900, ex);
             } //end catch
         }
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -74,7 +74,7 @@ movie_pending_equation " + Math.Round(this.mapping._Filter / 100d + this.mapping
                 {
                     // Write to storage first, then notify the owner so its refresh reads the saved
                     // data.
-                    PredicateCandidate._ObserverCandidate.FlushReg(this.mapping);
+                    PredicateCandidate.findsDatabase.FlushReg(this.mapping);
                     this.owner.IncludeIdentifier();
                     // Dispose closes and frees the dialog; it is not reused after a save.
                     this.Dispose();
@@ -88,7 +88,7 @@ movie_pending_equation " + Math.Round(this.mapping._Filter / 100d + this.mapping
             } //end statements
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(901, ex);
+                PredicateCandidate.LogError(901, ex);
             } //end catch
         }
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -103,13 +103,13 @@ movie_pending_equation " + Math.Round(this.mapping._Filter / 100d + this.mapping
             try
             {
                 // Delete also refreshes the owner before closing, mirroring Save.
-                PredicateCandidate._ObserverCandidate.PostReg(this.mapping);
+                PredicateCandidate.findsDatabase.PostReg(this.mapping);
                 this.owner.IncludeIdentifier();
                 this.Dispose();
             } //end try
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(902, ex);
+                PredicateCandidate.LogError(902, ex);
             } //end catch
         }
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

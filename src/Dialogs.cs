@@ -99,7 +99,7 @@ namespace @void
         {
             ConfigurationQueue.VerifyAdvisor();
             this.InitializeComponent();
-            this.autoLoginCheckBox.Checked = PredicateCandidate.importerCandidate.Login_AutoLog;
+            this.autoLoginCheckBox.Checked = PredicateCandidate.preferences.Login_AutoLog;
             try
             {
                 // Replaces the designer's default link with one that covers the whole text. If no
@@ -113,10 +113,10 @@ namespace @void
                 this.passwordLinkLabel.Links.Add(new LinkLabel.Link(0, this.passwordLinkLabel.Text.Length, ReponseQueue.StartFilter(76322)));
                 if (this.autoLoginCheckBox.Checked)
                 {
-                    this.userNameTextBox.Text = PredicateCandidate.importerCandidate.Login_UserName;
+                    this.userNameTextBox.Text = PredicateCandidate.preferences.Login_UserName;
                     // Reverses the encoding done in TryLogin. Both places build the key from the
                     // user name plus the same suffix, so they must be changed together.
-                    this.passwordTextBox.Text = QueueHelper.RevertAttribute(PredicateCandidate.importerCandidate.Login_Password, QueueHelper.CreateAttribute(PredicateCandidate.importerCandidate.Login_UserName + ReponseQueue.StartFilter(76420)), PredicateCandidate.importerCandidate.Login_UserName);
+                    this.passwordTextBox.Text = QueueHelper.RevertAttribute(PredicateCandidate.preferences.Login_Password, QueueHelper.CreateAttribute(PredicateCandidate.preferences.Login_UserName + ReponseQueue.StartFilter(76420)), PredicateCandidate.preferences.Login_UserName);
                 }
                 else
                 {
@@ -128,7 +128,7 @@ namespace @void
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(400, ex);
+                PredicateCandidate.LogError(400, ex);
             }
         }
 
@@ -143,7 +143,7 @@ namespace @void
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(401, ex);
+                PredicateCandidate.LogError(401, ex);
             }
         }
 
@@ -176,19 +176,19 @@ namespace @void
                     base.DialogResult = DialogResult.OK;
                     // The stored credentials are cleared first, so a successful login with the box
                     // unchecked removes any saved ones.
-                    PredicateCandidate.importerCandidate.Login_UserName = "";
-                    PredicateCandidate.importerCandidate.Login_Password = "";
+                    PredicateCandidate.preferences.Login_UserName = "";
+                    PredicateCandidate.preferences.Login_Password = "";
                     if (this.autoLoginCheckBox.Checked)
                     {
-                        PredicateCandidate.importerCandidate.Login_UserName = userName;
-                        PredicateCandidate.importerCandidate.Login_Password = QueueHelper.RateAttribute(password, QueueHelper.CreateAttribute(userName + ReponseQueue.StartFilter(76420)), userName);
+                        PredicateCandidate.preferences.Login_UserName = userName;
+                        PredicateCandidate.preferences.Login_Password = QueueHelper.RateAttribute(password, QueueHelper.CreateAttribute(userName + ReponseQueue.StartFilter(76420)), userName);
                     }
                     base.Close();
                 }
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(402, ex);
+                PredicateCandidate.LogError(402, ex);
             }
         }
 
@@ -197,7 +197,7 @@ namespace @void
         {
             // Saved at once, even before a successful login. Setting Checked in the constructor
             // raises this event and writes back the value just read.
-            PredicateCandidate.importerCandidate.Login_AutoLog = this.autoLoginCheckBox.Checked;
+            PredicateCandidate.preferences.Login_AutoLog = this.autoLoginCheckBox.Checked;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

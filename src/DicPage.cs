@@ -503,13 +503,13 @@ namespace @void
             this.globalPage = 0x10;
             // Subscribes to both candidates inside the constructor, so every DicPage instance
             // stays reachable from those static publishers. No unsubscribe appears in this class.
-            PredicateCandidate._ObserverCandidate.ViewReg(new EventHandler(this.ComparePage));
-            PredicateCandidate._ObserverCandidate.PatchReg(new EventHandler(this.ConnectPage));
-            PredicateCandidate._ObserverCandidate.SelectPage(new EventHandler(this.FillPage));
-            PredicateCandidate.importerCandidate.SelectParser += new EventHandler(this.DefinePage);
-            PredicateCandidate.importerCandidate.ChangeParser += new EventHandler(this.PublishPage);
-            PredicateCandidate.importerCandidate.AwakeParser += new EventHandler(this.CallPage);
-            PredicateCandidate.importerCandidate.MapParser += new EventHandler(this.CollectPage);
+            PredicateCandidate.findsDatabase.ViewReg(new EventHandler(this.ComparePage));
+            PredicateCandidate.findsDatabase.PatchReg(new EventHandler(this.ConnectPage));
+            PredicateCandidate.findsDatabase.SelectPage(new EventHandler(this.FillPage));
+            PredicateCandidate.preferences.SelectParser += new EventHandler(this.DefinePage);
+            PredicateCandidate.preferences.ChangeParser += new EventHandler(this.PublishPage);
+            PredicateCandidate.preferences.AwakeParser += new EventHandler(this.CallPage);
+            PredicateCandidate.preferences.MapParser += new EventHandler(this.CollectPage);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -518,7 +518,7 @@ namespace @void
             // The rebuild runs before the stored result of StopReg is passed on, so listeners of
             // DefineFacade fire first.
             this.LogoutPage();
-            PredicateCandidate.poolCandidate.RatePage(PredicateCandidate._ObserverCandidate.StopReg());
+            PredicateCandidate.poolCandidate.RatePage(PredicateCandidate.findsDatabase.StopReg());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -563,21 +563,21 @@ namespace @void
             // Clears or rebuilds the registry state first, then tells subscribers that the first
             // marker group changed. The two later steps follow the same pattern for their own
             // groups.
-            PredicateCandidate._ObserverCandidate.PublishReg();
+            PredicateCandidate.findsDatabase.PublishReg();
             this.DefineFacade(new EventArgs());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void CheckPage()
         {
-            PredicateCandidate._ObserverCandidate.CallReg();
+            PredicateCandidate.findsDatabase.CallReg();
             this.PublishFacade(new EventArgs());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void StartPage()
         {
-            PredicateCandidate._ObserverCandidate.SortReg();
+            PredicateCandidate.findsDatabase.SortReg();
             this.CallFacade(new EventArgs());
         }
 
@@ -593,15 +593,15 @@ namespace @void
                 // was just stored, so all four reads see the same entry unless another thread sets
                 // it in between. An index outside m_Class throws here, after the new index has
                 // already been stored.
-                this.processPage = PredicateCandidate._ObserverCandidate.m_Class[this.ManagePage()].X;
-                this.m_TokenizerPage = PredicateCandidate._ObserverCandidate.m_Class[this.ManagePage()].Y;
+                this.processPage = PredicateCandidate.findsDatabase.m_Class[this.ManagePage()].X;
+                this.m_TokenizerPage = PredicateCandidate.findsDatabase.m_Class[this.ManagePage()].Y;
                 // Width and height are scaled by 0x200 (512). Example: a region 4 wide gives
                 // methodPage 2048, so the map spans -1024 to +1024 after halving.
-                this.methodPage = PredicateCandidate._ObserverCandidate.m_Class[this.ManagePage()].Width * 0x200;
-                this.merchantPage = PredicateCandidate._ObserverCandidate.m_Class[this.ManagePage()].Height * 0x200;
+                this.methodPage = PredicateCandidate.findsDatabase.m_Class[this.ManagePage()].Width * 0x200;
+                this.merchantPage = PredicateCandidate.findsDatabase.m_Class[this.ManagePage()].Height * 0x200;
                 // The order matters. The region change is announced first, then the three rebuild
                 // steps run. Each of them resets its store on
-                // PredicateCandidate._ObserverCandidate before raising its own change event.
+                // PredicateCandidate.findsDatabase before raising its own change event.
                 this.ConnectFacade(new EventArgs());
                 this.LogoutPage();
                 this.CheckPage();
@@ -642,9 +642,9 @@ namespace @void
                 // An index outside the configured color list falls back to AntiqueWhite instead of
                 // throwing. A negative start_ident still passes this check, and the indexer then
                 // throws into the catch below.
-                if (start_ident < PredicateCandidate.importerCandidate.PatchCandidate().Count)
+                if (start_ident < PredicateCandidate.preferences.PatchCandidate().Count)
                 {
-                    color = PredicateCandidate.importerCandidate.PatchCandidate()[start_ident];
+                    color = PredicateCandidate.preferences.PatchCandidate()[start_ident];
                 }
                 // Both lists are appended under the same lock, so a reader holding m_ServerPage
                 // sees infoPage and descriptorPage grow in step. This applies only while every
@@ -666,7 +666,7 @@ namespace @void
                 // Failures are reported with a code specific to this method and then swallowed, so
                 // a bad point drops that marker and does not stop the rest of the log. FindPage
                 // and VerifyPage use their own codes in the same way.
-                PredicateCandidate.CollectIterator(0x330, exception);
+                PredicateCandidate.LogError(0x330, exception);
             }
         }
 
@@ -690,12 +690,12 @@ namespace @void
                     // value picks the second. Each kind's second size is about 0.003 larger.
                     if (config._Exporter == 0L)
                     {
-                        num5 = PredicateCandidate.importerCandidate.DropColor_Ore1.ToArgb();
+                        num5 = PredicateCandidate.preferences.DropColor_Ore1.ToArgb();
                         size = 0.011f;
                     }
                     else
                     {
-                        num5 = PredicateCandidate.importerCandidate.DropColor_Ore2.ToArgb();
+                        num5 = PredicateCandidate.preferences.DropColor_Ore2.ToArgb();
                         size = 0.014f;
                     }
                     // Six vertices, meaning two triangles, each with a texture coordinate pair in
@@ -711,12 +711,12 @@ namespace @void
                 {
                     if (config._Exporter == 0L)
                     {
-                        num5 = PredicateCandidate.importerCandidate.DropColor_Enm1.ToArgb();
+                        num5 = PredicateCandidate.preferences.DropColor_Enm1.ToArgb();
                         size = 0.012f;
                     }
                     else
                     {
-                        num5 = PredicateCandidate.importerCandidate.DropColor_Enm2.ToArgb();
+                        num5 = PredicateCandidate.preferences.DropColor_Enm2.ToArgb();
                         size = 0.015f;
                     }
                     // For enemy drops the corners lie on the axes instead of the diagonals.
@@ -734,12 +734,12 @@ namespace @void
                 {
                     if (config._Exporter == 0L)
                     {
-                        num5 = PredicateCandidate.importerCandidate.DropColor_Tre1.ToArgb();
+                        num5 = PredicateCandidate.preferences.DropColor_Tre1.ToArgb();
                         size = 0.013f;
                     }
                     else
                     {
-                        num5 = PredicateCandidate.importerCandidate.DropColor_Tre2.ToArgb();
+                        num5 = PredicateCandidate.preferences.DropColor_Tre2.ToArgb();
                         size = 0.016f;
                     }
                     // Treasure uses the same axis-aligned √2 layout as enemy drops and differs
@@ -755,7 +755,7 @@ namespace @void
             }
             catch (Exception exception)
             {
-                PredicateCandidate.CollectIterator(0x32d, exception);
+                PredicateCandidate.LogError(0x32d, exception);
             }
         }
 
@@ -769,14 +769,14 @@ namespace @void
                 // colors.
                 Vector2 vector = this.PatchPage(referenceend, num_token);
                 Vector2 vector2 = this.PatchPage(field_offset, length_config2);
-                ObjectHelper helper = new ObjectHelper(vector.X, vector.Y, 0.25f, PredicateCandidate.importerCandidate.MapColor_DropToClaim1.ToArgb());
+                ObjectHelper helper = new ObjectHelper(vector.X, vector.Y, 0.25f, PredicateCandidate.preferences.MapColor_DropToClaim1.ToArgb());
                 this.m_DispatcherPage.Add(helper);
-                helper = new ObjectHelper(vector2.X, vector2.Y, 0.25f, PredicateCandidate.importerCandidate.MapColor_DropToClaim2.ToArgb());
+                helper = new ObjectHelper(vector2.X, vector2.Y, 0.25f, PredicateCandidate.preferences.MapColor_DropToClaim2.ToArgb());
                 this.m_DispatcherPage.Add(helper);
             }
             catch (Exception exception)
             {
-                PredicateCandidate.CollectIterator(0x32e, exception);
+                PredicateCandidate.LogError(0x32e, exception);
             }
         }
 

@@ -109,8 +109,8 @@ internal class FacadeThread : Form{
         // this call.
         PatchMock();
 
-        PredicateCandidate._ObserverCandidate.CountReg();
-        PredicateCandidate.schemaCandidate.PrepareReg();
+        PredicateCandidate.findsDatabase.CountReg();
+        PredicateCandidate.runSessions.PrepareReg();
         PredicateCandidate.m_AlgoCandidate.SelectReg();
 
         // These callbacks can arrive from non-UI threads. Each handler marshals itself back
@@ -174,7 +174,7 @@ internal class FacadeThread : Form{
             PredicateCandidate.poolCandidate.iteratorPage = true;
         }
         catch (Exception ex){
-            PredicateCandidate.CollectIterator(100, ex);
+            PredicateCandidate.LogError(100, ex);
         }
     }
 
@@ -212,14 +212,14 @@ internal class FacadeThread : Form{
             _FieldThread.Enabled = true;
             m_ResolverThread.Enabled = true;
             m_ObjectThread.Enabled = true;
-            bridgeThread.Text = ReponseQueue.StartFilter(69224) + (PredicateCandidate.readerCandidate.FindParser()
-                       ? ReponseQueue.StartFilter(62944) + PredicateCandidate.readerCandidate.ManageParser() + ReponseQueue.StartFilter(152) + PredicateCandidate.readerCandidate.PrintParser() + ReponseQueue.StartFilter(19938)
-                       : "") + ReponseQueue.StartFilter(69256) + (PredicateCandidate.readerCandidate.FindParser() ? ReponseQueue.StartFilter(62944) + PredicateCandidate.readerCandidate.UpdateAttribute() + ReponseQueue.StartFilter(19938) : "") + ReponseQueue.StartFilter(69366);
+            bridgeThread.Text = ReponseQueue.StartFilter(69224) + (PredicateCandidate.keyBindings.FindParser()
+                       ? ReponseQueue.StartFilter(62944) + PredicateCandidate.keyBindings.ManageParser() + ReponseQueue.StartFilter(152) + PredicateCandidate.keyBindings.PrintParser() + ReponseQueue.StartFilter(19938)
+                       : "") + ReponseQueue.StartFilter(69256) + (PredicateCandidate.keyBindings.FindParser() ? ReponseQueue.StartFilter(62944) + PredicateCandidate.keyBindings.UpdateAttribute() + ReponseQueue.StartFilter(19938) : "") + ReponseQueue.StartFilter(69366);
         }
 
         // LoginParser() is used directly as an index into m_Tests. Every value it can return,
         // including 0, must therefore be a valid index.
-        m_VisitorThread.Text = ReponseQueue.StartFilter(56918) + PredicateCandidate._ObserverCandidate.m_Tests[PredicateCandidate.bridgeCandidate.LoginParser()] + ReponseQueue.StartFilter(62962);
+        m_VisitorThread.Text = ReponseQueue.StartFilter(56918) + PredicateCandidate.findsDatabase.m_Tests[PredicateCandidate.bridgeCandidate.LoginParser()] + ReponseQueue.StartFilter(62962);
     }
 
     /// <summary>
@@ -245,16 +245,16 @@ internal class FacadeThread : Form{
     /// shown.
     /// </summary>
     private void ReflectMock(object last, EventArgs cust){
-        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Main, this);
+        PredicateCandidate.preferences.CustomizeRecord(PredicateCandidate.preferences.Window_Position_Main, this);
         Visible = true;
-        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Map, _AnnotationThread);
-        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Filters, m_DicThread);
-        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Tools, _DecoratorThread);
-        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Runs, m_InterceptorThread);
-        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Stats, serverThread);
-        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Store, listenerThread);
-        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Settings, _PrototypeThread);
-        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_PeriodicTable, m_TaskThread);
+        PredicateCandidate.preferences.CustomizeRecord(PredicateCandidate.preferences.Window_Position_Map, _AnnotationThread);
+        PredicateCandidate.preferences.CustomizeRecord(PredicateCandidate.preferences.Window_Position_Filters, m_DicThread);
+        PredicateCandidate.preferences.CustomizeRecord(PredicateCandidate.preferences.Window_Position_Tools, _DecoratorThread);
+        PredicateCandidate.preferences.CustomizeRecord(PredicateCandidate.preferences.Window_Position_Runs, m_InterceptorThread);
+        PredicateCandidate.preferences.CustomizeRecord(PredicateCandidate.preferences.Window_Position_Stats, serverThread);
+        PredicateCandidate.preferences.CustomizeRecord(PredicateCandidate.preferences.Window_Position_Store, listenerThread);
+        PredicateCandidate.preferences.CustomizeRecord(PredicateCandidate.preferences.Window_Position_Settings, _PrototypeThread);
+        PredicateCandidate.preferences.CustomizeRecord(PredicateCandidate.preferences.Window_Position_PeriodicTable, m_TaskThread);
     }
 
     /// <summary>
@@ -289,7 +289,7 @@ internal class FacadeThread : Form{
     /// </summary>
     private void InstantiateMock(object setup, System.ComponentModel.DoWorkEventArgs token){
         AddMock();
-        PredicateCandidate._ObserverCandidate.SetReg(_ExporterThread);
+        PredicateCandidate.findsDatabase.SetReg(_ExporterThread);
     }
 
     /// <summary>
@@ -320,10 +320,10 @@ internal class FacadeThread : Form{
         if (!selection.Cancelled){
             try{
                 SetMock();
-                _StrategyThread.Text = PredicateCandidate._ObserverCandidate.CollectReg();
+                _StrategyThread.Text = PredicateCandidate.findsDatabase.CollectReg();
             }
             catch (Exception ex){
-                PredicateCandidate.CollectIterator(150, ex);
+                PredicateCandidate.LogError(150, ex);
             }
         }
 
@@ -345,7 +345,7 @@ internal class FacadeThread : Form{
         AddMock();
         string src = ((string)cust.Argument).Substring(1);
         bool login = ((string)cust.Argument).Substring(0, 1) == ReponseQueue.StartFilter(158);
-        PredicateCandidate._ObserverCandidate.ListReg(m_ConsumerThread, src, login);
+        PredicateCandidate.findsDatabase.ListReg(m_ConsumerThread, src, login);
     }
 
     /// <summary>
@@ -370,10 +370,10 @@ internal class FacadeThread : Form{
         if (!vis.Cancelled){
             try{
                 SetMock();
-                _StrategyThread.Text = PredicateCandidate._ObserverCandidate.CollectReg();
+                _StrategyThread.Text = PredicateCandidate.findsDatabase.CollectReg();
             }
             catch (Exception ex){
-                PredicateCandidate.CollectIterator(140, ex);
+                PredicateCandidate.LogError(140, ex);
             }
         }
     }
@@ -405,7 +405,7 @@ internal class FacadeThread : Form{
                         if (configuration._Policy == 8)
                             goto case 8;
                         bridgeThread.Text = ReponseQueue.StartFilter(69640);
-                        if (PredicateCandidate.importerCandidate.Voice_Failure)
+                        if (PredicateCandidate.preferences.Voice_Failure)
                             AdapterParser.PublishIdentifier(ReponseQueue.StartFilter(69640));
                     }
                 }
@@ -413,7 +413,7 @@ internal class FacadeThread : Form{
                     break;
                 case 1:
                     bridgeThread.Text = ReponseQueue.StartFilter(69686);
-                    if (PredicateCandidate.importerCandidate.Voice_Failure)
+                    if (PredicateCandidate.preferences.Voice_Failure)
                         AdapterParser.PublishIdentifier(ReponseQueue.StartFilter(69812));
 
                     break;
@@ -423,10 +423,10 @@ internal class FacadeThread : Form{
                 case 5:
                 case 6:
                     bridgeThread.Text = ReponseQueue.StartFilter(69932) + configuration._Policy + ReponseQueue.StartFilter(69988);
-                    RequestThread.InsertMock(PredicateCandidate.importerCandidate.Image_ErrorFolder.TrimEnd('\\') + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Year.ToString(ReponseQueue.StartFilter(70144)) + ReponseQueue.StartFilter(60364) +
+                    RequestThread.InsertMock(PredicateCandidate.preferences.Image_ErrorFolder.TrimEnd('\\') + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Year.ToString(ReponseQueue.StartFilter(70144)) + ReponseQueue.StartFilter(60364) +
                                             DateTime.UtcNow.Month.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Day.ToString(ReponseQueue.StartFilter(70152)), PredicateCandidate.bridgeCandidate.CancelParser() + ReponseQueue.StartFilter(70160) +
                                             DateTime.UtcNow.ToString(ReponseQueue.StartFilter(70166)), configuration.m_Iterator);
-                    if (PredicateCandidate.importerCandidate.Voice_Failure)
+                    if (PredicateCandidate.preferences.Voice_Failure)
                         AdapterParser.PublishIdentifier(ReponseQueue.StartFilter(70186));
 
                     break;
@@ -438,7 +438,7 @@ internal class FacadeThread : Form{
                     // the text shows 35.
                     bridgeThread.Text = ReponseQueue.StartFilter(70232) + (5d * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser())) + ReponseQueue.StartFilter(70438) + configuration.m_Queue.X + ReponseQueue.StartFilter(45060) +
                                               configuration.m_Queue.Y + ReponseQueue.StartFilter(70530) + PredicateCandidate.bridgeCandidate.VisitParser() + ReponseQueue.StartFilter(45060) + PredicateCandidate.bridgeCandidate.AddParser() + ReponseQueue.StartFilter(70594);
-                    if (PredicateCandidate.importerCandidate.Voice_Warning)
+                    if (PredicateCandidate.preferences.Voice_Warning)
                         AdapterParser.PublishIdentifier(ReponseQueue.StartFilter(70644) + (5d * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser())) +
                                                         ReponseQueue.StartFilter(70848));
                 }
@@ -446,13 +446,13 @@ internal class FacadeThread : Form{
                     break;
                 case 8:
                     bridgeThread.Text = ReponseQueue.StartFilter(70942);
-                    if (PredicateCandidate.importerCandidate.Voice_Failure)
+                    if (PredicateCandidate.preferences.Voice_Failure)
                         AdapterParser.PublishIdentifier(ReponseQueue.StartFilter(71146));
 
                     break;
                 default:
                     bridgeThread.Text = ReponseQueue.StartFilter(71348);
-                    if (PredicateCandidate.importerCandidate.Voice_Failure)
+                    if (PredicateCandidate.preferences.Voice_Failure)
                         AdapterParser.PublishIdentifier(ReponseQueue.StartFilter(71450));
 
                     break;
@@ -464,7 +464,7 @@ internal class FacadeThread : Form{
             Refresh();
         }
         catch (Exception ex){
-            PredicateCandidate.CollectIterator(102, ex);
+            PredicateCandidate.LogError(102, ex);
         }
     }
 
@@ -484,22 +484,22 @@ internal class FacadeThread : Form{
                 // When ConcatReg() is 0, a new entry is pushed first. The Template that follows
                 // then reads the fresh ConcatReg() value into _Info, so the push must come before
                 // the object is built.
-                if (PredicateCandidate.schemaCandidate.ConcatReg() == 0)
-                    PredicateCandidate.schemaCandidate.PushReg(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
+                if (PredicateCandidate.runSessions.ConcatReg() == 0)
+                    PredicateCandidate.runSessions.PushReg(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
 
                 Template configuration = new Template{
                     m_Utils = PredicateCandidate.bridgeCandidate.LoginParser(),
                     strategy = 0,
                     definition = new Point(PredicateCandidate.bridgeCandidate.VisitParser(), PredicateCandidate.bridgeCandidate.AddParser()),
                     m_System = PredicateCandidate.bridgeCandidate.InterruptParser(),
-                    _Descriptor = PredicateCandidate.importerCandidate.Player_OreCost[PredicateCandidate.importerCandidate.Player_ActiveToolSet],
-                    _Info = PredicateCandidate.schemaCandidate.ConcatReg()
+                    _Descriptor = PredicateCandidate.preferences.Player_OreCost[PredicateCandidate.preferences.Player_ActiveToolSet],
+                    _Info = PredicateCandidate.runSessions.ConcatReg()
                 };
-                PredicateCandidate._ObserverCandidate.ForgotReg(configuration);
+                PredicateCandidate.findsDatabase.ForgotReg(configuration);
             }
         }
         catch (Exception ex){
-            PredicateCandidate.CollectIterator(170, ex);
+            PredicateCandidate.LogError(170, ex);
         }
     }
 
@@ -511,22 +511,22 @@ internal class FacadeThread : Form{
 
         try{
             if (PredicateCandidate.bridgeCandidate.LoginParser() > 0){
-                if (PredicateCandidate.schemaCandidate.ConcatReg() == 0)
-                    PredicateCandidate.schemaCandidate.PushReg(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
+                if (PredicateCandidate.runSessions.ConcatReg() == 0)
+                    PredicateCandidate.runSessions.PushReg(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
 
                 Template configuration = new Template{
                     m_Utils = PredicateCandidate.bridgeCandidate.LoginParser(),
                     strategy = 1,
                     definition = new Point(PredicateCandidate.bridgeCandidate.VisitParser(), PredicateCandidate.bridgeCandidate.AddParser()),
                     m_System = PredicateCandidate.bridgeCandidate.CloneParser(),
-                    _Descriptor = PredicateCandidate.importerCandidate.Player_EnmCost[PredicateCandidate.importerCandidate.Player_ActiveToolSet],
-                    _Info = PredicateCandidate.schemaCandidate.ConcatReg()
+                    _Descriptor = PredicateCandidate.preferences.Player_EnmCost[PredicateCandidate.preferences.Player_ActiveToolSet],
+                    _Info = PredicateCandidate.runSessions.ConcatReg()
                 };
-                PredicateCandidate._ObserverCandidate.ForgotReg(configuration);
+                PredicateCandidate.findsDatabase.ForgotReg(configuration);
             }
         }
         catch (Exception ex){
-            PredicateCandidate.CollectIterator(171, ex);
+            PredicateCandidate.LogError(171, ex);
         }
     }
 
@@ -538,22 +538,22 @@ internal class FacadeThread : Form{
 
         try{
             if (PredicateCandidate.bridgeCandidate.LoginParser() > 0){
-                if (PredicateCandidate.schemaCandidate.ConcatReg() == 0)
-                    PredicateCandidate.schemaCandidate.PushReg(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
+                if (PredicateCandidate.runSessions.ConcatReg() == 0)
+                    PredicateCandidate.runSessions.PushReg(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
 
                 Template configuration = new Template{
                     m_Utils = PredicateCandidate.bridgeCandidate.LoginParser(),
                     strategy = 2,
                     definition = new Point(PredicateCandidate.bridgeCandidate.VisitParser(), PredicateCandidate.bridgeCandidate.AddParser()),
                     m_System = PredicateCandidate.bridgeCandidate.SortParser(),
-                    _Descriptor = PredicateCandidate.importerCandidate.Player_TreCost[PredicateCandidate.importerCandidate.Player_ActiveToolSet],
-                    _Info = PredicateCandidate.schemaCandidate.ConcatReg()
+                    _Descriptor = PredicateCandidate.preferences.Player_TreCost[PredicateCandidate.preferences.Player_ActiveToolSet],
+                    _Info = PredicateCandidate.runSessions.ConcatReg()
                 };
-                PredicateCandidate._ObserverCandidate.ForgotReg(configuration);
+                PredicateCandidate.findsDatabase.ForgotReg(configuration);
             }
         }
         catch (Exception ex){
-            PredicateCandidate.CollectIterator(170, ex);
+            PredicateCandidate.LogError(170, ex);
         }
     }
 
@@ -569,10 +569,10 @@ internal class FacadeThread : Form{
 
         try{
             if (MessageBox.Show(ReponseQueue.StartFilter(71600), ReponseQueue.StartFilter(71820), MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification) == DialogResult.OK)
-                PredicateCandidate._ObserverCandidate.CustomizeReg(PredicateCandidate.schemaCandidate.ConcatReg());
+                PredicateCandidate.findsDatabase.CustomizeReg(PredicateCandidate.runSessions.ConcatReg());
         }
         catch (Exception ex){
-            PredicateCandidate.CollectIterator(172, ex);
+            PredicateCandidate.LogError(172, ex);
         }
     }
 
@@ -593,7 +593,7 @@ internal class FacadeThread : Form{
         }
 
         if (PredicateCandidate.bridgeCandidate.LoginParser() > 0)
-            PredicateCandidate._ObserverCandidate.ValidateReg(false);
+            PredicateCandidate.findsDatabase.ValidateReg(false);
     }
 
     /// <summary>
@@ -616,7 +616,7 @@ internal class FacadeThread : Form{
 
         // SetupReg returns a positive value when the find was stored and -1 for the case that maps
         // to policy 8. Any other value of 0 or less is a plain failure.
-        long iter = PredicateCandidate._ObserverCandidate.SetupReg(config);
+        long iter = PredicateCandidate.findsDatabase.SetupReg(config);
         if (iter > 0){
             SystemSounds.Asterisk.Play();
             // The score stays -1, which means unavailable, when there is no request or its
@@ -633,22 +633,22 @@ internal class FacadeThread : Form{
             // example, with thresholds 10 and 25 the range shown is 10 to 24.99. The last bucket
             // has no upper threshold and uses its own suffix text instead. m_Helper must be a
             // valid index into m_Error.
-            _ItemThread.Text = ReponseQueue.StartFilter(71908) + config.@record + ReponseQueue.StartFilter(71926) + config.m_Helper + ReponseQueue.StartFilter(40044) + PredicateCandidate._ObserverCandidate.m_Error[config.m_Helper] + ReponseQueue.StartFilter(71950) +
-                               (config.m_Helper + 1 >= PredicateCandidate._ObserverCandidate.m_Error.Length ? ReponseQueue.StartFilter(71960) : (PredicateCandidate._ObserverCandidate.m_Error[config.m_Helper + 1] - 0.01f).ToString(ReponseQueue.StartFilter(53830))) +
+            _ItemThread.Text = ReponseQueue.StartFilter(71908) + config.@record + ReponseQueue.StartFilter(71926) + config.m_Helper + ReponseQueue.StartFilter(40044) + PredicateCandidate.findsDatabase.m_Error[config.m_Helper] + ReponseQueue.StartFilter(71950) +
+                               (config.m_Helper + 1 >= PredicateCandidate.findsDatabase.m_Error.Length ? ReponseQueue.StartFilter(71960) : (PredicateCandidate.findsDatabase.m_Error[config.m_Helper + 1] - 0.01f).ToString(ReponseQueue.StartFilter(53830))) +
                                ReponseQueue.StartFilter(71974) + config.m_Queue.X + ReponseQueue.StartFilter(45060) + config.m_Queue.Y + ReponseQueue.StartFilter(72006) + (score < 0 ? ReponseQueue.StartFilter(8846) : score.ToString(ReponseQueue.StartFilter(53830))) + ReponseQueue.StartFilter(72060);
-            setterThread.Image = (Image)Resources_Elements.FillRepository.GetObject(PredicateCandidate._ObserverCandidate.interpreter[config.m_Candidate]);
-            _StrategyThread.Text = PredicateCandidate._ObserverCandidate.CollectReg();
+            setterThread.Image = (Image)Resources_Elements.FillRepository.GetObject(PredicateCandidate.findsDatabase.interpreter[config.m_Candidate]);
+            _StrategyThread.Text = PredicateCandidate.findsDatabase.CollectReg();
 
             // These two checks keep the lowest and highest @record seen per tool set. Each new
             // extreme is persisted straight away.
-            if (config.@record < PredicateCandidate.importerCandidate.RegisterHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet]){
-                PredicateCandidate.importerCandidate.RegisterHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] = config.@record;
-                PredicateCandidate.importerCandidate.RestartFacade(new PredicateCandidate.PropertyAttribute(false));
+            if (config.@record < PredicateCandidate.preferences.RegisterHelper()[PredicateCandidate.preferences.Player_ActiveToolSet]){
+                PredicateCandidate.preferences.RegisterHelper()[PredicateCandidate.preferences.Player_ActiveToolSet] = config.@record;
+                PredicateCandidate.preferences.RestartFacade(new PredicateCandidate.PropertyAttribute(false));
             }
 
-            if (config.@record > PredicateCandidate.importerCandidate.VisitHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet]){
-                PredicateCandidate.importerCandidate.VisitHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] = config.@record;
-                PredicateCandidate.importerCandidate.RestartFacade(new PredicateCandidate.PropertyAttribute(false));
+            if (config.@record > PredicateCandidate.preferences.VisitHelper()[PredicateCandidate.preferences.Player_ActiveToolSet]){
+                PredicateCandidate.preferences.VisitHelper()[PredicateCandidate.preferences.Player_ActiveToolSet] = config.@record;
+                PredicateCandidate.preferences.RestartFacade(new PredicateCandidate.PropertyAttribute(false));
             }
 
             PredicateCandidate.poolCandidate.QueryPage(config.m_Candidate);
@@ -656,12 +656,12 @@ internal class FacadeThread : Form{
             // A failed screenshot save is logged and swallowed so that it does not undo a find
             // that is already recorded.
             try{
-                RequestThread.SearchMock(PredicateCandidate.importerCandidate.Image_SuccessFolder.TrimEnd('\\') + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Year.ToString(ReponseQueue.StartFilter(70144)) + ReponseQueue.StartFilter(60364) +
+                RequestThread.SearchMock(PredicateCandidate.preferences.Image_SuccessFolder.TrimEnd('\\') + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Year.ToString(ReponseQueue.StartFilter(70144)) + ReponseQueue.StartFilter(60364) +
                                         DateTime.UtcNow.Month.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Day.ToString(ReponseQueue.StartFilter(70152)), config.m_Helper + ReponseQueue.StartFilter(70160) + config._Thread.Replace(' ', '_') +
-                                        ReponseQueue.StartFilter(70160) + DateTime.UtcNow.ToString(ReponseQueue.StartFilter(70166)), config.m_Iterator, PredicateCandidate.importerCandidate.Image_JpegQuality);
+                                        ReponseQueue.StartFilter(70160) + DateTime.UtcNow.ToString(ReponseQueue.StartFilter(70166)), config.m_Iterator, PredicateCandidate.preferences.Image_JpegQuality);
             }
             catch (Exception ex){
-                PredicateCandidate.CollectIterator(103, ex);
+                PredicateCandidate.LogError(103, ex);
             }
 
             // The spoken text is assembled only from the parts whose voice options are on. It is
@@ -669,33 +669,33 @@ internal class FacadeThread : Form{
             // it.
             string spe = "";
 
-            if (PredicateCandidate.importerCandidate.Voice_ResourceName)
+            if (PredicateCandidate.preferences.Voice_ResourceName)
                 spe += config._Thread + ReponseQueue.StartFilter(72066);
-            if (PredicateCandidate.importerCandidate.Voice_Depth)
+            if (PredicateCandidate.preferences.Voice_Depth)
                 spe += ReponseQueue.StartFilter(72074) + config.@record + ReponseQueue.StartFilter(72090);
-            if (PredicateCandidate.importerCandidate.Voice_Size || PredicateCandidate.importerCandidate.Voice_SizeName){
+            if (PredicateCandidate.preferences.Voice_Size || PredicateCandidate.preferences.Voice_SizeName){
                 spe += ReponseQueue.StartFilter(72112);
-                if (PredicateCandidate.importerCandidate.Voice_Size)
+                if (PredicateCandidate.preferences.Voice_Size)
                     spe += config.m_Helper;
 
-                if (PredicateCandidate.importerCandidate.Voice_SizeName)
-                    spe += ReponseQueue.StartFilter(72126) + PredicateCandidate._ObserverCandidate._Callback[config.m_Helper] + ReponseQueue.StartFilter(19938);
+                if (PredicateCandidate.preferences.Voice_SizeName)
+                    spe += ReponseQueue.StartFilter(72126) + PredicateCandidate.findsDatabase._Callback[config.m_Helper] + ReponseQueue.StartFilter(19938);
 
                 spe += ReponseQueue.StartFilter(72066);
             }
 
-            if (PredicateCandidate.importerCandidate.Voice_ValueRange){
-                if (config.m_Helper + 1 >= PredicateCandidate._ObserverCandidate.m_Error.Length)
-                    spe += ReponseQueue.StartFilter(72136) + PredicateCandidate._ObserverCandidate.m_Error[config.m_Helper] + ReponseQueue.StartFilter(72152);
+            if (PredicateCandidate.preferences.Voice_ValueRange){
+                if (config.m_Helper + 1 >= PredicateCandidate.findsDatabase.m_Error.Length)
+                    spe += ReponseQueue.StartFilter(72136) + PredicateCandidate.findsDatabase.m_Error[config.m_Helper] + ReponseQueue.StartFilter(72152);
                 else
-                    spe += PredicateCandidate._ObserverCandidate.m_Error[config.m_Helper] + ReponseQueue.StartFilter(72168) + (PredicateCandidate._ObserverCandidate.m_Error[config.m_Helper + 1] - 0.01f).ToString(ReponseQueue.StartFilter(53830)) + ReponseQueue.StartFilter(72152);
+                    spe += PredicateCandidate.findsDatabase.m_Error[config.m_Helper] + ReponseQueue.StartFilter(72168) + (PredicateCandidate.findsDatabase.m_Error[config.m_Helper + 1] - 0.01f).ToString(ReponseQueue.StartFilter(53830)) + ReponseQueue.StartFilter(72152);
             }
 
             // The coverage part is left out when the score is -1.
-            if (PredicateCandidate.importerCandidate.Voice_DropCoverage && score >= 0)
+            if (PredicateCandidate.preferences.Voice_DropCoverage && score >= 0)
                 spe += score.ToString(ReponseQueue.StartFilter(53830)) + ReponseQueue.StartFilter(72180);
 
-            if (PredicateCandidate.importerCandidate.Voice_ClaimData)
+            if (PredicateCandidate.preferences.Voice_ClaimData)
                 AdapterParser.PublishIdentifier(spe);
         }
         else if (iter == -1){
@@ -856,10 +856,10 @@ internal class FacadeThread : Form{
         if (_StatusThread.ShowDialog() == DialogResult.OK && _StatusThread.FileName != ""){
             var res = MessageBox.Show(ReponseQueue.StartFilter(72334), ReponseQueue.StartFilter(72448), MessageBoxButtons.YesNo);
             if (res == DialogResult.Yes){
-                PredicateCandidate._ObserverCandidate.TestReg(_StatusThread.FileName, false, true);
+                PredicateCandidate.findsDatabase.TestReg(_StatusThread.FileName, false, true);
             }
             else{
-                PredicateCandidate._ObserverCandidate.TestReg(_StatusThread.FileName, false, false);
+                PredicateCandidate.findsDatabase.TestReg(_StatusThread.FileName, false, false);
             }
         }
     }
@@ -873,10 +873,10 @@ internal class FacadeThread : Form{
         if (_StatusThread.ShowDialog() == DialogResult.OK && _StatusThread.FileName != ""){
             var res = MessageBox.Show(ReponseQueue.StartFilter(72484), ReponseQueue.StartFilter(72630), MessageBoxButtons.YesNo);
             if (res == DialogResult.Yes){
-                PredicateCandidate._ObserverCandidate.TestReg(_StatusThread.FileName, true, true);
+                PredicateCandidate.findsDatabase.TestReg(_StatusThread.FileName, true, true);
             }
             else{
-                PredicateCandidate._ObserverCandidate.TestReg(_StatusThread.FileName, true, false);
+                PredicateCandidate.findsDatabase.TestReg(_StatusThread.FileName, true, false);
             }
         }
     }
@@ -902,8 +902,8 @@ internal class FacadeThread : Form{
     }
 
     private void CheckMock(object v, EventArgs vis){
-        PredicateCandidate._ObserverCandidate.ConnectReg();
-        _StrategyThread.Text = PredicateCandidate._ObserverCandidate.CollectReg();
+        PredicateCandidate.findsDatabase.ConnectReg();
+        _StrategyThread.Text = PredicateCandidate.findsDatabase.CollectReg();
     }
 
     private void StartMock(object spec, EventArgs caller){
@@ -913,7 +913,7 @@ internal class FacadeThread : Form{
         _StatusThread.FileName = ReponseQueue.StartFilter(72284) + DateTime.UtcNow.ToString(ReponseQueue.StartFilter(72296)) + ReponseQueue.StartFilter(72978);
 
         if (_StatusThread.ShowDialog() == DialogResult.OK && _StatusThread.FileName != "")
-            PredicateCandidate._ObserverCandidate.DestroyReg(_StatusThread.FileName);
+            PredicateCandidate.findsDatabase.DestroyReg(_StatusThread.FileName);
     }
 
     private void CalcMock(object value, EventArgs cont){
@@ -923,7 +923,7 @@ internal class FacadeThread : Form{
         m_ConfigurationThread.InitialDirectory = Application.StartupPath;
 
         if (m_ConfigurationThread.ShowDialog() == DialogResult.OK)
-            PredicateCandidate._ObserverCandidate.CompareReg(m_ConfigurationThread.FileName);
+            PredicateCandidate.findsDatabase.CompareReg(m_ConfigurationThread.FileName);
     }
 
     /// <summary>
@@ -944,9 +944,9 @@ internal class FacadeThread : Form{
     /// is therefore in place before any closing logic runs.
     /// </summary>
     private void ViewMock(object def, EventArgs pol){
-        PredicateCandidate.importerCandidate.Login_UserName = "";
-        PredicateCandidate.importerCandidate.Login_Password = "";
-        PredicateCandidate.importerCandidate.Login_AutoLog = false;
+        PredicateCandidate.preferences.Login_UserName = "";
+        PredicateCandidate.preferences.Login_Password = "";
+        PredicateCandidate.preferences.Login_AutoLog = false;
         ClientCandidate.logOutRequested = true;
         Close();
     }
@@ -958,15 +958,15 @@ internal class FacadeThread : Form{
     /// </summary>
     private void FindMock(object sender, FormClosingEventArgs reg){
         if (!_BaseThread.Enabled){
-            PredicateCandidate.importerCandidate.Window_Position_Main = PredicateCandidate.importerCandidate.GetRecord(this);
-            PredicateCandidate.importerCandidate.Window_Position_Map = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.mainWindow._AnnotationThread);
-            PredicateCandidate.importerCandidate.Window_Position_Filters = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.mainWindow.m_DicThread);
-            PredicateCandidate.importerCandidate.Window_Position_Tools = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.mainWindow._DecoratorThread);
-            PredicateCandidate.importerCandidate.Window_Position_Runs = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.mainWindow.m_InterceptorThread);
-            PredicateCandidate.importerCandidate.Window_Position_Stats = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.mainWindow.serverThread);
-            PredicateCandidate.importerCandidate.Window_Position_Store = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.mainWindow.listenerThread);
-            PredicateCandidate.importerCandidate.Window_Position_Settings = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.mainWindow._PrototypeThread);
-            PredicateCandidate.importerCandidate.Window_Position_PeriodicTable = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.mainWindow.m_TaskThread);
+            PredicateCandidate.preferences.Window_Position_Main = PredicateCandidate.preferences.GetRecord(this);
+            PredicateCandidate.preferences.Window_Position_Map = PredicateCandidate.preferences.GetRecord(ClientCandidate.mainWindow._AnnotationThread);
+            PredicateCandidate.preferences.Window_Position_Filters = PredicateCandidate.preferences.GetRecord(ClientCandidate.mainWindow.m_DicThread);
+            PredicateCandidate.preferences.Window_Position_Tools = PredicateCandidate.preferences.GetRecord(ClientCandidate.mainWindow._DecoratorThread);
+            PredicateCandidate.preferences.Window_Position_Runs = PredicateCandidate.preferences.GetRecord(ClientCandidate.mainWindow.m_InterceptorThread);
+            PredicateCandidate.preferences.Window_Position_Stats = PredicateCandidate.preferences.GetRecord(ClientCandidate.mainWindow.serverThread);
+            PredicateCandidate.preferences.Window_Position_Store = PredicateCandidate.preferences.GetRecord(ClientCandidate.mainWindow.listenerThread);
+            PredicateCandidate.preferences.Window_Position_Settings = PredicateCandidate.preferences.GetRecord(ClientCandidate.mainWindow._PrototypeThread);
+            PredicateCandidate.preferences.Window_Position_PeriodicTable = PredicateCandidate.preferences.GetRecord(ClientCandidate.mainWindow.m_TaskThread);
             RestartMock();
             _BaseThread.Start();
         }

@@ -19,7 +19,7 @@ namespace @void
         {
             try
             {
-                SpecificationRecord bindings = PredicateCandidate.readerCandidate;
+                SpecificationRecord bindings = PredicateCandidate.keyBindings;
                 while (!_ModelCandidate)
                 {
                     foreach (Keys key in KeySource.ReadKeys())
@@ -44,7 +44,7 @@ namespace @void
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(810, ex);
+                PredicateCandidate.LogError(810, ex);
             }
             finally
             {

@@ -24,18 +24,18 @@ namespace @void
             // subscribing, so a change between the two steps is still picked up.
             ConfigurationQueue.VerifyAdvisor();
             AwakeIdentifier();
-            PredicateCandidate.schemaCandidate.SearchReg(new EventHandler(SelectIdentifier));
-            PredicateCandidate._ObserverCandidate.ReadReg(new EventHandler(ResolveIdentifier));
+            PredicateCandidate.runSessions.SearchReg(new EventHandler(SelectIdentifier));
+            PredicateCandidate.findsDatabase.ReadReg(new EventHandler(ResolveIdentifier));
             try
             {
-                // Any failure in the first fill is reported through CollectIterator instead of
+                // Any failure in the first fill is reported through LogError instead of
                 // escaping the constructor, so the window is still created.
                 PopIdentifier();
                 IncludeIdentifier();
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(600, ex);
+                PredicateCandidate.LogError(600, ex);
             }
         }
 
@@ -74,7 +74,7 @@ namespace @void
             {
                 // The loop works on the list returned here. The pruning pass checks against this
                 // same list, so both passes see one consistent set of records.
-                List<Mapping> observerSetupNodes = PredicateCandidate._ObserverCandidate.CloneReg();
+                List<Mapping> observerSetupNodes = PredicateCandidate.findsDatabase.CloneReg();
                 for (int i = 0; i < observerSetupNodes.Count; i++)
                 {
                     int timerParameterNode = observerSetupNodes[i].list.Year;
@@ -174,7 +174,7 @@ namespace @void
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(502, ex);
+                PredicateCandidate.LogError(502, ex);
             }
         }
 
@@ -200,7 +200,7 @@ namespace @void
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(602, ex);
+                PredicateCandidate.LogError(602, ex);
             }
         }
 
@@ -214,7 +214,7 @@ namespace @void
         {
             // The filter text is passed as typed, and may be empty, then cleared so the next start
             // begins with an empty box.
-            PredicateCandidate.schemaCandidate.PushReg(this._ContextCandidate.Text);
+            PredicateCandidate.runSessions.PushReg(this._ContextCandidate.Text);
             this._ContextCandidate.Text = String.Empty;
         }
 
@@ -230,7 +230,7 @@ namespace @void
                 // The box is cleared only after a value has been accepted.
                 if (this.m_StubCandidate.Text == String.Empty || (double.TryParse(this.m_StubCandidate.Text, out filterContex)))
                 {
-                    PredicateCandidate.schemaCandidate.OrderReg(filterContex);                    
+                    PredicateCandidate.runSessions.OrderReg(filterContex);                    
                     this.m_StubCandidate.Text = String.Empty;
                 }
                 else
@@ -242,7 +242,7 @@ namespace @void
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(604, ex);
+                PredicateCandidate.LogError(604, ex);
             }
         }
 
@@ -251,7 +251,7 @@ namespace @void
         {
             // A positive ConcatReg() means a session is running. The start box is locked, and the
             // statistics and stop boxes are enabled. Otherwise the states are reversed.
-            if (PredicateCandidate.schemaCandidate.ConcatReg() > 0)
+            if (PredicateCandidate.runSessions.ConcatReg() > 0)
             {
                 this.setterCandidate.Enabled = false;
                 this.processCandidate.Enabled = true;
@@ -265,7 +265,7 @@ namespace @void
             }
             // A null statistic leaves the label and visitorCandidate untouched, so the last text
             // shown stays in place.
-            Mapping statistic = PredicateCandidate.schemaCandidate.NewReg();
+            Mapping statistic = PredicateCandidate.runSessions.NewReg();
 
             if (statistic != null)
             {
@@ -292,7 +292,7 @@ namespace @void
                 }
                 catch (Exception ex)
                 {
-                    PredicateCandidate.CollectIterator(605, ex);
+                    PredicateCandidate.LogError(605, ex);
                 }
 
             }

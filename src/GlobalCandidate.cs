@@ -247,7 +247,7 @@ namespace @void
                 // When FindParser reports false, every counter reset button is disabled and the
                 // counter group caption is replaced with a red notice. The counters are still
                 // displayed below.
-                if (!PredicateCandidate.readerCandidate.FindParser())
+                if (!PredicateCandidate.keyBindings.FindParser())
                 {
                     this.containerCandidate.Enabled = false;
                     this.propertyCandidate.Enabled = false;
@@ -261,20 +261,20 @@ namespace @void
 
                 // The first refresh of the counter labels. It leaves out m_ExpressionParser, which
                 // is only filled by InitIdentifier once the counter object raises its event.
-                this.structCandidate.Text = PredicateCandidate.readerCandidate.ManageParser().ToString();
-                this._SingletonCandidate.Text = PredicateCandidate.readerCandidate.PrintParser().ToString();
-                this._UtilsParser.Text = PredicateCandidate.readerCandidate.ResolveAttribute().ToString();
-                this.m_RegParser.Text = PredicateCandidate.readerCandidate.UpdateAttribute().ToString();
-                this.helperParser.Text = PredicateCandidate.readerCandidate.PopAttribute().ToString();
-                this.m_FilterParser.Text = PredicateCandidate.readerCandidate.AssetAttribute().ToString();
+                this.structCandidate.Text = PredicateCandidate.keyBindings.ManageParser().ToString();
+                this._SingletonCandidate.Text = PredicateCandidate.keyBindings.PrintParser().ToString();
+                this._UtilsParser.Text = PredicateCandidate.keyBindings.ResolveAttribute().ToString();
+                this.m_RegParser.Text = PredicateCandidate.keyBindings.UpdateAttribute().ToString();
+                this.helperParser.Text = PredicateCandidate.keyBindings.PopAttribute().ToString();
+                this.m_FilterParser.Text = PredicateCandidate.keyBindings.AssetAttribute().ToString();
 
-                this.m_ConfigParser.Checked = PredicateCandidate.importerCandidate.Screenshot_Enable;
-                this.getterParser.Text = PredicateCandidate.importerCandidate.Screenshot_AutoDelay.ToString();
+                this.m_ConfigParser.Checked = PredicateCandidate.preferences.Screenshot_Enable;
+                this.getterParser.Text = PredicateCandidate.preferences.Screenshot_AutoDelay.ToString();
 
                 // The two radio buttons form one group, so checking one unchecks the other. Only
                 // dicParser has a CheckedChanged handler, and AddIdentifier reads dicParser for
                 // either choice.
-                if (PredicateCandidate.importerCandidate.Screenshot_IsPng)
+                if (PredicateCandidate.preferences.Screenshot_IsPng)
                 {
                     this.dicParser.Checked = true;
                 }
@@ -282,38 +282,38 @@ namespace @void
                 {
                     this._PrototypeParser.Checked = true;
                 }
-                this.m_TaskParser.Text = PredicateCandidate.importerCandidate.Screenshot_JpegQuality.ToString();
+                this.m_TaskParser.Text = PredicateCandidate.preferences.Screenshot_JpegQuality.ToString();
 
-                this._ParameterParser.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Ore1;
-                this._VisitorParser.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Ore2;
-                this._InstanceParser.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Enm1;
-                this.m_FieldParser.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Enm2;
-                this.m_ObjectParser.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Tre1;
-                this.printerParser.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Tre2;
-                this.codeParser.BackColor = PredicateCandidate.importerCandidate.DropColor_Ore1;
-                this.m_StatusParser.BackColor = PredicateCandidate.importerCandidate.DropColor_Ore2;
-                this._ConsumerParser.BackColor = PredicateCandidate.importerCandidate.DropColor_Enm1;
-                this.m_ConfigurationParser.BackColor = PredicateCandidate.importerCandidate.DropColor_Enm2;
-                this.clientParser.BackColor = PredicateCandidate.importerCandidate.DropColor_Tre1;
-                this.m_PublisherParser.BackColor = PredicateCandidate.importerCandidate.DropColor_Tre2;
-                this._SerializerParser.BackColor = PredicateCandidate.importerCandidate.MapColor_DropToClaim1;
-                this._ConnectionParser.BackColor = PredicateCandidate.importerCandidate.MapColor_DropToClaim2;
-                this.m_DatabaseParser.BackColor = PredicateCandidate.importerCandidate.MapColor_HexGrid_Grid;
-                this.m_CreatorParser.BackColor = PredicateCandidate.importerCandidate.MapColor_HexGrid_Vector;
-                this.authenticationParser.BackColor = PredicateCandidate.importerCandidate.MapColor_HexGrid_DistX;
-                this._MessageParser.BackColor = PredicateCandidate.importerCandidate.MapColor_HexGrid_DistY;
+                this._ParameterParser.BackColor = PredicateCandidate.preferences.PlayerColor_Ore1;
+                this._VisitorParser.BackColor = PredicateCandidate.preferences.PlayerColor_Ore2;
+                this._InstanceParser.BackColor = PredicateCandidate.preferences.PlayerColor_Enm1;
+                this.m_FieldParser.BackColor = PredicateCandidate.preferences.PlayerColor_Enm2;
+                this.m_ObjectParser.BackColor = PredicateCandidate.preferences.PlayerColor_Tre1;
+                this.printerParser.BackColor = PredicateCandidate.preferences.PlayerColor_Tre2;
+                this.codeParser.BackColor = PredicateCandidate.preferences.DropColor_Ore1;
+                this.m_StatusParser.BackColor = PredicateCandidate.preferences.DropColor_Ore2;
+                this._ConsumerParser.BackColor = PredicateCandidate.preferences.DropColor_Enm1;
+                this.m_ConfigurationParser.BackColor = PredicateCandidate.preferences.DropColor_Enm2;
+                this.clientParser.BackColor = PredicateCandidate.preferences.DropColor_Tre1;
+                this.m_PublisherParser.BackColor = PredicateCandidate.preferences.DropColor_Tre2;
+                this._SerializerParser.BackColor = PredicateCandidate.preferences.MapColor_DropToClaim1;
+                this._ConnectionParser.BackColor = PredicateCandidate.preferences.MapColor_DropToClaim2;
+                this.m_DatabaseParser.BackColor = PredicateCandidate.preferences.MapColor_HexGrid_Grid;
+                this.m_CreatorParser.BackColor = PredicateCandidate.preferences.MapColor_HexGrid_Vector;
+                this.authenticationParser.BackColor = PredicateCandidate.preferences.MapColor_HexGrid_DistX;
+                this._MessageParser.BackColor = PredicateCandidate.preferences.MapColor_HexGrid_DistY;
 
                 // Sizes the group to fit one 20-pixel row per entry, plus 15 pixels above and 5
                 // below. For example, 5 entries give 15 + 100 + 5 = 120.
-                this._AttrParser.Height = 15 + PredicateCandidate._ObserverCandidate._Service.Length * 20 + 5;
-                for (int i = 0; i < PredicateCandidate._ObserverCandidate._Service.Length; i++)
+                this._AttrParser.Height = 15 + PredicateCandidate.findsDatabase._Service.Length * 20 + 5;
+                for (int i = 0; i < PredicateCandidate.findsDatabase._Service.Length; i++)
                 {
                     // The first row starts at y = 20, just below the group caption. The swatch is
                     // placed one pixel higher so it lines up with the label text.
                     int y = 20 + i * 20;
 
                     Label label = new Label();
-                    label.Text = PredicateCandidate._ObserverCandidate._Service[i];
+                    label.Text = PredicateCandidate.findsDatabase._Service[i];
                     label.Location = new Point(5, y);
                     label.AutoSize = true;
                     this._AttrParser.Controls.Add(label);
@@ -321,8 +321,8 @@ namespace @void
                     PictureBox pictureBox = new PictureBox();
                     // Entries beyond the end of the stored colour list fall back to AntiqueWhite.
                     // The list is only read here; AssetIdentifier pads it when such a row is set.
-                    if (PredicateCandidate.importerCandidate.PatchCandidate().Count > i)
-                        pictureBox.BackColor = PredicateCandidate.importerCandidate.PatchCandidate()[i];
+                    if (PredicateCandidate.preferences.PatchCandidate().Count > i)
+                        pictureBox.BackColor = PredicateCandidate.preferences.PatchCandidate()[i];
                     else
                         pictureBox.BackColor = Color.AntiqueWhite;
                     pictureBox.BorderStyle = BorderStyle.FixedSingle;
@@ -339,18 +339,18 @@ namespace @void
                     this._AttrParser.Controls.Add(pictureBox);
                 }
 
-                this.m_DecoratorParser.Checked = PredicateCandidate.importerCandidate.Voice_Enable;
-                this.bridgeParser.Checked = PredicateCandidate.importerCandidate.Voice_Failure;
-                this.mapperParser.Checked = PredicateCandidate.importerCandidate.Voice_Warning;
-                this.m_ObserverParser.Checked = PredicateCandidate.importerCandidate.Voice_Congratulations;
-                this.importerParser.Checked = PredicateCandidate.importerCandidate.Voice_Depleted;
-                this.m_ReaderParser.Checked = PredicateCandidate.importerCandidate.Voice_ClaimData;
-                this.m_RegistryParser.Checked = PredicateCandidate.importerCandidate.Voice_ResourceName;
-                this._ValueParser.Checked = PredicateCandidate.importerCandidate.Voice_Depth;
-                this.algoParser.Checked = PredicateCandidate.importerCandidate.Voice_Size;
-                this.m_SchemaParser.Checked = PredicateCandidate.importerCandidate.Voice_SizeName;
-                this.refParser.Checked = PredicateCandidate.importerCandidate.Voice_DropCoverage;
-                this._FactoryParser.Checked = PredicateCandidate.importerCandidate.Voice_ValueRange;
+                this.m_DecoratorParser.Checked = PredicateCandidate.preferences.Voice_Enable;
+                this.bridgeParser.Checked = PredicateCandidate.preferences.Voice_Failure;
+                this.mapperParser.Checked = PredicateCandidate.preferences.Voice_Warning;
+                this.m_ObserverParser.Checked = PredicateCandidate.preferences.Voice_Congratulations;
+                this.importerParser.Checked = PredicateCandidate.preferences.Voice_Depleted;
+                this.m_ReaderParser.Checked = PredicateCandidate.preferences.Voice_ClaimData;
+                this.m_RegistryParser.Checked = PredicateCandidate.preferences.Voice_ResourceName;
+                this._ValueParser.Checked = PredicateCandidate.preferences.Voice_Depth;
+                this.algoParser.Checked = PredicateCandidate.preferences.Voice_Size;
+                this.m_SchemaParser.Checked = PredicateCandidate.preferences.Voice_SizeName;
+                this.refParser.Checked = PredicateCandidate.preferences.Voice_DropCoverage;
+                this._FactoryParser.Checked = PredicateCandidate.preferences.Voice_ValueRange;
                 // Setting a checkbox to the state it already has raises no CheckedChanged, so the
                 // two voice groups are set from the master switch here, as QueryIdentifier does
                 // when it is toggled.
@@ -358,31 +358,31 @@ namespace @void
                 // Fills the registration tab from the stored key data.
                 RateIdentifier();
 
-                this._ValParser.Checked = PredicateCandidate.importerCandidate.Auto_Position;
-                this._StrategyParser.Checked = PredicateCandidate.importerCandidate.Auto_Drops;
-                this.m_StateParser.Checked = PredicateCandidate.importerCandidate.Auto_Claims;
+                this._ValParser.Checked = PredicateCandidate.preferences.Auto_Position;
+                this._StrategyParser.Checked = PredicateCandidate.preferences.Auto_Drops;
+                this.m_StateParser.Checked = PredicateCandidate.preferences.Auto_Claims;
                 // The capture button is only usable while automatic positioning is on.
                 // RegisterIdentifier keeps this in step afterwards.
-                this._InfoParser.Enabled = PredicateCandidate.importerCandidate.Auto_Position;
+                this._InfoParser.Enabled = PredicateCandidate.preferences.Auto_Position;
 
                 // Writing these texts fires their TextChanged handlers. Each one parses its box,
                 // stores the value again and calls ConnectIdentifier, so the preview is redrawn
                 // during construction.
-                this.collectionParser.Text = PredicateCandidate.importerCandidate.ResolveCandidate().ToString();
-                this._TestsParser.Text = PredicateCandidate.importerCandidate.UpdateCandidate().ToString();
-                this.m_ClassParser.Text = PredicateCandidate.importerCandidate.ManageThread().ToString();
-                this._TokenParser.Text = PredicateCandidate.importerCandidate.PrintThread().ToString();
+                this.collectionParser.Text = PredicateCandidate.preferences.ResolveCandidate().ToString();
+                this._TestsParser.Text = PredicateCandidate.preferences.UpdateCandidate().ToString();
+                this.m_ClassParser.Text = PredicateCandidate.preferences.ManageThread().ToString();
+                this._TokenParser.Text = PredicateCandidate.preferences.PrintThread().ToString();
 
                 // Subscribes to counter changes and balance updates. The counter callback may
                 // arrive on another thread, so InitIdentifier marshals itself to the UI thread.
-                PredicateCandidate.readerCandidate.NewAttribute += new System.EventHandler(InitIdentifier);
+                PredicateCandidate.keyBindings.NewAttribute += new System.EventHandler(InitIdentifier);
                 PredicateCandidate.poolCandidate.FlushPage(new System.EventHandler(PrepareIdentifier));
             }
             catch (Exception ex)
             {
                 // Any failure while loading settings is reported with code 1100. The form still
                 // opens, with whatever controls were filled before the error.
-                PredicateCandidate.CollectIterator(1100, ex);
+                PredicateCandidate.LogError(1100, ex);
             }
         }
 
@@ -429,37 +429,37 @@ namespace @void
                                 // showed the AntiqueWhite fallback, so the list is padded with it
                                 // up to that row, as Save pads it.
                                 int index = int.Parse(array[1]);
-                                while (PredicateCandidate.importerCandidate.PatchCandidate().Count <= index)
-                                    PredicateCandidate.importerCandidate.PatchCandidate().Add(Color.AntiqueWhite);
-                                PredicateCandidate.importerCandidate.PatchCandidate()[index] = this._ProxyParser.Color;
-                                PredicateCandidate.importerCandidate.LogoutFacade(new EventArgs());
+                                while (PredicateCandidate.preferences.PatchCandidate().Count <= index)
+                                    PredicateCandidate.preferences.PatchCandidate().Add(Color.AntiqueWhite);
+                                PredicateCandidate.preferences.PatchCandidate()[index] = this._ProxyParser.Color;
+                                PredicateCandidate.preferences.LogoutFacade(new EventArgs());
                             }
                             if (group == ReponseQueue.StartFilter(89114))
                             {
                                 string item = array[1];
                                 if (item == ReponseQueue.StartFilter(89130))
                                 {
-                                    PredicateCandidate.importerCandidate.PlayerColor_Ore1 = this._ProxyParser.Color;
+                                    PredicateCandidate.preferences.PlayerColor_Ore1 = this._ProxyParser.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89138))
                                 {
-                                    PredicateCandidate.importerCandidate.PlayerColor_Ore2 = this._ProxyParser.Color;
+                                    PredicateCandidate.preferences.PlayerColor_Ore2 = this._ProxyParser.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89146))
                                 {
-                                    PredicateCandidate.importerCandidate.PlayerColor_Enm1 = this._ProxyParser.Color;
+                                    PredicateCandidate.preferences.PlayerColor_Enm1 = this._ProxyParser.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89154))
                                 {
-                                    PredicateCandidate.importerCandidate.PlayerColor_Enm2 = this._ProxyParser.Color;
+                                    PredicateCandidate.preferences.PlayerColor_Enm2 = this._ProxyParser.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89162))
                                 {
-                                    PredicateCandidate.importerCandidate.PlayerColor_Tre1 = this._ProxyParser.Color;
+                                    PredicateCandidate.preferences.PlayerColor_Tre1 = this._ProxyParser.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89170))
                                 {
-                                    PredicateCandidate.importerCandidate.PlayerColor_Tre2 = this._ProxyParser.Color;
+                                    PredicateCandidate.preferences.PlayerColor_Tre2 = this._ProxyParser.Color;
                                 }
                             }
                             if (group == ReponseQueue.StartFilter(89178))
@@ -467,27 +467,27 @@ namespace @void
                                 string item = array[1];
                                 if (item == ReponseQueue.StartFilter(89130))
                                 {
-                                    PredicateCandidate.importerCandidate.DropColor_Ore1 = this._ProxyParser.Color;
+                                    PredicateCandidate.preferences.DropColor_Ore1 = this._ProxyParser.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89138))
                                 {
-                                    PredicateCandidate.importerCandidate.DropColor_Ore2 = this._ProxyParser.Color;
+                                    PredicateCandidate.preferences.DropColor_Ore2 = this._ProxyParser.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89146))
                                 {
-                                    PredicateCandidate.importerCandidate.DropColor_Enm1 = this._ProxyParser.Color;
+                                    PredicateCandidate.preferences.DropColor_Enm1 = this._ProxyParser.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89154))
                                 {
-                                    PredicateCandidate.importerCandidate.DropColor_Enm2 = this._ProxyParser.Color;
+                                    PredicateCandidate.preferences.DropColor_Enm2 = this._ProxyParser.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89162))
                                 {
-                                    PredicateCandidate.importerCandidate.DropColor_Tre1 = this._ProxyParser.Color;
+                                    PredicateCandidate.preferences.DropColor_Tre1 = this._ProxyParser.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89170))
                                 {
-                                    PredicateCandidate.importerCandidate.DropColor_Tre2 = this._ProxyParser.Color;
+                                    PredicateCandidate.preferences.DropColor_Tre2 = this._ProxyParser.Color;
                                 }
                             }
                             if (group == ReponseQueue.StartFilter(89190))
@@ -495,27 +495,27 @@ namespace @void
                                 string item = array[1];
                                 if (item == ReponseQueue.StartFilter(89200))
                                 {
-                                    PredicateCandidate.importerCandidate.MapColor_DropToClaim1 = this._ProxyParser.Color;
+                                    PredicateCandidate.preferences.MapColor_DropToClaim1 = this._ProxyParser.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89212))
                                 {
-                                    PredicateCandidate.importerCandidate.MapColor_DropToClaim2 = this._ProxyParser.Color;
+                                    PredicateCandidate.preferences.MapColor_DropToClaim2 = this._ProxyParser.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89224))
                                 {
-                                    PredicateCandidate.importerCandidate.MapColor_HexGrid_Grid = this._ProxyParser.Color;
+                                    PredicateCandidate.preferences.MapColor_HexGrid_Grid = this._ProxyParser.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89236))
                                 {
-                                    PredicateCandidate.importerCandidate.MapColor_HexGrid_Vector = this._ProxyParser.Color;
+                                    PredicateCandidate.preferences.MapColor_HexGrid_Vector = this._ProxyParser.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89248))
                                 {
-                                    PredicateCandidate.importerCandidate.MapColor_HexGrid_DistX = this._ProxyParser.Color;
+                                    PredicateCandidate.preferences.MapColor_HexGrid_DistX = this._ProxyParser.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89262))
                                 {
-                                    PredicateCandidate.importerCandidate.MapColor_HexGrid_DistY = this._ProxyParser.Color;
+                                    PredicateCandidate.preferences.MapColor_HexGrid_DistY = this._ProxyParser.Color;
                                 }
                             }
                         }
@@ -565,13 +565,13 @@ namespace @void
                 });
                 return;
             }
-            this.structCandidate.Text = PredicateCandidate.readerCandidate.ManageParser().ToString();
-            this._SingletonCandidate.Text = PredicateCandidate.readerCandidate.PrintParser().ToString();
-            this._UtilsParser.Text = PredicateCandidate.readerCandidate.ResolveAttribute().ToString();
-            this.m_RegParser.Text = PredicateCandidate.readerCandidate.UpdateAttribute().ToString();
-            this.helperParser.Text = PredicateCandidate.readerCandidate.PopAttribute().ToString();
-            this.m_FilterParser.Text = PredicateCandidate.readerCandidate.AssetAttribute().ToString();
-            this.m_ExpressionParser.Text = PredicateCandidate.readerCandidate.ConcatAttribute().ToString();
+            this.structCandidate.Text = PredicateCandidate.keyBindings.ManageParser().ToString();
+            this._SingletonCandidate.Text = PredicateCandidate.keyBindings.PrintParser().ToString();
+            this._UtilsParser.Text = PredicateCandidate.keyBindings.ResolveAttribute().ToString();
+            this.m_RegParser.Text = PredicateCandidate.keyBindings.UpdateAttribute().ToString();
+            this.helperParser.Text = PredicateCandidate.keyBindings.PopAttribute().ToString();
+            this.m_FilterParser.Text = PredicateCandidate.keyBindings.AssetAttribute().ToString();
+            this.m_ExpressionParser.Text = PredicateCandidate.keyBindings.ConcatAttribute().ToString();
         }
 
         /// <summary>
@@ -583,12 +583,12 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.readerCandidate.ExcludeParser(1);
+                PredicateCandidate.keyBindings.ExcludeParser(1);
                 this.structCandidate.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(1102, ex);
+                PredicateCandidate.LogError(1102, ex);
             }
         }
 
@@ -596,12 +596,12 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.readerCandidate.ExcludeParser(2);
+                PredicateCandidate.keyBindings.ExcludeParser(2);
                 this._SingletonCandidate.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(1103, ex);
+                PredicateCandidate.LogError(1103, ex);
             }
         }
 
@@ -609,12 +609,12 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.readerCandidate.ExcludeParser(3);
+                PredicateCandidate.keyBindings.ExcludeParser(3);
                 this._UtilsParser.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(1103, ex);
+                PredicateCandidate.LogError(1103, ex);
             }
         }
 
@@ -622,12 +622,12 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.readerCandidate.ExcludeParser(4);
+                PredicateCandidate.keyBindings.ExcludeParser(4);
                 this.m_RegParser.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(1104, ex);
+                PredicateCandidate.LogError(1104, ex);
             }
         }
 
@@ -635,12 +635,12 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.readerCandidate.ExcludeParser(5);
+                PredicateCandidate.keyBindings.ExcludeParser(5);
                 this.helperParser.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(1105, ex);
+                PredicateCandidate.LogError(1105, ex);
             }
         }
 
@@ -648,12 +648,12 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.readerCandidate.ExcludeParser(6);
+                PredicateCandidate.keyBindings.ExcludeParser(6);
                 this.m_FilterParser.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(1114, ex);
+                PredicateCandidate.LogError(1114, ex);
             }
         }
 
@@ -661,7 +661,7 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.readerCandidate.ExcludeParser(7);
+                PredicateCandidate.keyBindings.ExcludeParser(7);
                 this.m_ExpressionParser.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
@@ -688,8 +688,8 @@ namespace @void
                     // button. The earlier state is saved here and restored afterwards, so loading
                     // data does not look like a user edit.
                     bool enabled = this._ParserParser.Enabled;
-                    PredicateCandidate.importerCandidate.MapHelper((QueueHelper.SearchAttribute(array[1]) ? Encoding.UTF8.GetString(Convert.FromBase64String(array[1])) : ReponseQueue.StartFilter(8496)));
-                    this._QueueParser.Text = PredicateCandidate.importerCandidate.DisableHelper();
+                    PredicateCandidate.preferences.MapHelper((QueueHelper.SearchAttribute(array[1]) ? Encoding.UTF8.GetString(Convert.FromBase64String(array[1])) : ReponseQueue.StartFilter(8496)));
+                    this._QueueParser.Text = PredicateCandidate.preferences.DisableHelper();
                     // The checkbox is ticked only when field 2 equals one fixed value. Anything
                     // else, including an empty field, leaves it unticked.
                     this._AttributeParser.Checked = (array[2] == ReponseQueue.StartFilter(158));
@@ -699,7 +699,7 @@ namespace @void
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(1107, ex);
+                PredicateCandidate.LogError(1107, ex);
             }
         }
 
@@ -719,7 +719,7 @@ namespace @void
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(1108, ex);
+                PredicateCandidate.LogError(1108, ex);
             }
         }
 
@@ -734,7 +734,7 @@ namespace @void
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(1109, ex);
+                PredicateCandidate.LogError(1109, ex);
             }
         }
 
@@ -744,7 +744,7 @@ namespace @void
 
         private void VisitIdentifier(object key, EventArgs cfg)
         {
-            PredicateCandidate.importerCandidate.ChangeHelper(this.m_MappingParser.Checked);
+            PredicateCandidate.preferences.ChangeHelper(this.m_MappingParser.Checked);
         }
 
         /// <summary>
@@ -759,26 +759,26 @@ namespace @void
                 int screenshot_AutoDelay;
                 if (int.TryParse(this.getterParser.Text, out screenshot_AutoDelay))
                 {
-                    PredicateCandidate.importerCandidate.Screenshot_AutoDelay = screenshot_AutoDelay;
+                    PredicateCandidate.preferences.Screenshot_AutoDelay = screenshot_AutoDelay;
                     return;
                 }
-                this.getterParser.Text = PredicateCandidate.importerCandidate.Screenshot_AutoDelay.ToString();
+                this.getterParser.Text = PredicateCandidate.preferences.Screenshot_AutoDelay.ToString();
             }
         }
 
         private void ReflectIdentifier(object spec, EventArgs counter)
         {
-            PredicateCandidate.importerCandidate.Screenshot_Enable = this.m_ConfigParser.Checked;
+            PredicateCandidate.preferences.Screenshot_Enable = this.m_ConfigParser.Checked;
         }
 
         private void AddIdentifier(object reference, EventArgs vis)
         {
             if (this.dicParser.Checked)
             {
-                PredicateCandidate.importerCandidate.Screenshot_IsPng = true;
+                PredicateCandidate.preferences.Screenshot_IsPng = true;
                 return;
             }
-            PredicateCandidate.importerCandidate.Screenshot_IsPng = false;
+            PredicateCandidate.preferences.Screenshot_IsPng = false;
         }
 
         /// <summary>
@@ -792,10 +792,10 @@ namespace @void
                 int screenshot_JpegQuality;
                 if (int.TryParse(this.m_TaskParser.Text, out screenshot_JpegQuality))
                 {
-                    PredicateCandidate.importerCandidate.Screenshot_JpegQuality = Math.Min(Math.Max(screenshot_JpegQuality, 5), 100);
+                    PredicateCandidate.preferences.Screenshot_JpegQuality = Math.Min(Math.Max(screenshot_JpegQuality, 5), 100);
                     return;
                 }
-                this.m_TaskParser.Text = PredicateCandidate.importerCandidate.Screenshot_JpegQuality.ToString();
+                this.m_TaskParser.Text = PredicateCandidate.preferences.Screenshot_JpegQuality.ToString();
             }
         }
 
@@ -809,15 +809,15 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.readerCandidate.ExcludeParser(0);
-                this.structCandidate.Text = PredicateCandidate.readerCandidate.ManageParser().ToString();
-                this._SingletonCandidate.Text = PredicateCandidate.readerCandidate.PrintParser().ToString();
-                this.m_RegParser.Text = PredicateCandidate.readerCandidate.UpdateAttribute().ToString();
-                this.helperParser.Text = PredicateCandidate.readerCandidate.PopAttribute().ToString();
+                PredicateCandidate.keyBindings.ExcludeParser(0);
+                this.structCandidate.Text = PredicateCandidate.keyBindings.ManageParser().ToString();
+                this._SingletonCandidate.Text = PredicateCandidate.keyBindings.PrintParser().ToString();
+                this.m_RegParser.Text = PredicateCandidate.keyBindings.UpdateAttribute().ToString();
+                this.helperParser.Text = PredicateCandidate.keyBindings.PopAttribute().ToString();
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(1106, ex);
+                PredicateCandidate.LogError(1106, ex);
             }
             if (token.CloseReason != CloseReason.UserClosing)
                 return;
@@ -830,18 +830,18 @@ namespace @void
         /// </summary>
         private void RegisterIdentifier(object last, EventArgs second)
         {
-            PredicateCandidate.importerCandidate.Auto_Position = this._ValParser.Checked;
+            PredicateCandidate.preferences.Auto_Position = this._ValParser.Checked;
             this._InfoParser.Enabled = this._ValParser.Checked;
         }
 
         private void CalculateIdentifier(object last, EventArgs pred)
         {
-            PredicateCandidate.importerCandidate.Auto_Drops = this._StrategyParser.Checked;
+            PredicateCandidate.preferences.Auto_Drops = this._StrategyParser.Checked;
         }
 
         private void RunIdentifier(object spec, EventArgs ivk)
         {
-            PredicateCandidate.importerCandidate.Auto_Claims = this.m_StateParser.Checked;
+            PredicateCandidate.preferences.Auto_Claims = this.m_StateParser.Checked;
         }
 
         /// <summary>
@@ -913,65 +913,65 @@ namespace @void
         /// </summary>
         private void QueryIdentifier(object setup, EventArgs cust)
         {
-            PredicateCandidate.importerCandidate.Voice_Enable = this.m_DecoratorParser.Checked;
+            PredicateCandidate.preferences.Voice_Enable = this.m_DecoratorParser.Checked;
             this.predicateParser.Enabled = this.m_DecoratorParser.Checked;
             this.poolParser.Enabled = (this.m_DecoratorParser.Checked && this.m_ReaderParser.Checked);
         }
 
         private void LoginIdentifier(object sender, EventArgs attr)
         {
-            PredicateCandidate.importerCandidate.Voice_Failure = this.bridgeParser.Checked;
+            PredicateCandidate.preferences.Voice_Failure = this.bridgeParser.Checked;
         }
 
         private void MoveIdentifier(object spec, EventArgs cont)
         {
-            PredicateCandidate.importerCandidate.Voice_Warning = this.mapperParser.Checked;
+            PredicateCandidate.preferences.Voice_Warning = this.mapperParser.Checked;
         }
 
         private void StopIdentifier(object spec, EventArgs map)
         {
-            PredicateCandidate.importerCandidate.Voice_Congratulations = this.m_ObserverParser.Checked;
+            PredicateCandidate.preferences.Voice_Congratulations = this.m_ObserverParser.Checked;
         }
 
         private void ForgotIdentifier(object v, EventArgs pred)
         {
-            PredicateCandidate.importerCandidate.Voice_Depleted = this.importerParser.Checked;
+            PredicateCandidate.preferences.Voice_Depleted = this.importerParser.Checked;
         }
 
         private void CustomizeIdentifier(object spec, EventArgs attr)
         {
-            PredicateCandidate.importerCandidate.Voice_ClaimData = this.m_ReaderParser.Checked;
+            PredicateCandidate.preferences.Voice_ClaimData = this.m_ReaderParser.Checked;
             this.poolParser.Enabled = (this.m_DecoratorParser.Checked && this.m_ReaderParser.Checked);
         }
 
         private void GetIdentifier(object i, EventArgs second)
         {
-            PredicateCandidate.importerCandidate.Voice_ResourceName = this.m_RegistryParser.Checked;
+            PredicateCandidate.preferences.Voice_ResourceName = this.m_RegistryParser.Checked;
         }
 
         private void InterruptIdentifier(object first, EventArgs ivk)
         {
-            PredicateCandidate.importerCandidate.Voice_Depth = this._ValueParser.Checked;
+            PredicateCandidate.preferences.Voice_Depth = this._ValueParser.Checked;
         }
 
         private void ResetIdentifier(object item, EventArgs cust)
         {
-            PredicateCandidate.importerCandidate.Voice_Size = this.algoParser.Checked;
+            PredicateCandidate.preferences.Voice_Size = this.algoParser.Checked;
         }
 
         private void DeleteIdentifier(object ident, EventArgs attr)
         {
-            PredicateCandidate.importerCandidate.Voice_SizeName = this.m_SchemaParser.Checked;
+            PredicateCandidate.preferences.Voice_SizeName = this.m_SchemaParser.Checked;
         }
 
         private void CloneIdentifier(object res, EventArgs cfg)
         {
-            PredicateCandidate.importerCandidate.Voice_DropCoverage = this.refParser.Checked;
+            PredicateCandidate.preferences.Voice_DropCoverage = this.refParser.Checked;
         }
 
         private void FlushIdentifier(object init, EventArgs reg)
         {
-            PredicateCandidate.importerCandidate.Voice_ValueRange = this._FactoryParser.Checked;
+            PredicateCandidate.preferences.Voice_ValueRange = this._FactoryParser.Checked;
         }
 
         /// <summary>
@@ -1118,10 +1118,10 @@ namespace @void
                 // The second region is stored directly. The first goes through the text boxes,
                 // whose TextChanged handlers store each value and redraw the preview, so
                 // ConnectIdentifier runs once per box and once more below.
-                PredicateCandidate.importerCandidate.ComputeCandidate(point4.X);
-                PredicateCandidate.importerCandidate.PrepareCandidate(point4.Y);
-                PredicateCandidate.importerCandidate.PushCandidate(size2.Width);
-                PredicateCandidate.importerCandidate.InvokeCandidate(size2.Height);
+                PredicateCandidate.preferences.ComputeCandidate(point4.X);
+                PredicateCandidate.preferences.PrepareCandidate(point4.Y);
+                PredicateCandidate.preferences.PushCandidate(size2.Width);
+                PredicateCandidate.preferences.InvokeCandidate(size2.Height);
                 this.m_ClassParser.Text = point3.X.ToString();
                 this._TokenParser.Text = point3.Y.ToString();
                 this.collectionParser.Text = size.Width.ToString();
@@ -1180,7 +1180,7 @@ namespace @void
         {
             int value = 1;
             int.TryParse(this.collectionParser.Text, out value);
-            PredicateCandidate.importerCandidate.IncludeCandidate(value);
+            PredicateCandidate.preferences.IncludeCandidate(value);
             this.ConnectIdentifier();
         }
 
@@ -1188,7 +1188,7 @@ namespace @void
         {
             int value = 1;
             int.TryParse(this._TestsParser.Text, out value);
-            PredicateCandidate.importerCandidate.DisableCandidate(value);
+            PredicateCandidate.preferences.DisableCandidate(value);
             this.ConnectIdentifier();
         }
 
@@ -1196,7 +1196,7 @@ namespace @void
         {
             int value = 1;
             int.TryParse(this.m_ClassParser.Text, out value);
-            PredicateCandidate.importerCandidate.RemoveThread(value);
+            PredicateCandidate.preferences.RemoveThread(value);
             this.ConnectIdentifier();
         }
 
@@ -1204,7 +1204,7 @@ namespace @void
         {
             int value = 1;
             int.TryParse(this._TokenParser.Text, out value);
-            PredicateCandidate.importerCandidate.RevertThread(value);
+            PredicateCandidate.preferences.RevertThread(value);
             this.ConnectIdentifier();
         }
 
@@ -1216,15 +1216,15 @@ namespace @void
         /// </summary>
         private void ConnectIdentifier()
         {
-            if (this.m_ManagerCandidate.Width > PredicateCandidate.importerCandidate.ManageThread() + PredicateCandidate.importerCandidate.ResolveCandidate() && this.m_ManagerCandidate.Height > PredicateCandidate.importerCandidate.PrintThread() + PredicateCandidate.importerCandidate.UpdateCandidate() && this.m_ManagerCandidate.Width > PredicateCandidate.importerCandidate.PopCandidate() + PredicateCandidate.importerCandidate.ConcatCandidate() && this.m_ManagerCandidate.Height > PredicateCandidate.importerCandidate.AssetCandidate() + PredicateCandidate.importerCandidate.NewCandidate())
+            if (this.m_ManagerCandidate.Width > PredicateCandidate.preferences.ManageThread() + PredicateCandidate.preferences.ResolveCandidate() && this.m_ManagerCandidate.Height > PredicateCandidate.preferences.PrintThread() + PredicateCandidate.preferences.UpdateCandidate() && this.m_ManagerCandidate.Width > PredicateCandidate.preferences.PopCandidate() + PredicateCandidate.preferences.ConcatCandidate() && this.m_ManagerCandidate.Height > PredicateCandidate.preferences.AssetCandidate() + PredicateCandidate.preferences.NewCandidate())
             {
                 // Bitmap throws for zero or negative sizes, so a region stored as 0 wide here
                 // stops the redraw with an exception.
-                Bitmap bitmap = new Bitmap(Math.Max(PredicateCandidate.importerCandidate.ResolveCandidate(), PredicateCandidate.importerCandidate.ConcatCandidate()), PredicateCandidate.importerCandidate.UpdateCandidate() + 20 + PredicateCandidate.importerCandidate.NewCandidate());
+                Bitmap bitmap = new Bitmap(Math.Max(PredicateCandidate.preferences.ResolveCandidate(), PredicateCandidate.preferences.ConcatCandidate()), PredicateCandidate.preferences.UpdateCandidate() + 20 + PredicateCandidate.preferences.NewCandidate());
                 using (Graphics graphics = Graphics.FromImage(bitmap))
                 {
-                    graphics.DrawImage(this.m_ManagerCandidate, new Rectangle(0, 0, PredicateCandidate.importerCandidate.ResolveCandidate(), PredicateCandidate.importerCandidate.UpdateCandidate()), new Rectangle(PredicateCandidate.importerCandidate.ManageThread(), PredicateCandidate.importerCandidate.PrintThread(), PredicateCandidate.importerCandidate.ResolveCandidate(), PredicateCandidate.importerCandidate.UpdateCandidate()), GraphicsUnit.Pixel);
-                    graphics.DrawImage(this.m_ManagerCandidate, new Rectangle(0, PredicateCandidate.importerCandidate.UpdateCandidate() + 20, PredicateCandidate.importerCandidate.ConcatCandidate(), PredicateCandidate.importerCandidate.NewCandidate()), new Rectangle(PredicateCandidate.importerCandidate.PopCandidate(), PredicateCandidate.importerCandidate.AssetCandidate(), PredicateCandidate.importerCandidate.ConcatCandidate(), PredicateCandidate.importerCandidate.NewCandidate()), GraphicsUnit.Pixel);
+                    graphics.DrawImage(this.m_ManagerCandidate, new Rectangle(0, 0, PredicateCandidate.preferences.ResolveCandidate(), PredicateCandidate.preferences.UpdateCandidate()), new Rectangle(PredicateCandidate.preferences.ManageThread(), PredicateCandidate.preferences.PrintThread(), PredicateCandidate.preferences.ResolveCandidate(), PredicateCandidate.preferences.UpdateCandidate()), GraphicsUnit.Pixel);
+                    graphics.DrawImage(this.m_ManagerCandidate, new Rectangle(0, PredicateCandidate.preferences.UpdateCandidate() + 20, PredicateCandidate.preferences.ConcatCandidate(), PredicateCandidate.preferences.NewCandidate()), new Rectangle(PredicateCandidate.preferences.PopCandidate(), PredicateCandidate.preferences.AssetCandidate(), PredicateCandidate.preferences.ConcatCandidate(), PredicateCandidate.preferences.NewCandidate()), GraphicsUnit.Pixel);
                 }
                 this._DescriptorParser.Image = bitmap;
                 this._DescriptorParser.SizeMode = PictureBoxSizeMode.Normal;

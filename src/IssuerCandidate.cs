@@ -22,31 +22,31 @@ namespace @void
         {
             while (!_BaseCandidate)
             {
-                if (PredicateCandidate.importerCandidate.Screenshot_Enable)
+                if (PredicateCandidate.preferences.Screenshot_Enable)
                 {
                     try
                     {
                         Bitmap image = RequestThread.ReadQueue();
                         if (image != null)
                         {
-                            string folder = PredicateCandidate.importerCandidate.Image_SuccessFolder.TrimEnd('\\') + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Year.ToString(ReponseQueue.StartFilter(70144)) + ReponseQueue.StartFilter(60364) +
+                            string folder = PredicateCandidate.preferences.Image_SuccessFolder.TrimEnd('\\') + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Year.ToString(ReponseQueue.StartFilter(70144)) + ReponseQueue.StartFilter(60364) +
                                             DateTime.UtcNow.Month.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Day.ToString(ReponseQueue.StartFilter(70152));
                             string name = PredicateCandidate.bridgeCandidate.CancelParser() + ReponseQueue.StartFilter(70160) + DateTime.UtcNow.ToString(ReponseQueue.StartFilter(70166));
-                            if (PredicateCandidate.importerCandidate.Screenshot_IsPng)
+                            if (PredicateCandidate.preferences.Screenshot_IsPng)
                                 RequestThread.InsertMock(folder, name, image);
                             else
-                                RequestThread.SearchMock(folder, name, image, PredicateCandidate.importerCandidate.Screenshot_JpegQuality);
+                                RequestThread.SearchMock(folder, name, image, PredicateCandidate.preferences.Screenshot_JpegQuality);
                             image.Dispose();
                         }
                     }
                     catch (Exception ex)
                     {
-                        PredicateCandidate.CollectIterator(800, ex);
+                        PredicateCandidate.LogError(800, ex);
                     }
 
                     // The delay in 50 ms slices less the one slice always slept below, so a stop
                     // is seen within 50 ms.
-                    for (int i = 1; i < PredicateCandidate.importerCandidate.Screenshot_AutoDelay * 20; i++)
+                    for (int i = 1; i < PredicateCandidate.preferences.Screenshot_AutoDelay * 20; i++)
                     {
                         if (!_BaseCandidate)
                             Thread.Sleep(50);

@@ -73,19 +73,19 @@ public Item()
 {
 ConfigurationQueue.VerifyAdvisor();
 this.m_Setter = new object();
-// Reloads the current session whenever _ObserverCandidate raises its change event.
-PredicateCandidate._ObserverCandidate.PatchReg(new EventHandler(this.InitReg));
+// Reloads the current session whenever findsDatabase raises its change event.
+PredicateCandidate.findsDatabase.PatchReg(new EventHandler(this.InitReg));
 }
          [MethodImpl(MethodImplOptions.NoInlining)]
          public void PrepareReg()
          {
-             this.InvokeReg(PredicateCandidate._ObserverCandidate.ResetReg());
+             this.InvokeReg(PredicateCandidate.findsDatabase.ResetReg());
              this.DeleteFacade(new EventArgs());
          }
          [MethodImpl(MethodImplOptions.NoInlining)]
          private void InitReg(object first, EventArgs pred)
          {
-             this.InvokeReg(PredicateCandidate._ObserverCandidate.ResetReg());
+             this.InvokeReg(PredicateCandidate.findsDatabase.ResetReg());
              this.DeleteFacade(new EventArgs());
          }
          [MethodImpl(MethodImplOptions.NoInlining)]
@@ -111,15 +111,15 @@ internal void PushReg(string asset)
             list = PredicateCandidate.poolCandidate.DisablePage(),
             m_Indexer = asset.Split(new char[] { '\'' })[0]
         };
-        PredicateCandidate._ObserverCandidate.InterruptReg(configSearch);
+        PredicateCandidate.findsDatabase.InterruptReg(configSearch);
         // Reads back what was stored instead of keeping configSearch.
-        this.InvokeReg(PredicateCandidate._ObserverCandidate.ResetReg());
+        this.InvokeReg(PredicateCandidate.findsDatabase.ResetReg());
         this.DeleteFacade(new EventArgs());
     }
     catch (Exception e)
     {
         // Errors are logged with this code and no event is raised.
-        PredicateCandidate.CollectIterator(0x25b, e);
+        PredicateCandidate.LogError(0x25b, e);
     }
 }
          [MethodImpl(MethodImplOptions.NoInlining)]
@@ -138,7 +138,7 @@ internal void PushReg(string asset)
                      this._Message._Getter = PredicateCandidate.poolCandidate.DisablePage();
                      // Sets the end time and yield on the open record before saving it.
                      this._Message.m_Producer = value;
-                     PredicateCandidate._ObserverCandidate.FlushReg(this._Message);
+                     PredicateCandidate.findsDatabase.FlushReg(this._Message);
                      // A fresh empty record replaces the saved one, so a next close finds no
                      // open session.
                      this._Message = new Mapping();
@@ -147,7 +147,7 @@ internal void PushReg(string asset)
                  catch (Exception x)
                  {
                      // A failed save is logged with this code.
-                     PredicateCandidate.CollectIterator(0x25c, x);
+                     PredicateCandidate.LogError(0x25c, x);
                  }
              }
          }

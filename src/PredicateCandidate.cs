@@ -8,14 +8,14 @@ namespace @void
     /// </summary>
     static class PredicateCandidate
     {
-        internal static TokenPage importerCandidate = new TokenPage();
+        internal static TokenPage preferences = new TokenPage();
         // Created before Item, whose constructor subscribes to it.
-        internal static Authentication _ObserverCandidate = new Authentication();
+        internal static Authentication findsDatabase = new Authentication();
         internal static TokenRecord bridgeCandidate = new TokenRecord();
-        internal static SpecificationRecord readerCandidate = new SpecificationRecord();
+        internal static SpecificationRecord keyBindings = new SpecificationRecord();
         internal static RecordPage poolCandidate = new RecordPage();
-        internal static DicPage refCandidate = new DicPage();
-        internal static Item schemaCandidate = new Item();
+        internal static DicPage mapState = new DicPage();
+        internal static Item runSessions = new Item();
         internal static Printer m_AlgoCandidate = new Printer();
 
         /// <summary>
@@ -32,7 +32,7 @@ namespace @void
             }
         }
 
-        internal static void CollectIterator(int code, Exception ex)
+        internal static void LogError(int code, Exception ex)
         {
             LogoutIterator(code.ToString(), ex);
         }
@@ -59,7 +59,7 @@ namespace @void
         /// <summary>
         /// Runs all loader tests; returns whether they passed.
         /// </summary>
-        internal static bool PublishIterator()
+        internal static bool RunLoaderTests()
         {
             return RoleThread.InitializeOCR();
         }

@@ -91,7 +91,7 @@ namespace @void
             {
                 Trace.WriteLine("exception");
                 Trace.WriteLine("= is config/libs.conf readable?");
-                PredicateCandidate.CollectIterator(1, e);
+                PredicateCandidate.LogError(1, e);
                 return false;
             }
         }
@@ -123,7 +123,7 @@ namespace @void
             {
                 Trace.WriteLine("exception");
                 Trace.WriteLine("= do we have mutex permission?");
-                PredicateCandidate.CollectIterator(3, e);
+                PredicateCandidate.LogError(3, e);
                 // The out parameter must be assigned on every path, so it is set to null when an
                 // exception occurs.
                 first = null;
@@ -139,9 +139,9 @@ namespace @void
                 Trace.WriteLine(".<" + $"{facadeHelper++}|{m_FilterHelper}" + "==run all loader tests==");
                 Trace.Indent();
 
-                var ok = PredicateCandidate.PublishIterator();
+                var ok = PredicateCandidate.RunLoaderTests();
 
-                // When PublishIterator throws, the catch below ends the block instead.
+                // When RunLoaderTests throws, the catch below ends the block instead.
                 Trace.Unindent();
                 return ok;
             }
@@ -149,7 +149,7 @@ namespace @void
             {
                 Trace.Unindent();
                 Trace.WriteLine("exception");
-                PredicateCandidate.CollectIterator(11, e);
+                PredicateCandidate.LogError(11, e);
                 return false;
             }
         }
@@ -167,7 +167,7 @@ namespace @void
                     if (arg == "hidden")
                     {
                         Trace.Write("hidden..");
-                        PredicateCandidate.readerCandidate.VerifyParser(false);
+                        PredicateCandidate.keyBindings.VerifyParser(false);
                     }
                 }
                 Trace.WriteLine("ok");
@@ -176,7 +176,7 @@ namespace @void
             catch (Exception e)
             {
                 Trace.WriteLine("exception"); ;
-                PredicateCandidate.CollectIterator(2, e);
+                PredicateCandidate.LogError(2, e);
                 return false;
             }
         }
@@ -228,7 +228,7 @@ namespace @void
                 catch (Exception e)
                 {
                     Trace.WriteLine("exception");
-                    PredicateCandidate.CollectIterator(5, e);
+                    PredicateCandidate.LogError(5, e);
                     return false;
                 }
             }
@@ -379,7 +379,7 @@ Correct it to match the sql instance we found: " + EndsWithItem + @"/name= ?", "
             catch (Exception e)
             {
                 Trace.WriteLine("exception");
-                PredicateCandidate.CollectIterator(4, e);
+                PredicateCandidate.LogError(4, e);
                 return false;
             }
         }
@@ -418,7 +418,7 @@ Correct it to match the sql instance we found: " + EndsWithItem + @"/name= ?", "
             catch (Exception e)
             {
                 Trace.WriteLine("exception");
-                PredicateCandidate.CollectIterator(6, e);
+                PredicateCandidate.LogError(6, e);
                 return false;
             }
         }

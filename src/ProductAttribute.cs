@@ -37,7 +37,7 @@ namespace @void
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ProductAttribute_Load(object sender, EventArgs e)
         {
-            TokenPage settings = PredicateCandidate.importerCandidate;
+            TokenPage settings = PredicateCandidate.preferences;
             this.fillingGrid = true;
             try
             {
@@ -53,7 +53,7 @@ namespace @void
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(830, ex);
+                PredicateCandidate.LogError(830, ex);
             }
             finally
             {
@@ -72,14 +72,14 @@ namespace @void
                 return;
             try
             {
-                PredicateCandidate.importerCandidate.Player_ActiveToolSet = this.toolSetGrid.CurrentCell.RowIndex;
-                PredicateCandidate.bridgeCandidate.ResetParser(PredicateCandidate.importerCandidate.Player_OreRadius[PredicateCandidate.importerCandidate.Player_ActiveToolSet]);
-                PredicateCandidate.bridgeCandidate.FlushParser(PredicateCandidate.importerCandidate.Player_EnmRadius[PredicateCandidate.importerCandidate.Player_ActiveToolSet]);
-                PredicateCandidate.bridgeCandidate.ValidateParser(PredicateCandidate.importerCandidate.Player_TreRadius[PredicateCandidate.importerCandidate.Player_ActiveToolSet]);
+                PredicateCandidate.preferences.Player_ActiveToolSet = this.toolSetGrid.CurrentCell.RowIndex;
+                PredicateCandidate.bridgeCandidate.ResetParser(PredicateCandidate.preferences.Player_OreRadius[PredicateCandidate.preferences.Player_ActiveToolSet]);
+                PredicateCandidate.bridgeCandidate.FlushParser(PredicateCandidate.preferences.Player_EnmRadius[PredicateCandidate.preferences.Player_ActiveToolSet]);
+                PredicateCandidate.bridgeCandidate.ValidateParser(PredicateCandidate.preferences.Player_TreRadius[PredicateCandidate.preferences.Player_ActiveToolSet]);
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(831, ex);
+                PredicateCandidate.LogError(831, ex);
             }
         }
 
@@ -109,18 +109,18 @@ namespace @void
                 object value = this.toolSetGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
                 switch (e.ColumnIndex)
                 {
-                    case 0: PredicateCandidate.importerCandidate.Player_ToolNames[e.RowIndex] = Convert.ToString(value); break;
-                    case 1: PredicateCandidate.importerCandidate.Player_OreRadius[e.RowIndex] = Convert.ToDouble(value); break;
-                    case 2: PredicateCandidate.importerCandidate.Player_EnmRadius[e.RowIndex] = Convert.ToDouble(value); break;
-                    case 3: PredicateCandidate.importerCandidate.Player_TreRadius[e.RowIndex] = Convert.ToDouble(value); break;
-                    case 4: PredicateCandidate.importerCandidate.Player_OreCost[e.RowIndex] = Convert.ToDouble(value); break;
-                    case 5: PredicateCandidate.importerCandidate.Player_EnmCost[e.RowIndex] = Convert.ToDouble(value); break;
-                    case 6: PredicateCandidate.importerCandidate.Player_TreCost[e.RowIndex] = Convert.ToDouble(value); break;
+                    case 0: PredicateCandidate.preferences.Player_ToolNames[e.RowIndex] = Convert.ToString(value); break;
+                    case 1: PredicateCandidate.preferences.Player_OreRadius[e.RowIndex] = Convert.ToDouble(value); break;
+                    case 2: PredicateCandidate.preferences.Player_EnmRadius[e.RowIndex] = Convert.ToDouble(value); break;
+                    case 3: PredicateCandidate.preferences.Player_TreRadius[e.RowIndex] = Convert.ToDouble(value); break;
+                    case 4: PredicateCandidate.preferences.Player_OreCost[e.RowIndex] = Convert.ToDouble(value); break;
+                    case 5: PredicateCandidate.preferences.Player_EnmCost[e.RowIndex] = Convert.ToDouble(value); break;
+                    case 6: PredicateCandidate.preferences.Player_TreCost[e.RowIndex] = Convert.ToDouble(value); break;
                 }
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(832, ex);
+                PredicateCandidate.LogError(832, ex);
             }
         }
 

@@ -22,10 +22,10 @@ namespace @void
             InitializeComponent();
             // Starts at 1, so the entry at index 0 of _Service is never offered; each item keeps
             // its original index as its value.
-            for (int i = 1; i < PredicateCandidate._ObserverCandidate._Service.Length; i++)
+            for (int i = 1; i < PredicateCandidate.findsDatabase._Service.Length; i++)
             {
                 var item = new ConfigurationAttribute();
-                item.GetInvocation(PredicateCandidate._ObserverCandidate._Service[i]);
+                item.GetInvocation(PredicateCandidate.findsDatabase._Service[i]);
                 item.DeleteInvocation(i);
                 baseAttribute.Items.Add(item);
             }

@@ -32,9 +32,9 @@ namespace @void
             FindIdentifier();
 
             // 在显示工具时间分类日志前，处理业务（跳过索引0）
-            for (int _ind = 1; _ind < PredicateCandidate._ObserverCandidate._Service.Length; _ind++)
+            for (int _ind = 1; _ind < PredicateCandidate.findsDatabase._Service.Length; _ind++)
             {
-                this.singletonParser.Items.Add(PredicateCandidate._ObserverCandidate._Service[_ind]);
+                this.singletonParser.Items.Add(PredicateCandidate.findsDatabase._Service[_ind]);
             }
 
             // Gives the picture box an image before the first real redraw.
@@ -44,7 +44,7 @@ namespace @void
             // 工具时间分类日志修改后，重绘日志图表
             PredicateCandidate.poolCandidate.ValidatePage(CheckIdentifier);
             // 参数配置修改后，重绘日志图表
-            PredicateCandidate.importerCandidate.InitParser += StartIdentifier;
+            PredicateCandidate.preferences.InitParser += StartIdentifier;
         }
 
         // 工具时间分类日志修改后要执行的方法
@@ -81,7 +81,7 @@ namespace @void
         private void CalcIdentifier(object last, EventArgs reg)
         {
             // Reverse of the offset used when filling the combo: combo index 0 is category 1.
-            m_WriterParser = PredicateCandidate._ObserverCandidate.FillReg(singletonParser.SelectedIndex + 1); // 加1，因为从索引1开始统计日志
+            m_WriterParser = PredicateCandidate.findsDatabase.FillReg(singletonParser.SelectedIndex + 1); // 加1，因为从索引1开始统计日志
             RestartIdentifier();
         }
 
@@ -227,9 +227,9 @@ namespace @void
                 }
 
                 // 参数配置之间的门限，线型画图
-                _fill.DrawLine(Pens.OrangeRed, _indent, (float)(_replace + PredicateCandidate.importerCandidate.AddHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher), width - _frame, (float)(_replace + PredicateCandidate.importerCandidate.AddHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher)); //工具速率
-                _fill.DrawLine(Pens.Orange, _indent, (float)(_replace + PredicateCandidate.importerCandidate.RegisterHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher), width - _frame, (float)(_replace + PredicateCandidate.importerCandidate.RegisterHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher)); //最大数量
-                _fill.DrawLine(Pens.Orange, _indent, (float)(_replace + PredicateCandidate.importerCandidate.VisitHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher), width - _frame, (float)(_replace + PredicateCandidate.importerCandidate.VisitHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher)); //最大数量
+                _fill.DrawLine(Pens.OrangeRed, _indent, (float)(_replace + PredicateCandidate.preferences.AddHelper()[PredicateCandidate.preferences.Player_ActiveToolSet] * _matcher), width - _frame, (float)(_replace + PredicateCandidate.preferences.AddHelper()[PredicateCandidate.preferences.Player_ActiveToolSet] * _matcher)); //工具速率
+                _fill.DrawLine(Pens.Orange, _indent, (float)(_replace + PredicateCandidate.preferences.RegisterHelper()[PredicateCandidate.preferences.Player_ActiveToolSet] * _matcher), width - _frame, (float)(_replace + PredicateCandidate.preferences.RegisterHelper()[PredicateCandidate.preferences.Player_ActiveToolSet] * _matcher)); //最大数量
+                _fill.DrawLine(Pens.Orange, _indent, (float)(_replace + PredicateCandidate.preferences.VisitHelper()[PredicateCandidate.preferences.Player_ActiveToolSet] * _matcher), width - _frame, (float)(_replace + PredicateCandidate.preferences.VisitHelper()[PredicateCandidate.preferences.Player_ActiveToolSet] * _matcher)); //最大数量
             }
 
             specificationParser.Image = m_WorkerParser;

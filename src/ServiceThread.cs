@@ -89,8 +89,8 @@ namespace @void
         {
             ConfigurationQueue.VerifyAdvisor();
             this.InitializeComponent();
-            PredicateCandidate.refCandidate.InvokeRecord(new EventHandler(this.OnMapChanged));
-            PredicateCandidate._ObserverCandidate.ReadReg(new EventHandler(this.OnSessionsChanged));
+            PredicateCandidate.mapState.InvokeRecord(new EventHandler(this.OnMapChanged));
+            PredicateCandidate.findsDatabase.ReadReg(new EventHandler(this.OnSessionsChanged));
             PredicateCandidate.m_AlgoCandidate.ComputeReg(new EventHandler(this.OnAddonStateChanged));
             try
             {
@@ -98,9 +98,9 @@ namespace @void
                 // Index 0 is a fixed entry, and the loop below starts at 1, so combo index i lines
                 // up with m_Tests[i] and with the page number used by ManagePage and CalcPage.
                 this.mapComboBox.Items.Add(ReponseQueue.StartFilter(48824));
-                for (int Index = 1; Index < PredicateCandidate._ObserverCandidate.m_Tests.Length; Index++)
+                for (int Index = 1; Index < PredicateCandidate.findsDatabase.m_Tests.Length; Index++)
                 {
-                    this.mapComboBox.Items.Add(PredicateCandidate._ObserverCandidate.m_Tests[Index]);
+                    this.mapComboBox.Items.Add(PredicateCandidate.findsDatabase.m_Tests[Index]);
                 }
                 this.FillResourceTree();
                 // The size list and the session tree each push their filters into the settings
@@ -108,41 +108,41 @@ namespace @void
                 // touches anything.
                 this.PrepareIterator();
                 this.InitIterator();
-                this.dateFilterClaimsCheckBox.Checked = PredicateCandidate.importerCandidate.Map_UseDateFilterForClaims;
-                this.dateFilterDropsCheckBox.Checked = PredicateCandidate.importerCandidate.Map_UseDateFilterForDrops;
-                this.dateFromPicker.Value = PredicateCandidate.importerCandidate.Map_UseDateFilterFrom;
-                this.dateTillPicker.Value = PredicateCandidate.importerCandidate.Map_UseDateFilterTill;
-                this.depthFilterCheckBox.Checked = PredicateCandidate.importerCandidate.Map_UseDepthFilter;
-                this.depthFromTextBox.Text = PredicateCandidate.importerCandidate.Map_UseDepthFilterFrom.ToString();
-                this.depthTillTextBox.Text = PredicateCandidate.importerCandidate.Map_UseDepthFilterTill.ToString();
-                this.coordFilterClaimsCheckBox.Checked = PredicateCandidate.importerCandidate.Map_UseCoordFilterForClaims;
-                this.coordFilterDropsCheckBox.Checked = PredicateCandidate.importerCandidate.Map_UseCoordFilterForDrops;
-                this.coordX1TextBox.Text = PredicateCandidate.importerCandidate.Map_UseCoordFilterX1.ToString();
-                this.coordX2TextBox.Text = PredicateCandidate.importerCandidate.Map_UseCoordFilterX2.ToString();
-                this.coordY1TextBox.Text = PredicateCandidate.importerCandidate.Map_UseCoordFilterY1.ToString();
-                this.coordY2TextBox.Text = PredicateCandidate.importerCandidate.Map_UseCoordFilterY2.ToString();
-                this.showClaimTimersCheckBox.Checked = PredicateCandidate.importerCandidate.Map_ShowClaimTimers;
-                this.showOnlyMyClaimsCheckBox.Checked = PredicateCandidate.importerCandidate.Map_ShowOnlyMyClaims;
-                this.zoomAnimationCheckBox.Checked = PredicateCandidate.importerCandidate.Map_ZoomAnimation;
-                this.followOnPCheckBox.Checked = PredicateCandidate.importerCandidate.Map_FollowOnP;
-                this.zoomOnPCheckBox.Checked = PredicateCandidate.importerCandidate.Map_ZoomOnP;
-                this.alwaysOnTopCheckBox.Checked = PredicateCandidate.importerCandidate.Map_AlwaysOnTop;
-                this.showPerformanceStatsCheckBox.Checked = PredicateCandidate.importerCandidate.Map_ShowPerformaceStats;
-                this.lastHoursCheckBox.Checked = PredicateCandidate.importerCandidate.Drops_UseLastXHours;
-                this.lastHoursTextBox.Text = PredicateCandidate.importerCandidate.Drops_LastXHoursValue.ToString(ReponseQueue.StartFilter(53830));
-                this.showOreCheckBox.Checked = PredicateCandidate.importerCandidate.Drops_ShowOre;
-                this.showEnmCheckBox.Checked = PredicateCandidate.importerCandidate.Drops_ShowEnm;
-                this.showTreCheckBox.Checked = PredicateCandidate.importerCandidate.Drops_ShowTre;
-                this.showHexGridCheckBox.Checked = PredicateCandidate.importerCandidate.Addon_HexGrid_Show;
+                this.dateFilterClaimsCheckBox.Checked = PredicateCandidate.preferences.Map_UseDateFilterForClaims;
+                this.dateFilterDropsCheckBox.Checked = PredicateCandidate.preferences.Map_UseDateFilterForDrops;
+                this.dateFromPicker.Value = PredicateCandidate.preferences.Map_UseDateFilterFrom;
+                this.dateTillPicker.Value = PredicateCandidate.preferences.Map_UseDateFilterTill;
+                this.depthFilterCheckBox.Checked = PredicateCandidate.preferences.Map_UseDepthFilter;
+                this.depthFromTextBox.Text = PredicateCandidate.preferences.Map_UseDepthFilterFrom.ToString();
+                this.depthTillTextBox.Text = PredicateCandidate.preferences.Map_UseDepthFilterTill.ToString();
+                this.coordFilterClaimsCheckBox.Checked = PredicateCandidate.preferences.Map_UseCoordFilterForClaims;
+                this.coordFilterDropsCheckBox.Checked = PredicateCandidate.preferences.Map_UseCoordFilterForDrops;
+                this.coordX1TextBox.Text = PredicateCandidate.preferences.Map_UseCoordFilterX1.ToString();
+                this.coordX2TextBox.Text = PredicateCandidate.preferences.Map_UseCoordFilterX2.ToString();
+                this.coordY1TextBox.Text = PredicateCandidate.preferences.Map_UseCoordFilterY1.ToString();
+                this.coordY2TextBox.Text = PredicateCandidate.preferences.Map_UseCoordFilterY2.ToString();
+                this.showClaimTimersCheckBox.Checked = PredicateCandidate.preferences.Map_ShowClaimTimers;
+                this.showOnlyMyClaimsCheckBox.Checked = PredicateCandidate.preferences.Map_ShowOnlyMyClaims;
+                this.zoomAnimationCheckBox.Checked = PredicateCandidate.preferences.Map_ZoomAnimation;
+                this.followOnPCheckBox.Checked = PredicateCandidate.preferences.Map_FollowOnP;
+                this.zoomOnPCheckBox.Checked = PredicateCandidate.preferences.Map_ZoomOnP;
+                this.alwaysOnTopCheckBox.Checked = PredicateCandidate.preferences.Map_AlwaysOnTop;
+                this.showPerformanceStatsCheckBox.Checked = PredicateCandidate.preferences.Map_ShowPerformaceStats;
+                this.lastHoursCheckBox.Checked = PredicateCandidate.preferences.Drops_UseLastXHours;
+                this.lastHoursTextBox.Text = PredicateCandidate.preferences.Drops_LastXHoursValue.ToString(ReponseQueue.StartFilter(53830));
+                this.showOreCheckBox.Checked = PredicateCandidate.preferences.Drops_ShowOre;
+                this.showEnmCheckBox.Checked = PredicateCandidate.preferences.Drops_ShowEnm;
+                this.showTreCheckBox.Checked = PredicateCandidate.preferences.Drops_ShowTre;
+                this.showHexGridCheckBox.Checked = PredicateCandidate.preferences.Addon_HexGrid_Show;
                 // SelectedIndex throws if the stored size is outside -1..2, because the combo
                 // holds only three items. The catch below would then skip every later line,
                 // including UpdateHexGridAvailability.
-                this.hexSizeComboBox.SelectedIndex = PredicateCandidate.importerCandidate.Addon_Hexgrid_Size;
-                this.firstShapeRadioButton.Checked = PredicateCandidate.importerCandidate.Addon_Hexgrid_Shape == 0;
-                this.secondShapeRadioButton.Checked = PredicateCandidate.importerCandidate.Addon_Hexgrid_Shape == 1;
+                this.hexSizeComboBox.SelectedIndex = PredicateCandidate.preferences.Addon_Hexgrid_Size;
+                this.firstShapeRadioButton.Checked = PredicateCandidate.preferences.Addon_Hexgrid_Shape == 0;
+                this.secondShapeRadioButton.Checked = PredicateCandidate.preferences.Addon_Hexgrid_Shape == 1;
                 // Assigned a second time after the shape radios. This has no further effect, since
                 // the value is the same as the earlier assignment.
-                this.showHexGridCheckBox.Checked = PredicateCandidate.importerCandidate.Addon_HexGrid_Show;
+                this.showHexGridCheckBox.Checked = PredicateCandidate.preferences.Addon_HexGrid_Show;
                 this.UpdateHexGridAvailability();
             }
             catch (Exception exception)
@@ -150,7 +150,7 @@ namespace @void
                 // Any failure while loading leaves the remaining controls at their designer
                 // defaults. It is reported with code 500, and each method in this form uses its
                 // own code.
-                PredicateCandidate.CollectIterator(500, exception);
+                PredicateCandidate.LogError(500, exception);
             }
         }
 
@@ -163,13 +163,13 @@ namespace @void
                 // thread before touching any control.
                 this.BeginInvoke(new EventInvoker(this.OnMapChanged), new object[] { sender, e });
             }
-            else if (this.mapComboBox.SelectedIndex != PredicateCandidate.refCandidate.ManagePage())
+            else if (this.mapComboBox.SelectedIndex != PredicateCandidate.mapState.ManagePage())
             {
                 // The flag makes the next SelectedIndexChanged a no-op. Without it, syncing the
                 // combo to the current map would call OrderIterator and ask for a map switch that
                 // is already in effect.
                 this.ignoreMapSelectionChange = true;
-                this.mapComboBox.SelectedIndex = PredicateCandidate.refCandidate.ManagePage();
+                this.mapComboBox.SelectedIndex = PredicateCandidate.mapState.ManagePage();
             }
         }
 
@@ -224,10 +224,10 @@ namespace @void
                 item0.Text = ReponseQueue.StartFilter(8846);
                 resourceTreeView.Nodes.Add(item0);
                 // Index 0 of _Service is skipped. It is covered by the stand-alone node above.
-                for (int resid = 1; resid < PredicateCandidate._ObserverCandidate._Service.Length; resid++)
+                for (int resid = 1; resid < PredicateCandidate.findsDatabase._Service.Length; resid++)
                 {
                     var item = new TreeNode();
-                    if (PredicateCandidate.importerCandidate.Map_HiddenResourceId.Contains(resid))
+                    if (PredicateCandidate.preferences.Map_HiddenResourceId.Contains(resid))
                     {
                         item.Checked = false;
                     }
@@ -238,18 +238,18 @@ namespace @void
                     item.Name = resid.ToString();
                     // Only the display text is trimmed. Name keeps the numeric id that
                     // ApplyResourceFilter parses back.
-                    item.Text = PredicateCandidate._ObserverCandidate._Service[resid].Replace(ReponseQueue.StartFilter(76988), "")
+                    item.Text = PredicateCandidate.findsDatabase._Service[resid].Replace(ReponseQueue.StartFilter(76988), "")
                         .Replace(ReponseQueue.StartFilter(76998), "")
                         .Replace(ReponseQueue.StartFilter(77014), "")
                         .Replace(ReponseQueue.StartFilter(77026), "");
                     // manager[resid] chooses the group: 0 and 1 go to their own parents, and any
                     // other value falls into the third group. The groups are always shown checked,
                     // whatever state their children have.
-                    if (PredicateCandidate._ObserverCandidate.manager[resid] == 0)
+                    if (PredicateCandidate.findsDatabase.manager[resid] == 0)
                     {
                         nodeOthers.Nodes.Add(item);
                     }
-                    else if (PredicateCandidate._ObserverCandidate.manager[resid] == 1)
+                    else if (PredicateCandidate.findsDatabase.manager[resid] == 1)
                     {
                         nodeOres.Nodes.Add(item);
                     }
@@ -265,7 +265,7 @@ namespace @void
             }
             catch (Exception exception)
             {
-                PredicateCandidate.CollectIterator(501, exception);
+                PredicateCandidate.LogError(501, exception);
             }
         }
 
@@ -277,7 +277,7 @@ namespace @void
                 // Items are matched by position, so Map_HiddenSizes holds list indexes. The order
                 // of the designer item list must not change, or saved choices will land on the
                 // wrong sizes.
-                if (PredicateCandidate.importerCandidate.Map_HiddenSizes.Contains(i))
+                if (PredicateCandidate.preferences.Map_HiddenSizes.Contains(i))
                 {
                     sizeCheckedListBox.SetItemChecked(i, false);
                 }
@@ -297,7 +297,7 @@ namespace @void
                 // The tree is merged with the current list rather than rebuilt, so check states
                 // the user has set on existing nodes survive a refresh. Only new nodes start
                 // checked.
-                List<Mapping> list = PredicateCandidate._ObserverCandidate.CloneReg();
+                List<Mapping> list = PredicateCandidate.findsDatabase.CloneReg();
                 for (int index1 = 0; index1 < list.Count; index1++)
                 {
                     int year = list[index1].list.Year;
@@ -383,7 +383,7 @@ namespace @void
             }
             catch (Exception exception)
             {
-                PredicateCandidate.CollectIterator(502, exception);
+                PredicateCandidate.LogError(502, exception);
             }
         }
 
@@ -425,15 +425,15 @@ namespace @void
                     item_length = 0;
                 // Switching to the map that is already current does nothing, so echoes from the
                 // combo do not reload it.
-                if (item_length != PredicateCandidate.refCandidate.ManagePage())
+                if (item_length != PredicateCandidate.mapState.ManagePage())
                 {
-                    PredicateCandidate.refCandidate.ExcludePage(false);
-                    PredicateCandidate.refCandidate.CalcPage(item_length);
+                    PredicateCandidate.mapState.ExcludePage(false);
+                    PredicateCandidate.mapState.CalcPage(item_length);
                 }
             }
             catch (Exception exception)
             {
-                PredicateCandidate.CollectIterator(503, exception);
+                PredicateCandidate.LogError(503, exception);
             }
         }
 
@@ -504,7 +504,7 @@ namespace @void
                     }
                 }
             }
-            PredicateCandidate.importerCandidate.ViewHelper(list);
+            PredicateCandidate.preferences.ViewHelper(list);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -547,37 +547,37 @@ namespace @void
                     list.Add(i);
                 }
             }
-            PredicateCandidate.importerCandidate.ManageHelper(list);
+            PredicateCandidate.preferences.ManageHelper(list);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DateFilterClaimsCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Map_UseDateFilterForClaims = dateFilterClaimsCheckBox.Checked;
+            PredicateCandidate.preferences.Map_UseDateFilterForClaims = dateFilterClaimsCheckBox.Checked;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DateFilterDropsCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Map_UseDateFilterForDrops = dateFilterDropsCheckBox.Checked;
+            PredicateCandidate.preferences.Map_UseDateFilterForDrops = dateFilterDropsCheckBox.Checked;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DateFromPicker_ValueChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Map_UseDateFilterFrom = dateFromPicker.Value;
+            PredicateCandidate.preferences.Map_UseDateFilterFrom = dateFromPicker.Value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DateTillPicker_ValueChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Map_UseDateFilterTill = dateTillPicker.Value;
+            PredicateCandidate.preferences.Map_UseDateFilterTill = dateTillPicker.Value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DepthFilterCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Map_UseDepthFilter = depthFilterCheckBox.Checked;
+            PredicateCandidate.preferences.Map_UseDepthFilter = depthFilterCheckBox.Checked;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -587,7 +587,7 @@ namespace @void
             // Text that does not parse, including an empty box, stores 0. Clearing the field
             // therefore sets a depth bound of 0 rather than leaving the previous value.
             int.TryParse(depthFromTextBox.Text, out result);
-            PredicateCandidate.importerCandidate.Map_UseDepthFilterFrom = result;
+            PredicateCandidate.preferences.Map_UseDepthFilterFrom = result;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -595,19 +595,19 @@ namespace @void
         {
             int result = 0;
             int.TryParse(depthTillTextBox.Text, out result);
-            PredicateCandidate.importerCandidate.Map_UseDepthFilterTill = result;
+            PredicateCandidate.preferences.Map_UseDepthFilterTill = result;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CoordFilterClaimsCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Map_UseCoordFilterForClaims = coordFilterClaimsCheckBox.Checked;
+            PredicateCandidate.preferences.Map_UseCoordFilterForClaims = coordFilterClaimsCheckBox.Checked;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CoordFilterDropsCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Map_UseCoordFilterForDrops = coordFilterDropsCheckBox.Checked;
+            PredicateCandidate.preferences.Map_UseCoordFilterForDrops = coordFilterDropsCheckBox.Checked;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -615,7 +615,7 @@ namespace @void
         {
             int result = 0;
             int.TryParse(coordX1TextBox.Text, out result);
-            PredicateCandidate.importerCandidate.Map_UseCoordFilterX1 = result;
+            PredicateCandidate.preferences.Map_UseCoordFilterX1 = result;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -623,7 +623,7 @@ namespace @void
         {
             int result = 0;
             int.TryParse(coordX2TextBox.Text, out result);
-            PredicateCandidate.importerCandidate.Map_UseCoordFilterX2 = result;
+            PredicateCandidate.preferences.Map_UseCoordFilterX2 = result;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -631,7 +631,7 @@ namespace @void
         {
             int result = 0;
             int.TryParse(coordY1TextBox.Text, out result);
-            PredicateCandidate.importerCandidate.Map_UseCoordFilterY1 = result;
+            PredicateCandidate.preferences.Map_UseCoordFilterY1 = result;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -639,19 +639,19 @@ namespace @void
         {
             int result = 0;
             int.TryParse(coordY2TextBox.Text, out result);
-            PredicateCandidate.importerCandidate.Map_UseCoordFilterY2 = result;
+            PredicateCandidate.preferences.Map_UseCoordFilterY2 = result;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowOnlyMyClaimsCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Map_ShowOnlyMyClaims = showOnlyMyClaimsCheckBox.Checked;
+            PredicateCandidate.preferences.Map_ShowOnlyMyClaims = showOnlyMyClaimsCheckBox.Checked;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void LastHoursCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Drops_UseLastXHours = lastHoursCheckBox.Checked;
+            PredicateCandidate.preferences.Drops_UseLastXHours = lastHoursCheckBox.Checked;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -662,25 +662,25 @@ namespace @void
             // input is read the same way whatever the system locale is. Text that still does not
             // parse stores 0.
             double.TryParse(lastHoursTextBox.Text.Replace(ReponseQueue.StartFilter(16392), ReponseQueue.StartFilter(50094)), NumberStyles.Float, new CultureInfo(ReponseQueue.StartFilter(50100), false), out result);
-            PredicateCandidate.importerCandidate.Drops_LastXHoursValue = result;
+            PredicateCandidate.preferences.Drops_LastXHoursValue = result;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowOreCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Drops_ShowOre = showOreCheckBox.Checked;
+            PredicateCandidate.preferences.Drops_ShowOre = showOreCheckBox.Checked;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowEnmCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Drops_ShowEnm = showEnmCheckBox.Checked;
+            PredicateCandidate.preferences.Drops_ShowEnm = showEnmCheckBox.Checked;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowTreCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Drops_ShowTre = showTreCheckBox.Checked;
+            PredicateCandidate.preferences.Drops_ShowTre = showTreCheckBox.Checked;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -739,49 +739,49 @@ namespace @void
                     }
                 }
             }
-            PredicateCandidate.importerCandidate.ResolveThread(list);
+            PredicateCandidate.preferences.ResolveThread(list);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowClaimTimersCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Map_ShowClaimTimers = showClaimTimersCheckBox.Checked;
+            PredicateCandidate.preferences.Map_ShowClaimTimers = showClaimTimersCheckBox.Checked;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AlwaysOnTopCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Map_AlwaysOnTop = alwaysOnTopCheckBox.Checked;
+            PredicateCandidate.preferences.Map_AlwaysOnTop = alwaysOnTopCheckBox.Checked;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ZoomAnimationCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Map_ZoomAnimation = zoomAnimationCheckBox.Checked;
+            PredicateCandidate.preferences.Map_ZoomAnimation = zoomAnimationCheckBox.Checked;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void FollowOnPCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Map_FollowOnP = followOnPCheckBox.Checked;
+            PredicateCandidate.preferences.Map_FollowOnP = followOnPCheckBox.Checked;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ZoomOnPCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Map_ZoomOnP = zoomOnPCheckBox.Checked;
+            PredicateCandidate.preferences.Map_ZoomOnP = zoomOnPCheckBox.Checked;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowPerformanceStatsCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Map_ShowPerformaceStats = showPerformanceStatsCheckBox.Checked;
+            PredicateCandidate.preferences.Map_ShowPerformaceStats = showPerformanceStatsCheckBox.Checked;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowHexGridCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Addon_HexGrid_Show = showHexGridCheckBox.Checked;
+            PredicateCandidate.preferences.Addon_HexGrid_Show = showHexGridCheckBox.Checked;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -803,8 +803,8 @@ namespace @void
         {
             // The deployment centre comes from bridgeCandidate at the moment of the click, not
             // from anything typed into this form.
-            PredicateCandidate.importerCandidate.Addon_Hexgrid_DeploymentXCoordinate = PredicateCandidate.bridgeCandidate.VisitParser();
-            PredicateCandidate.importerCandidate.Addon_Hexgrid_DeploymentYCoordinate = PredicateCandidate.bridgeCandidate.AddParser();
+            PredicateCandidate.preferences.Addon_Hexgrid_DeploymentXCoordinate = PredicateCandidate.bridgeCandidate.VisitParser();
+            PredicateCandidate.preferences.Addon_Hexgrid_DeploymentYCoordinate = PredicateCandidate.bridgeCandidate.AddParser();
             float num = 0f;
             // The size index selects which bridgeCandidate value to use. Any other index,
             // including -1 when nothing is selected, falls back to 50.
@@ -830,20 +830,20 @@ namespace @void
             // coordinates above have already been updated.
             if (firstShapeRadioButton.Checked)
             {
-                PredicateCandidate.importerCandidate.Addon_Hexgrid_DeploymentRadius = num;
+                PredicateCandidate.preferences.Addon_Hexgrid_DeploymentRadius = num;
             }
             else if (secondShapeRadioButton.Checked)
             {
                 // For the second shape the value is scaled by 2/√3 before it is stored as the
                 // radius. For example, 50 becomes 50 × 2 / 1.732 ≈ 57.74.
-                PredicateCandidate.importerCandidate.Addon_Hexgrid_DeploymentRadius = (float)((num * 2f) / Math.Sqrt(3.0));
+                PredicateCandidate.preferences.Addon_Hexgrid_DeploymentRadius = (float)((num * 2f) / Math.Sqrt(3.0));
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void HexSizeComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Addon_Hexgrid_Size = hexSizeComboBox.SelectedIndex;
+            PredicateCandidate.preferences.Addon_Hexgrid_Size = hexSizeComboBox.SelectedIndex;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -853,18 +853,18 @@ namespace @void
             // radio takes the check, so this single handler records both states.
             if (firstShapeRadioButton.Checked)
             {
-                PredicateCandidate.importerCandidate.Addon_Hexgrid_Shape = 0;
+                PredicateCandidate.preferences.Addon_Hexgrid_Shape = 0;
             }
             else if (secondShapeRadioButton.Checked)
             {
-                PredicateCandidate.importerCandidate.Addon_Hexgrid_Shape = 1;
+                PredicateCandidate.preferences.Addon_Hexgrid_Shape = 1;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ExtraOptionCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.DeleteThread(extraOptionCheckBox.Checked);
+            PredicateCandidate.preferences.DeleteThread(extraOptionCheckBox.Checked);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1480,33 +1480,33 @@ namespace @void
 				{
 					// This flag is passed as the result of an inequality against the true-text
 					// constant. Any stored text other than that constant counts as set.
-					PredicateCandidate.readerCandidate.VerifyParser(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48884)] != ReponseQueue.StartFilter(158));
+					PredicateCandidate.keyBindings.VerifyParser(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48884)] != ReponseQueue.StartFilter(158));
 				}
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48908)] != null)
 				{
 					// An unrecognised key name makes the converter throw, which aborts the rest of
 					// Load through the outer catch.
-					PredicateCandidate.readerCandidate.RemoveParser((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48908)]));
+					PredicateCandidate.keyBindings.RemoveParser((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48908)]));
 				}
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48942)] != null)
 				{
-					PredicateCandidate.readerCandidate.RevertParser((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48942)]));
+					PredicateCandidate.keyBindings.RevertParser((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48942)]));
 				}
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48976)] != null)
 				{
-					PredicateCandidate.readerCandidate.IncludeAttribute((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48976)]));
+					PredicateCandidate.keyBindings.IncludeAttribute((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48976)]));
 				}
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49010)] != null)
 				{
-					PredicateCandidate.readerCandidate.DisableAttribute((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49010)]));
+					PredicateCandidate.keyBindings.DisableAttribute((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49010)]));
 				}
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49048)] != null)
 				{
-					PredicateCandidate.readerCandidate.ComputeAttribute((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49048)]));
+					PredicateCandidate.keyBindings.ComputeAttribute((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49048)]));
 				}
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49076)] != null)
 				{
-					PredicateCandidate.readerCandidate.PrepareAttribute((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49076)]));
+					PredicateCandidate.keyBindings.PrepareAttribute((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49076)]));
 				}
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49110)] != null)
 				{
@@ -2010,7 +2010,7 @@ namespace @void
 				// Logs to the trace listener first, then hands the exception to the shared error
 				// handler with a fixed code of 1200.
 				System.Diagnostics.Trace.WriteLine(ReponseQueue.StartFilter(53714));
-				PredicateCandidate.CollectIterator(1200, ex);
+				PredicateCandidate.LogError(1200, ex);
 				return false;
 			}
 		}
@@ -2131,18 +2131,18 @@ namespace @void
 				#region adopted from map form
 				// The hotkeys are read back from the same object that Load configured, and
 				// converted to text with KeysConverter so Load can parse them again.
-				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48908)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(48908)].Value = keysConverter.ConvertToString(PredicateCandidate.readerCandidate.ManageParser()); }
-				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(48908), keysConverter.ConvertToString(PredicateCandidate.readerCandidate.ManageParser())); }
-				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48942)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(48942)].Value = keysConverter.ConvertToString(PredicateCandidate.readerCandidate.PrintParser()); }
-				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(48942), keysConverter.ConvertToString(PredicateCandidate.readerCandidate.PrintParser())); }
-				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48976)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(48976)].Value = keysConverter.ConvertToString(PredicateCandidate.readerCandidate.ResolveAttribute()); }
-				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(48976), keysConverter.ConvertToString(PredicateCandidate.readerCandidate.ResolveAttribute())); }
-				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49010)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49010)].Value = keysConverter.ConvertToString(PredicateCandidate.readerCandidate.UpdateAttribute()); }
-				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49010), keysConverter.ConvertToString(PredicateCandidate.readerCandidate.UpdateAttribute())); }
-				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49048)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49048)].Value = keysConverter.ConvertToString(PredicateCandidate.readerCandidate.PopAttribute()); }
-				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49048), keysConverter.ConvertToString(PredicateCandidate.readerCandidate.PopAttribute())); }
-				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49076)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49076)].Value = keysConverter.ConvertToString(PredicateCandidate.readerCandidate.AssetAttribute()); }
-				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49076), keysConverter.ConvertToString(PredicateCandidate.readerCandidate.AssetAttribute())); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48908)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(48908)].Value = keysConverter.ConvertToString(PredicateCandidate.keyBindings.ManageParser()); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(48908), keysConverter.ConvertToString(PredicateCandidate.keyBindings.ManageParser())); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48942)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(48942)].Value = keysConverter.ConvertToString(PredicateCandidate.keyBindings.PrintParser()); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(48942), keysConverter.ConvertToString(PredicateCandidate.keyBindings.PrintParser())); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48976)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(48976)].Value = keysConverter.ConvertToString(PredicateCandidate.keyBindings.ResolveAttribute()); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(48976), keysConverter.ConvertToString(PredicateCandidate.keyBindings.ResolveAttribute())); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49010)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49010)].Value = keysConverter.ConvertToString(PredicateCandidate.keyBindings.UpdateAttribute()); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49010), keysConverter.ConvertToString(PredicateCandidate.keyBindings.UpdateAttribute())); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49048)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49048)].Value = keysConverter.ConvertToString(PredicateCandidate.keyBindings.PopAttribute()); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49048), keysConverter.ConvertToString(PredicateCandidate.keyBindings.PopAttribute())); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49076)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49076)].Value = keysConverter.ConvertToString(PredicateCandidate.keyBindings.AssetAttribute()); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49076), keysConverter.ConvertToString(PredicateCandidate.keyBindings.AssetAttribute())); }
 				#endregion
 
 				// Radii and costs are saved with two different number formats. Each array becomes
@@ -2289,7 +2289,7 @@ namespace @void
 				// Builds a separated list of resource indices, checking membership in the
 				// selection list for each index from 0 up to the resource count.
 				string hiddenResources = "";
-				for (int index = 0; index < PredicateCandidate._ObserverCandidate._Service.Length; index++)
+				for (int index = 0; index < PredicateCandidate.findsDatabase._Service.Length; index++)
 				{
 					if (!_TaskRecord.Contains(index))
 					{
@@ -2306,7 +2306,7 @@ namespace @void
 				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(53636), hiddenResources); }
 
 				string hiddenSizes = "";
-				for (int index = 0; index < PredicateCandidate._ObserverCandidate._Callback.Length; index++)
+				for (int index = 0; index < PredicateCandidate.findsDatabase._Callback.Length; index++)
 				{
 					if (!m_PrototypeRecord.Contains(index))
 					{
@@ -2322,7 +2322,7 @@ namespace @void
 
 				// Writes one numbered colour per resource index. Indices past the end of the list
 				// are padded with AntiqueWhite, so on the next Load the loop reads all of them.
-				for (int index = 0; index < PredicateCandidate._ObserverCandidate._Service.Length; index++)
+				for (int index = 0; index < PredicateCandidate.findsDatabase._Service.Length; index++)
 				{
 					QueryRecord(config, ReponseQueue.StartFilter(53508) + index.ToString(), _GlobalRecord.Count > index ? _GlobalRecord[index] : System.Drawing.Color.AntiqueWhite);
 				}

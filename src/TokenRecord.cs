@@ -154,7 +154,7 @@ namespace @void
 				// While m_CustomerRecord is set, the input is divided by Player_SpecialZoneDiv,
 				// e.g. 40 with divisor 2 stores 20. A zero divisor yields infinity or NaN, not an
 				// exception.
-				_ExceptionRecord = m_CustomerRecord ? last / PredicateCandidate.importerCandidate.Player_SpecialZoneDiv : last;
+				_ExceptionRecord = m_CustomerRecord ? last / PredicateCandidate.preferences.Player_SpecialZoneDiv : last;
 				FindFacade(new EventArgs());	// Fire OnValueChanged event
 			}
 		}
@@ -163,7 +163,7 @@ namespace @void
 		{
 			lock (m_ParamRecord)
 			{
-				tagRecord = m_CustomerRecord ? init / PredicateCandidate.importerCandidate.Player_SpecialZoneDiv : init;
+				tagRecord = m_CustomerRecord ? init / PredicateCandidate.preferences.Player_SpecialZoneDiv : init;
 				FindFacade(new EventArgs());	// Fire OnValueChanged event
 			}
 		}
@@ -172,7 +172,7 @@ namespace @void
 		{
 			lock (m_ParamRecord)
 			{
-				ruleRecord = m_CustomerRecord ? first / PredicateCandidate.importerCandidate.Player_SpecialZoneDiv : first;
+				ruleRecord = m_CustomerRecord ? first / PredicateCandidate.preferences.Player_SpecialZoneDiv : first;
 				FindFacade(new EventArgs());	// Fire OnValueChanged event
 			}
 		}
@@ -230,24 +230,24 @@ namespace @void
 
 				// The flag set here decides whether the radius setters below divide by
 				// Player_SpecialZoneDiv, so it must be set before they run.
-				if (PredicateCandidate._ObserverCandidate.comparator[idxinstance] == 1) {	// during ore subrange set
+				if (PredicateCandidate.findsDatabase.comparator[idxinstance] == 1) {	// during ore subrange set
 					CustomizeParser(true);
 
 					// With Player_SpecialZoneZoom on, the drag distance is multiplied by the same
 					// divisor, e.g. zoom 3 with divisor 2 gives 6.
-					if (PredicateCandidate.importerCandidate.Player_SpecialZoneZoom)
-						ListParser(PredicateCandidate.importerCandidate.Map_ZoomOnPLevel * PredicateCandidate.importerCandidate.Player_SpecialZoneDiv);
+					if (PredicateCandidate.preferences.Player_SpecialZoneZoom)
+						ListParser(PredicateCandidate.preferences.Map_ZoomOnPLevel * PredicateCandidate.preferences.Player_SpecialZoneDiv);
 					else
-						ListParser(PredicateCandidate.importerCandidate.Map_ZoomOnPLevel);
+						ListParser(PredicateCandidate.preferences.Map_ZoomOnPLevel);
 				} else {
 					CustomizeParser(false);
-					ListParser(PredicateCandidate.importerCandidate.Map_ZoomOnPLevel);
+					ListParser(PredicateCandidate.preferences.Map_ZoomOnPLevel);
 				}
 
 				// Set radar
-				ResetParser(PredicateCandidate.importerCandidate.Player_OreRadius[PredicateCandidate.importerCandidate.Player_ActiveToolSet]);
-				FlushParser(PredicateCandidate.importerCandidate.Player_EnmRadius[PredicateCandidate.importerCandidate.Player_ActiveToolSet]);
-				ValidateParser(PredicateCandidate.importerCandidate.Player_TreRadius[PredicateCandidate.importerCandidate.Player_ActiveToolSet]);
+				ResetParser(PredicateCandidate.preferences.Player_OreRadius[PredicateCandidate.preferences.Player_ActiveToolSet]);
+				FlushParser(PredicateCandidate.preferences.Player_EnmRadius[PredicateCandidate.preferences.Player_ActiveToolSet]);
+				ValidateParser(PredicateCandidate.preferences.Player_TreRadius[PredicateCandidate.preferences.Player_ActiveToolSet]);
 
 				// ListParser fires no event, so this last pair is what announces the new drag
 				// distance.

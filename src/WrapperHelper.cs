@@ -27,12 +27,12 @@ namespace @void
             this.DoubleBuffered = true;
             this.FormClosing += (sender, e) => { if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; Hide(); } };
             EventHandler redraw = new EventHandler(this.OnMapChanged);
-            PredicateCandidate.refCandidate.InvokeRecord(redraw);
-            PredicateCandidate.refCandidate.RateRecord(redraw);
-            PredicateCandidate.refCandidate.WriteRecord(redraw);
-            PredicateCandidate.refCandidate.ReflectRecord(redraw);
-            PredicateCandidate.refCandidate.InstantiateRecord(redraw);
-            PredicateCandidate.importerCandidate.ReadCandidate += redraw;
+            PredicateCandidate.mapState.InvokeRecord(redraw);
+            PredicateCandidate.mapState.RateRecord(redraw);
+            PredicateCandidate.mapState.WriteRecord(redraw);
+            PredicateCandidate.mapState.ReflectRecord(redraw);
+            PredicateCandidate.mapState.InstantiateRecord(redraw);
+            PredicateCandidate.preferences.ReadCandidate += redraw;
             PredicateCandidate.bridgeCandidate.ConnectParser += redraw;
             PredicateCandidate.bridgeCandidate.LogoutParser += redraw;
             PredicateCandidate.bridgeCandidate.PublishParser += redraw;
@@ -49,8 +49,8 @@ namespace @void
             }
             else
             {
-                this.TopMost = PredicateCandidate.importerCandidate.Map_AlwaysOnTop;
-                this.Text = PredicateCandidate._ObserverCandidate.m_Tests[PredicateCandidate.refCandidate.ManagePage()];
+                this.TopMost = PredicateCandidate.preferences.Map_AlwaysOnTop;
+                this.Text = PredicateCandidate.findsDatabase.m_Tests[PredicateCandidate.mapState.ManagePage()];
                 this.Invalidate();
             }
         }
@@ -65,8 +65,8 @@ namespace @void
         {
             try
             {
-                DicPage map = PredicateCandidate.refCandidate;
-                TokenPage settings = PredicateCandidate.importerCandidate;
+                DicPage map = PredicateCandidate.mapState;
+                TokenPage settings = PredicateCandidate.preferences;
                 TokenRecord player = PredicateCandidate.bridgeCandidate;
                 g.Clear(this.BackColor);
                 g.SmoothingMode = SmoothingMode.AntiAlias;
@@ -163,7 +163,7 @@ namespace @void
             }
             catch (Exception exception)
             {
-                PredicateCandidate.CollectIterator(820, exception);
+                PredicateCandidate.LogError(820, exception);
             }
         }
 
@@ -178,10 +178,10 @@ namespace @void
 
         private void DrawHexGrid(Graphics g, Func<float, float, PointF> S, Size size, float scale, Vector2 centre, Vector2 me)
         {
-            TokenPage settings = PredicateCandidate.importerCandidate;
+            TokenPage settings = PredicateCandidate.preferences;
             // Pointy-top hexagons of the deployment radius (world units, /16 on the map) around
             // the deployment point; rows are 1.5 radii apart, odd rows shifted by half a hexagon.
-            Vector2 origin = PredicateCandidate.refCandidate.PatchPage(settings.Addon_Hexgrid_DeploymentXCoordinate, settings.Addon_Hexgrid_DeploymentYCoordinate);
+            Vector2 origin = PredicateCandidate.mapState.PatchPage(settings.Addon_Hexgrid_DeploymentXCoordinate, settings.Addon_Hexgrid_DeploymentYCoordinate);
             float r = settings.Addon_Hexgrid_DeploymentRadius / 16f;
             if (r * scale < 4f)
             {

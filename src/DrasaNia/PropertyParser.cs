@@ -598,10 +598,10 @@ namespace DrasaNia
             // m_Process is true, but the wait still happens every pass.
             while (!configAttribute)
             {
-                if (PredicateCandidate._ObserverCandidate.m_Process)
+                if (PredicateCandidate.findsDatabase.m_Process)
                 {
-                    PredicateCandidate._ObserverCandidate.InstantiateReg();
-                    PredicateCandidate._ObserverCandidate.CalculateReg();
+                    PredicateCandidate.findsDatabase.InstantiateReg();
+                    PredicateCandidate.findsDatabase.CalculateReg();
                 }
                 // Sleeps in 50 ms slices, 60 * 20 = 1200 of them, so one pass waits about 60
                 // seconds while the flag is checked every 50 ms. Once configAttribute is set, the
@@ -625,10 +625,10 @@ namespace DrasaNia
             ClientCandidate.storeTrace.TraceEvent(System.Diagnostics.TraceEventType.Start, 0, System.DateTime.Now.ToString() + " - Starting FetchCovers");
             while (!configAttribute)
             {
-                if (PredicateCandidate._ObserverCandidate.m_Process)
+                if (PredicateCandidate.findsDatabase.m_Process)
                 {
-                    PredicateCandidate._ObserverCandidate.RegisterReg();
-                    PredicateCandidate._ObserverCandidate.RunReg();
+                    PredicateCandidate.findsDatabase.RegisterReg();
+                    PredicateCandidate.findsDatabase.RunReg();
                 }
                 // Same 50 ms slicing as SearchInvocation, but 60 * 5 * 20 = 6000 slices, so about
                 // 5 minutes between passes.

@@ -57,7 +57,7 @@ namespace DrasaNia.Tests
         [Fact]
         public void AKeyFillsTheBindingSettingsWaitsFor()
         {
-            var keys = PredicateCandidate.readerCandidate;
+            var keys = PredicateCandidate.keyBindings;
             Keys old = keys.PrintParser();
             try
             {
@@ -78,7 +78,7 @@ namespace DrasaNia.Tests
         [Fact]
         public void TheCaptureKeyRunsTheCaptureInTheMainWindow()
         {
-            var keys = PredicateCandidate.readerCandidate;
+            var keys = PredicateCandidate.keyBindings;
             Keys old = keys.UpdateAttribute();
             // The game's log sets the sub-range; the capture acts only when it is above 0.
             FieldInfo range = typeof(TokenRecord).GetField("m_InterpreterRecord", BindingFlags.NonPublic | BindingFlags.Instance);

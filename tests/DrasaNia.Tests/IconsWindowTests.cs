@@ -12,7 +12,7 @@ namespace DrasaNia.Tests
         [Fact]
         public void ASourceChangeReplacesTheIconsInsteadOfStackingThem()
         {
-            Authentication data = PredicateCandidate._ObserverCandidate;
+            Authentication data = PredicateCandidate.findsDatabase;
             bool process = data.m_Process;
             Publisher[] tags = data.tag;
             string[] names = data.interpreter;

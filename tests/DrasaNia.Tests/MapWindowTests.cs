@@ -8,7 +8,7 @@ namespace DrasaNia.Tests
 {
     public class MapWindowTests : IDisposable
     {
-        readonly TokenPage settings = PredicateCandidate.importerCandidate;
+        readonly TokenPage settings = PredicateCandidate.preferences;
         readonly bool zoomOnP, followOnP, zoomAnimation, hexGridShow;
         readonly float hexRadius;
         // No filters picked: a region change rebuilds the filter texts from their hidden separators.
@@ -44,8 +44,8 @@ namespace DrasaNia.Tests
         [Fact]
         public void TheMapDrawsWhatDicPageHoldsAfterARegionChange()
         {
-            DicPage map = PredicateCandidate.refCandidate;
-            Authentication auth = PredicateCandidate._ObserverCandidate;
+            DicPage map = PredicateCandidate.mapState;
+            Authentication auth = PredicateCandidate.findsDatabase;
             Rectangle[] regions = auth.m_Class;
             string[] names = auth.m_Tests;
             int drops = map.paramsPage.Count, claims = map.infoPage.Count;

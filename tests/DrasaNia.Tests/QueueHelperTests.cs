@@ -20,7 +20,7 @@ namespace DrasaNia.Tests
         [Fact]
         public void LoginRefusesAnEmptyFieldAndKeepsTheEncryptedPasswordForAutoLogin()
         {
-            var importer = PredicateCandidate.importerCandidate;
+            var importer = PredicateCandidate.preferences;
             Sta.Run(() =>
             {
                 importer.Login_AutoLog = false;

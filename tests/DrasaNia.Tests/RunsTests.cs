@@ -10,7 +10,7 @@ namespace DrasaNia.Tests
         [Fact]
         public void StoppingASessionTwiceSavesAndAnnouncesTheStopOnce()
         {
-            Item sessions = PredicateCandidate.schemaCandidate;
+            Item sessions = PredicateCandidate.runSessions;
             FieldInfo open = typeof(Item).GetField("_Message", BindingFlags.NonPublic | BindingFlags.Instance);
             object before = open.GetValue(sessions);
             int told = 0;

@@ -21,7 +21,7 @@ namespace DrasaNia.Tests
         [Fact]
         public void TheLoopFollowsItsSettingsAndStopsPromptly()
         {
-            var s = PredicateCandidate.importerCandidate;
+            var s = PredicateCandidate.preferences;
             bool enable = s.Screenshot_Enable;
             int delay = s.Screenshot_AutoDelay;
             var loop = new Thread(IssuerCandidate.RemoveIterator) { IsBackground = true };

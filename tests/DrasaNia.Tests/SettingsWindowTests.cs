@@ -10,7 +10,7 @@ namespace DrasaNia.Tests
 {
     public class SettingsWindowTests
     {
-        static readonly TokenPage Settings = PredicateCandidate.importerCandidate;
+        static readonly TokenPage Settings = PredicateCandidate.preferences;
 
         static T Field<T>(GlobalCandidate window, string name)
         {

@@ -14,7 +14,7 @@ namespace DrasaNia.Tests
         // Workers add to the log pool while the log window reads it on the UI thread.
         private static void ErrorsFromWorkersReachTheLogWindow(ComparatorHelper log)
         {
-            var workers = Task.Run(() => Parallel.For(0, 200, i => PredicateCandidate.CollectIterator(i, new InvalidOperationException("boom " + i))));
+            var workers = Task.Run(() => Parallel.For(0, 200, i => PredicateCandidate.LogError(i, new InvalidOperationException("boom " + i))));
             var clock = Stopwatch.StartNew();
             while (!workers.IsCompleted && clock.ElapsedMilliseconds < 20000)
                 Application.DoEvents();
@@ -36,7 +36,7 @@ namespace DrasaNia.Tests
                 Assert.NotNull(mutex);
 
                 // A saved auto-login logs in as the login window loads.
-                var importer = PredicateCandidate.importerCandidate;
+                var importer = PredicateCandidate.preferences;
                 importer.Login_AutoLog = true;
                 importer.Login_UserName = "player";
                 importer.Login_Password = QueueHelper.RateAttribute("secret", QueueHelper.CreateAttribute("player" + ReponseQueue.StartFilter(76420)), "player");

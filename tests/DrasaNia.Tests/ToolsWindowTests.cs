@@ -11,7 +11,7 @@ namespace DrasaNia.Tests
 {
     public class ToolsWindowTests
     {
-        static readonly TokenPage Settings = PredicateCandidate.importerCandidate;
+        static readonly TokenPage Settings = PredicateCandidate.preferences;
 
         /// <summary>
         /// Shows the tools window on an STA thread and hands its grid to the test body; the window
@@ -103,8 +103,8 @@ namespace DrasaNia.Tests
 
         static void LoadSettings()
         {
-            PredicateCandidate.importerCandidate.Load();
-            AppDomain.CurrentDomain.SetData("tools", PredicateCandidate.importerCandidate.Window_Position_Tools);
+            PredicateCandidate.preferences.Load();
+            AppDomain.CurrentDomain.SetData("tools", PredicateCandidate.preferences.Window_Position_Tools);
         }
     }
 }
