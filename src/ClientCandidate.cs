@@ -65,13 +65,13 @@ namespace @void
             {
                 PredicateCandidate.poolCandidate.mockPage.Start();
                 PredicateCandidate.preferences.Load();
-                if (!ProducerHelper.CalcAttribute() || !ProducerHelper.ViewAttribute(args)
-                    || !ProducerHelper.RestartAttribute(out mutex) || !ProducerHelper.VerifyAttribute()
-                    || !ProducerHelper.FindAttribute(Assembly.GetExecutingAssembly().GetName().Version)
-                    || !ProducerHelper.ManageAttribute())
+                if (!ProducerHelper.CheckLibraries() || !ProducerHelper.CheckArguments(args)
+                    || !ProducerHelper.CheckSingleInstance(out mutex) || !ProducerHelper.CheckSqlInstance()
+                    || !ProducerHelper.CheckVersionHistory(Assembly.GetExecutingAssembly().GetName().Version)
+                    || !ProducerHelper.CheckDatabase())
                     return false;
                 // Shows no message of its own: the program goes on without OCR.
-                if (!ProducerHelper.ExcludeAttribute())
+                if (!ProducerHelper.CheckLoaders())
                     Trace.WriteLine("OCR unavailable");
                 return true;
             }

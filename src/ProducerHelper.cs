@@ -18,21 +18,21 @@ namespace @void
     static class ProducerHelper
     {
         /// <summary>
-        /// This value is the same in every trace prefix, while facadeHelper goes up by one per
+        /// This value is the same in every trace prefix, while checkNumber goes up by one per
         /// check, giving prefixes such as 1|7, 2|7 and so on.
         /// </summary>
-        private static int m_FilterHelper = 7;
-        private static int facadeHelper = 1;
+        private static int traceCode = 7;
+        private static int checkNumber = 1;
 
         /// <summary>
         /// Checks that every dll listed in config/libs.conf exists and, where a version is given,
         /// that it matches that version exactly.
         /// </summary>
-        internal static bool CalcAttribute()
+        internal static bool CheckLibraries()
         {
             try
             {
-                Trace.Write($"{facadeHelper++}|{m_FilterHelper}->");
+                Trace.Write($"{checkNumber++}|{traceCode}->");
                 if (File.Exists("config/libs.conf"))
                 {
                     var libs = QueueHelper.InsertAttribute(File.ReadAllText("config/libs.conf"), @"^\s*([^\#|\s]*dll)[ \t]*[\|]*[ \t]*([^\#\s]*)\s*", "$1|$2\n").TrimEnd('\0').Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
@@ -62,12 +62,12 @@ namespace @void
                         if (parts.Length > 1 && parts[1] != "")
                         {
                             var version = line.Split('|')[1];
-                            var oneVersion = QueueHelper.ReflectAttribute(path);
-                            if (oneVersion != version)
+                            var foundVersion = QueueHelper.ReflectAttribute(path);
+                            if (foundVersion != version)
                             {
                                 Trace.WriteLine("failed");
-                                Trace.WriteLine("Incorrrect library version: " + path + " version: '" + oneVersion + "'' != '" + version);
-                                MessageBox.Show("Incorrrect library version: " + path + " version: found='" + oneVersion + "' expected='" + version +
+                                Trace.WriteLine("Incorrrect library version: " + path + " version: '" + foundVersion + "'' != '" + version);
+                                MessageBox.Show("Incorrrect library version: " + path + " version: found='" + foundVersion + "' expected='" + version +
                                                 "'\n\nPlaese reish this application");
 
                                 return false;
@@ -100,15 +100,15 @@ namespace @void
         /// mutex it now owns and must keep it alive for the whole run. If the mutex is collected or
         /// released, a second copy can start.
         /// </summary>
-        internal static bool RestartAttribute(out Mutex first)
+        internal static bool CheckSingleInstance(out Mutex mutex)
         {
             try
             {
-                Trace.Write($"{facadeHelper++}|{m_FilterHelper}->");
+                Trace.Write($"{checkNumber++}|{traceCode}->");
 
                 // With initiallyOwned set to true, isNew is false when another process already
                 // created the same name. In that case this process does not own the mutex.
-                first = new Mutex(true, "DrasaNia", out var isNew);
+                mutex = new Mutex(true, "DrasaNia", out var isNew);
                 if (!isNew)
                 {
                     Trace.WriteLine("failed");
@@ -126,17 +126,17 @@ namespace @void
                 PredicateCandidate.LogError(3, e);
                 // The out parameter must be assigned on every path, so it is set to null when an
                 // exception occurs.
-                first = null;
+                mutex = null;
                 return false;
             }
         }
-        internal static bool ExcludeAttribute()
+        internal static bool CheckLoaders()
         {
             try
             {
                 // The loader tests write their own trace lines, so this one starts a block and
                 // indents their output.
-                Trace.WriteLine(".<" + $"{facadeHelper++}|{m_FilterHelper}" + "==run all loader tests==");
+                Trace.WriteLine(".<" + $"{checkNumber++}|{traceCode}" + "==run all loader tests==");
                 Trace.Indent();
 
                 var ok = PredicateCandidate.RunLoaderTests();
@@ -157,12 +157,12 @@ namespace @void
         /// Scans the command-line arguments for an exact, case-sensitive "hidden". Any other
         /// argument is ignored, and an empty array simply passes.
         /// </summary>
-        internal static bool ViewAttribute(string[] first)
+        internal static bool CheckArguments(string[] args)
         {
             try
             {
-                Trace.Write($"{facadeHelper++}|{m_FilterHelper}=>");
-                foreach (var arg in first)
+                Trace.Write($"{checkNumber++}|{traceCode}=>");
+                foreach (var arg in args)
                 {
                     if (arg == "hidden")
                     {
@@ -184,24 +184,24 @@ namespace @void
         /// Looks in the version history for the heading of the running version, "## a.b.c.d###",
         /// and offers to show any newer entries that follow it.
         /// </summary>
-        internal static bool FindAttribute(Version v)
+        internal static bool CheckVersionHistory(Version version)
         {
             ContextAttribute context = new ContextAttribute();
-            context.m_ItemAttribute = v;
+            context.runningVersion = version;
             {
                 try
                 {
-                    Trace.Write($"{facadeHelper++}|{m_FilterHelper}=-===After Length===-=sd");
+                    Trace.Write($"{checkNumber++}|{traceCode}=-===After Length===-=sd");
                     Trace.Indent();
                     var lines = QueueHelper.RegisterAttribute();
                     if (lines.Count > 0)
                     {
                         // FindIndex returns -1 when the heading is not found, so RemoveRange(0, 0)
                         // keeps every line. An unknown version is therefore treated as if every
-                        // entry were unread. ToString(4) in SetFilter needs all four parts of the
+                        // entry were unread. ToString(4) in IsVersionHeading needs all four parts of the
                         // version to be defined, otherwise it throws ArgumentException, which the
                         // catch below turns into a false return.
-                        var index = lines.FindIndex(context.SetFilter);
+                        var index = lines.FindIndex(context.IsVersionHeading);
                         // Everything up to and including the current version's heading is removed,
                         // which assumes the history lists older entries first.
                         lines.RemoveRange(0, index + 1);
@@ -238,16 +238,16 @@ namespace @void
         /// app setting. It then scans a file under that root for data-source lines, and offers to
         /// run patch.exe when they do not match.
         /// </summary>
-        internal static bool VerifyAttribute()
+        internal static bool CheckSqlInstance()
         {
             try
             {
-                Trace.Write($"{facadeHelper++}|{m_FilterHelper}->");
+                Trace.Write($"{checkNumber++}|{traceCode}->");
 
-                var EndsWithItem = "";
+                var sqlInstancePath = "";
                 // Each probe runs only while no path has been found that contains
                 // MSSQL\Binn\sqlservr.exe, so the first hive that yields a usable root wins.
-                if (EndsWithItem == "" || !File.Exists(EndsWithItem + @"\MSSQL\Binn\sqlservr.exe"))
+                if (sqlInstancePath == "" || !File.Exists(sqlInstancePath + @"\MSSQL\Binn\sqlservr.exe"))
                 {
                     // This uses the key's default value. The third argument is returned when the
                     // key exists but the value does not, and null is returned when the key itself
@@ -256,77 +256,77 @@ namespace @void
                         "", "");
                     if (value != null)
                     {
-                        EndsWithItem = ((string)value).Replace(@"\", @"\");
+                        sqlInstancePath = ((string)value).Replace(@"\", @"\");
                     }
                 }
-                if (EndsWithItem == "" || !File.Exists(EndsWithItem + @"\MSSQL\Binn\sqlservr.exe"))
+                if (sqlInstancePath == "" || !File.Exists(sqlInstancePath + @"\MSSQL\Binn\sqlservr.exe"))
                 {
-                    var vem = Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\WOW6432Node\Microsoft\Microsoft SQL Server\Instance Names\SQL", "",
+                    var value = Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\WOW6432Node\Microsoft\Microsoft SQL Server\Instance Names\SQL", "",
                         "");
-                    if (vem != null)
+                    if (value != null)
                     {
-                        EndsWithItem = ((string)vem).Replace(@"\", @"\");
+                        sqlInstancePath = ((string)value).Replace(@"\", @"\");
                     }
                 }
-                if (EndsWithItem == "" || !File.Exists(EndsWithItem + @"\MSSQL\Binn\sqlservr.exe"))
+                if (sqlInstancePath == "" || !File.Exists(sqlInstancePath + @"\MSSQL\Binn\sqlservr.exe"))
                 {
-                    var vo = Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Microsoft SQL Server\Instance Names\SQL",
+                    var value = Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Microsoft SQL Server\Instance Names\SQL",
                         "", "");
-                    if (vo != null)
+                    if (value != null)
                     {
-                        EndsWithItem = ((string)vo).Replace(@"\", @"\");
+                        sqlInstancePath = ((string)value).Replace(@"\", @"\");
                     }
                 }
-                if (EndsWithItem == "" || !File.Exists(EndsWithItem + @"\MSSQL\Binn\sqlservr.exe"))
+                if (sqlInstancePath == "" || !File.Exists(sqlInstancePath + @"\MSSQL\Binn\sqlservr.exe"))
                 {
-                    var ve = Registry.GetValue(@"HKEY_CURRENT_USER\SOFTWARE\WOW6432Node\Microsoft\Microsoft SQL Server\Instance Names\SQL",
+                    var value = Registry.GetValue(@"HKEY_CURRENT_USER\SOFTWARE\WOW6432Node\Microsoft\Microsoft SQL Server\Instance Names\SQL",
                         "", "");
-                    if (ve != null)
+                    if (value != null)
                     {
-                        EndsWithItem = ((string)ve).Replace(@"\", @"\");
+                        sqlInstancePath = ((string)value).Replace(@"\", @"\");
                     }
                 }
-                if (EndsWithItem == "" || !File.Exists(EndsWithItem + @"\MSSQL\Binn\sqlservr.exe"))
+                if (sqlInstancePath == "" || !File.Exists(sqlInstancePath + @"\MSSQL\Binn\sqlservr.exe"))
                 {
-                    var va = Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Microsoft SQL Server\Instance Names\SQL",
+                    var value = Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Microsoft SQL Server\Instance Names\SQL",
                         "", "");
-                    if (va != null)
+                    if (value != null)
                     {
-                        EndsWithItem = ((string)va).Replace(@"\", @"\");
+                        sqlInstancePath = ((string)value).Replace(@"\", @"\");
                     }
                 }
-                if (EndsWithItem == "" || !File.Exists(EndsWithItem + @"\MSSQL\Binn\sqlservr.exe"))
+                if (sqlInstancePath == "" || !File.Exists(sqlInstancePath + @"\MSSQL\Binn\sqlservr.exe"))
                 {
-                    var vw = Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\WOW6432Node\Microsoft\Microsoft SQL Server\Instance Names\SQL",
+                    var value = Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\WOW6432Node\Microsoft\Microsoft SQL Server\Instance Names\SQL",
                         "", "");
-                    if (vw != null)
+                    if (value != null)
                     {
-                        EndsWithItem = ((string)vw).Replace(@"\", @"\");
+                        sqlInstancePath = ((string)value).Replace(@"\", @"\");
                     }
                 }
-                if (EndsWithItem == "" || !File.Exists(EndsWithItem + @"\MSSQL\Binn\sqlservr.exe"))
+                if (sqlInstancePath == "" || !File.Exists(sqlInstancePath + @"\MSSQL\Binn\sqlservr.exe"))
                 {
                     // This is the last resort. It may be null when the setting is absent, and null
                     // concatenates as an empty string below.
-                    EndsWithItem = ConfigurationManager.AppSettings["sqlPath"];
-                    Trace.WriteLine("loaded sqlpath from app.config library locator: `" + EndsWithItem + "`");
+                    sqlInstancePath = ConfigurationManager.AppSettings["sqlPath"];
+                    Trace.WriteLine("loaded sqlpath from app.config library locator: `" + sqlInstancePath + "`");
                 }
                 // If sqlservr.exe exists it becomes the file that is scanned. Otherwise the file
                 // scanned is the ssee.db_running marker under MSSQL\DATA.
-                if (File.Exists(EndsWithItem + @"\MSSQL\Binn\sqlservr.exe"))
+                if (File.Exists(sqlInstancePath + @"\MSSQL\Binn\sqlservr.exe"))
                 {
-                    EndsWithItem += @"\MSSQL\Binn\sqlservr.exe";
+                    sqlInstancePath += @"\MSSQL\Binn\sqlservr.exe";
                 }
                 else
                 {
-                    EndsWithItem += @"\MSSQL\DATA\ssee.db_running";
+                    sqlInstancePath += @"\MSSQL\DATA\ssee.db_running";
                 }
 
-                if (File.Exists(EndsWithItem))
+                if (File.Exists(sqlInstancePath))
                 {
                     // FileShare.ReadWrite allows the file to be opened even while another process
                     // holds it open for writing.
-                    using (var fs = new FileStream(EndsWithItem, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                    using (var fs = new FileStream(sqlInstancePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                     {
                         using (var sr = new StreamReader(fs))
                         {
@@ -351,13 +351,13 @@ namespace @void
                             if (fail)
                             {
                                 Trace.WriteLine("failed");
-                                Trace.WriteLine("   app.config is set to `" + EndsWithItem);
+                                Trace.WriteLine("   app.config is set to `" + sqlInstancePath);
                                 if (DialogResult.Yes == MessageBox.Show(
                                     @"Application is connecting to the incorrect local source DrasaNia
 
-Correct it to match the sql instance we found: " + EndsWithItem + @"/name= ?", "Corrupt app.config", MessageBoxButtons.YesNo))
+Correct it to match the sql instance we found: " + sqlInstancePath + @"/name= ?", "Corrupt app.config", MessageBoxButtons.YesNo))
                                 {
-                                    PatchAttribute(EndsWithItem);
+                                    StartPatch(sqlInstancePath);
                                 }
                                 // Any mismatch returns false, whether or not the patch was
                                 // accepted. The patch process is started without waiting for it to
@@ -372,7 +372,7 @@ Correct it to match the sql instance we found: " + EndsWithItem + @"/name= ?", "
                 {
                     // A missing file is logged but still returns true, so it does not stop
                     // startup.
-                    Trace.WriteLine("failed " + EndsWithItem + " = has the process initiated?");
+                    Trace.WriteLine("failed " + sqlInstancePath + " = has the process initiated?");
                 }
                 return true;
             }
@@ -387,12 +387,12 @@ Correct it to match the sql instance we found: " + EndsWithItem + @"/name= ?", "
         /// Starts patch.exe from the working directory with the path in quotes. The Process object
         /// is disposed without waiting for the patch to exit.
         /// </summary>
-        public static void PatchAttribute(string config)
+        public static void StartPatch(string path)
         {
             using (var p = new Process())
             {
                 p.StartInfo.FileName = "patch.exe";
-                p.StartInfo.Arguments = "\"" + config + "\"";
+                p.StartInfo.Arguments = "\"" + path + "\"";
                 p.Start();
             }
         }
@@ -400,11 +400,11 @@ Correct it to match the sql instance we found: " + EndsWithItem + @"/name= ?", "
         /// The connection test. InstantiateAttribute returning false means the server could not be
         /// reached.
         /// </summary>
-        internal static bool ManageAttribute()
+        internal static bool CheckDatabase()
         {
             try
             {
-                Trace.Write($"{facadeHelper++}|{m_FilterHelper}=!");
+                Trace.Write($"{checkNumber++}|{traceCode}=!");
                 if (!QueueHelper.InstantiateAttribute())
                 {
                     Trace.WriteLine("failed");
@@ -424,15 +424,15 @@ Correct it to match the sql instance we found: " + EndsWithItem + @"/name= ?", "
         }
         private sealed class ContextAttribute
         {
-            public Version m_ItemAttribute;
+            public Version runningVersion;
 
             /// <summary>
             /// The predicate given to FindIndex. It needs an exact match on a history heading, with
             /// no spaces before the "###" suffix.
             /// </summary>
-            internal bool SetFilter(string ident)
+            internal bool IsVersionHeading(string line)
             {
-                return ident == "## " + m_ItemAttribute.ToString(4) + "###";
+                return line == "## " + runningVersion.ToString(4) + "###";
             }
         }
     }

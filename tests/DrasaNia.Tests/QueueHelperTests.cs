@@ -53,13 +53,13 @@ namespace DrasaNia.Tests
             Sta.Run(() =>
             {
                 Directory.SetCurrentDirectory(System.AppDomain.CurrentDomain.BaseDirectory);
-                Assert.True(ProducerHelper.CalcAttribute());
+                Assert.True(ProducerHelper.CheckLibraries());
                 Directory.SetCurrentDirectory(dir);
                 bool ok = true;
                 var trace = new StringWriter();
                 var listener = new System.Diagnostics.TextWriterTraceListener(trace);
                 System.Diagnostics.Trace.Listeners.Add(listener);
-                int shown = Sta.Answering(() => ok = ProducerHelper.CalcAttribute());
+                int shown = Sta.Answering(() => ok = ProducerHelper.CheckLibraries());
                 System.Diagnostics.Trace.Listeners.Remove(listener);
                 Directory.SetCurrentDirectory(home);
                 Assert.False(ok);
@@ -71,7 +71,7 @@ namespace DrasaNia.Tests
                 string version = System.Diagnostics.FileVersionInfo.GetVersionInfo(Path.Combine(dir, "System.Data.SQLite.dll")).FileVersion;
                 File.WriteAllText(Path.Combine(dir, "config/libs.conf"), line + "\n" + line + " | " + version + "\n" + line + "\n");
                 Directory.SetCurrentDirectory(dir);
-                shown = Sta.Answering(() => ok = ProducerHelper.CalcAttribute());
+                shown = Sta.Answering(() => ok = ProducerHelper.CheckLibraries());
                 Directory.SetCurrentDirectory(home);
                 Assert.True(ok);
                 Assert.Equal(0, shown);
