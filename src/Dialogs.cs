@@ -9,13 +9,13 @@ namespace @void
     internal class AuthenticationThread : ToolStrip
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool ManageMock()
+        public bool GetClickThrough()
         {
             return this.clickThrough;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void RemoveMock(bool value)
+        public void SetClickThrough(bool value)
         {
             this.clickThrough = value;
         }
@@ -49,13 +49,13 @@ namespace @void
     internal class CreatorThread : MenuStrip
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool PrintMock()
+        public bool GetClickThrough()
         {
             return this.clickThrough;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void RevertMock(bool value)
+        public void SetClickThrough(bool value)
         {
             this.clickThrough = value;
         }

@@ -1101,7 +1101,7 @@ internal class FacadeThread : Form{
         // 
         // m_SystemThread
         // 
-        m_SystemThread.RemoveMock(true);
+        m_SystemThread.SetClickThrough(true);
         m_SystemThread.Dock = System.Windows.Forms.DockStyle.Right;
         m_SystemThread.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
         m_SystemThread.Items.AddRange(new System.Windows.Forms.ToolStripItem[]{
@@ -1297,7 +1297,7 @@ internal class FacadeThread : Form{
         // 
         // m_ReaderThread
         // 
-        m_ReaderThread.RevertMock(true);
+        m_ReaderThread.SetClickThrough(true);
         m_ReaderThread.Items.AddRange(new System.Windows.Forms.ToolStripItem[]{
             m_ObserverThread,
             m_PoolThread

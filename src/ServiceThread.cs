@@ -1476,7 +1476,7 @@ namespace @void
             this.firstShapeRadioButton.Text = ReponseQueue.StartFilter(80794);
             this.firstShapeRadioButton.UseVisualStyleBackColor = true;
             this.firstShapeRadioButton.CheckedChanged += new EventHandler(this.FirstShapeRadioButton_CheckedChanged);
-            this.toolStrip.RemoveMock(true);
+            this.toolStrip.SetClickThrough(true);
             this.toolStrip.Items.AddRange(new ToolStripItem[] { this.mapComboBox, this.overlayButton });
             this.toolStrip.Location = new Point(0, 0);
             this.toolStrip.Name = ReponseQueue.StartFilter(73328);
