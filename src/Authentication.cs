@@ -1460,7 +1460,7 @@ namespace @void
                                 xsynth == 0 && 
                                 editable == 0)
                             {
-                                aRule = QueueHelper.CreateAttribute(ReponseQueue.StartFilter(39350) + tempString);
+                                aRule = QueueHelper.HashText(ReponseQueue.StartFilter(39350) + tempString);
                             }
                             else
                             {
@@ -1505,7 +1505,7 @@ namespace @void
                             string aRule = ReponseQueue.StartFilter(146);
                             if (editable == 1)
                             {
-                                aRule = QueueHelper.CreateAttribute(ReponseQueue.StartFilter(39350) + tempString);
+                                aRule = QueueHelper.HashText(ReponseQueue.StartFilter(39350) + tempString);
                             }
 
                             // if export only acceptable rules are exported, then we filter them
@@ -1622,7 +1622,7 @@ namespace @void
             // write file
             using (StreamWriter sw = new StreamWriter(program))
             {
-                sw.Write(QueueHelper.InterruptAttribute(strOut.ToString()));
+                sw.Write(QueueHelper.EncodeBase64(strOut.ToString()));
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(40566), ex); }
@@ -1732,7 +1732,7 @@ namespace @void
                 // verify test - verify generated sid with genereted from given data
                 string generatedClaimSid = _Service[claimDeed.m_Candidate] + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(16392) + cfg_timestamp + ReponseQueue.StartFilter(16392) + m_Tests[claimDeed.attribute];
 
-                string calculatedLexSid = QueueHelper.CreateAttribute(ReponseQueue.StartFilter(39350) + generatedClaimSid);
+                string calculatedLexSid = QueueHelper.HashText(ReponseQueue.StartFilter(39350) + generatedClaimSid);
                 if (lex_SID == calculatedLexSid) 
                 {
                     cfg_together = true; 
@@ -1782,7 +1782,7 @@ namespace @void
             string insQuery = ReponseQueue.StartFilter(0);
             using (StreamReader sr = new StreamReader(metadata))
             {
-                insQuery = QueueHelper.ResetAttribute(sr.ReadToEnd());
+                insQuery = QueueHelper.DecodeBase64(sr.ReadToEnd());
             }
 
             if (m_Process) 

@@ -116,7 +116,7 @@ namespace @void
                     this.userNameTextBox.Text = PredicateCandidate.preferences.Login_UserName;
                     // Reverses the encoding done in TryLogin. Both places build the key from the
                     // user name plus the same suffix, so they must be changed together.
-                    this.passwordTextBox.Text = QueueHelper.RevertAttribute(PredicateCandidate.preferences.Login_Password, QueueHelper.CreateAttribute(PredicateCandidate.preferences.Login_UserName + ReponseQueue.StartFilter(76420)), PredicateCandidate.preferences.Login_UserName);
+                    this.passwordTextBox.Text = QueueHelper.DecryptPassword(PredicateCandidate.preferences.Login_Password, QueueHelper.HashText(PredicateCandidate.preferences.Login_UserName + ReponseQueue.StartFilter(76420)), PredicateCandidate.preferences.Login_UserName);
                 }
                 else
                 {
@@ -181,7 +181,7 @@ namespace @void
                     if (this.autoLoginCheckBox.Checked)
                     {
                         PredicateCandidate.preferences.Login_UserName = userName;
-                        PredicateCandidate.preferences.Login_Password = QueueHelper.RateAttribute(password, QueueHelper.CreateAttribute(userName + ReponseQueue.StartFilter(76420)), userName);
+                        PredicateCandidate.preferences.Login_Password = QueueHelper.EncryptPassword(password, QueueHelper.HashText(userName + ReponseQueue.StartFilter(76420)), userName);
                     }
                     base.Close();
                 }

@@ -675,7 +675,7 @@ namespace @void
         /// <summary>
         /// Loads the stored registration data into the registration tab. Fewer than four fields
         /// leaves the tab unchanged. Fields 1 and 3 are decoded from Base64 only when
-        /// SearchAttribute accepts them. Otherwise a fixed default text is used.
+        /// IsBase64 accepts them. Otherwise a fixed default text is used.
         /// </summary>
         private void RateIdentifier()
         {
@@ -688,12 +688,12 @@ namespace @void
                     // button. The earlier state is saved here and restored afterwards, so loading
                     // data does not look like a user edit.
                     bool enabled = this._ParserParser.Enabled;
-                    PredicateCandidate.preferences.MapHelper((QueueHelper.SearchAttribute(array[1]) ? Encoding.UTF8.GetString(Convert.FromBase64String(array[1])) : ReponseQueue.StartFilter(8496)));
+                    PredicateCandidate.preferences.MapHelper((QueueHelper.IsBase64(array[1]) ? Encoding.UTF8.GetString(Convert.FromBase64String(array[1])) : ReponseQueue.StartFilter(8496)));
                     this._QueueParser.Text = PredicateCandidate.preferences.DisableHelper();
                     // The checkbox is ticked only when field 2 equals one fixed value. Anything
                     // else, including an empty field, leaves it unticked.
                     this._AttributeParser.Checked = (array[2] == ReponseQueue.StartFilter(158));
-                    this._IdentifierParser.Text = (QueueHelper.SearchAttribute(array[3]) ? Encoding.UTF8.GetString(Convert.FromBase64String(array[3])) : ReponseQueue.StartFilter(8496));
+                    this._IdentifierParser.Text = (QueueHelper.IsBase64(array[3]) ? Encoding.UTF8.GetString(Convert.FromBase64String(array[3])) : ReponseQueue.StartFilter(8496));
                     this._ParserParser.Enabled = enabled;
                 }
             }

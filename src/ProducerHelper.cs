@@ -35,7 +35,7 @@ namespace @void
                 Trace.Write($"{checkNumber++}|{traceCode}->");
                 if (File.Exists("config/libs.conf"))
                 {
-                    var libs = QueueHelper.InsertAttribute(File.ReadAllText("config/libs.conf"), @"^\s*([^\#|\s]*dll)[ \t]*[\|]*[ \t]*([^\#\s]*)\s*", "$1|$2\n").TrimEnd('\0').Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                    var libs = QueueHelper.ReplaceMatches(File.ReadAllText("config/libs.conf"), @"^\s*([^\#|\s]*dll)[ \t]*[\|]*[ \t]*([^\#\s]*)\s*", "$1|$2\n").TrimEnd('\0').Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
                     if (libs.Length < 1)
                     {
                         Trace.WriteLine("failed");
@@ -62,7 +62,7 @@ namespace @void
                         if (parts.Length > 1 && parts[1] != "")
                         {
                             var version = line.Split('|')[1];
-                            var foundVersion = QueueHelper.ReflectAttribute(path);
+                            var foundVersion = QueueHelper.GetFileVersion(path);
                             if (foundVersion != version)
                             {
                                 Trace.WriteLine("failed");
@@ -397,7 +397,7 @@ Correct it to match the sql instance we found: " + sqlInstancePath + @"/name= ?"
             }
         }
         /// <summary>
-        /// The connection test. InstantiateAttribute returning false means the server could not be
+        /// The connection test. CanOpenDatabase returning false means the server could not be
         /// reached.
         /// </summary>
         internal static bool CheckDatabase()
@@ -405,7 +405,7 @@ Correct it to match the sql instance we found: " + sqlInstancePath + @"/name= ?"
             try
             {
                 Trace.Write($"{checkNumber++}|{traceCode}=!");
-                if (!QueueHelper.InstantiateAttribute())
+                if (!QueueHelper.CanOpenDatabase())
                 {
                     Trace.WriteLine("failed");
                     Trace.WriteLine("Could not contact the db server...");

@@ -16,7 +16,7 @@ namespace @void
         /// <summary>
         /// A stable hash of the text, as hex digits.
         /// </summary>
-        internal static string CreateAttribute(string text)
+        internal static string HashText(string text)
         {
             using (var sha = SHA256.Create())
             {
@@ -25,14 +25,14 @@ namespace @void
         }
 
         /// <summary>
-        /// Encodes the descriptors export file; ResetAttribute is its inverse.
+        /// Encodes the descriptors export file; DecodeBase64 is its inverse.
         /// </summary>
-        internal static string InterruptAttribute(string text)
+        internal static string EncodeBase64(string text)
         {
             return Convert.ToBase64String(Encoding.UTF8.GetBytes(text));
         }
 
-        internal static string ResetAttribute(string text)
+        internal static string DecodeBase64(string text)
         {
             return Encoding.UTF8.GetString(Convert.FromBase64String(text));
         }
@@ -40,7 +40,7 @@ namespace @void
         private static SymmetricAlgorithm CreateCipher(string key, string user)
         {
             var aes = Aes.Create();
-            using (var derive = new Rfc2898DeriveBytes(key, Encoding.UTF8.GetBytes(CreateAttribute(user)), 10000))
+            using (var derive = new Rfc2898DeriveBytes(key, Encoding.UTF8.GetBytes(HashText(user)), 10000))
             {
                 aes.Key = derive.GetBytes(32);
                 aes.IV = derive.GetBytes(16);
@@ -50,15 +50,15 @@ namespace @void
 
         /// <summary>
         /// Encrypts the saved password with the current user's data protection key, the given key
-        /// added as entropy; RevertAttribute decrypts it, and still reads a password saved under
+        /// added as entropy; DecryptPassword decrypts it, and still reads a password saved under
         /// the given key alone.
         /// </summary>
-        internal static string RateAttribute(string plain, string key, string user)
+        internal static string EncryptPassword(string plain, string key, string user)
         {
             return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(plain), Encoding.UTF8.GetBytes(key), DataProtectionScope.CurrentUser));
         }
 
-        internal static string RevertAttribute(string cipher, string key, string user)
+        internal static string DecryptPassword(string cipher, string key, string user)
         {
             try
             {
@@ -80,7 +80,7 @@ namespace @void
         /// The replacement applied to each match of the pattern, line by line; text that does
         /// not match drops out.
         /// </summary>
-        internal static string InsertAttribute(string text, string pattern, string replacement)
+        internal static string ReplaceMatches(string text, string pattern, string replacement)
         {
             var result = new StringBuilder();
             foreach (Match match in Regex.Matches(text, pattern, RegexOptions.Multiline))
@@ -88,7 +88,7 @@ namespace @void
             return result.ToString();
         }
 
-        internal static bool SearchAttribute(string text)
+        internal static bool IsBase64(string text)
         {
             try
             {
@@ -104,7 +104,7 @@ namespace @void
         /// <summary>
         /// The file version of a library.
         /// </summary>
-        internal static string ReflectAttribute(string path)
+        internal static string GetFileVersion(string path)
         {
             return FileVersionInfo.GetVersionInfo(Path.GetFullPath(path)).FileVersion;
         }
@@ -112,7 +112,7 @@ namespace @void
         /// <summary>
         /// Whether a database connection opens and closes.
         /// </summary>
-        internal static bool InstantiateAttribute()
+        internal static bool CanOpenDatabase()
         {
             try
             {
@@ -125,7 +125,7 @@ namespace @void
             }
             catch (Exception ex)
             {
-                PredicateCandidate.LogoutIterator("InstantiateAttribute", ex);
+                PredicateCandidate.LogoutIterator("CanOpenDatabase", ex);
                 return false;
             }
         }

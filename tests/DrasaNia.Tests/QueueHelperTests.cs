@@ -83,10 +83,10 @@ namespace DrasaNia.Tests
         public void ExportEncodingIsUndoneAndHashesAreStable()
         {
             string text = "a,b\nc\u00e9\t|";
-            Assert.Equal(text, QueueHelper.ResetAttribute(QueueHelper.InterruptAttribute(text)));
-            Assert.Equal(QueueHelper.CreateAttribute(text), QueueHelper.CreateAttribute(string.Copy(text)));
-            Assert.NotEqual(QueueHelper.CreateAttribute(text), QueueHelper.CreateAttribute(text + " "));
-            Assert.DoesNotContain(",", QueueHelper.CreateAttribute(text));
+            Assert.Equal(text, QueueHelper.DecodeBase64(QueueHelper.EncodeBase64(text)));
+            Assert.Equal(QueueHelper.HashText(text), QueueHelper.HashText(string.Copy(text)));
+            Assert.NotEqual(QueueHelper.HashText(text), QueueHelper.HashText(text + " "));
+            Assert.DoesNotContain(",", QueueHelper.HashText(text));
         }
     }
 }

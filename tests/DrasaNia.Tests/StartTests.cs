@@ -39,7 +39,7 @@ namespace DrasaNia.Tests
                 var importer = PredicateCandidate.preferences;
                 importer.Login_AutoLog = true;
                 importer.Login_UserName = "player";
-                importer.Login_Password = QueueHelper.RateAttribute("secret", QueueHelper.CreateAttribute("player" + ReponseQueue.StartFilter(76420)), "player");
+                importer.Login_Password = QueueHelper.EncryptPassword("secret", QueueHelper.HashText("player" + ReponseQueue.StartFilter(76420)), "player");
                 int toggled = 0;
                 Form main = null;
                 Exception failure = null;
