@@ -8,22 +8,22 @@ namespace @void
     /// </summary>
     static class AdapterParser
     {
-        private static SpVoice m_InterpreterParser;
+        private static SpVoice speechVoice;
 
         static AdapterParser()
         {
             ConfigurationQueue.VerifyAdvisor();
-            m_InterpreterParser = new SpVoiceClass();
+            speechVoice = new SpVoiceClass();
         }
 
-        internal static void PublishIdentifier(string value)
+        internal static void Say(string value)
         {
             try
             {
                 if (PredicateCandidate.preferences.Voice_Enable)
                 {
                     // 播放语音（异步）
-                    m_InterpreterParser.Speak(value, SpeechVoiceSpeakFlags.SVSFlagsAsync);
+                    speechVoice.Speak(value, SpeechVoiceSpeakFlags.SVSFlagsAsync);
                 }
             }
             catch (COMException)

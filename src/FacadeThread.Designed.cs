@@ -406,7 +406,7 @@ internal class FacadeThread : Form{
                             goto case 8;
                         bridgeThread.Text = ReponseQueue.StartFilter(69640);
                         if (PredicateCandidate.preferences.Voice_Failure)
-                            AdapterParser.PublishIdentifier(ReponseQueue.StartFilter(69640));
+                            AdapterParser.Say(ReponseQueue.StartFilter(69640));
                     }
                 }
 
@@ -414,7 +414,7 @@ internal class FacadeThread : Form{
                 case 1:
                     bridgeThread.Text = ReponseQueue.StartFilter(69686);
                     if (PredicateCandidate.preferences.Voice_Failure)
-                        AdapterParser.PublishIdentifier(ReponseQueue.StartFilter(69812));
+                        AdapterParser.Say(ReponseQueue.StartFilter(69812));
 
                     break;
                 case 2:
@@ -427,7 +427,7 @@ internal class FacadeThread : Form{
                                             DateTime.UtcNow.Month.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Day.ToString(ReponseQueue.StartFilter(70152)), PredicateCandidate.bridgeCandidate.CancelParser() + ReponseQueue.StartFilter(70160) +
                                             DateTime.UtcNow.ToString(ReponseQueue.StartFilter(70166)), configuration.m_Iterator);
                     if (PredicateCandidate.preferences.Voice_Failure)
-                        AdapterParser.PublishIdentifier(ReponseQueue.StartFilter(70186));
+                        AdapterParser.Say(ReponseQueue.StartFilter(70186));
 
                     break;
                 case 7:
@@ -439,7 +439,7 @@ internal class FacadeThread : Form{
                     bridgeThread.Text = ReponseQueue.StartFilter(70232) + (5d * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser())) + ReponseQueue.StartFilter(70438) + configuration.m_Queue.X + ReponseQueue.StartFilter(45060) +
                                               configuration.m_Queue.Y + ReponseQueue.StartFilter(70530) + PredicateCandidate.bridgeCandidate.VisitParser() + ReponseQueue.StartFilter(45060) + PredicateCandidate.bridgeCandidate.AddParser() + ReponseQueue.StartFilter(70594);
                     if (PredicateCandidate.preferences.Voice_Warning)
-                        AdapterParser.PublishIdentifier(ReponseQueue.StartFilter(70644) + (5d * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser())) +
+                        AdapterParser.Say(ReponseQueue.StartFilter(70644) + (5d * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser())) +
                                                         ReponseQueue.StartFilter(70848));
                 }
 
@@ -447,13 +447,13 @@ internal class FacadeThread : Form{
                 case 8:
                     bridgeThread.Text = ReponseQueue.StartFilter(70942);
                     if (PredicateCandidate.preferences.Voice_Failure)
-                        AdapterParser.PublishIdentifier(ReponseQueue.StartFilter(71146));
+                        AdapterParser.Say(ReponseQueue.StartFilter(71146));
 
                     break;
                 default:
                     bridgeThread.Text = ReponseQueue.StartFilter(71348);
                     if (PredicateCandidate.preferences.Voice_Failure)
-                        AdapterParser.PublishIdentifier(ReponseQueue.StartFilter(71450));
+                        AdapterParser.Say(ReponseQueue.StartFilter(71450));
 
                     break;
             }
@@ -696,7 +696,7 @@ internal class FacadeThread : Form{
                 spe += score.ToString(ReponseQueue.StartFilter(53830)) + ReponseQueue.StartFilter(72180);
 
             if (PredicateCandidate.preferences.Voice_ClaimData)
-                AdapterParser.PublishIdentifier(spe);
+                AdapterParser.Say(spe);
         }
         else if (iter == -1){
             config._Policy = 8;
