@@ -12,15 +12,15 @@ namespace @void
     /// </summary>
     static class FactoryCandidate
     {
-        internal static volatile bool _ModelCandidate;
-        internal static volatile bool m_ExpressionCandidate;
+        internal static volatile bool stopHotKeys;
+        internal static volatile bool hotKeysStopped;
 
-        internal static void CalcIterator()
+        internal static void RunHotKeyLoop()
         {
             try
             {
                 SpecificationRecord bindings = PredicateCandidate.keyBindings;
-                while (!_ModelCandidate)
+                while (!stopHotKeys)
                 {
                     foreach (Keys key in KeySource.ReadKeys())
                     {
@@ -49,7 +49,7 @@ namespace @void
             finally
             {
                 // Set in finally, so StopThreads learns the loop has ended even after an error.
-                m_ExpressionCandidate = true;
+                hotKeysStopped = true;
             }
         }
     }

@@ -34,7 +34,7 @@ namespace @void
 			m_BroadcasterRecord = new Thread(threadStart);
 			m_BroadcasterRecord.IsBackground = true;
 
-			threadStart = new ThreadStart(FactoryCandidate.CalcIterator);
+			threadStart = new ThreadStart(FactoryCandidate.RunHotKeyLoop);
 			initializerRecord = new Thread(threadStart);
 			initializerRecord.IsBackground = true;
 
@@ -63,7 +63,7 @@ namespace @void
 				if (PredicateCandidate.keyBindings.FindParser())
 					initializerRecord.Start();
 				else
-					FactoryCandidate.m_ExpressionCandidate = true;	// bypass rem querying thread
+					FactoryCandidate.hotKeysStopped = true;	// bypass rem querying thread
 
 				_SingletonRecord.Start();
 				m_StructRecord.Start();
@@ -87,12 +87,12 @@ namespace @void
 				// Raise every stop flag first, then poll every 50 ms until all five loops report
 				// done. PrototypeAttribute runs two loops and has a done flag for each. The wait
 				// has no timeout.
-				FactoryCandidate._ModelCandidate = true;
+				FactoryCandidate.stopHotKeys = true;
 				IssuerCandidate._BaseCandidate = true;
 				BroadcasterHelper.singletonHelper = true;
 				PrototypeAttribute.configAttribute = true;
 				
-				while (!FactoryCandidate.m_ExpressionCandidate || !IssuerCandidate.m_AttrCandidate || !BroadcasterHelper.m_StructHelper || !PrototypeAttribute._ListenerAttribute || !PrototypeAttribute.decoratorAttribute)
+				while (!FactoryCandidate.hotKeysStopped || !IssuerCandidate.m_AttrCandidate || !BroadcasterHelper.m_StructHelper || !PrototypeAttribute._ListenerAttribute || !PrototypeAttribute.decoratorAttribute)
 					Thread.Sleep(50);
 
 				return true;

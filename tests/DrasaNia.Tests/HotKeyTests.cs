@@ -17,21 +17,21 @@ namespace DrasaNia.Tests
             {
                 FacadeThread before = ClientCandidate.mainWindow;
                 var window = new FacadeThread();
-                var loop = new Thread(FactoryCandidate.CalcIterator) { IsBackground = true };
+                var loop = new Thread(FactoryCandidate.RunHotKeyLoop) { IsBackground = true };
                 try
                 {
                     IntPtr handle = window.Handle;
                     ClientCandidate.mainWindow = window;
-                    FactoryCandidate._ModelCandidate = false;
+                    FactoryCandidate.stopHotKeys = false;
                     loop.Start();
                     body(window);
                 }
                 finally
                 {
-                    FactoryCandidate._ModelCandidate = true;
+                    FactoryCandidate.stopHotKeys = true;
                     if (loop.IsAlive) loop.Join();
-                    FactoryCandidate._ModelCandidate = false;
-                    FactoryCandidate.m_ExpressionCandidate = false;
+                    FactoryCandidate.stopHotKeys = false;
+                    FactoryCandidate.hotKeysStopped = false;
                     ClientCandidate.mainWindow = before;
                     window.Dispose();
                 }
