@@ -9,8 +9,8 @@ namespace @void
     /// </summary>
     static class IssuerCandidate
     {
-        internal static volatile bool _BaseCandidate;
-        internal static volatile bool m_AttrCandidate;
+        internal static volatile bool stopScreenshots;
+        internal static volatile bool screenshotsStopped;
 
         /// <summary>
         /// While Screenshot_Enable is on, takes the game window's picture every
@@ -18,9 +18,9 @@ namespace @void
         /// day subfolders, as PNG or as JPEG at Screenshot_JpegQuality. With no game window a pass
         /// saves nothing. While off, the loop idles so that turning it on later works.
         /// </summary>
-        internal static void RemoveIterator()
+        internal static void RunScreenshotLoop()
         {
-            while (!_BaseCandidate)
+            while (!stopScreenshots)
             {
                 if (PredicateCandidate.preferences.Screenshot_Enable)
                 {
@@ -48,14 +48,14 @@ namespace @void
                     // is seen within 50 ms.
                     for (int i = 1; i < PredicateCandidate.preferences.Screenshot_AutoDelay * 20; i++)
                     {
-                        if (!_BaseCandidate)
+                        if (!stopScreenshots)
                             Thread.Sleep(50);
                     }
                 }
-                if (!_BaseCandidate)
+                if (!stopScreenshots)
                     Thread.Sleep(50);
             }
-            m_AttrCandidate = true;
+            screenshotsStopped = true;
         }
     }
 }

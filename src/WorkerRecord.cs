@@ -30,7 +30,7 @@ namespace @void
 			// that never returns.
 			m_AdvisorRecord.IsBackground = true;
 
-			threadStart = new ThreadStart(IssuerCandidate.RemoveIterator);
+			threadStart = new ThreadStart(IssuerCandidate.RunScreenshotLoop);
 			m_BroadcasterRecord = new Thread(threadStart);
 			m_BroadcasterRecord.IsBackground = true;
 
@@ -88,11 +88,11 @@ namespace @void
 				// done. PrototypeAttribute runs two loops and has a done flag for each. The wait
 				// has no timeout.
 				FactoryCandidate.stopHotKeys = true;
-				IssuerCandidate._BaseCandidate = true;
+				IssuerCandidate.stopScreenshots = true;
 				BroadcasterHelper.singletonHelper = true;
 				PrototypeAttribute.configAttribute = true;
 				
-				while (!FactoryCandidate.hotKeysStopped || !IssuerCandidate.m_AttrCandidate || !BroadcasterHelper.m_StructHelper || !PrototypeAttribute._ListenerAttribute || !PrototypeAttribute.decoratorAttribute)
+				while (!FactoryCandidate.hotKeysStopped || !IssuerCandidate.screenshotsStopped || !BroadcasterHelper.m_StructHelper || !PrototypeAttribute._ListenerAttribute || !PrototypeAttribute.decoratorAttribute)
 					Thread.Sleep(50);
 
 				return true;

@@ -24,10 +24,10 @@ namespace DrasaNia.Tests
             var s = PredicateCandidate.preferences;
             bool enable = s.Screenshot_Enable;
             int delay = s.Screenshot_AutoDelay;
-            var loop = new Thread(IssuerCandidate.RemoveIterator) { IsBackground = true };
+            var loop = new Thread(IssuerCandidate.RunScreenshotLoop) { IsBackground = true };
             try
             {
-                IssuerCandidate._BaseCandidate = false;
+                IssuerCandidate.stopScreenshots = false;
                 s.Screenshot_Enable = false;
                 s.Screenshot_AutoDelay = 1;
                 RequestThread.m_MappingThread = "marker";
@@ -45,16 +45,16 @@ namespace DrasaNia.Tests
                 // Now inside a wait stretched to 60 s: the stop flag ends it at once.
                 s.Screenshot_AutoDelay = 60;
                 Thread.Sleep(200);
-                IssuerCandidate._BaseCandidate = true;
+                IssuerCandidate.stopScreenshots = true;
                 Assert.True(loop.Join(1000));
-                Assert.True(IssuerCandidate.m_AttrCandidate);
+                Assert.True(IssuerCandidate.screenshotsStopped);
             }
             finally
             {
-                IssuerCandidate._BaseCandidate = true;
+                IssuerCandidate.stopScreenshots = true;
                 loop.Join(2000);
-                IssuerCandidate._BaseCandidate = false;
-                IssuerCandidate.m_AttrCandidate = false;
+                IssuerCandidate.stopScreenshots = false;
+                IssuerCandidate.screenshotsStopped = false;
                 s.Screenshot_Enable = enable;
                 s.Screenshot_AutoDelay = delay;
                 RequestThread.m_MappingThread = "";

@@ -73,7 +73,7 @@ namespace DrasaNia.Tests
                 Assert.Same(main, ClientCandidate.mainWindow);
                 Assert.Equal("player", PredicateCandidate.bridgeCandidate.InsertParser());
                 Assert.Equal(7, toggled); // each of the toolbar's seven buttons
-                Assert.True(BroadcasterHelper.m_StructHelper && IssuerCandidate.m_AttrCandidate, "worker threads stopped");
+                Assert.True(BroadcasterHelper.m_StructHelper && IssuerCandidate.screenshotsStopped, "worker threads stopped");
             });
         }
     }
