@@ -8,22 +8,22 @@ namespace @void
         private string text;
         private object value;
 
-        public string CustomizeInvocation()
+        public string GetDisplayText()
         {
             return text;
         }
 
-        public void GetInvocation(string newText)
+        public void SetDisplayText(string newText)
         {
             text = newText;
         }
 
-        public object ResetInvocation()
+        public object GetItemValue()
         {
             return value;
         }
 
-        public void DeleteInvocation(object newValue)
+        public void SetItemValue(object newValue)
         {
             value = newValue;
         }
@@ -33,7 +33,7 @@ namespace @void
         /// </summary>
         public override string ToString()
         {
-            return CustomizeInvocation();
+            return GetDisplayText();
         }
 
         public ConfigurationAttribute()

@@ -25,8 +25,8 @@ namespace @void
             for (int i = 1; i < PredicateCandidate.findsDatabase._Service.Length; i++)
             {
                 var item = new ConfigurationAttribute();
-                item.GetInvocation(PredicateCandidate.findsDatabase._Service[i]);
-                item.DeleteInvocation(i);
+                item.SetDisplayText(PredicateCandidate.findsDatabase._Service[i]);
+                item.SetItemValue(i);
                 baseAttribute.Items.Add(item);
             }
             // Sorting after filling reorders the list, so SelectedIndex no longer matches the
