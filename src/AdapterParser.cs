@@ -8,29 +8,29 @@ namespace @void
     /// </summary>
     static class AdapterParser
     {
-        private static SpVoice m_InterpreterParser;
+        private static SpVoice speechVoice;
 
         static AdapterParser()
         {
             ConfigurationQueue.VerifyAdvisor();
-            m_InterpreterParser = new SpVoiceClass();
+            speechVoice = new SpVoiceClass();
         }
 
-        internal static void PublishIdentifier(string value)
+        internal static void Say(string value)
         {
             try
             {
-                if (PredicateCandidate.importerCandidate.Voice_Enable)
+                if (PredicateCandidate.preferences.Voice_Enable)
                 {
                     // 播放语音（异步）
-                    m_InterpreterParser.Speak(value, SpeechVoiceSpeakFlags.SVSFlagsAsync);
+                    speechVoice.Speak(value, SpeechVoiceSpeakFlags.SVSFlagsAsync);
                 }
             }
             catch (COMException)
             {
                 // After any COM failure, speech is switched off, so later calls do nothing until
                 // it is enabled again.
-                PredicateCandidate.importerCandidate.Voice_Enable = false;
+                PredicateCandidate.preferences.Voice_Enable = false;
             }
         }
     }

@@ -24,7 +24,7 @@ namespace @void
 
             InitializeComponent();
 
-            PredicateCandidate._ObserverCandidate.CalcReg(OnDataChanged);
+            PredicateCandidate.findsDatabase.CalcReg(OnDataChanged);
             PredicateCandidate.bridgeCandidate.PublishParser += OnSourceChanged;
 
             // m_Loaded is always false here on first construction, so the icons load at once when
@@ -74,9 +74,9 @@ namespace @void
         {
             // Icons are built only once the observer has data. Otherwise m_Loaded stays false, so
             // the next data change retries.
-            if (PredicateCandidate._ObserverCandidate.m_Process)
+            if (PredicateCandidate.findsDatabase.m_Process)
             {
-                m_SortedItems = new List<Publisher>(PredicateCandidate._ObserverCandidate.tag);
+                m_SortedItems = new List<Publisher>(PredicateCandidate.findsDatabase.tag);
                 m_SortedItems.Sort(delegate (Publisher first, Publisher second)
                 {
                     return first.m_Rules.CompareTo(second.m_Rules);
@@ -89,12 +89,12 @@ namespace @void
                 foreach (var item in m_SortedItems)
                 {
                     // Entries whose resource name matches either excluded value get no icon.
-                    if (PredicateCandidate._ObserverCandidate.interpreter[item.client] != ReponseQueue.StartFilter(62664) && PredicateCandidate._ObserverCandidate.interpreter[item.client] != ReponseQueue.StartFilter(8864))
+                    if (PredicateCandidate.findsDatabase.interpreter[item.client] != ReponseQueue.StartFilter(62664) && PredicateCandidate.findsDatabase.interpreter[item.client] != ReponseQueue.StartFilter(8864))
                     {
                         var picture = new PictureBox();
                         // The resource with the suffix is shown at rest, and the plain name is
                         // shown on hover. Both resources must exist.
-                        picture.Image = (Bitmap)DrasaNia.Properties.Resources.ResourceManager.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.client] + ReponseQueue.StartFilter(62670));
+                        picture.Image = (Bitmap)DrasaNia.Properties.Resources.ResourceManager.GetObject(PredicateCandidate.findsDatabase.interpreter[item.client] + ReponseQueue.StartFilter(62670));
 
                         picture.Width = m_IconSize;
                         picture.Height = m_IconSize;
@@ -107,12 +107,12 @@ namespace @void
                         picture.MouseEnter += delegate (Object sender, EventArgs args)
                         {
                             using (((PictureBox)sender).Image)
-                                ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.ResourceManager.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.client]);
+                                ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.ResourceManager.GetObject(PredicateCandidate.findsDatabase.interpreter[item.client]);
                         };
                         picture.MouseLeave += delegate (Object sender, EventArgs args)
                         {
                             using (((PictureBox)sender).Image)
-                                ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.ResourceManager.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.client] + ReponseQueue.StartFilter(62670));
+                                ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.ResourceManager.GetObject(PredicateCandidate.findsDatabase.interpreter[item.client] + ReponseQueue.StartFilter(62670));
                         };
 
                         // Only items whose m_Composer matches the current bridge value are shown.
@@ -280,7 +280,7 @@ namespace @void
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(709, ex);
+                PredicateCandidate.LogError(709, ex);
             }
             return bestIndex;
         }
@@ -314,7 +314,7 @@ namespace @void
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(700, ex);
+                PredicateCandidate.LogError(700, ex);
                 return 0;
             }
         }
@@ -502,10 +502,10 @@ namespace @void
                     if (int.TryParse(numberText.Replace(ReponseQueue.StartFilter(62932), "").Trim(), out claim.record))
                     {
                         claim.m_Helper = -1;
-                        var callbackIndex = ProductHelper.ClosestMatch(callbackText.Replace(ReponseQueue.StartFilter(6), ReponseQueue.StartFilter(62926)).Replace(ReponseQueue.StartFilter(62938), ReponseQueue.StartFilter(62944)).Replace(ReponseQueue.StartFilter(56918), ReponseQueue.StartFilter(62944)).Split(new char[] { '(' })[0].Trim(), PredicateCandidate._ObserverCandidate._Callback);
+                        var callbackIndex = ProductHelper.ClosestMatch(callbackText.Replace(ReponseQueue.StartFilter(6), ReponseQueue.StartFilter(62926)).Replace(ReponseQueue.StartFilter(62938), ReponseQueue.StartFilter(62944)).Replace(ReponseQueue.StartFilter(56918), ReponseQueue.StartFilter(62944)).Split(new char[] { '(' })[0].Trim(), PredicateCandidate.findsDatabase._Callback);
                         // A result equal to the list length means no entry was within the distance
                         // threshold, so the method returns policy 3.
-                        if (callbackIndex == PredicateCandidate._ObserverCandidate._Callback.Length)
+                        if (callbackIndex == PredicateCandidate.findsDatabase._Callback.Length)
                         {
                             failure._Policy = 3;
                             return failure;
@@ -522,14 +522,14 @@ namespace @void
                             serviceText = serviceText.Replace(ReponseQueue.StartFilter(40618), ReponseQueue.StartFilter(8496));
                         }
 
-                        var serviceIndex = ProductHelper.ClosestMatch(serviceText.Trim(), PredicateCandidate._ObserverCandidate._Service);
-                        if (serviceIndex == PredicateCandidate._ObserverCandidate._Service.Length)
+                        var serviceIndex = ProductHelper.ClosestMatch(serviceText.Trim(), PredicateCandidate.findsDatabase._Service);
+                        if (serviceIndex == PredicateCandidate.findsDatabase._Service.Length)
                         {
                             failure._Policy = 4;
                             return failure;
                         }
                         else
-                            claim._Thread = PredicateCandidate._ObserverCandidate._Service[serviceIndex];
+                            claim._Thread = PredicateCandidate.findsDatabase._Service[serviceIndex];
                         claim.m_Candidate = serviceIndex;
 
                         if (m_HasTimer)
@@ -597,8 +597,8 @@ namespace @void
                             var xText = coords[0].Trim().Replace(ReponseQueue.StartFilter(62902), ReponseQueue.StartFilter(146)).Replace(ReponseQueue.StartFilter(62908), ReponseQueue.StartFilter(158)).Replace(ReponseQueue.StartFilter(62914), ReponseQueue.StartFilter(62920)).Replace(ReponseQueue.StartFilter(62944), "");
                             var yText = coords[1].Trim().Replace(ReponseQueue.StartFilter(62902), ReponseQueue.StartFilter(146)).Replace(ReponseQueue.StartFilter(62908), ReponseQueue.StartFilter(158)).Replace(ReponseQueue.StartFilter(62914), ReponseQueue.StartFilter(62920));
                             var zText = coords[2].Trim().Replace(ReponseQueue.StartFilter(62902), ReponseQueue.StartFilter(146)).Replace(ReponseQueue.StartFilter(62908), ReponseQueue.StartFilter(158)).Replace(ReponseQueue.StartFilter(62914), ReponseQueue.StartFilter(62920)).Replace(ReponseQueue.StartFilter(19938), "");
-                            var serverIndex = ProductHelper.ClosestMatch(nameAndCoords[0].Trim().Replace(ReponseQueue.StartFilter(62968), "").Replace(ReponseQueue.StartFilter(62982), ReponseQueue.StartFilter(62994)), PredicateCandidate._ObserverCandidate.m_Tests);
-                            if (serverIndex == PredicateCandidate._ObserverCandidate.m_Tests.Length)
+                            var serverIndex = ProductHelper.ClosestMatch(nameAndCoords[0].Trim().Replace(ReponseQueue.StartFilter(62968), "").Replace(ReponseQueue.StartFilter(62982), ReponseQueue.StartFilter(62994)), PredicateCandidate.findsDatabase.m_Tests);
+                            if (serverIndex == PredicateCandidate.findsDatabase.m_Tests.Length)
                             {
                                 failure._Policy = 6;
                                 return failure;
@@ -638,7 +638,7 @@ namespace @void
                             // already be among the drops of the current run. For example, a claim
                             // at (110, 100) seen from a player at (100, 100) with a maximum of 1
                             // is 10 away, which exceeds 5.
-                            if (Math.Sqrt(Math.Pow(claim.m_Queue.X - PredicateCandidate.bridgeCandidate.VisitParser(), 2) + Math.Pow(claim.m_Queue.Y - PredicateCandidate.bridgeCandidate.AddParser(), 2)) > 5 * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser()) && !PredicateCandidate._ObserverCandidate.CheckIfClaimInDropsOfCurrentRun(claim, PredicateCandidate.schemaCandidate.NewReg().reponse))
+                            if (Math.Sqrt(Math.Pow(claim.m_Queue.X - PredicateCandidate.bridgeCandidate.VisitParser(), 2) + Math.Pow(claim.m_Queue.Y - PredicateCandidate.bridgeCandidate.AddParser(), 2)) > 5 * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser()) && !PredicateCandidate.findsDatabase.CheckIfClaimInDropsOfCurrentRun(claim, PredicateCandidate.runSessions.NewReg().reponse))
                             {
                                 failure._Policy = 7;
                                 return failure;
@@ -666,7 +666,7 @@ namespace @void
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(710, ex);
+                PredicateCandidate.LogError(710, ex);
             }
 
             // This point is reached only after an exception, or when the number fails to parse.

@@ -157,7 +157,7 @@ namespace @void
                 var claimsTotal = 0;
                 var pushTotal = 0;
                 var passCount = 0;
-                ClientCandidate._ComposerCandidate.TraceEvent(TraceEventType.Start, 0,
+                ClientCandidate.readerTrace.TraceEvent(TraceEventType.Start, 0,
                     DateTime.Now + ReponseQueue.StartFilter(65026));
                 // Measures the statistics window. A summary is only written once more than 5000 ms
                 // have passed.
@@ -224,10 +224,10 @@ namespace @void
                                 // pending, its height of 1 fails the >50 check below, and all
                                 // stages are skipped.
                                 var frame = new Bitmap(1, 1);
-                                if (PredicateCandidate.importerCandidate.Auto_Position
-                                    || PredicateCandidate.importerCandidate.Auto_Drops
-                                    || PredicateCandidate.importerCandidate.Auto_Claims
-                                    || PredicateCandidate.importerCandidate.ConnectRecord())
+                                if (PredicateCandidate.preferences.Auto_Position
+                                    || PredicateCandidate.preferences.Auto_Drops
+                                    || PredicateCandidate.preferences.Auto_Claims
+                                    || PredicateCandidate.preferences.ConnectRecord())
                                     if (!m_StopRequested)
                                     {
                                         // Captures the window. The request flag is only served
@@ -256,16 +256,16 @@ namespace @void
                                     if (!m_StopRequested)
                                     {
                                         var doneSomething = false;
-                                        if (PredicateCandidate.importerCandidate.Auto_Position)
+                                        if (PredicateCandidate.preferences.Auto_Position)
                                         {
                                             // Coordinates are read only when the configured box
                                             // lies inside the frame on both axes. Otherwise Clone
                                             // would throw.
-                                            if (PredicateCandidate.importerCandidate.ManageThread() +
-                                                PredicateCandidate.importerCandidate.ResolveCandidate() <
+                                            if (PredicateCandidate.preferences.ManageThread() +
+                                                PredicateCandidate.preferences.ResolveCandidate() <
                                                 frame.Width
-                                                && PredicateCandidate.importerCandidate.PrintThread() +
-                                                PredicateCandidate.importerCandidate.UpdateCandidate() <
+                                                && PredicateCandidate.preferences.PrintThread() +
+                                                PredicateCandidate.preferences.UpdateCandidate() <
                                                 frame.Height)
                                             {
                                                 var xText = "";
@@ -280,32 +280,32 @@ namespace @void
                                                 // each.
                                                 var xradarImage = frame.Clone(
                                                     new Rectangle(
-                                                        PredicateCandidate.importerCandidate
+                                                        PredicateCandidate.preferences
                                                             .ManageThread(),
-                                                        PredicateCandidate.importerCandidate
+                                                        PredicateCandidate.preferences
                                                             .PrintThread(),
                                                         Max(
-                                                            PredicateCandidate.importerCandidate
+                                                            PredicateCandidate.preferences
                                                                 .ResolveCandidate(),
                                                             1),
                                                         Max(
-                                                            PredicateCandidate.importerCandidate
+                                                            PredicateCandidate.preferences
                                                                 .UpdateCandidate(),
                                                             2) / 2), frame.PixelFormat);
                                                 var yradarImage = frame.Clone(
                                                     new Rectangle(
-                                                        PredicateCandidate.importerCandidate
+                                                        PredicateCandidate.preferences
                                                             .ManageThread(),
-                                                        PredicateCandidate.importerCandidate
+                                                        PredicateCandidate.preferences
                                                             .PrintThread() +
-                                                        PredicateCandidate.importerCandidate
+                                                        PredicateCandidate.preferences
                                                             .UpdateCandidate() / 2,
                                                         Max(
-                                                            PredicateCandidate.importerCandidate
+                                                            PredicateCandidate.preferences
                                                                 .ResolveCandidate(),
                                                             1),
                                                         Max(
-                                                            PredicateCandidate.importerCandidate
+                                                            PredicateCandidate.preferences
                                                                 .UpdateCandidate(),
                                                             2) / 2), frame.PixelFormat);
                                                 // Two rounds of pixel processing come before the
@@ -400,7 +400,7 @@ namespace @void
                                                     // not every successful pass.
                                                     if (!positionRead)
                                                     {
-                                                        ClientCandidate._ComposerCandidate.TraceEvent(
+                                                        ClientCandidate.readerTrace.TraceEvent(
                                                             TraceEventType.Information
                                                             , 103, DateTime.Now +
                                                                    ReponseQueue.StartFilter(65190)
@@ -420,7 +420,7 @@ namespace @void
                                                     m_LastAnchor = m_NotFound;
                                                     if (positionRead)
                                                     {
-                                                        ClientCandidate._ComposerCandidate.TraceEvent(
+                                                        ClientCandidate.readerTrace.TraceEvent(
                                                             TraceEventType.Information, 104, DateTime.Now +
                                                                                              ReponseQueue.StartFilter(65334)
                                                                                              + xRaw +
@@ -448,7 +448,7 @@ namespace @void
                                     if (!m_StopRequested)
                                     {
                                         var doneSomething = false;
-                                        if (PredicateCandidate.importerCandidate.Auto_Drops)
+                                        if (PredicateCandidate.preferences.Auto_Drops)
                                         {
                                             var dropPoint = m_NotFound;
                                             // Spot check at the last anchor first. Only on a miss
@@ -460,7 +460,7 @@ namespace @void
                                                 dropPoint = dropAnchor;
                                                 if (!dropFound)
                                                 {
-                                                    ClientCandidate._ComposerCandidate.TraceEvent(
+                                                    ClientCandidate.readerTrace.TraceEvent(
                                                         TraceEventType.Information, 202, DateTime.Now +
                                                                                          ReponseQueue.StartFilter(65444)
                                                                                          + dropPoint);
@@ -477,7 +477,7 @@ namespace @void
                                                     // had none or the anchor moved.
                                                     if (!dropFound || dropPoint != dropAnchor & dropFound)
                                                     {
-                                                        ClientCandidate._ComposerCandidate.TraceEvent(
+                                                        ClientCandidate.readerTrace.TraceEvent(
                                                             TraceEventType.Information, 202, DateTime.Now +
                                                                                              ReponseQueue.StartFilter(65444)
                                                                                              + dropPoint);
@@ -616,7 +616,7 @@ namespace @void
                                                             dropAnchor.Y + 46))
                                                         {
                                                             m_ButtonState = Side.Visit;
-                                                            ClientCandidate._ComposerCandidate.TraceEvent(
+                                                            ClientCandidate.readerTrace.TraceEvent(
                                                                 TraceEventType.Information, 203, DateTime.Now +
                                                                                                  ReponseQueue.StartFilter(65540));
                                                         }
@@ -631,7 +631,7 @@ namespace @void
                                                             dropAnchor.Y + 46))
                                                         {
                                                             m_ButtonState = Side.Delete;
-                                                            ClientCandidate._ComposerCandidate.TraceEvent(
+                                                            ClientCandidate.readerTrace.TraceEvent(
                                                                 TraceEventType.Information, 204, DateTime.Now +
                                                                                                  ReponseQueue.StartFilter(65594));
                                                         }
@@ -657,12 +657,12 @@ namespace @void
                                                             // the change into Enable or Run, and the choices are
                                                             // traced.
                                                             if (clickLogin)
-                                                                ClientCandidate.configurationCandidate.LoginMock();
+                                                                ClientCandidate.mainWindow.LoginMock();
                                                             if (clickSettings)
-                                                                ClientCandidate.configurationCandidate.MoveMock();
+                                                                ClientCandidate.mainWindow.MoveMock();
                                                             if (clickStop)
-                                                                ClientCandidate.configurationCandidate.StopMock();
-                                                            ClientCandidate._ComposerCandidate.TraceEvent(
+                                                                ClientCandidate.mainWindow.StopMock();
+                                                            ClientCandidate.readerTrace.TraceEvent(
                                                                 TraceEventType.Information, 206, DateTime.Now +
                                                                                                  ReponseQueue.StartFilter(65676) +
                                                                                                  (clickLogin
@@ -689,7 +689,7 @@ namespace @void
                                             }
                                             else if (dropFound)
                                             {
-                                                ClientCandidate._ComposerCandidate.TraceEvent(TraceEventType.Information
+                                                ClientCandidate.readerTrace.TraceEvent(TraceEventType.Information
                                                     , 201, DateTime.Now + ReponseQueue.StartFilter(65770));
                                                 dropFound = false;
                                             }
@@ -705,7 +705,7 @@ namespace @void
                                     if (!m_StopRequested)
                                     {
                                         var doneSomething = false;
-                                        if (PredicateCandidate.importerCandidate.Auto_Claims)
+                                        if (PredicateCandidate.preferences.Auto_Claims)
                                         {
                                             // Claims follow the same spot-check-then-search
                                             // pattern as drops, with tolerance 30 instead of 15.
@@ -717,7 +717,7 @@ namespace @void
                                                 claimPoint = claimAnchor;
                                                 if (!claimFound)
                                                 {
-                                                    ClientCandidate._ComposerCandidate.TraceEvent(
+                                                    ClientCandidate.readerTrace.TraceEvent(
                                                         TraceEventType.Information, 202, DateTime.Now +
                                                                                          ReponseQueue.StartFilter(65840)
                                                                                          + claimPoint);
@@ -732,7 +732,7 @@ namespace @void
                                                 {
                                                     if (!claimFound || claimPoint != claimAnchor & claimFound)
                                                     {
-                                                        ClientCandidate._ComposerCandidate.TraceEvent(
+                                                        ClientCandidate.readerTrace.TraceEvent(
                                                             TraceEventType.Information, 302, DateTime.Now +
                                                                                              ReponseQueue.StartFilter(65840)
                                                                                              + claimPoint);
@@ -756,9 +756,9 @@ namespace @void
                                                     doneSomething = true;
                                                     // The claim is traced only when InterruptMock
                                                     // reports it was stored.
-                                                    if (ClientCandidate.configurationCandidate.InterruptMock(
+                                                    if (ClientCandidate.mainWindow.InterruptMock(
                                                         page))
-                                                        ClientCandidate._ComposerCandidate.TraceEvent(
+                                                        ClientCandidate.readerTrace.TraceEvent(
                                                             TraceEventType.Information, 303, DateTime.Now +
                                                                                              ReponseQueue.StartFilter(65942)
                                                                                              + page._Thread +
@@ -773,7 +773,7 @@ namespace @void
                                             }
                                             else if (claimFound)
                                             {
-                                                ClientCandidate._ComposerCandidate.TraceEvent(
+                                                ClientCandidate.readerTrace.TraceEvent(
                                                     TraceEventType.Information, 301, DateTime.Now +
                                                                                      ReponseQueue.StartFilter(66136));
                                                 claimFound = false;
@@ -796,14 +796,14 @@ namespace @void
                         // waiting.
                         passMs = (int) passWatch.ElapsedMilliseconds;
                         passWatch.Reset();
-                        if (PredicateCandidate.importerCandidate.Map_ShowPerformaceStats) PredicateCandidate.poolCandidate.ChangePage(passMs, captureMs, positionMs, dropsMs, claimsMs, push);
+                        if (PredicateCandidate.preferences.Map_ShowPerformaceStats) PredicateCandidate.poolCandidate.ChangePage(passMs, captureMs, positionMs, dropsMs, claimsMs, push);
                         // Remaining wait in 50 ms slices. For example, a 1000 ms frequency and a
                         // 230 ms pass give 15 slices, plus the one always-slept 50 ms, for 800 ms.
                         // When the pass overruns, the count is negative and only the single 50 ms
                         // sleep happens. Sleeping in slices lets a stop request end the wait
                         // within 50 ms.
                         var remainingSampleWaitAmountMilliseconds =
-                            (PredicateCandidate.importerCandidate.Auto_SampleFrequencyMs - passMs) /
+                            (PredicateCandidate.preferences.Auto_SampleFrequencyMs - passMs) /
                             50;
                         if (!m_StopRequested) Sleep(50);
                         for (var i = 0;
@@ -843,7 +843,7 @@ namespace @void
                         {
                             if (DateTime.Now.Second == 0)
                             {
-                                ClientCandidate._ComposerCandidate.TraceEvent(
+                                ClientCandidate.readerTrace.TraceEvent(
                                     TraceEventType.Information, 402, DateTime.Now +
                                                                      ReponseQueue.StartFilter(66214) +
                                                                      string.Format(ReponseQueue.StartFilter(66284),
@@ -940,24 +940,24 @@ namespace @void
                     {
                         // A failing pass is logged and the loop goes on. Only the stop flag ends
                         // the loop.
-                        ClientCandidate._ComposerCandidate.TraceEvent(TraceEventType.Error, 13,
+                        ClientCandidate.readerTrace.TraceEvent(TraceEventType.Error, 13,
                             DateTime.Now + ReponseQueue.StartFilter(66478) + ex);
                         PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(66580), ex);
                     }
                 }
 
-                ClientCandidate._ComposerCandidate.TraceEvent(TraceEventType.Stop, 91,
+                ClientCandidate.readerTrace.TraceEvent(TraceEventType.Stop, 91,
                     DateTime.Now + ReponseQueue.StartFilter(66652));
             }
             catch (Exception ex)
             {
-                ClientCandidate._ComposerCandidate.TraceEvent(TraceEventType.Error, 12,
+                ClientCandidate.readerTrace.TraceEvent(TraceEventType.Error, 12,
                     DateTime.Now + ReponseQueue.StartFilter(66694) + ex);
                 PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(66770), ex);
             }
             finally
             {
-                ClientCandidate._ComposerCandidate.TraceEvent(TraceEventType.Stop, 90,
+                ClientCandidate.readerTrace.TraceEvent(TraceEventType.Stop, 90,
                     DateTime.Now + ReponseQueue.StartFilter(66862));
                 // Set in finally so waiting code learns the loop has ended, even after an outer
                 // exception.
@@ -971,23 +971,23 @@ namespace @void
         {
             if (server == ReponseQueue.StartFilter(66928)) server = ReponseQueue.StartFilter(48824);
             for (var i = 0;
-                i < PredicateCandidate._ObserverCandidate.m_Tests.Length;
+                i < PredicateCandidate.findsDatabase.m_Tests.Length;
                 i++)
-                if (server == PredicateCandidate._ObserverCandidate.m_Tests[i]
+                if (server == PredicateCandidate.findsDatabase.m_Tests[i]
                     && i != PredicateCandidate.bridgeCandidate.LoginParser())
                 {
-                    ClientCandidate._ComposerCandidate.TraceEvent(TraceEventType.Information,
+                    ClientCandidate.readerTrace.TraceEvent(TraceEventType.Information,
                         401, DateTime.Now + ReponseQueue.StartFilter(66942)
                                           + server
-                                          + (PredicateCandidate.refCandidate.DisableRecord()
+                                          + (PredicateCandidate.mapState.DisableRecord()
                                               ? ReponseQueue.StartFilter(67134)
                                               : ReponseQueue.StartFilter(67074)));
                     PredicateCandidate.bridgeCandidate.NewParser(i);
-                    if (PredicateCandidate.refCandidate.DisableRecord())
+                    if (PredicateCandidate.mapState.DisableRecord())
                     {
-                        PredicateCandidate.refCandidate.CalcPage(i);
+                        PredicateCandidate.mapState.CalcPage(i);
                         if (PredicateCandidate.bridgeCandidate.LoginParser() != 0)
-                            PredicateCandidate.refCandidate.RestartPage((float) PredicateCandidate
+                            PredicateCandidate.mapState.RestartPage((float) PredicateCandidate
                                 .bridgeCandidate.DestroyParser());
                     }
                 }

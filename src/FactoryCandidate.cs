@@ -12,44 +12,44 @@ namespace @void
     /// </summary>
     static class FactoryCandidate
     {
-        internal static volatile bool _ModelCandidate;
-        internal static volatile bool m_ExpressionCandidate;
+        internal static volatile bool stopHotKeys;
+        internal static volatile bool hotKeysStopped;
 
-        internal static void CalcIterator()
+        internal static void RunHotKeyLoop()
         {
             try
             {
-                SpecificationRecord bindings = PredicateCandidate.readerCandidate;
-                while (!_ModelCandidate)
+                SpecificationRecord bindings = PredicateCandidate.keyBindings;
+                while (!stopHotKeys)
                 {
                     foreach (Keys key in KeySource.ReadKeys())
                     {
                         if (bindings.RestartParser() != 0)
                             bindings.CalcParser(key);
                         else if (key == bindings.ManageParser())
-                            ClientCandidate.configurationCandidate.LoginMock();
+                            ClientCandidate.mainWindow.LoginMock();
                         else if (key == bindings.PrintParser())
-                            ClientCandidate.configurationCandidate.MoveMock();
+                            ClientCandidate.mainWindow.MoveMock();
                         else if (key == bindings.ResolveAttribute())
-                            ClientCandidate.configurationCandidate.StopMock();
+                            ClientCandidate.mainWindow.StopMock();
                         else if (key == bindings.UpdateAttribute())
-                            ClientCandidate.configurationCandidate.CustomizeMock();
+                            ClientCandidate.mainWindow.CustomizeMock();
                         else if (key == bindings.PopAttribute())
-                            ClientCandidate.configurationCandidate.GetMock();
+                            ClientCandidate.mainWindow.GetMock();
                         else if (key == bindings.AssetAttribute())
-                            ClientCandidate.configurationCandidate.ForgotMock();
+                            ClientCandidate.mainWindow.ForgotMock();
                     }
                     Thread.Sleep(50);
                 }
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(810, ex);
+                PredicateCandidate.LogError(810, ex);
             }
             finally
             {
                 // Set in finally, so StopThreads learns the loop has ended even after an error.
-                m_ExpressionCandidate = true;
+                hotKeysStopped = true;
             }
         }
     }

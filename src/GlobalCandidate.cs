@@ -247,7 +247,7 @@ namespace @void
                 // When FindParser reports false, every hot-key set button is disabled and the
                 // hot-key group caption is replaced with a red notice. The hot keys are still
                 // displayed below.
-                if (!PredicateCandidate.readerCandidate.FindParser())
+                if (!PredicateCandidate.keyBindings.FindParser())
                 {
                     this.hotKey1Button.Enabled = false;
                     this.hotKey2Button.Enabled = false;
@@ -261,20 +261,20 @@ namespace @void
 
                 // The first refresh of the hot-key labels. It leaves out hotKey7KeyLabel, which
                 // is only filled by OnHotKeysChanged once the hot-key object raises its event.
-                this.hotKey1KeyLabel.Text = PredicateCandidate.readerCandidate.ManageParser().ToString();
-                this.hotKey2KeyLabel.Text = PredicateCandidate.readerCandidate.PrintParser().ToString();
-                this.hotKey3KeyLabel.Text = PredicateCandidate.readerCandidate.ResolveAttribute().ToString();
-                this.hotKey4KeyLabel.Text = PredicateCandidate.readerCandidate.UpdateAttribute().ToString();
-                this.hotKey5KeyLabel.Text = PredicateCandidate.readerCandidate.PopAttribute().ToString();
-                this.hotKey6KeyLabel.Text = PredicateCandidate.readerCandidate.AssetAttribute().ToString();
+                this.hotKey1KeyLabel.Text = PredicateCandidate.keyBindings.ManageParser().ToString();
+                this.hotKey2KeyLabel.Text = PredicateCandidate.keyBindings.PrintParser().ToString();
+                this.hotKey3KeyLabel.Text = PredicateCandidate.keyBindings.ResolveAttribute().ToString();
+                this.hotKey4KeyLabel.Text = PredicateCandidate.keyBindings.UpdateAttribute().ToString();
+                this.hotKey5KeyLabel.Text = PredicateCandidate.keyBindings.PopAttribute().ToString();
+                this.hotKey6KeyLabel.Text = PredicateCandidate.keyBindings.AssetAttribute().ToString();
 
-                this.screenshotEnableCheckBox.Checked = PredicateCandidate.importerCandidate.Screenshot_Enable;
-                this.autoDelayTextBox.Text = PredicateCandidate.importerCandidate.Screenshot_AutoDelay.ToString();
+                this.screenshotEnableCheckBox.Checked = PredicateCandidate.preferences.Screenshot_Enable;
+                this.autoDelayTextBox.Text = PredicateCandidate.preferences.Screenshot_AutoDelay.ToString();
 
                 // The two radio buttons form one group, so checking one unchecks the other. Only
                 // pngRadioButton has a CheckedChanged handler, and PngRadioButton_CheckedChanged reads pngRadioButton for
                 // either choice.
-                if (PredicateCandidate.importerCandidate.Screenshot_IsPng)
+                if (PredicateCandidate.preferences.Screenshot_IsPng)
                 {
                     this.pngRadioButton.Checked = true;
                 }
@@ -282,38 +282,38 @@ namespace @void
                 {
                     this.jpegRadioButton.Checked = true;
                 }
-                this.jpegQualityTextBox.Text = PredicateCandidate.importerCandidate.Screenshot_JpegQuality.ToString();
+                this.jpegQualityTextBox.Text = PredicateCandidate.preferences.Screenshot_JpegQuality.ToString();
 
-                this.playerOre1Swatch.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Ore1;
-                this.playerOre2Swatch.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Ore2;
-                this.playerEnm1Swatch.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Enm1;
-                this.playerEnm2Swatch.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Enm2;
-                this.playerTre1Swatch.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Tre1;
-                this.playerTre2Swatch.BackColor = PredicateCandidate.importerCandidate.PlayerColor_Tre2;
-                this.dropOre1Swatch.BackColor = PredicateCandidate.importerCandidate.DropColor_Ore1;
-                this.dropOre2Swatch.BackColor = PredicateCandidate.importerCandidate.DropColor_Ore2;
-                this.dropEnm1Swatch.BackColor = PredicateCandidate.importerCandidate.DropColor_Enm1;
-                this.dropEnm2Swatch.BackColor = PredicateCandidate.importerCandidate.DropColor_Enm2;
-                this.dropTre1Swatch.BackColor = PredicateCandidate.importerCandidate.DropColor_Tre1;
-                this.dropTre2Swatch.BackColor = PredicateCandidate.importerCandidate.DropColor_Tre2;
-                this.dropToClaim1Swatch.BackColor = PredicateCandidate.importerCandidate.MapColor_DropToClaim1;
-                this.dropToClaim2Swatch.BackColor = PredicateCandidate.importerCandidate.MapColor_DropToClaim2;
-                this.hexGridSwatch.BackColor = PredicateCandidate.importerCandidate.MapColor_HexGrid_Grid;
-                this.hexVectorSwatch.BackColor = PredicateCandidate.importerCandidate.MapColor_HexGrid_Vector;
-                this.hexDistXSwatch.BackColor = PredicateCandidate.importerCandidate.MapColor_HexGrid_DistX;
-                this.hexDistYSwatch.BackColor = PredicateCandidate.importerCandidate.MapColor_HexGrid_DistY;
+                this.playerOre1Swatch.BackColor = PredicateCandidate.preferences.PlayerColor_Ore1;
+                this.playerOre2Swatch.BackColor = PredicateCandidate.preferences.PlayerColor_Ore2;
+                this.playerEnm1Swatch.BackColor = PredicateCandidate.preferences.PlayerColor_Enm1;
+                this.playerEnm2Swatch.BackColor = PredicateCandidate.preferences.PlayerColor_Enm2;
+                this.playerTre1Swatch.BackColor = PredicateCandidate.preferences.PlayerColor_Tre1;
+                this.playerTre2Swatch.BackColor = PredicateCandidate.preferences.PlayerColor_Tre2;
+                this.dropOre1Swatch.BackColor = PredicateCandidate.preferences.DropColor_Ore1;
+                this.dropOre2Swatch.BackColor = PredicateCandidate.preferences.DropColor_Ore2;
+                this.dropEnm1Swatch.BackColor = PredicateCandidate.preferences.DropColor_Enm1;
+                this.dropEnm2Swatch.BackColor = PredicateCandidate.preferences.DropColor_Enm2;
+                this.dropTre1Swatch.BackColor = PredicateCandidate.preferences.DropColor_Tre1;
+                this.dropTre2Swatch.BackColor = PredicateCandidate.preferences.DropColor_Tre2;
+                this.dropToClaim1Swatch.BackColor = PredicateCandidate.preferences.MapColor_DropToClaim1;
+                this.dropToClaim2Swatch.BackColor = PredicateCandidate.preferences.MapColor_DropToClaim2;
+                this.hexGridSwatch.BackColor = PredicateCandidate.preferences.MapColor_HexGrid_Grid;
+                this.hexVectorSwatch.BackColor = PredicateCandidate.preferences.MapColor_HexGrid_Vector;
+                this.hexDistXSwatch.BackColor = PredicateCandidate.preferences.MapColor_HexGrid_DistX;
+                this.hexDistYSwatch.BackColor = PredicateCandidate.preferences.MapColor_HexGrid_DistY;
 
                 // Sizes the group to fit one 20-pixel row per entry, plus 15 pixels above and 5
                 // below. For example, 5 entries give 15 + 100 + 5 = 120.
-                this.serverColorsGroup.Height = 15 + PredicateCandidate._ObserverCandidate._Service.Length * 20 + 5;
-                for (int i = 0; i < PredicateCandidate._ObserverCandidate._Service.Length; i++)
+                this.serverColorsGroup.Height = 15 + PredicateCandidate.findsDatabase._Service.Length * 20 + 5;
+                for (int i = 0; i < PredicateCandidate.findsDatabase._Service.Length; i++)
                 {
                     // The first row starts at y = 20, just below the group caption. The swatch is
                     // placed one pixel higher so it lines up with the label text.
                     int y = 20 + i * 20;
 
                     Label label = new Label();
-                    label.Text = PredicateCandidate._ObserverCandidate._Service[i];
+                    label.Text = PredicateCandidate.findsDatabase._Service[i];
                     label.Location = new Point(5, y);
                     label.AutoSize = true;
                     this.serverColorsGroup.Controls.Add(label);
@@ -321,8 +321,8 @@ namespace @void
                     PictureBox pictureBox = new PictureBox();
                     // Entries beyond the end of the stored colour list fall back to AntiqueWhite.
                     // The list is only read here; ColorSwatch_Click pads it when such a row is set.
-                    if (PredicateCandidate.importerCandidate.PatchCandidate().Count > i)
-                        pictureBox.BackColor = PredicateCandidate.importerCandidate.PatchCandidate()[i];
+                    if (PredicateCandidate.preferences.PatchCandidate().Count > i)
+                        pictureBox.BackColor = PredicateCandidate.preferences.PatchCandidate()[i];
                     else
                         pictureBox.BackColor = Color.AntiqueWhite;
                     pictureBox.BorderStyle = BorderStyle.FixedSingle;
@@ -339,18 +339,18 @@ namespace @void
                     this.serverColorsGroup.Controls.Add(pictureBox);
                 }
 
-                this.voiceEnableCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_Enable;
-                this.voiceFailureCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_Failure;
-                this.voiceWarningCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_Warning;
-                this.voiceCongratulationsCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_Congratulations;
-                this.voiceDepletedCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_Depleted;
-                this.voiceClaimDataCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_ClaimData;
-                this.voiceResourceNameCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_ResourceName;
-                this.voiceDepthCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_Depth;
-                this.voiceSizeCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_Size;
-                this.voiceSizeNameCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_SizeName;
-                this.voiceDropCoverageCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_DropCoverage;
-                this.voiceValueRangeCheckBox.Checked = PredicateCandidate.importerCandidate.Voice_ValueRange;
+                this.voiceEnableCheckBox.Checked = PredicateCandidate.preferences.Voice_Enable;
+                this.voiceFailureCheckBox.Checked = PredicateCandidate.preferences.Voice_Failure;
+                this.voiceWarningCheckBox.Checked = PredicateCandidate.preferences.Voice_Warning;
+                this.voiceCongratulationsCheckBox.Checked = PredicateCandidate.preferences.Voice_Congratulations;
+                this.voiceDepletedCheckBox.Checked = PredicateCandidate.preferences.Voice_Depleted;
+                this.voiceClaimDataCheckBox.Checked = PredicateCandidate.preferences.Voice_ClaimData;
+                this.voiceResourceNameCheckBox.Checked = PredicateCandidate.preferences.Voice_ResourceName;
+                this.voiceDepthCheckBox.Checked = PredicateCandidate.preferences.Voice_Depth;
+                this.voiceSizeCheckBox.Checked = PredicateCandidate.preferences.Voice_Size;
+                this.voiceSizeNameCheckBox.Checked = PredicateCandidate.preferences.Voice_SizeName;
+                this.voiceDropCoverageCheckBox.Checked = PredicateCandidate.preferences.Voice_DropCoverage;
+                this.voiceValueRangeCheckBox.Checked = PredicateCandidate.preferences.Voice_ValueRange;
                 // Setting a checkbox to the state it already has raises no CheckedChanged, so the
                 // two voice groups are set from the master switch here, as VoiceEnableCheckBox_CheckedChanged does
                 // when it is toggled.
@@ -358,31 +358,31 @@ namespace @void
                 // Fills the registration tab from the stored key data.
                 RateIdentifier();
 
-                this.autoPositionCheckBox.Checked = PredicateCandidate.importerCandidate.Auto_Position;
-                this.autoDropsCheckBox.Checked = PredicateCandidate.importerCandidate.Auto_Drops;
-                this.autoClaimsCheckBox.Checked = PredicateCandidate.importerCandidate.Auto_Claims;
+                this.autoPositionCheckBox.Checked = PredicateCandidate.preferences.Auto_Position;
+                this.autoDropsCheckBox.Checked = PredicateCandidate.preferences.Auto_Drops;
+                this.autoClaimsCheckBox.Checked = PredicateCandidate.preferences.Auto_Claims;
                 // The capture button is only usable while automatic positioning is on.
                 // AutoPositionCheckBox_CheckedChanged keeps this in step afterwards.
-                this.captureButton.Enabled = PredicateCandidate.importerCandidate.Auto_Position;
+                this.captureButton.Enabled = PredicateCandidate.preferences.Auto_Position;
 
                 // Writing these texts fires their TextChanged handlers. Each one parses its box,
                 // stores the value again and calls ShowRegionsPreview, so the preview is redrawn
                 // during construction.
-                this.firstRegionWidthTextBox.Text = PredicateCandidate.importerCandidate.ResolveCandidate().ToString();
-                this.firstRegionHeightTextBox.Text = PredicateCandidate.importerCandidate.UpdateCandidate().ToString();
-                this.firstRegionXTextBox.Text = PredicateCandidate.importerCandidate.ManageThread().ToString();
-                this.firstRegionYTextBox.Text = PredicateCandidate.importerCandidate.PrintThread().ToString();
+                this.firstRegionWidthTextBox.Text = PredicateCandidate.preferences.ResolveCandidate().ToString();
+                this.firstRegionHeightTextBox.Text = PredicateCandidate.preferences.UpdateCandidate().ToString();
+                this.firstRegionXTextBox.Text = PredicateCandidate.preferences.ManageThread().ToString();
+                this.firstRegionYTextBox.Text = PredicateCandidate.preferences.PrintThread().ToString();
 
                 // Subscribes to hot-key changes and balance updates. The hot-key callback may
                 // arrive on another thread, so OnHotKeysChanged marshals itself to the UI thread.
-                PredicateCandidate.readerCandidate.NewAttribute += new System.EventHandler(OnHotKeysChanged);
+                PredicateCandidate.keyBindings.NewAttribute += new System.EventHandler(OnHotKeysChanged);
                 PredicateCandidate.poolCandidate.FlushPage(new System.EventHandler(OnReadingsChanged));
             }
             catch (Exception ex)
             {
                 // Any failure while loading settings is reported with code 1100. The form still
                 // opens, with whatever controls were filled before the error.
-                PredicateCandidate.CollectIterator(1100, ex);
+                PredicateCandidate.LogError(1100, ex);
             }
         }
 
@@ -429,37 +429,37 @@ namespace @void
                                 // showed the AntiqueWhite fallback, so the list is padded with it
                                 // up to that row, as Save pads it.
                                 int index = int.Parse(array[1]);
-                                while (PredicateCandidate.importerCandidate.PatchCandidate().Count <= index)
-                                    PredicateCandidate.importerCandidate.PatchCandidate().Add(Color.AntiqueWhite);
-                                PredicateCandidate.importerCandidate.PatchCandidate()[index] = this.colorDialog.Color;
-                                PredicateCandidate.importerCandidate.LogoutFacade(new EventArgs());
+                                while (PredicateCandidate.preferences.PatchCandidate().Count <= index)
+                                    PredicateCandidate.preferences.PatchCandidate().Add(Color.AntiqueWhite);
+                                PredicateCandidate.preferences.PatchCandidate()[index] = this.colorDialog.Color;
+                                PredicateCandidate.preferences.LogoutFacade(new EventArgs());
                             }
                             if (group == ReponseQueue.StartFilter(89114))
                             {
                                 string item = array[1];
                                 if (item == ReponseQueue.StartFilter(89130))
                                 {
-                                    PredicateCandidate.importerCandidate.PlayerColor_Ore1 = this.colorDialog.Color;
+                                    PredicateCandidate.preferences.PlayerColor_Ore1 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89138))
                                 {
-                                    PredicateCandidate.importerCandidate.PlayerColor_Ore2 = this.colorDialog.Color;
+                                    PredicateCandidate.preferences.PlayerColor_Ore2 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89146))
                                 {
-                                    PredicateCandidate.importerCandidate.PlayerColor_Enm1 = this.colorDialog.Color;
+                                    PredicateCandidate.preferences.PlayerColor_Enm1 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89154))
                                 {
-                                    PredicateCandidate.importerCandidate.PlayerColor_Enm2 = this.colorDialog.Color;
+                                    PredicateCandidate.preferences.PlayerColor_Enm2 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89162))
                                 {
-                                    PredicateCandidate.importerCandidate.PlayerColor_Tre1 = this.colorDialog.Color;
+                                    PredicateCandidate.preferences.PlayerColor_Tre1 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89170))
                                 {
-                                    PredicateCandidate.importerCandidate.PlayerColor_Tre2 = this.colorDialog.Color;
+                                    PredicateCandidate.preferences.PlayerColor_Tre2 = this.colorDialog.Color;
                                 }
                             }
                             if (group == ReponseQueue.StartFilter(89178))
@@ -467,27 +467,27 @@ namespace @void
                                 string item = array[1];
                                 if (item == ReponseQueue.StartFilter(89130))
                                 {
-                                    PredicateCandidate.importerCandidate.DropColor_Ore1 = this.colorDialog.Color;
+                                    PredicateCandidate.preferences.DropColor_Ore1 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89138))
                                 {
-                                    PredicateCandidate.importerCandidate.DropColor_Ore2 = this.colorDialog.Color;
+                                    PredicateCandidate.preferences.DropColor_Ore2 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89146))
                                 {
-                                    PredicateCandidate.importerCandidate.DropColor_Enm1 = this.colorDialog.Color;
+                                    PredicateCandidate.preferences.DropColor_Enm1 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89154))
                                 {
-                                    PredicateCandidate.importerCandidate.DropColor_Enm2 = this.colorDialog.Color;
+                                    PredicateCandidate.preferences.DropColor_Enm2 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89162))
                                 {
-                                    PredicateCandidate.importerCandidate.DropColor_Tre1 = this.colorDialog.Color;
+                                    PredicateCandidate.preferences.DropColor_Tre1 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89170))
                                 {
-                                    PredicateCandidate.importerCandidate.DropColor_Tre2 = this.colorDialog.Color;
+                                    PredicateCandidate.preferences.DropColor_Tre2 = this.colorDialog.Color;
                                 }
                             }
                             if (group == ReponseQueue.StartFilter(89190))
@@ -495,27 +495,27 @@ namespace @void
                                 string item = array[1];
                                 if (item == ReponseQueue.StartFilter(89200))
                                 {
-                                    PredicateCandidate.importerCandidate.MapColor_DropToClaim1 = this.colorDialog.Color;
+                                    PredicateCandidate.preferences.MapColor_DropToClaim1 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89212))
                                 {
-                                    PredicateCandidate.importerCandidate.MapColor_DropToClaim2 = this.colorDialog.Color;
+                                    PredicateCandidate.preferences.MapColor_DropToClaim2 = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89224))
                                 {
-                                    PredicateCandidate.importerCandidate.MapColor_HexGrid_Grid = this.colorDialog.Color;
+                                    PredicateCandidate.preferences.MapColor_HexGrid_Grid = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89236))
                                 {
-                                    PredicateCandidate.importerCandidate.MapColor_HexGrid_Vector = this.colorDialog.Color;
+                                    PredicateCandidate.preferences.MapColor_HexGrid_Vector = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89248))
                                 {
-                                    PredicateCandidate.importerCandidate.MapColor_HexGrid_DistX = this.colorDialog.Color;
+                                    PredicateCandidate.preferences.MapColor_HexGrid_DistX = this.colorDialog.Color;
                                 }
                                 if (item == ReponseQueue.StartFilter(89262))
                                 {
-                                    PredicateCandidate.importerCandidate.MapColor_HexGrid_DistY = this.colorDialog.Color;
+                                    PredicateCandidate.preferences.MapColor_HexGrid_DistY = this.colorDialog.Color;
                                 }
                             }
                         }
@@ -565,13 +565,13 @@ namespace @void
                 });
                 return;
             }
-            this.hotKey1KeyLabel.Text = PredicateCandidate.readerCandidate.ManageParser().ToString();
-            this.hotKey2KeyLabel.Text = PredicateCandidate.readerCandidate.PrintParser().ToString();
-            this.hotKey3KeyLabel.Text = PredicateCandidate.readerCandidate.ResolveAttribute().ToString();
-            this.hotKey4KeyLabel.Text = PredicateCandidate.readerCandidate.UpdateAttribute().ToString();
-            this.hotKey5KeyLabel.Text = PredicateCandidate.readerCandidate.PopAttribute().ToString();
-            this.hotKey6KeyLabel.Text = PredicateCandidate.readerCandidate.AssetAttribute().ToString();
-            this.hotKey7KeyLabel.Text = PredicateCandidate.readerCandidate.ConcatAttribute().ToString();
+            this.hotKey1KeyLabel.Text = PredicateCandidate.keyBindings.ManageParser().ToString();
+            this.hotKey2KeyLabel.Text = PredicateCandidate.keyBindings.PrintParser().ToString();
+            this.hotKey3KeyLabel.Text = PredicateCandidate.keyBindings.ResolveAttribute().ToString();
+            this.hotKey4KeyLabel.Text = PredicateCandidate.keyBindings.UpdateAttribute().ToString();
+            this.hotKey5KeyLabel.Text = PredicateCandidate.keyBindings.PopAttribute().ToString();
+            this.hotKey6KeyLabel.Text = PredicateCandidate.keyBindings.AssetAttribute().ToString();
+            this.hotKey7KeyLabel.Text = PredicateCandidate.keyBindings.ConcatAttribute().ToString();
         }
 
         /// <summary>
@@ -583,12 +583,12 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.readerCandidate.ExcludeParser(1);
+                PredicateCandidate.keyBindings.ExcludeParser(1);
                 this.hotKey1KeyLabel.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(1102, ex);
+                PredicateCandidate.LogError(1102, ex);
             }
         }
 
@@ -596,12 +596,12 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.readerCandidate.ExcludeParser(2);
+                PredicateCandidate.keyBindings.ExcludeParser(2);
                 this.hotKey2KeyLabel.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(1103, ex);
+                PredicateCandidate.LogError(1103, ex);
             }
         }
 
@@ -609,12 +609,12 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.readerCandidate.ExcludeParser(3);
+                PredicateCandidate.keyBindings.ExcludeParser(3);
                 this.hotKey3KeyLabel.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(1103, ex);
+                PredicateCandidate.LogError(1103, ex);
             }
         }
 
@@ -622,12 +622,12 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.readerCandidate.ExcludeParser(4);
+                PredicateCandidate.keyBindings.ExcludeParser(4);
                 this.hotKey4KeyLabel.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(1104, ex);
+                PredicateCandidate.LogError(1104, ex);
             }
         }
 
@@ -635,12 +635,12 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.readerCandidate.ExcludeParser(5);
+                PredicateCandidate.keyBindings.ExcludeParser(5);
                 this.hotKey5KeyLabel.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(1105, ex);
+                PredicateCandidate.LogError(1105, ex);
             }
         }
 
@@ -648,12 +648,12 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.readerCandidate.ExcludeParser(6);
+                PredicateCandidate.keyBindings.ExcludeParser(6);
                 this.hotKey6KeyLabel.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(1114, ex);
+                PredicateCandidate.LogError(1114, ex);
             }
         }
 
@@ -661,7 +661,7 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.readerCandidate.ExcludeParser(7);
+                PredicateCandidate.keyBindings.ExcludeParser(7);
                 this.hotKey7KeyLabel.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
@@ -675,7 +675,7 @@ namespace @void
         /// <summary>
         /// Loads the stored registration data into the registration tab. Fewer than four fields
         /// leaves the tab unchanged. Fields 1 and 3 are decoded from Base64 only when
-        /// SearchAttribute accepts them. Otherwise a fixed default text is used.
+        /// IsBase64 accepts them. Otherwise a fixed default text is used.
         /// </summary>
         private void RateIdentifier()
         {
@@ -688,18 +688,18 @@ namespace @void
                     // button. The earlier state is saved here and restored afterwards, so loading
                     // data does not look like a user edit.
                     bool enabled = this._ParserParser.Enabled;
-                    PredicateCandidate.importerCandidate.MapHelper((QueueHelper.SearchAttribute(array[1]) ? Encoding.UTF8.GetString(Convert.FromBase64String(array[1])) : ReponseQueue.StartFilter(8496)));
-                    this._QueueParser.Text = PredicateCandidate.importerCandidate.DisableHelper();
+                    PredicateCandidate.preferences.MapHelper((QueueHelper.IsBase64(array[1]) ? Encoding.UTF8.GetString(Convert.FromBase64String(array[1])) : ReponseQueue.StartFilter(8496)));
+                    this._QueueParser.Text = PredicateCandidate.preferences.DisableHelper();
                     // The checkbox is ticked only when field 2 equals one fixed value. Anything
                     // else, including an empty field, leaves it unticked.
                     this._AttributeParser.Checked = (array[2] == ReponseQueue.StartFilter(158));
-                    this._IdentifierParser.Text = (QueueHelper.SearchAttribute(array[3]) ? Encoding.UTF8.GetString(Convert.FromBase64String(array[3])) : ReponseQueue.StartFilter(8496));
+                    this._IdentifierParser.Text = (QueueHelper.IsBase64(array[3]) ? Encoding.UTF8.GetString(Convert.FromBase64String(array[3])) : ReponseQueue.StartFilter(8496));
                     this._ParserParser.Enabled = enabled;
                 }
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(1107, ex);
+                PredicateCandidate.LogError(1107, ex);
             }
         }
 
@@ -719,7 +719,7 @@ namespace @void
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(1108, ex);
+                PredicateCandidate.LogError(1108, ex);
             }
         }
 
@@ -734,7 +734,7 @@ namespace @void
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(1109, ex);
+                PredicateCandidate.LogError(1109, ex);
             }
         }
 
@@ -744,7 +744,7 @@ namespace @void
 
         private void VisitIdentifier(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.ChangeHelper(this.m_MappingParser.Checked);
+            PredicateCandidate.preferences.ChangeHelper(this.m_MappingParser.Checked);
         }
 
         /// <summary>
@@ -759,26 +759,26 @@ namespace @void
                 int screenshot_AutoDelay;
                 if (int.TryParse(this.autoDelayTextBox.Text, out screenshot_AutoDelay))
                 {
-                    PredicateCandidate.importerCandidate.Screenshot_AutoDelay = screenshot_AutoDelay;
+                    PredicateCandidate.preferences.Screenshot_AutoDelay = screenshot_AutoDelay;
                     return;
                 }
-                this.autoDelayTextBox.Text = PredicateCandidate.importerCandidate.Screenshot_AutoDelay.ToString();
+                this.autoDelayTextBox.Text = PredicateCandidate.preferences.Screenshot_AutoDelay.ToString();
             }
         }
 
         private void ScreenshotEnableCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Screenshot_Enable = this.screenshotEnableCheckBox.Checked;
+            PredicateCandidate.preferences.Screenshot_Enable = this.screenshotEnableCheckBox.Checked;
         }
 
         private void PngRadioButton_CheckedChanged(object sender, EventArgs e)
         {
             if (this.pngRadioButton.Checked)
             {
-                PredicateCandidate.importerCandidate.Screenshot_IsPng = true;
+                PredicateCandidate.preferences.Screenshot_IsPng = true;
                 return;
             }
-            PredicateCandidate.importerCandidate.Screenshot_IsPng = false;
+            PredicateCandidate.preferences.Screenshot_IsPng = false;
         }
 
         /// <summary>
@@ -792,10 +792,10 @@ namespace @void
                 int screenshot_JpegQuality;
                 if (int.TryParse(this.jpegQualityTextBox.Text, out screenshot_JpegQuality))
                 {
-                    PredicateCandidate.importerCandidate.Screenshot_JpegQuality = Math.Min(Math.Max(screenshot_JpegQuality, 5), 100);
+                    PredicateCandidate.preferences.Screenshot_JpegQuality = Math.Min(Math.Max(screenshot_JpegQuality, 5), 100);
                     return;
                 }
-                this.jpegQualityTextBox.Text = PredicateCandidate.importerCandidate.Screenshot_JpegQuality.ToString();
+                this.jpegQualityTextBox.Text = PredicateCandidate.preferences.Screenshot_JpegQuality.ToString();
             }
         }
 
@@ -810,15 +810,15 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.readerCandidate.ExcludeParser(0);
-                this.hotKey1KeyLabel.Text = PredicateCandidate.readerCandidate.ManageParser().ToString();
-                this.hotKey2KeyLabel.Text = PredicateCandidate.readerCandidate.PrintParser().ToString();
-                this.hotKey4KeyLabel.Text = PredicateCandidate.readerCandidate.UpdateAttribute().ToString();
-                this.hotKey5KeyLabel.Text = PredicateCandidate.readerCandidate.PopAttribute().ToString();
+                PredicateCandidate.keyBindings.ExcludeParser(0);
+                this.hotKey1KeyLabel.Text = PredicateCandidate.keyBindings.ManageParser().ToString();
+                this.hotKey2KeyLabel.Text = PredicateCandidate.keyBindings.PrintParser().ToString();
+                this.hotKey4KeyLabel.Text = PredicateCandidate.keyBindings.UpdateAttribute().ToString();
+                this.hotKey5KeyLabel.Text = PredicateCandidate.keyBindings.PopAttribute().ToString();
             }
             catch (Exception ex)
             {
-                PredicateCandidate.CollectIterator(1106, ex);
+                PredicateCandidate.LogError(1106, ex);
             }
             if (e.CloseReason != CloseReason.UserClosing)
                 return;
@@ -831,18 +831,18 @@ namespace @void
         /// </summary>
         private void AutoPositionCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Auto_Position = this.autoPositionCheckBox.Checked;
+            PredicateCandidate.preferences.Auto_Position = this.autoPositionCheckBox.Checked;
             this.captureButton.Enabled = this.autoPositionCheckBox.Checked;
         }
 
         private void AutoDropsCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Auto_Drops = this.autoDropsCheckBox.Checked;
+            PredicateCandidate.preferences.Auto_Drops = this.autoDropsCheckBox.Checked;
         }
 
         private void AutoClaimsCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Auto_Claims = this.autoClaimsCheckBox.Checked;
+            PredicateCandidate.preferences.Auto_Claims = this.autoClaimsCheckBox.Checked;
         }
 
         /// <summary>
@@ -914,65 +914,65 @@ namespace @void
         /// </summary>
         private void VoiceEnableCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Voice_Enable = this.voiceEnableCheckBox.Checked;
+            PredicateCandidate.preferences.Voice_Enable = this.voiceEnableCheckBox.Checked;
             this.voiceAlertsGroup.Enabled = this.voiceEnableCheckBox.Checked;
             this.voiceClaimDataGroup.Enabled = (this.voiceEnableCheckBox.Checked && this.voiceClaimDataCheckBox.Checked);
         }
 
         private void VoiceFailureCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Voice_Failure = this.voiceFailureCheckBox.Checked;
+            PredicateCandidate.preferences.Voice_Failure = this.voiceFailureCheckBox.Checked;
         }
 
         private void VoiceWarningCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Voice_Warning = this.voiceWarningCheckBox.Checked;
+            PredicateCandidate.preferences.Voice_Warning = this.voiceWarningCheckBox.Checked;
         }
 
         private void VoiceCongratulationsCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Voice_Congratulations = this.voiceCongratulationsCheckBox.Checked;
+            PredicateCandidate.preferences.Voice_Congratulations = this.voiceCongratulationsCheckBox.Checked;
         }
 
         private void VoiceDepletedCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Voice_Depleted = this.voiceDepletedCheckBox.Checked;
+            PredicateCandidate.preferences.Voice_Depleted = this.voiceDepletedCheckBox.Checked;
         }
 
         private void VoiceClaimDataCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Voice_ClaimData = this.voiceClaimDataCheckBox.Checked;
+            PredicateCandidate.preferences.Voice_ClaimData = this.voiceClaimDataCheckBox.Checked;
             this.voiceClaimDataGroup.Enabled = (this.voiceEnableCheckBox.Checked && this.voiceClaimDataCheckBox.Checked);
         }
 
         private void VoiceResourceNameCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Voice_ResourceName = this.voiceResourceNameCheckBox.Checked;
+            PredicateCandidate.preferences.Voice_ResourceName = this.voiceResourceNameCheckBox.Checked;
         }
 
         private void VoiceDepthCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Voice_Depth = this.voiceDepthCheckBox.Checked;
+            PredicateCandidate.preferences.Voice_Depth = this.voiceDepthCheckBox.Checked;
         }
 
         private void VoiceSizeCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Voice_Size = this.voiceSizeCheckBox.Checked;
+            PredicateCandidate.preferences.Voice_Size = this.voiceSizeCheckBox.Checked;
         }
 
         private void VoiceSizeNameCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Voice_SizeName = this.voiceSizeNameCheckBox.Checked;
+            PredicateCandidate.preferences.Voice_SizeName = this.voiceSizeNameCheckBox.Checked;
         }
 
         private void VoiceDropCoverageCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Voice_DropCoverage = this.voiceDropCoverageCheckBox.Checked;
+            PredicateCandidate.preferences.Voice_DropCoverage = this.voiceDropCoverageCheckBox.Checked;
         }
 
         private void VoiceValueRangeCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.Voice_ValueRange = this.voiceValueRangeCheckBox.Checked;
+            PredicateCandidate.preferences.Voice_ValueRange = this.voiceValueRangeCheckBox.Checked;
         }
 
         /// <summary>
@@ -1119,10 +1119,10 @@ namespace @void
                 // The second region is stored directly. The first goes through the text boxes,
                 // whose TextChanged handlers store each value and redraw the preview, so
                 // ShowRegionsPreview runs once per box and once more below.
-                PredicateCandidate.importerCandidate.ComputeCandidate(secondRegionLocation.X);
-                PredicateCandidate.importerCandidate.PrepareCandidate(secondRegionLocation.Y);
-                PredicateCandidate.importerCandidate.PushCandidate(secondRegionSize.Width);
-                PredicateCandidate.importerCandidate.InvokeCandidate(secondRegionSize.Height);
+                PredicateCandidate.preferences.ComputeCandidate(secondRegionLocation.X);
+                PredicateCandidate.preferences.PrepareCandidate(secondRegionLocation.Y);
+                PredicateCandidate.preferences.PushCandidate(secondRegionSize.Width);
+                PredicateCandidate.preferences.InvokeCandidate(secondRegionSize.Height);
                 this.firstRegionXTextBox.Text = firstRegionLocation.X.ToString();
                 this.firstRegionYTextBox.Text = firstRegionLocation.Y.ToString();
                 this.firstRegionWidthTextBox.Text = firstRegionSize.Width.ToString();
@@ -1181,7 +1181,7 @@ namespace @void
         {
             int value = 1;
             int.TryParse(this.firstRegionWidthTextBox.Text, out value);
-            PredicateCandidate.importerCandidate.IncludeCandidate(value);
+            PredicateCandidate.preferences.IncludeCandidate(value);
             this.ShowRegionsPreview();
         }
 
@@ -1189,7 +1189,7 @@ namespace @void
         {
             int value = 1;
             int.TryParse(this.firstRegionHeightTextBox.Text, out value);
-            PredicateCandidate.importerCandidate.DisableCandidate(value);
+            PredicateCandidate.preferences.DisableCandidate(value);
             this.ShowRegionsPreview();
         }
 
@@ -1197,7 +1197,7 @@ namespace @void
         {
             int value = 1;
             int.TryParse(this.firstRegionXTextBox.Text, out value);
-            PredicateCandidate.importerCandidate.RemoveThread(value);
+            PredicateCandidate.preferences.RemoveThread(value);
             this.ShowRegionsPreview();
         }
 
@@ -1205,7 +1205,7 @@ namespace @void
         {
             int value = 1;
             int.TryParse(this.firstRegionYTextBox.Text, out value);
-            PredicateCandidate.importerCandidate.RevertThread(value);
+            PredicateCandidate.preferences.RevertThread(value);
             this.ShowRegionsPreview();
         }
 
@@ -1217,15 +1217,15 @@ namespace @void
         /// </summary>
         private void ShowRegionsPreview()
         {
-            if (this.capturedScreen.Width > PredicateCandidate.importerCandidate.ManageThread() + PredicateCandidate.importerCandidate.ResolveCandidate() && this.capturedScreen.Height > PredicateCandidate.importerCandidate.PrintThread() + PredicateCandidate.importerCandidate.UpdateCandidate() && this.capturedScreen.Width > PredicateCandidate.importerCandidate.PopCandidate() + PredicateCandidate.importerCandidate.ConcatCandidate() && this.capturedScreen.Height > PredicateCandidate.importerCandidate.AssetCandidate() + PredicateCandidate.importerCandidate.NewCandidate())
+            if (this.capturedScreen.Width > PredicateCandidate.preferences.ManageThread() + PredicateCandidate.preferences.ResolveCandidate() && this.capturedScreen.Height > PredicateCandidate.preferences.PrintThread() + PredicateCandidate.preferences.UpdateCandidate() && this.capturedScreen.Width > PredicateCandidate.preferences.PopCandidate() + PredicateCandidate.preferences.ConcatCandidate() && this.capturedScreen.Height > PredicateCandidate.preferences.AssetCandidate() + PredicateCandidate.preferences.NewCandidate())
             {
                 // Bitmap throws for zero or negative sizes, so a region stored as 0 wide here
                 // stops the redraw with an exception.
-                Bitmap bitmap = new Bitmap(Math.Max(PredicateCandidate.importerCandidate.ResolveCandidate(), PredicateCandidate.importerCandidate.ConcatCandidate()), PredicateCandidate.importerCandidate.UpdateCandidate() + 20 + PredicateCandidate.importerCandidate.NewCandidate());
+                Bitmap bitmap = new Bitmap(Math.Max(PredicateCandidate.preferences.ResolveCandidate(), PredicateCandidate.preferences.ConcatCandidate()), PredicateCandidate.preferences.UpdateCandidate() + 20 + PredicateCandidate.preferences.NewCandidate());
                 using (Graphics graphics = Graphics.FromImage(bitmap))
                 {
-                    graphics.DrawImage(this.capturedScreen, new Rectangle(0, 0, PredicateCandidate.importerCandidate.ResolveCandidate(), PredicateCandidate.importerCandidate.UpdateCandidate()), new Rectangle(PredicateCandidate.importerCandidate.ManageThread(), PredicateCandidate.importerCandidate.PrintThread(), PredicateCandidate.importerCandidate.ResolveCandidate(), PredicateCandidate.importerCandidate.UpdateCandidate()), GraphicsUnit.Pixel);
-                    graphics.DrawImage(this.capturedScreen, new Rectangle(0, PredicateCandidate.importerCandidate.UpdateCandidate() + 20, PredicateCandidate.importerCandidate.ConcatCandidate(), PredicateCandidate.importerCandidate.NewCandidate()), new Rectangle(PredicateCandidate.importerCandidate.PopCandidate(), PredicateCandidate.importerCandidate.AssetCandidate(), PredicateCandidate.importerCandidate.ConcatCandidate(), PredicateCandidate.importerCandidate.NewCandidate()), GraphicsUnit.Pixel);
+                    graphics.DrawImage(this.capturedScreen, new Rectangle(0, 0, PredicateCandidate.preferences.ResolveCandidate(), PredicateCandidate.preferences.UpdateCandidate()), new Rectangle(PredicateCandidate.preferences.ManageThread(), PredicateCandidate.preferences.PrintThread(), PredicateCandidate.preferences.ResolveCandidate(), PredicateCandidate.preferences.UpdateCandidate()), GraphicsUnit.Pixel);
+                    graphics.DrawImage(this.capturedScreen, new Rectangle(0, PredicateCandidate.preferences.UpdateCandidate() + 20, PredicateCandidate.preferences.ConcatCandidate(), PredicateCandidate.preferences.NewCandidate()), new Rectangle(PredicateCandidate.preferences.PopCandidate(), PredicateCandidate.preferences.AssetCandidate(), PredicateCandidate.preferences.ConcatCandidate(), PredicateCandidate.preferences.NewCandidate()), GraphicsUnit.Pixel);
                 }
                 this.calibrationPictureBox.Image = bitmap;
                 this.calibrationPictureBox.SizeMode = PictureBoxSizeMode.Normal;

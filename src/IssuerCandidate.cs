@@ -9,8 +9,8 @@ namespace @void
     /// </summary>
     static class IssuerCandidate
     {
-        internal static volatile bool _BaseCandidate;
-        internal static volatile bool m_AttrCandidate;
+        internal static volatile bool stopScreenshots;
+        internal static volatile bool screenshotsStopped;
 
         /// <summary>
         /// While Screenshot_Enable is on, takes the game window's picture every
@@ -18,44 +18,44 @@ namespace @void
         /// day subfolders, as PNG or as JPEG at Screenshot_JpegQuality. With no game window a pass
         /// saves nothing. While off, the loop idles so that turning it on later works.
         /// </summary>
-        internal static void RemoveIterator()
+        internal static void RunScreenshotLoop()
         {
-            while (!_BaseCandidate)
+            while (!stopScreenshots)
             {
-                if (PredicateCandidate.importerCandidate.Screenshot_Enable)
+                if (PredicateCandidate.preferences.Screenshot_Enable)
                 {
                     try
                     {
                         Bitmap image = RequestThread.CaptureGameWindow();
                         if (image != null)
                         {
-                            string folder = PredicateCandidate.importerCandidate.Image_SuccessFolder.TrimEnd('\\') + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Year.ToString(ReponseQueue.StartFilter(70144)) + ReponseQueue.StartFilter(60364) +
+                            string folder = PredicateCandidate.preferences.Image_SuccessFolder.TrimEnd('\\') + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Year.ToString(ReponseQueue.StartFilter(70144)) + ReponseQueue.StartFilter(60364) +
                                             DateTime.UtcNow.Month.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Day.ToString(ReponseQueue.StartFilter(70152));
                             string name = PredicateCandidate.bridgeCandidate.CancelParser() + ReponseQueue.StartFilter(70160) + DateTime.UtcNow.ToString(ReponseQueue.StartFilter(70166));
-                            if (PredicateCandidate.importerCandidate.Screenshot_IsPng)
+                            if (PredicateCandidate.preferences.Screenshot_IsPng)
                                 RequestThread.SavePng(folder, name, image);
                             else
-                                RequestThread.SaveJpeg(folder, name, image, PredicateCandidate.importerCandidate.Screenshot_JpegQuality);
+                                RequestThread.SaveJpeg(folder, name, image, PredicateCandidate.preferences.Screenshot_JpegQuality);
                             image.Dispose();
                         }
                     }
                     catch (Exception ex)
                     {
-                        PredicateCandidate.CollectIterator(800, ex);
+                        PredicateCandidate.LogError(800, ex);
                     }
 
                     // The delay in 50 ms slices less the one slice always slept below, so a stop
                     // is seen within 50 ms.
-                    for (int i = 1; i < PredicateCandidate.importerCandidate.Screenshot_AutoDelay * 20; i++)
+                    for (int i = 1; i < PredicateCandidate.preferences.Screenshot_AutoDelay * 20; i++)
                     {
-                        if (!_BaseCandidate)
+                        if (!stopScreenshots)
                             Thread.Sleep(50);
                     }
                 }
-                if (!_BaseCandidate)
+                if (!stopScreenshots)
                     Thread.Sleep(50);
             }
-            m_AttrCandidate = true;
+            screenshotsStopped = true;
         }
     }
 }

@@ -22,11 +22,11 @@ namespace @void
             InitializeComponent();
             // Starts at 1, so the entry at index 0 of _Service is never offered; each item keeps
             // its original index as its value.
-            for (int i = 1; i < PredicateCandidate._ObserverCandidate._Service.Length; i++)
+            for (int i = 1; i < PredicateCandidate.findsDatabase._Service.Length; i++)
             {
                 var item = new ConfigurationAttribute();
-                item.GetInvocation(PredicateCandidate._ObserverCandidate._Service[i]);
-                item.DeleteInvocation(i);
+                item.SetDisplayText(PredicateCandidate.findsDatabase._Service[i]);
+                item.SetItemValue(i);
                 baseAttribute.Items.Add(item);
             }
             // Sorting after filling reorders the list, so SelectedIndex no longer matches the

@@ -30,11 +30,11 @@ namespace @void
 			// that never returns.
 			m_AdvisorRecord.IsBackground = true;
 
-			threadStart = new ThreadStart(IssuerCandidate.RemoveIterator);
+			threadStart = new ThreadStart(IssuerCandidate.RunScreenshotLoop);
 			m_BroadcasterRecord = new Thread(threadStart);
 			m_BroadcasterRecord.IsBackground = true;
 
-			threadStart = new ThreadStart(FactoryCandidate.CalcIterator);
+			threadStart = new ThreadStart(FactoryCandidate.RunHotKeyLoop);
 			initializerRecord = new Thread(threadStart);
 			initializerRecord.IsBackground = true;
 
@@ -60,10 +60,10 @@ namespace @void
 
 				// When this thread is not started, its done flag is set instead; otherwise
 				// StopThreads would wait on it forever.
-				if (PredicateCandidate.readerCandidate.FindParser())
+				if (PredicateCandidate.keyBindings.FindParser())
 					initializerRecord.Start();
 				else
-					FactoryCandidate.m_ExpressionCandidate = true;	// bypass rem querying thread
+					FactoryCandidate.hotKeysStopped = true;	// bypass rem querying thread
 
 				_SingletonRecord.Start();
 				m_StructRecord.Start();
@@ -87,12 +87,12 @@ namespace @void
 				// Raise every stop flag first, then poll every 50 ms until all five loops report
 				// done. PrototypeAttribute runs two loops and has a done flag for each. The wait
 				// has no timeout.
-				FactoryCandidate._ModelCandidate = true;
-				IssuerCandidate._BaseCandidate = true;
+				FactoryCandidate.stopHotKeys = true;
+				IssuerCandidate.stopScreenshots = true;
 				BroadcasterHelper.m_StopRequested = true;
 				PrototypeAttribute.configAttribute = true;
 				
-				while (!FactoryCandidate.m_ExpressionCandidate || !IssuerCandidate.m_AttrCandidate || !BroadcasterHelper.m_CaptureLoopEnded || !PrototypeAttribute._ListenerAttribute || !PrototypeAttribute.decoratorAttribute)
+				while (!FactoryCandidate.hotKeysStopped || !IssuerCandidate.screenshotsStopped || !BroadcasterHelper.m_CaptureLoopEnded || !PrototypeAttribute._ListenerAttribute || !PrototypeAttribute.decoratorAttribute)
 					Thread.Sleep(50);
 
 				return true;

@@ -593,15 +593,15 @@ namespace DrasaNia
         internal static bool decoratorAttribute;
         internal static void SearchInvocation()
         {
-            ClientCandidate.m_PrinterCandidate.TraceEvent(System.Diagnostics.TraceEventType.Start, 0, System.DateTime.Now.ToString() + " - Starting CheckUnplayed");
+            ClientCandidate.programTrace.TraceEvent(System.Diagnostics.TraceEventType.Start, 0, System.DateTime.Now.ToString() + " - Starting CheckUnplayed");
             // Runs until configAttribute is set by another thread. The work is done only while
             // m_Process is true, but the wait still happens every pass.
             while (!configAttribute)
             {
-                if (PredicateCandidate._ObserverCandidate.m_Process)
+                if (PredicateCandidate.findsDatabase.m_Process)
                 {
-                    PredicateCandidate._ObserverCandidate.InstantiateReg();
-                    PredicateCandidate._ObserverCandidate.CalculateReg();
+                    PredicateCandidate.findsDatabase.InstantiateReg();
+                    PredicateCandidate.findsDatabase.CalculateReg();
                 }
                 // Sleeps in 50 ms slices, 60 * 20 = 1200 of them, so one pass waits about 60
                 // seconds while the flag is checked every 50 ms. Once configAttribute is set, the
@@ -614,7 +614,7 @@ namespace DrasaNia
                     }
                 }
             }
-            ClientCandidate.m_PrinterCandidate.TraceEvent(System.Diagnostics.TraceEventType.Stop, 90, System.DateTime.Now.ToString() + " - Finishing CheckUnplayed");
+            ClientCandidate.programTrace.TraceEvent(System.Diagnostics.TraceEventType.Stop, 90, System.DateTime.Now.ToString() + " - Finishing CheckUnplayed");
             // Set only after the loop ends and the stop trace is written, so a waiter polling this
             // flag knows the loop has fully finished.
             _ListenerAttribute = true;
@@ -622,13 +622,13 @@ namespace DrasaNia
 
         internal static void RateInvocation()
         {
-            ClientCandidate.objectCandidate.TraceEvent(System.Diagnostics.TraceEventType.Start, 0, System.DateTime.Now.ToString() + " - Starting FetchCovers");
+            ClientCandidate.storeTrace.TraceEvent(System.Diagnostics.TraceEventType.Start, 0, System.DateTime.Now.ToString() + " - Starting FetchCovers");
             while (!configAttribute)
             {
-                if (PredicateCandidate._ObserverCandidate.m_Process)
+                if (PredicateCandidate.findsDatabase.m_Process)
                 {
-                    PredicateCandidate._ObserverCandidate.RegisterReg();
-                    PredicateCandidate._ObserverCandidate.RunReg();
+                    PredicateCandidate.findsDatabase.RegisterReg();
+                    PredicateCandidate.findsDatabase.RunReg();
                 }
                 // Same 50 ms slicing as SearchInvocation, but 60 * 5 * 20 = 6000 slices, so about
                 // 5 minutes between passes.
@@ -640,7 +640,7 @@ namespace DrasaNia
                     }
                 }
             }
-            ClientCandidate.objectCandidate.TraceEvent(System.Diagnostics.TraceEventType.Stop, 90, System.DateTime.Now.ToString() + " - Finishing FetchCovers");
+            ClientCandidate.storeTrace.TraceEvent(System.Diagnostics.TraceEventType.Stop, 90, System.DateTime.Now.ToString() + " - Finishing FetchCovers");
             // Set only after the loop ends, as the completion signal for RateInvocation.
             decoratorAttribute = true;
         }

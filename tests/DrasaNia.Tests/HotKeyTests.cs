@@ -15,24 +15,24 @@ namespace DrasaNia.Tests
         {
             Sta.Run(() =>
             {
-                FacadeThread before = ClientCandidate.configurationCandidate;
+                FacadeThread before = ClientCandidate.mainWindow;
                 var window = new FacadeThread();
-                var loop = new Thread(FactoryCandidate.CalcIterator) { IsBackground = true };
+                var loop = new Thread(FactoryCandidate.RunHotKeyLoop) { IsBackground = true };
                 try
                 {
                     IntPtr handle = window.Handle;
-                    ClientCandidate.configurationCandidate = window;
-                    FactoryCandidate._ModelCandidate = false;
+                    ClientCandidate.mainWindow = window;
+                    FactoryCandidate.stopHotKeys = false;
                     loop.Start();
                     body(window);
                 }
                 finally
                 {
-                    FactoryCandidate._ModelCandidate = true;
+                    FactoryCandidate.stopHotKeys = true;
                     if (loop.IsAlive) loop.Join();
-                    FactoryCandidate._ModelCandidate = false;
-                    FactoryCandidate.m_ExpressionCandidate = false;
-                    ClientCandidate.configurationCandidate = before;
+                    FactoryCandidate.stopHotKeys = false;
+                    FactoryCandidate.hotKeysStopped = false;
+                    ClientCandidate.mainWindow = before;
                     window.Dispose();
                 }
             });
@@ -57,7 +57,7 @@ namespace DrasaNia.Tests
         [Fact]
         public void AKeyFillsTheBindingSettingsWaitsFor()
         {
-            var keys = PredicateCandidate.readerCandidate;
+            var keys = PredicateCandidate.keyBindings;
             Keys old = keys.PrintParser();
             try
             {
@@ -78,7 +78,7 @@ namespace DrasaNia.Tests
         [Fact]
         public void TheCaptureKeyRunsTheCaptureInTheMainWindow()
         {
-            var keys = PredicateCandidate.readerCandidate;
+            var keys = PredicateCandidate.keyBindings;
             Keys old = keys.UpdateAttribute();
             // The game's log sets the sub-range; the capture acts only when it is above 0.
             FieldInfo range = typeof(TokenRecord).GetField("m_InterpreterRecord", BindingFlags.NonPublic | BindingFlags.Instance);

@@ -14,7 +14,7 @@ namespace DrasaNia.Tests
         // Workers add to the log pool while the log window reads it on the UI thread.
         private static void ErrorsFromWorkersReachTheLogWindow(ComparatorHelper log)
         {
-            var workers = Task.Run(() => Parallel.For(0, 200, i => PredicateCandidate.CollectIterator(i, new InvalidOperationException("boom " + i))));
+            var workers = Task.Run(() => Parallel.For(0, 200, i => PredicateCandidate.LogError(i, new InvalidOperationException("boom " + i))));
             var clock = Stopwatch.StartNew();
             while (!workers.IsCompleted && clock.ElapsedMilliseconds < 20000)
                 Application.DoEvents();
@@ -32,18 +32,18 @@ namespace DrasaNia.Tests
             Sta.Run(() =>
             {
                 Mutex mutex;
-                Assert.True(ClientCandidate.StartIterator(new[] { "hidden" }, out mutex));
+                Assert.True(ClientCandidate.RunStartupChecks(new[] { "hidden" }, out mutex));
                 Assert.NotNull(mutex);
 
                 // A saved auto-login logs in as the login window loads.
-                var importer = PredicateCandidate.importerCandidate;
+                var importer = PredicateCandidate.preferences;
                 importer.Login_AutoLog = true;
                 importer.Login_UserName = "player";
-                importer.Login_Password = QueueHelper.RateAttribute("secret", QueueHelper.CreateAttribute("player" + ReponseQueue.StartFilter(76420)), "player");
+                importer.Login_Password = QueueHelper.EncryptPassword("secret", QueueHelper.HashText("player" + ReponseQueue.StartFilter(76420)), "player");
                 int toggled = 0;
                 Form main = null;
                 Exception failure = null;
-                ClientCandidate.RunIterator(form =>
+                ClientCandidate.RunLoginAndMainWindow(form =>
                 {
                     main = form;
                     form.Shown += (s, e) =>
@@ -70,10 +70,10 @@ namespace DrasaNia.Tests
                 });
                 if (failure != null)
                     throw failure;
-                Assert.Same(main, ClientCandidate.configurationCandidate);
+                Assert.Same(main, ClientCandidate.mainWindow);
                 Assert.Equal("player", PredicateCandidate.bridgeCandidate.InsertParser());
                 Assert.Equal(7, toggled); // each of the toolbar's seven buttons
-                Assert.True(BroadcasterHelper.m_CaptureLoopEnded && IssuerCandidate.m_AttrCandidate, "worker threads stopped");
+                Assert.True(BroadcasterHelper.m_CaptureLoopEnded && IssuerCandidate.screenshotsStopped, "worker threads stopped");
             });
         }
     }
