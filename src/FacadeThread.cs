@@ -15,15 +15,15 @@ namespace @void {
 /// FindMock.
 /// </summary>
 internal class FacadeThread : Form{
-    internal WrapperHelper _AnnotationThread;
-    internal FieldCandidate m_InterceptorThread;
-    internal ServiceThread m_DicThread;
-    internal AnnotationHelper m_TaskThread;
-    internal RuleParser serverThread;
-    internal GlobalCandidate _PrototypeThread;
-    internal ComparatorHelper configThread;
-    internal PropertyParser listenerThread;
-    internal ProductAttribute _DecoratorThread;
+    internal WrapperHelper mapWindow;
+    internal FieldCandidate runsWindow;
+    internal ServiceThread filtersWindow;
+    internal AnnotationHelper periodicTableWindow;
+    internal RuleParser statsWindow;
+    internal GlobalCandidate settingsWindow;
+    internal ComparatorHelper logWindow;
+    internal PropertyParser storeWindow;
+    internal ProductAttribute toolsWindow;
     /// <summary>
     /// Holds the first item count that the startup worker reported. The progress label measures
     /// every later report against it. It stays 0 until a non-zero count arrives.
@@ -100,7 +100,7 @@ internal class FacadeThread : Form{
     /// <summary>
     /// The order of the steps matters. The controls must exist before handlers can touch them. The
     /// handlers are registered before the child windows exist, which is why CreateMock checks
-    /// configThread for null.
+    /// logWindow for null.
     /// </summary>
     internal FacadeThread(){
         ConfigurationQueue.VerifyAdvisor();
@@ -124,15 +124,15 @@ internal class FacadeThread : Form{
             // window positions only on the first close attempt.
             _BaseThread.Enabled = false;
 
-            configThread = new ComparatorHelper();
-            m_InterceptorThread = new FieldCandidate();
-            m_DicThread = new ServiceThread();
-            m_TaskThread = new AnnotationHelper();
-            serverThread = new RuleParser();
-            _PrototypeThread = new GlobalCandidate();
-            listenerThread = new PropertyParser();
-            _DecoratorThread = new ProductAttribute();
-            _AnnotationThread = new WrapperHelper();
+            logWindow = new ComparatorHelper();
+            runsWindow = new FieldCandidate();
+            filtersWindow = new ServiceThread();
+            periodicTableWindow = new AnnotationHelper();
+            statsWindow = new RuleParser();
+            settingsWindow = new GlobalCandidate();
+            storeWindow = new PropertyParser();
+            toolsWindow = new ProductAttribute();
+            mapWindow = new WrapperHelper();
             // Runs after the child windows exist, so the status text reflects the current state
             // before the toolbar is enabled.
             VisitMock();
@@ -232,10 +232,10 @@ internal class FacadeThread : Form{
             return;
         }
 
-        if (configThread != null && !configThread.Visible){
-            configThread.Show();
-            configThread.Invalidate();
-            configThread.Update();
+        if (logWindow != null && !logWindow.Visible){
+            logWindow.Show();
+            logWindow.Invalidate();
+            logWindow.Update();
         }
     }
 
@@ -247,14 +247,14 @@ internal class FacadeThread : Form{
     private void ReflectMock(object last, EventArgs cust){
         PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Main, this);
         Visible = true;
-        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Map, _AnnotationThread);
-        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Filters, m_DicThread);
-        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Tools, _DecoratorThread);
-        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Runs, m_InterceptorThread);
-        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Stats, serverThread);
-        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Store, listenerThread);
-        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Settings, _PrototypeThread);
-        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_PeriodicTable, m_TaskThread);
+        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Map, mapWindow);
+        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Filters, filtersWindow);
+        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Tools, toolsWindow);
+        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Runs, runsWindow);
+        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Stats, statsWindow);
+        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Store, storeWindow);
+        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Settings, settingsWindow);
+        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_PeriodicTable, periodicTableWindow);
     }
 
     /// <summary>
@@ -714,90 +714,90 @@ internal class FacadeThread : Form{
     /// and a visible one is hidden rather than closed, so the instance stays usable.
     /// </summary>
     private void ResetMock(object v, EventArgs pred){
-        if (!_AnnotationThread.Visible){
-            _AnnotationThread.Show();
-            _AnnotationThread.Invalidate();
-            _AnnotationThread.Update();
+        if (!mapWindow.Visible){
+            mapWindow.Show();
+            mapWindow.Invalidate();
+            mapWindow.Update();
         }
         else{
-            _AnnotationThread.Hide();
+            mapWindow.Hide();
         }
     }
 
     private void DeleteMock(object param, EventArgs counter){
-        if (!m_DicThread.Visible){
-            m_DicThread.Show();
-            m_DicThread.Invalidate();
-            m_DicThread.Update();
+        if (!filtersWindow.Visible){
+            filtersWindow.Show();
+            filtersWindow.Invalidate();
+            filtersWindow.Update();
         }
         else{
-            m_DicThread.Hide();
+            filtersWindow.Hide();
         }
     }
 
     private void CloneMock(object first, EventArgs cont){
-        if (!_DecoratorThread.Visible){
-            _DecoratorThread.Show();
-            _DecoratorThread.Invalidate();
-            _DecoratorThread.Update();
+        if (!toolsWindow.Visible){
+            toolsWindow.Show();
+            toolsWindow.Invalidate();
+            toolsWindow.Update();
         }
         else{
-            _DecoratorThread.Hide();
+            toolsWindow.Hide();
         }
     }
 
     private void FlushMock(object spec, EventArgs ivk){
-        if (!m_InterceptorThread.Visible){
-            m_InterceptorThread.Show();
-            m_InterceptorThread.Invalidate();
-            m_InterceptorThread.Update();
+        if (!runsWindow.Visible){
+            runsWindow.Show();
+            runsWindow.Invalidate();
+            runsWindow.Update();
         }
         else{
-            m_InterceptorThread.Hide();
+            runsWindow.Hide();
         }
     }
 
     private void PostMock(object res, EventArgs col){
-        if (!serverThread.Visible){
-            serverThread.Show();
-            serverThread.Invalidate();
-            serverThread.Update();
+        if (!statsWindow.Visible){
+            statsWindow.Show();
+            statsWindow.Invalidate();
+            statsWindow.Update();
         }
         else{
-            serverThread.Hide();
+            statsWindow.Hide();
         }
     }
 
     private void SortMock(object last, EventArgs pol){
-        if (!listenerThread.Visible){
-            listenerThread.Show();
-            listenerThread.Invalidate();
-            listenerThread.Update();
+        if (!storeWindow.Visible){
+            storeWindow.Show();
+            storeWindow.Invalidate();
+            storeWindow.Update();
         }
         else{
-            listenerThread.Hide();
+            storeWindow.Hide();
         }
     }
 
     private void ValidateMock(object i, EventArgs counter){
-        if (!m_TaskThread.Visible){
-            m_TaskThread.Show();
-            m_TaskThread.Invalidate();
-            m_TaskThread.Update();
+        if (!periodicTableWindow.Visible){
+            periodicTableWindow.Show();
+            periodicTableWindow.Invalidate();
+            periodicTableWindow.Update();
         }
         else{
-            m_TaskThread.Hide();
+            periodicTableWindow.Hide();
         }
     }
 
     private void TestMock(object item, EventArgs cont){
-        if (!_PrototypeThread.Visible){
-            _PrototypeThread.Show();
-            _PrototypeThread.Invalidate();
-            _PrototypeThread.Update();
+        if (!settingsWindow.Visible){
+            settingsWindow.Show();
+            settingsWindow.Invalidate();
+            settingsWindow.Update();
         }
         else{
-            _PrototypeThread.Hide();
+            settingsWindow.Hide();
         }
     }
 
@@ -959,14 +959,14 @@ internal class FacadeThread : Form{
     private void FindMock(object sender, FormClosingEventArgs reg){
         if (!_BaseThread.Enabled){
             PredicateCandidate.importerCandidate.Window_Position_Main = PredicateCandidate.importerCandidate.GetRecord(this);
-            PredicateCandidate.importerCandidate.Window_Position_Map = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate._AnnotationThread);
-            PredicateCandidate.importerCandidate.Window_Position_Filters = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.m_DicThread);
-            PredicateCandidate.importerCandidate.Window_Position_Tools = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate._DecoratorThread);
-            PredicateCandidate.importerCandidate.Window_Position_Runs = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.m_InterceptorThread);
-            PredicateCandidate.importerCandidate.Window_Position_Stats = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.serverThread);
-            PredicateCandidate.importerCandidate.Window_Position_Store = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.listenerThread);
-            PredicateCandidate.importerCandidate.Window_Position_Settings = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate._PrototypeThread);
-            PredicateCandidate.importerCandidate.Window_Position_PeriodicTable = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.m_TaskThread);
+            PredicateCandidate.importerCandidate.Window_Position_Map = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.mapWindow);
+            PredicateCandidate.importerCandidate.Window_Position_Filters = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.filtersWindow);
+            PredicateCandidate.importerCandidate.Window_Position_Tools = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.toolsWindow);
+            PredicateCandidate.importerCandidate.Window_Position_Runs = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.runsWindow);
+            PredicateCandidate.importerCandidate.Window_Position_Stats = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.statsWindow);
+            PredicateCandidate.importerCandidate.Window_Position_Store = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.storeWindow);
+            PredicateCandidate.importerCandidate.Window_Position_Settings = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.settingsWindow);
+            PredicateCandidate.importerCandidate.Window_Position_PeriodicTable = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.periodicTableWindow);
             RestartMock();
             _BaseThread.Start();
         }

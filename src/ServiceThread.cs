@@ -390,15 +390,15 @@ namespace @void
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OverlayButton_Click(object sender, EventArgs e)
         {
-            if (!ClientCandidate.configurationCandidate._AnnotationThread.Visible)
+            if (!ClientCandidate.configurationCandidate.mapWindow.Visible)
             {
-                ClientCandidate.configurationCandidate._AnnotationThread.Show();
-                ClientCandidate.configurationCandidate._AnnotationThread.Invalidate();
-                ClientCandidate.configurationCandidate._AnnotationThread.Update();
+                ClientCandidate.configurationCandidate.mapWindow.Show();
+                ClientCandidate.configurationCandidate.mapWindow.Invalidate();
+                ClientCandidate.configurationCandidate.mapWindow.Update();
             }
             else
             {
-                ClientCandidate.configurationCandidate._AnnotationThread.Hide();
+                ClientCandidate.configurationCandidate.mapWindow.Hide();
             }
         }
 

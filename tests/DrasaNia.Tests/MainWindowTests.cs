@@ -15,7 +15,7 @@ namespace DrasaNia.Tests
                 // The main window itself is not shown, so the exit meets only the windows it made.
                 using (var window = new FacadeThread())
                 {
-                    Form[] windows = { window._AnnotationThread, window.m_InterceptorThread, window.m_DicThread, window.m_TaskThread, window.serverThread, window._PrototypeThread, window.configThread, window.listenerThread, window._DecoratorThread };
+                    Form[] windows = { window.mapWindow, window.runsWindow, window.filtersWindow, window.periodicTableWindow, window.statsWindow, window.settingsWindow, window.logWindow, window.storeWindow, window.toolsWindow };
                     foreach (Form w in windows)
                     {
                         w.Show();

@@ -62,7 +62,7 @@ namespace DrasaNia.Tests
                                 toggled++;
                             }
                         }
-                        ErrorsFromWorkersReachTheLogWindow(((FacadeThread)form).configThread);
+                        ErrorsFromWorkersReachTheLogWindow(((FacadeThread)form).logWindow);
                       }
                       catch (Exception ex) { failure = ex; }
                         form.Close();
