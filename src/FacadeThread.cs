@@ -28,65 +28,65 @@ internal class FacadeThread : Form{
     /// Holds the first item count that the startup worker reported. The progress label measures
     /// every later report against it. It stays 0 until a non-zero count arrives.
     /// </summary>
-    private int productThread;
+    private int startupItemTotal;
     /// <summary>
     /// Set only when the startup worker has completed. Until it is set, FindMock cancels every
     /// close request, so the form is never torn down while that worker is still running.
     /// </summary>
-    private bool _TemplateThread;
-    private System.ComponentModel.IContainer m_ValThread;
-    private System.Windows.Forms.StatusStrip _StateThread;
-    private System.Windows.Forms.ToolStripStatusLabel _StrategyThread;
-    private AuthenticationThread m_SystemThread;
-    private System.Windows.Forms.ToolStripButton _UtilsThread;
-    private System.Windows.Forms.ToolStripButton definitionThread;
-    private System.ComponentModel.BackgroundWorker _ExporterThread;
-    private System.Windows.Forms.ToolStripProgressBar _DescriptorThread;
-    private System.Windows.Forms.ToolStripButton _InfoThread;
-    private System.Windows.Forms.ToolStripStatusLabel m_ParamsThread;
-    private System.ComponentModel.BackgroundWorker dispatcherThread;
-    private System.Windows.Forms.Panel m_PredicateThread;
-    private System.Windows.Forms.Label bridgeThread;
-    private CreatorThread m_ReaderThread;
-    private System.Windows.Forms.ToolStripButton m_MapperThread;
-    private System.Windows.Forms.ToolStripButton m_ImporterThread;
-    private System.Windows.Forms.ToolStripMenuItem m_ObserverThread;
-    private System.Windows.Forms.ToolStripMenuItem m_PoolThread;
-    private System.Windows.Forms.ToolStripMenuItem m_RefThread;
-    private System.Windows.Forms.ToolStripMenuItem _SchemaThread;
-    private System.Windows.Forms.ToolStripSeparator _AlgoThread;
-    private System.Windows.Forms.ToolStripMenuItem m_ValueThread;
-    private System.Windows.Forms.ToolStripSeparator m_RegistryThread;
-    private System.Windows.Forms.ToolStripMenuItem _FactoryThread;
-    private System.Windows.Forms.ToolStripMenuItem _ModelThread;
-    private System.Windows.Forms.ToolStripMenuItem m_ExpressionThread;
-    private System.Windows.Forms.Button m_ResolverThread;
-    private System.Windows.Forms.Button _WatcherThread;
-    private System.Windows.Forms.Button m_ProxyThread;
-    private System.Windows.Forms.Button _IssuerThread;
-    private System.Windows.Forms.Timer _BaseThread;
-    private System.Windows.Forms.ToolStripMenuItem _AttrThread;
-    private System.Windows.Forms.ToolStripMenuItem eventThread;
-    private System.Windows.Forms.ToolStripMenuItem m_PublisherThread;
-    private System.Windows.Forms.ToolStripMenuItem m_ClientThread;
-    private System.Windows.Forms.OpenFileDialog m_ConfigurationThread;
-    private System.Windows.Forms.SaveFileDialog _StatusThread;
-    private System.ComponentModel.BackgroundWorker m_ConsumerThread;
-    private System.Windows.Forms.ToolStripSeparator m_CodeThread;
-    private System.Windows.Forms.ToolStripMenuItem _ComposerThread;
-    private System.Windows.Forms.ToolStripSeparator accountThread;
-    private System.Windows.Forms.ToolStripMenuItem m_RulesThread;
-    private System.Windows.Forms.Timer _PrinterThread;
+    private bool startupLoadDone;
+    private System.ComponentModel.IContainer components;
+    private System.Windows.Forms.StatusStrip statusStrip;
+    private System.Windows.Forms.ToolStripStatusLabel countsStatusLabel;
+    private AuthenticationThread windowsToolStrip;
+    private System.Windows.Forms.ToolStripButton mapButton;
+    private System.Windows.Forms.ToolStripButton filtersButton;
+    private System.ComponentModel.BackgroundWorker startupWorker;
+    private System.Windows.Forms.ToolStripProgressBar workerProgressBar;
+    private System.Windows.Forms.ToolStripButton toolsButton;
+    private System.Windows.Forms.ToolStripStatusLabel positionStatusLabel;
+    private System.ComponentModel.BackgroundWorker spareWorker;
+    private System.Windows.Forms.Panel mainPanel;
+    private System.Windows.Forms.Label messageLabel;
+    private CreatorThread menuStrip;
+    private System.Windows.Forms.ToolStripButton runsButton;
+    private System.Windows.Forms.ToolStripButton statsButton;
+    private System.Windows.Forms.ToolStripMenuItem fileMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem helpMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem importMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem exportMenuItem;
+    private System.Windows.Forms.ToolStripSeparator settingsSeparator;
+    private System.Windows.Forms.ToolStripMenuItem settingsMenuItem;
+    private System.Windows.Forms.ToolStripSeparator logOutSeparator;
+    private System.Windows.Forms.ToolStripMenuItem exitMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem logOutMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem aboutMenuItem;
+    private System.Windows.Forms.Button captureButton;
+    private System.Windows.Forms.Button sessionTimeButton;
+    private System.Windows.Forms.Button enmButton;
+    private System.Windows.Forms.Button oreButton;
+    private System.Windows.Forms.Timer closeTimer;
+    private System.Windows.Forms.ToolStripMenuItem importFindsMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem resetNodesMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem exportFindsMenuItem;
+    private System.Windows.Forms.ToolStripMenuItem exportFindsWithExtrasMenuItem;
+    private System.Windows.Forms.OpenFileDialog openFileDialog;
+    private System.Windows.Forms.SaveFileDialog saveFileDialog;
+    private System.ComponentModel.BackgroundWorker importWorker;
+    private System.Windows.Forms.ToolStripSeparator importSqlSeparator;
+    private System.Windows.Forms.ToolStripMenuItem importSqlMenuItem;
+    private System.Windows.Forms.ToolStripSeparator exportSqlSeparator;
+    private System.Windows.Forms.ToolStripMenuItem exportSqlMenuItem;
+    private System.Windows.Forms.Timer spareTimer;
     private System.Windows.Forms.Button m_ObjectThread;
-    private System.Windows.Forms.Button _FieldThread;
-    private System.Windows.Forms.ToolStripStatusLabel m_VisitorThread;
-    private System.Windows.Forms.Label m_InstanceThread;
-    private System.Windows.Forms.ToolStripButton parameterThread;
-    private System.Windows.Forms.Panel m_ContextThread;
-    private System.Windows.Forms.Label _ItemThread;
-    private System.Windows.Forms.PictureBox setterThread;
-    private System.Windows.Forms.Label m_ProccesorThread;
-    private System.Windows.Forms.ToolStripButton m_MessageThread;
+    private System.Windows.Forms.Button treButton;
+    private System.Windows.Forms.ToolStripStatusLabel mapStatusLabel;
+    private System.Windows.Forms.Label progressLabel;
+    private System.Windows.Forms.ToolStripButton storeButton;
+    private System.Windows.Forms.Panel findPanel;
+    private System.Windows.Forms.Label findDetailsLabel;
+    private System.Windows.Forms.PictureBox findPictureBox;
+    private System.Windows.Forms.Label findNameLabel;
+    private System.Windows.Forms.ToolStripButton periodicTableButton;
 
     /// <summary>
     /// These delegate types let BeginInvoke and Invoke re-enter the matching handlers on the UI
@@ -122,7 +122,7 @@ internal class FacadeThread : Form{
         try{
             // A disabled close timer marks "no close in progress". FindMock relies on this to save
             // window positions only on the first close attempt.
-            _BaseThread.Enabled = false;
+            closeTimer.Enabled = false;
 
             logWindow = new ComparatorHelper();
             runsWindow = new FieldCandidate();
@@ -139,15 +139,15 @@ internal class FacadeThread : Form{
             // The toolbar buttons start disabled in PatchMock. They are enabled only here, after
             // the windows they toggle have been created, because clicking one earlier would
             // dereference a null form.
-            _UtilsThread.Enabled = true;
-            definitionThread.Enabled = true;
-            _InfoThread.Enabled = true;
-            m_MapperThread.Enabled = true;
-            m_ImporterThread.Enabled = true;
-            parameterThread.Enabled = true;
-            // Starts the startup load on the worker thread. Its completion sets _TemplateThread,
+            mapButton.Enabled = true;
+            filtersButton.Enabled = true;
+            toolsButton.Enabled = true;
+            runsButton.Enabled = true;
+            statsButton.Enabled = true;
+            storeButton.Enabled = true;
+            // Starts the startup load on the worker thread. Its completion sets startupLoadDone,
             // and that is what allows the form to close.
-            _ExporterThread.RunWorkerAsync();
+            startupWorker.RunWorkerAsync();
 
             // The prompt is shown only for a positive reward. Yes and No each pass their choice
             // on, and each reports a failure if one occurs. Cancel skips the call entirely, so the
@@ -188,7 +188,7 @@ internal class FacadeThread : Form{
             return;
         }
 
-        m_ParamsThread.Text = PredicateCandidate.bridgeCandidate.VisitParser() + ReponseQueue.StartFilter(16392) + PredicateCandidate.bridgeCandidate.AddParser();
+        positionStatusLabel.Text = PredicateCandidate.bridgeCandidate.VisitParser() + ReponseQueue.StartFilter(16392) + PredicateCandidate.bridgeCandidate.AddParser();
     }
 
     private void WriteMock(object key, EventArgs col){
@@ -202,24 +202,24 @@ internal class FacadeThread : Form{
 
     /// <summary>
     /// Enables the action buttons once, when LoginParser() first becomes non-zero.
-    /// m_ResolverThread.Enabled is the "already done" marker, so later calls skip this block and
+    /// captureButton.Enabled is the "already done" marker, so later calls skip this block and
     /// rebuild only the status text.
     /// </summary>
     private void VisitMock(){
-        if (PredicateCandidate.bridgeCandidate.LoginParser() != 0 && !m_ResolverThread.Enabled){
-            _IssuerThread.Enabled = true;
-            m_ProxyThread.Enabled = true;
-            _FieldThread.Enabled = true;
-            m_ResolverThread.Enabled = true;
+        if (PredicateCandidate.bridgeCandidate.LoginParser() != 0 && !captureButton.Enabled){
+            oreButton.Enabled = true;
+            enmButton.Enabled = true;
+            treButton.Enabled = true;
+            captureButton.Enabled = true;
             m_ObjectThread.Enabled = true;
-            bridgeThread.Text = ReponseQueue.StartFilter(69224) + (PredicateCandidate.readerCandidate.FindParser()
+            messageLabel.Text = ReponseQueue.StartFilter(69224) + (PredicateCandidate.readerCandidate.FindParser()
                        ? ReponseQueue.StartFilter(62944) + PredicateCandidate.readerCandidate.ManageParser() + ReponseQueue.StartFilter(152) + PredicateCandidate.readerCandidate.PrintParser() + ReponseQueue.StartFilter(19938)
                        : "") + ReponseQueue.StartFilter(69256) + (PredicateCandidate.readerCandidate.FindParser() ? ReponseQueue.StartFilter(62944) + PredicateCandidate.readerCandidate.UpdateAttribute() + ReponseQueue.StartFilter(19938) : "") + ReponseQueue.StartFilter(69366);
         }
 
         // LoginParser() is used directly as an index into m_Tests. Every value it can return,
         // including 0, must therefore be a valid index.
-        m_VisitorThread.Text = ReponseQueue.StartFilter(56918) + PredicateCandidate._ObserverCandidate.m_Tests[PredicateCandidate.bridgeCandidate.LoginParser()] + ReponseQueue.StartFilter(62962);
+        mapStatusLabel.Text = ReponseQueue.StartFilter(56918) + PredicateCandidate._ObserverCandidate.m_Tests[PredicateCandidate.bridgeCandidate.LoginParser()] + ReponseQueue.StartFilter(62962);
     }
 
     /// <summary>
@@ -267,9 +267,9 @@ internal class FacadeThread : Form{
             return;
         }
 
-        _DescriptorThread.Visible = true;
-        bridgeThread.Visible = false;
-        m_InstanceThread.Visible = true;
+        workerProgressBar.Visible = true;
+        messageLabel.Visible = false;
+        progressLabel.Visible = true;
     }
 
     private void SetMock(){
@@ -278,9 +278,9 @@ internal class FacadeThread : Form{
             return;
         }
 
-        bridgeThread.Visible = true;
-        m_InstanceThread.Visible = false;
-        _DescriptorThread.Visible = false;
+        messageLabel.Visible = true;
+        progressLabel.Visible = false;
+        workerProgressBar.Visible = false;
     }
 
     /// <summary>
@@ -289,7 +289,7 @@ internal class FacadeThread : Form{
     /// </summary>
     private void InstantiateMock(object setup, System.ComponentModel.DoWorkEventArgs token){
         AddMock();
-        PredicateCandidate._ObserverCandidate.SetReg(_ExporterThread);
+        PredicateCandidate._ObserverCandidate.SetReg(startupWorker);
     }
 
     /// <summary>
@@ -303,13 +303,13 @@ internal class FacadeThread : Form{
             return;
         }
 
-        _DescriptorThread.Value = cfg.ProgressPercentage;
+        workerProgressBar.Value = cfg.ProgressPercentage;
         int succ = (int)cfg.UserState;
-        if (productThread == 0)
-            productThread = succ;
+        if (startupItemTotal == 0)
+            startupItemTotal = succ;
 
 
-        m_InstanceThread.Text = ReponseQueue.StartFilter(69464) + (productThread - succ) + ReponseQueue.StartFilter(69528) + productThread + ReponseQueue.StartFilter(69540);
+        progressLabel.Text = ReponseQueue.StartFilter(69464) + (startupItemTotal - succ) + ReponseQueue.StartFilter(69528) + startupItemTotal + ReponseQueue.StartFilter(69540);
     }
 
     /// <summary>
@@ -320,7 +320,7 @@ internal class FacadeThread : Form{
         if (!selection.Cancelled){
             try{
                 SetMock();
-                _StrategyThread.Text = PredicateCandidate._ObserverCandidate.CollectReg();
+                countsStatusLabel.Text = PredicateCandidate._ObserverCandidate.CollectReg();
             }
             catch (Exception ex){
                 PredicateCandidate.CollectIterator(150, ex);
@@ -329,7 +329,7 @@ internal class FacadeThread : Form{
 
         // This is set whether or not the worker was cancelled, so that the pending close in
         // FindMock is no longer refused.
-        _TemplateThread = true;
+        startupLoadDone = true;
         // A cancelled run means FindMock cancelled it during shutdown. The close is therefore
         // repeated here through the form reference held by ClientCandidate.
         if (selection.Cancelled)
@@ -345,7 +345,7 @@ internal class FacadeThread : Form{
         AddMock();
         string src = ((string)cust.Argument).Substring(1);
         bool login = ((string)cust.Argument).Substring(0, 1) == ReponseQueue.StartFilter(158);
-        PredicateCandidate._ObserverCandidate.ListReg(m_ConsumerThread, src, login);
+        PredicateCandidate._ObserverCandidate.ListReg(importWorker, src, login);
     }
 
     /// <summary>
@@ -358,19 +358,19 @@ internal class FacadeThread : Form{
             return;
         }
 
-        _DescriptorThread.Value = visitor.ProgressPercentage;
-        m_InstanceThread.Text = ReponseQueue.StartFilter(69568) + visitor.ProgressPercentage + ReponseQueue.StartFilter(69604);
+        workerProgressBar.Value = visitor.ProgressPercentage;
+        progressLabel.Text = ReponseQueue.StartFilter(69568) + visitor.ProgressPercentage + ReponseQueue.StartFilter(69604);
     }
 
     /// <summary>
-    /// Unlike CalculateMock, this does not set _TemplateThread, so a finished import never unblocks
+    /// Unlike CalculateMock, this does not set startupLoadDone, so a finished import never unblocks
     /// closing.
     /// </summary>
     private void EnableMock(object res, System.ComponentModel.RunWorkerCompletedEventArgs vis){
         if (!vis.Cancelled){
             try{
                 SetMock();
-                _StrategyThread.Text = PredicateCandidate._ObserverCandidate.CollectReg();
+                countsStatusLabel.Text = PredicateCandidate._ObserverCandidate.CollectReg();
             }
             catch (Exception ex){
                 PredicateCandidate.CollectIterator(140, ex);
@@ -394,7 +394,7 @@ internal class FacadeThread : Form{
 
             // The result panel is hidden before each new capture. InterruptMock shows it again
             // only when a find was recorded, so a stale result never stays on screen.
-            m_ContextThread.Visible = false;
+            findPanel.Visible = false;
             switch (configuration._Policy){
                 case 0:
                 {
@@ -404,7 +404,7 @@ internal class FacadeThread : Form{
                     if (!InterruptMock(configuration)){
                         if (configuration._Policy == 8)
                             goto case 8;
-                        bridgeThread.Text = ReponseQueue.StartFilter(69640);
+                        messageLabel.Text = ReponseQueue.StartFilter(69640);
                         if (PredicateCandidate.importerCandidate.Voice_Failure)
                             AdapterParser.PublishIdentifier(ReponseQueue.StartFilter(69640));
                     }
@@ -412,7 +412,7 @@ internal class FacadeThread : Form{
 
                     break;
                 case 1:
-                    bridgeThread.Text = ReponseQueue.StartFilter(69686);
+                    messageLabel.Text = ReponseQueue.StartFilter(69686);
                     if (PredicateCandidate.importerCandidate.Voice_Failure)
                         AdapterParser.PublishIdentifier(ReponseQueue.StartFilter(69812));
 
@@ -422,7 +422,7 @@ internal class FacadeThread : Form{
                 case 4:
                 case 5:
                 case 6:
-                    bridgeThread.Text = ReponseQueue.StartFilter(69932) + configuration._Policy + ReponseQueue.StartFilter(69988);
+                    messageLabel.Text = ReponseQueue.StartFilter(69932) + configuration._Policy + ReponseQueue.StartFilter(69988);
                     RequestThread.InsertMock(PredicateCandidate.importerCandidate.Image_ErrorFolder.TrimEnd('\\') + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Year.ToString(ReponseQueue.StartFilter(70144)) + ReponseQueue.StartFilter(60364) +
                                             DateTime.UtcNow.Month.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Day.ToString(ReponseQueue.StartFilter(70152)), PredicateCandidate.bridgeCandidate.CancelParser() + ReponseQueue.StartFilter(70160) +
                                             DateTime.UtcNow.ToString(ReponseQueue.StartFilter(70166)), configuration.m_Iterator);
@@ -436,7 +436,7 @@ internal class FacadeThread : Form{
                     // The value shown is 5 times the largest of the three values from
                     // InterruptParser, CloneParser and SortParser. For example, with 3, 7 and 4
                     // the text shows 35.
-                    bridgeThread.Text = ReponseQueue.StartFilter(70232) + (5d * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser())) + ReponseQueue.StartFilter(70438) + configuration.m_Queue.X + ReponseQueue.StartFilter(45060) +
+                    messageLabel.Text = ReponseQueue.StartFilter(70232) + (5d * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser())) + ReponseQueue.StartFilter(70438) + configuration.m_Queue.X + ReponseQueue.StartFilter(45060) +
                                               configuration.m_Queue.Y + ReponseQueue.StartFilter(70530) + PredicateCandidate.bridgeCandidate.VisitParser() + ReponseQueue.StartFilter(45060) + PredicateCandidate.bridgeCandidate.AddParser() + ReponseQueue.StartFilter(70594);
                     if (PredicateCandidate.importerCandidate.Voice_Warning)
                         AdapterParser.PublishIdentifier(ReponseQueue.StartFilter(70644) + (5d * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser())) +
@@ -445,13 +445,13 @@ internal class FacadeThread : Form{
 
                     break;
                 case 8:
-                    bridgeThread.Text = ReponseQueue.StartFilter(70942);
+                    messageLabel.Text = ReponseQueue.StartFilter(70942);
                     if (PredicateCandidate.importerCandidate.Voice_Failure)
                         AdapterParser.PublishIdentifier(ReponseQueue.StartFilter(71146));
 
                     break;
                 default:
-                    bridgeThread.Text = ReponseQueue.StartFilter(71348);
+                    messageLabel.Text = ReponseQueue.StartFilter(71348);
                     if (PredicateCandidate.importerCandidate.Voice_Failure)
                         AdapterParser.PublishIdentifier(ReponseQueue.StartFilter(71450));
 
@@ -627,17 +627,17 @@ internal class FacadeThread : Form{
             if (config.m_Request != null && config.m_Request.m_System != 0)
                 score = Math.Pow(Math.Sqrt(Math.Pow(config.m_Queue.X - config.m_Request.definition.X, 2) + Math.Pow(config.m_Queue.Y - config.m_Request.definition.Y, 2)) / config.m_Request.m_System, 2) * 100;
 
-            m_ContextThread.Visible = true;
-            m_ProccesorThread.Text = config._Thread;
+            findPanel.Visible = true;
+            findNameLabel.Text = config._Thread;
             // The size range runs from m_Error[m_Helper] up to the next threshold minus 0.01. For
             // example, with thresholds 10 and 25 the range shown is 10 to 24.99. The last bucket
             // has no upper threshold and uses its own suffix text instead. m_Helper must be a
             // valid index into m_Error.
-            _ItemThread.Text = ReponseQueue.StartFilter(71908) + config.@record + ReponseQueue.StartFilter(71926) + config.m_Helper + ReponseQueue.StartFilter(40044) + PredicateCandidate._ObserverCandidate.m_Error[config.m_Helper] + ReponseQueue.StartFilter(71950) +
+            findDetailsLabel.Text = ReponseQueue.StartFilter(71908) + config.@record + ReponseQueue.StartFilter(71926) + config.m_Helper + ReponseQueue.StartFilter(40044) + PredicateCandidate._ObserverCandidate.m_Error[config.m_Helper] + ReponseQueue.StartFilter(71950) +
                                (config.m_Helper + 1 >= PredicateCandidate._ObserverCandidate.m_Error.Length ? ReponseQueue.StartFilter(71960) : (PredicateCandidate._ObserverCandidate.m_Error[config.m_Helper + 1] - 0.01f).ToString(ReponseQueue.StartFilter(53830))) +
                                ReponseQueue.StartFilter(71974) + config.m_Queue.X + ReponseQueue.StartFilter(45060) + config.m_Queue.Y + ReponseQueue.StartFilter(72006) + (score < 0 ? ReponseQueue.StartFilter(8846) : score.ToString(ReponseQueue.StartFilter(53830))) + ReponseQueue.StartFilter(72060);
-            setterThread.Image = (Image)Resources_Elements.FillRepository.GetObject(PredicateCandidate._ObserverCandidate.interpreter[config.m_Candidate]);
-            _StrategyThread.Text = PredicateCandidate._ObserverCandidate.CollectReg();
+            findPictureBox.Image = (Image)Resources_Elements.FillRepository.GetObject(PredicateCandidate._ObserverCandidate.interpreter[config.m_Candidate]);
+            countsStatusLabel.Text = PredicateCandidate._ObserverCandidate.CollectReg();
 
             // These two checks keep the lowest and highest @record seen per tool set. Each new
             // extreme is persisted straight away.
@@ -815,32 +815,32 @@ internal class FacadeThread : Form{
     }
 
     /// <summary>
-    /// After each action, focus goes back to m_ResolverThread so that the keyboard default stays on
+    /// After each action, focus goes back to captureButton so that the keyboard default stays on
     /// that button.
     /// </summary>
     private void CompareMock(object init, EventArgs pred){
         LoginMock();
-        m_ResolverThread.Focus();
+        captureButton.Focus();
     }
 
     private void ConnectMock(object i, EventArgs visitor){
         MoveMock();
-        m_ResolverThread.Focus();
+        captureButton.Focus();
     }
 
     private void FillMock(object def, EventArgs result){
         StopMock();
-        m_ResolverThread.Focus();
+        captureButton.Focus();
     }
 
     private void DefineMock(object instance, EventArgs second){
         ForgotMock();
-        m_ResolverThread.Focus();
+        captureButton.Focus();
     }
 
     private void PublishMock(object spec, EventArgs pred){
         GetMock();
-        m_ResolverThread.Focus();
+        captureButton.Focus();
     }
 
     /// <summary>
@@ -848,82 +848,82 @@ internal class FacadeThread : Form{
     /// which is false here and true there. The Yes/No answer becomes the third argument.
     /// </summary>
     private void CallMock(object spec, EventArgs second){
-        _StatusThread.Title = ReponseQueue.StartFilter(72206);
-        _StatusThread.Filter = ReponseQueue.StartFilter(72240);
-        _StatusThread.InitialDirectory = Application.StartupPath;
-        _StatusThread.FileName = ReponseQueue.StartFilter(72284) + DateTime.UtcNow.ToString(ReponseQueue.StartFilter(72296)) + ReponseQueue.StartFilter(72324);
+        saveFileDialog.Title = ReponseQueue.StartFilter(72206);
+        saveFileDialog.Filter = ReponseQueue.StartFilter(72240);
+        saveFileDialog.InitialDirectory = Application.StartupPath;
+        saveFileDialog.FileName = ReponseQueue.StartFilter(72284) + DateTime.UtcNow.ToString(ReponseQueue.StartFilter(72296)) + ReponseQueue.StartFilter(72324);
 
-        if (_StatusThread.ShowDialog() == DialogResult.OK && _StatusThread.FileName != ""){
+        if (saveFileDialog.ShowDialog() == DialogResult.OK && saveFileDialog.FileName != ""){
             var res = MessageBox.Show(ReponseQueue.StartFilter(72334), ReponseQueue.StartFilter(72448), MessageBoxButtons.YesNo);
             if (res == DialogResult.Yes){
-                PredicateCandidate._ObserverCandidate.TestReg(_StatusThread.FileName, false, true);
+                PredicateCandidate._ObserverCandidate.TestReg(saveFileDialog.FileName, false, true);
             }
             else{
-                PredicateCandidate._ObserverCandidate.TestReg(_StatusThread.FileName, false, false);
+                PredicateCandidate._ObserverCandidate.TestReg(saveFileDialog.FileName, false, false);
             }
         }
     }
 
     private void CollectMock(object def, EventArgs counter){
-        _StatusThread.Title = ReponseQueue.StartFilter(72206);
-        _StatusThread.Filter = ReponseQueue.StartFilter(72240);
-        _StatusThread.InitialDirectory = Application.StartupPath;
-        _StatusThread.FileName = ReponseQueue.StartFilter(72284) + DateTime.UtcNow.ToString(ReponseQueue.StartFilter(72296)) + ReponseQueue.StartFilter(72324);
+        saveFileDialog.Title = ReponseQueue.StartFilter(72206);
+        saveFileDialog.Filter = ReponseQueue.StartFilter(72240);
+        saveFileDialog.InitialDirectory = Application.StartupPath;
+        saveFileDialog.FileName = ReponseQueue.StartFilter(72284) + DateTime.UtcNow.ToString(ReponseQueue.StartFilter(72296)) + ReponseQueue.StartFilter(72324);
 
-        if (_StatusThread.ShowDialog() == DialogResult.OK && _StatusThread.FileName != ""){
+        if (saveFileDialog.ShowDialog() == DialogResult.OK && saveFileDialog.FileName != ""){
             var res = MessageBox.Show(ReponseQueue.StartFilter(72484), ReponseQueue.StartFilter(72630), MessageBoxButtons.YesNo);
             if (res == DialogResult.Yes){
-                PredicateCandidate._ObserverCandidate.TestReg(_StatusThread.FileName, true, true);
+                PredicateCandidate._ObserverCandidate.TestReg(saveFileDialog.FileName, true, true);
             }
             else{
-                PredicateCandidate._ObserverCandidate.TestReg(_StatusThread.FileName, true, false);
+                PredicateCandidate._ObserverCandidate.TestReg(saveFileDialog.FileName, true, false);
             }
         }
     }
 
     private void LogoutMock(object init, EventArgs cust){
-        // One import at a time: m_ConsumerThread cannot start again while it runs.
-        if (m_ConsumerThread.IsBusy)
+        // One import at a time: importWorker cannot start again while it runs.
+        if (importWorker.IsBusy)
             return;
-        m_ConfigurationThread.Title = ReponseQueue.StartFilter(72682);
-        m_ConfigurationThread.Filter = ReponseQueue.StartFilter(72240);
-        m_ConfigurationThread.DefaultExt = ReponseQueue.StartFilter(72716);
-        m_ConfigurationThread.InitialDirectory = Application.StartupPath;
+        openFileDialog.Title = ReponseQueue.StartFilter(72682);
+        openFileDialog.Filter = ReponseQueue.StartFilter(72240);
+        openFileDialog.DefaultExt = ReponseQueue.StartFilter(72716);
+        openFileDialog.InitialDirectory = Application.StartupPath;
 
-        // The import runs on m_ConsumerThread. Yes and No select the one-character prefix that
+        // The import runs on importWorker. Yes and No select the one-character prefix that
         // RunMock reads back.
-        if (m_ConfigurationThread.ShowDialog() == DialogResult.OK){
+        if (openFileDialog.ShowDialog() == DialogResult.OK){
             DialogResult res = MessageBox.Show(ReponseQueue.StartFilter(72726), ReponseQueue.StartFilter(72840), MessageBoxButtons.YesNo);
             if (res == DialogResult.Yes)
-                m_ConsumerThread.RunWorkerAsync(ReponseQueue.StartFilter(158) + m_ConfigurationThread.FileName);
+                importWorker.RunWorkerAsync(ReponseQueue.StartFilter(158) + openFileDialog.FileName);
             else
-                m_ConsumerThread.RunWorkerAsync(ReponseQueue.StartFilter(146) + m_ConfigurationThread.FileName);
+                importWorker.RunWorkerAsync(ReponseQueue.StartFilter(146) + openFileDialog.FileName);
         }
     }
 
     private void CheckMock(object v, EventArgs vis){
         PredicateCandidate._ObserverCandidate.ConnectReg();
-        _StrategyThread.Text = PredicateCandidate._ObserverCandidate.CollectReg();
+        countsStatusLabel.Text = PredicateCandidate._ObserverCandidate.CollectReg();
     }
 
     private void StartMock(object spec, EventArgs caller){
-        _StatusThread.Title = ReponseQueue.StartFilter(72876);
-        _StatusThread.Filter = ReponseQueue.StartFilter(72918);
-        _StatusThread.InitialDirectory = Application.StartupPath;
-        _StatusThread.FileName = ReponseQueue.StartFilter(72284) + DateTime.UtcNow.ToString(ReponseQueue.StartFilter(72296)) + ReponseQueue.StartFilter(72978);
+        saveFileDialog.Title = ReponseQueue.StartFilter(72876);
+        saveFileDialog.Filter = ReponseQueue.StartFilter(72918);
+        saveFileDialog.InitialDirectory = Application.StartupPath;
+        saveFileDialog.FileName = ReponseQueue.StartFilter(72284) + DateTime.UtcNow.ToString(ReponseQueue.StartFilter(72296)) + ReponseQueue.StartFilter(72978);
 
-        if (_StatusThread.ShowDialog() == DialogResult.OK && _StatusThread.FileName != "")
-            PredicateCandidate._ObserverCandidate.DestroyReg(_StatusThread.FileName);
+        if (saveFileDialog.ShowDialog() == DialogResult.OK && saveFileDialog.FileName != "")
+            PredicateCandidate._ObserverCandidate.DestroyReg(saveFileDialog.FileName);
     }
 
     private void CalcMock(object value, EventArgs cont){
-        m_ConfigurationThread.Title = ReponseQueue.StartFilter(73002);
-        m_ConfigurationThread.Filter = ReponseQueue.StartFilter(72918);
-        m_ConfigurationThread.DefaultExt = ReponseQueue.StartFilter(73044);
-        m_ConfigurationThread.InitialDirectory = Application.StartupPath;
+        openFileDialog.Title = ReponseQueue.StartFilter(73002);
+        openFileDialog.Filter = ReponseQueue.StartFilter(72918);
+        openFileDialog.DefaultExt = ReponseQueue.StartFilter(73044);
+        openFileDialog.InitialDirectory = Application.StartupPath;
 
-        if (m_ConfigurationThread.ShowDialog() == DialogResult.OK)
-            PredicateCandidate._ObserverCandidate.CompareReg(m_ConfigurationThread.FileName);
+        if (openFileDialog.ShowDialog() == DialogResult.OK)
+            PredicateCandidate._ObserverCandidate.CompareReg(openFileDialog.FileName);
     }
 
     /// <summary>
@@ -931,8 +931,8 @@ internal class FacadeThread : Form{
     /// through the RunWorkerCompleted handlers.
     /// </summary>
     private void RestartMock(){
-        _ExporterThread.CancelAsync();
-        m_ConsumerThread.CancelAsync();
+        startupWorker.CancelAsync();
+        importWorker.CancelAsync();
     }
 
     private void ExcludeMock(object i, EventArgs cont){
@@ -957,7 +957,7 @@ internal class FacadeThread : Form{
     /// because the timer is now on.
     /// </summary>
     private void FindMock(object sender, FormClosingEventArgs reg){
-        if (!_BaseThread.Enabled){
+        if (!closeTimer.Enabled){
             PredicateCandidate.importerCandidate.Window_Position_Main = PredicateCandidate.importerCandidate.GetRecord(this);
             PredicateCandidate.importerCandidate.Window_Position_Map = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.mapWindow);
             PredicateCandidate.importerCandidate.Window_Position_Filters = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.filtersWindow);
@@ -968,14 +968,14 @@ internal class FacadeThread : Form{
             PredicateCandidate.importerCandidate.Window_Position_Settings = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.settingsWindow);
             PredicateCandidate.importerCandidate.Window_Position_PeriodicTable = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.periodicTableWindow);
             RestartMock();
-            _BaseThread.Start();
+            closeTimer.Start();
         }
 
         // Closing goes ahead only after the startup worker has finished. Until then the close is
         // cancelled, and the timer or CalculateMock retries it.
-        if (_TemplateThread){
-            _ExporterThread.Dispose();
-            m_ConsumerThread.Dispose();
+        if (startupLoadDone){
+            startupWorker.Dispose();
+            importWorker.Dispose();
         }
         else{
             reg.Cancel = true;
@@ -987,12 +987,12 @@ internal class FacadeThread : Form{
     }
 
     /// <summary>
-    /// m_ValThread holds only the components that were given to it, which here is the close timer.
+    /// components holds only the components that were given to it, which here is the close timer.
     /// The other controls are disposed through the form's control tree.
     /// </summary>
     protected override void Dispose(bool removesetup){
-        if (removesetup && m_ValThread != null)
-            m_ValThread.Dispose();
+        if (removesetup && components != null)
+            components.Dispose();
 
         base.Dispose(removesetup);
     }
@@ -1002,449 +1002,449 @@ internal class FacadeThread : Form{
     /// calls at the end, so every control created here must be configured between them.
     /// </summary>
     private void PatchMock(){
-        m_ValThread = new System.ComponentModel.Container();
+        components = new System.ComponentModel.Container();
         System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FacadeThread));
-        _StateThread = new System.Windows.Forms.StatusStrip();
-        _StrategyThread = new System.Windows.Forms.ToolStripStatusLabel();
-        m_ParamsThread = new System.Windows.Forms.ToolStripStatusLabel();
-        m_VisitorThread = new System.Windows.Forms.ToolStripStatusLabel();
-        _DescriptorThread = new System.Windows.Forms.ToolStripProgressBar();
-        m_SystemThread = new AuthenticationThread();
-        _UtilsThread = new System.Windows.Forms.ToolStripButton();
-        definitionThread = new System.Windows.Forms.ToolStripButton();
-        _InfoThread = new System.Windows.Forms.ToolStripButton();
-        m_MapperThread = new System.Windows.Forms.ToolStripButton();
-        m_ImporterThread = new System.Windows.Forms.ToolStripButton();
-        parameterThread = new System.Windows.Forms.ToolStripButton();
-        m_MessageThread = new System.Windows.Forms.ToolStripButton();
-        _ExporterThread = new System.ComponentModel.BackgroundWorker();
-        dispatcherThread = new System.ComponentModel.BackgroundWorker();
-        m_PredicateThread = new System.Windows.Forms.Panel();
-        m_ContextThread = new System.Windows.Forms.Panel();
-        _ItemThread = new System.Windows.Forms.Label();
-        setterThread = new System.Windows.Forms.PictureBox();
-        m_ProccesorThread = new System.Windows.Forms.Label();
-        m_InstanceThread = new System.Windows.Forms.Label();
-        _FieldThread = new System.Windows.Forms.Button();
-        m_ReaderThread = new CreatorThread();
-        m_ObserverThread = new System.Windows.Forms.ToolStripMenuItem();
-        m_RefThread = new System.Windows.Forms.ToolStripMenuItem();
-        _AttrThread = new System.Windows.Forms.ToolStripMenuItem();
-        eventThread = new System.Windows.Forms.ToolStripMenuItem();
-        m_CodeThread = new System.Windows.Forms.ToolStripSeparator();
-        _ComposerThread = new System.Windows.Forms.ToolStripMenuItem();
-        _SchemaThread = new System.Windows.Forms.ToolStripMenuItem();
-        m_PublisherThread = new System.Windows.Forms.ToolStripMenuItem();
-        m_ClientThread = new System.Windows.Forms.ToolStripMenuItem();
-        accountThread = new System.Windows.Forms.ToolStripSeparator();
-        m_RulesThread = new System.Windows.Forms.ToolStripMenuItem();
-        _AlgoThread = new System.Windows.Forms.ToolStripSeparator();
-        m_ValueThread = new System.Windows.Forms.ToolStripMenuItem();
-        m_RegistryThread = new System.Windows.Forms.ToolStripSeparator();
-        _ModelThread = new System.Windows.Forms.ToolStripMenuItem();
-        _FactoryThread = new System.Windows.Forms.ToolStripMenuItem();
-        m_PoolThread = new System.Windows.Forms.ToolStripMenuItem();
-        m_ExpressionThread = new System.Windows.Forms.ToolStripMenuItem();
+        statusStrip = new System.Windows.Forms.StatusStrip();
+        countsStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
+        positionStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
+        mapStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
+        workerProgressBar = new System.Windows.Forms.ToolStripProgressBar();
+        windowsToolStrip = new AuthenticationThread();
+        mapButton = new System.Windows.Forms.ToolStripButton();
+        filtersButton = new System.Windows.Forms.ToolStripButton();
+        toolsButton = new System.Windows.Forms.ToolStripButton();
+        runsButton = new System.Windows.Forms.ToolStripButton();
+        statsButton = new System.Windows.Forms.ToolStripButton();
+        storeButton = new System.Windows.Forms.ToolStripButton();
+        periodicTableButton = new System.Windows.Forms.ToolStripButton();
+        startupWorker = new System.ComponentModel.BackgroundWorker();
+        spareWorker = new System.ComponentModel.BackgroundWorker();
+        mainPanel = new System.Windows.Forms.Panel();
+        findPanel = new System.Windows.Forms.Panel();
+        findDetailsLabel = new System.Windows.Forms.Label();
+        findPictureBox = new System.Windows.Forms.PictureBox();
+        findNameLabel = new System.Windows.Forms.Label();
+        progressLabel = new System.Windows.Forms.Label();
+        treButton = new System.Windows.Forms.Button();
+        menuStrip = new CreatorThread();
+        fileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        importMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        importFindsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        resetNodesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        importSqlSeparator = new System.Windows.Forms.ToolStripSeparator();
+        importSqlMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        exportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        exportFindsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        exportFindsWithExtrasMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        exportSqlSeparator = new System.Windows.Forms.ToolStripSeparator();
+        exportSqlMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        settingsSeparator = new System.Windows.Forms.ToolStripSeparator();
+        settingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        logOutSeparator = new System.Windows.Forms.ToolStripSeparator();
+        logOutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        helpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        aboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         m_ObjectThread = new System.Windows.Forms.Button();
-        _IssuerThread = new System.Windows.Forms.Button();
-        m_ResolverThread = new System.Windows.Forms.Button();
-        bridgeThread = new System.Windows.Forms.Label();
-        _WatcherThread = new System.Windows.Forms.Button();
-        m_ProxyThread = new System.Windows.Forms.Button();
-        // The timer is added to m_ValThread so that Dispose releases it. Its interval is not set,
+        oreButton = new System.Windows.Forms.Button();
+        captureButton = new System.Windows.Forms.Button();
+        messageLabel = new System.Windows.Forms.Label();
+        sessionTimeButton = new System.Windows.Forms.Button();
+        enmButton = new System.Windows.Forms.Button();
+        // The timer is added to components so that Dispose releases it. Its interval is not set,
         // so the default is used.
-        _BaseThread = new System.Windows.Forms.Timer(m_ValThread);
-        m_ConfigurationThread = new System.Windows.Forms.OpenFileDialog();
-        _StatusThread = new System.Windows.Forms.SaveFileDialog();
-        m_ConsumerThread = new System.ComponentModel.BackgroundWorker();
-        _StateThread.SuspendLayout();
-        m_SystemThread.SuspendLayout();
-        m_PredicateThread.SuspendLayout();
-        m_ContextThread.SuspendLayout();
-        ((System.ComponentModel.ISupportInitialize)setterThread).BeginInit();
-        m_ReaderThread.SuspendLayout();
+        closeTimer = new System.Windows.Forms.Timer(components);
+        openFileDialog = new System.Windows.Forms.OpenFileDialog();
+        saveFileDialog = new System.Windows.Forms.SaveFileDialog();
+        importWorker = new System.ComponentModel.BackgroundWorker();
+        statusStrip.SuspendLayout();
+        windowsToolStrip.SuspendLayout();
+        mainPanel.SuspendLayout();
+        findPanel.SuspendLayout();
+        ((System.ComponentModel.ISupportInitialize)findPictureBox).BeginInit();
+        menuStrip.SuspendLayout();
         SuspendLayout();
         // 
-        // _StateThread
+        // statusStrip
         // 
-        _StateThread.Items.AddRange(new System.Windows.Forms.ToolStripItem[]{
-            _StrategyThread,
-            m_ParamsThread,
-            m_VisitorThread,
-            _DescriptorThread
+        statusStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[]{
+            countsStatusLabel,
+            positionStatusLabel,
+            mapStatusLabel,
+            workerProgressBar
         });
-        _StateThread.Location = new System.Drawing.Point(0, 164);
-        _StateThread.Name = ReponseQueue.StartFilter(73062);
-        _StateThread.Size = new System.Drawing.Size(284, 22);
-        _StateThread.TabIndex = 4;
-        _StateThread.Text = ReponseQueue.StartFilter(73062);
+        statusStrip.Location = new System.Drawing.Point(0, 164);
+        statusStrip.Name = ReponseQueue.StartFilter(73062);
+        statusStrip.Size = new System.Drawing.Size(284, 22);
+        statusStrip.TabIndex = 4;
+        statusStrip.Text = ReponseQueue.StartFilter(73062);
         // 
-        // _StrategyThread
+        // countsStatusLabel
         // 
-        _StrategyThread.Name = ReponseQueue.StartFilter(73090);
-        _StrategyThread.Size = new System.Drawing.Size(0, 17);
+        countsStatusLabel.Name = ReponseQueue.StartFilter(73090);
+        countsStatusLabel.Size = new System.Drawing.Size(0, 17);
         // 
-        // m_ParamsThread
+        // positionStatusLabel
         // 
-        m_ParamsThread.Name = ReponseQueue.StartFilter(73156);
-        m_ParamsThread.Size = new System.Drawing.Size(0, 17);
+        positionStatusLabel.Name = ReponseQueue.StartFilter(73156);
+        positionStatusLabel.Size = new System.Drawing.Size(0, 17);
         // 
-        // m_VisitorThread
+        // mapStatusLabel
         // 
-        m_VisitorThread.Name = ReponseQueue.StartFilter(73224);
-        m_VisitorThread.Size = new System.Drawing.Size(0, 17);
+        mapStatusLabel.Name = ReponseQueue.StartFilter(73224);
+        mapStatusLabel.Size = new System.Drawing.Size(0, 17);
         // 
-        // _DescriptorThread
+        // workerProgressBar
         // 
-        _DescriptorThread.Name = ReponseQueue.StartFilter(73282);
-        _DescriptorThread.Size = new System.Drawing.Size(250, 16);
+        workerProgressBar.Name = ReponseQueue.StartFilter(73282);
+        workerProgressBar.Size = new System.Drawing.Size(250, 16);
         // 
-        // m_SystemThread
+        // windowsToolStrip
         // 
-        m_SystemThread.RemoveMock(true);
-        m_SystemThread.Dock = System.Windows.Forms.DockStyle.Right;
-        m_SystemThread.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
-        m_SystemThread.Items.AddRange(new System.Windows.Forms.ToolStripItem[]{
-            _UtilsThread,
-            definitionThread,
-            _InfoThread,
-            m_MapperThread,
-            m_ImporterThread,
-            parameterThread,
-            m_MessageThread
+        windowsToolStrip.RemoveMock(true);
+        windowsToolStrip.Dock = System.Windows.Forms.DockStyle.Right;
+        windowsToolStrip.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
+        windowsToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[]{
+            mapButton,
+            filtersButton,
+            toolsButton,
+            runsButton,
+            statsButton,
+            storeButton,
+            periodicTableButton
         });
-        m_SystemThread.Location = new System.Drawing.Point(252, 0);
-        m_SystemThread.Name = ReponseQueue.StartFilter(73328);
-        m_SystemThread.Size = new System.Drawing.Size(32, 164);
-        m_SystemThread.TabIndex = 5;
-        m_SystemThread.Text = ReponseQueue.StartFilter(73328);
+        windowsToolStrip.Location = new System.Drawing.Point(252, 0);
+        windowsToolStrip.Name = ReponseQueue.StartFilter(73328);
+        windowsToolStrip.Size = new System.Drawing.Size(32, 164);
+        windowsToolStrip.TabIndex = 5;
+        windowsToolStrip.Text = ReponseQueue.StartFilter(73328);
         // 
-        // _UtilsThread
+        // mapButton
         // 
-        _UtilsThread.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-        _UtilsThread.Enabled = false;
-        _UtilsThread.Image = (System.Drawing.Image)resources.GetObject(ReponseQueue.StartFilter(73352));
-        _UtilsThread.ImageTransparentColor = System.Drawing.Color.Magenta;
-        _UtilsThread.Name = ReponseQueue.StartFilter(73400);
-        _UtilsThread.Size = new System.Drawing.Size(29, 20);
-        _UtilsThread.Text = ReponseQueue.StartFilter(73436);
-        _UtilsThread.Click += ResetMock;
+        mapButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+        mapButton.Enabled = false;
+        mapButton.Image = (System.Drawing.Image)resources.GetObject(ReponseQueue.StartFilter(73352));
+        mapButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+        mapButton.Name = ReponseQueue.StartFilter(73400);
+        mapButton.Size = new System.Drawing.Size(29, 20);
+        mapButton.Text = ReponseQueue.StartFilter(73436);
+        mapButton.Click += ResetMock;
         // 
-        // definitionThread
+        // filtersButton
         // 
-        definitionThread.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-        definitionThread.Enabled = false;
-        definitionThread.Image = (System.Drawing.Image)resources.GetObject(ReponseQueue.StartFilter(73446));
-        definitionThread.ImageTransparentColor = System.Drawing.Color.Magenta;
-        definitionThread.Name = ReponseQueue.StartFilter(73494);
-        definitionThread.Size = new System.Drawing.Size(29, 20);
-        definitionThread.Text = ReponseQueue.StartFilter(73530);
-        definitionThread.Click += DeleteMock;
+        filtersButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+        filtersButton.Enabled = false;
+        filtersButton.Image = (System.Drawing.Image)resources.GetObject(ReponseQueue.StartFilter(73446));
+        filtersButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+        filtersButton.Name = ReponseQueue.StartFilter(73494);
+        filtersButton.Size = new System.Drawing.Size(29, 20);
+        filtersButton.Text = ReponseQueue.StartFilter(73530);
+        filtersButton.Click += DeleteMock;
         // 
-        // _InfoThread
+        // toolsButton
         // 
-        _InfoThread.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-        _InfoThread.Enabled = false;
-        _InfoThread.Image = (System.Drawing.Image)resources.GetObject(ReponseQueue.StartFilter(73548));
-        _InfoThread.ImageTransparentColor = System.Drawing.Color.Magenta;
-        _InfoThread.Name = ReponseQueue.StartFilter(73604);
-        _InfoThread.Size = new System.Drawing.Size(29, 20);
-        _InfoThread.Text = ReponseQueue.StartFilter(73648);
-        _InfoThread.Click += CloneMock;
+        toolsButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+        toolsButton.Enabled = false;
+        toolsButton.Image = (System.Drawing.Image)resources.GetObject(ReponseQueue.StartFilter(73548));
+        toolsButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+        toolsButton.Name = ReponseQueue.StartFilter(73604);
+        toolsButton.Size = new System.Drawing.Size(29, 20);
+        toolsButton.Text = ReponseQueue.StartFilter(73648);
+        toolsButton.Click += CloneMock;
         // 
-        // m_MapperThread
+        // runsButton
         // 
-        m_MapperThread.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-        m_MapperThread.Enabled = false;
-        m_MapperThread.Image = (System.Drawing.Image)resources.GetObject(ReponseQueue.StartFilter(73662));
-        m_MapperThread.ImageTransparentColor = System.Drawing.Color.Magenta;
-        m_MapperThread.Name = ReponseQueue.StartFilter(73710);
-        m_MapperThread.Size = new System.Drawing.Size(29, 20);
-        m_MapperThread.Text = ReponseQueue.StartFilter(73746);
-        m_MapperThread.Click += FlushMock;
+        runsButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+        runsButton.Enabled = false;
+        runsButton.Image = (System.Drawing.Image)resources.GetObject(ReponseQueue.StartFilter(73662));
+        runsButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+        runsButton.Name = ReponseQueue.StartFilter(73710);
+        runsButton.Size = new System.Drawing.Size(29, 20);
+        runsButton.Text = ReponseQueue.StartFilter(73746);
+        runsButton.Click += FlushMock;
         // 
-        // m_ImporterThread
+        // statsButton
         // 
-        m_ImporterThread.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-        m_ImporterThread.Enabled = false;
-        m_ImporterThread.Image = (System.Drawing.Image)resources.GetObject(ReponseQueue.StartFilter(73758));
-        m_ImporterThread.ImageTransparentColor = System.Drawing.Color.Magenta;
-        m_ImporterThread.Name = ReponseQueue.StartFilter(73806);
-        m_ImporterThread.Size = new System.Drawing.Size(29, 20);
-        m_ImporterThread.Text = ReponseQueue.StartFilter(73842);
-        m_ImporterThread.Click += PostMock;
+        statsButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+        statsButton.Enabled = false;
+        statsButton.Image = (System.Drawing.Image)resources.GetObject(ReponseQueue.StartFilter(73758));
+        statsButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+        statsButton.Name = ReponseQueue.StartFilter(73806);
+        statsButton.Size = new System.Drawing.Size(29, 20);
+        statsButton.Text = ReponseQueue.StartFilter(73842);
+        statsButton.Click += PostMock;
         // 
-        // parameterThread
+        // storeButton
         // 
-        parameterThread.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-        parameterThread.Enabled = false;
-        parameterThread.Image = (System.Drawing.Image)Resources.FlushRepository();
-        parameterThread.ImageTransparentColor = System.Drawing.Color.Magenta;
-        parameterThread.Name = ReponseQueue.StartFilter(73856);
-        parameterThread.Size = new System.Drawing.Size(29, 20);
-        parameterThread.Text = ReponseQueue.StartFilter(73900);
-        parameterThread.Click += SortMock;
+        storeButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+        storeButton.Enabled = false;
+        storeButton.Image = (System.Drawing.Image)Resources.FlushRepository();
+        storeButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+        storeButton.Name = ReponseQueue.StartFilter(73856);
+        storeButton.Size = new System.Drawing.Size(29, 20);
+        storeButton.Text = ReponseQueue.StartFilter(73900);
+        storeButton.Click += SortMock;
         // 
-        // m_MessageThread
+        // periodicTableButton
         // 
-        m_MessageThread.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-        m_MessageThread.Image = (System.Drawing.Image)resources.GetObject(ReponseQueue.StartFilter(73914));
-        m_MessageThread.ImageTransparentColor = System.Drawing.Color.Magenta;
-        m_MessageThread.Name = ReponseQueue.StartFilter(73986);
-        m_MessageThread.Size = new System.Drawing.Size(23, 20);
-        m_MessageThread.Text = ReponseQueue.StartFilter(73986);
+        periodicTableButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+        periodicTableButton.Image = (System.Drawing.Image)resources.GetObject(ReponseQueue.StartFilter(73914));
+        periodicTableButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+        periodicTableButton.Name = ReponseQueue.StartFilter(73986);
+        periodicTableButton.Size = new System.Drawing.Size(23, 20);
+        periodicTableButton.Text = ReponseQueue.StartFilter(73986);
         // This button is hidden, so its window is not reachable from the toolbar.
-        m_MessageThread.Visible = false;
-        m_MessageThread.Click += ValidateMock;
+        periodicTableButton.Visible = false;
+        periodicTableButton.Click += ValidateMock;
         // 
-        // _ExporterThread
+        // startupWorker
         // 
-        _ExporterThread.WorkerReportsProgress = true;
-        _ExporterThread.WorkerSupportsCancellation = true;
-        _ExporterThread.DoWork += InstantiateMock;
-        _ExporterThread.ProgressChanged += RegisterMock;
-        _ExporterThread.RunWorkerCompleted += CalculateMock;
+        startupWorker.WorkerReportsProgress = true;
+        startupWorker.WorkerSupportsCancellation = true;
+        startupWorker.DoWork += InstantiateMock;
+        startupWorker.ProgressChanged += RegisterMock;
+        startupWorker.RunWorkerCompleted += CalculateMock;
         // 
-        // dispatcherThread
+        // spareWorker
         // 
-        dispatcherThread.WorkerReportsProgress = true;
-        dispatcherThread.WorkerSupportsCancellation = true;
+        spareWorker.WorkerReportsProgress = true;
+        spareWorker.WorkerSupportsCancellation = true;
         // 
-        // m_PredicateThread
+        // mainPanel
         // 
-        m_PredicateThread.BackColor = System.Drawing.SystemColors.Window;
-        m_PredicateThread.Controls.Add(m_ContextThread);
-        m_PredicateThread.Controls.Add(m_InstanceThread);
-        m_PredicateThread.Controls.Add(_FieldThread);
-        m_PredicateThread.Controls.Add(m_ReaderThread);
-        m_PredicateThread.Controls.Add(m_ObjectThread);
-        m_PredicateThread.Controls.Add(_IssuerThread);
-        m_PredicateThread.Controls.Add(m_ResolverThread);
-        m_PredicateThread.Controls.Add(bridgeThread);
-        m_PredicateThread.Controls.Add(_WatcherThread);
-        m_PredicateThread.Controls.Add(m_ProxyThread);
-        m_PredicateThread.Dock = System.Windows.Forms.DockStyle.Fill;
-        m_PredicateThread.Location = new System.Drawing.Point(0, 0);
-        m_PredicateThread.Name = ReponseQueue.StartFilter(74046);
-        m_PredicateThread.Size = new System.Drawing.Size(252, 164);
-        m_PredicateThread.TabIndex = 13;
+        mainPanel.BackColor = System.Drawing.SystemColors.Window;
+        mainPanel.Controls.Add(findPanel);
+        mainPanel.Controls.Add(progressLabel);
+        mainPanel.Controls.Add(treButton);
+        mainPanel.Controls.Add(menuStrip);
+        mainPanel.Controls.Add(m_ObjectThread);
+        mainPanel.Controls.Add(oreButton);
+        mainPanel.Controls.Add(captureButton);
+        mainPanel.Controls.Add(messageLabel);
+        mainPanel.Controls.Add(sessionTimeButton);
+        mainPanel.Controls.Add(enmButton);
+        mainPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+        mainPanel.Location = new System.Drawing.Point(0, 0);
+        mainPanel.Name = ReponseQueue.StartFilter(74046);
+        mainPanel.Size = new System.Drawing.Size(252, 164);
+        mainPanel.TabIndex = 13;
         // 
-        // m_ContextThread
+        // findPanel
         // 
-        m_ContextThread.Controls.Add(_ItemThread);
-        m_ContextThread.Controls.Add(setterThread);
-        m_ContextThread.Controls.Add(m_ProccesorThread);
-        m_ContextThread.Location = new System.Drawing.Point(0, 50);
-        m_ContextThread.Name = ReponseQueue.StartFilter(74062);
-        m_ContextThread.Size = new System.Drawing.Size(260, 109);
-        m_ContextThread.TabIndex = 7;
+        findPanel.Controls.Add(findDetailsLabel);
+        findPanel.Controls.Add(findPictureBox);
+        findPanel.Controls.Add(findNameLabel);
+        findPanel.Location = new System.Drawing.Point(0, 50);
+        findPanel.Name = ReponseQueue.StartFilter(74062);
+        findPanel.Size = new System.Drawing.Size(260, 109);
+        findPanel.TabIndex = 7;
         // This panel starts hidden. InterruptMock shows it after a recorded find and QueryMock
         // hides it again.
-        m_ContextThread.Visible = false;
+        findPanel.Visible = false;
         // 
-        // _ItemThread
+        // findDetailsLabel
         // 
-        _ItemThread.AutoSize = true;
-        _ItemThread.Location = new System.Drawing.Point(106, 34);
-        _ItemThread.Name = ReponseQueue.StartFilter(74092);
-        _ItemThread.Size = new System.Drawing.Size(35, 13);
-        _ItemThread.TabIndex = 2;
-        _ItemThread.Text = ReponseQueue.StartFilter(63006);
+        findDetailsLabel.AutoSize = true;
+        findDetailsLabel.Location = new System.Drawing.Point(106, 34);
+        findDetailsLabel.Name = ReponseQueue.StartFilter(74092);
+        findDetailsLabel.Size = new System.Drawing.Size(35, 13);
+        findDetailsLabel.TabIndex = 2;
+        findDetailsLabel.Text = ReponseQueue.StartFilter(63006);
         // 
-        // setterThread
+        // findPictureBox
         // 
-        setterThread.Location = new System.Drawing.Point(3, 3);
-        setterThread.Name = ReponseQueue.StartFilter(74132);
-        setterThread.Size = new System.Drawing.Size(100, 100);
-        setterThread.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-        setterThread.TabIndex = 1;
-        setterThread.TabStop = false;
+        findPictureBox.Location = new System.Drawing.Point(3, 3);
+        findPictureBox.Name = ReponseQueue.StartFilter(74132);
+        findPictureBox.Size = new System.Drawing.Size(100, 100);
+        findPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+        findPictureBox.TabIndex = 1;
+        findPictureBox.TabStop = false;
         // 
-        // m_ProccesorThread
+        // findNameLabel
         // 
-        m_ProccesorThread.AutoSize = true;
-        m_ProccesorThread.Font = new System.Drawing.Font(ReponseQueue.StartFilter(74172), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-        m_ProccesorThread.Location = new System.Drawing.Point(106, 3);
-        m_ProccesorThread.Name = ReponseQueue.StartFilter(74216);
-        m_ProccesorThread.Size = new System.Drawing.Size(162, 13);
-        m_ProccesorThread.TabIndex = 0;
-        m_ProccesorThread.Text = ReponseQueue.StartFilter(74254);
+        findNameLabel.AutoSize = true;
+        findNameLabel.Font = new System.Drawing.Font(ReponseQueue.StartFilter(74172), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+        findNameLabel.Location = new System.Drawing.Point(106, 3);
+        findNameLabel.Name = ReponseQueue.StartFilter(74216);
+        findNameLabel.Size = new System.Drawing.Size(162, 13);
+        findNameLabel.TabIndex = 0;
+        findNameLabel.Text = ReponseQueue.StartFilter(74254);
         // 
-        // m_InstanceThread
+        // progressLabel
         // 
-        m_InstanceThread.AutoSize = true;
-        m_InstanceThread.Location = new System.Drawing.Point(3, 50);
-        m_InstanceThread.Name = ReponseQueue.StartFilter(74322);
-        m_InstanceThread.Size = new System.Drawing.Size(147, 13);
-        m_InstanceThread.TabIndex = 6;
-        m_InstanceThread.Text = ReponseQueue.StartFilter(74374);
-        // Shares its location with bridgeThread. AddMock and SetMock keep exactly one of the two
+        progressLabel.AutoSize = true;
+        progressLabel.Location = new System.Drawing.Point(3, 50);
+        progressLabel.Name = ReponseQueue.StartFilter(74322);
+        progressLabel.Size = new System.Drawing.Size(147, 13);
+        progressLabel.TabIndex = 6;
+        progressLabel.Text = ReponseQueue.StartFilter(74374);
+        // Shares its location with messageLabel. AddMock and SetMock keep exactly one of the two
         // visible.
-        m_InstanceThread.Visible = false;
+        progressLabel.Visible = false;
         // 
-        // _FieldThread
+        // treButton
         // 
-        _FieldThread.Enabled = false;
-        _FieldThread.ForeColor = System.Drawing.Color.HotPink;
-        _FieldThread.Location = new System.Drawing.Point(85, 27);
-        _FieldThread.Name = ReponseQueue.StartFilter(74434);
-        _FieldThread.Size = new System.Drawing.Size(40, 20);
-        _FieldThread.TabIndex = 5;
-        _FieldThread.TabStop = false;
-        _FieldThread.Text = ReponseQueue.StartFilter(74456);
-        _FieldThread.UseVisualStyleBackColor = true;
-        _FieldThread.Click += FillMock;
+        treButton.Enabled = false;
+        treButton.ForeColor = System.Drawing.Color.HotPink;
+        treButton.Location = new System.Drawing.Point(85, 27);
+        treButton.Name = ReponseQueue.StartFilter(74434);
+        treButton.Size = new System.Drawing.Size(40, 20);
+        treButton.TabIndex = 5;
+        treButton.TabStop = false;
+        treButton.Text = ReponseQueue.StartFilter(74456);
+        treButton.UseVisualStyleBackColor = true;
+        treButton.Click += FillMock;
         // 
-        // m_ReaderThread
+        // menuStrip
         // 
-        m_ReaderThread.RevertMock(true);
-        m_ReaderThread.Items.AddRange(new System.Windows.Forms.ToolStripItem[]{
-            m_ObserverThread,
-            m_PoolThread
+        menuStrip.RevertMock(true);
+        menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[]{
+            fileMenuItem,
+            helpMenuItem
         });
-        m_ReaderThread.Location = new System.Drawing.Point(0, 0);
-        m_ReaderThread.Name = ReponseQueue.StartFilter(74466);
-        m_ReaderThread.Size = new System.Drawing.Size(252, 24);
-        m_ReaderThread.TabIndex = 0;
-        m_ReaderThread.Text = ReponseQueue.StartFilter(74466);
+        menuStrip.Location = new System.Drawing.Point(0, 0);
+        menuStrip.Name = ReponseQueue.StartFilter(74466);
+        menuStrip.Size = new System.Drawing.Size(252, 24);
+        menuStrip.TabIndex = 0;
+        menuStrip.Text = ReponseQueue.StartFilter(74466);
         // 
-        // m_ObserverThread
+        // fileMenuItem
         // 
-        m_ObserverThread.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]{
-            m_RefThread,
-            _SchemaThread,
-            _AlgoThread,
-            m_ValueThread,
-            m_RegistryThread,
-            _ModelThread,
-            _FactoryThread
+        fileMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]{
+            importMenuItem,
+            exportMenuItem,
+            settingsSeparator,
+            settingsMenuItem,
+            logOutSeparator,
+            logOutMenuItem,
+            exitMenuItem
         });
-        m_ObserverThread.Name = ReponseQueue.StartFilter(74490);
-        m_ObserverThread.Size = new System.Drawing.Size(37, 20);
-        m_ObserverThread.Text = ReponseQueue.StartFilter(74536);
+        fileMenuItem.Name = ReponseQueue.StartFilter(74490);
+        fileMenuItem.Size = new System.Drawing.Size(37, 20);
+        fileMenuItem.Text = ReponseQueue.StartFilter(74536);
         // 
-        // m_RefThread
+        // importMenuItem
         // 
-        m_RefThread.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]{
-            _AttrThread,
-            eventThread,
-            m_CodeThread,
-            _ComposerThread
+        importMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]{
+            importFindsMenuItem,
+            resetNodesMenuItem,
+            importSqlSeparator,
+            importSqlMenuItem
         });
-        m_RefThread.Name = ReponseQueue.StartFilter(74548);
-        m_RefThread.Size = new System.Drawing.Size(117, 22);
-        m_RefThread.Text = ReponseQueue.StartFilter(74598);
+        importMenuItem.Name = ReponseQueue.StartFilter(74548);
+        importMenuItem.Size = new System.Drawing.Size(117, 22);
+        importMenuItem.Text = ReponseQueue.StartFilter(74598);
         // 
-        // _AttrThread
+        // importFindsMenuItem
         // 
-        _AttrThread.Name = ReponseQueue.StartFilter(74614);
-        _AttrThread.Size = new System.Drawing.Size(231, 22);
-        _AttrThread.Text = ReponseQueue.StartFilter(74678);
-        _AttrThread.Click += LogoutMock;
+        importFindsMenuItem.Name = ReponseQueue.StartFilter(74614);
+        importFindsMenuItem.Size = new System.Drawing.Size(231, 22);
+        importFindsMenuItem.Text = ReponseQueue.StartFilter(74678);
+        importFindsMenuItem.Click += LogoutMock;
         // 
-        // eventThread
+        // resetNodesMenuItem
         // 
-        eventThread.Name = ReponseQueue.StartFilter(74726);
-        eventThread.Size = new System.Drawing.Size(231, 22);
-        eventThread.Text = ReponseQueue.StartFilter(74804);
-        eventThread.Click += CheckMock;
+        resetNodesMenuItem.Name = ReponseQueue.StartFilter(74726);
+        resetNodesMenuItem.Size = new System.Drawing.Size(231, 22);
+        resetNodesMenuItem.Text = ReponseQueue.StartFilter(74804);
+        resetNodesMenuItem.Click += CheckMock;
         // 
-        // m_CodeThread
+        // importSqlSeparator
         // 
-        m_CodeThread.Name = ReponseQueue.StartFilter(74866);
-        m_CodeThread.Size = new System.Drawing.Size(228, 6);
+        importSqlSeparator.Name = ReponseQueue.StartFilter(74866);
+        importSqlSeparator.Size = new System.Drawing.Size(228, 6);
         // 
-        // _ComposerThread
+        // importSqlMenuItem
         // 
-        _ComposerThread.Name = ReponseQueue.StartFilter(74908);
-        _ComposerThread.Size = new System.Drawing.Size(231, 22);
-        _ComposerThread.Text = ReponseQueue.StartFilter(74982);
-        _ComposerThread.Click += CalcMock;
+        importSqlMenuItem.Name = ReponseQueue.StartFilter(74908);
+        importSqlMenuItem.Size = new System.Drawing.Size(231, 22);
+        importSqlMenuItem.Text = ReponseQueue.StartFilter(74982);
+        importSqlMenuItem.Click += CalcMock;
         // 
-        // _SchemaThread
+        // exportMenuItem
         // 
-        _SchemaThread.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]{
-            m_PublisherThread,
-            m_ClientThread,
-            accountThread,
-            m_RulesThread
+        exportMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]{
+            exportFindsMenuItem,
+            exportFindsWithExtrasMenuItem,
+            exportSqlSeparator,
+            exportSqlMenuItem
         });
-        _SchemaThread.Name = ReponseQueue.StartFilter(75028);
-        _SchemaThread.Size = new System.Drawing.Size(117, 22);
-        _SchemaThread.Text = ReponseQueue.StartFilter(75078);
+        exportMenuItem.Name = ReponseQueue.StartFilter(75028);
+        exportMenuItem.Size = new System.Drawing.Size(117, 22);
+        exportMenuItem.Text = ReponseQueue.StartFilter(75078);
         // 
-        // m_PublisherThread
+        // exportFindsMenuItem
         // 
-        m_PublisherThread.Name = ReponseQueue.StartFilter(75094);
-        m_PublisherThread.Size = new System.Drawing.Size(195, 22);
-        m_PublisherThread.Text = ReponseQueue.StartFilter(75162);
-        m_PublisherThread.Click += CallMock;
+        exportFindsMenuItem.Name = ReponseQueue.StartFilter(75094);
+        exportFindsMenuItem.Size = new System.Drawing.Size(195, 22);
+        exportFindsMenuItem.Text = ReponseQueue.StartFilter(75162);
+        exportFindsMenuItem.Click += CallMock;
         // 
-        // m_ClientThread
+        // exportFindsWithExtrasMenuItem
         // 
-        m_ClientThread.Name = ReponseQueue.StartFilter(75192);
-        m_ClientThread.Size = new System.Drawing.Size(195, 22);
-        m_ClientThread.Text = ReponseQueue.StartFilter(75266);
-        m_ClientThread.Click += CollectMock;
+        exportFindsWithExtrasMenuItem.Name = ReponseQueue.StartFilter(75192);
+        exportFindsWithExtrasMenuItem.Size = new System.Drawing.Size(195, 22);
+        exportFindsWithExtrasMenuItem.Text = ReponseQueue.StartFilter(75266);
+        exportFindsWithExtrasMenuItem.Click += CollectMock;
         // 
-        // accountThread
+        // exportSqlSeparator
         // 
-        accountThread.Name = ReponseQueue.StartFilter(75312);
-        accountThread.Size = new System.Drawing.Size(192, 6);
+        exportSqlSeparator.Name = ReponseQueue.StartFilter(75312);
+        exportSqlSeparator.Size = new System.Drawing.Size(192, 6);
         // 
-        // m_RulesThread
+        // exportSqlMenuItem
         // 
-        m_RulesThread.Name = ReponseQueue.StartFilter(75354);
-        m_RulesThread.Size = new System.Drawing.Size(195, 22);
-        m_RulesThread.Text = ReponseQueue.StartFilter(75428);
-        m_RulesThread.Click += StartMock;
+        exportSqlMenuItem.Name = ReponseQueue.StartFilter(75354);
+        exportSqlMenuItem.Size = new System.Drawing.Size(195, 22);
+        exportSqlMenuItem.Text = ReponseQueue.StartFilter(75428);
+        exportSqlMenuItem.Click += StartMock;
         // 
-        // _AlgoThread
+        // settingsSeparator
         // 
-        _AlgoThread.Name = ReponseQueue.StartFilter(75474);
-        _AlgoThread.Size = new System.Drawing.Size(114, 6);
+        settingsSeparator.Name = ReponseQueue.StartFilter(75474);
+        settingsSeparator.Size = new System.Drawing.Size(114, 6);
         // 
-        // m_ValueThread
+        // settingsMenuItem
         // 
-        m_ValueThread.Name = ReponseQueue.StartFilter(75514);
-        m_ValueThread.Size = new System.Drawing.Size(117, 22);
-        m_ValueThread.Text = ReponseQueue.StartFilter(75568);
-        m_ValueThread.Click += TestMock;
+        settingsMenuItem.Name = ReponseQueue.StartFilter(75514);
+        settingsMenuItem.Size = new System.Drawing.Size(117, 22);
+        settingsMenuItem.Text = ReponseQueue.StartFilter(75568);
+        settingsMenuItem.Click += TestMock;
         // 
-        // m_RegistryThread
+        // logOutSeparator
         // 
-        m_RegistryThread.Name = ReponseQueue.StartFilter(75588);
-        m_RegistryThread.Size = new System.Drawing.Size(114, 6);
+        logOutSeparator.Name = ReponseQueue.StartFilter(75588);
+        logOutSeparator.Size = new System.Drawing.Size(114, 6);
         // 
-        // _ModelThread
+        // logOutMenuItem
         // 
-        _ModelThread.Name = ReponseQueue.StartFilter(75628);
-        _ModelThread.Size = new System.Drawing.Size(117, 22);
-        _ModelThread.Text = ReponseQueue.StartFilter(75678);
-        _ModelThread.Click += ViewMock;
+        logOutMenuItem.Name = ReponseQueue.StartFilter(75628);
+        logOutMenuItem.Size = new System.Drawing.Size(117, 22);
+        logOutMenuItem.Text = ReponseQueue.StartFilter(75678);
+        logOutMenuItem.Click += ViewMock;
         // 
-        // _FactoryThread
+        // exitMenuItem
         // 
-        _FactoryThread.Name = ReponseQueue.StartFilter(75696);
-        _FactoryThread.Size = new System.Drawing.Size(117, 22);
-        _FactoryThread.Text = ReponseQueue.StartFilter(75742);
-        _FactoryThread.Click += ExcludeMock;
+        exitMenuItem.Name = ReponseQueue.StartFilter(75696);
+        exitMenuItem.Size = new System.Drawing.Size(117, 22);
+        exitMenuItem.Text = ReponseQueue.StartFilter(75742);
+        exitMenuItem.Click += ExcludeMock;
         // 
-        // m_PoolThread
+        // helpMenuItem
         // 
-        m_PoolThread.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]{
-            m_ExpressionThread
+        helpMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]{
+            aboutMenuItem
         });
-        m_PoolThread.Name = ReponseQueue.StartFilter(75754);
-        m_PoolThread.Size = new System.Drawing.Size(44, 20);
-        m_PoolThread.Text = ReponseQueue.StartFilter(75800);
+        helpMenuItem.Name = ReponseQueue.StartFilter(75754);
+        helpMenuItem.Size = new System.Drawing.Size(44, 20);
+        helpMenuItem.Text = ReponseQueue.StartFilter(75800);
         // 
-        // m_ExpressionThread
+        // aboutMenuItem
         // 
-        m_ExpressionThread.Name = ReponseQueue.StartFilter(75812);
-        m_ExpressionThread.Size = new System.Drawing.Size(107, 22);
-        m_ExpressionThread.Text = ReponseQueue.StartFilter(75860);
-        m_ExpressionThread.Click += DestroyMock;
+        aboutMenuItem.Name = ReponseQueue.StartFilter(75812);
+        aboutMenuItem.Size = new System.Drawing.Size(107, 22);
+        aboutMenuItem.Text = ReponseQueue.StartFilter(75860);
+        aboutMenuItem.Click += DestroyMock;
         // 
         // m_ObjectThread
         // 
@@ -1457,103 +1457,103 @@ internal class FacadeThread : Form{
         m_ObjectThread.UseVisualStyleBackColor = true;
         m_ObjectThread.Click += PublishMock;
         // 
-        // _IssuerThread
+        // oreButton
         // 
-        _IssuerThread.Enabled = false;
-        _IssuerThread.ForeColor = System.Drawing.Color.ForestGreen;
-        _IssuerThread.Location = new System.Drawing.Point(3, 27);
-        _IssuerThread.Name = ReponseQueue.StartFilter(75908);
-        _IssuerThread.Size = new System.Drawing.Size(40, 20);
-        _IssuerThread.TabIndex = 0;
-        _IssuerThread.TabStop = false;
-        _IssuerThread.Text = ReponseQueue.StartFilter(75930);
-        _IssuerThread.UseVisualStyleBackColor = true;
-        _IssuerThread.Click += CompareMock;
+        oreButton.Enabled = false;
+        oreButton.ForeColor = System.Drawing.Color.ForestGreen;
+        oreButton.Location = new System.Drawing.Point(3, 27);
+        oreButton.Name = ReponseQueue.StartFilter(75908);
+        oreButton.Size = new System.Drawing.Size(40, 20);
+        oreButton.TabIndex = 0;
+        oreButton.TabStop = false;
+        oreButton.Text = ReponseQueue.StartFilter(75930);
+        oreButton.UseVisualStyleBackColor = true;
+        oreButton.Click += CompareMock;
         // 
-        // m_ResolverThread
+        // captureButton
         // 
-        m_ResolverThread.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-        m_ResolverThread.Enabled = false;
-        m_ResolverThread.Location = new System.Drawing.Point(204, 27);
-        m_ResolverThread.Name = ReponseQueue.StartFilter(75940);
-        m_ResolverThread.Size = new System.Drawing.Size(45, 20);
-        m_ResolverThread.TabIndex = 1;
-        m_ResolverThread.Text = ReponseQueue.StartFilter(75964);
-        m_ResolverThread.UseVisualStyleBackColor = true;
-        m_ResolverThread.Click += ListMock;
+        captureButton.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+        captureButton.Enabled = false;
+        captureButton.Location = new System.Drawing.Point(204, 27);
+        captureButton.Name = ReponseQueue.StartFilter(75940);
+        captureButton.Size = new System.Drawing.Size(45, 20);
+        captureButton.TabIndex = 1;
+        captureButton.Text = ReponseQueue.StartFilter(75964);
+        captureButton.UseVisualStyleBackColor = true;
+        captureButton.Click += ListMock;
         // 
-        // bridgeThread
+        // messageLabel
         // 
-        bridgeThread.AutoSize = true;
-        bridgeThread.Location = new System.Drawing.Point(3, 50);
-        bridgeThread.Name = ReponseQueue.StartFilter(64726);
-        bridgeThread.Size = new System.Drawing.Size(181, 13);
-        bridgeThread.TabIndex = 3;
-        bridgeThread.Text = ReponseQueue.StartFilter(75976);
+        messageLabel.AutoSize = true;
+        messageLabel.Location = new System.Drawing.Point(3, 50);
+        messageLabel.Name = ReponseQueue.StartFilter(64726);
+        messageLabel.Size = new System.Drawing.Size(181, 13);
+        messageLabel.TabIndex = 3;
+        messageLabel.Text = ReponseQueue.StartFilter(75976);
         // 
-        // _WatcherThread
+        // sessionTimeButton
         // 
-        _WatcherThread.Location = new System.Drawing.Point(167, 27);
-        _WatcherThread.Name = ReponseQueue.StartFilter(76052);
-        _WatcherThread.Size = new System.Drawing.Size(40, 20);
-        _WatcherThread.TabIndex = 0;
-        _WatcherThread.TabStop = false;
-        _WatcherThread.Text = ReponseQueue.StartFilter(76076);
-        _WatcherThread.UseVisualStyleBackColor = true;
-        _WatcherThread.Click += DefineMock;
+        sessionTimeButton.Location = new System.Drawing.Point(167, 27);
+        sessionTimeButton.Name = ReponseQueue.StartFilter(76052);
+        sessionTimeButton.Size = new System.Drawing.Size(40, 20);
+        sessionTimeButton.TabIndex = 0;
+        sessionTimeButton.TabStop = false;
+        sessionTimeButton.Text = ReponseQueue.StartFilter(76076);
+        sessionTimeButton.UseVisualStyleBackColor = true;
+        sessionTimeButton.Click += DefineMock;
         // 
-        // m_ProxyThread
+        // enmButton
         // 
-        m_ProxyThread.Enabled = false;
-        m_ProxyThread.ForeColor = System.Drawing.Color.DodgerBlue;
-        m_ProxyThread.Location = new System.Drawing.Point(44, 27);
-        m_ProxyThread.Name = ReponseQueue.StartFilter(76086);
-        m_ProxyThread.Size = new System.Drawing.Size(40, 20);
-        m_ProxyThread.TabIndex = 0;
-        m_ProxyThread.TabStop = false;
-        m_ProxyThread.Text = ReponseQueue.StartFilter(76108);
-        m_ProxyThread.UseVisualStyleBackColor = true;
-        m_ProxyThread.Click += ConnectMock;
+        enmButton.Enabled = false;
+        enmButton.ForeColor = System.Drawing.Color.DodgerBlue;
+        enmButton.Location = new System.Drawing.Point(44, 27);
+        enmButton.Name = ReponseQueue.StartFilter(76086);
+        enmButton.Size = new System.Drawing.Size(40, 20);
+        enmButton.TabIndex = 0;
+        enmButton.TabStop = false;
+        enmButton.Text = ReponseQueue.StartFilter(76108);
+        enmButton.UseVisualStyleBackColor = true;
+        enmButton.Click += ConnectMock;
         // 
-        // _BaseThread
+        // closeTimer
         // 
-        _BaseThread.Tick += VerifyMock;
+        closeTimer.Tick += VerifyMock;
         // 
-        // m_ConsumerThread
+        // importWorker
         // 
-        m_ConsumerThread.WorkerReportsProgress = true;
-        m_ConsumerThread.WorkerSupportsCancellation = true;
-        m_ConsumerThread.DoWork += RunMock;
-        m_ConsumerThread.ProgressChanged += SetupMock;
-        m_ConsumerThread.RunWorkerCompleted += EnableMock;
+        importWorker.WorkerReportsProgress = true;
+        importWorker.WorkerSupportsCancellation = true;
+        importWorker.DoWork += RunMock;
+        importWorker.ProgressChanged += SetupMock;
+        importWorker.RunWorkerCompleted += EnableMock;
         // 
         // FacadeThread
         // 
         AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         ClientSize = new System.Drawing.Size(284, 186);
-        Controls.Add(m_PredicateThread);
-        Controls.Add(m_SystemThread);
-        Controls.Add(_StateThread);
+        Controls.Add(mainPanel);
+        Controls.Add(windowsToolStrip);
+        Controls.Add(statusStrip);
         Icon = (System.Drawing.Icon)resources.GetObject(ReponseQueue.StartFilter(56850));
-        MainMenuStrip = m_ReaderThread;
+        MainMenuStrip = menuStrip;
         Name = ReponseQueue.StartFilter(72284);
         Text = ReponseQueue.StartFilter(76118);
         // FindMock is the close gate and ReflectMock restores positions on load. Both rely on the
         // controls above being fully built.
         FormClosing += FindMock;
         Load += ReflectMock;
-        _StateThread.ResumeLayout(false);
-        _StateThread.PerformLayout();
-        m_SystemThread.ResumeLayout(false);
-        m_SystemThread.PerformLayout();
-        m_PredicateThread.ResumeLayout(false);
-        m_PredicateThread.PerformLayout();
-        m_ContextThread.ResumeLayout(false);
-        m_ContextThread.PerformLayout();
-        ((System.ComponentModel.ISupportInitialize)setterThread).EndInit();
-        m_ReaderThread.ResumeLayout(false);
-        m_ReaderThread.PerformLayout();
+        statusStrip.ResumeLayout(false);
+        statusStrip.PerformLayout();
+        windowsToolStrip.ResumeLayout(false);
+        windowsToolStrip.PerformLayout();
+        mainPanel.ResumeLayout(false);
+        mainPanel.PerformLayout();
+        findPanel.ResumeLayout(false);
+        findPanel.PerformLayout();
+        ((System.ComponentModel.ISupportInitialize)findPictureBox).EndInit();
+        menuStrip.ResumeLayout(false);
+        menuStrip.PerformLayout();
         ResumeLayout(false);
         PerformLayout();
     }

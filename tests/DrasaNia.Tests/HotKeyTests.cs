@@ -89,7 +89,7 @@ namespace DrasaNia.Tests
                 range.SetValue(PredicateCandidate.bridgeCandidate, 1);
                 WithKeyLoop(window =>
                 {
-                    var status = (Label)typeof(FacadeThread).GetField("bridgeThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
+                    var status = (Label)typeof(FacadeThread).GetField("messageLabel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
                     // No game window here: the capture reports that it has no image.
                     Assert.True(Press(window, Keys.F8, () => status.Text == ReponseQueue.StartFilter(69686)));
                 });
