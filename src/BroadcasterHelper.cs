@@ -657,11 +657,11 @@ namespace @void
                                                             // the change into Enable or Run, and the choices are
                                                             // traced.
                                                             if (clickLogin)
-                                                                ClientCandidate.configurationCandidate.LoginMock();
+                                                                ClientCandidate.configurationCandidate.RecordOreDrop();
                                                             if (clickSettings)
-                                                                ClientCandidate.configurationCandidate.MoveMock();
+                                                                ClientCandidate.configurationCandidate.RecordEnmDrop();
                                                             if (clickStop)
-                                                                ClientCandidate.configurationCandidate.StopMock();
+                                                                ClientCandidate.configurationCandidate.RecordTreDrop();
                                                             ClientCandidate._ComposerCandidate.TraceEvent(
                                                                 TraceEventType.Information, 206, DateTime.Now +
                                                                                                  ReponseQueue.StartFilter(65676) +
@@ -754,9 +754,9 @@ namespace @void
                                                 if (page.@record > 0)
                                                 {
                                                     doneSomething = true;
-                                                    // The claim is traced only when InterruptMock
+                                                    // The claim is traced only when RecordFind
                                                     // reports it was stored.
-                                                    if (ClientCandidate.configurationCandidate.InterruptMock(
+                                                    if (ClientCandidate.configurationCandidate.RecordFind(
                                                         page))
                                                         ClientCandidate._ComposerCandidate.TraceEvent(
                                                             TraceEventType.Information, 303, DateTime.Now +

@@ -12,7 +12,7 @@ namespace @void {
 /// Main logbook window. It creates and owns the map, filter, tool, run, stats, store, settings and
 /// periodic-table windows, and it drives two background workers. One worker does the startup load
 /// and the other does imports. Closing the window is a two-step handshake with those workers; see
-/// FindMock.
+/// FacadeThread_FormClosing.
 /// </summary>
 internal class FacadeThread : Form{
     internal WrapperHelper mapWindow;
@@ -30,7 +30,7 @@ internal class FacadeThread : Form{
     /// </summary>
     private int startupItemTotal;
     /// <summary>
-    /// Set only when the startup worker has completed. Until it is set, FindMock cancels every
+    /// Set only when the startup worker has completed. Until it is set, FacadeThread_FormClosing cancels every
     /// close request, so the form is never torn down while that worker is still running.
     /// </summary>
     private bool startupLoadDone;
@@ -99,7 +99,7 @@ internal class FacadeThread : Form{
 
     /// <summary>
     /// The order of the steps matters. The controls must exist before handlers can touch them. The
-    /// handlers are registered before the child windows exist, which is why CreateMock checks
+    /// handlers are registered before the child windows exist, which is why ShowLogWindow checks
     /// logWindow for null.
     /// </summary>
     internal FacadeThread(){
@@ -107,7 +107,7 @@ internal class FacadeThread : Form{
 
         // Builds every control and wires their events. Nothing below may touch a control before
         // this call.
-        PatchMock();
+        InitializeComponent();
 
         PredicateCandidate._ObserverCandidate.CountReg();
         PredicateCandidate.schemaCandidate.PrepareReg();
@@ -115,12 +115,12 @@ internal class FacadeThread : Form{
 
         // These callbacks can arrive from non-UI threads. Each handler marshals itself back
         // through BeginInvoke.
-        PredicateCandidate.bridgeCandidate.ConnectParser += CountMock;
-        PredicateCandidate.bridgeCandidate.PublishParser += WriteMock;
-        PredicateCandidate.poolCandidate.ResetPage(CreateMock);
+        PredicateCandidate.bridgeCandidate.ConnectParser += OnPositionChanged;
+        PredicateCandidate.bridgeCandidate.PublishParser += OnSubRangeChanged;
+        PredicateCandidate.poolCandidate.ResetPage(ShowLogWindow);
 
         try{
-            // A disabled close timer marks "no close in progress". FindMock relies on this to save
+            // A disabled close timer marks "no close in progress". FacadeThread_FormClosing relies on this to save
             // window positions only on the first close attempt.
             closeTimer.Enabled = false;
 
@@ -135,8 +135,8 @@ internal class FacadeThread : Form{
             mapWindow = new WrapperHelper();
             // Runs after the child windows exist, so the status text reflects the current state
             // before the toolbar is enabled.
-            VisitMock();
-            // The toolbar buttons start disabled in PatchMock. They are enabled only here, after
+            RefreshStatus();
+            // The toolbar buttons start disabled in InitializeComponent. They are enabled only here, after
             // the windows they toggle have been created, because clicking one earlier would
             // dereference a null form.
             mapButton.Enabled = true;
@@ -182,22 +182,22 @@ internal class FacadeThread : Form{
     /// Refreshes the position label from the two coordinate values. If called off the UI thread, it
     /// re-posts itself and returns so that no control is touched cross-thread.
     /// </summary>
-    private void CountMock(object task, EventArgs col){
+    private void OnPositionChanged(object task, EventArgs col){
         if (InvokeRequired){
-            BeginInvoke(new WorkerAttribute(CountMock), task, col);
+            BeginInvoke(new WorkerAttribute(OnPositionChanged), task, col);
             return;
         }
 
         positionStatusLabel.Text = PredicateCandidate.bridgeCandidate.VisitParser() + ReponseQueue.StartFilter(16392) + PredicateCandidate.bridgeCandidate.AddParser();
     }
 
-    private void WriteMock(object key, EventArgs col){
+    private void OnSubRangeChanged(object key, EventArgs col){
         if (InvokeRequired){
-            BeginInvoke(new WorkerAttribute(WriteMock), key, col);
+            BeginInvoke(new WorkerAttribute(OnSubRangeChanged), key, col);
             return;
         }
 
-        VisitMock();
+        RefreshStatus();
     }
 
     /// <summary>
@@ -205,7 +205,7 @@ internal class FacadeThread : Form{
     /// captureButton.Enabled is the "already done" marker, so later calls skip this block and
     /// rebuild only the status text.
     /// </summary>
-    private void VisitMock(){
+    private void RefreshStatus(){
         if (PredicateCandidate.bridgeCandidate.LoginParser() != 0 && !captureButton.Enabled){
             oreButton.Enabled = true;
             enmButton.Enabled = true;
@@ -223,12 +223,12 @@ internal class FacadeThread : Form{
     }
 
     /// <summary>
-    /// Shows the settings window on request. The null check covers callbacks that arrive before the
+    /// Shows the log window on request. The null check covers callbacks that arrive before the
     /// constructor has created it.
     /// </summary>
-    private void CreateMock(object key, EventArgs ord){
+    private void ShowLogWindow(object key, EventArgs ord){
         if (InvokeRequired){
-            BeginInvoke(new WorkerAttribute(CreateMock), key, ord);
+            BeginInvoke(new WorkerAttribute(ShowLogWindow), key, ord);
             return;
         }
 
@@ -244,7 +244,7 @@ internal class FacadeThread : Form{
     /// does not flash at its default place. The child windows only get positions here; they are not
     /// shown.
     /// </summary>
-    private void ReflectMock(object last, EventArgs cust){
+    private void FacadeThread_Load(object last, EventArgs cust){
         PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Main, this);
         Visible = true;
         PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Map, mapWindow);
@@ -259,11 +259,11 @@ internal class FacadeThread : Form{
 
     /// <summary>
     /// Switches the panel into progress mode by showing the bar and the count label and hiding the
-    /// result label. SetMock is the exact reverse, and each must undo what the other sets.
+    /// result label. HideProgress is the exact reverse, and each must undo what the other sets.
     /// </summary>
-    private void AddMock(){
+    private void ShowProgress(){
         if (InvokeRequired){
-            BeginInvoke(new BroadcasterAttribute(AddMock));
+            BeginInvoke(new BroadcasterAttribute(ShowProgress));
             return;
         }
 
@@ -272,9 +272,9 @@ internal class FacadeThread : Form{
         progressLabel.Visible = true;
     }
 
-    private void SetMock(){
+    private void HideProgress(){
         if (InvokeRequired){
-            BeginInvoke(new BroadcasterAttribute(SetMock));
+            BeginInvoke(new BroadcasterAttribute(HideProgress));
             return;
         }
 
@@ -284,11 +284,11 @@ internal class FacadeThread : Form{
     }
 
     /// <summary>
-    /// Runs on the startup worker's thread. It touches the UI only through AddMock, which marshals.
+    /// Runs on the startup worker's thread. It touches the UI only through ShowProgress, which marshals.
     /// The worker object is passed along so the load can report progress and see cancellation.
     /// </summary>
-    private void InstantiateMock(object setup, System.ComponentModel.DoWorkEventArgs token){
-        AddMock();
+    private void StartupWorker_DoWork(object setup, System.ComponentModel.DoWorkEventArgs token){
+        ShowProgress();
         PredicateCandidate._ObserverCandidate.SetReg(startupWorker);
     }
 
@@ -297,9 +297,9 @@ internal class FacadeThread : Form{
     /// report is taken as the total. For example, a first report of 200 and a later report of 50
     /// show 150 of 200. Any non-int UserState throws here.
     /// </summary>
-    private void RegisterMock(object item, ProgressChangedEventArgs cfg){
+    private void StartupWorker_ProgressChanged(object item, ProgressChangedEventArgs cfg){
         if (InvokeRequired){
-            BeginInvoke(new AdvisorAttribute(RegisterMock), item, cfg);
+            BeginInvoke(new AdvisorAttribute(StartupWorker_ProgressChanged), item, cfg);
             return;
         }
 
@@ -316,10 +316,10 @@ internal class FacadeThread : Form{
     /// RunWorkerCompleted is raised on the thread that started the worker, which is the UI thread
     /// in the constructor, so there is no marshaling here.
     /// </summary>
-    private void CalculateMock(object i, System.ComponentModel.RunWorkerCompletedEventArgs selection){
+    private void StartupWorker_RunWorkerCompleted(object i, System.ComponentModel.RunWorkerCompletedEventArgs selection){
         if (!selection.Cancelled){
             try{
-                SetMock();
+                HideProgress();
                 countsStatusLabel.Text = PredicateCandidate._ObserverCandidate.CollectReg();
             }
             catch (Exception ex){
@@ -328,33 +328,33 @@ internal class FacadeThread : Form{
         }
 
         // This is set whether or not the worker was cancelled, so that the pending close in
-        // FindMock is no longer refused.
+        // FacadeThread_FormClosing is no longer refused.
         startupLoadDone = true;
-        // A cancelled run means FindMock cancelled it during shutdown. The close is therefore
+        // A cancelled run means FacadeThread_FormClosing cancelled it during shutdown. The close is therefore
         // repeated here through the form reference held by ClientCandidate.
         if (selection.Cancelled)
             ClientCandidate.configurationCandidate.Close();
     }
 
     /// <summary>
-    /// The argument is built by LogoutMock. Its first character is a one-character flag and the
+    /// The argument is built by ImportFindsMenuItem_Click. Its first character is a one-character flag and the
     /// rest is the file path. The flag is compared with the same string used there, so both sides
     /// must stay in step. An empty or null argument throws here.
     /// </summary>
-    private void RunMock(object reference, System.ComponentModel.DoWorkEventArgs cust){
-        AddMock();
+    private void ImportWorker_DoWork(object reference, System.ComponentModel.DoWorkEventArgs cust){
+        ShowProgress();
         string src = ((string)cust.Argument).Substring(1);
         bool login = ((string)cust.Argument).Substring(0, 1) == ReponseQueue.StartFilter(158);
         PredicateCandidate._ObserverCandidate.ListReg(importWorker, src, login);
     }
 
     /// <summary>
-    /// Import progress. This shows only the percentage, unlike RegisterMock, which shows item
+    /// Import progress. This shows only the percentage, unlike StartupWorker_ProgressChanged, which shows item
     /// counts.
     /// </summary>
-    private void SetupMock(object param, ProgressChangedEventArgs visitor){
+    private void ImportWorker_ProgressChanged(object param, ProgressChangedEventArgs visitor){
         if (InvokeRequired){
-            BeginInvoke(new AdvisorAttribute(SetupMock), param, visitor);
+            BeginInvoke(new AdvisorAttribute(ImportWorker_ProgressChanged), param, visitor);
             return;
         }
 
@@ -363,13 +363,13 @@ internal class FacadeThread : Form{
     }
 
     /// <summary>
-    /// Unlike CalculateMock, this does not set startupLoadDone, so a finished import never unblocks
+    /// Unlike StartupWorker_RunWorkerCompleted, this does not set startupLoadDone, so a finished import never unblocks
     /// closing.
     /// </summary>
-    private void EnableMock(object res, System.ComponentModel.RunWorkerCompletedEventArgs vis){
+    private void ImportWorker_RunWorkerCompleted(object res, System.ComponentModel.RunWorkerCompletedEventArgs vis){
         if (!vis.Cancelled){
             try{
-                SetMock();
+                HideProgress();
                 countsStatusLabel.Text = PredicateCandidate._ObserverCandidate.CollectReg();
             }
             catch (Exception ex){
@@ -381,10 +381,10 @@ internal class FacadeThread : Form{
     /// <summary>
     /// Captures the screen and classifies it. _Policy selects the outcome: 0 tries to record a
     /// find, 2 to 6 save the capture to the error folder under year, month and day subfolders, 7
-    /// warns, 8 is the code that InterruptMock assigns when it returns -1, and anything else falls
+    /// warns, 8 is the code that RecordFind assigns when it returns -1, and anything else falls
     /// to default. Each failure outcome is spoken only when the matching voice option is on.
     /// </summary>
-    private void QueryMock(){
+    private void CaptureAndRecord(){
         try{
             Page configuration = new Page{
                 m_Iterator = RequestThread.ReadQueue()
@@ -392,16 +392,16 @@ internal class FacadeThread : Form{
 
             configuration = ValHelper.DisableQueue(configuration);
 
-            // The result panel is hidden before each new capture. InterruptMock shows it again
+            // The result panel is hidden before each new capture. RecordFind shows it again
             // only when a find was recorded, so a stale result never stays on screen.
             findPanel.Visible = false;
             switch (configuration._Policy){
                 case 0:
                 {
                     // Case 0 writes its own failure text only when the find was not recorded. On
-                    // success, InterruptMock has already filled the result panel. When it sets
+                    // success, RecordFind has already filled the result panel. When it sets
                     // policy 8, that case's text is shown instead.
-                    if (!InterruptMock(configuration)){
+                    if (!RecordFind(configuration)){
                         if (configuration._Policy == 8)
                             goto case 8;
                         messageLabel.Text = ReponseQueue.StartFilter(69640);
@@ -473,9 +473,9 @@ internal class FacadeThread : Form{
     /// getter and its own cost table, indexed by the active tool set. Player_ActiveToolSet must be
     /// a valid index into that table.
     /// </summary>
-    public void LoginMock(){
+    public void RecordOreDrop(){
         if (InvokeRequired){
-            BeginInvoke(new BroadcasterAttribute(LoginMock));
+            BeginInvoke(new BroadcasterAttribute(RecordOreDrop));
             return;
         }
 
@@ -503,9 +503,9 @@ internal class FacadeThread : Form{
         }
     }
 
-    public void MoveMock(){
+    public void RecordEnmDrop(){
         if (InvokeRequired){
-            BeginInvoke(new BroadcasterAttribute(MoveMock));
+            BeginInvoke(new BroadcasterAttribute(RecordEnmDrop));
             return;
         }
 
@@ -530,9 +530,9 @@ internal class FacadeThread : Form{
         }
     }
 
-    public void StopMock(){
+    public void RecordTreDrop(){
         if (InvokeRequired){
-            BeginInvoke(new BroadcasterAttribute(StopMock));
+            BeginInvoke(new BroadcasterAttribute(RecordTreDrop));
             return;
         }
 
@@ -561,9 +561,9 @@ internal class FacadeThread : Form{
     /// This shows a confirmation with ServiceNotification so it appears even when the form is not
     /// in front. The call runs only on OK.
     /// </summary>
-    public void ForgotMock(){
+    public void UpdateSessionTime(){
         if (InvokeRequired){
-            BeginInvoke(new BroadcasterAttribute(ForgotMock));
+            BeginInvoke(new BroadcasterAttribute(UpdateSessionTime));
             return;
         }
 
@@ -576,14 +576,14 @@ internal class FacadeThread : Form{
         }
     }
 
-    public void CustomizeMock(){
+    public void CaptureFind(){
         if (InvokeRequired){
-            BeginInvoke(new BroadcasterAttribute(CustomizeMock));
+            BeginInvoke(new BroadcasterAttribute(CaptureFind));
             return;
         }
 
         if (PredicateCandidate.bridgeCandidate.LoginParser() > 0)
-            QueryMock();
+            CaptureAndRecord();
     }
 
     public void GetMock(){
@@ -601,11 +601,11 @@ internal class FacadeThread : Form{
     /// is already disposed, the error is logged and the method returns false, which counts as "not
     /// recorded".
     /// </summary>
-    internal bool InterruptMock(Page config){
+    internal bool RecordFind(Page config){
         if (InvokeRequired){
             bool res = false;
             try{
-                res = (bool)Invoke(new InitializerAttribute(InterruptMock), config);
+                res = (bool)Invoke(new InitializerAttribute(RecordFind), config);
             }
             catch (ObjectDisposedException ex){
                 PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(71842), ex);
@@ -713,7 +713,7 @@ internal class FacadeThread : Form{
     /// The next seven handlers toggle their window. A hidden window is shown and repainted at once,
     /// and a visible one is hidden rather than closed, so the instance stays usable.
     /// </summary>
-    private void ResetMock(object v, EventArgs pred){
+    private void MapButton_Click(object v, EventArgs pred){
         if (!mapWindow.Visible){
             mapWindow.Show();
             mapWindow.Invalidate();
@@ -724,7 +724,7 @@ internal class FacadeThread : Form{
         }
     }
 
-    private void DeleteMock(object param, EventArgs counter){
+    private void FiltersButton_Click(object param, EventArgs counter){
         if (!filtersWindow.Visible){
             filtersWindow.Show();
             filtersWindow.Invalidate();
@@ -735,7 +735,7 @@ internal class FacadeThread : Form{
         }
     }
 
-    private void CloneMock(object first, EventArgs cont){
+    private void ToolsButton_Click(object first, EventArgs cont){
         if (!toolsWindow.Visible){
             toolsWindow.Show();
             toolsWindow.Invalidate();
@@ -746,7 +746,7 @@ internal class FacadeThread : Form{
         }
     }
 
-    private void FlushMock(object spec, EventArgs ivk){
+    private void RunsButton_Click(object spec, EventArgs ivk){
         if (!runsWindow.Visible){
             runsWindow.Show();
             runsWindow.Invalidate();
@@ -757,7 +757,7 @@ internal class FacadeThread : Form{
         }
     }
 
-    private void PostMock(object res, EventArgs col){
+    private void StatsButton_Click(object res, EventArgs col){
         if (!statsWindow.Visible){
             statsWindow.Show();
             statsWindow.Invalidate();
@@ -768,7 +768,7 @@ internal class FacadeThread : Form{
         }
     }
 
-    private void SortMock(object last, EventArgs pol){
+    private void StoreButton_Click(object last, EventArgs pol){
         if (!storeWindow.Visible){
             storeWindow.Show();
             storeWindow.Invalidate();
@@ -779,7 +779,7 @@ internal class FacadeThread : Form{
         }
     }
 
-    private void ValidateMock(object i, EventArgs counter){
+    private void PeriodicTableButton_Click(object i, EventArgs counter){
         if (!periodicTableWindow.Visible){
             periodicTableWindow.Show();
             periodicTableWindow.Invalidate();
@@ -790,7 +790,7 @@ internal class FacadeThread : Form{
         }
     }
 
-    private void TestMock(object item, EventArgs cont){
+    private void SettingsMenuItem_Click(object item, EventArgs cont){
         if (!settingsWindow.Visible){
             settingsWindow.Show();
             settingsWindow.Invalidate();
@@ -804,37 +804,37 @@ internal class FacadeThread : Form{
     /// <summary>
     /// Opens a fresh modal window on every click. It blocks this form until that window is closed.
     /// </summary>
-    private void DestroyMock(object def, EventArgs selection){
+    private void AboutMenuItem_Click(object def, EventArgs selection){
         using (InvocationHelper mapperThread = new InvocationHelper())
             mapperThread.ShowDialog();
     }
 
-    private void ListMock(object setup, EventArgs pred){
+    private void CaptureButton_Click(object setup, EventArgs pred){
         if (PredicateCandidate.bridgeCandidate.LoginParser() > 0)
-            CustomizeMock();
+            CaptureFind();
     }
 
     /// <summary>
     /// After each action, focus goes back to captureButton so that the keyboard default stays on
     /// that button.
     /// </summary>
-    private void CompareMock(object init, EventArgs pred){
-        LoginMock();
+    private void OreButton_Click(object init, EventArgs pred){
+        RecordOreDrop();
         captureButton.Focus();
     }
 
-    private void ConnectMock(object i, EventArgs visitor){
-        MoveMock();
+    private void EnmButton_Click(object i, EventArgs visitor){
+        RecordEnmDrop();
         captureButton.Focus();
     }
 
-    private void FillMock(object def, EventArgs result){
-        StopMock();
+    private void TreButton_Click(object def, EventArgs result){
+        RecordTreDrop();
         captureButton.Focus();
     }
 
-    private void DefineMock(object instance, EventArgs second){
-        ForgotMock();
+    private void SessionTimeButton_Click(object instance, EventArgs second){
+        UpdateSessionTime();
         captureButton.Focus();
     }
 
@@ -844,10 +844,10 @@ internal class FacadeThread : Form{
     }
 
     /// <summary>
-    /// CallMock and CollectMock share the dialog and differ only in the second TestReg argument,
+    /// ExportFindsMenuItem_Click and ExportFindsWithExtrasMenuItem_Click share the dialog and differ only in the second TestReg argument,
     /// which is false here and true there. The Yes/No answer becomes the third argument.
     /// </summary>
-    private void CallMock(object spec, EventArgs second){
+    private void ExportFindsMenuItem_Click(object spec, EventArgs second){
         saveFileDialog.Title = ReponseQueue.StartFilter(72206);
         saveFileDialog.Filter = ReponseQueue.StartFilter(72240);
         saveFileDialog.InitialDirectory = Application.StartupPath;
@@ -864,7 +864,7 @@ internal class FacadeThread : Form{
         }
     }
 
-    private void CollectMock(object def, EventArgs counter){
+    private void ExportFindsWithExtrasMenuItem_Click(object def, EventArgs counter){
         saveFileDialog.Title = ReponseQueue.StartFilter(72206);
         saveFileDialog.Filter = ReponseQueue.StartFilter(72240);
         saveFileDialog.InitialDirectory = Application.StartupPath;
@@ -881,7 +881,7 @@ internal class FacadeThread : Form{
         }
     }
 
-    private void LogoutMock(object init, EventArgs cust){
+    private void ImportFindsMenuItem_Click(object init, EventArgs cust){
         // One import at a time: importWorker cannot start again while it runs.
         if (importWorker.IsBusy)
             return;
@@ -891,7 +891,7 @@ internal class FacadeThread : Form{
         openFileDialog.InitialDirectory = Application.StartupPath;
 
         // The import runs on importWorker. Yes and No select the one-character prefix that
-        // RunMock reads back.
+        // ImportWorker_DoWork reads back.
         if (openFileDialog.ShowDialog() == DialogResult.OK){
             DialogResult res = MessageBox.Show(ReponseQueue.StartFilter(72726), ReponseQueue.StartFilter(72840), MessageBoxButtons.YesNo);
             if (res == DialogResult.Yes)
@@ -901,12 +901,12 @@ internal class FacadeThread : Form{
         }
     }
 
-    private void CheckMock(object v, EventArgs vis){
+    private void ResetNodesMenuItem_Click(object v, EventArgs vis){
         PredicateCandidate._ObserverCandidate.ConnectReg();
         countsStatusLabel.Text = PredicateCandidate._ObserverCandidate.CollectReg();
     }
 
-    private void StartMock(object spec, EventArgs caller){
+    private void ExportSqlMenuItem_Click(object spec, EventArgs caller){
         saveFileDialog.Title = ReponseQueue.StartFilter(72876);
         saveFileDialog.Filter = ReponseQueue.StartFilter(72918);
         saveFileDialog.InitialDirectory = Application.StartupPath;
@@ -916,7 +916,7 @@ internal class FacadeThread : Form{
             PredicateCandidate._ObserverCandidate.DestroyReg(saveFileDialog.FileName);
     }
 
-    private void CalcMock(object value, EventArgs cont){
+    private void ImportSqlMenuItem_Click(object value, EventArgs cont){
         openFileDialog.Title = ReponseQueue.StartFilter(73002);
         openFileDialog.Filter = ReponseQueue.StartFilter(72918);
         openFileDialog.DefaultExt = ReponseQueue.StartFilter(73044);
@@ -930,12 +930,12 @@ internal class FacadeThread : Form{
     /// Only asks the workers to stop. They must poll for cancellation, and completion arrives later
     /// through the RunWorkerCompleted handlers.
     /// </summary>
-    private void RestartMock(){
+    private void CancelWorkers(){
         startupWorker.CancelAsync();
         importWorker.CancelAsync();
     }
 
-    private void ExcludeMock(object i, EventArgs cont){
+    private void ExitMenuItem_Click(object i, EventArgs cont){
         Close();
     }
 
@@ -943,7 +943,7 @@ internal class FacadeThread : Form{
     /// Clears the stored login and auto-login, and sets m_StatusCandidate before closing. The flag
     /// is therefore in place before any closing logic runs.
     /// </summary>
-    private void ViewMock(object def, EventArgs pol){
+    private void LogOutMenuItem_Click(object def, EventArgs pol){
         PredicateCandidate.importerCandidate.Login_UserName = "";
         PredicateCandidate.importerCandidate.Login_Password = "";
         PredicateCandidate.importerCandidate.Login_AutoLog = false;
@@ -956,7 +956,7 @@ internal class FacadeThread : Form{
     /// to stop and starts the timer, whose tick calls Close again. Later attempts skip the save
     /// because the timer is now on.
     /// </summary>
-    private void FindMock(object sender, FormClosingEventArgs reg){
+    private void FacadeThread_FormClosing(object sender, FormClosingEventArgs reg){
         if (!closeTimer.Enabled){
             PredicateCandidate.importerCandidate.Window_Position_Main = PredicateCandidate.importerCandidate.GetRecord(this);
             PredicateCandidate.importerCandidate.Window_Position_Map = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.mapWindow);
@@ -967,12 +967,12 @@ internal class FacadeThread : Form{
             PredicateCandidate.importerCandidate.Window_Position_Store = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.storeWindow);
             PredicateCandidate.importerCandidate.Window_Position_Settings = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.settingsWindow);
             PredicateCandidate.importerCandidate.Window_Position_PeriodicTable = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.periodicTableWindow);
-            RestartMock();
+            CancelWorkers();
             closeTimer.Start();
         }
 
         // Closing goes ahead only after the startup worker has finished. Until then the close is
-        // cancelled, and the timer or CalculateMock retries it.
+        // cancelled, and the timer or StartupWorker_RunWorkerCompleted retries it.
         if (startupLoadDone){
             startupWorker.Dispose();
             importWorker.Dispose();
@@ -982,7 +982,7 @@ internal class FacadeThread : Form{
         }
     }
 
-    private void VerifyMock(object reference, EventArgs pred){
+    private void CloseTimer_Tick(object reference, EventArgs pred){
         Close();
     }
 
@@ -1001,7 +1001,7 @@ internal class FacadeThread : Form{
     /// Designer layout. SuspendLayout and BeginInit are paired with the ResumeLayout and EndInit
     /// calls at the end, so every control created here must be configured between them.
     /// </summary>
-    private void PatchMock(){
+    private void InitializeComponent(){
         components = new System.ComponentModel.Container();
         System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FacadeThread));
         statusStrip = new System.Windows.Forms.StatusStrip();
@@ -1128,7 +1128,7 @@ internal class FacadeThread : Form{
         mapButton.Name = ReponseQueue.StartFilter(73400);
         mapButton.Size = new System.Drawing.Size(29, 20);
         mapButton.Text = ReponseQueue.StartFilter(73436);
-        mapButton.Click += ResetMock;
+        mapButton.Click += MapButton_Click;
         // 
         // filtersButton
         // 
@@ -1139,7 +1139,7 @@ internal class FacadeThread : Form{
         filtersButton.Name = ReponseQueue.StartFilter(73494);
         filtersButton.Size = new System.Drawing.Size(29, 20);
         filtersButton.Text = ReponseQueue.StartFilter(73530);
-        filtersButton.Click += DeleteMock;
+        filtersButton.Click += FiltersButton_Click;
         // 
         // toolsButton
         // 
@@ -1150,7 +1150,7 @@ internal class FacadeThread : Form{
         toolsButton.Name = ReponseQueue.StartFilter(73604);
         toolsButton.Size = new System.Drawing.Size(29, 20);
         toolsButton.Text = ReponseQueue.StartFilter(73648);
-        toolsButton.Click += CloneMock;
+        toolsButton.Click += ToolsButton_Click;
         // 
         // runsButton
         // 
@@ -1161,7 +1161,7 @@ internal class FacadeThread : Form{
         runsButton.Name = ReponseQueue.StartFilter(73710);
         runsButton.Size = new System.Drawing.Size(29, 20);
         runsButton.Text = ReponseQueue.StartFilter(73746);
-        runsButton.Click += FlushMock;
+        runsButton.Click += RunsButton_Click;
         // 
         // statsButton
         // 
@@ -1172,7 +1172,7 @@ internal class FacadeThread : Form{
         statsButton.Name = ReponseQueue.StartFilter(73806);
         statsButton.Size = new System.Drawing.Size(29, 20);
         statsButton.Text = ReponseQueue.StartFilter(73842);
-        statsButton.Click += PostMock;
+        statsButton.Click += StatsButton_Click;
         // 
         // storeButton
         // 
@@ -1183,7 +1183,7 @@ internal class FacadeThread : Form{
         storeButton.Name = ReponseQueue.StartFilter(73856);
         storeButton.Size = new System.Drawing.Size(29, 20);
         storeButton.Text = ReponseQueue.StartFilter(73900);
-        storeButton.Click += SortMock;
+        storeButton.Click += StoreButton_Click;
         // 
         // periodicTableButton
         // 
@@ -1195,15 +1195,15 @@ internal class FacadeThread : Form{
         periodicTableButton.Text = ReponseQueue.StartFilter(73986);
         // This button is hidden, so its window is not reachable from the toolbar.
         periodicTableButton.Visible = false;
-        periodicTableButton.Click += ValidateMock;
+        periodicTableButton.Click += PeriodicTableButton_Click;
         // 
         // startupWorker
         // 
         startupWorker.WorkerReportsProgress = true;
         startupWorker.WorkerSupportsCancellation = true;
-        startupWorker.DoWork += InstantiateMock;
-        startupWorker.ProgressChanged += RegisterMock;
-        startupWorker.RunWorkerCompleted += CalculateMock;
+        startupWorker.DoWork += StartupWorker_DoWork;
+        startupWorker.ProgressChanged += StartupWorker_ProgressChanged;
+        startupWorker.RunWorkerCompleted += StartupWorker_RunWorkerCompleted;
         // 
         // spareWorker
         // 
@@ -1238,7 +1238,7 @@ internal class FacadeThread : Form{
         findPanel.Name = ReponseQueue.StartFilter(74062);
         findPanel.Size = new System.Drawing.Size(260, 109);
         findPanel.TabIndex = 7;
-        // This panel starts hidden. InterruptMock shows it after a recorded find and QueryMock
+        // This panel starts hidden. RecordFind shows it after a recorded find and CaptureAndRecord
         // hides it again.
         findPanel.Visible = false;
         // 
@@ -1278,7 +1278,7 @@ internal class FacadeThread : Form{
         progressLabel.Size = new System.Drawing.Size(147, 13);
         progressLabel.TabIndex = 6;
         progressLabel.Text = ReponseQueue.StartFilter(74374);
-        // Shares its location with messageLabel. AddMock and SetMock keep exactly one of the two
+        // Shares its location with messageLabel. ShowProgress and HideProgress keep exactly one of the two
         // visible.
         progressLabel.Visible = false;
         // 
@@ -1293,7 +1293,7 @@ internal class FacadeThread : Form{
         treButton.TabStop = false;
         treButton.Text = ReponseQueue.StartFilter(74456);
         treButton.UseVisualStyleBackColor = true;
-        treButton.Click += FillMock;
+        treButton.Click += TreButton_Click;
         // 
         // menuStrip
         // 
@@ -1340,14 +1340,14 @@ internal class FacadeThread : Form{
         importFindsMenuItem.Name = ReponseQueue.StartFilter(74614);
         importFindsMenuItem.Size = new System.Drawing.Size(231, 22);
         importFindsMenuItem.Text = ReponseQueue.StartFilter(74678);
-        importFindsMenuItem.Click += LogoutMock;
+        importFindsMenuItem.Click += ImportFindsMenuItem_Click;
         // 
         // resetNodesMenuItem
         // 
         resetNodesMenuItem.Name = ReponseQueue.StartFilter(74726);
         resetNodesMenuItem.Size = new System.Drawing.Size(231, 22);
         resetNodesMenuItem.Text = ReponseQueue.StartFilter(74804);
-        resetNodesMenuItem.Click += CheckMock;
+        resetNodesMenuItem.Click += ResetNodesMenuItem_Click;
         // 
         // importSqlSeparator
         // 
@@ -1359,7 +1359,7 @@ internal class FacadeThread : Form{
         importSqlMenuItem.Name = ReponseQueue.StartFilter(74908);
         importSqlMenuItem.Size = new System.Drawing.Size(231, 22);
         importSqlMenuItem.Text = ReponseQueue.StartFilter(74982);
-        importSqlMenuItem.Click += CalcMock;
+        importSqlMenuItem.Click += ImportSqlMenuItem_Click;
         // 
         // exportMenuItem
         // 
@@ -1378,14 +1378,14 @@ internal class FacadeThread : Form{
         exportFindsMenuItem.Name = ReponseQueue.StartFilter(75094);
         exportFindsMenuItem.Size = new System.Drawing.Size(195, 22);
         exportFindsMenuItem.Text = ReponseQueue.StartFilter(75162);
-        exportFindsMenuItem.Click += CallMock;
+        exportFindsMenuItem.Click += ExportFindsMenuItem_Click;
         // 
         // exportFindsWithExtrasMenuItem
         // 
         exportFindsWithExtrasMenuItem.Name = ReponseQueue.StartFilter(75192);
         exportFindsWithExtrasMenuItem.Size = new System.Drawing.Size(195, 22);
         exportFindsWithExtrasMenuItem.Text = ReponseQueue.StartFilter(75266);
-        exportFindsWithExtrasMenuItem.Click += CollectMock;
+        exportFindsWithExtrasMenuItem.Click += ExportFindsWithExtrasMenuItem_Click;
         // 
         // exportSqlSeparator
         // 
@@ -1397,7 +1397,7 @@ internal class FacadeThread : Form{
         exportSqlMenuItem.Name = ReponseQueue.StartFilter(75354);
         exportSqlMenuItem.Size = new System.Drawing.Size(195, 22);
         exportSqlMenuItem.Text = ReponseQueue.StartFilter(75428);
-        exportSqlMenuItem.Click += StartMock;
+        exportSqlMenuItem.Click += ExportSqlMenuItem_Click;
         // 
         // settingsSeparator
         // 
@@ -1409,7 +1409,7 @@ internal class FacadeThread : Form{
         settingsMenuItem.Name = ReponseQueue.StartFilter(75514);
         settingsMenuItem.Size = new System.Drawing.Size(117, 22);
         settingsMenuItem.Text = ReponseQueue.StartFilter(75568);
-        settingsMenuItem.Click += TestMock;
+        settingsMenuItem.Click += SettingsMenuItem_Click;
         // 
         // logOutSeparator
         // 
@@ -1421,14 +1421,14 @@ internal class FacadeThread : Form{
         logOutMenuItem.Name = ReponseQueue.StartFilter(75628);
         logOutMenuItem.Size = new System.Drawing.Size(117, 22);
         logOutMenuItem.Text = ReponseQueue.StartFilter(75678);
-        logOutMenuItem.Click += ViewMock;
+        logOutMenuItem.Click += LogOutMenuItem_Click;
         // 
         // exitMenuItem
         // 
         exitMenuItem.Name = ReponseQueue.StartFilter(75696);
         exitMenuItem.Size = new System.Drawing.Size(117, 22);
         exitMenuItem.Text = ReponseQueue.StartFilter(75742);
-        exitMenuItem.Click += ExcludeMock;
+        exitMenuItem.Click += ExitMenuItem_Click;
         // 
         // helpMenuItem
         // 
@@ -1444,7 +1444,7 @@ internal class FacadeThread : Form{
         aboutMenuItem.Name = ReponseQueue.StartFilter(75812);
         aboutMenuItem.Size = new System.Drawing.Size(107, 22);
         aboutMenuItem.Text = ReponseQueue.StartFilter(75860);
-        aboutMenuItem.Click += DestroyMock;
+        aboutMenuItem.Click += AboutMenuItem_Click;
         // 
         // m_ObjectThread
         // 
@@ -1468,7 +1468,7 @@ internal class FacadeThread : Form{
         oreButton.TabStop = false;
         oreButton.Text = ReponseQueue.StartFilter(75930);
         oreButton.UseVisualStyleBackColor = true;
-        oreButton.Click += CompareMock;
+        oreButton.Click += OreButton_Click;
         // 
         // captureButton
         // 
@@ -1480,7 +1480,7 @@ internal class FacadeThread : Form{
         captureButton.TabIndex = 1;
         captureButton.Text = ReponseQueue.StartFilter(75964);
         captureButton.UseVisualStyleBackColor = true;
-        captureButton.Click += ListMock;
+        captureButton.Click += CaptureButton_Click;
         // 
         // messageLabel
         // 
@@ -1500,7 +1500,7 @@ internal class FacadeThread : Form{
         sessionTimeButton.TabStop = false;
         sessionTimeButton.Text = ReponseQueue.StartFilter(76076);
         sessionTimeButton.UseVisualStyleBackColor = true;
-        sessionTimeButton.Click += DefineMock;
+        sessionTimeButton.Click += SessionTimeButton_Click;
         // 
         // enmButton
         // 
@@ -1513,19 +1513,19 @@ internal class FacadeThread : Form{
         enmButton.TabStop = false;
         enmButton.Text = ReponseQueue.StartFilter(76108);
         enmButton.UseVisualStyleBackColor = true;
-        enmButton.Click += ConnectMock;
+        enmButton.Click += EnmButton_Click;
         // 
         // closeTimer
         // 
-        closeTimer.Tick += VerifyMock;
+        closeTimer.Tick += CloseTimer_Tick;
         // 
         // importWorker
         // 
         importWorker.WorkerReportsProgress = true;
         importWorker.WorkerSupportsCancellation = true;
-        importWorker.DoWork += RunMock;
-        importWorker.ProgressChanged += SetupMock;
-        importWorker.RunWorkerCompleted += EnableMock;
+        importWorker.DoWork += ImportWorker_DoWork;
+        importWorker.ProgressChanged += ImportWorker_ProgressChanged;
+        importWorker.RunWorkerCompleted += ImportWorker_RunWorkerCompleted;
         // 
         // FacadeThread
         // 
@@ -1539,10 +1539,10 @@ internal class FacadeThread : Form{
         MainMenuStrip = menuStrip;
         Name = ReponseQueue.StartFilter(72284);
         Text = ReponseQueue.StartFilter(76118);
-        // FindMock is the close gate and ReflectMock restores positions on load. Both rely on the
+        // FacadeThread_FormClosing is the close gate and FacadeThread_Load restores positions on load. Both rely on the
         // controls above being fully built.
-        FormClosing += FindMock;
-        Load += ReflectMock;
+        FormClosing += FacadeThread_FormClosing;
+        Load += FacadeThread_Load;
         statusStrip.ResumeLayout(false);
         statusStrip.PerformLayout();
         windowsToolStrip.ResumeLayout(false);

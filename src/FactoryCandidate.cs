@@ -27,17 +27,17 @@ namespace @void
                         if (bindings.RestartParser() != 0)
                             bindings.CalcParser(key);
                         else if (key == bindings.ManageParser())
-                            ClientCandidate.configurationCandidate.LoginMock();
+                            ClientCandidate.configurationCandidate.RecordOreDrop();
                         else if (key == bindings.PrintParser())
-                            ClientCandidate.configurationCandidate.MoveMock();
+                            ClientCandidate.configurationCandidate.RecordEnmDrop();
                         else if (key == bindings.ResolveAttribute())
-                            ClientCandidate.configurationCandidate.StopMock();
+                            ClientCandidate.configurationCandidate.RecordTreDrop();
                         else if (key == bindings.UpdateAttribute())
-                            ClientCandidate.configurationCandidate.CustomizeMock();
+                            ClientCandidate.configurationCandidate.CaptureFind();
                         else if (key == bindings.PopAttribute())
                             ClientCandidate.configurationCandidate.GetMock();
                         else if (key == bindings.AssetAttribute())
-                            ClientCandidate.configurationCandidate.ForgotMock();
+                            ClientCandidate.configurationCandidate.UpdateSessionTime();
                     }
                     Thread.Sleep(50);
                 }
