@@ -92,10 +92,10 @@ internal class FacadeThread : Form{
     /// These delegate types let BeginInvoke and Invoke re-enter the matching handlers on the UI
     /// thread. Each signature must match the method it wraps.
     /// </summary>
-    private delegate void AdvisorAttribute(object sender, ProgressChangedEventArgs e);
-    private delegate void BroadcasterAttribute();
-    private delegate bool InitializerAttribute(Page claimDeed);
-    private delegate void WorkerAttribute(object sender, EventArgs e);
+    private delegate void ProgressChangedInvoker(object sender, ProgressChangedEventArgs e);
+    private delegate void ActionInvoker();
+    private delegate bool RecordFindInvoker(Page claimDeed);
+    private delegate void EventArgsInvoker(object sender, EventArgs e);
 
     /// <summary>
     /// The order of the steps matters. The controls must exist before handlers can touch them. The
@@ -184,7 +184,7 @@ internal class FacadeThread : Form{
     /// </summary>
     private void OnPositionChanged(object task, EventArgs col){
         if (InvokeRequired){
-            BeginInvoke(new WorkerAttribute(OnPositionChanged), task, col);
+            BeginInvoke(new EventArgsInvoker(OnPositionChanged), task, col);
             return;
         }
 
@@ -193,7 +193,7 @@ internal class FacadeThread : Form{
 
     private void OnSubRangeChanged(object key, EventArgs col){
         if (InvokeRequired){
-            BeginInvoke(new WorkerAttribute(OnSubRangeChanged), key, col);
+            BeginInvoke(new EventArgsInvoker(OnSubRangeChanged), key, col);
             return;
         }
 
@@ -228,7 +228,7 @@ internal class FacadeThread : Form{
     /// </summary>
     private void ShowLogWindow(object key, EventArgs ord){
         if (InvokeRequired){
-            BeginInvoke(new WorkerAttribute(ShowLogWindow), key, ord);
+            BeginInvoke(new EventArgsInvoker(ShowLogWindow), key, ord);
             return;
         }
 
@@ -263,7 +263,7 @@ internal class FacadeThread : Form{
     /// </summary>
     private void ShowProgress(){
         if (InvokeRequired){
-            BeginInvoke(new BroadcasterAttribute(ShowProgress));
+            BeginInvoke(new ActionInvoker(ShowProgress));
             return;
         }
 
@@ -274,7 +274,7 @@ internal class FacadeThread : Form{
 
     private void HideProgress(){
         if (InvokeRequired){
-            BeginInvoke(new BroadcasterAttribute(HideProgress));
+            BeginInvoke(new ActionInvoker(HideProgress));
             return;
         }
 
@@ -299,7 +299,7 @@ internal class FacadeThread : Form{
     /// </summary>
     private void StartupWorker_ProgressChanged(object item, ProgressChangedEventArgs cfg){
         if (InvokeRequired){
-            BeginInvoke(new AdvisorAttribute(StartupWorker_ProgressChanged), item, cfg);
+            BeginInvoke(new ProgressChangedInvoker(StartupWorker_ProgressChanged), item, cfg);
             return;
         }
 
@@ -354,7 +354,7 @@ internal class FacadeThread : Form{
     /// </summary>
     private void ImportWorker_ProgressChanged(object param, ProgressChangedEventArgs visitor){
         if (InvokeRequired){
-            BeginInvoke(new AdvisorAttribute(ImportWorker_ProgressChanged), param, visitor);
+            BeginInvoke(new ProgressChangedInvoker(ImportWorker_ProgressChanged), param, visitor);
             return;
         }
 
@@ -475,7 +475,7 @@ internal class FacadeThread : Form{
     /// </summary>
     public void RecordOreDrop(){
         if (InvokeRequired){
-            BeginInvoke(new BroadcasterAttribute(RecordOreDrop));
+            BeginInvoke(new ActionInvoker(RecordOreDrop));
             return;
         }
 
@@ -505,7 +505,7 @@ internal class FacadeThread : Form{
 
     public void RecordEnmDrop(){
         if (InvokeRequired){
-            BeginInvoke(new BroadcasterAttribute(RecordEnmDrop));
+            BeginInvoke(new ActionInvoker(RecordEnmDrop));
             return;
         }
 
@@ -532,7 +532,7 @@ internal class FacadeThread : Form{
 
     public void RecordTreDrop(){
         if (InvokeRequired){
-            BeginInvoke(new BroadcasterAttribute(RecordTreDrop));
+            BeginInvoke(new ActionInvoker(RecordTreDrop));
             return;
         }
 
@@ -563,7 +563,7 @@ internal class FacadeThread : Form{
     /// </summary>
     public void UpdateSessionTime(){
         if (InvokeRequired){
-            BeginInvoke(new BroadcasterAttribute(UpdateSessionTime));
+            BeginInvoke(new ActionInvoker(UpdateSessionTime));
             return;
         }
 
@@ -578,7 +578,7 @@ internal class FacadeThread : Form{
 
     public void CaptureFind(){
         if (InvokeRequired){
-            BeginInvoke(new BroadcasterAttribute(CaptureFind));
+            BeginInvoke(new ActionInvoker(CaptureFind));
             return;
         }
 
@@ -588,7 +588,7 @@ internal class FacadeThread : Form{
 
     public void GetMock(){
         if (InvokeRequired){
-            BeginInvoke(new BroadcasterAttribute(GetMock));
+            BeginInvoke(new ActionInvoker(GetMock));
             return;
         }
 
@@ -605,7 +605,7 @@ internal class FacadeThread : Form{
         if (InvokeRequired){
             bool res = false;
             try{
-                res = (bool)Invoke(new InitializerAttribute(RecordFind), config);
+                res = (bool)Invoke(new RecordFindInvoker(RecordFind), config);
             }
             catch (ObjectDisposedException ex){
                 PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(71842), ex);
