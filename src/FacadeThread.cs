@@ -182,18 +182,18 @@ internal class FacadeThread : Form{
     /// Refreshes the position label from the two coordinate values. If called off the UI thread, it
     /// re-posts itself and returns so that no control is touched cross-thread.
     /// </summary>
-    private void OnPositionChanged(object task, EventArgs col){
+    private void OnPositionChanged(object sender, EventArgs e){
         if (InvokeRequired){
-            BeginInvoke(new EventArgsInvoker(OnPositionChanged), task, col);
+            BeginInvoke(new EventArgsInvoker(OnPositionChanged), sender, e);
             return;
         }
 
         positionStatusLabel.Text = PredicateCandidate.bridgeCandidate.VisitParser() + ReponseQueue.StartFilter(16392) + PredicateCandidate.bridgeCandidate.AddParser();
     }
 
-    private void OnSubRangeChanged(object key, EventArgs col){
+    private void OnSubRangeChanged(object sender, EventArgs e){
         if (InvokeRequired){
-            BeginInvoke(new EventArgsInvoker(OnSubRangeChanged), key, col);
+            BeginInvoke(new EventArgsInvoker(OnSubRangeChanged), sender, e);
             return;
         }
 
@@ -226,9 +226,9 @@ internal class FacadeThread : Form{
     /// Shows the log window on request. The null check covers callbacks that arrive before the
     /// constructor has created it.
     /// </summary>
-    private void ShowLogWindow(object key, EventArgs ord){
+    private void ShowLogWindow(object sender, EventArgs e){
         if (InvokeRequired){
-            BeginInvoke(new EventArgsInvoker(ShowLogWindow), key, ord);
+            BeginInvoke(new EventArgsInvoker(ShowLogWindow), sender, e);
             return;
         }
 
@@ -244,7 +244,7 @@ internal class FacadeThread : Form{
     /// does not flash at its default place. The child windows only get positions here; they are not
     /// shown.
     /// </summary>
-    private void FacadeThread_Load(object last, EventArgs cust){
+    private void FacadeThread_Load(object sender, EventArgs e){
         PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Main, this);
         Visible = true;
         PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Map, mapWindow);
@@ -287,7 +287,7 @@ internal class FacadeThread : Form{
     /// Runs on the startup worker's thread. It touches the UI only through ShowProgress, which marshals.
     /// The worker object is passed along so the load can report progress and see cancellation.
     /// </summary>
-    private void StartupWorker_DoWork(object setup, System.ComponentModel.DoWorkEventArgs token){
+    private void StartupWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e){
         ShowProgress();
         PredicateCandidate._ObserverCandidate.SetReg(startupWorker);
     }
@@ -297,14 +297,14 @@ internal class FacadeThread : Form{
     /// report is taken as the total. For example, a first report of 200 and a later report of 50
     /// show 150 of 200. Any non-int UserState throws here.
     /// </summary>
-    private void StartupWorker_ProgressChanged(object item, ProgressChangedEventArgs cfg){
+    private void StartupWorker_ProgressChanged(object sender, ProgressChangedEventArgs e){
         if (InvokeRequired){
-            BeginInvoke(new ProgressChangedInvoker(StartupWorker_ProgressChanged), item, cfg);
+            BeginInvoke(new ProgressChangedInvoker(StartupWorker_ProgressChanged), sender, e);
             return;
         }
 
-        workerProgressBar.Value = cfg.ProgressPercentage;
-        int succ = (int)cfg.UserState;
+        workerProgressBar.Value = e.ProgressPercentage;
+        int succ = (int)e.UserState;
         if (startupItemTotal == 0)
             startupItemTotal = succ;
 
@@ -316,8 +316,8 @@ internal class FacadeThread : Form{
     /// RunWorkerCompleted is raised on the thread that started the worker, which is the UI thread
     /// in the constructor, so there is no marshaling here.
     /// </summary>
-    private void StartupWorker_RunWorkerCompleted(object i, System.ComponentModel.RunWorkerCompletedEventArgs selection){
-        if (!selection.Cancelled){
+    private void StartupWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e){
+        if (!e.Cancelled){
             try{
                 HideProgress();
                 countsStatusLabel.Text = PredicateCandidate._ObserverCandidate.CollectReg();
@@ -332,7 +332,7 @@ internal class FacadeThread : Form{
         startupLoadDone = true;
         // A cancelled run means FacadeThread_FormClosing cancelled it during shutdown. The close is therefore
         // repeated here through the form reference held by ClientCandidate.
-        if (selection.Cancelled)
+        if (e.Cancelled)
             ClientCandidate.configurationCandidate.Close();
     }
 
@@ -341,10 +341,10 @@ internal class FacadeThread : Form{
     /// rest is the file path. The flag is compared with the same string used there, so both sides
     /// must stay in step. An empty or null argument throws here.
     /// </summary>
-    private void ImportWorker_DoWork(object reference, System.ComponentModel.DoWorkEventArgs cust){
+    private void ImportWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e){
         ShowProgress();
-        string src = ((string)cust.Argument).Substring(1);
-        bool login = ((string)cust.Argument).Substring(0, 1) == ReponseQueue.StartFilter(158);
+        string src = ((string)e.Argument).Substring(1);
+        bool login = ((string)e.Argument).Substring(0, 1) == ReponseQueue.StartFilter(158);
         PredicateCandidate._ObserverCandidate.ListReg(importWorker, src, login);
     }
 
@@ -352,22 +352,22 @@ internal class FacadeThread : Form{
     /// Import progress. This shows only the percentage, unlike StartupWorker_ProgressChanged, which shows item
     /// counts.
     /// </summary>
-    private void ImportWorker_ProgressChanged(object param, ProgressChangedEventArgs visitor){
+    private void ImportWorker_ProgressChanged(object sender, ProgressChangedEventArgs e){
         if (InvokeRequired){
-            BeginInvoke(new ProgressChangedInvoker(ImportWorker_ProgressChanged), param, visitor);
+            BeginInvoke(new ProgressChangedInvoker(ImportWorker_ProgressChanged), sender, e);
             return;
         }
 
-        workerProgressBar.Value = visitor.ProgressPercentage;
-        progressLabel.Text = ReponseQueue.StartFilter(69568) + visitor.ProgressPercentage + ReponseQueue.StartFilter(69604);
+        workerProgressBar.Value = e.ProgressPercentage;
+        progressLabel.Text = ReponseQueue.StartFilter(69568) + e.ProgressPercentage + ReponseQueue.StartFilter(69604);
     }
 
     /// <summary>
     /// Unlike StartupWorker_RunWorkerCompleted, this does not set startupLoadDone, so a finished import never unblocks
     /// closing.
     /// </summary>
-    private void ImportWorker_RunWorkerCompleted(object res, System.ComponentModel.RunWorkerCompletedEventArgs vis){
-        if (!vis.Cancelled){
+    private void ImportWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e){
+        if (!e.Cancelled){
             try{
                 HideProgress();
                 countsStatusLabel.Text = PredicateCandidate._ObserverCandidate.CollectReg();
@@ -713,7 +713,7 @@ internal class FacadeThread : Form{
     /// The next seven handlers toggle their window. A hidden window is shown and repainted at once,
     /// and a visible one is hidden rather than closed, so the instance stays usable.
     /// </summary>
-    private void MapButton_Click(object v, EventArgs pred){
+    private void MapButton_Click(object sender, EventArgs e){
         if (!mapWindow.Visible){
             mapWindow.Show();
             mapWindow.Invalidate();
@@ -724,7 +724,7 @@ internal class FacadeThread : Form{
         }
     }
 
-    private void FiltersButton_Click(object param, EventArgs counter){
+    private void FiltersButton_Click(object sender, EventArgs e){
         if (!filtersWindow.Visible){
             filtersWindow.Show();
             filtersWindow.Invalidate();
@@ -735,7 +735,7 @@ internal class FacadeThread : Form{
         }
     }
 
-    private void ToolsButton_Click(object first, EventArgs cont){
+    private void ToolsButton_Click(object sender, EventArgs e){
         if (!toolsWindow.Visible){
             toolsWindow.Show();
             toolsWindow.Invalidate();
@@ -746,7 +746,7 @@ internal class FacadeThread : Form{
         }
     }
 
-    private void RunsButton_Click(object spec, EventArgs ivk){
+    private void RunsButton_Click(object sender, EventArgs e){
         if (!runsWindow.Visible){
             runsWindow.Show();
             runsWindow.Invalidate();
@@ -757,7 +757,7 @@ internal class FacadeThread : Form{
         }
     }
 
-    private void StatsButton_Click(object res, EventArgs col){
+    private void StatsButton_Click(object sender, EventArgs e){
         if (!statsWindow.Visible){
             statsWindow.Show();
             statsWindow.Invalidate();
@@ -768,7 +768,7 @@ internal class FacadeThread : Form{
         }
     }
 
-    private void StoreButton_Click(object last, EventArgs pol){
+    private void StoreButton_Click(object sender, EventArgs e){
         if (!storeWindow.Visible){
             storeWindow.Show();
             storeWindow.Invalidate();
@@ -779,7 +779,7 @@ internal class FacadeThread : Form{
         }
     }
 
-    private void PeriodicTableButton_Click(object i, EventArgs counter){
+    private void PeriodicTableButton_Click(object sender, EventArgs e){
         if (!periodicTableWindow.Visible){
             periodicTableWindow.Show();
             periodicTableWindow.Invalidate();
@@ -790,7 +790,7 @@ internal class FacadeThread : Form{
         }
     }
 
-    private void SettingsMenuItem_Click(object item, EventArgs cont){
+    private void SettingsMenuItem_Click(object sender, EventArgs e){
         if (!settingsWindow.Visible){
             settingsWindow.Show();
             settingsWindow.Invalidate();
@@ -804,12 +804,12 @@ internal class FacadeThread : Form{
     /// <summary>
     /// Opens a fresh modal window on every click. It blocks this form until that window is closed.
     /// </summary>
-    private void AboutMenuItem_Click(object def, EventArgs selection){
+    private void AboutMenuItem_Click(object sender, EventArgs e){
         using (InvocationHelper mapperThread = new InvocationHelper())
             mapperThread.ShowDialog();
     }
 
-    private void CaptureButton_Click(object setup, EventArgs pred){
+    private void CaptureButton_Click(object sender, EventArgs e){
         if (PredicateCandidate.bridgeCandidate.LoginParser() > 0)
             CaptureFind();
     }
@@ -818,27 +818,27 @@ internal class FacadeThread : Form{
     /// After each action, focus goes back to captureButton so that the keyboard default stays on
     /// that button.
     /// </summary>
-    private void OreButton_Click(object init, EventArgs pred){
+    private void OreButton_Click(object sender, EventArgs e){
         RecordOreDrop();
         captureButton.Focus();
     }
 
-    private void EnmButton_Click(object i, EventArgs visitor){
+    private void EnmButton_Click(object sender, EventArgs e){
         RecordEnmDrop();
         captureButton.Focus();
     }
 
-    private void TreButton_Click(object def, EventArgs result){
+    private void TreButton_Click(object sender, EventArgs e){
         RecordTreDrop();
         captureButton.Focus();
     }
 
-    private void SessionTimeButton_Click(object instance, EventArgs second){
+    private void SessionTimeButton_Click(object sender, EventArgs e){
         UpdateSessionTime();
         captureButton.Focus();
     }
 
-    private void PublishMock(object spec, EventArgs pred){
+    private void PublishMock(object sender, EventArgs e){
         GetMock();
         captureButton.Focus();
     }
@@ -847,7 +847,7 @@ internal class FacadeThread : Form{
     /// ExportFindsMenuItem_Click and ExportFindsWithExtrasMenuItem_Click share the dialog and differ only in the second TestReg argument,
     /// which is false here and true there. The Yes/No answer becomes the third argument.
     /// </summary>
-    private void ExportFindsMenuItem_Click(object spec, EventArgs second){
+    private void ExportFindsMenuItem_Click(object sender, EventArgs e){
         saveFileDialog.Title = ReponseQueue.StartFilter(72206);
         saveFileDialog.Filter = ReponseQueue.StartFilter(72240);
         saveFileDialog.InitialDirectory = Application.StartupPath;
@@ -864,7 +864,7 @@ internal class FacadeThread : Form{
         }
     }
 
-    private void ExportFindsWithExtrasMenuItem_Click(object def, EventArgs counter){
+    private void ExportFindsWithExtrasMenuItem_Click(object sender, EventArgs e){
         saveFileDialog.Title = ReponseQueue.StartFilter(72206);
         saveFileDialog.Filter = ReponseQueue.StartFilter(72240);
         saveFileDialog.InitialDirectory = Application.StartupPath;
@@ -881,7 +881,7 @@ internal class FacadeThread : Form{
         }
     }
 
-    private void ImportFindsMenuItem_Click(object init, EventArgs cust){
+    private void ImportFindsMenuItem_Click(object sender, EventArgs e){
         // One import at a time: importWorker cannot start again while it runs.
         if (importWorker.IsBusy)
             return;
@@ -901,12 +901,12 @@ internal class FacadeThread : Form{
         }
     }
 
-    private void ResetNodesMenuItem_Click(object v, EventArgs vis){
+    private void ResetNodesMenuItem_Click(object sender, EventArgs e){
         PredicateCandidate._ObserverCandidate.ConnectReg();
         countsStatusLabel.Text = PredicateCandidate._ObserverCandidate.CollectReg();
     }
 
-    private void ExportSqlMenuItem_Click(object spec, EventArgs caller){
+    private void ExportSqlMenuItem_Click(object sender, EventArgs e){
         saveFileDialog.Title = ReponseQueue.StartFilter(72876);
         saveFileDialog.Filter = ReponseQueue.StartFilter(72918);
         saveFileDialog.InitialDirectory = Application.StartupPath;
@@ -916,7 +916,7 @@ internal class FacadeThread : Form{
             PredicateCandidate._ObserverCandidate.DestroyReg(saveFileDialog.FileName);
     }
 
-    private void ImportSqlMenuItem_Click(object value, EventArgs cont){
+    private void ImportSqlMenuItem_Click(object sender, EventArgs e){
         openFileDialog.Title = ReponseQueue.StartFilter(73002);
         openFileDialog.Filter = ReponseQueue.StartFilter(72918);
         openFileDialog.DefaultExt = ReponseQueue.StartFilter(73044);
@@ -935,7 +935,7 @@ internal class FacadeThread : Form{
         importWorker.CancelAsync();
     }
 
-    private void ExitMenuItem_Click(object i, EventArgs cont){
+    private void ExitMenuItem_Click(object sender, EventArgs e){
         Close();
     }
 
@@ -943,7 +943,7 @@ internal class FacadeThread : Form{
     /// Clears the stored login and auto-login, and sets m_StatusCandidate before closing. The flag
     /// is therefore in place before any closing logic runs.
     /// </summary>
-    private void LogOutMenuItem_Click(object def, EventArgs pol){
+    private void LogOutMenuItem_Click(object sender, EventArgs e){
         PredicateCandidate.importerCandidate.Login_UserName = "";
         PredicateCandidate.importerCandidate.Login_Password = "";
         PredicateCandidate.importerCandidate.Login_AutoLog = false;
@@ -956,7 +956,7 @@ internal class FacadeThread : Form{
     /// to stop and starts the timer, whose tick calls Close again. Later attempts skip the save
     /// because the timer is now on.
     /// </summary>
-    private void FacadeThread_FormClosing(object sender, FormClosingEventArgs reg){
+    private void FacadeThread_FormClosing(object sender, FormClosingEventArgs e){
         if (!closeTimer.Enabled){
             PredicateCandidate.importerCandidate.Window_Position_Main = PredicateCandidate.importerCandidate.GetRecord(this);
             PredicateCandidate.importerCandidate.Window_Position_Map = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.mapWindow);
@@ -978,11 +978,11 @@ internal class FacadeThread : Form{
             importWorker.Dispose();
         }
         else{
-            reg.Cancel = true;
+            e.Cancel = true;
         }
     }
 
-    private void CloseTimer_Tick(object reference, EventArgs pred){
+    private void CloseTimer_Tick(object sender, EventArgs e){
         Close();
     }
 
