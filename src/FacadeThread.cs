@@ -152,9 +152,9 @@ internal class FacadeThread : Form{
             // The prompt is shown only for a positive reward. Yes and No each pass their choice
             // on, and each reports a failure if one occurs. Cancel skips the call entirely, so the
             // offer stays open.
-            int point = QueueHelper.GetBetaPeriodPointReward();
-            if (point > 0){
-                var res = MessageBox.Show(ReponseQueue.StartFilter(67768) + point + ReponseQueue.StartFilter(68254), ReponseQueue.StartFilter(68610), MessageBoxButtons.YesNoCancel);
+            int reward = QueueHelper.GetBetaPeriodPointReward();
+            if (reward > 0){
+                var res = MessageBox.Show(ReponseQueue.StartFilter(67768) + reward + ReponseQueue.StartFilter(68254), ReponseQueue.StartFilter(68610), MessageBoxButtons.YesNoCancel);
                 switch (res){
                     case DialogResult.Yes:{
                         if (!QueueHelper.CustomizeAttribute(true))
@@ -304,12 +304,12 @@ internal class FacadeThread : Form{
         }
 
         workerProgressBar.Value = e.ProgressPercentage;
-        int succ = (int)e.UserState;
+        int itemsLeft = (int)e.UserState;
         if (startupItemTotal == 0)
-            startupItemTotal = succ;
+            startupItemTotal = itemsLeft;
 
 
-        progressLabel.Text = ReponseQueue.StartFilter(69464) + (startupItemTotal - succ) + ReponseQueue.StartFilter(69528) + startupItemTotal + ReponseQueue.StartFilter(69540);
+        progressLabel.Text = ReponseQueue.StartFilter(69464) + (startupItemTotal - itemsLeft) + ReponseQueue.StartFilter(69528) + startupItemTotal + ReponseQueue.StartFilter(69540);
     }
 
     /// <summary>
@@ -343,9 +343,9 @@ internal class FacadeThread : Form{
     /// </summary>
     private void ImportWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e){
         ShowProgress();
-        string src = ((string)e.Argument).Substring(1);
-        bool login = ((string)e.Argument).Substring(0, 1) == ReponseQueue.StartFilter(158);
-        PredicateCandidate._ObserverCandidate.ListReg(importWorker, src, login);
+        string path = ((string)e.Argument).Substring(1);
+        bool yesChosen = ((string)e.Argument).Substring(0, 1) == ReponseQueue.StartFilter(158);
+        PredicateCandidate._ObserverCandidate.ListReg(importWorker, path, yesChosen);
     }
 
     /// <summary>
@@ -386,23 +386,23 @@ internal class FacadeThread : Form{
     /// </summary>
     private void CaptureAndRecord(){
         try{
-            Page configuration = new Page{
+            Page capture = new Page{
                 m_Iterator = RequestThread.ReadQueue()
             };
 
-            configuration = ValHelper.DisableQueue(configuration);
+            capture = ValHelper.DisableQueue(capture);
 
             // The result panel is hidden before each new capture. RecordFind shows it again
             // only when a find was recorded, so a stale result never stays on screen.
             findPanel.Visible = false;
-            switch (configuration._Policy){
+            switch (capture._Policy){
                 case 0:
                 {
                     // Case 0 writes its own failure text only when the find was not recorded. On
                     // success, RecordFind has already filled the result panel. When it sets
                     // policy 8, that case's text is shown instead.
-                    if (!RecordFind(configuration)){
-                        if (configuration._Policy == 8)
+                    if (!RecordFind(capture)){
+                        if (capture._Policy == 8)
                             goto case 8;
                         messageLabel.Text = ReponseQueue.StartFilter(69640);
                         if (PredicateCandidate.importerCandidate.Voice_Failure)
@@ -422,10 +422,10 @@ internal class FacadeThread : Form{
                 case 4:
                 case 5:
                 case 6:
-                    messageLabel.Text = ReponseQueue.StartFilter(69932) + configuration._Policy + ReponseQueue.StartFilter(69988);
+                    messageLabel.Text = ReponseQueue.StartFilter(69932) + capture._Policy + ReponseQueue.StartFilter(69988);
                     RequestThread.InsertMock(PredicateCandidate.importerCandidate.Image_ErrorFolder.TrimEnd('\\') + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Year.ToString(ReponseQueue.StartFilter(70144)) + ReponseQueue.StartFilter(60364) +
                                             DateTime.UtcNow.Month.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Day.ToString(ReponseQueue.StartFilter(70152)), PredicateCandidate.bridgeCandidate.CancelParser() + ReponseQueue.StartFilter(70160) +
-                                            DateTime.UtcNow.ToString(ReponseQueue.StartFilter(70166)), configuration.m_Iterator);
+                                            DateTime.UtcNow.ToString(ReponseQueue.StartFilter(70166)), capture.m_Iterator);
                     if (PredicateCandidate.importerCandidate.Voice_Failure)
                         AdapterParser.PublishIdentifier(ReponseQueue.StartFilter(70186));
 
@@ -436,8 +436,8 @@ internal class FacadeThread : Form{
                     // The value shown is 5 times the largest of the three values from
                     // InterruptParser, CloneParser and SortParser. For example, with 3, 7 and 4
                     // the text shows 35.
-                    messageLabel.Text = ReponseQueue.StartFilter(70232) + (5d * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser())) + ReponseQueue.StartFilter(70438) + configuration.m_Queue.X + ReponseQueue.StartFilter(45060) +
-                                              configuration.m_Queue.Y + ReponseQueue.StartFilter(70530) + PredicateCandidate.bridgeCandidate.VisitParser() + ReponseQueue.StartFilter(45060) + PredicateCandidate.bridgeCandidate.AddParser() + ReponseQueue.StartFilter(70594);
+                    messageLabel.Text = ReponseQueue.StartFilter(70232) + (5d * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser())) + ReponseQueue.StartFilter(70438) + capture.m_Queue.X + ReponseQueue.StartFilter(45060) +
+                                              capture.m_Queue.Y + ReponseQueue.StartFilter(70530) + PredicateCandidate.bridgeCandidate.VisitParser() + ReponseQueue.StartFilter(45060) + PredicateCandidate.bridgeCandidate.AddParser() + ReponseQueue.StartFilter(70594);
                     if (PredicateCandidate.importerCandidate.Voice_Warning)
                         AdapterParser.PublishIdentifier(ReponseQueue.StartFilter(70644) + (5d * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser())) +
                                                         ReponseQueue.StartFilter(70848));
@@ -487,7 +487,7 @@ internal class FacadeThread : Form{
                 if (PredicateCandidate.schemaCandidate.ConcatReg() == 0)
                     PredicateCandidate.schemaCandidate.PushReg(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
 
-                Template configuration = new Template{
+                Template drop = new Template{
                     m_Utils = PredicateCandidate.bridgeCandidate.LoginParser(),
                     strategy = 0,
                     definition = new Point(PredicateCandidate.bridgeCandidate.VisitParser(), PredicateCandidate.bridgeCandidate.AddParser()),
@@ -495,7 +495,7 @@ internal class FacadeThread : Form{
                     _Descriptor = PredicateCandidate.importerCandidate.Player_OreCost[PredicateCandidate.importerCandidate.Player_ActiveToolSet],
                     _Info = PredicateCandidate.schemaCandidate.ConcatReg()
                 };
-                PredicateCandidate._ObserverCandidate.ForgotReg(configuration);
+                PredicateCandidate._ObserverCandidate.ForgotReg(drop);
             }
         }
         catch (Exception ex){
@@ -514,7 +514,7 @@ internal class FacadeThread : Form{
                 if (PredicateCandidate.schemaCandidate.ConcatReg() == 0)
                     PredicateCandidate.schemaCandidate.PushReg(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
 
-                Template configuration = new Template{
+                Template drop = new Template{
                     m_Utils = PredicateCandidate.bridgeCandidate.LoginParser(),
                     strategy = 1,
                     definition = new Point(PredicateCandidate.bridgeCandidate.VisitParser(), PredicateCandidate.bridgeCandidate.AddParser()),
@@ -522,7 +522,7 @@ internal class FacadeThread : Form{
                     _Descriptor = PredicateCandidate.importerCandidate.Player_EnmCost[PredicateCandidate.importerCandidate.Player_ActiveToolSet],
                     _Info = PredicateCandidate.schemaCandidate.ConcatReg()
                 };
-                PredicateCandidate._ObserverCandidate.ForgotReg(configuration);
+                PredicateCandidate._ObserverCandidate.ForgotReg(drop);
             }
         }
         catch (Exception ex){
@@ -541,7 +541,7 @@ internal class FacadeThread : Form{
                 if (PredicateCandidate.schemaCandidate.ConcatReg() == 0)
                     PredicateCandidate.schemaCandidate.PushReg(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
 
-                Template configuration = new Template{
+                Template drop = new Template{
                     m_Utils = PredicateCandidate.bridgeCandidate.LoginParser(),
                     strategy = 2,
                     definition = new Point(PredicateCandidate.bridgeCandidate.VisitParser(), PredicateCandidate.bridgeCandidate.AddParser()),
@@ -549,7 +549,7 @@ internal class FacadeThread : Form{
                     _Descriptor = PredicateCandidate.importerCandidate.Player_TreCost[PredicateCandidate.importerCandidate.Player_ActiveToolSet],
                     _Info = PredicateCandidate.schemaCandidate.ConcatReg()
                 };
-                PredicateCandidate._ObserverCandidate.ForgotReg(configuration);
+                PredicateCandidate._ObserverCandidate.ForgotReg(drop);
             }
         }
         catch (Exception ex){
@@ -601,64 +601,64 @@ internal class FacadeThread : Form{
     /// is already disposed, the error is logged and the method returns false, which counts as "not
     /// recorded".
     /// </summary>
-    internal bool RecordFind(Page config){
+    internal bool RecordFind(Page find){
         if (InvokeRequired){
-            bool res = false;
+            bool recorded = false;
             try{
-                res = (bool)Invoke(new RecordFindInvoker(RecordFind), config);
+                recorded = (bool)Invoke(new RecordFindInvoker(RecordFind), find);
             }
             catch (ObjectDisposedException ex){
                 PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(71842), ex);
             }
 
-            return res;
+            return recorded;
         }
 
         // SetupReg returns a positive value when the find was stored and -1 for the case that maps
         // to policy 8. Any other value of 0 or less is a plain failure.
-        long iter = PredicateCandidate._ObserverCandidate.SetupReg(config);
-        if (iter > 0){
+        long findId = PredicateCandidate._ObserverCandidate.SetupReg(find);
+        if (findId > 0){
             SystemSounds.Asterisk.Play();
             // The score stays -1, which means unavailable, when there is no request or its
             // m_System is 0. That guard also prevents a division by zero. Otherwise the score is
             // (distance / m_System)² × 100. For example, a distance of 10 with m_System 20 gives
             // 25.
             double score = -1;
-            if (config.m_Request != null && config.m_Request.m_System != 0)
-                score = Math.Pow(Math.Sqrt(Math.Pow(config.m_Queue.X - config.m_Request.definition.X, 2) + Math.Pow(config.m_Queue.Y - config.m_Request.definition.Y, 2)) / config.m_Request.m_System, 2) * 100;
+            if (find.m_Request != null && find.m_Request.m_System != 0)
+                score = Math.Pow(Math.Sqrt(Math.Pow(find.m_Queue.X - find.m_Request.definition.X, 2) + Math.Pow(find.m_Queue.Y - find.m_Request.definition.Y, 2)) / find.m_Request.m_System, 2) * 100;
 
             findPanel.Visible = true;
-            findNameLabel.Text = config._Thread;
+            findNameLabel.Text = find._Thread;
             // The size range runs from m_Error[m_Helper] up to the next threshold minus 0.01. For
             // example, with thresholds 10 and 25 the range shown is 10 to 24.99. The last bucket
             // has no upper threshold and uses its own suffix text instead. m_Helper must be a
             // valid index into m_Error.
-            findDetailsLabel.Text = ReponseQueue.StartFilter(71908) + config.@record + ReponseQueue.StartFilter(71926) + config.m_Helper + ReponseQueue.StartFilter(40044) + PredicateCandidate._ObserverCandidate.m_Error[config.m_Helper] + ReponseQueue.StartFilter(71950) +
-                               (config.m_Helper + 1 >= PredicateCandidate._ObserverCandidate.m_Error.Length ? ReponseQueue.StartFilter(71960) : (PredicateCandidate._ObserverCandidate.m_Error[config.m_Helper + 1] - 0.01f).ToString(ReponseQueue.StartFilter(53830))) +
-                               ReponseQueue.StartFilter(71974) + config.m_Queue.X + ReponseQueue.StartFilter(45060) + config.m_Queue.Y + ReponseQueue.StartFilter(72006) + (score < 0 ? ReponseQueue.StartFilter(8846) : score.ToString(ReponseQueue.StartFilter(53830))) + ReponseQueue.StartFilter(72060);
-            findPictureBox.Image = (Image)Resources_Elements.FillRepository.GetObject(PredicateCandidate._ObserverCandidate.interpreter[config.m_Candidate]);
+            findDetailsLabel.Text = ReponseQueue.StartFilter(71908) + find.@record + ReponseQueue.StartFilter(71926) + find.m_Helper + ReponseQueue.StartFilter(40044) + PredicateCandidate._ObserverCandidate.m_Error[find.m_Helper] + ReponseQueue.StartFilter(71950) +
+                               (find.m_Helper + 1 >= PredicateCandidate._ObserverCandidate.m_Error.Length ? ReponseQueue.StartFilter(71960) : (PredicateCandidate._ObserverCandidate.m_Error[find.m_Helper + 1] - 0.01f).ToString(ReponseQueue.StartFilter(53830))) +
+                               ReponseQueue.StartFilter(71974) + find.m_Queue.X + ReponseQueue.StartFilter(45060) + find.m_Queue.Y + ReponseQueue.StartFilter(72006) + (score < 0 ? ReponseQueue.StartFilter(8846) : score.ToString(ReponseQueue.StartFilter(53830))) + ReponseQueue.StartFilter(72060);
+            findPictureBox.Image = (Image)Resources_Elements.FillRepository.GetObject(PredicateCandidate._ObserverCandidate.interpreter[find.m_Candidate]);
             countsStatusLabel.Text = PredicateCandidate._ObserverCandidate.CollectReg();
 
             // These two checks keep the lowest and highest @record seen per tool set. Each new
             // extreme is persisted straight away.
-            if (config.@record < PredicateCandidate.importerCandidate.RegisterHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet]){
-                PredicateCandidate.importerCandidate.RegisterHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] = config.@record;
+            if (find.@record < PredicateCandidate.importerCandidate.RegisterHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet]){
+                PredicateCandidate.importerCandidate.RegisterHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] = find.@record;
                 PredicateCandidate.importerCandidate.RestartFacade(new PredicateCandidate.PropertyAttribute(false));
             }
 
-            if (config.@record > PredicateCandidate.importerCandidate.VisitHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet]){
-                PredicateCandidate.importerCandidate.VisitHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] = config.@record;
+            if (find.@record > PredicateCandidate.importerCandidate.VisitHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet]){
+                PredicateCandidate.importerCandidate.VisitHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] = find.@record;
                 PredicateCandidate.importerCandidate.RestartFacade(new PredicateCandidate.PropertyAttribute(false));
             }
 
-            PredicateCandidate.poolCandidate.QueryPage(config.m_Candidate);
+            PredicateCandidate.poolCandidate.QueryPage(find.m_Candidate);
 
             // A failed screenshot save is logged and swallowed so that it does not undo a find
             // that is already recorded.
             try{
                 RequestThread.SearchMock(PredicateCandidate.importerCandidate.Image_SuccessFolder.TrimEnd('\\') + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Year.ToString(ReponseQueue.StartFilter(70144)) + ReponseQueue.StartFilter(60364) +
-                                        DateTime.UtcNow.Month.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Day.ToString(ReponseQueue.StartFilter(70152)), config.m_Helper + ReponseQueue.StartFilter(70160) + config._Thread.Replace(' ', '_') +
-                                        ReponseQueue.StartFilter(70160) + DateTime.UtcNow.ToString(ReponseQueue.StartFilter(70166)), config.m_Iterator, PredicateCandidate.importerCandidate.Image_JpegQuality);
+                                        DateTime.UtcNow.Month.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Day.ToString(ReponseQueue.StartFilter(70152)), find.m_Helper + ReponseQueue.StartFilter(70160) + find._Thread.Replace(' ', '_') +
+                                        ReponseQueue.StartFilter(70160) + DateTime.UtcNow.ToString(ReponseQueue.StartFilter(70166)), find.m_Iterator, PredicateCandidate.importerCandidate.Image_JpegQuality);
             }
             catch (Exception ex){
                 PredicateCandidate.CollectIterator(103, ex);
@@ -667,43 +667,43 @@ internal class FacadeThread : Form{
             // The spoken text is assembled only from the parts whose voice options are on. It is
             // spoken only when Voice_ClaimData is on, so the other options have no effect without
             // it.
-            string spe = "";
+            string speech = "";
 
             if (PredicateCandidate.importerCandidate.Voice_ResourceName)
-                spe += config._Thread + ReponseQueue.StartFilter(72066);
+                speech += find._Thread + ReponseQueue.StartFilter(72066);
             if (PredicateCandidate.importerCandidate.Voice_Depth)
-                spe += ReponseQueue.StartFilter(72074) + config.@record + ReponseQueue.StartFilter(72090);
+                speech += ReponseQueue.StartFilter(72074) + find.@record + ReponseQueue.StartFilter(72090);
             if (PredicateCandidate.importerCandidate.Voice_Size || PredicateCandidate.importerCandidate.Voice_SizeName){
-                spe += ReponseQueue.StartFilter(72112);
+                speech += ReponseQueue.StartFilter(72112);
                 if (PredicateCandidate.importerCandidate.Voice_Size)
-                    spe += config.m_Helper;
+                    speech += find.m_Helper;
 
                 if (PredicateCandidate.importerCandidate.Voice_SizeName)
-                    spe += ReponseQueue.StartFilter(72126) + PredicateCandidate._ObserverCandidate._Callback[config.m_Helper] + ReponseQueue.StartFilter(19938);
+                    speech += ReponseQueue.StartFilter(72126) + PredicateCandidate._ObserverCandidate._Callback[find.m_Helper] + ReponseQueue.StartFilter(19938);
 
-                spe += ReponseQueue.StartFilter(72066);
+                speech += ReponseQueue.StartFilter(72066);
             }
 
             if (PredicateCandidate.importerCandidate.Voice_ValueRange){
-                if (config.m_Helper + 1 >= PredicateCandidate._ObserverCandidate.m_Error.Length)
-                    spe += ReponseQueue.StartFilter(72136) + PredicateCandidate._ObserverCandidate.m_Error[config.m_Helper] + ReponseQueue.StartFilter(72152);
+                if (find.m_Helper + 1 >= PredicateCandidate._ObserverCandidate.m_Error.Length)
+                    speech += ReponseQueue.StartFilter(72136) + PredicateCandidate._ObserverCandidate.m_Error[find.m_Helper] + ReponseQueue.StartFilter(72152);
                 else
-                    spe += PredicateCandidate._ObserverCandidate.m_Error[config.m_Helper] + ReponseQueue.StartFilter(72168) + (PredicateCandidate._ObserverCandidate.m_Error[config.m_Helper + 1] - 0.01f).ToString(ReponseQueue.StartFilter(53830)) + ReponseQueue.StartFilter(72152);
+                    speech += PredicateCandidate._ObserverCandidate.m_Error[find.m_Helper] + ReponseQueue.StartFilter(72168) + (PredicateCandidate._ObserverCandidate.m_Error[find.m_Helper + 1] - 0.01f).ToString(ReponseQueue.StartFilter(53830)) + ReponseQueue.StartFilter(72152);
             }
 
             // The coverage part is left out when the score is -1.
             if (PredicateCandidate.importerCandidate.Voice_DropCoverage && score >= 0)
-                spe += score.ToString(ReponseQueue.StartFilter(53830)) + ReponseQueue.StartFilter(72180);
+                speech += score.ToString(ReponseQueue.StartFilter(53830)) + ReponseQueue.StartFilter(72180);
 
             if (PredicateCandidate.importerCandidate.Voice_ClaimData)
-                AdapterParser.PublishIdentifier(spe);
+                AdapterParser.PublishIdentifier(speech);
         }
-        else if (iter == -1){
-            config._Policy = 8;
+        else if (findId == -1){
+            find._Policy = 8;
         }
 
         // Callers treat only a positive result as success. Both 0 and -1 return false.
-        if (iter <= 0)
+        if (findId <= 0)
             return false;
 
         return true;
@@ -805,8 +805,8 @@ internal class FacadeThread : Form{
     /// Opens a fresh modal window on every click. It blocks this form until that window is closed.
     /// </summary>
     private void AboutMenuItem_Click(object sender, EventArgs e){
-        using (InvocationHelper mapperThread = new InvocationHelper())
-            mapperThread.ShowDialog();
+        using (InvocationHelper aboutWindow = new InvocationHelper())
+            aboutWindow.ShowDialog();
     }
 
     private void CaptureButton_Click(object sender, EventArgs e){
@@ -990,11 +990,11 @@ internal class FacadeThread : Form{
     /// components holds only the components that were given to it, which here is the close timer.
     /// The other controls are disposed through the form's control tree.
     /// </summary>
-    protected override void Dispose(bool removesetup){
-        if (removesetup && components != null)
+    protected override void Dispose(bool disposing){
+        if (disposing && components != null)
             components.Dispose();
 
-        base.Dispose(removesetup);
+        base.Dispose(disposing);
     }
 
     /// <summary>
