@@ -1178,7 +1178,7 @@ internal class FacadeThread : Form{
         // 
         storeButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
         storeButton.Enabled = false;
-        storeButton.Image = (System.Drawing.Image)Resources.FlushRepository();
+        storeButton.Image = Resources.FlushRepository();
         storeButton.ImageTransparentColor = System.Drawing.Color.Magenta;
         storeButton.Name = ReponseQueue.StartFilter(73856);
         storeButton.Size = new System.Drawing.Size(29, 20);
