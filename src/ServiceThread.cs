@@ -106,8 +106,8 @@ namespace @void
                 // The size list and the session tree each push their filters into the settings
                 // once while loading, so the settings match the controls even before the user
                 // touches anything.
-                this.PrepareIterator();
-                this.InitIterator();
+                this.LoadSizeList();
+                this.RefreshSessionTree();
                 this.dateFilterClaimsCheckBox.Checked = PredicateCandidate.importerCandidate.Map_UseDateFilterForClaims;
                 this.dateFilterDropsCheckBox.Checked = PredicateCandidate.importerCandidate.Map_UseDateFilterForDrops;
                 this.dateFromPicker.Value = PredicateCandidate.importerCandidate.Map_UseDateFilterFrom;
@@ -166,7 +166,7 @@ namespace @void
             else if (this.mapComboBox.SelectedIndex != PredicateCandidate.refCandidate.ManagePage())
             {
                 // The flag makes the next SelectedIndexChanged a no-op. Without it, syncing the
-                // combo to the current map would call OrderIterator and ask for a map switch that
+                // combo to the current map would call SelectMap and ask for a map switch that
                 // is already in effect.
                 this.ignoreMapSelectionChange = true;
                 this.mapComboBox.SelectedIndex = PredicateCandidate.refCandidate.ManagePage();
@@ -182,7 +182,7 @@ namespace @void
             }
             else
             {
-                this.InitIterator();
+                this.RefreshSessionTree();
             }
         }
 
@@ -270,7 +270,7 @@ namespace @void
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void PrepareIterator()
+        internal void LoadSizeList()
         {
             for (int i = 0; i < sizeCheckedListBox.Items.Count; i++)
             {
@@ -290,7 +290,7 @@ namespace @void
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void InitIterator()
+        internal void RefreshSessionTree()
         {
             try
             {
@@ -411,12 +411,12 @@ namespace @void
             }
             else
             {
-                this.OrderIterator(this.mapComboBox.SelectedIndex);
+                this.SelectMap(this.mapComboBox.SelectedIndex);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void OrderIterator(int item_length)
+        public void SelectMap(int item_length)
         {
             try
             {
@@ -795,11 +795,11 @@ namespace @void
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetDeploymentButton_Click(object sender, EventArgs e)
         {
-            ListIterator();
+            SetDeploymentFromPlayer();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void ListIterator()
+        internal void SetDeploymentFromPlayer()
         {
             // The deployment centre comes from bridgeCandidate at the moment of the click, not
             // from anything typed into this form.
