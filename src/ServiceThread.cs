@@ -98,9 +98,9 @@ namespace @void
                 // Index 0 is a fixed entry, and the loop below starts at 1, so combo index i lines
                 // up with m_Tests[i] and with the page number used by ManagePage and CalcPage.
                 this.mapComboBox.Items.Add(ReponseQueue.StartFilter(48824));
-                for (int Index = 1; Index < PredicateCandidate._ObserverCandidate.m_Tests.Length; Index++)
+                for (int i = 1; i < PredicateCandidate._ObserverCandidate.m_Tests.Length; i++)
                 {
-                    this.mapComboBox.Items.Add(PredicateCandidate._ObserverCandidate.m_Tests[Index]);
+                    this.mapComboBox.Items.Add(PredicateCandidate._ObserverCandidate.m_Tests[i]);
                 }
                 this.FillResourceTree();
                 // The size list and the session tree each push their filters into the settings
@@ -298,11 +298,11 @@ namespace @void
                 // the user has set on existing nodes survive a refresh. Only new nodes start
                 // checked.
                 List<Mapping> list = PredicateCandidate._ObserverCandidate.CloneReg();
-                for (int index1 = 0; index1 < list.Count; index1++)
+                for (int i = 0; i < list.Count; i++)
                 {
-                    int year = list[index1].list.Year;
-                    int month = list[index1].list.Month;
-                    int day = list[index1].list.Day;
+                    int year = list[i].list.Year;
+                    int month = list[i].list.Month;
+                    int day = list[i].list.Day;
                     TreeNode yearNode;
                     if (this.sessionTreeView.Nodes.ContainsKey(year.ToString()))
                     {
@@ -330,48 +330,48 @@ namespace @void
 
                     // Session nodes are keyed by reponse, so a session that is already present
                     // only has its label refreshed.
-                    if (!monthNode.Nodes.ContainsKey(list[index1].reponse.ToString()))
+                    if (!monthNode.Nodes.ContainsKey(list[i].reponse.ToString()))
                     {
-                        TreeNode item = monthNode.Nodes.Add(list[index1].reponse.ToString(), day.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(71950) + list[index1].m_Indexer);
+                        TreeNode item = monthNode.Nodes.Add(list[i].reponse.ToString(), day.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(71950) + list[i].m_Indexer);
                         item.Checked = true;
                     }
                     else
                     {
-                        TreeNode[] nodeArray = monthNode.Nodes.Find(list[index1].reponse.ToString(), false);
+                        TreeNode[] nodeArray = monthNode.Nodes.Find(list[i].reponse.ToString(), false);
                         if (nodeArray.Length != 0)
                         {
                             TreeNode node2 = nodeArray[0];
-                            if (node2.Text != (day.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(71950) + list[index1].m_Indexer))
+                            if (node2.Text != (day.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(71950) + list[i].m_Indexer))
                             {
-                                node2.Text = day.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(71950) + list[index1].m_Indexer;
+                                node2.Text = day.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(71950) + list[i].m_Indexer;
                             }
                         }
                     }
                 }
                 // Each level is copied with ToList before nodes are removed, because removing from
                 // a TreeNodeCollection while enumerating it would break the foreach.
-                foreach (TreeNode node1 in this.sessionTreeView.Nodes.Cast<TreeNode>().ToList())
+                foreach (TreeNode yearItem in this.sessionTreeView.Nodes.Cast<TreeNode>().ToList())
                 {
-                    foreach (TreeNode node3 in node1.Nodes.Cast<TreeNode>().ToList())
+                    foreach (TreeNode monthItem in yearItem.Nodes.Cast<TreeNode>().ToList())
                     {
-                        foreach (TreeNode node4 in node3.Nodes.Cast<TreeNode>().ToList())
+                        foreach (TreeNode sessionItem in monthItem.Nodes.Cast<TreeNode>().ToList())
                         {
                             SessionNodeMatcher matcher = new SessionNodeMatcher()
                             {
-                                Node = node4
+                                Node = sessionItem
                             };
                             if (!list.Exists(new Predicate<Mapping>(matcher.Matches)))
                             {
                                 matcher.Node.Remove();
                                 // Empty month and year nodes are pruned as soon as their last
                                 // session goes, so no empty branches remain.
-                                if (node3.Nodes.Count == 0)
+                                if (monthItem.Nodes.Count == 0)
                                 {
-                                    node3.Remove();
+                                    monthItem.Remove();
                                 }
-                                if (node1.Nodes.Count == 0)
+                                if (yearItem.Nodes.Count == 0)
                                 {
-                                    node1.Remove();
+                                    yearItem.Remove();
                                 }
                             }
                         }
@@ -416,19 +416,19 @@ namespace @void
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void SelectMap(int item_length)
+        public void SelectMap(int mapIndex)
         {
             try
             {
                 // -1 means nothing is selected, and it is treated as the first entry.
-                if (item_length == -1)
-                    item_length = 0;
+                if (mapIndex == -1)
+                    mapIndex = 0;
                 // Switching to the map that is already current does nothing, so echoes from the
                 // combo do not reload it.
-                if (item_length != PredicateCandidate.refCandidate.ManagePage())
+                if (mapIndex != PredicateCandidate.refCandidate.ManagePage())
                 {
                     PredicateCandidate.refCandidate.ExcludePage(false);
-                    PredicateCandidate.refCandidate.CalcPage(item_length);
+                    PredicateCandidate.refCandidate.CalcPage(mapIndex);
                 }
             }
             catch (Exception exception)
@@ -482,13 +482,13 @@ namespace @void
         private void ApplyResourceFilter()
         {
             List<int> list = new List<int>();
-            int someInt = -1;
+            int resourceId = -1;
             // Node 0 is read separately because it has no children, so the nested loop never
             // reaches it. That loop still iterates node 0 but finds nothing.
             if (resourceTreeView.Nodes[0].Checked)
             {
-                int.TryParse(resourceTreeView.Nodes[0].Name, out someInt);
-                list.Add(someInt);
+                int.TryParse(resourceTreeView.Nodes[0].Name, out resourceId);
+                list.Add(resourceId);
             }
             foreach (TreeNode node in resourceTreeView.Nodes)
             {
@@ -496,11 +496,11 @@ namespace @void
                 {
                     if (node2.Checked)
                     {
-                        someInt = -1;
-                        // If the Name does not parse, TryParse sets someInt to 0 and 0 is added.
+                        resourceId = -1;
+                        // If the Name does not parse, TryParse sets resourceId to 0 and 0 is added.
                         // Every name set in FillResourceTree is numeric.
-                        int.TryParse(node2.Name, out someInt);
-                        list.Add(someInt);
+                        int.TryParse(node2.Name, out resourceId);
+                        list.Add(resourceId);
                     }
                 }
             }
@@ -513,13 +513,13 @@ namespace @void
             // Item 0 decides the direction. If it is unchecked, everything becomes checked, and
             // otherwise everything becomes unchecked. The list must not be empty, or
             // GetItemChecked(0) throws.
-            bool flag = !sizeCheckedListBox.GetItemChecked(0);
+            bool check = !sizeCheckedListBox.GetItemChecked(0);
             // Suppresses the per-item handler, so the filter is sent once after the loop instead
             // of once per item.
             this.togglingSizes = true;
             for (int i = 0; i < sizeCheckedListBox.Items.Count; i++)
             {
-                sizeCheckedListBox.SetItemChecked(i, flag);
+                sizeCheckedListBox.SetItemChecked(i, check);
             }
             this.togglingSizes = false;
             this.ApplySizeFilter();
@@ -805,38 +805,38 @@ namespace @void
             // from anything typed into this form.
             PredicateCandidate.importerCandidate.Addon_Hexgrid_DeploymentXCoordinate = PredicateCandidate.bridgeCandidate.VisitParser();
             PredicateCandidate.importerCandidate.Addon_Hexgrid_DeploymentYCoordinate = PredicateCandidate.bridgeCandidate.AddParser();
-            float num = 0f;
+            float range = 0f;
             // The size index selects which bridgeCandidate value to use. Any other index,
             // including -1 when nothing is selected, falls back to 50.
             switch (hexSizeComboBox.SelectedIndex)
             {
                 case 0:
-                    num = (float)PredicateCandidate.bridgeCandidate.InterruptParser();
+                    range = (float)PredicateCandidate.bridgeCandidate.InterruptParser();
                     break;
 
                 case 1:
-                    num = (float)PredicateCandidate.bridgeCandidate.CloneParser();
+                    range = (float)PredicateCandidate.bridgeCandidate.CloneParser();
                     break;
 
                 case 2:
-                    num = (float)PredicateCandidate.bridgeCandidate.SortParser();
+                    range = (float)PredicateCandidate.bridgeCandidate.SortParser();
                     break;
 
                 default:
-                    num = 50f;
+                    range = 50f;
                     break;
             }
-            // If neither radio is checked, the stored radius is left unchanged, while the
+            // If neither radio is checked, the stored range is left unchanged, while the
             // coordinates above have already been updated.
             if (firstShapeRadioButton.Checked)
             {
-                PredicateCandidate.importerCandidate.Addon_Hexgrid_DeploymentRadius = num;
+                PredicateCandidate.importerCandidate.Addon_Hexgrid_DeploymentRadius = range;
             }
             else if (secondShapeRadioButton.Checked)
             {
                 // For the second shape the value is scaled by 2/√3 before it is stored as the
-                // radius. For example, 50 becomes 50 × 2 / 1.732 ≈ 57.74.
-                PredicateCandidate.importerCandidate.Addon_Hexgrid_DeploymentRadius = (float)((num * 2f) / Math.Sqrt(3.0));
+                // range. For example, 50 becomes 50 × 2 / 1.732 ≈ 57.74.
+                PredicateCandidate.importerCandidate.Addon_Hexgrid_DeploymentRadius = (float)((range * 2f) / Math.Sqrt(3.0));
             }
         }
 
