@@ -657,11 +657,11 @@ namespace @void
                                                             // the change into Enable or Run, and the choices are
                                                             // traced.
                                                             if (clickLogin)
-                                                                ClientCandidate.mainWindow.LoginMock();
+                                                                ClientCandidate.mainWindow.RecordOreDrop();
                                                             if (clickSettings)
-                                                                ClientCandidate.mainWindow.MoveMock();
+                                                                ClientCandidate.mainWindow.RecordEnmDrop();
                                                             if (clickStop)
-                                                                ClientCandidate.mainWindow.StopMock();
+                                                                ClientCandidate.mainWindow.RecordTreDrop();
                                                             ClientCandidate.readerTrace.TraceEvent(
                                                                 TraceEventType.Information, 206, DateTime.Now +
                                                                                                  ReponseQueue.StartFilter(65676) +
@@ -754,9 +754,9 @@ namespace @void
                                                 if (page.@record > 0)
                                                 {
                                                     doneSomething = true;
-                                                    // The claim is traced only when InterruptMock
+                                                    // The claim is traced only when RecordFind
                                                     // reports it was stored.
-                                                    if (ClientCandidate.mainWindow.InterruptMock(
+                                                    if (ClientCandidate.mainWindow.RecordFind(
                                                         page))
                                                         ClientCandidate.readerTrace.TraceEvent(
                                                             TraceEventType.Information, 303, DateTime.Now +

@@ -27,17 +27,17 @@ namespace @void
                         if (bindings.RestartParser() != 0)
                             bindings.CalcParser(key);
                         else if (key == bindings.ManageParser())
-                            ClientCandidate.mainWindow.LoginMock();
+                            ClientCandidate.mainWindow.RecordOreDrop();
                         else if (key == bindings.PrintParser())
-                            ClientCandidate.mainWindow.MoveMock();
+                            ClientCandidate.mainWindow.RecordEnmDrop();
                         else if (key == bindings.ResolveAttribute())
-                            ClientCandidate.mainWindow.StopMock();
+                            ClientCandidate.mainWindow.RecordTreDrop();
                         else if (key == bindings.UpdateAttribute())
-                            ClientCandidate.mainWindow.CustomizeMock();
+                            ClientCandidate.mainWindow.CaptureFind();
                         else if (key == bindings.PopAttribute())
                             ClientCandidate.mainWindow.GetMock();
                         else if (key == bindings.AssetAttribute())
-                            ClientCandidate.mainWindow.ForgotMock();
+                            ClientCandidate.mainWindow.UpdateSessionTime();
                     }
                     Thread.Sleep(50);
                 }
