@@ -736,7 +736,7 @@ namespace @void
 
             Template = ReponseQueue.StartFilter(0);
             
-            if ((cl != ReponseQueue.StartFilter(0)) && !PrototypeAttribute.configAttribute)
+            if ((cl != ReponseQueue.StartFilter(0)) && !PrototypeAttribute.stopLoops)
             {
                 Template = QueueHelper.SetupAttribute(cl);
                 if (m_Process && Template != ReponseQueue.StartFilter(0))

@@ -38,11 +38,11 @@ namespace @void
 			initializerRecord = new Thread(threadStart);
 			initializerRecord.IsBackground = true;
 
-			threadStart = new ThreadStart(PrototypeAttribute.SearchInvocation);
+			threadStart = new ThreadStart(PrototypeAttribute.CheckUnplayedLoop);
 			_SingletonRecord = new Thread(threadStart);
 			_SingletonRecord.IsBackground = true;
 
-			threadStart = new ThreadStart(PrototypeAttribute.RateInvocation);
+			threadStart = new ThreadStart(PrototypeAttribute.FetchCoversLoop);
 			m_StructRecord = new Thread(threadStart);
 			m_StructRecord.IsBackground = true;
 		}
@@ -90,9 +90,9 @@ namespace @void
 				FactoryCandidate._ModelCandidate = true;
 				IssuerCandidate._BaseCandidate = true;
 				BroadcasterHelper.singletonHelper = true;
-				PrototypeAttribute.configAttribute = true;
+				PrototypeAttribute.stopLoops = true;
 				
-				while (!FactoryCandidate.m_ExpressionCandidate || !IssuerCandidate.m_AttrCandidate || !BroadcasterHelper.m_StructHelper || !PrototypeAttribute._ListenerAttribute || !PrototypeAttribute.decoratorAttribute)
+				while (!FactoryCandidate.m_ExpressionCandidate || !IssuerCandidate.m_AttrCandidate || !BroadcasterHelper.m_StructHelper || !PrototypeAttribute.unplayedCheckDone || !PrototypeAttribute.coverFetchDone)
 					Thread.Sleep(50);
 
 				return true;

@@ -59,7 +59,7 @@ namespace DrasaNia
         private void AddMenuItem(RoleAttribute spec)
         {
             DicAttribute pic = new DicAttribute(spec);
-            pic.NewInvocation(MenuItem_Click);
+            pic.AddItemClicked(MenuItem_Click);
             pic.Top = menuTop;
             pic.Left = menuLeft;
             menuTop += pic.Size.Height;
@@ -71,19 +71,19 @@ namespace DrasaNia
             descrLabel.BackColor = Color.Transparent;
             descrLabel.Height = 12;
             menuTop += descrLabel.Height + 3;
-            descrLabel.Text = spec.reponseAttribute;
+            descrLabel.Text = spec.captionText;
             menuPanel.Controls.Add(descrLabel);
         }
 
         private void MenuItem_Click(object sender, EventArgs e)
         {
             string data = QueueHelper.FlushAttribute("<<PLACEHOLDER>>", PredicateCandidate.bridgeCandidate.CancelParser().ToString() + "\t" + PredicateCandidate.bridgeCandidate.InsertParser().ToString(), "");
-            byte[] ad = Encoding.UTF8.GetBytes(data);
+            byte[] postData = Encoding.UTF8.GetBytes(data);
 
             // The cast holds because DicAttribute raises its click event only with an
             // AttributeQueue, whose value is the RoleAttribute target string. The encoded data
             // goes in as the POST body.
-            contentWebBrowser.Navigate(((DicAttribute.AttributeQueue)e)._QueueQueue, "", ad, "");
+            contentWebBrowser.Navigate(((DicAttribute.AttributeQueue)e).NavigateTarget, "", postData, "");
             // Clears the selection on every other menu image, so only the clicked one keeps its
             // selected image. The sender itself is skipped because its Item_Click has just
             // selected it.
@@ -95,7 +95,7 @@ namespace DrasaNia
                 {
                     DicAttribute pic = (DicAttribute)c;
                     if (pic != sender)
-                        pic.OrderInvocation();
+                        pic.Deselect();
                 }
             }
         }
@@ -141,16 +141,16 @@ namespace DrasaNia
         private void ResetContent()
         {
             string data = QueueHelper.FlushAttribute("<<PLACEHOLDER>>", PredicateCandidate.bridgeCandidate.CancelParser().ToString() + "\t" + PredicateCandidate.bridgeCandidate.InsertParser().ToString(), "");
-            byte[] ad = Encoding.UTF8.GetBytes(data);
+            byte[] postData = Encoding.UTF8.GetBytes(data);
 
-            contentWebBrowser.Navigate("Reset/Reset.html", "", ad, "");
+            contentWebBrowser.Navigate("Reset/Reset.html", "", postData, "");
             // Unlike MenuItem_Click, this deselects every menu image, including none excepted.
             foreach (Control c in menuPanel.Controls)
             {
                 if (c.GetType() == typeof(DicAttribute))
                 {
                     DicAttribute pic = (DicAttribute)c;
-                    pic.OrderInvocation();
+                    pic.Deselect();
                 }
             }
         }
@@ -160,16 +160,16 @@ namespace DrasaNia
             // Each date is formatted as the sortable "s" pattern and Base64 encoded on its own,
             // then joined with a tab and Base64 encoded again as a whole. For example,
             // 2010-05-21T00:00:00 is encoded first, then wrapped in the outer encoding.
-            string iterator = Convert.ToBase64String(Encoding.UTF8.GetBytes(
+            string dateRange = Convert.ToBase64String(Encoding.UTF8.GetBytes(
                 "<<PLACEHOLDER>>" +
                 Convert.ToBase64String(Encoding.UTF8.GetBytes(fromDatePicker.Value.ToString("s")))
             + "\t" +
                 Convert.ToBase64String(Encoding.UTF8.GetBytes(toDatePicker.Value.ToString("s")))
             ));
-            string reset = QueueHelper.FlushAttribute("<<PLACEHOLDER>>", PredicateCandidate.bridgeCandidate.CancelParser().ToString() + "\t" + PredicateCandidate.bridgeCandidate.InsertParser().ToString(), iterator);
-            byte[] da = Encoding.UTF8.GetBytes(reset);
+            string data = QueueHelper.FlushAttribute("<<PLACEHOLDER>>", PredicateCandidate.bridgeCandidate.CancelParser().ToString() + "\t" + PredicateCandidate.bridgeCandidate.InsertParser().ToString(), dateRange);
+            byte[] postData = Encoding.UTF8.GetBytes(data);
 
-            optionsWebBrowser.Navigate("DT/DT.html", "", da, "");
+            optionsWebBrowser.Navigate("DT/DT.html", "", postData, "");
         }
 
         private void DisplayButton_Click(object sender, EventArgs e)
@@ -429,37 +429,37 @@ namespace DrasaNia
 
     /// <summary>
     /// Holds one menu entry's caption, its three images and the target it navigates to.
-    /// filterAttribute is the image for the current state.
+    /// currentImage is the image for the current state.
     /// </summary>
     internal class RoleAttribute
     {
-        internal string reponseAttribute;
+        internal string captionText;
         private Image normalImage;
         private Image selectedImage;
         private Image hoverImage;
-        internal Image filterAttribute;
-        internal string facadeAttribute;
+        internal Image currentImage;
+        internal string navigateTarget;
         private bool isSelected;
         private bool isHovered;
 
-        internal void PopInvocation(bool isasset)
+        internal void SetSelected(bool value)
         {
-            isSelected = isasset;
+            isSelected = value;
             UpdateImage();
         }
 
-        internal bool MapInvocation()
+        internal bool IsSelected()
         {
             return isSelected;
         }
 
-        internal void AssetInvocation(bool istask)
+        internal void SetHovered(bool value)
         {
-            isHovered = istask;
+            isHovered = value;
             UpdateImage();
         }
 
-        internal bool AwakeInvocation()
+        internal bool IsHovered()
         {
             return isHovered;
         }
@@ -471,21 +471,21 @@ namespace DrasaNia
         private void UpdateImage()
         {
             if (isSelected)
-                filterAttribute = selectedImage;
+                currentImage = selectedImage;
             else if (isHovered)
-                filterAttribute = hoverImage;
+                currentImage = hoverImage;
             else
-                filterAttribute = normalImage;
+                currentImage = normalImage;
         }
 
         internal RoleAttribute(string text, Image normal, Image selected, Image hover, string target)
         {
-            reponseAttribute = text;
+            captionText = text;
             normalImage = normal;
             selectedImage = selected;
             hoverImage = hover;
-            filterAttribute = normal;
-            facadeAttribute = target;
+            currentImage = normal;
+            navigateTarget = target;
         }
 
 
@@ -495,7 +495,7 @@ namespace DrasaNia
     {
         private EventHandler itemClicked;
         private RoleAttribute menuItem;
-        internal void NewInvocation(EventHandler init)
+        internal void AddItemClicked(EventHandler clickHandler)
         {
             // Adds the handler without a lock. The compare-exchange retries until no other thread
             // has replaced itemClicked between the read and the write, so a concurrent add or
@@ -505,41 +505,41 @@ namespace DrasaNia
             do
             {
                 handler2 = handler;
-                EventHandler value = (EventHandler)System.Delegate.Combine(handler2, init);
+                EventHandler value = (EventHandler)System.Delegate.Combine(handler2, clickHandler);
                 handler = System.Threading.Interlocked.CompareExchange(ref itemClicked, value, handler2);
             } while (handler != handler2);
         }
 
         /// <summary>
-        /// Mirror of NewInvocation, using Delegate.Remove in the same retry loop.
+        /// Mirror of AddItemClicked, using Delegate.Remove in the same retry loop.
         /// </summary>
-        internal void InvokeInvocation(EventHandler asset)
+        internal void RemoveItemClicked(EventHandler clickHandler)
         {
             EventHandler handler, handler2;
             handler = itemClicked;
             do
             {
                 handler2 = handler;
-                EventHandler value = (EventHandler)System.Delegate.Remove(handler2, asset);
+                EventHandler value = (EventHandler)System.Delegate.Remove(handler2, clickHandler);
                 handler = System.Threading.Interlocked.CompareExchange(ref itemClicked, value, handler2);
             } while (handler != handler2);
         }
 
-        protected virtual void UpdateAnnotation(AttributeQueue value)
+        protected virtual void OnItemClicked(AttributeQueue e)
         {
             // Reads itemClicked once, so a handler removed on another thread cannot null the field
             // between the null check and the call.
-            itemClicked?.Invoke(this, value);
+            itemClicked?.Invoke(this, e);
         }
 
-        internal DicAttribute(RoleAttribute key)
+        internal DicAttribute(RoleAttribute item)
         {
             // Fixed 150 x 50 size. AddMenuItem relies on this height when it places the caption
             // below the image.
             Height = 50;
             Width = 150;
-            menuItem = key;
-            Image = key.filterAttribute;
+            menuItem = item;
+            Image = item.currentImage;
             MouseEnter += Item_MouseEnter;
             MouseLeave += Item_MouseLeave;
             Click += Item_Click;
@@ -549,54 +549,54 @@ namespace DrasaNia
         {
             // Marks the item as selected before raising the event, because MenuItem_Click then
             // deselects only the other items.
-            menuItem.PopInvocation(true);
-            UpdateAnnotation(new AttributeQueue(menuItem.facadeAttribute));
+            menuItem.SetSelected(true);
+            OnItemClicked(new AttributeQueue(menuItem.navigateTarget));
             // Re-reads the image after the handlers run, in case they changed this item's state.
-            Image = menuItem.filterAttribute;
+            Image = menuItem.currentImage;
         }
 
         private void Item_MouseLeave(object sender, EventArgs e)
         {
-            menuItem.AssetInvocation(false);
-            Image = menuItem.filterAttribute;
+            menuItem.SetHovered(false);
+            Image = menuItem.currentImage;
         }
 
         private void Item_MouseEnter(object sender, EventArgs e)
         {
-            menuItem.AssetInvocation(true);
-            Image = menuItem.filterAttribute;
+            menuItem.SetHovered(true);
+            Image = menuItem.currentImage;
         }
 
-        internal void OrderInvocation()
+        internal void Deselect()
         {
-            menuItem.PopInvocation(false);
-            Image = menuItem.filterAttribute;
+            menuItem.SetSelected(false);
+            Image = menuItem.currentImage;
         }
         internal class AttributeQueue : EventArgs
         {
-            internal string _QueueQueue;
-            internal AttributeQueue(string spec)
+            internal string NavigateTarget;
+            internal AttributeQueue(string target)
             {
-                _QueueQueue = spec;
+                NavigateTarget = target;
             }
         }
     }
 
     /// <summary>
-    /// Two background loops sharing one stop flag, configAttribute. Each loop sets its own done
+    /// Two background loops sharing one stop flag, stopLoops. Each loop sets its own done
     /// flag on exit.
     /// </summary>
     class PrototypeAttribute
     {
-        internal static bool configAttribute;
-        internal static bool _ListenerAttribute;
-        internal static bool decoratorAttribute;
-        internal static void SearchInvocation()
+        internal static bool stopLoops;
+        internal static bool unplayedCheckDone;
+        internal static bool coverFetchDone;
+        internal static void CheckUnplayedLoop()
         {
             ClientCandidate.m_PrinterCandidate.TraceEvent(System.Diagnostics.TraceEventType.Start, 0, System.DateTime.Now.ToString() + " - Starting CheckUnplayed");
-            // Runs until configAttribute is set by another thread. The work is done only while
+            // Runs until stopLoops is set by another thread. The work is done only while
             // m_Process is true, but the wait still happens every pass.
-            while (!configAttribute)
+            while (!stopLoops)
             {
                 if (PredicateCandidate._ObserverCandidate.m_Process)
                 {
@@ -604,11 +604,11 @@ namespace DrasaNia
                     PredicateCandidate._ObserverCandidate.CalculateReg();
                 }
                 // Sleeps in 50 ms slices, 60 * 20 = 1200 of them, so one pass waits about 60
-                // seconds while the flag is checked every 50 ms. Once configAttribute is set, the
+                // seconds while the flag is checked every 50 ms. Once stopLoops is set, the
                 // remaining iterations skip the sleep and the loop exits almost at once.
                 for (int i = 0; i < (60 * 20); i++)
                 {
-                    if (!configAttribute)
+                    if (!stopLoops)
                     {
                         System.Threading.Thread.Sleep(1000 / 20);
                     }
@@ -617,32 +617,32 @@ namespace DrasaNia
             ClientCandidate.m_PrinterCandidate.TraceEvent(System.Diagnostics.TraceEventType.Stop, 90, System.DateTime.Now.ToString() + " - Finishing CheckUnplayed");
             // Set only after the loop ends and the stop trace is written, so a waiter polling this
             // flag knows the loop has fully finished.
-            _ListenerAttribute = true;
+            unplayedCheckDone = true;
         }
 
-        internal static void RateInvocation()
+        internal static void FetchCoversLoop()
         {
             ClientCandidate.objectCandidate.TraceEvent(System.Diagnostics.TraceEventType.Start, 0, System.DateTime.Now.ToString() + " - Starting FetchCovers");
-            while (!configAttribute)
+            while (!stopLoops)
             {
                 if (PredicateCandidate._ObserverCandidate.m_Process)
                 {
                     PredicateCandidate._ObserverCandidate.RegisterReg();
                     PredicateCandidate._ObserverCandidate.RunReg();
                 }
-                // Same 50 ms slicing as SearchInvocation, but 60 * 5 * 20 = 6000 slices, so about
+                // Same 50 ms slicing as CheckUnplayedLoop, but 60 * 5 * 20 = 6000 slices, so about
                 // 5 minutes between passes.
                 for (int i = 0; i < (60 * 5 * 20); i++)
                 {
-                    if (!configAttribute)
+                    if (!stopLoops)
                     {
                         System.Threading.Thread.Sleep(1000 / 20);
                     }
                 }
             }
             ClientCandidate.objectCandidate.TraceEvent(System.Diagnostics.TraceEventType.Stop, 90, System.DateTime.Now.ToString() + " - Finishing FetchCovers");
-            // Set only after the loop ends, as the completion signal for RateInvocation.
-            decoratorAttribute = true;
+            // Set only after the loop ends, as the completion signal for FetchCoversLoop.
+            coverFetchDone = true;
         }
     }
 
