@@ -38,13 +38,13 @@ namespace @void
 
             public override void Write(string message)
             {
-                window.CollectIdentifier(message);
+                window.AppendTrace(message);
                 window.Refresh();
             }
 
             public override void WriteLine(string message)
             {
-                window.CallIdentifier(message);
+                window.AppendTraceLine(message);
                 window.Refresh();
             }
         }

@@ -7,30 +7,30 @@ namespace @void
         public CustomerParser()
         {
             ConfigurationQueue.VerifyAdvisor();
-            LogoutIdentifier();
+            InitializeComponent();
         }
 
-        public void CallIdentifier(string setup)
+        public void AppendTraceLine(string message)
         {
             // Inserts the separator from StartFilter(63896) before the new text. The label only
             // ever grows; nothing here trims it.
-            this._TagParser.Text += ReponseQueue.StartFilter(63896) + setup;
+            this.traceLabel.Text += ReponseQueue.StartFilter(63896) + message;
         }
 
-        public void CollectIdentifier(string def)
+        public void AppendTrace(string message)
         {
             // Appends the text as-is, with no separator.
-            this._TagParser.Text += def;
+            this.traceLabel.Text += message;
         }
 
         // 释放资源
-        protected override void Dispose(bool istask)
+        protected override void Dispose(bool disposing)
         {
-            if (istask && (exceptionParser != null))
+            if (disposing && (components != null))
             {
-                exceptionParser.Dispose();
+                components.Dispose();
             }
-            base.Dispose(istask);
+            base.Dispose(disposing);
         }
 
 
@@ -39,9 +39,9 @@ namespace @void
         /// <summary>
         /// 必需的设计器变量。
         /// </summary>
-        private System.ComponentModel.IContainer exceptionParser;
+        private System.ComponentModel.IContainer components;
 
-        private System.Windows.Forms.Label _TagParser;
+        private System.Windows.Forms.Label traceLabel;
 
         #endregion
 

@@ -11,25 +11,25 @@ namespace @void
         /// 设计器支持所需的方法 - 不要修改
         /// 使用代码编辑器修改此方法的内容。
         /// </summary>                
-        private void LogoutIdentifier()
+        private void InitializeComponent()
         {
             // The label fills almost the whole 500x500 client area and is bottom-aligned, so text
             // appended at the end always sits at the bottom edge and older lines scroll off the
             // top.
-            _TagParser = new System.Windows.Forms.Label();
+            traceLabel = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
-            // _TagParser
+            // traceLabel
             // 
-            _TagParser.BackColor = System.Drawing.Color.Transparent;
-            _TagParser.Font = new System.Drawing.Font(ReponseQueue.StartFilter(96054), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            _TagParser.ForeColor = System.Drawing.Color.LightGray;
-            _TagParser.Location = new System.Drawing.Point(12, 9);
-            _TagParser.Name = ReponseQueue.StartFilter(96074);
-            _TagParser.Size = new System.Drawing.Size(476, 480);
-            _TagParser.TabIndex = 0;
-            _TagParser.Text = ReponseQueue.StartFilter(96094);
-            _TagParser.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
+            traceLabel.BackColor = System.Drawing.Color.Transparent;
+            traceLabel.Font = new System.Drawing.Font(ReponseQueue.StartFilter(96054), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            traceLabel.ForeColor = System.Drawing.Color.LightGray;
+            traceLabel.Location = new System.Drawing.Point(12, 9);
+            traceLabel.Name = ReponseQueue.StartFilter(96074);
+            traceLabel.Size = new System.Drawing.Size(476, 480);
+            traceLabel.TabIndex = 0;
+            traceLabel.Text = ReponseQueue.StartFilter(96094);
+            traceLabel.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             // 
             // Form_LOG
             // 
@@ -40,7 +40,7 @@ namespace @void
             // is Transparent.
             this.BackgroundImage = DrasaNia.Properties.Resources.SortRepository();
             this.ClientSize = new System.Drawing.Size(500, 500);
-            this.Controls.Add(_TagParser);
+            this.Controls.Add(traceLabel);
             // Borderless and hidden from the taskbar, so this window can only be moved or closed
             // through code, not by the user.
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
