@@ -12,26 +12,26 @@ namespace @void
     /// </summary>
     class FieldCandidate : Form
     {
-        internal string visitorCandidate;
+        internal string statisticsText;
 
-        delegate void GenericQueue(object sender, EventArgs e);
+        delegate void EventCallback(object sender, EventArgs e);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal FieldCandidate()
         {
             // The controls must exist before the handlers are subscribed, because either event can
-            // call into PopIdentifier or IncludeIdentifier at once. The initial fill runs after
+            // call into ShowSessionState or RefreshSessionTree at once. The initial fill runs after
             // subscribing, so a change between the two steps is still picked up.
             ConfigurationQueue.VerifyAdvisor();
-            AwakeIdentifier();
-            PredicateCandidate.schemaCandidate.SearchReg(new EventHandler(SelectIdentifier));
-            PredicateCandidate._ObserverCandidate.ReadReg(new EventHandler(ResolveIdentifier));
+            InitializeComponent();
+            PredicateCandidate.schemaCandidate.SearchReg(new EventHandler(OnSessionChanged));
+            PredicateCandidate._ObserverCandidate.ReadReg(new EventHandler(OnSessionListChanged));
             try
             {
                 // Any failure in the first fill is reported through CollectIterator instead of
                 // escaping the constructor, so the window is still created.
-                PopIdentifier();
-                IncludeIdentifier();
+                ShowSessionState();
+                RefreshSessionTree();
             }
             catch (Exception ex)
             {
@@ -40,100 +40,100 @@ namespace @void
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void SelectIdentifier(object def, EventArgs pol)
+        private void OnSessionChanged(object sender, EventArgs e)
         {
             // Both handlers can be raised from other threads. BeginInvoke re-posts the same call
             // onto the UI thread without blocking the raiser, and the return stops the off-thread
             // call from touching controls.
             if (this.InvokeRequired)
             {
-                this.BeginInvoke(new GenericQueue(SelectIdentifier), new object[] { def, pol });
+                this.BeginInvoke(new EventCallback(OnSessionChanged), new object[] { sender, e });
                 return;
             }
-            PopIdentifier();            
+            ShowSessionState();            
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void ResolveIdentifier(object def, EventArgs result)
+        private void OnSessionListChanged(object sender, EventArgs e)
         {
             if (this.InvokeRequired)
             {
-                // Same pattern as SelectIdentifier. The tree is rebuilt only on the thread that
+                // Same pattern as OnSessionChanged. The tree is rebuilt only on the thread that
                 // owns the form.
-                this.BeginInvoke(new GenericQueue(ResolveIdentifier), new object[] { def, result });
+                this.BeginInvoke(new EventCallback(OnSessionListChanged), new object[] { sender, e });
                 return;
             }
 
-            IncludeIdentifier();
+            RefreshSessionTree();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void IncludeIdentifier()
+        internal void RefreshSessionTree()
         {
             try
             {
                 // The loop works on the list returned here. The pruning pass checks against this
                 // same list, so both passes see one consistent set of records.
-                List<Mapping> observerSetupNodes = PredicateCandidate._ObserverCandidate.CloneReg();
-                for (int i = 0; i < observerSetupNodes.Count; i++)
+                List<Mapping> sessions = PredicateCandidate._ObserverCandidate.CloneReg();
+                for (int i = 0; i < sessions.Count; i++)
                 {
-                    int timerParameterNode = observerSetupNodes[i].list.Year;
-                    int filterValueNode = observerSetupNodes[i].list.Month;
-                    int selectionResultNode = observerSetupNodes[i].list.Day;
+                    int year = sessions[i].list.Year;
+                    int month = sessions[i].list.Month;
+                    int day = sessions[i].list.Day;
 
                     // The year node is keyed and labelled with the plain year number, for example
                     // "2024".
-                    TreeNode toolResultNodeYear;
+                    TreeNode yearNode;
 
                     // Find(...)[0] cannot miss here, because ContainsKey has just confirmed a node
                     // with that key exists in the same collection.
-                    if (merchantCandidate.Nodes.ContainsKey(timerParameterNode.ToString()))
+                    if (sessionTree.Nodes.ContainsKey(year.ToString()))
                     {
-                        toolResultNodeYear = merchantCandidate.Nodes.Find(timerParameterNode.ToString(), false)[0];
+                        yearNode = sessionTree.Nodes.Find(year.ToString(), false)[0];
                     }
                     else
                     {
-                        toolResultNodeYear = merchantCandidate.Nodes.Add(timerParameterNode.ToString(), timerParameterNode.ToString());
+                        yearNode = sessionTree.Nodes.Add(year.ToString(), year.ToString());
                     }
 
-                    TreeNode originalSetupNodeMonth;
+                    TreeNode monthNode;
 
                     // A month key is the year string followed by the month number, so March 2024
                     // gives "20243". Its text is the invariant month name, "March".
-                    if (toolResultNodeYear.Nodes.ContainsKey(timerParameterNode.ToString() + filterValueNode.ToString()))
+                    if (yearNode.Nodes.ContainsKey(year.ToString() + month.ToString()))
                     {
-                        originalSetupNodeMonth = toolResultNodeYear.Nodes.Find(timerParameterNode.ToString() + filterValueNode.ToString(), false)[0];
+                        monthNode = yearNode.Nodes.Find(year.ToString() + month.ToString(), false)[0];
                     }
                     else
                     {
-                        originalSetupNodeMonth = toolResultNodeYear.Nodes.Add(timerParameterNode.ToString() + filterValueNode.ToString(), DateTimeFormatInfo.GetInstance(CultureInfo.InvariantCulture).GetMonthName(filterValueNode));
+                        monthNode = yearNode.Nodes.Add(year.ToString() + month.ToString(), DateTimeFormatInfo.GetInstance(CultureInfo.InvariantCulture).GetMonthName(month));
                     }
 
                     // Day nodes are keyed by the record's reponse value, not by the date. Several
                     // sessions on one day therefore get separate leaves, and the key can be parsed
                     // back as an int when the node is clicked.
-                    if (!originalSetupNodeMonth.Nodes.ContainsKey(observerSetupNodes[i].reponse.ToString()))
+                    if (!monthNode.Nodes.ContainsKey(sessions[i].reponse.ToString()))
                     {
                         // Leaf text is the two-digit day, a dash and m_Indexer. Day 5 with "A"
                         // gives "05 - A".
-                        TreeNode newDayNode = originalSetupNodeMonth.Nodes.Add(observerSetupNodes[i].reponse.ToString(), selectionResultNode.ToString("00") + " - " + observerSetupNodes[i].m_Indexer);
+                        TreeNode newDayNode = monthNode.Nodes.Add(sessions[i].reponse.ToString(), day.ToString("00") + " - " + sessions[i].m_Indexer);
                         
                     }
                     else
                     {
-                        TreeNode[] schemaSetupNodes = null;
+                        TreeNode[] dayNodes = null;
 
-                        schemaSetupNodes = originalSetupNodeMonth.Nodes.Find(observerSetupNodes[i].reponse.ToString(), false);
+                        dayNodes = monthNode.Nodes.Find(sessions[i].reponse.ToString(), false);
 
-                        if (schemaSetupNodes.Length > 0)
+                        if (dayNodes.Length > 0)
                         {
-                            TreeNode setupNode = schemaSetupNodes[0];
+                            TreeNode dayNode = dayNodes[0];
 
                             // Text is reassigned only when it differs, so an unchanged tree is not
                             // repainted on every refresh.
-                            if (setupNode.Text != selectionResultNode.ToString("00") + " - " + observerSetupNodes[i].m_Indexer)
+                            if (dayNode.Text != day.ToString("00") + " - " + sessions[i].m_Indexer)
                             {
-                                setupNode.Text = selectionResultNode.ToString("00") + " - " + observerSetupNodes[i].m_Indexer;                                
+                                dayNode.Text = day.ToString("00") + " - " + sessions[i].m_Indexer;                                
                             }
 
                         }
@@ -144,18 +144,18 @@ namespace @void
                 // dayNode.Remove() and the parent removals below do not change the collection
                 // being enumerated. Enumerating the live TreeNodeCollection while removing from it
                 // would throw.
-                foreach (TreeNode yearNode in new System.Collections.ArrayList(merchantCandidate.Nodes))
+                foreach (TreeNode yearNode in new System.Collections.ArrayList(sessionTree.Nodes))
                 {
                     foreach (TreeNode monthNode in new System.Collections.ArrayList(yearNode.Nodes))
                     {
                         foreach (TreeNode dayNode in new System.Collections.ArrayList(monthNode.Nodes))
                         {
-                            HelperQueue helperQueue = new HelperQueue();
-                            helperQueue.m_ThreadQueue = dayNode;
+                            HelperQueue matcher = new HelperQueue();
+                            matcher.node = dayNode;
                             // A day node survives only if some record in the current list has a
                             // reponse whose string equals the node's Name. Every other node is a
                             // session that no longer exists and is pruned.
-                            if(!observerSetupNodes.Exists(helperQueue.SortFilter))
+                            if(!sessions.Exists(matcher.MatchesNode))
                             {
                                 dayNode.Remove();
                                 // Parents are pruned bottom-up. The month goes first once its last
@@ -179,22 +179,22 @@ namespace @void
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void ChangeIdentifier(object value, TreeNodeMouseClickEventArgs token)
+        private void SessionTree_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             try
             {
                 // Only leaves open details. Year and month nodes always have children, since empty
                 // ones are pruned, so clicks on them do nothing.
-                if (token.Node.Nodes.Count == 0)
+                if (e.Node.Nodes.Count == 0)
                 {
-                    int timerParameterNode = 0;
+                    int sessionId = 0;
 
-                    // A leaf's Name is the record's reponse written by IncludeIdentifier. A name
+                    // A leaf's Name is the record's reponse written by RefreshSessionTree. A name
                     // that is not an int opens nothing.
-                    if (int.TryParse(token.Node.Name, out timerParameterNode))
+                    if (int.TryParse(e.Node.Name, out sessionId))
                     {
-                        CollectionHelper observerSetup = new CollectionHelper(timerParameterNode, this);
-                        observerSetup.Show();
+                        CollectionHelper editDialog = new CollectionHelper(sessionId, this);
+                        editDialog.Show();
                     }
                 }
             }
@@ -205,33 +205,33 @@ namespace @void
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void UpdateIdentifier(object setup, EventArgs token)
+        private void ListTabPage_Enter(object sender, EventArgs e)
         {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void DisableIdentifier(object def, EventArgs selection)
+        private void StartButton_Click(object sender, EventArgs e)
         {
             // The filter text is passed as typed, and may be empty, then cleared so the next start
             // begins with an empty box.
-            PredicateCandidate.schemaCandidate.PushReg(this._ContextCandidate.Text);
-            this._ContextCandidate.Text = String.Empty;
+            PredicateCandidate.schemaCandidate.PushReg(this.filterTextBox.Text);
+            this.filterTextBox.Text = String.Empty;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void MapIdentifier(object last, EventArgs caller)
+        private void LimitButton_Click(object sender, EventArgs e)
         {
             try
             {
-                double filterContex = 0.0;
+                double limit = 0.0;
 
-                // Empty text leaves filterContex at 0.0, which is sent as "no limit". Otherwise
+                // Empty text leaves limit at 0.0, which is sent as "no limit". Otherwise
                 // the text must parse as a double under the current culture, for example "12.5".
                 // The box is cleared only after a value has been accepted.
-                if (this.m_StubCandidate.Text == String.Empty || (double.TryParse(this.m_StubCandidate.Text, out filterContex)))
+                if (this.limitTextBox.Text == String.Empty || (double.TryParse(this.limitTextBox.Text, out limit)))
                 {
-                    PredicateCandidate.schemaCandidate.OrderReg(filterContex);                    
-                    this.m_StubCandidate.Text = String.Empty;
+                    PredicateCandidate.schemaCandidate.OrderReg(limit);                    
+                    this.limitTextBox.Text = String.Empty;
                 }
                 else
                 {
@@ -247,23 +247,23 @@ namespace @void
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void PopIdentifier()
+        private void ShowSessionState()
         {
             // A positive ConcatReg() means a session is running. The start box is locked, and the
             // statistics and stop boxes are enabled. Otherwise the states are reversed.
             if (PredicateCandidate.schemaCandidate.ConcatReg() > 0)
             {
-                this.setterCandidate.Enabled = false;
-                this.processCandidate.Enabled = true;
-                this.proccesorCandidate.Enabled = true;
+                this.startGroupBox.Enabled = false;
+                this.statisticsGroupBox.Enabled = true;
+                this.stopGroupBox.Enabled = true;
             }
             else
             {
-                this.setterCandidate.Enabled = true;
-                this.processCandidate.Enabled = false;
-                this.proccesorCandidate.Enabled = false;
+                this.startGroupBox.Enabled = true;
+                this.statisticsGroupBox.Enabled = false;
+                this.stopGroupBox.Enabled = false;
             }
-            // A null statistic leaves the label and visitorCandidate untouched, so the last text
+            // A null statistic leaves the label and statisticsText untouched, so the last text
             // shown stays in place.
             Mapping statistic = PredicateCandidate.schemaCandidate.NewReg();
 
@@ -274,7 +274,7 @@ namespace @void
                     // When reponse is 0, the session name and bet list are left blank while the
                     // counters are still shown. The ratio fields are fractions scaled by 100, so
                     // dic = 0.125 gives "12.50%".
-                    this.visitorCandidate = "Session: " + (statistic.reponse == 0 ? "" : statistic.m_Indexer) + ", "
+                    this.statisticsText = "Session: " + (statistic.reponse == 0 ? "" : statistic.m_Indexer) + ", "
                                                 + "Bets: " + (statistic.reponse == 0 ? "" : statistic.list.ToString()) + ", "
                                                 + "Placed: " + statistic.m_Facade.ToString() + ", "
                                                 + "Winning: " + statistic.m_Annotation.ToString() + ", "
@@ -288,7 +288,7 @@ namespace @void
                                                 + (statistic._Decorator.ToString("0.0000")) + ", "                                                
                                                 + "Profitability:" + (Math.Round(statistic._Filter / 100.0, 4)).ToString("P");
 
-                    this.m_TokenizerCandidate.Text = this.visitorCandidate;
+                    this.statisticsLabel.Text = this.statisticsText;
                 }
                 catch (Exception ex)
                 {
@@ -299,288 +299,288 @@ namespace @void
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void ComputeIdentifier(object setup, FormClosingEventArgs b)
+        private void FieldCandidate_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The user's close is cancelled and the window only hidden. The form instance, its
             // event subscriptions and the tree survive and can be shown again. Other closes
             // (application exit, log-off, shutdown) go ahead.
-            if (b.CloseReason == CloseReason.UserClosing) { b.Cancel = true; this.Hide(); }
+            if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; this.Hide(); }
 
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected override void Dispose(bool iskey)
+        protected override void Dispose(bool disposing)
         {
-            // The container owns the timer created in AwakeIdentifier, so disposing it releases
+            // The container owns the timer created in InitializeComponent, so disposing it releases
             // the timer together with the form.
-            if (iskey && m_InstanceCandidate != null)
+            if (disposing && components != null)
             {
-                m_InstanceCandidate.Dispose();
+                components.Dispose();
             }
-            base.Dispose(iskey);
+            base.Dispose(disposing);
         }
 
         #region Windows Form Designer generated code
-        private System.ComponentModel.IContainer m_InstanceCandidate;
-        private System.Windows.Forms.Button parameterCandidate;
-        private System.Windows.Forms.TextBox _ContextCandidate;
-        private System.Windows.Forms.Label m_ItemCandidate;
-        private System.Windows.Forms.GroupBox setterCandidate;
-        private System.Windows.Forms.GroupBox proccesorCandidate;
-        private System.Windows.Forms.Label _MessageCandidate;
-        private System.Windows.Forms.Button _AuthenticationCandidate;
-        private System.Windows.Forms.TextBox m_StubCandidate;
-        private System.Windows.Forms.Label creatorCandidate;        
-        private System.Windows.Forms.TabControl _DatabaseCandidate;
-        private System.Windows.Forms.TabPage connectionCandidate;
-        private System.Windows.Forms.TabPage m_SerializerCandidate;
-        private System.Windows.Forms.Panel wrapperCandidate;
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.Button startButton;
+        private System.Windows.Forms.TextBox filterTextBox;
+        private System.Windows.Forms.Label filterLabel;
+        private System.Windows.Forms.GroupBox startGroupBox;
+        private System.Windows.Forms.GroupBox stopGroupBox;
+        private System.Windows.Forms.Label spinMaxLabel;
+        private System.Windows.Forms.Button limitButton;
+        private System.Windows.Forms.TextBox limitTextBox;
+        private System.Windows.Forms.Label balanceLabel;        
+        private System.Windows.Forms.TabControl sessionTabControl;
+        private System.Windows.Forms.TabPage mainTabPage;
+        private System.Windows.Forms.TabPage listTabPage;
+        private System.Windows.Forms.Panel listPanel;
 
-        private System.Windows.Forms.GroupBox processCandidate;
-        private System.Windows.Forms.Label m_TokenizerCandidate;
+        private System.Windows.Forms.GroupBox statisticsGroupBox;
+        private System.Windows.Forms.Label statisticsLabel;
         
-        private System.Windows.Forms.Timer m_MethodCandidate;
-        private System.Windows.Forms.TreeView merchantCandidate;
+        private System.Windows.Forms.Timer timer;
+        private System.Windows.Forms.TreeView sessionTree;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void AwakeIdentifier()
+        private void InitializeComponent()
         {
-            this.m_InstanceCandidate = new System.ComponentModel.Container(); System.ComponentModel.ComponentResourceManager serviceCandidate = new System.ComponentModel.ComponentResourceManager(typeof(FieldCandidate));
-            this.parameterCandidate = new System.Windows.Forms.Button();
-            this._ContextCandidate = new System.Windows.Forms.TextBox();
-            this.m_ItemCandidate = new System.Windows.Forms.Label();
-            this.setterCandidate = new System.Windows.Forms.GroupBox();
-            this.proccesorCandidate = new System.Windows.Forms.GroupBox();
-            this.creatorCandidate = new System.Windows.Forms.Label();
-            this._MessageCandidate = new System.Windows.Forms.Label();
-            this._AuthenticationCandidate = new System.Windows.Forms.Button();
-            this.m_StubCandidate = new System.Windows.Forms.TextBox();
-            this._DatabaseCandidate = new System.Windows.Forms.TabControl();
-            this.connectionCandidate = new System.Windows.Forms.TabPage();
-            this.processCandidate = new System.Windows.Forms.GroupBox();
-            this.m_TokenizerCandidate = new System.Windows.Forms.Label();
-            this.m_SerializerCandidate = new System.Windows.Forms.TabPage();
-            this.wrapperCandidate = new System.Windows.Forms.Panel();
-            this.merchantCandidate = new System.Windows.Forms.TreeView();
+            this.components = new System.ComponentModel.Container(); System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FieldCandidate));
+            this.startButton = new System.Windows.Forms.Button();
+            this.filterTextBox = new System.Windows.Forms.TextBox();
+            this.filterLabel = new System.Windows.Forms.Label();
+            this.startGroupBox = new System.Windows.Forms.GroupBox();
+            this.stopGroupBox = new System.Windows.Forms.GroupBox();
+            this.balanceLabel = new System.Windows.Forms.Label();
+            this.spinMaxLabel = new System.Windows.Forms.Label();
+            this.limitButton = new System.Windows.Forms.Button();
+            this.limitTextBox = new System.Windows.Forms.TextBox();
+            this.sessionTabControl = new System.Windows.Forms.TabControl();
+            this.mainTabPage = new System.Windows.Forms.TabPage();
+            this.statisticsGroupBox = new System.Windows.Forms.GroupBox();
+            this.statisticsLabel = new System.Windows.Forms.Label();
+            this.listTabPage = new System.Windows.Forms.TabPage();
+            this.listPanel = new System.Windows.Forms.Panel();
+            this.sessionTree = new System.Windows.Forms.TreeView();
             // The timer is created with the container so Dispose releases it.
-            this.m_MethodCandidate = new System.Windows.Forms.Timer(this.m_InstanceCandidate);
-            this.setterCandidate.SuspendLayout();
-            this.proccesorCandidate.SuspendLayout();
-            this._DatabaseCandidate.SuspendLayout();
-            this.connectionCandidate.SuspendLayout();
-            this.processCandidate.SuspendLayout();
-            this.m_SerializerCandidate.SuspendLayout();
-            this.wrapperCandidate.SuspendLayout();
+            this.timer = new System.Windows.Forms.Timer(this.components);
+            this.startGroupBox.SuspendLayout();
+            this.stopGroupBox.SuspendLayout();
+            this.sessionTabControl.SuspendLayout();
+            this.mainTabPage.SuspendLayout();
+            this.statisticsGroupBox.SuspendLayout();
+            this.listTabPage.SuspendLayout();
+            this.listPanel.SuspendLayout();
             this.SuspendLayout();
             // 
             // btnStart
             // 
-            this.parameterCandidate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.parameterCandidate.Location = new System.Drawing.Point(177, 11);
-            this.parameterCandidate.Name = "btnStart";
-            this.parameterCandidate.Size = new System.Drawing.Size(45, 23);
-            this.parameterCandidate.TabIndex = 0;
-            this.parameterCandidate.Text = "Start";
-            this.parameterCandidate.UseVisualStyleBackColor = true;
-            this.parameterCandidate.Click += new System.EventHandler(this.DisableIdentifier);
+            this.startButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.startButton.Location = new System.Drawing.Point(177, 11);
+            this.startButton.Name = "btnStart";
+            this.startButton.Size = new System.Drawing.Size(45, 23);
+            this.startButton.TabIndex = 0;
+            this.startButton.Text = "Start";
+            this.startButton.UseVisualStyleBackColor = true;
+            this.startButton.Click += new System.EventHandler(this.StartButton_Click);
             // 
             // txtFilter
             // 
-            this._ContextCandidate.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.filterTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this._ContextCandidate.Location = new System.Drawing.Point(47, 13);
-            this._ContextCandidate.Name = "txtFilter";
-            this._ContextCandidate.Size = new System.Drawing.Size(124, 20);
-            this._ContextCandidate.TabIndex = 1;
+            this.filterTextBox.Location = new System.Drawing.Point(47, 13);
+            this.filterTextBox.Name = "txtFilter";
+            this.filterTextBox.Size = new System.Drawing.Size(124, 20);
+            this.filterTextBox.TabIndex = 1;
             // 
             // lblFilter
             // 
-            this.m_ItemCandidate.AutoSize = true;
-            this.m_ItemCandidate.Location = new System.Drawing.Point(6, 16);
-            this.m_ItemCandidate.Name = "lblFilter";
-            this.m_ItemCandidate.Size = new System.Drawing.Size(35, 13);
-            this.m_ItemCandidate.TabIndex = 2;
-            this.m_ItemCandidate.Text = "Filter:";
+            this.filterLabel.AutoSize = true;
+            this.filterLabel.Location = new System.Drawing.Point(6, 16);
+            this.filterLabel.Name = "lblFilter";
+            this.filterLabel.Size = new System.Drawing.Size(35, 13);
+            this.filterLabel.TabIndex = 2;
+            this.filterLabel.Text = "Filter:";
             // 
             // groupBox1
             // 
-            this.setterCandidate.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.startGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.setterCandidate.Controls.Add(this.m_ItemCandidate);
-            this.setterCandidate.Controls.Add(this.parameterCandidate);
-            this.setterCandidate.Controls.Add(this._ContextCandidate);
-            this.setterCandidate.Location = new System.Drawing.Point(6, 6);
-            this.setterCandidate.Name = "groupBox1";
-            this.setterCandidate.Size = new System.Drawing.Size(228, 43);
-            this.setterCandidate.TabIndex = 3;
-            this.setterCandidate.TabStop = false;
-            this.setterCandidate.Text = "Start";
+            this.startGroupBox.Controls.Add(this.filterLabel);
+            this.startGroupBox.Controls.Add(this.startButton);
+            this.startGroupBox.Controls.Add(this.filterTextBox);
+            this.startGroupBox.Location = new System.Drawing.Point(6, 6);
+            this.startGroupBox.Name = "groupBox1";
+            this.startGroupBox.Size = new System.Drawing.Size(228, 43);
+            this.startGroupBox.TabIndex = 3;
+            this.startGroupBox.TabStop = false;
+            this.startGroupBox.Text = "Start";
             // 
             // groupBox2
             // 
-            this.proccesorCandidate.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
+            this.stopGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.proccesorCandidate.Controls.Add(this.creatorCandidate);
-            this.proccesorCandidate.Controls.Add(this._MessageCandidate);
-            this.proccesorCandidate.Controls.Add(this._AuthenticationCandidate);
-            this.proccesorCandidate.Controls.Add(this.m_StubCandidate);
-            // The stop box and statistics box start disabled. PopIdentifier enables them once a
+            this.stopGroupBox.Controls.Add(this.balanceLabel);
+            this.stopGroupBox.Controls.Add(this.spinMaxLabel);
+            this.stopGroupBox.Controls.Add(this.limitButton);
+            this.stopGroupBox.Controls.Add(this.limitTextBox);
+            // The stop box and statistics box start disabled. ShowSessionState enables them once a
             // session is running.
-            this.proccesorCandidate.Enabled = false;
-            this.proccesorCandidate.Location = new System.Drawing.Point(6, 274);
-            this.proccesorCandidate.Name = "groupBox2";
-            this.proccesorCandidate.Size = new System.Drawing.Size(228, 60);
-            this.proccesorCandidate.TabIndex = 4;
-            this.proccesorCandidate.TabStop = false;
-            this.proccesorCandidate.Text = "Stop";
+            this.stopGroupBox.Enabled = false;
+            this.stopGroupBox.Location = new System.Drawing.Point(6, 274);
+            this.stopGroupBox.Name = "groupBox2";
+            this.stopGroupBox.Size = new System.Drawing.Size(228, 60);
+            this.stopGroupBox.TabIndex = 4;
+            this.stopGroupBox.TabStop = false;
+            this.stopGroupBox.Text = "Stop";
             // 
             // lblSpin
             // 
-            this.creatorCandidate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.creatorCandidate.AutoSize = true;
-            this.creatorCandidate.Location = new System.Drawing.Point(176, 16);
-            this.creatorCandidate.Name = "lblSpin";
-            this.creatorCandidate.Size = new System.Drawing.Size(46, 13);
-            this.creatorCandidate.TabIndex = 3;
-            this.creatorCandidate.Text = "Balance:";
+            this.balanceLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.balanceLabel.AutoSize = true;
+            this.balanceLabel.Location = new System.Drawing.Point(176, 16);
+            this.balanceLabel.Name = "lblSpin";
+            this.balanceLabel.Size = new System.Drawing.Size(46, 13);
+            this.balanceLabel.TabIndex = 3;
+            this.balanceLabel.Text = "Balance:";
             // 
             // lblBalance
             // 
-            this._MessageCandidate.AutoSize = true;
-            this._MessageCandidate.Location = new System.Drawing.Point(6, 16);
-            this._MessageCandidate.Name = "lblBalance";
-            this._MessageCandidate.Size = new System.Drawing.Size(65, 13);
-            this._MessageCandidate.TabIndex = 2;
-            this._MessageCandidate.Text = "Spin Max %:";
+            this.spinMaxLabel.AutoSize = true;
+            this.spinMaxLabel.Location = new System.Drawing.Point(6, 16);
+            this.spinMaxLabel.Name = "lblBalance";
+            this.spinMaxLabel.Size = new System.Drawing.Size(65, 13);
+            this.spinMaxLabel.TabIndex = 2;
+            this.spinMaxLabel.Text = "Spin Max %:";
             // 
             // btnLimit
             // 
-            this._AuthenticationCandidate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this._AuthenticationCandidate.Location = new System.Drawing.Point(177, 32);
-            this._AuthenticationCandidate.Name = "btnLimit";
-            this._AuthenticationCandidate.Size = new System.Drawing.Size(45, 23);
-            this._AuthenticationCandidate.TabIndex = 0;
-            this._AuthenticationCandidate.Text = "Stop";
-            this._AuthenticationCandidate.UseVisualStyleBackColor = true;
-            this._AuthenticationCandidate.Click += new System.EventHandler(this.MapIdentifier);
+            this.limitButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.limitButton.Location = new System.Drawing.Point(177, 32);
+            this.limitButton.Name = "btnLimit";
+            this.limitButton.Size = new System.Drawing.Size(45, 23);
+            this.limitButton.TabIndex = 0;
+            this.limitButton.Text = "Stop";
+            this.limitButton.UseVisualStyleBackColor = true;
+            this.limitButton.Click += new System.EventHandler(this.LimitButton_Click);
             // 
             // txtLimit
             // 
-            this.m_StubCandidate.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.limitTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right))));
-            this.m_StubCandidate.Location = new System.Drawing.Point(77, 13);
-            this.m_StubCandidate.Name = "txtLimit";
-            this.m_StubCandidate.Size = new System.Drawing.Size(93, 20);
-            this.m_StubCandidate.TabIndex = 1;
+            this.limitTextBox.Location = new System.Drawing.Point(77, 13);
+            this.limitTextBox.Name = "txtLimit";
+            this.limitTextBox.Size = new System.Drawing.Size(93, 20);
+            this.limitTextBox.TabIndex = 1;
             
             // 
-            // _DatabaseCandidate
+            // sessionTabControl
             // 
-            this._DatabaseCandidate.Controls.Add(this.connectionCandidate);
-            this._DatabaseCandidate.Controls.Add(this.m_SerializerCandidate);
-            this._DatabaseCandidate.Dock = System.Windows.Forms.DockStyle.Fill;
-            this._DatabaseCandidate.Location = new System.Drawing.Point(0, 0);
-            this._DatabaseCandidate.Name = "tabControl1";
-            this._DatabaseCandidate.SelectedIndex = 0;
-            this._DatabaseCandidate.Size = new System.Drawing.Size(248, 366);
-            this._DatabaseCandidate.TabIndex = 5;
+            this.sessionTabControl.Controls.Add(this.mainTabPage);
+            this.sessionTabControl.Controls.Add(this.listTabPage);
+            this.sessionTabControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.sessionTabControl.Location = new System.Drawing.Point(0, 0);
+            this.sessionTabControl.Name = "tabControl1";
+            this.sessionTabControl.SelectedIndex = 0;
+            this.sessionTabControl.Size = new System.Drawing.Size(248, 366);
+            this.sessionTabControl.TabIndex = 5;
             // 
             // tabMain
             // 
-            this.connectionCandidate.Controls.Add(this.processCandidate);
-            this.connectionCandidate.Controls.Add(this.setterCandidate);
-            this.connectionCandidate.Controls.Add(this.proccesorCandidate);
-            this.connectionCandidate.Location = new System.Drawing.Point(4, 22);
-            this.connectionCandidate.Name = "tabMain";
-            this.connectionCandidate.Padding = new System.Windows.Forms.Padding(3);
-            this.connectionCandidate.Size = new System.Drawing.Size(240, 340);
-            this.connectionCandidate.TabIndex = 0;
-            this.connectionCandidate.Text = "Main";
-            this.connectionCandidate.UseVisualStyleBackColor = true;
+            this.mainTabPage.Controls.Add(this.statisticsGroupBox);
+            this.mainTabPage.Controls.Add(this.startGroupBox);
+            this.mainTabPage.Controls.Add(this.stopGroupBox);
+            this.mainTabPage.Location = new System.Drawing.Point(4, 22);
+            this.mainTabPage.Name = "tabMain";
+            this.mainTabPage.Padding = new System.Windows.Forms.Padding(3);
+            this.mainTabPage.Size = new System.Drawing.Size(240, 340);
+            this.mainTabPage.TabIndex = 0;
+            this.mainTabPage.Text = "Main";
+            this.mainTabPage.UseVisualStyleBackColor = true;
             // 
             // groupBox3
             // 
-            this.processCandidate.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.statisticsGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.processCandidate.Controls.Add(this.m_TokenizerCandidate);
-            this.processCandidate.Enabled = false;
-            this.processCandidate.Location = new System.Drawing.Point(6, 55);
-            this.processCandidate.Name = "groupBox3";
-            this.processCandidate.Size = new System.Drawing.Size(228, 213);
-            this.processCandidate.TabIndex = 5;
-            this.processCandidate.TabStop = false;
-            this.processCandidate.Text = "Game Statistics";
+            this.statisticsGroupBox.Controls.Add(this.statisticsLabel);
+            this.statisticsGroupBox.Enabled = false;
+            this.statisticsGroupBox.Location = new System.Drawing.Point(6, 55);
+            this.statisticsGroupBox.Name = "groupBox3";
+            this.statisticsGroupBox.Size = new System.Drawing.Size(228, 213);
+            this.statisticsGroupBox.TabIndex = 5;
+            this.statisticsGroupBox.TabStop = false;
+            this.statisticsGroupBox.Text = "Game Statistics";
             // 
             // lblSpinResult
             // 
-            this.m_TokenizerCandidate.AutoSize = true;
-            this.m_TokenizerCandidate.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.m_TokenizerCandidate.Location = new System.Drawing.Point(7, 20);
-            this.m_TokenizerCandidate.Name = "lblSpinResult";
-            this.m_TokenizerCandidate.Size = new System.Drawing.Size(73, 13);
-            this.m_TokenizerCandidate.TabIndex = 0;
-            this.m_TokenizerCandidate.Text = "No Results Yet";
+            this.statisticsLabel.AutoSize = true;
+            this.statisticsLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.statisticsLabel.Location = new System.Drawing.Point(7, 20);
+            this.statisticsLabel.Name = "lblSpinResult";
+            this.statisticsLabel.Size = new System.Drawing.Size(73, 13);
+            this.statisticsLabel.TabIndex = 0;
+            this.statisticsLabel.Text = "No Results Yet";
             // 
             // tabGraph
             // 
-            this.m_SerializerCandidate.Controls.Add(this.wrapperCandidate);
-            this.m_SerializerCandidate.Location = new System.Drawing.Point(4, 22);
-            this.m_SerializerCandidate.Name = "tabGraph";
-            this.m_SerializerCandidate.Padding = new System.Windows.Forms.Padding(3);
-            this.m_SerializerCandidate.Size = new System.Drawing.Size(240, 340);
-            this.m_SerializerCandidate.TabIndex = 1;
-            this.m_SerializerCandidate.Text = "List";
-            this.m_SerializerCandidate.UseVisualStyleBackColor = true;
-            this.m_SerializerCandidate.Enter += new System.EventHandler(this.UpdateIdentifier);
+            this.listTabPage.Controls.Add(this.listPanel);
+            this.listTabPage.Location = new System.Drawing.Point(4, 22);
+            this.listTabPage.Name = "tabGraph";
+            this.listTabPage.Padding = new System.Windows.Forms.Padding(3);
+            this.listTabPage.Size = new System.Drawing.Size(240, 340);
+            this.listTabPage.TabIndex = 1;
+            this.listTabPage.Text = "List";
+            this.listTabPage.UseVisualStyleBackColor = true;
+            this.listTabPage.Enter += new System.EventHandler(this.ListTabPage_Enter);
             // 
             // panel1
             // 
-            this.wrapperCandidate.AutoScroll = true;
-            this.wrapperCandidate.Controls.Add(this.merchantCandidate);
-            this.wrapperCandidate.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.wrapperCandidate.Location = new System.Drawing.Point(3, 3);
-            this.wrapperCandidate.Name = "panel1";
-            this.wrapperCandidate.Size = new System.Drawing.Size(234, 334);
-            this.wrapperCandidate.TabIndex = 0;
+            this.listPanel.AutoScroll = true;
+            this.listPanel.Controls.Add(this.sessionTree);
+            this.listPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.listPanel.Location = new System.Drawing.Point(3, 3);
+            this.listPanel.Name = "panel1";
+            this.listPanel.Size = new System.Drawing.Size(234, 334);
+            this.listPanel.TabIndex = 0;
             // 
             // treeView1
             // 
-            this.merchantCandidate.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.merchantCandidate.Indent = 12;
-            this.merchantCandidate.Location = new System.Drawing.Point(0, 0);
-            this.merchantCandidate.Name = "treeView1";
-            this.merchantCandidate.Size = new System.Drawing.Size(234, 334);
-            this.merchantCandidate.TabIndex = 0;
-            this.merchantCandidate.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.ChangeIdentifier);
+            this.sessionTree.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.sessionTree.Indent = 12;
+            this.sessionTree.Location = new System.Drawing.Point(0, 0);
+            this.sessionTree.Name = "treeView1";
+            this.sessionTree.Size = new System.Drawing.Size(234, 334);
+            this.sessionTree.TabIndex = 0;
+            this.sessionTree.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.SessionTree_NodeMouseClick);
             // 
-            // m_MethodCandidate
+            // timer
             // 
-            this.m_MethodCandidate.Enabled = true;
-            this.m_MethodCandidate.Interval = 1000;
+            this.timer.Enabled = true;
+            this.timer.Interval = 1000;
             // 
             // Overlay
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(248, 366);
-            this.Controls.Add(this._DatabaseCandidate);
-            this.Icon = ((System.Drawing.Icon)(serviceCandidate.GetObject("$this.Icon")));
+            this.Controls.Add(this.sessionTabControl);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "Overlay";
             this.Text = "Overlay";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ComputeIdentifier);
-            this.setterCandidate.ResumeLayout(false);
-            this.setterCandidate.PerformLayout();
-            this.proccesorCandidate.ResumeLayout(false);
-            this.proccesorCandidate.PerformLayout();
-            this._DatabaseCandidate.ResumeLayout(false);
-            this.connectionCandidate.ResumeLayout(false);
-            this.processCandidate.ResumeLayout(false);
-            this.processCandidate.PerformLayout();
-            this.m_SerializerCandidate.ResumeLayout(false);
-            this.wrapperCandidate.ResumeLayout(false);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FieldCandidate_FormClosing);
+            this.startGroupBox.ResumeLayout(false);
+            this.startGroupBox.PerformLayout();
+            this.stopGroupBox.ResumeLayout(false);
+            this.stopGroupBox.PerformLayout();
+            this.sessionTabControl.ResumeLayout(false);
+            this.mainTabPage.ResumeLayout(false);
+            this.statisticsGroupBox.ResumeLayout(false);
+            this.statisticsGroupBox.PerformLayout();
+            this.listTabPage.ResumeLayout(false);
+            this.listPanel.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
@@ -588,11 +588,11 @@ namespace @void
 
         /// <summary>
         /// Predicate holder for List.Exists. It ties one tree node to the record test in
-        /// SortFilter.
+        /// MatchesNode.
         /// </summary>
         private sealed class HelperQueue
         {
-            public TreeNode m_ThreadQueue;
+            public TreeNode node;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public HelperQueue()
@@ -601,12 +601,12 @@ namespace @void
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal bool SortFilter(Mapping i)
+            internal bool MatchesNode(Mapping session)
             {
                 // Compares the record's reponse, as a string, with the node key assigned in
-                // IncludeIdentifier. Both sides must use the same default int formatting for a
+                // RefreshSessionTree. Both sides must use the same default int formatting for a
                 // match.
-                return i.reponse.ToString() == m_ThreadQueue.Name;
+                return session.reponse.ToString() == node.Name;
             }
         }
     }
