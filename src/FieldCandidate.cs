@@ -116,7 +116,7 @@ namespace @void
                     {
                         // Leaf text is the two-digit day, a dash and m_Indexer. Day 5 with "A"
                         // gives "05 - A".
-                        TreeNode newDayNode = monthNode.Nodes.Add(sessions[i].reponse.ToString(), day.ToString("00") + " - " + sessions[i].m_Indexer);
+                        monthNode.Nodes.Add(sessions[i].reponse.ToString(), day.ToString("00") + " - " + sessions[i].m_Indexer);
                         
                     }
                     else
