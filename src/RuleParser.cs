@@ -112,7 +112,7 @@ namespace @void
                 g.DrawLine(Pens.Black, leftMargin, topMargin, leftMargin, height - bottomMargin);
 
                 // 绘制Y轴上的刻度
-                float yScale = ((float)height - (float)topMargin - bottomMargin) / 1600f; // 转换比例
+                float yScale = ((float)height - topMargin - bottomMargin) / 1600f; // 转换比例
                 for (int i = 0; i <= 16; i++)
                 {
                     g.DrawLine(Pens.Black, leftMargin - 4, topMargin + i * yScale * 100, leftMargin, topMargin + i * yScale * 100);
@@ -120,7 +120,7 @@ namespace @void
                 }
 
                 // 绘制X轴上的刻度
-                float columnWidth = ((float)width - (float)leftMargin - rightMargin) / 32; // 横坐标多2格
+                float columnWidth = ((float)width - leftMargin - rightMargin) / 32; // 横坐标多2格
                 for (int i = 0; i <= 32; i++)
                 {
                     g.DrawLine(Pens.Black, leftMargin + i * columnWidth, height - bottomMargin, leftMargin + i * columnWidth, height - bottomMargin + 4);
@@ -214,16 +214,16 @@ namespace @void
                     {
                         using (SolidBrush brush = new SolidBrush(Color.FromArgb((int)(255 * ((float)(i + 1) / maxCount)), Color.Blue)))
                         {
-                            g.FillRectangle(brush, width - 100 - rightMargin - (float)3 * columnWidth + i * (float)100 / (float)maxCount, 0, (float)100 / maxCount, 7);
+                            g.FillRectangle(brush, width - 100 - rightMargin - 3 * columnWidth + i * (float)100 / maxCount, 0, (float)100 / maxCount, 7);
                         }
                     }
                     // 绘制文字
-                    g.DrawString(ReponseQueue.StartFilter(158), new Font(ReponseQueue.StartFilter(96186), 5), Brushes.Black, width - 100 - rightMargin - (float)3 * columnWidth - 7, 0);
+                    g.DrawString(ReponseQueue.StartFilter(158), new Font(ReponseQueue.StartFilter(96186), 5), Brushes.Black, width - 100 - rightMargin - 3 * columnWidth - 7, 0);
                     // The three figures line up above the last three column positions: max,
                     // yesterday, today.
-                    g.DrawString(maxCount.ToString(), new Font(ReponseQueue.StartFilter(96186), 5), Brushes.Black, width - rightMargin - (float)3 * columnWidth, 0);
-                    g.DrawString(yesterdayCount.ToString(), new Font(ReponseQueue.StartFilter(96186), 5), Brushes.Black, width - rightMargin - (float)2 * columnWidth, 0);
-                    g.DrawString(todayCount.ToString(), new Font(ReponseQueue.StartFilter(96186), 5), Brushes.Black, width - rightMargin - (float)1 * columnWidth, 0);
+                    g.DrawString(maxCount.ToString(), new Font(ReponseQueue.StartFilter(96186), 5), Brushes.Black, width - rightMargin - 3 * columnWidth, 0);
+                    g.DrawString(yesterdayCount.ToString(), new Font(ReponseQueue.StartFilter(96186), 5), Brushes.Black, width - rightMargin - 2 * columnWidth, 0);
+                    g.DrawString(todayCount.ToString(), new Font(ReponseQueue.StartFilter(96186), 5), Brushes.Black, width - rightMargin - 1 * columnWidth, 0);
                 }
 
                 // 参数配置之间的门限，线型画图
