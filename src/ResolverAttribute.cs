@@ -10,10 +10,10 @@ namespace @void
         private IContainer components;
         private Label lblInstructions;
         private Button btnOK;
-        internal ComboBox baseAttribute;
+        internal ComboBox serverComboBox;
         private Label lblSchema;
         private Label lblDSN;
-        internal ComboBox publisherAttribute;
+        internal ComboBox dsnComboBox;
         private Label lblPlatform;
 
         public ResolverAttribute()
@@ -27,11 +27,11 @@ namespace @void
                 var item = new ConfigurationAttribute();
                 item.GetInvocation(PredicateCandidate._ObserverCandidate._Service[i]);
                 item.DeleteInvocation(i);
-                baseAttribute.Items.Add(item);
+                serverComboBox.Items.Add(item);
             }
             // Sorting after filling reorders the list, so SelectedIndex no longer matches the
             // _Service index; read the stored value instead.
-            baseAttribute.Sorted = true;
+            serverComboBox.Sorted = true;
         }
 
         /// <summary>
@@ -40,7 +40,7 @@ namespace @void
         /// </summary>
         private void ComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if ((baseAttribute.SelectedIndex >= 0) && (publisherAttribute.SelectedIndex >= 0))
+            if ((serverComboBox.SelectedIndex >= 0) && (dsnComboBox.SelectedIndex >= 0))
                 btnOK.Enabled = true;
         }
 
@@ -60,10 +60,10 @@ namespace @void
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ResolverAttribute));
             lblInstructions = new System.Windows.Forms.Label();
             btnOK = new System.Windows.Forms.Button();
-            baseAttribute = new System.Windows.Forms.ComboBox();
+            serverComboBox = new System.Windows.Forms.ComboBox();
             lblSchema = new System.Windows.Forms.Label();
             lblDSN = new System.Windows.Forms.Label();
-            publisherAttribute = new System.Windows.Forms.ComboBox();
+            dsnComboBox = new System.Windows.Forms.ComboBox();
             lblPlatform = new System.Windows.Forms.Label();
             this.SuspendLayout();
             lblInstructions.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
@@ -82,15 +82,15 @@ namespace @void
             btnOK.TabIndex = 1;
             btnOK.Text = ReponseQueue.StartFilter(64908);
             btnOK.UseVisualStyleBackColor = true;
-            baseAttribute.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            serverComboBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            baseAttribute.Font = new System.Drawing.Font(ReponseQueue.StartFilter(64804), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            baseAttribute.FormattingEnabled = true;
-            baseAttribute.Location = new System.Drawing.Point(102, 49);
-            baseAttribute.Name = ReponseQueue.StartFilter(96216);
-            baseAttribute.Size = new System.Drawing.Size(299, 21);
-            baseAttribute.TabIndex = 3;
-            baseAttribute.SelectedIndexChanged += new System.EventHandler(ComboBox_SelectedIndexChanged);
+            serverComboBox.Font = new System.Drawing.Font(ReponseQueue.StartFilter(64804), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            serverComboBox.FormattingEnabled = true;
+            serverComboBox.Location = new System.Drawing.Point(102, 49);
+            serverComboBox.Name = ReponseQueue.StartFilter(96216);
+            serverComboBox.Size = new System.Drawing.Size(299, 21);
+            serverComboBox.TabIndex = 3;
+            serverComboBox.SelectedIndexChanged += new System.EventHandler(ComboBox_SelectedIndexChanged);
             lblSchema.AutoSize = true;
             lblSchema.Location = new System.Drawing.Point(12, 52);
             lblSchema.Name = ReponseQueue.StartFilter(64726);
@@ -103,11 +103,11 @@ namespace @void
             lblDSN.Size = new System.Drawing.Size(55, 13);
             lblDSN.TabIndex = 5;
             lblDSN.Text = ReponseQueue.StartFilter(98938);
-            publisherAttribute.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            dsnComboBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            publisherAttribute.Font = new System.Drawing.Font(ReponseQueue.StartFilter(64804), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            publisherAttribute.FormattingEnabled = true;
-            publisherAttribute.Items.AddRange(new object[] {
+            dsnComboBox.Font = new System.Drawing.Font(ReponseQueue.StartFilter(64804), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dsnComboBox.FormattingEnabled = true;
+            dsnComboBox.Items.AddRange(new object[] {
             ReponseQueue.StartFilter(98962),
             ReponseQueue.StartFilter(99052),
             ReponseQueue.StartFilter(99126),
@@ -135,11 +135,11 @@ namespace @void
             ReponseQueue.StartFilter(100884),
             ReponseQueue.StartFilter(100970),
             ReponseQueue.StartFilter(101056)});
-            publisherAttribute.Location = new System.Drawing.Point(102, 76);
-            publisherAttribute.Name = ReponseQueue.StartFilter(101136);
-            publisherAttribute.Size = new System.Drawing.Size(299, 21);
-            publisherAttribute.TabIndex = 6;
-            publisherAttribute.SelectedIndexChanged += new System.EventHandler(ComboBox_SelectedIndexChanged);
+            dsnComboBox.Location = new System.Drawing.Point(102, 76);
+            dsnComboBox.Name = ReponseQueue.StartFilter(101136);
+            dsnComboBox.Size = new System.Drawing.Size(299, 21);
+            dsnComboBox.TabIndex = 6;
+            dsnComboBox.SelectedIndexChanged += new System.EventHandler(ComboBox_SelectedIndexChanged);
             lblPlatform.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
             lblPlatform.Location = new System.Drawing.Point(13, 100);
@@ -151,10 +151,10 @@ namespace @void
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             ClientSize = new System.Drawing.Size(413, 174);
             this.Controls.Add(lblPlatform);
-            this.Controls.Add(publisherAttribute);
+            this.Controls.Add(dsnComboBox);
             this.Controls.Add(lblDSN);
             this.Controls.Add(lblSchema);
-            this.Controls.Add(baseAttribute);
+            this.Controls.Add(serverComboBox);
             this.Controls.Add(btnOK);
             this.Controls.Add(lblInstructions);
             Icon = ((System.Drawing.Icon)(resources.GetObject(ReponseQueue.StartFilter(56850))));
