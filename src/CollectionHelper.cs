@@ -75,7 +75,7 @@ movie_pending_equation " + Math.Round(this.mapping._Filter / 100d + this.mapping
                     // Write to storage first, then notify the owner so its refresh reads the saved
                     // data.
                     PredicateCandidate._ObserverCandidate.FlushReg(this.mapping);
-                    this.owner.RefreshSessionTree();
+                    this.owner.RebuildSessionTree();
                     // Dispose closes and frees the dialog; it is not reused after a save.
                     this.Dispose();
                 } //end if
@@ -104,7 +104,7 @@ movie_pending_equation " + Math.Round(this.mapping._Filter / 100d + this.mapping
             {
                 // Delete also refreshes the owner before closing, mirroring Save.
                 PredicateCandidate._ObserverCandidate.PostReg(this.mapping);
-                this.owner.RefreshSessionTree();
+                this.owner.RebuildSessionTree();
                 this.Dispose();
             } //end try
             catch (Exception ex)

@@ -14,24 +14,24 @@ namespace @void
     {
         internal string statisticsText;
 
-        delegate void EventCallback(object sender, EventArgs e);
+        delegate void SessionEventCallback(object sender, EventArgs e);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal FieldCandidate()
         {
             // The controls must exist before the handlers are subscribed, because either event can
-            // call into ShowSessionState or RefreshSessionTree at once. The initial fill runs after
+            // call into ShowSessionState or RebuildSessionTree at once. The initial fill runs after
             // subscribing, so a change between the two steps is still picked up.
             ConfigurationQueue.VerifyAdvisor();
             InitializeComponent();
-            PredicateCandidate.schemaCandidate.SearchReg(new EventHandler(OnSessionChanged));
+            PredicateCandidate.schemaCandidate.SearchReg(new EventHandler(OnOpenSessionChanged));
             PredicateCandidate._ObserverCandidate.ReadReg(new EventHandler(OnSessionListChanged));
             try
             {
                 // Any failure in the first fill is reported through CollectIterator instead of
                 // escaping the constructor, so the window is still created.
                 ShowSessionState();
-                RefreshSessionTree();
+                RebuildSessionTree();
             }
             catch (Exception ex)
             {
@@ -40,14 +40,14 @@ namespace @void
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnSessionChanged(object sender, EventArgs e)
+        private void OnOpenSessionChanged(object sender, EventArgs e)
         {
             // Both handlers can be raised from other threads. BeginInvoke re-posts the same call
             // onto the UI thread without blocking the raiser, and the return stops the off-thread
             // call from touching controls.
             if (this.InvokeRequired)
             {
-                this.BeginInvoke(new EventCallback(OnSessionChanged), new object[] { sender, e });
+                this.BeginInvoke(new SessionEventCallback(OnOpenSessionChanged), new object[] { sender, e });
                 return;
             }
             ShowSessionState();            
@@ -58,17 +58,17 @@ namespace @void
         {
             if (this.InvokeRequired)
             {
-                // Same pattern as OnSessionChanged. The tree is rebuilt only on the thread that
+                // Same pattern as OnOpenSessionChanged. The tree is rebuilt only on the thread that
                 // owns the form.
-                this.BeginInvoke(new EventCallback(OnSessionListChanged), new object[] { sender, e });
+                this.BeginInvoke(new SessionEventCallback(OnSessionListChanged), new object[] { sender, e });
                 return;
             }
 
-            RefreshSessionTree();
+            RebuildSessionTree();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void RefreshSessionTree()
+        internal void RebuildSessionTree()
         {
             try
             {
@@ -189,7 +189,7 @@ namespace @void
                 {
                     int sessionId = 0;
 
-                    // A leaf's Name is the record's reponse written by RefreshSessionTree. A name
+                    // A leaf's Name is the record's reponse written by RebuildSessionTree. A name
                     // that is not an int opens nothing.
                     if (int.TryParse(e.Node.Name, out sessionId))
                     {
@@ -604,7 +604,7 @@ namespace @void
             internal bool MatchesNode(Mapping session)
             {
                 // Compares the record's reponse, as a string, with the node key assigned in
-                // RefreshSessionTree. Both sides must use the same default int formatting for a
+                // RebuildSessionTree. Both sides must use the same default int formatting for a
                 // match.
                 return session.reponse.ToString() == node.Name;
             }

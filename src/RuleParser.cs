@@ -42,19 +42,19 @@ namespace @void
 
             RedrawChart();
             // 工具时间分类日志修改后，重绘日志图表
-            PredicateCandidate.poolCandidate.ValidatePage(OnStatusChanged);
+            PredicateCandidate.poolCandidate.ValidatePage(OnPoolStatusChanged);
             // 参数配置修改后，重绘日志图表
             PredicateCandidate.importerCandidate.InitParser += OnSettingsChanged;
         }
 
         // 工具时间分类日志修改后要执行的方法
-        private void OnStatusChanged(object sender, EventArgs e)
+        private void OnPoolStatusChanged(object sender, EventArgs e)
         {
             // Re-post to the UI thread and stop, so the control access below only ever runs on the
             // owning thread.
             if (this.InvokeRequired)
             {
-                this.BeginInvoke(new UpdateCallback(OnStatusChanged), new object[] { sender, e });
+                this.BeginInvoke(new UpdateCallback(OnPoolStatusChanged), new object[] { sender, e });
                 return;
             }
             // 工具时间分类日志已修改
