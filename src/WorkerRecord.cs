@@ -38,11 +38,11 @@ namespace @void
 			initializerRecord = new Thread(threadStart);
 			initializerRecord.IsBackground = true;
 
-			threadStart = new ThreadStart(PrototypeAttribute.SearchInvocation);
+			threadStart = new ThreadStart(PrototypeAttribute.CheckUnplayedLoop);
 			_SingletonRecord = new Thread(threadStart);
 			_SingletonRecord.IsBackground = true;
 
-			threadStart = new ThreadStart(PrototypeAttribute.RateInvocation);
+			threadStart = new ThreadStart(PrototypeAttribute.FetchCoversLoop);
 			m_StructRecord = new Thread(threadStart);
 			m_StructRecord.IsBackground = true;
 		}
@@ -90,9 +90,9 @@ namespace @void
 				FactoryCandidate.stopHotKeys = true;
 				IssuerCandidate.stopScreenshots = true;
 				BroadcasterHelper.m_StopRequested = true;
-				PrototypeAttribute.configAttribute = true;
+				PrototypeAttribute.stopLoops = true;
 				
-				while (!FactoryCandidate.hotKeysStopped || !IssuerCandidate.screenshotsStopped || !BroadcasterHelper.m_CaptureLoopEnded || !PrototypeAttribute._ListenerAttribute || !PrototypeAttribute.decoratorAttribute)
+				while (!FactoryCandidate.hotKeysStopped || !IssuerCandidate.screenshotsStopped || !BroadcasterHelper.m_CaptureLoopEnded || !PrototypeAttribute.unplayedCheckDone || !PrototypeAttribute.coverFetchDone)
 					Thread.Sleep(50);
 
 				return true;
