@@ -11,11 +11,11 @@ namespace @void
 	//======================================================================================================
 	class WorkerRecord
 	{
-		private Thread m_AdvisorRecord;
-		private Thread m_BroadcasterRecord;
-		private Thread initializerRecord;
-		private Thread _SingletonRecord;
-		private Thread m_StructRecord;
+		private Thread m_CaptureThread;
+		private Thread m_ScreenshotThread;
+		private Thread m_HotKeyThread;
+		private Thread m_ClaimSyncThread;
+		private Thread m_FiveMinuteThread;
 
 		//--------------------------------------------------------------------------------------------------
 		// Constructor
@@ -25,26 +25,26 @@ namespace @void
 			ConfigurationQueue.VerifyAdvisor();
 
 			ThreadStart threadStart = new ThreadStart(BroadcasterHelper.StartQueue);
-			m_AdvisorRecord = new Thread(threadStart);
+			m_CaptureThread = new Thread(threadStart);
 			// Background threads do not keep the process alive, so exit is not held up by a loop
 			// that never returns.
-			m_AdvisorRecord.IsBackground = true;
+			m_CaptureThread.IsBackground = true;
 
 			threadStart = new ThreadStart(IssuerCandidate.RemoveIterator);
-			m_BroadcasterRecord = new Thread(threadStart);
-			m_BroadcasterRecord.IsBackground = true;
+			m_ScreenshotThread = new Thread(threadStart);
+			m_ScreenshotThread.IsBackground = true;
 
 			threadStart = new ThreadStart(FactoryCandidate.CalcIterator);
-			initializerRecord = new Thread(threadStart);
-			initializerRecord.IsBackground = true;
+			m_HotKeyThread = new Thread(threadStart);
+			m_HotKeyThread.IsBackground = true;
 
 			threadStart = new ThreadStart(PrototypeAttribute.SearchInvocation);
-			_SingletonRecord = new Thread(threadStart);
-			_SingletonRecord.IsBackground = true;
+			m_ClaimSyncThread = new Thread(threadStart);
+			m_ClaimSyncThread.IsBackground = true;
 
 			threadStart = new ThreadStart(PrototypeAttribute.RateInvocation);
-			m_StructRecord = new Thread(threadStart);
-			m_StructRecord.IsBackground = true;
+			m_FiveMinuteThread = new Thread(threadStart);
+			m_FiveMinuteThread.IsBackground = true;
 		}
 
 		//--------------------------------------------------------------------------------------------------
@@ -55,18 +55,18 @@ namespace @void
 			// Thread.Start throws on a thread already started, so this succeeds only once per
 			// instance. A failure here leaves earlier-started threads running.
 			try {
-				m_AdvisorRecord.Start();
-				m_BroadcasterRecord.Start();
+				m_CaptureThread.Start();
+				m_ScreenshotThread.Start();
 
 				// When this thread is not started, its done flag is set instead; otherwise
 				// StopThreads would wait on it forever.
 				if (PredicateCandidate.readerCandidate.FindParser())
-					initializerRecord.Start();
+					m_HotKeyThread.Start();
 				else
 					FactoryCandidate.m_ExpressionCandidate = true;	// bypass rem querying thread
 
-				_SingletonRecord.Start();
-				m_StructRecord.Start();
+				m_ClaimSyncThread.Start();
+				m_FiveMinuteThread.Start();
 				return true;
 			} catch (Exception e)
 			{
