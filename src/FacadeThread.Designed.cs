@@ -212,9 +212,9 @@ internal class FacadeThread : Form{
             _FieldThread.Enabled = true;
             m_ResolverThread.Enabled = true;
             m_ObjectThread.Enabled = true;
-            bridgeThread.Text = ReponseQueue.StartFilter(69224) + (PredicateCandidate.readerCandidate.FindParser()
-                       ? ReponseQueue.StartFilter(62944) + PredicateCandidate.readerCandidate.ManageParser() + ReponseQueue.StartFilter(152) + PredicateCandidate.readerCandidate.PrintParser() + ReponseQueue.StartFilter(19938)
-                       : "") + ReponseQueue.StartFilter(69256) + (PredicateCandidate.readerCandidate.FindParser() ? ReponseQueue.StartFilter(62944) + PredicateCandidate.readerCandidate.UpdateAttribute() + ReponseQueue.StartFilter(19938) : "") + ReponseQueue.StartFilter(69366);
+            bridgeThread.Text = ReponseQueue.StartFilter(69224) + (PredicateCandidate.readerCandidate.GetHotKeysOn()
+                       ? ReponseQueue.StartFilter(62944) + PredicateCandidate.readerCandidate.GetOreDropKey() + ReponseQueue.StartFilter(152) + PredicateCandidate.readerCandidate.GetEnemyDropKey() + ReponseQueue.StartFilter(19938)
+                       : "") + ReponseQueue.StartFilter(69256) + (PredicateCandidate.readerCandidate.GetHotKeysOn() ? ReponseQueue.StartFilter(62944) + PredicateCandidate.readerCandidate.GetCaptureKey() + ReponseQueue.StartFilter(19938) : "") + ReponseQueue.StartFilter(69366);
         }
 
         // LoginParser() is used directly as an index into m_Tests. Every value it can return,

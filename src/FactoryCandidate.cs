@@ -24,19 +24,19 @@ namespace @void
                 {
                     foreach (Keys key in KeySource.ReadKeys())
                     {
-                        if (bindings.RestartParser() != 0)
-                            bindings.CalcParser(key);
-                        else if (key == bindings.ManageParser())
+                        if (bindings.GetBindingToFill() != 0)
+                            bindings.FillChosenBinding(key);
+                        else if (key == bindings.GetOreDropKey())
                             ClientCandidate.configurationCandidate.LoginMock();
-                        else if (key == bindings.PrintParser())
+                        else if (key == bindings.GetEnemyDropKey())
                             ClientCandidate.configurationCandidate.MoveMock();
-                        else if (key == bindings.ResolveAttribute())
+                        else if (key == bindings.GetTreasureDropKey())
                             ClientCandidate.configurationCandidate.StopMock();
-                        else if (key == bindings.UpdateAttribute())
+                        else if (key == bindings.GetCaptureKey())
                             ClientCandidate.configurationCandidate.CustomizeMock();
-                        else if (key == bindings.PopAttribute())
+                        else if (key == bindings.GetClaimTimerKey())
                             ClientCandidate.configurationCandidate.GetMock();
-                        else if (key == bindings.AssetAttribute())
+                        else if (key == bindings.GetRunUpdateKey())
                             ClientCandidate.configurationCandidate.ForgotMock();
                     }
                     Thread.Sleep(50);

@@ -244,10 +244,10 @@ namespace @void
 
             try
             {
-                // When FindParser reports false, every counter reset button is disabled and the
+                // When GetHotKeysOn reports false, every counter reset button is disabled and the
                 // counter group caption is replaced with a red notice. The counters are still
                 // displayed below.
-                if (!PredicateCandidate.readerCandidate.FindParser())
+                if (!PredicateCandidate.readerCandidate.GetHotKeysOn())
                 {
                     this.containerCandidate.Enabled = false;
                     this.propertyCandidate.Enabled = false;
@@ -261,12 +261,12 @@ namespace @void
 
                 // The first refresh of the counter labels. It leaves out m_ExpressionParser, which
                 // is only filled by InitIdentifier once the counter object raises its event.
-                this.structCandidate.Text = PredicateCandidate.readerCandidate.ManageParser().ToString();
-                this._SingletonCandidate.Text = PredicateCandidate.readerCandidate.PrintParser().ToString();
-                this._UtilsParser.Text = PredicateCandidate.readerCandidate.ResolveAttribute().ToString();
-                this.m_RegParser.Text = PredicateCandidate.readerCandidate.UpdateAttribute().ToString();
-                this.helperParser.Text = PredicateCandidate.readerCandidate.PopAttribute().ToString();
-                this.m_FilterParser.Text = PredicateCandidate.readerCandidate.AssetAttribute().ToString();
+                this.structCandidate.Text = PredicateCandidate.readerCandidate.GetOreDropKey().ToString();
+                this._SingletonCandidate.Text = PredicateCandidate.readerCandidate.GetEnemyDropKey().ToString();
+                this._UtilsParser.Text = PredicateCandidate.readerCandidate.GetTreasureDropKey().ToString();
+                this.m_RegParser.Text = PredicateCandidate.readerCandidate.GetCaptureKey().ToString();
+                this.helperParser.Text = PredicateCandidate.readerCandidate.GetClaimTimerKey().ToString();
+                this.m_FilterParser.Text = PredicateCandidate.readerCandidate.GetRunUpdateKey().ToString();
 
                 this.m_ConfigParser.Checked = PredicateCandidate.importerCandidate.Screenshot_Enable;
                 this.getterParser.Text = PredicateCandidate.importerCandidate.Screenshot_AutoDelay.ToString();
@@ -375,7 +375,7 @@ namespace @void
 
                 // Subscribes to counter changes and balance updates. The counter callback may
                 // arrive on another thread, so InitIdentifier marshals itself to the UI thread.
-                PredicateCandidate.readerCandidate.NewAttribute += new System.EventHandler(InitIdentifier);
+                PredicateCandidate.readerCandidate.BindingChanged += new System.EventHandler(InitIdentifier);
                 PredicateCandidate.poolCandidate.FlushPage(new System.EventHandler(PrepareIdentifier));
             }
             catch (Exception ex)
@@ -565,13 +565,13 @@ namespace @void
                 });
                 return;
             }
-            this.structCandidate.Text = PredicateCandidate.readerCandidate.ManageParser().ToString();
-            this._SingletonCandidate.Text = PredicateCandidate.readerCandidate.PrintParser().ToString();
-            this._UtilsParser.Text = PredicateCandidate.readerCandidate.ResolveAttribute().ToString();
-            this.m_RegParser.Text = PredicateCandidate.readerCandidate.UpdateAttribute().ToString();
-            this.helperParser.Text = PredicateCandidate.readerCandidate.PopAttribute().ToString();
-            this.m_FilterParser.Text = PredicateCandidate.readerCandidate.AssetAttribute().ToString();
-            this.m_ExpressionParser.Text = PredicateCandidate.readerCandidate.ConcatAttribute().ToString();
+            this.structCandidate.Text = PredicateCandidate.readerCandidate.GetOreDropKey().ToString();
+            this._SingletonCandidate.Text = PredicateCandidate.readerCandidate.GetEnemyDropKey().ToString();
+            this._UtilsParser.Text = PredicateCandidate.readerCandidate.GetTreasureDropKey().ToString();
+            this.m_RegParser.Text = PredicateCandidate.readerCandidate.GetCaptureKey().ToString();
+            this.helperParser.Text = PredicateCandidate.readerCandidate.GetClaimTimerKey().ToString();
+            this.m_FilterParser.Text = PredicateCandidate.readerCandidate.GetRunUpdateKey().ToString();
+            this.m_ExpressionParser.Text = PredicateCandidate.readerCandidate.GetSpareKey().ToString();
         }
 
         /// <summary>
@@ -583,7 +583,7 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.readerCandidate.ExcludeParser(1);
+                PredicateCandidate.readerCandidate.SetBindingToFill(1);
                 this.structCandidate.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
@@ -596,7 +596,7 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.readerCandidate.ExcludeParser(2);
+                PredicateCandidate.readerCandidate.SetBindingToFill(2);
                 this._SingletonCandidate.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
@@ -609,7 +609,7 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.readerCandidate.ExcludeParser(3);
+                PredicateCandidate.readerCandidate.SetBindingToFill(3);
                 this._UtilsParser.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
@@ -622,7 +622,7 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.readerCandidate.ExcludeParser(4);
+                PredicateCandidate.readerCandidate.SetBindingToFill(4);
                 this.m_RegParser.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
@@ -635,7 +635,7 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.readerCandidate.ExcludeParser(5);
+                PredicateCandidate.readerCandidate.SetBindingToFill(5);
                 this.helperParser.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
@@ -648,7 +648,7 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.readerCandidate.ExcludeParser(6);
+                PredicateCandidate.readerCandidate.SetBindingToFill(6);
                 this.m_FilterParser.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
@@ -661,7 +661,7 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.readerCandidate.ExcludeParser(7);
+                PredicateCandidate.readerCandidate.SetBindingToFill(7);
                 this.m_ExpressionParser.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
@@ -809,11 +809,11 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.readerCandidate.ExcludeParser(0);
-                this.structCandidate.Text = PredicateCandidate.readerCandidate.ManageParser().ToString();
-                this._SingletonCandidate.Text = PredicateCandidate.readerCandidate.PrintParser().ToString();
-                this.m_RegParser.Text = PredicateCandidate.readerCandidate.UpdateAttribute().ToString();
-                this.helperParser.Text = PredicateCandidate.readerCandidate.PopAttribute().ToString();
+                PredicateCandidate.readerCandidate.SetBindingToFill(0);
+                this.structCandidate.Text = PredicateCandidate.readerCandidate.GetOreDropKey().ToString();
+                this._SingletonCandidate.Text = PredicateCandidate.readerCandidate.GetEnemyDropKey().ToString();
+                this.m_RegParser.Text = PredicateCandidate.readerCandidate.GetCaptureKey().ToString();
+                this.helperParser.Text = PredicateCandidate.readerCandidate.GetClaimTimerKey().ToString();
             }
             catch (Exception ex)
             {

@@ -167,7 +167,7 @@ namespace @void
                     if (arg == "hidden")
                     {
                         Trace.Write("hidden..");
-                        PredicateCandidate.readerCandidate.VerifyParser(false);
+                        PredicateCandidate.readerCandidate.SetHotKeysOn(false);
                     }
                 }
                 Trace.WriteLine("ok");

@@ -8,106 +8,106 @@ namespace @void
 	//======================================================================================================
 	class SpecificationRecord
 	{
-		private object m_PropertyRecord;
-		private EventHandler containerRecord;
+		private object m_BindingsLock;
+		private EventHandler bindingChanged;
 		/// <summary>
 		/// Selects which of the seven bindings the next key fills, 1 to 7; 0 means none.
 		/// </summary>
-		private int procRecord;
-		private bool m_RegHelper;
-		private Keys _PageHelper, _RecordHelper, m_HelperHelper, m_ThreadHelper, candidateHelper, parserHelper, _AttributeHelper;
+		private int bindingToFill;
+		private bool hotKeysOn;
+		private Keys oreDropKey, enemyDropKey, treasureDropKey, captureKey, claimTimerKey, runUpdateKey, spareKey;
 
 		//--------------------------------------------------------------------------------------------------
 		// Events
 		//--------------------------------------------------------------------------------------------------
-		public event EventHandler NewAttribute
+		public event EventHandler BindingChanged
 		{
 			add
 			{
 				// Same compare-and-swap retry as the other event accessors, so concurrent
 				// subscriptions are not lost.
 				EventHandler observeCounter1, tmpObserveCounter;
-				observeCounter1 = this.containerRecord;
+				observeCounter1 = this.bindingChanged;
 				do
 				{
 					tmpObserveCounter = observeCounter1;
 					EventHandler observeCounter2 = (EventHandler)System.Delegate.Combine(tmpObserveCounter, value);
-					observeCounter1 = System.Threading.Interlocked.CompareExchange(ref containerRecord, observeCounter2, tmpObserveCounter);
+					observeCounter1 = System.Threading.Interlocked.CompareExchange(ref bindingChanged, observeCounter2, tmpObserveCounter);
 				} while (observeCounter1 != tmpObserveCounter);
 			}
 			remove
 			{
 				EventHandler observeCounter1, tmpObserveCounter;
-				observeCounter1 = this.containerRecord;
+				observeCounter1 = this.bindingChanged;
 				do
 				{
 					tmpObserveCounter = observeCounter1;
 					EventHandler observeCounter2 = (EventHandler)System.Delegate.Remove(tmpObserveCounter, value);
-					observeCounter1 = System.Threading.Interlocked.CompareExchange(ref containerRecord, observeCounter2, tmpObserveCounter);
+					observeCounter1 = System.Threading.Interlocked.CompareExchange(ref bindingChanged, observeCounter2, tmpObserveCounter);
 				} while (observeCounter1 != tmpObserveCounter);
 			}
 		}
 		//--------------------------------------------------------------------------------------------------
 		// Event methods
 		//--------------------------------------------------------------------------------------------------
-		protected virtual void VerifyFacade(EventArgs config)
+		protected virtual void OnBindingChanged(EventArgs e)
 		{
-			EventHandler handler = containerRecord;
+			EventHandler handler = bindingChanged;
 			if (handler != null)							// Is the listner installed
-				handler(this, config);					// Yes call the delegates
+				handler(this, e);					// Yes call the delegates
 		}
 		
 		//--------------------------------------------------------------------------------------------------
 		// Data access methods
 		//--------------------------------------------------------------------------------------------------
-		internal int RestartParser()		{ lock (m_PropertyRecord) return procRecord; }
-		internal void ExcludeParser(int task)	{ lock (m_PropertyRecord) procRecord = task; }
+		internal int GetBindingToFill()		{ lock (m_BindingsLock) return bindingToFill; }
+		internal void SetBindingToFill(int binding)	{ lock (m_BindingsLock) bindingToFill = binding; }
 		//
-		internal bool FindParser()						{ lock (m_PropertyRecord) return m_RegHelper; }
-		internal void VerifyParser(bool wantinstance)		{ lock (m_PropertyRecord) m_RegHelper = wantinstance; }
+		internal bool GetHotKeysOn()						{ lock (m_BindingsLock) return hotKeysOn; }
+		internal void SetHotKeysOn(bool on)		{ lock (m_BindingsLock) hotKeysOn = on; }
 		//
-		internal Keys ManageParser()						{ lock (m_PropertyRecord) return _PageHelper; }
+		internal Keys GetOreDropKey()						{ lock (m_BindingsLock) return oreDropKey; }
 		/// <summary>
 		/// The lock covers only the assignment. The event fires after it is released, so handlers
 		/// run outside the lock.
 		/// </summary>
-		internal void RemoveParser(Keys i)	{ lock (m_PropertyRecord) _PageHelper = i; VerifyFacade(new EventArgs()); }
+		internal void SetOreDropKey(Keys key)	{ lock (m_BindingsLock) oreDropKey = key; OnBindingChanged(new EventArgs()); }
 		//
-		internal Keys PrintParser()						{ lock (m_PropertyRecord) return _RecordHelper; }
-		internal void RevertParser(Keys ident)	{ lock (m_PropertyRecord) _RecordHelper = ident; VerifyFacade(new EventArgs()); }
+		internal Keys GetEnemyDropKey()						{ lock (m_BindingsLock) return enemyDropKey; }
+		internal void SetEnemyDropKey(Keys key)	{ lock (m_BindingsLock) enemyDropKey = key; OnBindingChanged(new EventArgs()); }
 		//
-		internal Keys ResolveAttribute()						{ lock (m_PropertyRecord) return m_HelperHelper; }
-		internal void IncludeAttribute(Keys item)	{ lock (m_PropertyRecord) m_HelperHelper = item; VerifyFacade(new EventArgs()); }
+		internal Keys GetTreasureDropKey()						{ lock (m_BindingsLock) return treasureDropKey; }
+		internal void SetTreasureDropKey(Keys key)	{ lock (m_BindingsLock) treasureDropKey = key; OnBindingChanged(new EventArgs()); }
 		//
-		internal Keys UpdateAttribute()						{ lock (m_PropertyRecord) return m_ThreadHelper; }
-		internal void DisableAttribute(Keys ident)	{ lock (m_PropertyRecord) m_ThreadHelper = ident; VerifyFacade(new EventArgs()); }
+		internal Keys GetCaptureKey()						{ lock (m_BindingsLock) return captureKey; }
+		internal void SetCaptureKey(Keys key)	{ lock (m_BindingsLock) captureKey = key; OnBindingChanged(new EventArgs()); }
 		//
-		internal Keys PopAttribute()						{ lock (m_PropertyRecord) return candidateHelper; }
-		internal void ComputeAttribute(Keys reference)	{ lock (m_PropertyRecord) candidateHelper = reference; VerifyFacade(new EventArgs()); }
+		internal Keys GetClaimTimerKey()						{ lock (m_BindingsLock) return claimTimerKey; }
+		internal void SetClaimTimerKey(Keys key)	{ lock (m_BindingsLock) claimTimerKey = key; OnBindingChanged(new EventArgs()); }
 		//
-		internal Keys AssetAttribute()						{ lock (m_PropertyRecord) return parserHelper; }
-		internal void PrepareAttribute(Keys key)	{ lock (m_PropertyRecord) parserHelper = key; VerifyFacade(new EventArgs()); }
+		internal Keys GetRunUpdateKey()						{ lock (m_BindingsLock) return runUpdateKey; }
+		internal void SetRunUpdateKey(Keys key)	{ lock (m_BindingsLock) runUpdateKey = key; OnBindingChanged(new EventArgs()); }
 		//
-		internal Keys ConcatAttribute()						{ lock (m_PropertyRecord) return _AttributeHelper; }
-		internal void PushAttribute(Keys res)	{ lock (m_PropertyRecord) _AttributeHelper = res; VerifyFacade(new EventArgs()); }
+		internal Keys GetSpareKey()						{ lock (m_BindingsLock) return spareKey; }
+		internal void SetSpareKey(Keys key)	{ lock (m_BindingsLock) spareKey = key; OnBindingChanged(new EventArgs()); }
 		//
-		public void CalcParser(Keys i)
+		public void FillChosenBinding(Keys key)
 		{
 			// Stores the key into the binding chosen by the selector; any other value, including
 			// 0, drops the key.
-			switch (RestartParser())
+			switch (GetBindingToFill())
 			{
-				case 1: RemoveParser(i); break;
-				case 2: RevertParser(i); break;
-				case 3: IncludeAttribute(i); break;
-				case 4: DisableAttribute(i); break;
-				case 5: ComputeAttribute(i); break;
-				case 6: PrepareAttribute(i); break;
-				case 7: PushAttribute(i); break;
+				case 1: SetOreDropKey(key); break;
+				case 2: SetEnemyDropKey(key); break;
+				case 3: SetTreasureDropKey(key); break;
+				case 4: SetCaptureKey(key); break;
+				case 5: SetClaimTimerKey(key); break;
+				case 6: SetRunUpdateKey(key); break;
+				case 7: SetSpareKey(key); break;
 			}
 			// The selector is cleared even when no binding was chosen, so each selection takes
 			// exactly one key.
-			ExcludeParser(0);
+			SetBindingToFill(0);
 		}
 
 		//--------------------------------------------------------------------------------------------------
@@ -119,7 +119,7 @@ namespace @void
 
 			// Every accessor locks on this object, so it must be set before any of them runs; lock
 			// throws on a null reference.
-			m_PropertyRecord = new Object();
+			m_BindingsLock = new Object();
 		}
 	}
 }

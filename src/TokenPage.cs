@@ -1480,33 +1480,33 @@ namespace @void
 				{
 					// This flag is passed as the result of an inequality against the true-text
 					// constant. Any stored text other than that constant counts as set.
-					PredicateCandidate.readerCandidate.VerifyParser(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48884)] != ReponseQueue.StartFilter(158));
+					PredicateCandidate.readerCandidate.SetHotKeysOn(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48884)] != ReponseQueue.StartFilter(158));
 				}
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48908)] != null)
 				{
 					// An unrecognised key name makes the converter throw, which aborts the rest of
 					// Load through the outer catch.
-					PredicateCandidate.readerCandidate.RemoveParser((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48908)]));
+					PredicateCandidate.readerCandidate.SetOreDropKey((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48908)]));
 				}
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48942)] != null)
 				{
-					PredicateCandidate.readerCandidate.RevertParser((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48942)]));
+					PredicateCandidate.readerCandidate.SetEnemyDropKey((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48942)]));
 				}
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48976)] != null)
 				{
-					PredicateCandidate.readerCandidate.IncludeAttribute((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48976)]));
+					PredicateCandidate.readerCandidate.SetTreasureDropKey((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48976)]));
 				}
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49010)] != null)
 				{
-					PredicateCandidate.readerCandidate.DisableAttribute((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49010)]));
+					PredicateCandidate.readerCandidate.SetCaptureKey((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49010)]));
 				}
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49048)] != null)
 				{
-					PredicateCandidate.readerCandidate.ComputeAttribute((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49048)]));
+					PredicateCandidate.readerCandidate.SetClaimTimerKey((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49048)]));
 				}
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49076)] != null)
 				{
-					PredicateCandidate.readerCandidate.PrepareAttribute((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49076)]));
+					PredicateCandidate.readerCandidate.SetRunUpdateKey((Keys)keysConverter.ConvertFromString(System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49076)]));
 				}
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49110)] != null)
 				{
@@ -2131,18 +2131,18 @@ namespace @void
 				#region adopted from map form
 				// The hotkeys are read back from the same object that Load configured, and
 				// converted to text with KeysConverter so Load can parse them again.
-				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48908)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(48908)].Value = keysConverter.ConvertToString(PredicateCandidate.readerCandidate.ManageParser()); }
-				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(48908), keysConverter.ConvertToString(PredicateCandidate.readerCandidate.ManageParser())); }
-				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48942)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(48942)].Value = keysConverter.ConvertToString(PredicateCandidate.readerCandidate.PrintParser()); }
-				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(48942), keysConverter.ConvertToString(PredicateCandidate.readerCandidate.PrintParser())); }
-				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48976)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(48976)].Value = keysConverter.ConvertToString(PredicateCandidate.readerCandidate.ResolveAttribute()); }
-				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(48976), keysConverter.ConvertToString(PredicateCandidate.readerCandidate.ResolveAttribute())); }
-				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49010)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49010)].Value = keysConverter.ConvertToString(PredicateCandidate.readerCandidate.UpdateAttribute()); }
-				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49010), keysConverter.ConvertToString(PredicateCandidate.readerCandidate.UpdateAttribute())); }
-				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49048)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49048)].Value = keysConverter.ConvertToString(PredicateCandidate.readerCandidate.PopAttribute()); }
-				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49048), keysConverter.ConvertToString(PredicateCandidate.readerCandidate.PopAttribute())); }
-				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49076)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49076)].Value = keysConverter.ConvertToString(PredicateCandidate.readerCandidate.AssetAttribute()); }
-				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49076), keysConverter.ConvertToString(PredicateCandidate.readerCandidate.AssetAttribute())); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48908)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(48908)].Value = keysConverter.ConvertToString(PredicateCandidate.readerCandidate.GetOreDropKey()); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(48908), keysConverter.ConvertToString(PredicateCandidate.readerCandidate.GetOreDropKey())); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48942)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(48942)].Value = keysConverter.ConvertToString(PredicateCandidate.readerCandidate.GetEnemyDropKey()); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(48942), keysConverter.ConvertToString(PredicateCandidate.readerCandidate.GetEnemyDropKey())); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(48976)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(48976)].Value = keysConverter.ConvertToString(PredicateCandidate.readerCandidate.GetTreasureDropKey()); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(48976), keysConverter.ConvertToString(PredicateCandidate.readerCandidate.GetTreasureDropKey())); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49010)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49010)].Value = keysConverter.ConvertToString(PredicateCandidate.readerCandidate.GetCaptureKey()); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49010), keysConverter.ConvertToString(PredicateCandidate.readerCandidate.GetCaptureKey())); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49048)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49048)].Value = keysConverter.ConvertToString(PredicateCandidate.readerCandidate.GetClaimTimerKey()); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49048), keysConverter.ConvertToString(PredicateCandidate.readerCandidate.GetClaimTimerKey())); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49076)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49076)].Value = keysConverter.ConvertToString(PredicateCandidate.readerCandidate.GetRunUpdateKey()); }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49076), keysConverter.ConvertToString(PredicateCandidate.readerCandidate.GetRunUpdateKey())); }
 				#endregion
 
 				// Radii and costs are saved with two different number formats. Each array becomes

@@ -60,7 +60,7 @@ namespace @void
 
 				// When this thread is not started, its done flag is set instead; otherwise
 				// StopThreads would wait on it forever.
-				if (PredicateCandidate.readerCandidate.FindParser())
+				if (PredicateCandidate.readerCandidate.GetHotKeysOn())
 					m_HotKeyThread.Start();
 				else
 					FactoryCandidate.m_ExpressionCandidate = true;	// bypass rem querying thread

@@ -58,20 +58,20 @@ namespace DrasaNia.Tests
         public void AKeyFillsTheBindingSettingsWaitsFor()
         {
             var keys = PredicateCandidate.readerCandidate;
-            Keys old = keys.PrintParser();
+            Keys old = keys.GetEnemyDropKey();
             try
             {
                 WithKeyLoop(window =>
                 {
-                    keys.ExcludeParser(2);
-                    Assert.True(Press(window, Keys.F9, () => keys.PrintParser() == Keys.F9));
-                    Assert.Equal(0, keys.RestartParser());
+                    keys.SetBindingToFill(2);
+                    Assert.True(Press(window, Keys.F9, () => keys.GetEnemyDropKey() == Keys.F9));
+                    Assert.Equal(0, keys.GetBindingToFill());
                 });
             }
             finally
             {
-                keys.ExcludeParser(0);
-                keys.RevertParser(old);
+                keys.SetBindingToFill(0);
+                keys.SetEnemyDropKey(old);
             }
         }
 
@@ -79,13 +79,13 @@ namespace DrasaNia.Tests
         public void TheCaptureKeyRunsTheCaptureInTheMainWindow()
         {
             var keys = PredicateCandidate.readerCandidate;
-            Keys old = keys.UpdateAttribute();
+            Keys old = keys.GetCaptureKey();
             // The game's log sets the sub-range; the capture acts only when it is above 0.
             FieldInfo range = typeof(TokenRecord).GetField("m_InterpreterRecord", BindingFlags.NonPublic | BindingFlags.Instance);
             object oldRange = range.GetValue(PredicateCandidate.bridgeCandidate);
             try
             {
-                keys.DisableAttribute(Keys.F8);
+                keys.SetCaptureKey(Keys.F8);
                 range.SetValue(PredicateCandidate.bridgeCandidate, 1);
                 WithKeyLoop(window =>
                 {
@@ -97,7 +97,7 @@ namespace DrasaNia.Tests
             finally
             {
                 range.SetValue(PredicateCandidate.bridgeCandidate, oldRange);
-                keys.DisableAttribute(old);
+                keys.SetCaptureKey(old);
             }
         }
     }
