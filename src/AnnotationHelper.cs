@@ -25,7 +25,7 @@ namespace @void
             InitializeComponent();
 
             PredicateCandidate._ObserverCandidate.CalcReg(OnDataChanged);
-            PredicateCandidate.bridgeCandidate.PublishParser += OnSourceChanged;
+            PredicateCandidate.bridgeCandidate.SubRangeChanged += OnSourceChanged;
 
             // m_Loaded is always false here on first construction, so the icons load at once when
             // data is present.
@@ -118,7 +118,7 @@ namespace @void
                         // Only items whose m_Composer matches the current bridge value are shown.
                         // The code value selects the tab, and any code other than 0, 1 or 2 is
                         // dropped.
-                        if (item.m_Composer == PredicateCandidate.bridgeCandidate.LoginParser())
+                        if (item.m_Composer == PredicateCandidate.bridgeCandidate.GetSubRange())
                         {
                             if (item.code == 0)
                             {
@@ -642,7 +642,7 @@ namespace @void
                             // already be among the drops of the current run. For example, a claim
                             // at (110, 100) seen from a player at (100, 100) with a maximum of 1
                             // is 10 away, which exceeds 5.
-                            if (Math.Sqrt(Math.Pow(v.m_Queue.X - PredicateCandidate.bridgeCandidate.VisitParser(), 2) + Math.Pow(v.m_Queue.Y - PredicateCandidate.bridgeCandidate.AddParser(), 2)) > 5 * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser()) && !PredicateCandidate._ObserverCandidate.CheckIfClaimInDropsOfCurrentRun(v, PredicateCandidate.schemaCandidate.NewReg().reponse))
+                            if (Math.Sqrt(Math.Pow(v.m_Queue.X - PredicateCandidate.bridgeCandidate.GetPositionX(), 2) + Math.Pow(v.m_Queue.Y - PredicateCandidate.bridgeCandidate.GetPositionY(), 2)) > 5 * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.GetOreRadius(), PredicateCandidate.bridgeCandidate.GetEnemyRadius()), PredicateCandidate.bridgeCandidate.GetTreasureRadius()) && !PredicateCandidate._ObserverCandidate.CheckIfClaimInDropsOfCurrentRun(v, PredicateCandidate.schemaCandidate.NewReg().reponse))
                             {
                                 failure._Policy = 7;
                                 return failure;

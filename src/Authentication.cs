@@ -271,7 +271,7 @@ namespace @void
     {
         try
         {
-            int whether = PredicateCandidate.bridgeCandidate.CancelParser();
+            int whether = PredicateCandidate.bridgeCandidate.GetUserId();
             System.Security.Cryptography.MD5 csp = System.Security.Cryptography.MD5.Create();
             byte[] checksumBytes = System.Text.Encoding.ASCII.GetBytes(ReponseQueue.StartFilter(62) + whether.ToString());
             byte[] hashBytes = csp.ComputeHash(checksumBytes);
@@ -561,7 +561,7 @@ namespace @void
                         counter = 0;
                         using (SQLiteCommand cmd = new SQLiteCommand(c_))
                         {
-                            cmd.CommandText = ReponseQueue.StartFilter(9076) + PredicateCandidate.bridgeCandidate.CancelParser().ToString() + ReponseQueue.StartFilter(9588) + PredicateCandidate.bridgeCandidate.CancelParser().ToString() + ReponseQueue.StartFilter(9992);
+                            cmd.CommandText = ReponseQueue.StartFilter(9076) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(9588) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(9992);
 
                             SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
 
@@ -852,7 +852,7 @@ namespace @void
                                 innerSQL = ReponseQueue.StartFilter(14764) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(14790) + claimDeed.m_Candidate.ToString();
                             }
 
-                            cmd.CommandText = ReponseQueue.StartFilter(14888) + PredicateCandidate.bridgeCandidate.CancelParser().ToString() + ReponseQueue.StartFilter(15090) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(15178) + innerSQL + ReponseQueue.StartFilter(15242) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(15338) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(15424) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(8840);
+                            cmd.CommandText = ReponseQueue.StartFilter(14888) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(15090) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(15178) + innerSQL + ReponseQueue.StartFilter(15242) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(15338) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(15424) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(8840);
                             object existing = cmd.ExecuteScalar();
                             if (existing != null)
                             {
@@ -861,7 +861,7 @@ namespace @void
                             }
                             else
                             {
-                                cmd.CommandText = ReponseQueue.StartFilter(14888) + PredicateCandidate.bridgeCandidate.CancelParser().ToString() + ReponseQueue.StartFilter(15090) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(15510) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(15338) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(15424) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(8840);
+                                cmd.CommandText = ReponseQueue.StartFilter(14888) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(15090) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(15510) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(15338) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(15424) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(8840);
                                 existing = cmd.ExecuteScalar();
                                 if (existing != null)
                                 {
@@ -883,7 +883,7 @@ namespace @void
                                     }
 
                                     DateTime dateAdded = PredicateCandidate.poolCandidate.DisablePage();
-                                    cmd.CommandText = ReponseQueue.StartFilter(15944) + id.ToString() + ReponseQueue.StartFilter(16392) + PredicateCandidate.bridgeCandidate.CancelParser().ToString() + ReponseQueue.StartFilter(16392) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Candidate.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(16398) + dateAdded.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(16406);
+                                    cmd.CommandText = ReponseQueue.StartFilter(15944) + id.ToString() + ReponseQueue.StartFilter(16392) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(16392) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Candidate.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(16398) + dateAdded.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(16406);
                                     cmd.ExecuteNonQuery();
 
                                     FlushFacade(new EventArgs());
@@ -1380,8 +1380,8 @@ namespace @void
     {
         try
         {
-            int tmpXAndY = PredicateCandidate.bridgeCandidate.VisitParser();
-            int tmpScaling = PredicateCandidate.bridgeCandidate.AddParser();
+            int tmpXAndY = PredicateCandidate.bridgeCandidate.GetPositionX();
+            int tmpScaling = PredicateCandidate.bridgeCandidate.GetPositionY();
 
             if (m_Process)  
             {
@@ -1396,7 +1396,7 @@ namespace @void
                         }
                         else
                         {
-                            cmd.CommandText = ReponseQueue.StartFilter(38172) + tmpXAndY.ToString() + ReponseQueue.StartFilter(37836) + tmpXAndY.ToString() + ReponseQueue.StartFilter(37860) + tmpScaling.ToString() + ReponseQueue.StartFilter(37888) + tmpScaling.ToString() + ReponseQueue.StartFilter(38798) + ((int)Math.Pow(3 + Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.CloneParser(), PredicateCandidate.bridgeCandidate.InterruptParser()), PredicateCandidate.bridgeCandidate.SortParser()), 2)).ToString() + ReponseQueue.StartFilter(38812) + tmpXAndY.ToString() + ReponseQueue.StartFilter(37836) + tmpXAndY.ToString() + ReponseQueue.StartFilter(37860) + tmpScaling.ToString() + ReponseQueue.StartFilter(37888) + tmpScaling.ToString() + ReponseQueue.StartFilter(37912);
+                            cmd.CommandText = ReponseQueue.StartFilter(38172) + tmpXAndY.ToString() + ReponseQueue.StartFilter(37836) + tmpXAndY.ToString() + ReponseQueue.StartFilter(37860) + tmpScaling.ToString() + ReponseQueue.StartFilter(37888) + tmpScaling.ToString() + ReponseQueue.StartFilter(38798) + ((int)Math.Pow(3 + Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.GetEnemyRadius(), PredicateCandidate.bridgeCandidate.GetOreRadius()), PredicateCandidate.bridgeCandidate.GetTreasureRadius()), 2)).ToString() + ReponseQueue.StartFilter(38812) + tmpXAndY.ToString() + ReponseQueue.StartFilter(37836) + tmpXAndY.ToString() + ReponseQueue.StartFilter(37860) + tmpScaling.ToString() + ReponseQueue.StartFilter(37888) + tmpScaling.ToString() + ReponseQueue.StartFilter(37912);
                         }
 
                         cmd.ExecuteNonQuery();
@@ -1426,11 +1426,11 @@ namespace @void
                     {
                         if (haveMonoSearch)
                         {
-                            cmd.CommandText = ReponseQueue.StartFilter(39014) + PredicateCandidate.bridgeCandidate.CancelParser().ToString() + ReponseQueue.StartFilter(39252) + Rule + ReponseQueue.StartFilter(39252) + Writer + ReponseQueue.StartFilter(39252) + Worker + ReponseQueue.StartFilter(39252) + Broadcaster + ReponseQueue.StartFilter(39252) + Initializer + ReponseQueue.StartFilter(39252) + Struct;
+                            cmd.CommandText = ReponseQueue.StartFilter(39014) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(39252) + Rule + ReponseQueue.StartFilter(39252) + Writer + ReponseQueue.StartFilter(39252) + Worker + ReponseQueue.StartFilter(39252) + Broadcaster + ReponseQueue.StartFilter(39252) + Initializer + ReponseQueue.StartFilter(39252) + Struct;
                         }
                         else
                         {
-                            cmd.CommandText = ReponseQueue.StartFilter(39014) + PredicateCandidate.bridgeCandidate.CancelParser().ToString();
+                            cmd.CommandText = ReponseQueue.StartFilter(39014) + PredicateCandidate.bridgeCandidate.GetUserId().ToString();
                         }
 
                         SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
@@ -1982,7 +1982,7 @@ namespace @void
         Singleton = ReponseQueue.StartFilter(45110);
         if (PredicateCandidate.importerCandidate.Map_ShowOnlyMyClaims)
         {
-            Singleton = ReponseQueue.StartFilter(45358) + PredicateCandidate.bridgeCandidate.CancelParser().ToString() + ReponseQueue.StartFilter(8496);
+            Singleton = ReponseQueue.StartFilter(45358) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(8496);
         }
 
 
@@ -2170,7 +2170,7 @@ namespace @void
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
                     {
-                        cmd.CommandText = ReponseQueue.StartFilter(47740) + PredicateCandidate.bridgeCandidate.CancelParser().ToString() + ReponseQueue.StartFilter(48190);
+                        cmd.CommandText = ReponseQueue.StartFilter(47740) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(48190);
 
                         SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
                         while (sqlite_datareader.Read())

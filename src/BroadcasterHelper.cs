@@ -218,7 +218,7 @@ namespace @void
 
                             identifier = CheckQueue(_SelectorThread.ElapsedMilliseconds,
                                 ref _SubscriberThread);
-                            if (PredicateCandidate.bridgeCandidate.LoginParser() != 0)
+                            if (PredicateCandidate.bridgeCandidate.GetSubRange() != 0)
                             {
                                 // Placeholder 1x1 image. If no stage is enabled or a stop is
                                 // pending, its height of 1 fails the >50 check below, and all
@@ -393,7 +393,7 @@ namespace @void
                                                     // being skipped.
                                                     int.TryParse(percText, out var xval);
                                                     int.TryParse(rank1, out var yval);
-                                                    PredicateCandidate.bridgeCandidate.OrderParser(xval, yval,
+                                                    PredicateCandidate.bridgeCandidate.UpdatePosition(xval, yval,
                                                         false);
                                                     doneSomething = true;
                                                     // Only the change from failing to reading is traced,
@@ -974,7 +974,7 @@ namespace @void
                 i < PredicateCandidate._ObserverCandidate.m_Tests.Length;
                 i++)
                 if (spec == PredicateCandidate._ObserverCandidate.m_Tests[i]
-                    && i != PredicateCandidate.bridgeCandidate.LoginParser())
+                    && i != PredicateCandidate.bridgeCandidate.GetSubRange())
                 {
                     ClientCandidate._ComposerCandidate.TraceEvent(TraceEventType.Information,
                         401, DateTime.Now + ReponseQueue.StartFilter(66942)
@@ -982,13 +982,13 @@ namespace @void
                                           + (PredicateCandidate.refCandidate.DisableRecord()
                                               ? ReponseQueue.StartFilter(67134)
                                               : ReponseQueue.StartFilter(67074)));
-                    PredicateCandidate.bridgeCandidate.NewParser(i);
+                    PredicateCandidate.bridgeCandidate.ChangeSubRange(i);
                     if (PredicateCandidate.refCandidate.DisableRecord())
                     {
                         PredicateCandidate.refCandidate.CalcPage(i);
-                        if (PredicateCandidate.bridgeCandidate.LoginParser() != 0)
+                        if (PredicateCandidate.bridgeCandidate.GetSubRange() != 0)
                             PredicateCandidate.refCandidate.RestartPage((float) PredicateCandidate
-                                .bridgeCandidate.DestroyParser());
+                                .bridgeCandidate.GetDragDistance());
                     }
                 }
         }

@@ -115,8 +115,8 @@ internal class FacadeThread : Form{
 
         // These callbacks can arrive from non-UI threads. Each handler marshals itself back
         // through BeginInvoke.
-        PredicateCandidate.bridgeCandidate.ConnectParser += CountMock;
-        PredicateCandidate.bridgeCandidate.PublishParser += WriteMock;
+        PredicateCandidate.bridgeCandidate.PositionChanged += CountMock;
+        PredicateCandidate.bridgeCandidate.SubRangeChanged += WriteMock;
         PredicateCandidate.poolCandidate.ResetPage(CreateMock);
 
         try{
@@ -188,7 +188,7 @@ internal class FacadeThread : Form{
             return;
         }
 
-        m_ParamsThread.Text = PredicateCandidate.bridgeCandidate.VisitParser() + ReponseQueue.StartFilter(16392) + PredicateCandidate.bridgeCandidate.AddParser();
+        m_ParamsThread.Text = PredicateCandidate.bridgeCandidate.GetPositionX() + ReponseQueue.StartFilter(16392) + PredicateCandidate.bridgeCandidate.GetPositionY();
     }
 
     private void WriteMock(object key, EventArgs col){
@@ -201,12 +201,12 @@ internal class FacadeThread : Form{
     }
 
     /// <summary>
-    /// Enables the action buttons once, when LoginParser() first becomes non-zero.
+    /// Enables the action buttons once, when GetSubRange() first becomes non-zero.
     /// m_ResolverThread.Enabled is the "already done" marker, so later calls skip this block and
     /// rebuild only the status text.
     /// </summary>
     private void VisitMock(){
-        if (PredicateCandidate.bridgeCandidate.LoginParser() != 0 && !m_ResolverThread.Enabled){
+        if (PredicateCandidate.bridgeCandidate.GetSubRange() != 0 && !m_ResolverThread.Enabled){
             _IssuerThread.Enabled = true;
             m_ProxyThread.Enabled = true;
             _FieldThread.Enabled = true;
@@ -217,9 +217,9 @@ internal class FacadeThread : Form{
                        : "") + ReponseQueue.StartFilter(69256) + (PredicateCandidate.readerCandidate.GetHotKeysOn() ? ReponseQueue.StartFilter(62944) + PredicateCandidate.readerCandidate.GetCaptureKey() + ReponseQueue.StartFilter(19938) : "") + ReponseQueue.StartFilter(69366);
         }
 
-        // LoginParser() is used directly as an index into m_Tests. Every value it can return,
+        // GetSubRange() is used directly as an index into m_Tests. Every value it can return,
         // including 0, must therefore be a valid index.
-        m_VisitorThread.Text = ReponseQueue.StartFilter(56918) + PredicateCandidate._ObserverCandidate.m_Tests[PredicateCandidate.bridgeCandidate.LoginParser()] + ReponseQueue.StartFilter(62962);
+        m_VisitorThread.Text = ReponseQueue.StartFilter(56918) + PredicateCandidate._ObserverCandidate.m_Tests[PredicateCandidate.bridgeCandidate.GetSubRange()] + ReponseQueue.StartFilter(62962);
     }
 
     /// <summary>
@@ -424,7 +424,7 @@ internal class FacadeThread : Form{
                 case 6:
                     bridgeThread.Text = ReponseQueue.StartFilter(69932) + configuration._Policy + ReponseQueue.StartFilter(69988);
                     RequestThread.InsertMock(PredicateCandidate.importerCandidate.Image_ErrorFolder.TrimEnd('\\') + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Year.ToString(ReponseQueue.StartFilter(70144)) + ReponseQueue.StartFilter(60364) +
-                                            DateTime.UtcNow.Month.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Day.ToString(ReponseQueue.StartFilter(70152)), PredicateCandidate.bridgeCandidate.CancelParser() + ReponseQueue.StartFilter(70160) +
+                                            DateTime.UtcNow.Month.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Day.ToString(ReponseQueue.StartFilter(70152)), PredicateCandidate.bridgeCandidate.GetUserId() + ReponseQueue.StartFilter(70160) +
                                             DateTime.UtcNow.ToString(ReponseQueue.StartFilter(70166)), configuration.m_Iterator);
                     if (PredicateCandidate.importerCandidate.Voice_Failure)
                         AdapterParser.PublishIdentifier(ReponseQueue.StartFilter(70186));
@@ -434,12 +434,12 @@ internal class FacadeThread : Form{
                 {
                     SystemSounds.Beep.Play();
                     // The value shown is 5 times the largest of the three values from
-                    // InterruptParser, CloneParser and SortParser. For example, with 3, 7 and 4
+                    // GetOreRadius, GetEnemyRadius and GetTreasureRadius. For example, with 3, 7 and 4
                     // the text shows 35.
-                    bridgeThread.Text = ReponseQueue.StartFilter(70232) + (5d * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser())) + ReponseQueue.StartFilter(70438) + configuration.m_Queue.X + ReponseQueue.StartFilter(45060) +
-                                              configuration.m_Queue.Y + ReponseQueue.StartFilter(70530) + PredicateCandidate.bridgeCandidate.VisitParser() + ReponseQueue.StartFilter(45060) + PredicateCandidate.bridgeCandidate.AddParser() + ReponseQueue.StartFilter(70594);
+                    bridgeThread.Text = ReponseQueue.StartFilter(70232) + (5d * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.GetOreRadius(), PredicateCandidate.bridgeCandidate.GetEnemyRadius()), PredicateCandidate.bridgeCandidate.GetTreasureRadius())) + ReponseQueue.StartFilter(70438) + configuration.m_Queue.X + ReponseQueue.StartFilter(45060) +
+                                              configuration.m_Queue.Y + ReponseQueue.StartFilter(70530) + PredicateCandidate.bridgeCandidate.GetPositionX() + ReponseQueue.StartFilter(45060) + PredicateCandidate.bridgeCandidate.GetPositionY() + ReponseQueue.StartFilter(70594);
                     if (PredicateCandidate.importerCandidate.Voice_Warning)
-                        AdapterParser.PublishIdentifier(ReponseQueue.StartFilter(70644) + (5d * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser())) +
+                        AdapterParser.PublishIdentifier(ReponseQueue.StartFilter(70644) + (5d * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.GetOreRadius(), PredicateCandidate.bridgeCandidate.GetEnemyRadius()), PredicateCandidate.bridgeCandidate.GetTreasureRadius())) +
                                                         ReponseQueue.StartFilter(70848));
                 }
 
@@ -480,7 +480,7 @@ internal class FacadeThread : Form{
         }
 
         try{
-            if (PredicateCandidate.bridgeCandidate.LoginParser() > 0){
+            if (PredicateCandidate.bridgeCandidate.GetSubRange() > 0){
                 // When ConcatReg() is 0, a new entry is pushed first. The Template that follows
                 // then reads the fresh ConcatReg() value into _Info, so the push must come before
                 // the object is built.
@@ -488,10 +488,10 @@ internal class FacadeThread : Form{
                     PredicateCandidate.schemaCandidate.PushReg(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
 
                 Template configuration = new Template{
-                    m_Utils = PredicateCandidate.bridgeCandidate.LoginParser(),
+                    m_Utils = PredicateCandidate.bridgeCandidate.GetSubRange(),
                     strategy = 0,
-                    definition = new Point(PredicateCandidate.bridgeCandidate.VisitParser(), PredicateCandidate.bridgeCandidate.AddParser()),
-                    m_System = PredicateCandidate.bridgeCandidate.InterruptParser(),
+                    definition = new Point(PredicateCandidate.bridgeCandidate.GetPositionX(), PredicateCandidate.bridgeCandidate.GetPositionY()),
+                    m_System = PredicateCandidate.bridgeCandidate.GetOreRadius(),
                     _Descriptor = PredicateCandidate.importerCandidate.Player_OreCost[PredicateCandidate.importerCandidate.Player_ActiveToolSet],
                     _Info = PredicateCandidate.schemaCandidate.ConcatReg()
                 };
@@ -510,15 +510,15 @@ internal class FacadeThread : Form{
         }
 
         try{
-            if (PredicateCandidate.bridgeCandidate.LoginParser() > 0){
+            if (PredicateCandidate.bridgeCandidate.GetSubRange() > 0){
                 if (PredicateCandidate.schemaCandidate.ConcatReg() == 0)
                     PredicateCandidate.schemaCandidate.PushReg(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
 
                 Template configuration = new Template{
-                    m_Utils = PredicateCandidate.bridgeCandidate.LoginParser(),
+                    m_Utils = PredicateCandidate.bridgeCandidate.GetSubRange(),
                     strategy = 1,
-                    definition = new Point(PredicateCandidate.bridgeCandidate.VisitParser(), PredicateCandidate.bridgeCandidate.AddParser()),
-                    m_System = PredicateCandidate.bridgeCandidate.CloneParser(),
+                    definition = new Point(PredicateCandidate.bridgeCandidate.GetPositionX(), PredicateCandidate.bridgeCandidate.GetPositionY()),
+                    m_System = PredicateCandidate.bridgeCandidate.GetEnemyRadius(),
                     _Descriptor = PredicateCandidate.importerCandidate.Player_EnmCost[PredicateCandidate.importerCandidate.Player_ActiveToolSet],
                     _Info = PredicateCandidate.schemaCandidate.ConcatReg()
                 };
@@ -537,15 +537,15 @@ internal class FacadeThread : Form{
         }
 
         try{
-            if (PredicateCandidate.bridgeCandidate.LoginParser() > 0){
+            if (PredicateCandidate.bridgeCandidate.GetSubRange() > 0){
                 if (PredicateCandidate.schemaCandidate.ConcatReg() == 0)
                     PredicateCandidate.schemaCandidate.PushReg(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
 
                 Template configuration = new Template{
-                    m_Utils = PredicateCandidate.bridgeCandidate.LoginParser(),
+                    m_Utils = PredicateCandidate.bridgeCandidate.GetSubRange(),
                     strategy = 2,
-                    definition = new Point(PredicateCandidate.bridgeCandidate.VisitParser(), PredicateCandidate.bridgeCandidate.AddParser()),
-                    m_System = PredicateCandidate.bridgeCandidate.SortParser(),
+                    definition = new Point(PredicateCandidate.bridgeCandidate.GetPositionX(), PredicateCandidate.bridgeCandidate.GetPositionY()),
+                    m_System = PredicateCandidate.bridgeCandidate.GetTreasureRadius(),
                     _Descriptor = PredicateCandidate.importerCandidate.Player_TreCost[PredicateCandidate.importerCandidate.Player_ActiveToolSet],
                     _Info = PredicateCandidate.schemaCandidate.ConcatReg()
                 };
@@ -582,7 +582,7 @@ internal class FacadeThread : Form{
             return;
         }
 
-        if (PredicateCandidate.bridgeCandidate.LoginParser() > 0)
+        if (PredicateCandidate.bridgeCandidate.GetSubRange() > 0)
             QueryMock();
     }
 
@@ -592,7 +592,7 @@ internal class FacadeThread : Form{
             return;
         }
 
-        if (PredicateCandidate.bridgeCandidate.LoginParser() > 0)
+        if (PredicateCandidate.bridgeCandidate.GetSubRange() > 0)
             PredicateCandidate._ObserverCandidate.ValidateReg(false);
     }
 
@@ -810,7 +810,7 @@ internal class FacadeThread : Form{
     }
 
     private void ListMock(object setup, EventArgs pred){
-        if (PredicateCandidate.bridgeCandidate.LoginParser() > 0)
+        if (PredicateCandidate.bridgeCandidate.GetSubRange() > 0)
             CustomizeMock();
     }
 

@@ -31,7 +31,7 @@ namespace @void
                         {
                             string folder = PredicateCandidate.importerCandidate.Image_SuccessFolder.TrimEnd('\\') + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Year.ToString(ReponseQueue.StartFilter(70144)) + ReponseQueue.StartFilter(60364) +
                                             DateTime.UtcNow.Month.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Day.ToString(ReponseQueue.StartFilter(70152));
-                            string name = PredicateCandidate.bridgeCandidate.CancelParser() + ReponseQueue.StartFilter(70160) + DateTime.UtcNow.ToString(ReponseQueue.StartFilter(70166));
+                            string name = PredicateCandidate.bridgeCandidate.GetUserId() + ReponseQueue.StartFilter(70160) + DateTime.UtcNow.ToString(ReponseQueue.StartFilter(70166));
                             if (PredicateCandidate.importerCandidate.Screenshot_IsPng)
                                 RequestThread.InsertMock(folder, name, image);
                             else

@@ -63,7 +63,7 @@ namespace @void
 
         /// <summary>
         /// Choosing a row sets the active tool set and applies its radii to the radar the way
-        /// TokenRecord.NewParser does on a sub-range change.
+        /// TokenRecord.ChangeSubRange does on a sub-range change.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ToolSetGrid_CurrentCellChanged(object sender, EventArgs e)
@@ -73,9 +73,9 @@ namespace @void
             try
             {
                 PredicateCandidate.importerCandidate.Player_ActiveToolSet = this.toolSetGrid.CurrentCell.RowIndex;
-                PredicateCandidate.bridgeCandidate.ResetParser(PredicateCandidate.importerCandidate.Player_OreRadius[PredicateCandidate.importerCandidate.Player_ActiveToolSet]);
-                PredicateCandidate.bridgeCandidate.FlushParser(PredicateCandidate.importerCandidate.Player_EnmRadius[PredicateCandidate.importerCandidate.Player_ActiveToolSet]);
-                PredicateCandidate.bridgeCandidate.ValidateParser(PredicateCandidate.importerCandidate.Player_TreRadius[PredicateCandidate.importerCandidate.Player_ActiveToolSet]);
+                PredicateCandidate.bridgeCandidate.SetOreRadius(PredicateCandidate.importerCandidate.Player_OreRadius[PredicateCandidate.importerCandidate.Player_ActiveToolSet]);
+                PredicateCandidate.bridgeCandidate.SetEnemyRadius(PredicateCandidate.importerCandidate.Player_EnmRadius[PredicateCandidate.importerCandidate.Player_ActiveToolSet]);
+                PredicateCandidate.bridgeCandidate.SetTreasureRadius(PredicateCandidate.importerCandidate.Player_TreRadius[PredicateCandidate.importerCandidate.Player_ActiveToolSet]);
             }
             catch (Exception ex)
             {

@@ -803,23 +803,23 @@ namespace @void
         {
             // The deployment centre comes from bridgeCandidate at the moment of the click, not
             // from anything typed into this form.
-            PredicateCandidate.importerCandidate.Addon_Hexgrid_DeploymentXCoordinate = PredicateCandidate.bridgeCandidate.VisitParser();
-            PredicateCandidate.importerCandidate.Addon_Hexgrid_DeploymentYCoordinate = PredicateCandidate.bridgeCandidate.AddParser();
+            PredicateCandidate.importerCandidate.Addon_Hexgrid_DeploymentXCoordinate = PredicateCandidate.bridgeCandidate.GetPositionX();
+            PredicateCandidate.importerCandidate.Addon_Hexgrid_DeploymentYCoordinate = PredicateCandidate.bridgeCandidate.GetPositionY();
             float num = 0f;
             // The size index selects which bridgeCandidate value to use. Any other index,
             // including -1 when nothing is selected, falls back to 50.
             switch (hexSizeComboBox.SelectedIndex)
             {
                 case 0:
-                    num = (float)PredicateCandidate.bridgeCandidate.InterruptParser();
+                    num = (float)PredicateCandidate.bridgeCandidate.GetOreRadius();
                     break;
 
                 case 1:
-                    num = (float)PredicateCandidate.bridgeCandidate.CloneParser();
+                    num = (float)PredicateCandidate.bridgeCandidate.GetEnemyRadius();
                     break;
 
                 case 2:
-                    num = (float)PredicateCandidate.bridgeCandidate.SortParser();
+                    num = (float)PredicateCandidate.bridgeCandidate.GetTreasureRadius();
                     break;
 
                 default:

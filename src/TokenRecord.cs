@@ -7,27 +7,27 @@ namespace @void
 	//======================================================================================================
 	class TokenRecord
 	{
-		private object m_ParamRecord;
-		private EventHandler classRecord;
-		private EventHandler comparatorRecord;
-		private EventHandler m_TestsRecord;
-		private int serviceRecord;
-		private string m_CollectionRecord;
-		private int managerRecord;
-		private int m_CallbackRecord;
-		private int errorRecord;
-		private int m_AdapterRecord;
-		private int m_InterpreterRecord;
-		private bool m_CustomerRecord;
-		private double _ExceptionRecord;
-		private double tagRecord;
-		private double ruleRecord;
-		private double writerRecord;
+		private object m_PlayerLock;
+		private EventHandler positionChanged;
+		private EventHandler subRangeChanged;
+		private EventHandler radarChanged;
+		private int m_UserId;
+		private string m_UserName;
+		private int m_PositionX;
+		private int m_PositionY;
+		private int m_RawX;
+		private int m_RawY;
+		private int m_SubRange;
+		private bool m_InSpecialZone;
+		private double m_OreRadius;
+		private double m_EnemyRadius;
+		private double m_TreasureRadius;
+		private double m_DragDistance;
 
 		//--------------------------------------------------------------------------------------------------
 		// Events
 		//--------------------------------------------------------------------------------------------------
-		public event EventHandler ConnectParser
+		public event EventHandler PositionChanged
 		{
 			add
 			{
@@ -35,73 +35,73 @@ namespace @void
 				// only if the field still holds what was read. Otherwise retry with the newer
 				// value, so concurrent adds and removes are not lost.
 				EventHandler observeCounter1, tmpObserveCounter;
-				observeCounter1 = this.classRecord;
+				observeCounter1 = this.positionChanged;
 				do
 				{
 					tmpObserveCounter = observeCounter1;
 					EventHandler observeCounter2 = (EventHandler)System.Delegate.Combine(tmpObserveCounter, value);
-					observeCounter1 = System.Threading.Interlocked.CompareExchange(ref classRecord, observeCounter2, tmpObserveCounter);
+					observeCounter1 = System.Threading.Interlocked.CompareExchange(ref positionChanged, observeCounter2, tmpObserveCounter);
 				} while (observeCounter1 != tmpObserveCounter);
 			}
 			remove
 			{
 				EventHandler observeCounter1, tmpObserveCounter;
-				observeCounter1 = this.classRecord;
+				observeCounter1 = this.positionChanged;
 				do
 				{
 					tmpObserveCounter = observeCounter1;
 					EventHandler observeCounter2 = (EventHandler)System.Delegate.Remove(tmpObserveCounter, value);
-					observeCounter1 = System.Threading.Interlocked.CompareExchange(ref classRecord, observeCounter2, tmpObserveCounter);
+					observeCounter1 = System.Threading.Interlocked.CompareExchange(ref positionChanged, observeCounter2, tmpObserveCounter);
 				} while (observeCounter1 != tmpObserveCounter);
 			}
 		}
-		public event EventHandler PublishParser
+		public event EventHandler SubRangeChanged
 		{
 			add
 			{
 				EventHandler observeCounter1, tmpObserveCounter;
-				observeCounter1 = this.comparatorRecord;
+				observeCounter1 = this.subRangeChanged;
 				do
 				{
 					tmpObserveCounter = observeCounter1;
 					EventHandler observeCounter2 = (EventHandler)System.Delegate.Combine(tmpObserveCounter, value);
-					observeCounter1 = System.Threading.Interlocked.CompareExchange(ref comparatorRecord, observeCounter2, tmpObserveCounter);
+					observeCounter1 = System.Threading.Interlocked.CompareExchange(ref subRangeChanged, observeCounter2, tmpObserveCounter);
 				} while (observeCounter1 != tmpObserveCounter);
 			}
 			remove
 			{
 				EventHandler observeCounter1, tmpObserveCounter;
-				observeCounter1 = this.comparatorRecord;
+				observeCounter1 = this.subRangeChanged;
 				do
 				{
 					tmpObserveCounter = observeCounter1;
 					EventHandler observeCounter2 = (EventHandler)System.Delegate.Remove(tmpObserveCounter, value);
-					observeCounter1 = System.Threading.Interlocked.CompareExchange(ref comparatorRecord, observeCounter2, tmpObserveCounter);
+					observeCounter1 = System.Threading.Interlocked.CompareExchange(ref subRangeChanged, observeCounter2, tmpObserveCounter);
 				} while (observeCounter1 != tmpObserveCounter);
 			}
 		}
-		public event EventHandler LogoutParser
+		public event EventHandler RadarChanged
 		{
 			add
 			{
 				EventHandler observeCounter1, tmpObserveCounter;
-				observeCounter1 = this.m_TestsRecord;
+				observeCounter1 = this.radarChanged;
 				do
 				{
 					tmpObserveCounter = observeCounter1;
 					EventHandler observeCounter2 = (EventHandler)System.Delegate.Combine(tmpObserveCounter, value);
-					observeCounter1 = System.Threading.Interlocked.CompareExchange(ref m_TestsRecord, observeCounter2, tmpObserveCounter);
+					observeCounter1 = System.Threading.Interlocked.CompareExchange(ref radarChanged, observeCounter2, tmpObserveCounter);
 				} while (observeCounter1 != tmpObserveCounter);
 			}
 			remove
 			{
 				EventHandler observeCounter1, tmpObserveCounter;
-				observeCounter1 = this.m_TestsRecord;
+				observeCounter1 = this.radarChanged;
 				do
 				{
 					tmpObserveCounter = observeCounter1;
 					EventHandler observeCounter2 = (EventHandler)System.Delegate.Remove(tmpObserveCounter, value);
-					observeCounter1 = System.Threading.Interlocked.CompareExchange(ref m_TestsRecord, observeCounter2, tmpObserveCounter);
+					observeCounter1 = System.Threading.Interlocked.CompareExchange(ref radarChanged, observeCounter2, tmpObserveCounter);
 				} while (observeCounter1 != tmpObserveCounter);
 			}
 		}
@@ -109,110 +109,110 @@ namespace @void
 		//--------------------------------------------------------------------------------------------------
 		// Event methods
 		//--------------------------------------------------------------------------------------------------
-		protected virtual void ExcludeFacade(EventArgs spec)
+		protected virtual void OnPositionChanged(EventArgs e)
 		{
-			if (classRecord != null)
-				classRecord(this, spec);
+			if (positionChanged != null)
+				positionChanged(this, e);
 		}
-		protected virtual void ViewFacade(EventArgs first)
+		protected virtual void OnSubRangeChanged(EventArgs e)
 		{
-			if (comparatorRecord != null)
-				comparatorRecord(this, first);
+			if (subRangeChanged != null)
+				subRangeChanged(this, e);
 		}
-		protected virtual void FindFacade(EventArgs args)
+		protected virtual void OnRadarChanged(EventArgs e)
 		{
-			if (m_TestsRecord != null)
-				m_TestsRecord(this, args);
+			if (radarChanged != null)
+				radarChanged(this, e);
 		}
 
 		//--------------------------------------------------------------------------------------------------
 		// Data access methods
 		//--------------------------------------------------------------------------------------------------
-		internal int CancelParser()			{ return serviceRecord; }
-		void SearchParser(int value)			{ serviceRecord = value; }
-		internal string InsertParser()		{ return m_CollectionRecord; }
-		void CountParser(string info)	{ m_CollectionRecord = info; }
-		internal int VisitParser()		{ lock (m_ParamRecord) return managerRecord; }
-		void CreateParser(int taskID)		{ lock (m_ParamRecord) managerRecord = taskID; }
-		internal int AddParser()	{ lock (m_ParamRecord) return m_CallbackRecord; }
-		void SetParser(int endv)		{ lock (m_ParamRecord) m_CallbackRecord = endv; }
-		internal int RegisterParser()			{ lock (m_ParamRecord) return errorRecord; }
-		void CalculateParser(int position_key)			{ lock (m_ParamRecord) errorRecord = position_key; }
-		internal int SetupParser()			{ lock (m_ParamRecord) return m_AdapterRecord; }
-		void EnableParser(int meanconfig)			{ lock (m_ParamRecord) m_AdapterRecord = meanconfig; }
-		internal int LoginParser()		{ lock (m_ParamRecord) return m_InterpreterRecord; }
-		void MoveParser(int column_setup)		{ lock (m_ParamRecord) m_InterpreterRecord = column_setup; }
-		internal bool ForgotParser()	{ lock (m_ParamRecord) return m_CustomerRecord; }
-		void CustomizeParser(bool isreference)	{ lock (m_ParamRecord) m_CustomerRecord = isreference; }
-		internal double InterruptParser()	{ lock (m_ParamRecord) return _ExceptionRecord; }
-		internal void ResetParser(double last)
+		internal int GetUserId()			{ return m_UserId; }
+		void SetUserId(int value)			{ m_UserId = value; }
+		internal string GetUserName()		{ return m_UserName; }
+		void SetUserName(string name)	{ m_UserName = name; }
+		internal int GetPositionX()		{ lock (m_PlayerLock) return m_PositionX; }
+		void SetPositionX(int x)		{ lock (m_PlayerLock) m_PositionX = x; }
+		internal int GetPositionY()	{ lock (m_PlayerLock) return m_PositionY; }
+		void SetPositionY(int y)		{ lock (m_PlayerLock) m_PositionY = y; }
+		internal int GetRawX()			{ lock (m_PlayerLock) return m_RawX; }
+		void SetRawX(int x)			{ lock (m_PlayerLock) m_RawX = x; }
+		internal int GetRawY()			{ lock (m_PlayerLock) return m_RawY; }
+		void SetRawY(int y)			{ lock (m_PlayerLock) m_RawY = y; }
+		internal int GetSubRange()		{ lock (m_PlayerLock) return m_SubRange; }
+		void SetSubRange(int subRange)		{ lock (m_PlayerLock) m_SubRange = subRange; }
+		internal bool GetInSpecialZone()	{ lock (m_PlayerLock) return m_InSpecialZone; }
+		void SetInSpecialZone(bool inZone)	{ lock (m_PlayerLock) m_InSpecialZone = inZone; }
+		internal double GetOreRadius()	{ lock (m_PlayerLock) return m_OreRadius; }
+		internal void SetOreRadius(double radius)
 		{
 			// The event fires inside the lock. Monitor is reentrant, so handlers on this thread
 			// may call these accessors; other threads block until the handlers return.
-			lock (m_ParamRecord)
+			lock (m_PlayerLock)
 			{
-				// While m_CustomerRecord is set, the input is divided by Player_SpecialZoneDiv,
+				// While m_InSpecialZone is set, the input is divided by Player_SpecialZoneDiv,
 				// e.g. 40 with divisor 2 stores 20. A zero divisor yields infinity or NaN, not an
 				// exception.
-				_ExceptionRecord = m_CustomerRecord ? last / PredicateCandidate.importerCandidate.Player_SpecialZoneDiv : last;
-				FindFacade(new EventArgs());	// Fire OnValueChanged event
+				m_OreRadius = m_InSpecialZone ? radius / PredicateCandidate.importerCandidate.Player_SpecialZoneDiv : radius;
+				OnRadarChanged(new EventArgs());	// Fire OnRadarChanged event
 			}
 		}
-		internal double CloneParser()	{ lock (m_ParamRecord) return tagRecord; }
-		internal void FlushParser(double init)
+		internal double GetEnemyRadius()	{ lock (m_PlayerLock) return m_EnemyRadius; }
+		internal void SetEnemyRadius(double radius)
 		{
-			lock (m_ParamRecord)
+			lock (m_PlayerLock)
 			{
-				tagRecord = m_CustomerRecord ? init / PredicateCandidate.importerCandidate.Player_SpecialZoneDiv : init;
-				FindFacade(new EventArgs());	// Fire OnValueChanged event
+				m_EnemyRadius = m_InSpecialZone ? radius / PredicateCandidate.importerCandidate.Player_SpecialZoneDiv : radius;
+				OnRadarChanged(new EventArgs());	// Fire OnRadarChanged event
 			}
 		}
-		internal double SortParser()	{ lock (m_ParamRecord) return ruleRecord; }
-		internal void ValidateParser(double first)
+		internal double GetTreasureRadius()	{ lock (m_PlayerLock) return m_TreasureRadius; }
+		internal void SetTreasureRadius(double radius)
 		{
-			lock (m_ParamRecord)
+			lock (m_PlayerLock)
 			{
-				ruleRecord = m_CustomerRecord ? first / PredicateCandidate.importerCandidate.Player_SpecialZoneDiv : first;
-				FindFacade(new EventArgs());	// Fire OnValueChanged event
+				m_TreasureRadius = m_InSpecialZone ? radius / PredicateCandidate.importerCandidate.Player_SpecialZoneDiv : radius;
+				OnRadarChanged(new EventArgs());	// Fire OnRadarChanged event
 			}
 		}
-		internal double DestroyParser()	{ lock (m_ParamRecord) return writerRecord; }
-		void ListParser(double instance)	{ lock (m_ParamRecord) writerRecord = instance; }
+		internal double GetDragDistance()	{ lock (m_PlayerLock) return m_DragDistance; }
+		void SetDragDistance(double distance)	{ lock (m_PlayerLock) m_DragDistance = distance; }
 
 		//------------------------------------------------------------------------------------------
 		// Check and fire events for changed values. 
 		//------------------------------------------------------------------------------------------
-		internal void OrderParser(int end_v, int sumreg, bool evaluatefield)
+		internal void UpdatePosition(int x, int y, bool force)
 		{
 			// Force firing hex events.
-			if (evaluatefield) {
+			if (force) {
 				// The forced path sets the position and fires the event regardless of the checks
 				// below. The stored position then equals the input, so the same call cannot fire a
 				// second event.
-				CreateParser(end_v);
-				SetParser(sumreg);
-				ExcludeFacade(new EventArgs());
+				SetPositionX(x);
+				SetPositionY(y);
+				OnPositionChanged(new EventArgs());
 			}
 
 			// A reading below 8192 on either axis is dropped and leaves both position and raw
 			// values unchanged.
-			if (end_v >= 8192 && sumreg >= 8192) {
+			if (x >= 8192 && y >= 8192) {
 				// Ignore 1st frame data
-				if (VisitParser() != end_v || AddParser() != sumreg) {
+				if (GetPositionX() != x || GetPositionY() != y) {
 					// A reading is accepted only if it is strictly within 100 of the previous raw
 					// reading on both axes; otherwise it is kept only as the raw value. E.g. from
 					// 9000, a reading of 12000 is held back, and a following 12040 is accepted, so
 					// a jump needs two close readings in a row.
-					if (Math.Abs(RegisterParser() - end_v) < 100 && Math.Abs(SetupParser() - sumreg) < 100) {
+					if (Math.Abs(GetRawX() - x) < 100 && Math.Abs(GetRawY() - y) < 100) {
 						// immediately act as the values is same as hw. not fire hex event if its much different from hw. 
-						CreateParser(end_v);
-						SetParser(sumreg);
-						CalculateParser(end_v);
-						EnableParser(sumreg);
-						ExcludeFacade(new EventArgs());
+						SetPositionX(x);
+						SetPositionY(y);
+						SetRawX(x);
+						SetRawY(y);
+						OnPositionChanged(new EventArgs());
 					} else {
-						CalculateParser(end_v);
-						EnableParser(sumreg);
+						SetRawX(x);
+						SetRawY(y);
 					}
 				}
 			}
@@ -221,44 +221,44 @@ namespace @void
 		//------------------------------------------------------------------------------------------
 		// refresh sub-range value with memory offset and reload dragging distance
 		//------------------------------------------------------------------------------------------
-		internal void NewParser(int idxinstance)
+		internal void ChangeSubRange(int subRange)
 		{
 			// Acts only when the sub-range index changes; repeating the current index recomputes
 			// nothing.
-			if (LoginParser() != idxinstance) {
-				MoveParser(idxinstance);
+			if (GetSubRange() != subRange) {
+				SetSubRange(subRange);
 
 				// The flag set here decides whether the radius setters below divide by
 				// Player_SpecialZoneDiv, so it must be set before they run.
-				if (PredicateCandidate._ObserverCandidate.comparator[idxinstance] == 1) {	// during ore subrange set
-					CustomizeParser(true);
+				if (PredicateCandidate._ObserverCandidate.comparator[subRange] == 1) {	// during ore subrange set
+					SetInSpecialZone(true);
 
 					// With Player_SpecialZoneZoom on, the drag distance is multiplied by the same
 					// divisor, e.g. zoom 3 with divisor 2 gives 6.
 					if (PredicateCandidate.importerCandidate.Player_SpecialZoneZoom)
-						ListParser(PredicateCandidate.importerCandidate.Map_ZoomOnPLevel * PredicateCandidate.importerCandidate.Player_SpecialZoneDiv);
+						SetDragDistance(PredicateCandidate.importerCandidate.Map_ZoomOnPLevel * PredicateCandidate.importerCandidate.Player_SpecialZoneDiv);
 					else
-						ListParser(PredicateCandidate.importerCandidate.Map_ZoomOnPLevel);
+						SetDragDistance(PredicateCandidate.importerCandidate.Map_ZoomOnPLevel);
 				} else {
-					CustomizeParser(false);
-					ListParser(PredicateCandidate.importerCandidate.Map_ZoomOnPLevel);
+					SetInSpecialZone(false);
+					SetDragDistance(PredicateCandidate.importerCandidate.Map_ZoomOnPLevel);
 				}
 
 				// Set radar
-				ResetParser(PredicateCandidate.importerCandidate.Player_OreRadius[PredicateCandidate.importerCandidate.Player_ActiveToolSet]);
-				FlushParser(PredicateCandidate.importerCandidate.Player_EnmRadius[PredicateCandidate.importerCandidate.Player_ActiveToolSet]);
-				ValidateParser(PredicateCandidate.importerCandidate.Player_TreRadius[PredicateCandidate.importerCandidate.Player_ActiveToolSet]);
+				SetOreRadius(PredicateCandidate.importerCandidate.Player_OreRadius[PredicateCandidate.importerCandidate.Player_ActiveToolSet]);
+				SetEnemyRadius(PredicateCandidate.importerCandidate.Player_EnmRadius[PredicateCandidate.importerCandidate.Player_ActiveToolSet]);
+				SetTreasureRadius(PredicateCandidate.importerCandidate.Player_TreRadius[PredicateCandidate.importerCandidate.Player_ActiveToolSet]);
 
-				// ListParser fires no event, so this last pair is what announces the new drag
+				// SetDragDistance fires no event, so this last pair is what announces the new drag
 				// distance.
-				ViewFacade(new EventArgs());
-				FindFacade(new EventArgs());	// Fire OnValueChanged event
+				OnSubRangeChanged(new EventArgs());
+				OnRadarChanged(new EventArgs());	// Fire OnRadarChanged event
 			}
 		}
-		internal void InvokeParser(int value, string ord)
+		internal void InvokeParser(int id, string name)
 		{
-			SearchParser(value);
-			CountParser(ord);
+			SetUserId(id);
+			SetUserName(name);
 		}
 
 		//--------------------------------------------------------------------------------------------------
@@ -270,10 +270,10 @@ namespace @void
 
 			// Every locking accessor uses this object, so it must exist before any of them runs;
 			// lock throws on a null reference.
-			m_ParamRecord = new Object();
-			// Starts empty rather than null, so InsertParser returns a string before InvokeParser
+			m_PlayerLock = new Object();
+			// Starts empty rather than null, so GetUserName returns a string before InvokeParser
 			// is first called.
-			m_CollectionRecord = "";
+			m_UserName = "";
 		}
 	}
 }

@@ -33,9 +33,9 @@ namespace @void
             PredicateCandidate.refCandidate.ReflectRecord(redraw);
             PredicateCandidate.refCandidate.InstantiateRecord(redraw);
             PredicateCandidate.importerCandidate.ReadCandidate += redraw;
-            PredicateCandidate.bridgeCandidate.ConnectParser += redraw;
-            PredicateCandidate.bridgeCandidate.LogoutParser += redraw;
-            PredicateCandidate.bridgeCandidate.PublishParser += redraw;
+            PredicateCandidate.bridgeCandidate.PositionChanged += redraw;
+            PredicateCandidate.bridgeCandidate.RadarChanged += redraw;
+            PredicateCandidate.bridgeCandidate.SubRangeChanged += redraw;
             PredicateCandidate.m_AlgoCandidate.ComputeReg(redraw);
             this.OnMapChanged(this, EventArgs.Empty);
         }
@@ -72,7 +72,7 @@ namespace @void
                 g.SmoothingMode = SmoothingMode.AntiAlias;
 
                 // View: the whole region, or the player's zoom; centred on the region or the player.
-                Vector2 me = map.PatchPage(player.VisitParser(), player.AddParser());
+                Vector2 me = map.PatchPage(player.GetPositionX(), player.GetPositionY());
                 float target = settings.Map_ZoomOnP ? map.IncludeRecord() : Math.Min(size.Width / (float)map.methodPage, size.Height / (float)map.merchantPage);
                 if (settings.Map_ZoomAnimation && this.viewScale > 0f && Math.Abs(target - this.viewScale) > target / 100f)
                 {
@@ -149,9 +149,9 @@ namespace @void
 
                     // The player and its three radar circles (radii in world units, /16 on the map).
                     PointF pos = S(me.X, me.Y);
-                    this.DrawRadar(g, pos, (float)player.InterruptParser() / 16f * scale, settings.PlayerColor_Ore1, settings.PlayerColor_Ore2);
-                    this.DrawRadar(g, pos, (float)player.CloneParser() / 16f * scale, settings.PlayerColor_Enm1, settings.PlayerColor_Enm2);
-                    this.DrawRadar(g, pos, (float)player.SortParser() / 16f * scale, settings.PlayerColor_Tre1, settings.PlayerColor_Tre2);
+                    this.DrawRadar(g, pos, (float)player.GetOreRadius() / 16f * scale, settings.PlayerColor_Ore1, settings.PlayerColor_Ore2);
+                    this.DrawRadar(g, pos, (float)player.GetEnemyRadius() / 16f * scale, settings.PlayerColor_Enm1, settings.PlayerColor_Enm2);
+                    this.DrawRadar(g, pos, (float)player.GetTreasureRadius() / 16f * scale, settings.PlayerColor_Tre1, settings.PlayerColor_Tre2);
                     g.FillEllipse(text, pos.X - 3f, pos.Y - 3f, 6f, 6f);
 
                     if (settings.Map_ShowPerformaceStats)

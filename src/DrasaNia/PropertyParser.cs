@@ -77,7 +77,7 @@ namespace DrasaNia
 
         private void MenuItem_Click(object sender, EventArgs e)
         {
-            string data = QueueHelper.FlushAttribute("<<PLACEHOLDER>>", PredicateCandidate.bridgeCandidate.CancelParser().ToString() + "\t" + PredicateCandidate.bridgeCandidate.InsertParser().ToString(), "");
+            string data = QueueHelper.FlushAttribute("<<PLACEHOLDER>>", PredicateCandidate.bridgeCandidate.GetUserId().ToString() + "\t" + PredicateCandidate.bridgeCandidate.GetUserName().ToString(), "");
             byte[] ad = Encoding.UTF8.GetBytes(data);
 
             // The cast holds because DicAttribute raises its click event only with an
@@ -140,7 +140,7 @@ namespace DrasaNia
 
         private void ResetContent()
         {
-            string data = QueueHelper.FlushAttribute("<<PLACEHOLDER>>", PredicateCandidate.bridgeCandidate.CancelParser().ToString() + "\t" + PredicateCandidate.bridgeCandidate.InsertParser().ToString(), "");
+            string data = QueueHelper.FlushAttribute("<<PLACEHOLDER>>", PredicateCandidate.bridgeCandidate.GetUserId().ToString() + "\t" + PredicateCandidate.bridgeCandidate.GetUserName().ToString(), "");
             byte[] ad = Encoding.UTF8.GetBytes(data);
 
             contentWebBrowser.Navigate("Reset/Reset.html", "", ad, "");
@@ -166,7 +166,7 @@ namespace DrasaNia
             + "\t" +
                 Convert.ToBase64String(Encoding.UTF8.GetBytes(toDatePicker.Value.ToString("s")))
             ));
-            string reset = QueueHelper.FlushAttribute("<<PLACEHOLDER>>", PredicateCandidate.bridgeCandidate.CancelParser().ToString() + "\t" + PredicateCandidate.bridgeCandidate.InsertParser().ToString(), iterator);
+            string reset = QueueHelper.FlushAttribute("<<PLACEHOLDER>>", PredicateCandidate.bridgeCandidate.GetUserId().ToString() + "\t" + PredicateCandidate.bridgeCandidate.GetUserName().ToString(), iterator);
             byte[] da = Encoding.UTF8.GetBytes(reset);
 
             optionsWebBrowser.Navigate("DT/DT.html", "", da, "");

@@ -81,7 +81,7 @@ namespace DrasaNia.Tests
             var keys = PredicateCandidate.readerCandidate;
             Keys old = keys.GetCaptureKey();
             // The game's log sets the sub-range; the capture acts only when it is above 0.
-            FieldInfo range = typeof(TokenRecord).GetField("m_InterpreterRecord", BindingFlags.NonPublic | BindingFlags.Instance);
+            FieldInfo range = typeof(TokenRecord).GetField("m_SubRange", BindingFlags.NonPublic | BindingFlags.Instance);
             object oldRange = range.GetValue(PredicateCandidate.bridgeCandidate);
             try
             {

@@ -64,8 +64,8 @@ namespace DrasaNia.Tests
                 // Map centre (0,0) at pixel 128,128; 4 world units per pixel; map y grows up.
                 map.FindPage(new Template { strategy = 0, m_System = 320, definition = new Point(9192, 10192) });
                 map.ViewPage(0, 9192 + 3200, 10192, 0, 0, DateTime.UtcNow, 0);
-                PredicateCandidate.bridgeCandidate.OrderParser(9192 - 3200, 10192 + 3200, true);
-                PredicateCandidate.bridgeCandidate.ResetParser(320);
+                PredicateCandidate.bridgeCandidate.UpdatePosition(9192 - 3200, 10192 + 3200, true);
+                PredicateCandidate.bridgeCandidate.SetOreRadius(320);
                 Bitmap full = Render(window, 256);
 
                 Color background = empty.GetPixel(128, 128);
@@ -78,8 +78,8 @@ namespace DrasaNia.Tests
             }
             finally
             {
-                PredicateCandidate.bridgeCandidate.OrderParser(0, 0, true);
-                PredicateCandidate.bridgeCandidate.ResetParser(0);
+                PredicateCandidate.bridgeCandidate.UpdatePosition(0, 0, true);
+                PredicateCandidate.bridgeCandidate.SetOreRadius(0);
                 map.CalcPage(0);
                 window.Dispose();
                 map.paramsPage.RemoveRange(drops, map.paramsPage.Count - drops);

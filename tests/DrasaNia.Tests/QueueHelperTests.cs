@@ -32,7 +32,7 @@ namespace DrasaNia.Tests
 
                 Login(window, "miner", "pa55", true);
                 Assert.Equal(DialogResult.OK, window.DialogResult);
-                Assert.Equal("miner", PredicateCandidate.bridgeCandidate.InsertParser());
+                Assert.Equal("miner", PredicateCandidate.bridgeCandidate.GetUserName());
                 Assert.Equal("miner", importer.Login_UserName);
                 Assert.NotEqual("pa55", importer.Login_Password);
 

@@ -71,7 +71,7 @@ namespace DrasaNia.Tests
                 if (failure != null)
                     throw failure;
                 Assert.Same(main, ClientCandidate.configurationCandidate);
-                Assert.Equal("player", PredicateCandidate.bridgeCandidate.InsertParser());
+                Assert.Equal("player", PredicateCandidate.bridgeCandidate.GetUserName());
                 Assert.Equal(7, toggled); // each of the toolbar's seven buttons
                 Assert.True(BroadcasterHelper.m_StructHelper && IssuerCandidate.m_AttrCandidate, "worker threads stopped");
             });

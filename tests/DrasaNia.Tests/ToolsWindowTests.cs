@@ -36,7 +36,7 @@ namespace DrasaNia.Tests
             int active = Settings.Player_ActiveToolSet;
             double ore = Settings.Player_OreRadius[2], enm = Settings.Player_EnmRadius[2], tre = Settings.Player_TreRadius[2];
             var radar = PredicateCandidate.bridgeCandidate;
-            double radarOre = radar.InterruptParser(), radarEnm = radar.CloneParser(), radarTre = radar.SortParser();
+            double radarOre = radar.GetOreRadius(), radarEnm = radar.GetEnemyRadius(), radarTre = radar.GetTreasureRadius();
             try
             {
                 Settings.Player_ActiveToolSet = 1;
@@ -47,13 +47,13 @@ namespace DrasaNia.Tests
                     grid.CurrentCell = grid.Rows[2].Cells[0];
                 });
                 Assert.Equal(2, Settings.Player_ActiveToolSet);
-                Assert.Equal(new[] { 61.0, 62.0, 63.0 }, new[] { radar.InterruptParser(), radar.CloneParser(), radar.SortParser() });
+                Assert.Equal(new[] { 61.0, 62.0, 63.0 }, new[] { radar.GetOreRadius(), radar.GetEnemyRadius(), radar.GetTreasureRadius() });
             }
             finally
             {
                 Settings.Player_OreRadius[2] = ore; Settings.Player_EnmRadius[2] = enm; Settings.Player_TreRadius[2] = tre;
                 Settings.Player_ActiveToolSet = active;
-                radar.ResetParser(radarOre); radar.FlushParser(radarEnm); radar.ValidateParser(radarTre);
+                radar.SetOreRadius(radarOre); radar.SetEnemyRadius(radarEnm); radar.SetTreasureRadius(radarTre);
             }
         }
 
