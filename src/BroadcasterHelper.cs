@@ -204,7 +204,7 @@ namespace @void
                             // markers, and passed to CalcQueue. The title must contain a '[' and a
                             // later ']'. Otherwise IndexOf returns -1 and Substring or Remove
                             // throws, which the per-pass catch logs.
-                            if (PredicateCandidate.poolCandidate.iteratorPage &&
+                            if (PredicateCandidate.poolCandidate.startupComplete &&
                                 RequestThread.m_MappingThread.Contains(ReponseQueue.StartFilter(56918)) &&
                                 RequestThread.m_MappingThread.Contains(ReponseQueue.StartFilter(62962)))
                             {
@@ -439,9 +439,9 @@ namespace @void
                                         }
 
                                         // Reports whether this stage succeeded this pass, as 1 or
-                                        // 0, to the statistics that PopPage/AssetPage/ConcatPage
+                                        // 0, to the statistics that GetFirstValue/GetSecondValue/GetThirdValue
                                         // print.
-                                        PredicateCandidate.poolCandidate.ComputePage(
+                                        PredicateCandidate.poolCandidate.SmoothFirstValue(
                                             doneSomething ? 1 : 0);
                                     }
 
@@ -698,7 +698,7 @@ namespace @void
                                                 ref _SubscriberThread);
                                         }
 
-                                        PredicateCandidate.poolCandidate.PreparePage(
+                                        PredicateCandidate.poolCandidate.SmoothSecondValue(
                                             doneSomething ? 1 : 0);
                                     }
 
@@ -783,7 +783,7 @@ namespace @void
                                                 ref _SubscriberThread);
                                         }
 
-                                        PredicateCandidate.poolCandidate.PushPage(
+                                        PredicateCandidate.poolCandidate.SmoothThirdValue(
                                             doneSomething ? 1 : 0);
                                     }
                                 }
@@ -796,7 +796,7 @@ namespace @void
                         // waiting.
                         timer = (int) _SelectorThread.ElapsedMilliseconds;
                         _SelectorThread.Reset();
-                        if (PredicateCandidate.importerCandidate.Map_ShowPerformaceStats) PredicateCandidate.poolCandidate.ChangePage(timer, callback, report, error, poll, push);
+                        if (PredicateCandidate.importerCandidate.Map_ShowPerformaceStats) PredicateCandidate.poolCandidate.SetSettings(timer, callback, report, error, poll, push);
                         // Remaining wait in 50 ms slices. For example, a 1000 ms frequency and a
                         // 230 ms pass give 15 slices, plus the one always-slept 50 ms, for 800 ms.
                         // When the pass overruns, the count is negative and only the single 50 ms
@@ -864,7 +864,7 @@ namespace @void
                                                                              ReponseQueue.StartFilter(66302),
                                                                              methods))
                                                                      + ReponseQueue.StartFilter(66344) +
-                                                                     PredicateCandidate.poolCandidate.PopPage() +
+                                                                     PredicateCandidate.poolCandidate.GetFirstValue() +
                                                                      ReponseQueue.StartFilter(66364) +
                                                                      string.Format(ReponseQueue.StartFilter(66284),
                                                                          string.Format(ReponseQueue.StartFilter(66302),
@@ -875,7 +875,7 @@ namespace @void
                                                                              ReponseQueue.StartFilter(66302),
                                                                              resolvers)) +
                                                                      ReponseQueue.StartFilter(66372) +
-                                                                     PredicateCandidate.poolCandidate.AssetPage() +
+                                                                     PredicateCandidate.poolCandidate.GetSecondValue() +
                                                                      ReponseQueue.StartFilter(66364) +
                                                                      string.Format(ReponseQueue.StartFilter(66284),
                                                                          string.Format(ReponseQueue.StartFilter(66302),
@@ -886,7 +886,7 @@ namespace @void
                                                                              ReponseQueue.StartFilter(66302),
                                                                              subscribers)) +
                                                                      ReponseQueue.StartFilter(66396) +
-                                                                     PredicateCandidate.poolCandidate.ConcatPage() +
+                                                                     PredicateCandidate.poolCandidate.GetThirdValue() +
                                                                      ReponseQueue.StartFilter(66364) +
                                                                      string.Format(ReponseQueue.StartFilter(66284),
                                                                          string.Format(ReponseQueue.StartFilter(66302),

@@ -63,7 +63,7 @@ namespace @void
             Trace.Listeners.Add(listener);
             try
             {
-                PredicateCandidate.poolCandidate.mockPage.Start();
+                PredicateCandidate.poolCandidate.m_Clock.Start();
                 PredicateCandidate.importerCandidate.Load();
                 if (!ProducerHelper.CalcAttribute() || !ProducerHelper.ViewAttribute(args)
                     || !ProducerHelper.RestartAttribute(out mutex) || !ProducerHelper.VerifyAttribute()

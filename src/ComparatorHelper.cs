@@ -24,7 +24,7 @@ namespace @void
             this.InitializeComponent();
             // Registered after InitializeComponent so the callback never runs before
             // listBoxEntries exists.
-            PredicateCandidate.poolCandidate.ResetPage(new EventHandler(this.RefreshEntries));
+            PredicateCandidate.poolCandidate.AddLogAddedHandler(new EventHandler(this.RefreshEntries));
         }
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RefreshEntries(object sender, EventArgs e)
@@ -46,8 +46,8 @@ namespace @void
                     // Every refresh walks the whole pool, and Contains skips entries already
                     // listed, so repeated events add no duplicates. The error sink adds under the
                     // same lock.
-                    lock (PredicateCandidate.poolCandidate._IdentifierPage)
-                    foreach (RecordPage.FieldAttribute entry in PredicateCandidate.poolCandidate._IdentifierPage)
+                    lock (PredicateCandidate.poolCandidate.m_LogEntries)
+                    foreach (RecordPage.FieldAttribute entry in PredicateCandidate.poolCandidate.m_LogEntries)
                     {
                         if (!this.listBoxEntries.Items.Contains(entry))
                         {
@@ -92,7 +92,7 @@ namespace @void
                     RecordPage.FieldAttribute entry = (RecordPage.FieldAttribute)this.listBoxEntries.SelectedItem;
                     if (entry != null)
                     {
-                        MessageBox.Show(entry._InstanceAttribute, entry.ToString());
+                        MessageBox.Show(entry.entryDetail, entry.ToString());
                     } //end if
                 } //end if
             }

@@ -518,7 +518,7 @@ namespace @void
             // The rebuild runs before the stored result of StopReg is passed on, so listeners of
             // DefineFacade fire first.
             this.LogoutPage();
-            PredicateCandidate.poolCandidate.RatePage(PredicateCandidate._ObserverCandidate.StopReg());
+            PredicateCandidate.poolCandidate.SetCounter(PredicateCandidate._ObserverCandidate.StopReg());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -117,7 +117,7 @@ internal class FacadeThread : Form{
         // through BeginInvoke.
         PredicateCandidate.bridgeCandidate.PositionChanged += CountMock;
         PredicateCandidate.bridgeCandidate.SubRangeChanged += WriteMock;
-        PredicateCandidate.poolCandidate.ResetPage(CreateMock);
+        PredicateCandidate.poolCandidate.AddLogAddedHandler(CreateMock);
 
         try{
             // A disabled close timer marks "no close in progress". FindMock relies on this to save
@@ -171,7 +171,7 @@ internal class FacadeThread : Form{
 
             // This flag is set last. It is set only when every step above succeeded, because an
             // exception jumps straight to the catch and leaves it unset.
-            PredicateCandidate.poolCandidate.iteratorPage = true;
+            PredicateCandidate.poolCandidate.startupComplete = true;
         }
         catch (Exception ex){
             PredicateCandidate.CollectIterator(100, ex);
@@ -651,7 +651,7 @@ internal class FacadeThread : Form{
                 PredicateCandidate.importerCandidate.RestartFacade(new PredicateCandidate.PropertyAttribute(false));
             }
 
-            PredicateCandidate.poolCandidate.QueryPage(config.m_Candidate);
+            PredicateCandidate.poolCandidate.SetStatus(config.m_Candidate);
 
             // A failed screenshot save is logged and swallowed so that it does not undo a find
             // that is already recorded.

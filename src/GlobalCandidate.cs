@@ -376,7 +376,7 @@ namespace @void
                 // Subscribes to counter changes and balance updates. The counter callback may
                 // arrive on another thread, so InitIdentifier marshals itself to the UI thread.
                 PredicateCandidate.readerCandidate.BindingChanged += new System.EventHandler(InitIdentifier);
-                PredicateCandidate.poolCandidate.FlushPage(new System.EventHandler(PrepareIdentifier));
+                PredicateCandidate.poolCandidate.AddValuesChangedHandler(new System.EventHandler(PrepareIdentifier));
             }
             catch (Exception ex)
             {
@@ -525,7 +525,7 @@ namespace @void
         }
 
         /// <summary>
-        /// Balance indicator. It maps PopPage() onto a red-to-green bar: yellow at 0.5, pure green
+        /// Balance indicator. It maps GetFirstValue() onto a red-to-green bar: yellow at 0.5, pure green
         /// at 0 and pure red at 1. For example, 0.75 gives balance 0.5 and colour (127, 255, 0),
         /// and 0.25 gives (255, 127, 0).
         /// </summary>
@@ -535,7 +535,7 @@ namespace @void
             int green = 255;
             // Rescales a value in 0..1 to -1..1. A result outside 0..1 would push one channel
             // outside 0..255, and Color.FromArgb throws for that.
-            float balance = (float)(PredicateCandidate.poolCandidate.PopPage() - 0.5f) * 2f;
+            float balance = (float)(PredicateCandidate.poolCandidate.GetFirstValue() - 0.5f) * 2f;
             if (balance > 0f)
             {
                 red = (int)(255f * (1f - balance));

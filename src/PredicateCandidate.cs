@@ -46,9 +46,9 @@ namespace @void
             try
             {
                 Trace.WriteLine(text + " " + ex);
-                lock (poolCandidate._IdentifierPage)
+                lock (poolCandidate.m_LogEntries)
                 {
-                    poolCandidate.UpdatePage(new RecordPage.FieldAttribute(text, ex == null ? text : ex.ToString()));
+                    poolCandidate.AddLogEntry(new RecordPage.FieldAttribute(text, ex == null ? text : ex.ToString()));
                 }
             }
             catch (Exception)

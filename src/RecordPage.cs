@@ -13,21 +13,21 @@ namespace @void
 	{
 		internal class FieldAttribute
 		{
-			public string _VisitorAttribute;
+			public string entryText;
 
-			public string _InstanceAttribute;
+			public string entryDetail;
 
-			public DateTime m_ParameterAttribute;
+			public DateTime entryTime;
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public FieldAttribute(string def, string cust)
+			public FieldAttribute(string text, string detail)
 			{
 				ConfigurationQueue.VerifyAdvisor();
-				_VisitorAttribute = def;
-				_InstanceAttribute = cust;
+				entryText = text;
+				entryDetail = detail;
 				// The entry's timestamp is taken when it is created, not when it is added to the
 				// log.
-				m_ParameterAttribute = PredicateCandidate.poolCandidate.DisablePage();
+				entryTime = PredicateCandidate.poolCandidate.DisablePage();
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -35,7 +35,7 @@ namespace @void
 			{
 				// The text is the formatted timestamp followed directly by the first constructor
 				// argument.
-				return m_ParameterAttribute.ToString(ReponseQueue.StartFilter(106574)) + _VisitorAttribute;
+				return entryTime.ToString(ReponseQueue.StartFilter(106574)) + entryText;
 			}
 		}
 
@@ -49,13 +49,13 @@ namespace @void
 
 		private EventHandler _statusChanged;
 
-		internal DateTime m_QueuePage;
+		internal DateTime m_StartUtc;
 
-		internal Stopwatch mockPage;
+		internal Stopwatch m_Clock;
 
-		internal bool iteratorPage;
+		internal bool startupComplete;
 
-		internal List<FieldAttribute> _IdentifierPage;
+		internal List<FieldAttribute> m_LogEntries;
 
 		private int _decimals;
 
@@ -88,7 +88,7 @@ namespace @void
 		private Bitmap _image;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void CustomizePage(EventHandler handler)
+		public void AddNotifiedHandler(EventHandler handler)
 		{
 			// Lock-free subscribe. Delegate.Combine builds a new delegate, and CompareExchange
 			// stores it only if the field still holds the snapshot. Otherwise the loop retries
@@ -105,7 +105,7 @@ namespace @void
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void GetPage(EventHandler handler)
+		public void RemoveNotifiedHandler(EventHandler handler)
 		{
 			// Lock-free unsubscribe, using the same retry loop as the matching add method.
 			// Removing a handler that is not subscribed leaves the list unchanged.
@@ -121,7 +121,7 @@ namespace @void
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void ResetPage(EventHandler handler)
+		public void AddLogAddedHandler(EventHandler handler)
 		{
 			// Subscription for the log-added event, with the same compare-and-swap retry as the
 			// other events.
@@ -137,7 +137,7 @@ namespace @void
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void DeletePage(EventHandler handler)
+		public void RemoveLogAddedHandler(EventHandler handler)
 		{
 			EventHandler eventHandler = _logAdded;
 			EventHandler eventHandler2;
@@ -151,7 +151,7 @@ namespace @void
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void FlushPage(EventHandler handler)
+		public void AddValuesChangedHandler(EventHandler handler)
 		{
 			// Subscription for the values-changed event, which the four readings, the counter and
 			// the six limits all raise.
@@ -167,7 +167,7 @@ namespace @void
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void PostPage(EventHandler handler)
+		public void RemoveValuesChangedHandler(EventHandler handler)
 		{
 			EventHandler eventHandler = _valuesChanged;
 			EventHandler eventHandler2;
@@ -181,7 +181,7 @@ namespace @void
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void ValidatePage(EventHandler handler)
+		public void AddStatusChangedHandler(EventHandler handler)
 		{
 			// Subscription for the status-changed event.
 			EventHandler eventHandler = _statusChanged;
@@ -196,7 +196,7 @@ namespace @void
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void TestPage(EventHandler handler)
+		public void RemoveStatusChangedHandler(EventHandler handler)
 		{
 			EventHandler eventHandler = _statusChanged;
 			EventHandler eventHandler2;
@@ -210,29 +210,29 @@ namespace @void
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected virtual void TestFacade(EventArgs last)
+		protected virtual void OnNotified(EventArgs e)
 		{
 			// The null-conditional reads the field once, so this does nothing when there are no
 			// subscribers and cannot race with an unsubscribe between the check and the call.
-			_notified?.Invoke(this, last);
+			_notified?.Invoke(this, e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected virtual void DestroyFacade(EventArgs value)
+		protected virtual void OnLogAdded(EventArgs e)
 		{
-			_logAdded?.Invoke(this, value);
+			_logAdded?.Invoke(this, e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected virtual void ListFacade(EventArgs config)
+		protected virtual void OnValuesChanged(EventArgs e)
 		{
-			_valuesChanged?.Invoke(this, config);
+			_valuesChanged?.Invoke(this, e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected virtual void CompareFacade(EventArgs res)
+		protected virtual void OnStatusChanged(EventArgs e)
 		{
-			_statusChanged?.Invoke(this, res);
+			_statusChanged?.Invoke(this, e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -241,11 +241,11 @@ namespace @void
 			// Current time is the UTC start time plus the stopwatch's elapsed time, so it moves
 			// forward steadily even if the system clock is changed. While the stopwatch is not
 			// running, this always returns the same time.
-			return m_QueuePage.Add(mockPage.Elapsed);
+			return m_StartUtc.Add(m_Clock.Elapsed);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal float PopPage()
+		internal float GetFirstValue()
 		{
 			lock (_syncRoot)
 			{
@@ -257,7 +257,7 @@ namespace @void
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void ComputePage(float i)
+		internal void SmoothFirstValue(float reading)
 		{
 			lock (_syncRoot)
 			{
@@ -265,17 +265,17 @@ namespace @void
 				// Exponential smoothing with _smoothing = 0.3: if the stored value is 10 and the
 				// reading is 20, the result is 10*0.7 + 20*0.3 = 13. The value starts at 0, so a
 				// first reading of 20 gives only 6.
-				_firstValue = _firstValue * (1f - _smoothing) + i * _smoothing;
+				_firstValue = _firstValue * (1f - _smoothing) + reading * _smoothing;
 				// Listeners are told only when the smoothed value actually moves.
 				if (previous != _firstValue)
 				{
-					ListFacade(new EventArgs());
+					OnValuesChanged(new EventArgs());
 				}
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal float AssetPage()
+		internal float GetSecondValue()
 		{
 			lock (_syncRoot)
 			{
@@ -284,21 +284,21 @@ namespace @void
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void PreparePage(float i)
+		internal void SmoothSecondValue(float reading)
 		{
 			lock (_syncRoot)
 			{
-				float num = _secondValue;
-				_secondValue = _secondValue * (1f - _smoothing) + i * _smoothing;
-				if (num != _secondValue)
+				float previous = _secondValue;
+				_secondValue = _secondValue * (1f - _smoothing) + reading * _smoothing;
+				if (previous != _secondValue)
 				{
-					ListFacade(new EventArgs());
+					OnValuesChanged(new EventArgs());
 				}
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal float ConcatPage()
+		internal float GetThirdValue()
 		{
 			lock (_syncRoot)
 			{
@@ -307,21 +307,21 @@ namespace @void
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void PushPage(float item)
+		internal void SmoothThirdValue(float reading)
 		{
 			lock (_syncRoot)
 			{
 				float previous = _thirdValue;
-				_thirdValue = _thirdValue * (1f - _smoothing) + item * _smoothing;
+				_thirdValue = _thirdValue * (1f - _smoothing) + reading * _smoothing;
 				if (previous != _thirdValue)
 				{
-					ListFacade(new EventArgs());
+					OnValuesChanged(new EventArgs());
 				}
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal float NewPage()
+		internal float GetFourthValue()
 		{
 			lock (_syncRoot)
 			{
@@ -330,21 +330,21 @@ namespace @void
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void InvokePage(float first)
+		internal void SmoothFourthValue(float reading)
 		{
 			lock (_syncRoot)
 			{
 				float previous = _fourthValue;
-				_fourthValue = _fourthValue * (1f - _smoothing) + first * _smoothing;
+				_fourthValue = _fourthValue * (1f - _smoothing) + reading * _smoothing;
 				if (previous != _fourthValue)
 				{
-					ListFacade(new EventArgs());
+					OnValuesChanged(new EventArgs());
 				}
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal int SearchPage()
+		internal int GetCounter()
 		{
 			lock (_syncRoot)
 			{
@@ -353,57 +353,57 @@ namespace @void
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void RatePage(int value)
+		internal void SetCounter(int value)
 		{
 			lock (_syncRoot)
 			{
-				float num = _counter;
+				float previous = _counter;
 				_counter = value;
-				if (num != _counter)
+				if (previous != _counter)
 				{
-					ListFacade(new EventArgs());
+					OnValuesChanged(new EventArgs());
 				}
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal int CountPage()
+		internal int GetSetting1()
 		{
 			return _setting1;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal int VisitPage()
+		internal int GetSetting2()
 		{
 			return _setting2;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal int ReflectPage()
+		internal int GetSetting3()
 		{
 			return _setting3;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal int SetPage()
+		internal int GetSetting4()
 		{
 			return _setting4;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal int RegisterPage()
+		internal int GetSetting5()
 		{
 			return _setting5;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal int RunPage()
+		internal int GetSetting6()
 		{
 			return _setting6;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal int EnablePage()
+		internal int GetStatus()
 		{
 			lock (_syncRoot)
 			{
@@ -412,18 +412,18 @@ namespace @void
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void QueryPage(int status)
+		internal void SetStatus(int status)
 		{
 			lock (_syncRoot)
 			{
 				_status = status;
 				// Status listeners are told on every set, even when the value is the same.
-				CompareFacade(new EventArgs());
+				OnStatusChanged(new EventArgs());
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal Bitmap MovePage()
+		internal Bitmap GetImage()
 		{
 			lock (_syncRoot)
 			{
@@ -432,11 +432,11 @@ namespace @void
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void StopPage(Bitmap v)
+		internal void SetImage(Bitmap image)
 		{
 			lock (_syncRoot)
 			{
-				_image = v;
+				_image = image;
 			}
 		}
 
@@ -446,9 +446,9 @@ namespace @void
 			ConfigurationQueue.VerifyAdvisor();
 			// This lock object must exist before any reading or status accessor runs.
 			_syncRoot = new object();
-			m_QueuePage = DateTime.UtcNow;
-			mockPage = new Stopwatch();
-			_IdentifierPage = new List<FieldAttribute>();
+			m_StartUtc = DateTime.UtcNow;
+			m_Clock = new Stopwatch();
+			m_LogEntries = new List<FieldAttribute>();
 			// Readings are reported rounded to two decimal places.
 			_decimals = 2;
 			// Weight given to each new reading. It should stay between 0 and 1 so the result stays
@@ -472,7 +472,7 @@ namespace @void
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void ChangePage(int setting1, int setting2, int setting3, int setting4, int setting5, int setting6)
+		internal void SetSettings(int setting1, int setting2, int setting3, int setting4, int setting5, int setting6)
 		{
 			_setting1 = setting1;
 			_setting2 = setting2;
@@ -482,21 +482,21 @@ namespace @void
 			_setting6 = setting6;
 			// The six limits share the values-changed event with the readings, so a single
 			// notification covers all six.
-			ListFacade(new EventArgs());
+			OnValuesChanged(new EventArgs());
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void UpdatePage(FieldAttribute entry)
+		internal void AddLogEntry(FieldAttribute entry)
 		{
 			// The log holds at most 500 entries, and the oldest one is dropped before each add.
 			// RemoveAt(0) shifts every remaining entry.
-			if (_IdentifierPage.Count >= 500)
+			if (m_LogEntries.Count >= 500)
 			{
-				_IdentifierPage.RemoveAt(0);
+				m_LogEntries.RemoveAt(0);
 			}
-			_IdentifierPage.Add(entry);
+			m_LogEntries.Add(entry);
 			// This fires once per added entry, including when an old entry was dropped.
-			DestroyFacade(new EventArgs());
+			OnLogAdded(new EventArgs());
 		}
 	}
 }

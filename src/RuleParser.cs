@@ -42,7 +42,7 @@ namespace @void
 
             RestartIdentifier();
             // 工具时间分类日志修改后，重绘日志图表
-            PredicateCandidate.poolCandidate.ValidatePage(CheckIdentifier);
+            PredicateCandidate.poolCandidate.AddStatusChangedHandler(CheckIdentifier);
             // 参数配置修改后，重绘日志图表
             PredicateCandidate.importerCandidate.InitParser += StartIdentifier;
         }
@@ -58,11 +58,11 @@ namespace @void
                 return;
             }
             // 工具时间分类日志已修改
-            if (this.Visible && PredicateCandidate.poolCandidate.EnablePage() > 0)
+            if (this.Visible && PredicateCandidate.poolCandidate.GetStatus() > 0)
             {
                 // Setting SelectedIndex raises SelectedIndexChanged, which reloads the data and
                 // redraws through CalcIdentifier.
-                singletonParser.SelectedIndex = PredicateCandidate.poolCandidate.EnablePage() - 1; // 默认1索引是总计，总计不在日志中存在，不显示
+                singletonParser.SelectedIndex = PredicateCandidate.poolCandidate.GetStatus() - 1; // 默认1索引是总计，总计不在日志中存在，不显示
             }
         }
 

@@ -157,7 +157,7 @@ namespace @void
                     if (settings.Map_ShowPerformaceStats)
                     {
                         RecordPage pool = PredicateCandidate.poolCandidate;
-                        g.DrawString(string.Join(Environment.NewLine, pool.PopPage(), pool.AssetPage(), pool.ConcatPage(), pool.NewPage()), this.Font, text, 2f, 2f);
+                        g.DrawString(string.Join(Environment.NewLine, pool.GetFirstValue(), pool.GetSecondValue(), pool.GetThirdValue(), pool.GetFourthValue()), this.Font, text, 2f, 2f);
                     }
                 }
             }

@@ -23,7 +23,7 @@ namespace DrasaNia.Tests
             workers.Wait();
             Assert.True(log.Visible);
             var list = log.Controls.OfType<ListBox>().Single();
-            Assert.Equal(200, list.Items.Cast<RecordPage.FieldAttribute>().Count(e => e._InstanceAttribute.Contains("boom")));
+            Assert.Equal(200, list.Items.Cast<RecordPage.FieldAttribute>().Count(e => e.entryDetail.Contains("boom")));
         }
 
         [Fact]
