@@ -784,14 +784,14 @@ namespace @void
                                         }
 
                                         int offIndex = 0;
-                                        lock (PredicateCandidate.refCandidate.m_ServerPage)
+                                        lock (PredicateCandidate.refCandidate.m_MarkersLock)
                                         {
-                                            offIndex = PredicateCandidate.refCandidate.descriptorPage.FindIndex(@PrinterAttribute.AddFilter);
+                                            offIndex = PredicateCandidate.refCandidate.claimDetails.FindIndex(@PrinterAttribute.AddFilter);
                                             if (offIndex >= 0)
                                             {
-                                                ClientHelper clientHelper = PredicateCandidate.refCandidate.descriptorPage[offIndex];
+                                                ClientHelper clientHelper = PredicateCandidate.refCandidate.claimDetails[offIndex];
                                                 clientHelper.printerHelper = global;
-                                                PredicateCandidate.refCandidate.descriptorPage[offIndex] = clientHelper;
+                                                PredicateCandidate.refCandidate.claimDetails[offIndex] = clientHelper;
                                             }
                                         }
                                     }
@@ -1339,7 +1339,7 @@ namespace @void
                         {
                             cmd.CommandText = ReponseQueue.StartFilter(36804) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(36886);
                             cmd.ExecuteNonQuery();
-                            cmd.CommandText = ReponseQueue.StartFilter(36894) + PredicateCandidate.refCandidate.ManagePage().ToString() + ReponseQueue.StartFilter(37128) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(36886);
+                            cmd.CommandText = ReponseQueue.StartFilter(36894) + PredicateCandidate.refCandidate.GetRegion().ToString() + ReponseQueue.StartFilter(37128) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(36886);
 
                             SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
 
@@ -1360,7 +1360,7 @@ namespace @void
                             }
                             sqlite_datareader.Close();
 
-                            PredicateCandidate.refCandidate.AwakeRecord(claimItems);
+                            PredicateCandidate.refCandidate.SetClaimTimers(claimItems);
                             
                         }
                         c_.Close();
@@ -1370,7 +1370,7 @@ namespace @void
             else
             {
                 // no claims claim list is empty
-                PredicateCandidate.refCandidate.AwakeRecord(new List<CreatorHelper>());
+                PredicateCandidate.refCandidate.SetClaimTimers(new List<CreatorHelper>());
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(37168), ex); }
@@ -1986,14 +1986,14 @@ namespace @void
         }
 
 
-        int backThreads = PredicateCandidate.refCandidate.processPage;
-        int maxThreadIndex = PredicateCandidate.refCandidate.m_TokenizerPage;
-        int ackShortCount = PredicateCandidate.refCandidate.methodPage * PredicateCandidate.refCandidate.globalPage;
-        int maxAckIndex = PredicateCandidate.refCandidate.merchantPage * PredicateCandidate.refCandidate.globalPage;
+        int backThreads = PredicateCandidate.refCandidate.regionOriginX;
+        int maxThreadIndex = PredicateCandidate.refCandidate.regionOriginY;
+        int ackShortCount = PredicateCandidate.refCandidate.regionSpanX * PredicateCandidate.refCandidate.worldPerMapUnit;
+        int maxAckIndex = PredicateCandidate.refCandidate.regionSpanY * PredicateCandidate.refCandidate.worldPerMapUnit;
 
         
         // load drops from server
-        Struct = ReponseQueue.StartFilter(45384) + PredicateCandidate.refCandidate.ManagePage().ToString() + ReponseQueue.StartFilter(8496);
+        Struct = ReponseQueue.StartFilter(45384) + PredicateCandidate.refCandidate.GetRegion().ToString() + ReponseQueue.StartFilter(8496);
 
         try
         {
@@ -2008,10 +2008,10 @@ namespace @void
 
 
                         SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
-                        lock (PredicateCandidate.refCandidate.m_ServerPage)
+                        lock (PredicateCandidate.refCandidate.m_MarkersLock)
                         {
-                            PredicateCandidate.refCandidate.infoPage.Clear();
-                            PredicateCandidate.refCandidate.descriptorPage.Clear();
+                            PredicateCandidate.refCandidate.claimMarkers.Clear();
+                            PredicateCandidate.refCandidate.claimDetails.Clear();
                         }
 
                         while (sqlite_datareader.Read())
@@ -2024,7 +2024,7 @@ namespace @void
                             int state = sqlite_datareader.GetInt32(5);
                             DateTime dtime = sqlite_datareader.GetDateTime(6);
 
-                            PredicateCandidate.refCandidate.ViewPage(x, y, ownerid, itemid, state, dtime, createdid);
+                            PredicateCandidate.refCandidate.AddClaimMarker(x, y, ownerid, itemid, state, dtime, createdid);
                         }
 
                         sqlite_datareader.Close();
@@ -2044,7 +2044,7 @@ namespace @void
                                 int state = sqlite_datareader.GetInt32(5);
                                 DateTime dtime = sqlite_datareader.GetDateTime(6);
 
-                                PredicateCandidate.refCandidate.ViewPage(x, y, ownerid, itemid, state, dtime, 0);
+                                PredicateCandidate.refCandidate.AddClaimMarker(x, y, ownerid, itemid, state, dtime, 0);
                             }
                             sqlite_datareader.Close();
                         }
@@ -2122,11 +2122,11 @@ namespace @void
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
                     {
-                        cmd.CommandText = ReponseQueue.StartFilter(46360) + PredicateCandidate.refCandidate.ManagePage().ToString() + ReponseQueue.StartFilter(39252) + Specification + ReponseQueue.StartFilter(39252) + Property + ReponseQueue.StartFilter(39252) + Container + ReponseQueue.StartFilter(39252) + RegPage + ReponseQueue.StartFilter(39252) + _PagePage;
+                        cmd.CommandText = ReponseQueue.StartFilter(46360) + PredicateCandidate.refCandidate.GetRegion().ToString() + ReponseQueue.StartFilter(39252) + Specification + ReponseQueue.StartFilter(39252) + Property + ReponseQueue.StartFilter(39252) + Container + ReponseQueue.StartFilter(39252) + RegPage + ReponseQueue.StartFilter(39252) + _PagePage;
 
                         SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
-                        PredicateCandidate.refCandidate.paramsPage.Clear();
-                        PredicateCandidate.refCandidate.m_DispatcherPage.Clear();
+                        PredicateCandidate.refCandidate.dropVertices.Clear();
+                        PredicateCandidate.refCandidate.linkMarkers.Clear();
                         while (sqlite_datareader.Read())
                         {
                             Template thisrule = new Template();
@@ -2136,7 +2136,7 @@ namespace @void
                             thisrule.definition.Y = sqlite_datareader.GetInt32(3);
                             thisrule._Exporter = sqlite_datareader.GetInt64(4);
 
-                            PredicateCandidate.refCandidate.FindPage(thisrule);
+                            PredicateCandidate.refCandidate.AddDropMarker(thisrule);
 
                             if (thisrule._Exporter > 0)
                             {
@@ -2144,7 +2144,7 @@ namespace @void
                                 int charMod = sqlite_datareader.GetInt32(6);
                                 if (attackMod > 0 && charMod > 0)
                                 {
-                                    PredicateCandidate.refCandidate.VerifyPage(thisrule.definition.X, thisrule.definition.Y, attackMod, charMod);
+                                    PredicateCandidate.refCandidate.AddDropToClaimLink(thisrule.definition.X, thisrule.definition.Y, attackMod, charMod);
                                 }
                             }
                         }

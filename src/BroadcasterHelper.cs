@@ -979,15 +979,15 @@ namespace @void
                     ClientCandidate._ComposerCandidate.TraceEvent(TraceEventType.Information,
                         401, DateTime.Now + ReponseQueue.StartFilter(66942)
                                           + spec
-                                          + (PredicateCandidate.refCandidate.DisableRecord()
+                                          + (PredicateCandidate.refCandidate.GetFollowGame()
                                               ? ReponseQueue.StartFilter(67134)
                                               : ReponseQueue.StartFilter(67074)));
                     PredicateCandidate.bridgeCandidate.ChangeSubRange(i);
-                    if (PredicateCandidate.refCandidate.DisableRecord())
+                    if (PredicateCandidate.refCandidate.GetFollowGame())
                     {
-                        PredicateCandidate.refCandidate.CalcPage(i);
+                        PredicateCandidate.refCandidate.ChangeRegion(i);
                         if (PredicateCandidate.bridgeCandidate.GetSubRange() != 0)
-                            PredicateCandidate.refCandidate.RestartPage((float) PredicateCandidate
+                            PredicateCandidate.refCandidate.ChangePlayerZoom((float) PredicateCandidate
                                 .bridgeCandidate.GetDragDistance());
                     }
                 }

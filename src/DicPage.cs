@@ -9,25 +9,25 @@ namespace @void
 
     internal class DicPage
     {
-        private object m_TaskPage;
-        internal object m_ServerPage;
-        private EventHandler prototypePage;
-        private EventHandler configPage;
-        private EventHandler listenerPage;
-        private EventHandler _DecoratorPage;
-        private EventHandler productPage;
-        private int _TemplatePage;
+        private object m_SettingsLock;
+        internal object m_MarkersLock;
+        private EventHandler regionChanged;
+        private EventHandler viewChanged;
+        private EventHandler claimsReloaded;
+        private EventHandler dropsReloaded;
+        private EventHandler claimTimersReloaded;
+        private int m_Region;
         private float valPage;
         private float _StatePage;
-        private float _StrategyPage;
-        private bool m_SystemPage;
-        private List<CreatorHelper> _UtilsPage;
+        private float m_PlayerZoom;
+        private bool m_FollowGame;
+        private List<CreatorHelper> m_ClaimTimers;
         private int m_DefinitionPage;
         private List<int> _ExporterPage;
-        internal List<ClientHelper> descriptorPage;
-        internal List<IssuerHelper> infoPage;
-        internal List<ContextHelper> paramsPage;
-        internal List<ObjectHelper> m_DispatcherPage;
+        internal List<ClientHelper> claimDetails;
+        internal List<IssuerHelper> claimMarkers;
+        internal List<ContextHelper> dropVertices;
+        internal List<ObjectHelper> linkMarkers;
         internal List<ObjectHelper> m_PredicatePage;
         internal int bridgePage;
         internal int m_ReaderPage;
@@ -77,231 +77,231 @@ namespace @void
         internal System.Drawing.Point connectionPage;
         internal System.Drawing.Point m_SerializerPage;
         internal System.Drawing.Point m_WrapperPage;
-        internal int processPage;
-        internal int m_TokenizerPage;
-        internal int methodPage;
-        internal int merchantPage;
-        internal int globalPage;
+        internal int regionOriginX;
+        internal int regionOriginY;
+        internal int regionSpanX;
+        internal int regionSpanY;
+        internal int worldPerMapUnit;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void InvokeRecord(EventHandler res)
+        public void AddRegionChangedHandler(EventHandler res)
         {
             // Lock-free add: the loop retries CompareExchange until no other thread has replaced
             // the delegate between the read and the swap, so concurrent subscriptions are not
             // lost. The remove and the other event accessors below follow the same pattern.
             EventHandler handler;
-            EventHandler prototypePage = this.prototypePage;
+            EventHandler regionChanged = this.regionChanged;
             do
             {
-                handler = prototypePage;
+                handler = regionChanged;
                 EventHandler handler3 =  handler + res;
-                prototypePage = Interlocked.CompareExchange<EventHandler>(ref this.prototypePage, handler3, handler);
+                regionChanged = Interlocked.CompareExchange<EventHandler>(ref this.regionChanged, handler3, handler);
             }
-            while ((object) prototypePage != handler);
+            while ((object) regionChanged != handler);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void CancelRecord(EventHandler asset)
+        public void RemoveRegionChangedHandler(EventHandler asset)
         {
             EventHandler handler;
-            EventHandler prototypePage = this.prototypePage;
+            EventHandler regionChanged = this.regionChanged;
             do
             {
-                handler = prototypePage;
+                handler = regionChanged;
                 // Removing a handler that was never added leaves the delegate unchanged, and the
                 // loop still ends after one pass.
                 EventHandler handler3 =  handler - asset;
-                prototypePage = Interlocked.CompareExchange<EventHandler>(ref this.prototypePage, handler3, handler);
+                regionChanged = Interlocked.CompareExchange<EventHandler>(ref this.regionChanged, handler3, handler);
             }
-            while ((object) prototypePage != handler);
+            while ((object) regionChanged != handler);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void RateRecord(EventHandler v)
+        public void AddViewChangedHandler(EventHandler v)
         {
             EventHandler handler;
-            EventHandler configPage = this.configPage;
+            EventHandler viewChanged = this.viewChanged;
             do
             {
-                handler = configPage;
+                handler = viewChanged;
                 EventHandler handler3 =  handler + v;
-                configPage = Interlocked.CompareExchange<EventHandler>(ref this.configPage, handler3, handler);
+                viewChanged = Interlocked.CompareExchange<EventHandler>(ref this.viewChanged, handler3, handler);
             }
-            while ((object) configPage != handler);
+            while ((object) viewChanged != handler);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void InsertRecord(EventHandler instance)
+        public void RemoveViewChangedHandler(EventHandler instance)
         {
             EventHandler handler;
-            EventHandler configPage = this.configPage;
+            EventHandler viewChanged = this.viewChanged;
             do
             {
-                handler = configPage;
+                handler = viewChanged;
                 EventHandler handler3 =  handler - instance;
-                configPage = Interlocked.CompareExchange<EventHandler>(ref this.configPage, handler3, handler);
+                viewChanged = Interlocked.CompareExchange<EventHandler>(ref this.viewChanged, handler3, handler);
             }
-            while ((object) configPage != handler);
+            while ((object) viewChanged != handler);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void WriteRecord(EventHandler def)
+        public void AddClaimsReloadedHandler(EventHandler def)
         {
             EventHandler handler;
-            EventHandler listenerPage = this.listenerPage;
+            EventHandler claimsReloaded = this.claimsReloaded;
             do
             {
-                handler = listenerPage;
+                handler = claimsReloaded;
                 EventHandler handler3 =  handler + def;
-                listenerPage = Interlocked.CompareExchange<EventHandler>(ref this.listenerPage, handler3, handler);
+                claimsReloaded = Interlocked.CompareExchange<EventHandler>(ref this.claimsReloaded, handler3, handler);
             }
-            while ((object) listenerPage != handler);
+            while ((object) claimsReloaded != handler);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void VisitRecord(EventHandler instance)
+        public void RemoveClaimsReloadedHandler(EventHandler instance)
         {
             EventHandler handler;
-            EventHandler listenerPage = this.listenerPage;
+            EventHandler claimsReloaded = this.claimsReloaded;
             do
             {
-                handler = listenerPage;
+                handler = claimsReloaded;
                 EventHandler handler3 =  handler - instance;
-                listenerPage = Interlocked.CompareExchange<EventHandler>(ref this.listenerPage, handler3, handler);
+                claimsReloaded = Interlocked.CompareExchange<EventHandler>(ref this.claimsReloaded, handler3, handler);
             }
-            while ((object) listenerPage != handler);
+            while ((object) claimsReloaded != handler);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void ReflectRecord(EventHandler spec)
+        public void AddDropsReloadedHandler(EventHandler spec)
         {
             EventHandler handler;
-            EventHandler _DecoratorPage = this._DecoratorPage;
+            EventHandler dropsReloaded = this.dropsReloaded;
             do
             {
-                handler = _DecoratorPage;
+                handler = dropsReloaded;
                 EventHandler handler3 =  handler + spec;
-                _DecoratorPage = Interlocked.CompareExchange<EventHandler>(ref this._DecoratorPage, handler3, handler);
+                dropsReloaded = Interlocked.CompareExchange<EventHandler>(ref this.dropsReloaded, handler3, handler);
             }
-            while ((object) _DecoratorPage != handler);
+            while ((object) dropsReloaded != handler);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void AddRecord(EventHandler spec)
+        public void RemoveDropsReloadedHandler(EventHandler spec)
         {
             EventHandler handler;
-            EventHandler _DecoratorPage = this._DecoratorPage;
+            EventHandler dropsReloaded = this.dropsReloaded;
             do
             {
-                handler = _DecoratorPage;
+                handler = dropsReloaded;
                 EventHandler handler3 =  handler - spec;
-                _DecoratorPage = Interlocked.CompareExchange<EventHandler>(ref this._DecoratorPage, handler3, handler);
+                dropsReloaded = Interlocked.CompareExchange<EventHandler>(ref this.dropsReloaded, handler3, handler);
             }
-            while ((object) _DecoratorPage != handler);
+            while ((object) dropsReloaded != handler);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void InstantiateRecord(EventHandler value)
+        public void AddClaimTimersReloadedHandler(EventHandler value)
         {
             EventHandler handler;
-            EventHandler productPage = this.productPage;
+            EventHandler claimTimersReloaded = this.claimTimersReloaded;
             do
             {
-                handler = productPage;
+                handler = claimTimersReloaded;
                 EventHandler handler3 =  handler + value;
-                productPage = Interlocked.CompareExchange<EventHandler>(ref this.productPage, handler3, handler);
+                claimTimersReloaded = Interlocked.CompareExchange<EventHandler>(ref this.claimTimersReloaded, handler3, handler);
             }
-            while ((object) productPage != handler);
+            while ((object) claimTimersReloaded != handler);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void RegisterRecord(EventHandler v)
+        public void RemoveClaimTimersReloadedHandler(EventHandler v)
         {
             EventHandler handler;
-            EventHandler productPage = this.productPage;
+            EventHandler claimTimersReloaded = this.claimTimersReloaded;
             do
             {
-                handler = productPage;
+                handler = claimTimersReloaded;
                 EventHandler handler3 =  handler - v;
-                productPage = Interlocked.CompareExchange<EventHandler>(ref this.productPage, handler3, handler);
+                claimTimersReloaded = Interlocked.CompareExchange<EventHandler>(ref this.claimTimersReloaded, handler3, handler);
             }
-            while ((object) productPage != handler);
+            while ((object) claimTimersReloaded != handler);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected virtual void ConnectFacade(EventArgs info)
+        protected virtual void OnRegionChanged(EventArgs info)
         {
             // The field is read twice, once for the null check and once for the call. If a handler
             // is removed by another thread in between, the call can see null.
-            if (this.prototypePage != null)
+            if (this.regionChanged != null)
             {
-                this.prototypePage((object) this, info);
+                this.regionChanged((object) this, info);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected virtual void FillFacade(EventArgs first)
+        protected virtual void OnViewChanged(EventArgs first)
         {
-            if (this.configPage != null)
+            if (this.viewChanged != null)
             {
-                this.configPage((object) this, first);
+                this.viewChanged((object) this, first);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal virtual void DefineFacade(EventArgs item)
+        internal virtual void OnClaimsReloaded(EventArgs item)
         {
-            if (this.listenerPage != null)
+            if (this.claimsReloaded != null)
             {
-                this.listenerPage((object) this, item);
+                this.claimsReloaded((object) this, item);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal virtual void PublishFacade(EventArgs config)
+        internal virtual void OnDropsReloaded(EventArgs config)
         {
-            if (this._DecoratorPage != null)
+            if (this.dropsReloaded != null)
             {
-                this._DecoratorPage((object) this, config);
+                this.dropsReloaded((object) this, config);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected virtual void CallFacade(EventArgs last)
+        protected virtual void OnClaimTimersReloaded(EventArgs last)
         {
-            if (this.productPage != null)
+            if (this.claimTimersReloaded != null)
             {
-                this.productPage((object) this, last);
+                this.claimTimersReloaded((object) this, last);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal int ManagePage()
+        internal int GetRegion()
         {
             // The lock only covers the read of the reference. The returned list is shared, and
-            // later changes to it are not covered by m_TaskPage.
-            object m_TaskPage = this.m_TaskPage;
-            lock (m_TaskPage)
+            // later changes to it are not covered by m_SettingsLock.
+            object m_SettingsLock = this.m_SettingsLock;
+            lock (m_SettingsLock)
             {
-                return this._TemplatePage;
+                return this.m_Region;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void RemovePage(int spec)
+        private void SetRegion(int spec)
         {
-            object m_TaskPage = this.m_TaskPage;
-            lock (m_TaskPage)
+            object m_SettingsLock = this.m_SettingsLock;
+            lock (m_SettingsLock)
             {
-                this._TemplatePage = spec;
+                this.m_Region = spec;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal float PrintPage()
         {
-            object m_TaskPage = this.m_TaskPage;
-            lock (m_TaskPage)
+            object m_SettingsLock = this.m_SettingsLock;
+            lock (m_SettingsLock)
             {
                 return this.valPage;
             }
@@ -310,82 +310,82 @@ namespace @void
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal float SelectRecord()
         {
-            object m_TaskPage = this.m_TaskPage;
-            lock (m_TaskPage)
+            object m_SettingsLock = this.m_SettingsLock;
+            lock (m_SettingsLock)
             {
                 return this._StatePage;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal float IncludeRecord()
+        internal float GetPlayerZoom()
         {
-            object m_TaskPage = this.m_TaskPage;
-            lock (m_TaskPage)
+            object m_SettingsLock = this.m_SettingsLock;
+            lock (m_SettingsLock)
             {
-                return this._StrategyPage;
+                return this.m_PlayerZoom;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ChangeRecord(float config)
+        private void SetPlayerZoom(float config)
         {
-            object m_TaskPage = this.m_TaskPage;
-            lock (m_TaskPage)
+            object m_SettingsLock = this.m_SettingsLock;
+            lock (m_SettingsLock)
             {
-                this._StrategyPage = config;
+                this.m_PlayerZoom = config;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bool DisableRecord()
+        internal bool GetFollowGame()
         {
-            object m_TaskPage = this.m_TaskPage;
-            lock (m_TaskPage)
+            object m_SettingsLock = this.m_SettingsLock;
+            lock (m_SettingsLock)
             {
-                return this.m_SystemPage;
+                return this.m_FollowGame;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void MapRecord(bool loadtask)
+        private void SetFollowGame(bool loadtask)
         {
-            object m_TaskPage = this.m_TaskPage;
-            lock (m_TaskPage)
+            object m_SettingsLock = this.m_SettingsLock;
+            lock (m_SettingsLock)
             {
-                this.m_SystemPage = loadtask;
+                this.m_FollowGame = loadtask;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal List<CreatorHelper> ComputeRecord()
+        internal List<CreatorHelper> GetClaimTimers()
         {
-            object m_TaskPage = this.m_TaskPage;
-            lock (m_TaskPage)
+            object m_SettingsLock = this.m_SettingsLock;
+            lock (m_SettingsLock)
             {
                 // Returns the live list rather than a copy, so callers that change it do so
                 // outside this lock.
-                return this._UtilsPage;
+                return this.m_ClaimTimers;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void AwakeRecord(List<CreatorHelper> value)
+        internal void SetClaimTimers(List<CreatorHelper> value)
         {
-            object m_TaskPage = this.m_TaskPage;
-            lock (m_TaskPage)
+            object m_SettingsLock = this.m_SettingsLock;
+            lock (m_SettingsLock)
             {
                 // Replaces the list reference under the lock. Callers that already hold the old
                 // list keep reading it.
-                this._UtilsPage = value;
+                this.m_ClaimTimers = value;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal int PrepareRecord()
         {
-            object m_TaskPage = this.m_TaskPage;
-            lock (m_TaskPage)
+            object m_SettingsLock = this.m_SettingsLock;
+            lock (m_SettingsLock)
             {
                 return this.m_DefinitionPage;
             }
@@ -394,8 +394,8 @@ namespace @void
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void InitRecord(int item)
         {
-            object m_TaskPage = this.m_TaskPage;
-            lock (m_TaskPage)
+            object m_SettingsLock = this.m_SettingsLock;
+            lock (m_SettingsLock)
             {
                 this.m_DefinitionPage = item;
             }
@@ -404,8 +404,8 @@ namespace @void
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal List<int> PushRecord()
         {
-            object m_TaskPage = this.m_TaskPage;
-            lock (m_TaskPage)
+            object m_SettingsLock = this.m_SettingsLock;
+            lock (m_SettingsLock)
             {
                 return this._ExporterPage;
             }
@@ -414,8 +414,8 @@ namespace @void
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void OrderRecord(List<int> res)
         {
-            object m_TaskPage = this.m_TaskPage;
-            lock (m_TaskPage)
+            object m_SettingsLock = this.m_SettingsLock;
+            lock (m_SettingsLock)
             {
                 this._ExporterPage = res;
             }
@@ -428,23 +428,23 @@ namespace @void
             // Runs before any field is set, so nothing in this instance is initialised yet when it
             // executes.
             ConfigurationQueue.VerifyAdvisor();
-            // m_TaskPage guards the scalar settings and the lists handed out below. m_ServerPage
+            // m_SettingsLock guards the scalar settings and the lists handed out below. m_MarkersLock
             // guards the marker lists. They are separate locks, so holding one does not block the
             // other.
-            this.m_TaskPage = new object();
-            this.m_ServerPage = new object();
+            this.m_SettingsLock = new object();
+            this.m_MarkersLock = new object();
             // Default display settings: 1280 for the value returned by PrintPage, 0.05 for the two
             // scale values, and the flag starts enabled.
             this.valPage = 1280f;
             this._StatePage = 0.05f;
-            this._StrategyPage = 0.05f;
-            this.m_SystemPage = true;
-            this._UtilsPage = new List<CreatorHelper>();
+            this.m_PlayerZoom = 0.05f;
+            this.m_FollowGame = true;
+            this.m_ClaimTimers = new List<CreatorHelper>();
             this._ExporterPage = new List<int>();
-            this.descriptorPage = new List<ClientHelper>();
-            this.infoPage = new List<IssuerHelper>();
-            this.paramsPage = new List<ContextHelper>();
-            this.m_DispatcherPage = new List<ObjectHelper>();
+            this.claimDetails = new List<ClientHelper>();
+            this.claimMarkers = new List<IssuerHelper>();
+            this.dropVertices = new List<ContextHelper>();
+            this.linkMarkers = new List<ObjectHelper>();
             this.m_PredicatePage = new List<ObjectHelper>();
             this.bridgePage = 0x4000;
             this.m_ReaderPage = 0x6000;
@@ -497,144 +497,144 @@ namespace @void
             this.m_WrapperPage = new System.Drawing.Point(0x200, 0x200);
 
             // Starting spans of 0x800 (2048) match a region 4 units wide and 4 units high before
-            // CalcPage first sets the real values.
-            this.methodPage = 0x800;
-            this.merchantPage = 0x800;
-            this.globalPage = 0x10;
+            // ChangeRegion first sets the real values.
+            this.regionSpanX = 0x800;
+            this.regionSpanY = 0x800;
+            this.worldPerMapUnit = 0x10;
             // Subscribes to both candidates inside the constructor, so every DicPage instance
             // stays reachable from those static publishers. No unsubscribe appears in this class.
-            PredicateCandidate._ObserverCandidate.ViewReg(new EventHandler(this.ComparePage));
-            PredicateCandidate._ObserverCandidate.PatchReg(new EventHandler(this.ConnectPage));
-            PredicateCandidate._ObserverCandidate.SelectPage(new EventHandler(this.FillPage));
-            PredicateCandidate.importerCandidate.SelectParser += new EventHandler(this.DefinePage);
-            PredicateCandidate.importerCandidate.ChangeParser += new EventHandler(this.PublishPage);
-            PredicateCandidate.importerCandidate.AwakeParser += new EventHandler(this.CallPage);
-            PredicateCandidate.importerCandidate.MapParser += new EventHandler(this.CollectPage);
+            PredicateCandidate._ObserverCandidate.ViewReg(new EventHandler(this.ReloadOnClaimsStored));
+            PredicateCandidate._ObserverCandidate.PatchReg(new EventHandler(this.ReloadOnDropsStored));
+            PredicateCandidate._ObserverCandidate.SelectPage(new EventHandler(this.ReloadOnClaimTimesStored));
+            PredicateCandidate.importerCandidate.SelectParser += new EventHandler(this.ReloadOnClaimFilter);
+            PredicateCandidate.importerCandidate.ChangeParser += new EventHandler(this.ReloadOnDropFilter);
+            PredicateCandidate.importerCandidate.AwakeParser += new EventHandler(this.ReloadOnDropColour);
+            PredicateCandidate.importerCandidate.MapParser += new EventHandler(this.ReloadOnClaimTimerVisibility);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ComparePage(object init, EventArgs counter)
+        private void ReloadOnClaimsStored(object init, EventArgs counter)
         {
             // The rebuild runs before the stored result of StopReg is passed on, so listeners of
-            // DefineFacade fire first.
-            this.LogoutPage();
+            // OnClaimsReloaded fire first.
+            this.ReloadClaims();
             PredicateCandidate.poolCandidate.SetCounter(PredicateCandidate._ObserverCandidate.StopReg());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ConnectPage(object instance, EventArgs cust)
+        private void ReloadOnDropsStored(object instance, EventArgs cust)
         {
-            this.CheckPage();
+            this.ReloadDrops();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void FillPage(object param, EventArgs counter)
+        private void ReloadOnClaimTimesStored(object param, EventArgs counter)
         {
-            this.StartPage();
+            this.ReloadClaimTimers();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void DefinePage(object value, EventArgs second)
+        private void ReloadOnClaimFilter(object value, EventArgs second)
         {
-            this.LogoutPage();
+            this.ReloadClaims();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void PublishPage(object spec, EventArgs ivk)
+        private void ReloadOnDropFilter(object spec, EventArgs ivk)
         {
-            this.CheckPage();
+            this.ReloadDrops();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void CallPage(object value, EventArgs attr)
+        private void ReloadOnDropColour(object value, EventArgs attr)
         {
-            this.CheckPage();
+            this.ReloadDrops();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void CollectPage(object item, EventArgs b)
+        private void ReloadOnClaimTimerVisibility(object item, EventArgs b)
         {
-            this.StartPage();
+            this.ReloadClaimTimers();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void LogoutPage()
+        internal void ReloadClaims()
         {
             // Clears or rebuilds the registry state first, then tells subscribers that the first
             // marker group changed. The two later steps follow the same pattern for their own
             // groups.
             PredicateCandidate._ObserverCandidate.PublishReg();
-            this.DefineFacade(new EventArgs());
+            this.OnClaimsReloaded(new EventArgs());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void CheckPage()
+        internal void ReloadDrops()
         {
             PredicateCandidate._ObserverCandidate.CallReg();
-            this.PublishFacade(new EventArgs());
+            this.OnDropsReloaded(new EventArgs());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void StartPage()
+        internal void ReloadClaimTimers()
         {
             PredicateCandidate._ObserverCandidate.SortReg();
-            this.CallFacade(new EventArgs());
+            this.OnClaimTimersReloaded(new EventArgs());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void CalcPage(int row_last)
+        internal void ChangeRegion(int row_last)
         {
             // Setting the same region again does nothing, so no redraw notifications are raised
             // for a repeated index.
-            if (row_last != this.ManagePage())
+            if (row_last != this.GetRegion())
             {
-                this.RemovePage(row_last);
-                // The region rectangle is read again through ManagePage for each field. The index
+                this.SetRegion(row_last);
+                // The region rectangle is read again through GetRegion for each field. The index
                 // was just stored, so all four reads see the same entry unless another thread sets
                 // it in between. An index outside m_Class throws here, after the new index has
                 // already been stored.
-                this.processPage = PredicateCandidate._ObserverCandidate.m_Class[this.ManagePage()].X;
-                this.m_TokenizerPage = PredicateCandidate._ObserverCandidate.m_Class[this.ManagePage()].Y;
+                this.regionOriginX = PredicateCandidate._ObserverCandidate.m_Class[this.GetRegion()].X;
+                this.regionOriginY = PredicateCandidate._ObserverCandidate.m_Class[this.GetRegion()].Y;
                 // Width and height are scaled by 0x200 (512). Example: a region 4 wide gives
-                // methodPage 2048, so the map spans -1024 to +1024 after halving.
-                this.methodPage = PredicateCandidate._ObserverCandidate.m_Class[this.ManagePage()].Width * 0x200;
-                this.merchantPage = PredicateCandidate._ObserverCandidate.m_Class[this.ManagePage()].Height * 0x200;
+                // regionSpanX 2048, so the map spans -1024 to +1024 after halving.
+                this.regionSpanX = PredicateCandidate._ObserverCandidate.m_Class[this.GetRegion()].Width * 0x200;
+                this.regionSpanY = PredicateCandidate._ObserverCandidate.m_Class[this.GetRegion()].Height * 0x200;
                 // The order matters. The region change is announced first, then the three rebuild
                 // steps run. Each of them resets its store on
                 // PredicateCandidate._ObserverCandidate before raising its own change event.
-                this.ConnectFacade(new EventArgs());
-                this.LogoutPage();
-                this.CheckPage();
-                this.StartPage();
+                this.OnRegionChanged(new EventArgs());
+                this.ReloadClaims();
+                this.ReloadDrops();
+                this.ReloadClaimTimers();
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void RestartPage(float instance)
+        internal void ChangePlayerZoom(float instance)
         {
             // Exact float comparison: only a value that differs bit for bit triggers the store and
             // the notification.
-            if (instance != this.IncludeRecord())
+            if (instance != this.GetPlayerZoom())
             {
-                this.ChangeRecord(instance);
-                this.FillFacade(new EventArgs());
+                this.SetPlayerZoom(instance);
+                this.OnViewChanged(new EventArgs());
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void ExcludePage(bool verifyinstance)
+        internal void ChangeFollowGame(bool verifyinstance)
         {
             // Only a real change of the flag stores it and raises the notification that
-            // RestartPage also uses.
-            if (verifyinstance != this.DisableRecord())
+            // ChangePlayerZoom also uses.
+            if (verifyinstance != this.GetFollowGame())
             {
-                this.MapRecord(verifyinstance);
-                this.FillFacade(new EventArgs());
+                this.SetFollowGame(verifyinstance);
+                this.OnViewChanged(new EventArgs());
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void ViewPage(int start_ident, int connection_Ptr, int previous_role, int rowfirst2, int init3_low, DateTime ivk4, long start_col5)
+        internal void AddClaimMarker(int start_ident, int connection_Ptr, int previous_role, int rowfirst2, int init3_low, DateTime ivk4, long start_col5)
         {
             try
             {
@@ -646,44 +646,44 @@ namespace @void
                 {
                     color = PredicateCandidate.importerCandidate.PatchCandidate()[start_ident];
                 }
-                // Both lists are appended under the same lock, so a reader holding m_ServerPage
-                // sees infoPage and descriptorPage grow in step. This applies only while every
-                // reader also takes m_ServerPage.
-                lock (this.m_ServerPage)
+                // Both lists are appended under the same lock, so a reader holding m_MarkersLock
+                // sees claimMarkers and claimDetails grow in step. This applies only while every
+                // reader also takes m_MarkersLock.
+                lock (this.m_MarkersLock)
                 {
-                    // The X and Y expressions use the same transform as PatchPage: half the region
+                    // The X and Y expressions use the same transform as ToMapPoint: half the region
                     // span subtracted, plus the offset from the region origin divided by 16.
-                    // Example: merchantPage 2048, m_TokenizerPage 0 and previous_role 320 give
+                    // Example: regionSpanY 2048, regionOriginY 0 and previous_role 320 give
                     // -1024 + 20 = -1004.
-                    this.infoPage.Add(new IssuerHelper(-((float)this.methodPage) / 2f + (((float)connection_Ptr - this.processPage) / 16f), -((float)this.merchantPage) / 2f + (((float)previous_role - this.m_TokenizerPage) / 16f), 0.02f, color.ToArgb()));
+                    this.claimMarkers.Add(new IssuerHelper(-((float)this.regionSpanX) / 2f + (((float)connection_Ptr - this.regionOriginX) / 16f), -((float)this.regionSpanY) / 2f + (((float)previous_role - this.regionOriginY) / 16f), 0.02f, color.ToArgb()));
                     // The descriptor keeps the same position and ARGB color as the marker above,
                     // plus the raw log fields, so each marker has a matching entry.
-                    this.descriptorPage.Add(new ClientHelper(-((float)this.methodPage) / 2f + (((float)connection_Ptr - this.processPage) / 16f), -((float)this.merchantPage) / 2f + (((float)previous_role - this.m_TokenizerPage) / 16f), color.ToArgb(), rowfirst2, init3_low,  start_ident, ivk4, start_col5));
+                    this.claimDetails.Add(new ClientHelper(-((float)this.regionSpanX) / 2f + (((float)connection_Ptr - this.regionOriginX) / 16f), -((float)this.regionSpanY) / 2f + (((float)previous_role - this.regionOriginY) / 16f), color.ToArgb(), rowfirst2, init3_low,  start_ident, ivk4, start_col5));
                 }
             }
             catch (Exception exception)
             {
                 // Failures are reported with a code specific to this method and then swallowed, so
-                // a bad point drops that marker and does not stop the rest of the log. FindPage
-                // and VerifyPage use their own codes in the same way.
+                // a bad point drops that marker and does not stop the rest of the log. AddDropMarker
+                // and AddDropToClaimLink use their own codes in the same way.
                 PredicateCandidate.CollectIterator(0x330, exception);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void FindPage(Template config)
+        internal void AddDropMarker(Template config)
         {
             try
             {
-                float x_Pos = -((float)this.methodPage) / 2f + (((float)config.definition.X - this.processPage) / 16f);
-                float y_Pos = -((float)this.merchantPage) / 2f + (((float)config.definition.Y - this.m_TokenizerPage) / 16f);
+                float x_Pos = -((float)this.regionSpanX) / 2f + (((float)config.definition.X - this.regionOriginX) / 16f);
+                float y_Pos = -((float)this.regionSpanY) / 2f + (((float)config.definition.Y - this.regionOriginY) / 16f);
                 float size = 0.01f;
                 // The half-size of the marker quad in map units, using the same divide by 16 as
                 // the position. Example: m_System 32 gives a step of 2.
                 float step = (float) (config.m_System / 16.0);
                 int num5 = 0;
-                // Unlike ViewPage and VerifyPage, paramsPage is appended without taking
-                // m_ServerPage.
+                // Unlike AddClaimMarker and AddDropToClaimLink, dropVertices is appended without taking
+                // m_MarkersLock.
                 if (config.strategy == 0)
                 {
                     // A zero _Exporter picks the first color and the smaller size, and any other
@@ -700,12 +700,12 @@ namespace @void
                     }
                     // Six vertices, meaning two triangles, each with a texture coordinate pair in
                     // the last two arguments. The corners sit at ±step around the centre.
-                    this.paramsPage.Add(new ContextHelper(x_Pos - step, y_Pos - step, size, num5, 0f, 1f));
-                    this.paramsPage.Add(new ContextHelper(x_Pos - step, y_Pos + step, size, num5, 0f, 0f));
-                    this.paramsPage.Add(new ContextHelper(x_Pos + step, y_Pos - step, size, num5, 1f, 1f));
-                    this.paramsPage.Add(new ContextHelper(x_Pos - step, y_Pos + step, size, num5, 0f, 0f));
-                    this.paramsPage.Add(new ContextHelper(x_Pos + step, y_Pos + step, size, num5, 1f, 0f));
-                    this.paramsPage.Add(new ContextHelper(x_Pos + step, y_Pos - step, size, num5, 1f, 1f));
+                    this.dropVertices.Add(new ContextHelper(x_Pos - step, y_Pos - step, size, num5, 0f, 1f));
+                    this.dropVertices.Add(new ContextHelper(x_Pos - step, y_Pos + step, size, num5, 0f, 0f));
+                    this.dropVertices.Add(new ContextHelper(x_Pos + step, y_Pos - step, size, num5, 1f, 1f));
+                    this.dropVertices.Add(new ContextHelper(x_Pos - step, y_Pos + step, size, num5, 0f, 0f));
+                    this.dropVertices.Add(new ContextHelper(x_Pos + step, y_Pos + step, size, num5, 1f, 0f));
+                    this.dropVertices.Add(new ContextHelper(x_Pos + step, y_Pos - step, size, num5, 1f, 1f));
                 }
                 else if (config.strategy == 1)
                 {
@@ -723,12 +723,12 @@ namespace @void
                     // Multiplying by √2 keeps their distance from the centre equal to a diagonal
                     // corner of the square: step 2 gives about 2.83.
                     float factor = (float)Math.Sqrt(2.0);
-                    this.paramsPage.Add(new ContextHelper(x_Pos - (factor * step), y_Pos, size, num5, 0f, 1f));
-                    this.paramsPage.Add(new ContextHelper(x_Pos, y_Pos + (factor * step), size, num5, 0f, 0f));
-                    this.paramsPage.Add(new ContextHelper(x_Pos, y_Pos - (factor * step), size, num5, 1f, 1f));
-                    this.paramsPage.Add(new ContextHelper(x_Pos, y_Pos + (factor * step), size, num5, 0f, 0f));
-                    this.paramsPage.Add(new ContextHelper(x_Pos + (factor * step), y_Pos, size, num5, 1f, 0f));
-                    this.paramsPage.Add(new ContextHelper(x_Pos, y_Pos - (factor * step), size, num5, 1f, 1f));
+                    this.dropVertices.Add(new ContextHelper(x_Pos - (factor * step), y_Pos, size, num5, 0f, 1f));
+                    this.dropVertices.Add(new ContextHelper(x_Pos, y_Pos + (factor * step), size, num5, 0f, 0f));
+                    this.dropVertices.Add(new ContextHelper(x_Pos, y_Pos - (factor * step), size, num5, 1f, 1f));
+                    this.dropVertices.Add(new ContextHelper(x_Pos, y_Pos + (factor * step), size, num5, 0f, 0f));
+                    this.dropVertices.Add(new ContextHelper(x_Pos + (factor * step), y_Pos, size, num5, 1f, 0f));
+                    this.dropVertices.Add(new ContextHelper(x_Pos, y_Pos - (factor * step), size, num5, 1f, 1f));
                 }
                 else
                 {
@@ -745,12 +745,12 @@ namespace @void
                     // Treasure uses the same axis-aligned √2 layout as enemy drops and differs
                     // only in color and size. Any strategy value other than 0 or 1 lands here.
                     float num4 = (float)Math.Sqrt(2.0);
-                    this.paramsPage.Add(new ContextHelper(x_Pos - (num4 * step), y_Pos, size, num5, 0f, 1f));
-                    this.paramsPage.Add(new ContextHelper(x_Pos, y_Pos + (num4 * step), size, num5, 0f, 0f));
-                    this.paramsPage.Add(new ContextHelper(x_Pos, y_Pos - (num4 * step), size, num5, 1f, 1f));
-                    this.paramsPage.Add(new ContextHelper(x_Pos, y_Pos + (num4 * step), size, num5, 0f, 0f));
-                    this.paramsPage.Add(new ContextHelper(x_Pos + (num4 * step), y_Pos, size, num5, 1f, 0f));
-                    this.paramsPage.Add(new ContextHelper(x_Pos, y_Pos - (num4 * step), size, num5, 1f, 1f));
+                    this.dropVertices.Add(new ContextHelper(x_Pos - (num4 * step), y_Pos, size, num5, 0f, 1f));
+                    this.dropVertices.Add(new ContextHelper(x_Pos, y_Pos + (num4 * step), size, num5, 0f, 0f));
+                    this.dropVertices.Add(new ContextHelper(x_Pos, y_Pos - (num4 * step), size, num5, 1f, 1f));
+                    this.dropVertices.Add(new ContextHelper(x_Pos, y_Pos + (num4 * step), size, num5, 0f, 0f));
+                    this.dropVertices.Add(new ContextHelper(x_Pos + (num4 * step), y_Pos, size, num5, 1f, 0f));
+                    this.dropVertices.Add(new ContextHelper(x_Pos, y_Pos - (num4 * step), size, num5, 1f, 1f));
                 }
             }
             catch (Exception exception)
@@ -760,19 +760,19 @@ namespace @void
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void VerifyPage(int referenceend, int num_token, int field_offset, int length_config2)
+        internal void AddDropToClaimLink(int referenceend, int num_token, int field_offset, int length_config2)
         {
             try
             {
-                // Both ends of a claim link are converted with PatchPage, so they follow the
+                // Both ends of a claim link are converted with ToMapPoint, so they follow the
                 // current region offset. Two markers are added, one for each end, in two different
                 // colors.
-                Vector2 vector = this.PatchPage(referenceend, num_token);
-                Vector2 vector2 = this.PatchPage(field_offset, length_config2);
+                Vector2 vector = this.ToMapPoint(referenceend, num_token);
+                Vector2 vector2 = this.ToMapPoint(field_offset, length_config2);
                 ObjectHelper helper = new ObjectHelper(vector.X, vector.Y, 0.25f, PredicateCandidate.importerCandidate.MapColor_DropToClaim1.ToArgb());
-                this.m_DispatcherPage.Add(helper);
+                this.linkMarkers.Add(helper);
                 helper = new ObjectHelper(vector2.X, vector2.Y, 0.25f, PredicateCandidate.importerCandidate.MapColor_DropToClaim2.ToArgb());
-                this.m_DispatcherPage.Add(helper);
+                this.linkMarkers.Add(helper);
             }
             catch (Exception exception)
             {
@@ -781,14 +781,14 @@ namespace @void
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal Vector2 PatchPage(int setup_Y, int no__pol)
+        internal Vector2 ToMapPoint(int setup_Y, int no__pol)
         {
             // Maps a world position to map-local coordinates, centred on the current region. The
-            // region span (methodPage, merchantPage) is halved and subtracted, and the offset from
-            // the region origin is divided by 16. Example: methodPage 2048, processPage 1000 and
-            // setup_Y 2600 give -1024 + 1600/16 = -924. ViewPage and FindPage repeat this formula
+            // region span (regionSpanX, regionSpanY) is halved and subtracted, and the offset from
+            // the region origin is divided by 16. Example: regionSpanX 2048, regionOriginX 1000 and
+            // setup_Y 2600 give -1024 + 1600/16 = -924. AddClaimMarker and AddDropMarker repeat this formula
             // inline, so a change here has to be made in all three places.
-            return new Vector2(-((float)this.methodPage) / 2f + (((float)setup_Y - this.processPage) / 16f), -((float)this.merchantPage) / 2f + (((float)no__pol - this.m_TokenizerPage) / 16f));
+            return new Vector2(-((float)this.regionSpanX) / 2f + (((float)setup_Y - this.regionOriginX) / 16f), -((float)this.regionSpanY) / 2f + (((float)no__pol - this.regionOriginY) / 16f));
         }
     }
 }

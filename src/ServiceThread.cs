@@ -89,14 +89,14 @@ namespace @void
         {
             ConfigurationQueue.VerifyAdvisor();
             this.InitializeComponent();
-            PredicateCandidate.refCandidate.InvokeRecord(new EventHandler(this.OnMapChanged));
+            PredicateCandidate.refCandidate.AddRegionChangedHandler(new EventHandler(this.OnMapChanged));
             PredicateCandidate._ObserverCandidate.ReadReg(new EventHandler(this.OnSessionsChanged));
             PredicateCandidate.m_AlgoCandidate.ComputeReg(new EventHandler(this.OnAddonStateChanged));
             try
             {
                 this.mapComboBox.Items.Clear();
                 // Index 0 is a fixed entry, and the loop below starts at 1, so combo index i lines
-                // up with m_Tests[i] and with the page number used by ManagePage and CalcPage.
+                // up with m_Tests[i] and with the page number used by GetRegion and ChangeRegion.
                 this.mapComboBox.Items.Add(ReponseQueue.StartFilter(48824));
                 for (int Index = 1; Index < PredicateCandidate._ObserverCandidate.m_Tests.Length; Index++)
                 {
@@ -163,13 +163,13 @@ namespace @void
                 // thread before touching any control.
                 this.BeginInvoke(new EventInvoker(this.OnMapChanged), new object[] { sender, e });
             }
-            else if (this.mapComboBox.SelectedIndex != PredicateCandidate.refCandidate.ManagePage())
+            else if (this.mapComboBox.SelectedIndex != PredicateCandidate.refCandidate.GetRegion())
             {
                 // The flag makes the next SelectedIndexChanged a no-op. Without it, syncing the
                 // combo to the current map would call OrderIterator and ask for a map switch that
                 // is already in effect.
                 this.ignoreMapSelectionChange = true;
-                this.mapComboBox.SelectedIndex = PredicateCandidate.refCandidate.ManagePage();
+                this.mapComboBox.SelectedIndex = PredicateCandidate.refCandidate.GetRegion();
             }
         }
 
@@ -425,10 +425,10 @@ namespace @void
                     item_length = 0;
                 // Switching to the map that is already current does nothing, so echoes from the
                 // combo do not reload it.
-                if (item_length != PredicateCandidate.refCandidate.ManagePage())
+                if (item_length != PredicateCandidate.refCandidate.GetRegion())
                 {
-                    PredicateCandidate.refCandidate.ExcludePage(false);
-                    PredicateCandidate.refCandidate.CalcPage(item_length);
+                    PredicateCandidate.refCandidate.ChangeFollowGame(false);
+                    PredicateCandidate.refCandidate.ChangeRegion(item_length);
                 }
             }
             catch (Exception exception)

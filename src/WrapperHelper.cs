@@ -27,11 +27,11 @@ namespace @void
             this.DoubleBuffered = true;
             this.FormClosing += (sender, e) => { if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; Hide(); } };
             EventHandler redraw = new EventHandler(this.OnMapChanged);
-            PredicateCandidate.refCandidate.InvokeRecord(redraw);
-            PredicateCandidate.refCandidate.RateRecord(redraw);
-            PredicateCandidate.refCandidate.WriteRecord(redraw);
-            PredicateCandidate.refCandidate.ReflectRecord(redraw);
-            PredicateCandidate.refCandidate.InstantiateRecord(redraw);
+            PredicateCandidate.refCandidate.AddRegionChangedHandler(redraw);
+            PredicateCandidate.refCandidate.AddViewChangedHandler(redraw);
+            PredicateCandidate.refCandidate.AddClaimsReloadedHandler(redraw);
+            PredicateCandidate.refCandidate.AddDropsReloadedHandler(redraw);
+            PredicateCandidate.refCandidate.AddClaimTimersReloadedHandler(redraw);
             PredicateCandidate.importerCandidate.ReadCandidate += redraw;
             PredicateCandidate.bridgeCandidate.PositionChanged += redraw;
             PredicateCandidate.bridgeCandidate.RadarChanged += redraw;
@@ -50,7 +50,7 @@ namespace @void
             else
             {
                 this.TopMost = PredicateCandidate.importerCandidate.Map_AlwaysOnTop;
-                this.Text = PredicateCandidate._ObserverCandidate.m_Tests[PredicateCandidate.refCandidate.ManagePage()];
+                this.Text = PredicateCandidate._ObserverCandidate.m_Tests[PredicateCandidate.refCandidate.GetRegion()];
                 this.Invalidate();
             }
         }
@@ -72,8 +72,8 @@ namespace @void
                 g.SmoothingMode = SmoothingMode.AntiAlias;
 
                 // View: the whole region, or the player's zoom; centred on the region or the player.
-                Vector2 me = map.PatchPage(player.GetPositionX(), player.GetPositionY());
-                float target = settings.Map_ZoomOnP ? map.IncludeRecord() : Math.Min(size.Width / (float)map.methodPage, size.Height / (float)map.merchantPage);
+                Vector2 me = map.ToMapPoint(player.GetPositionX(), player.GetPositionY());
+                float target = settings.Map_ZoomOnP ? map.GetPlayerZoom() : Math.Min(size.Width / (float)map.regionSpanX, size.Height / (float)map.regionSpanY);
                 if (settings.Map_ZoomAnimation && this.viewScale > 0f && Math.Abs(target - this.viewScale) > target / 100f)
                 {
                     this.viewScale += (target - this.viewScale) * (float)settings.Map_ZoomSpeed;
@@ -95,7 +95,7 @@ namespace @void
 
                 // Drop areas: two triangles (six vertices) per drop, filled as one path so the
                 // shared edge leaves no seam.
-                ContextHelper[] drops = map.paramsPage.ToArray();
+                ContextHelper[] drops = map.dropVertices.ToArray();
                 for (int i = 0; i + 5 < drops.Length; i += 6)
                 {
                     using (GraphicsPath path = new GraphicsPath(FillMode.Winding))
@@ -110,7 +110,7 @@ namespace @void
                 }
 
                 // Drop-to-claim links: each half of the line in its own end's colour.
-                ObjectHelper[] links = map.m_DispatcherPage.ToArray();
+                ObjectHelper[] links = map.linkMarkers.ToArray();
                 for (int i = 0; i + 1 < links.Length; i += 2)
                 {
                     PointF a = S(links[i]._FieldHelper, links[i].visitorHelper);
@@ -123,9 +123,9 @@ namespace @void
                 }
 
                 IssuerHelper[] claims;
-                lock (map.m_ServerPage)
+                lock (map.m_MarkersLock)
                 {
-                    claims = map.infoPage.ToArray();
+                    claims = map.claimMarkers.ToArray();
                 }
                 foreach (IssuerHelper claim in claims)
                 {
@@ -139,9 +139,9 @@ namespace @void
                     if (settings.Map_ShowClaimTimers)
                     {
                         DateTime now = PredicateCandidate.poolCandidate.DisablePage();
-                        foreach (CreatorHelper timer in map.ComputeRecord())
+                        foreach (CreatorHelper timer in map.GetClaimTimers())
                         {
-                            Vector2 at = map.PatchPage((int)timer.databaseHelper, (int)timer.connectionHelper);
+                            Vector2 at = map.ToMapPoint((int)timer.databaseHelper, (int)timer.connectionHelper);
                             TimeSpan left = (DateTimeOffset.FromUnixTimeSeconds(timer.serializerHelper).UtcDateTime - now).Duration();
                             g.DrawString(TimeSpan.FromSeconds((long)left.TotalSeconds).ToString(), this.Font, text, S(at.X, at.Y));
                         }
@@ -181,7 +181,7 @@ namespace @void
             TokenPage settings = PredicateCandidate.importerCandidate;
             // Pointy-top hexagons of the deployment radius (world units, /16 on the map) around
             // the deployment point; rows are 1.5 radii apart, odd rows shifted by half a hexagon.
-            Vector2 origin = PredicateCandidate.refCandidate.PatchPage(settings.Addon_Hexgrid_DeploymentXCoordinate, settings.Addon_Hexgrid_DeploymentYCoordinate);
+            Vector2 origin = PredicateCandidate.refCandidate.ToMapPoint(settings.Addon_Hexgrid_DeploymentXCoordinate, settings.Addon_Hexgrid_DeploymentYCoordinate);
             float r = settings.Addon_Hexgrid_DeploymentRadius / 16f;
             if (r * scale < 4f)
             {

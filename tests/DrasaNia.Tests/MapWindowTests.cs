@@ -48,7 +48,7 @@ namespace DrasaNia.Tests
             Authentication auth = PredicateCandidate._ObserverCandidate;
             Rectangle[] regions = auth.m_Class;
             string[] names = auth.m_Tests;
-            int drops = map.paramsPage.Count, claims = map.infoPage.Count;
+            int drops = map.dropVertices.Count, claims = map.claimMarkers.Count;
             // Region 0 keeps the start-up spans; region 1 is 2 wide: 1024 map units, 16384 world.
             auth.m_Class = new[] { new Rectangle(0, 0, 4, 4), new Rectangle(1000, 2000, 2, 2) };
             auth.m_Tests = new[] { "none", "second region" };
@@ -57,20 +57,20 @@ namespace DrasaNia.Tests
             var window = new WrapperHelper();
             try
             {
-                map.CalcPage(1);
+                map.ChangeRegion(1);
                 Assert.Equal("second region", window.Text);
                 Bitmap empty = Render(window, 256);
 
                 // Map centre (0,0) at pixel 128,128; 4 world units per pixel; map y grows up.
-                map.FindPage(new Template { strategy = 0, m_System = 320, definition = new Point(9192, 10192) });
-                map.ViewPage(0, 9192 + 3200, 10192, 0, 0, DateTime.UtcNow, 0);
+                map.AddDropMarker(new Template { strategy = 0, m_System = 320, definition = new Point(9192, 10192) });
+                map.AddClaimMarker(0, 9192 + 3200, 10192, 0, 0, DateTime.UtcNow, 0);
                 PredicateCandidate.bridgeCandidate.UpdatePosition(9192 - 3200, 10192 + 3200, true);
                 PredicateCandidate.bridgeCandidate.SetOreRadius(320);
                 Bitmap full = Render(window, 256);
 
                 Color background = empty.GetPixel(128, 128);
                 Assert.Equal(settings.DropColor_Ore1.ToArgb(), full.GetPixel(128, 128).ToArgb());
-                Assert.Equal(map.infoPage[claims].publisherHelper, full.GetPixel(178, 128).ToArgb());
+                Assert.Equal(map.claimMarkers[claims].publisherHelper, full.GetPixel(178, 128).ToArgb());
                 Assert.Equal(window.ForeColor.ToArgb(), full.GetPixel(78, 78).ToArgb());
                 Assert.NotEqual(background, full.GetPixel(83, 78));
                 foreach (var p in new[] { new Point(178, 128), new Point(78, 78), new Point(83, 78) })
@@ -80,11 +80,11 @@ namespace DrasaNia.Tests
             {
                 PredicateCandidate.bridgeCandidate.UpdatePosition(0, 0, true);
                 PredicateCandidate.bridgeCandidate.SetOreRadius(0);
-                map.CalcPage(0);
+                map.ChangeRegion(0);
                 window.Dispose();
-                map.paramsPage.RemoveRange(drops, map.paramsPage.Count - drops);
-                map.infoPage.RemoveRange(claims, map.infoPage.Count - claims);
-                map.descriptorPage.RemoveRange(claims, map.descriptorPage.Count - claims);
+                map.dropVertices.RemoveRange(drops, map.dropVertices.Count - drops);
+                map.claimMarkers.RemoveRange(claims, map.claimMarkers.Count - claims);
+                map.claimDetails.RemoveRange(claims, map.claimDetails.Count - claims);
                 auth.m_Class = regions;
                 auth.m_Tests = names;
             }
