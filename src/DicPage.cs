@@ -84,194 +84,194 @@ namespace @void
         internal int worldPerMapUnit;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void AddRegionChangedHandler(EventHandler res)
+        public void AddRegionChangedHandler(EventHandler value)
         {
             // Lock-free add: the loop retries CompareExchange until no other thread has replaced
             // the delegate between the read and the swap, so concurrent subscriptions are not
             // lost. The remove and the other event accessors below follow the same pattern.
             EventHandler handler;
-            EventHandler regionChanged = this.regionChanged;
+            EventHandler current = this.regionChanged;
             do
             {
-                handler = regionChanged;
-                EventHandler handler3 =  handler + res;
-                regionChanged = Interlocked.CompareExchange<EventHandler>(ref this.regionChanged, handler3, handler);
+                handler = current;
+                EventHandler updated =  handler + value;
+                current = Interlocked.CompareExchange<EventHandler>(ref this.regionChanged, updated, handler);
             }
-            while ((object) regionChanged != handler);
+            while ((object) current != handler);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void RemoveRegionChangedHandler(EventHandler asset)
+        public void RemoveRegionChangedHandler(EventHandler value)
         {
             EventHandler handler;
-            EventHandler regionChanged = this.regionChanged;
+            EventHandler current = this.regionChanged;
             do
             {
-                handler = regionChanged;
+                handler = current;
                 // Removing a handler that was never added leaves the delegate unchanged, and the
                 // loop still ends after one pass.
-                EventHandler handler3 =  handler - asset;
-                regionChanged = Interlocked.CompareExchange<EventHandler>(ref this.regionChanged, handler3, handler);
+                EventHandler updated =  handler - value;
+                current = Interlocked.CompareExchange<EventHandler>(ref this.regionChanged, updated, handler);
             }
-            while ((object) regionChanged != handler);
+            while ((object) current != handler);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void AddViewChangedHandler(EventHandler v)
+        public void AddViewChangedHandler(EventHandler value)
         {
             EventHandler handler;
-            EventHandler viewChanged = this.viewChanged;
+            EventHandler current = this.viewChanged;
             do
             {
-                handler = viewChanged;
-                EventHandler handler3 =  handler + v;
-                viewChanged = Interlocked.CompareExchange<EventHandler>(ref this.viewChanged, handler3, handler);
+                handler = current;
+                EventHandler updated =  handler + value;
+                current = Interlocked.CompareExchange<EventHandler>(ref this.viewChanged, updated, handler);
             }
-            while ((object) viewChanged != handler);
+            while ((object) current != handler);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void RemoveViewChangedHandler(EventHandler instance)
+        public void RemoveViewChangedHandler(EventHandler value)
         {
             EventHandler handler;
-            EventHandler viewChanged = this.viewChanged;
+            EventHandler current = this.viewChanged;
             do
             {
-                handler = viewChanged;
-                EventHandler handler3 =  handler - instance;
-                viewChanged = Interlocked.CompareExchange<EventHandler>(ref this.viewChanged, handler3, handler);
+                handler = current;
+                EventHandler updated =  handler - value;
+                current = Interlocked.CompareExchange<EventHandler>(ref this.viewChanged, updated, handler);
             }
-            while ((object) viewChanged != handler);
+            while ((object) current != handler);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void AddClaimsReloadedHandler(EventHandler def)
+        public void AddClaimsReloadedHandler(EventHandler value)
         {
             EventHandler handler;
-            EventHandler claimsReloaded = this.claimsReloaded;
+            EventHandler current = this.claimsReloaded;
             do
             {
-                handler = claimsReloaded;
-                EventHandler handler3 =  handler + def;
-                claimsReloaded = Interlocked.CompareExchange<EventHandler>(ref this.claimsReloaded, handler3, handler);
+                handler = current;
+                EventHandler updated =  handler + value;
+                current = Interlocked.CompareExchange<EventHandler>(ref this.claimsReloaded, updated, handler);
             }
-            while ((object) claimsReloaded != handler);
+            while ((object) current != handler);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void RemoveClaimsReloadedHandler(EventHandler instance)
+        public void RemoveClaimsReloadedHandler(EventHandler value)
         {
             EventHandler handler;
-            EventHandler claimsReloaded = this.claimsReloaded;
+            EventHandler current = this.claimsReloaded;
             do
             {
-                handler = claimsReloaded;
-                EventHandler handler3 =  handler - instance;
-                claimsReloaded = Interlocked.CompareExchange<EventHandler>(ref this.claimsReloaded, handler3, handler);
+                handler = current;
+                EventHandler updated =  handler - value;
+                current = Interlocked.CompareExchange<EventHandler>(ref this.claimsReloaded, updated, handler);
             }
-            while ((object) claimsReloaded != handler);
+            while ((object) current != handler);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void AddDropsReloadedHandler(EventHandler spec)
+        public void AddDropsReloadedHandler(EventHandler value)
         {
             EventHandler handler;
-            EventHandler dropsReloaded = this.dropsReloaded;
+            EventHandler current = this.dropsReloaded;
             do
             {
-                handler = dropsReloaded;
-                EventHandler handler3 =  handler + spec;
-                dropsReloaded = Interlocked.CompareExchange<EventHandler>(ref this.dropsReloaded, handler3, handler);
+                handler = current;
+                EventHandler updated =  handler + value;
+                current = Interlocked.CompareExchange<EventHandler>(ref this.dropsReloaded, updated, handler);
             }
-            while ((object) dropsReloaded != handler);
+            while ((object) current != handler);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void RemoveDropsReloadedHandler(EventHandler spec)
+        public void RemoveDropsReloadedHandler(EventHandler value)
         {
             EventHandler handler;
-            EventHandler dropsReloaded = this.dropsReloaded;
+            EventHandler current = this.dropsReloaded;
             do
             {
-                handler = dropsReloaded;
-                EventHandler handler3 =  handler - spec;
-                dropsReloaded = Interlocked.CompareExchange<EventHandler>(ref this.dropsReloaded, handler3, handler);
+                handler = current;
+                EventHandler updated =  handler - value;
+                current = Interlocked.CompareExchange<EventHandler>(ref this.dropsReloaded, updated, handler);
             }
-            while ((object) dropsReloaded != handler);
+            while ((object) current != handler);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddClaimTimersReloadedHandler(EventHandler value)
         {
             EventHandler handler;
-            EventHandler claimTimersReloaded = this.claimTimersReloaded;
+            EventHandler current = this.claimTimersReloaded;
             do
             {
-                handler = claimTimersReloaded;
-                EventHandler handler3 =  handler + value;
-                claimTimersReloaded = Interlocked.CompareExchange<EventHandler>(ref this.claimTimersReloaded, handler3, handler);
+                handler = current;
+                EventHandler updated =  handler + value;
+                current = Interlocked.CompareExchange<EventHandler>(ref this.claimTimersReloaded, updated, handler);
             }
-            while ((object) claimTimersReloaded != handler);
+            while ((object) current != handler);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void RemoveClaimTimersReloadedHandler(EventHandler v)
+        public void RemoveClaimTimersReloadedHandler(EventHandler value)
         {
             EventHandler handler;
-            EventHandler claimTimersReloaded = this.claimTimersReloaded;
+            EventHandler current = this.claimTimersReloaded;
             do
             {
-                handler = claimTimersReloaded;
-                EventHandler handler3 =  handler - v;
-                claimTimersReloaded = Interlocked.CompareExchange<EventHandler>(ref this.claimTimersReloaded, handler3, handler);
+                handler = current;
+                EventHandler updated =  handler - value;
+                current = Interlocked.CompareExchange<EventHandler>(ref this.claimTimersReloaded, updated, handler);
             }
-            while ((object) claimTimersReloaded != handler);
+            while ((object) current != handler);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected virtual void OnRegionChanged(EventArgs info)
+        protected virtual void OnRegionChanged(EventArgs e)
         {
             // The field is read twice, once for the null check and once for the call. If a handler
             // is removed by another thread in between, the call can see null.
             if (this.regionChanged != null)
             {
-                this.regionChanged((object) this, info);
+                this.regionChanged((object) this, e);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected virtual void OnViewChanged(EventArgs first)
+        protected virtual void OnViewChanged(EventArgs e)
         {
             if (this.viewChanged != null)
             {
-                this.viewChanged((object) this, first);
+                this.viewChanged((object) this, e);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal virtual void OnClaimsReloaded(EventArgs item)
+        internal virtual void OnClaimsReloaded(EventArgs e)
         {
             if (this.claimsReloaded != null)
             {
-                this.claimsReloaded((object) this, item);
+                this.claimsReloaded((object) this, e);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal virtual void OnDropsReloaded(EventArgs config)
+        internal virtual void OnDropsReloaded(EventArgs e)
         {
             if (this.dropsReloaded != null)
             {
-                this.dropsReloaded((object) this, config);
+                this.dropsReloaded((object) this, e);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected virtual void OnClaimTimersReloaded(EventArgs last)
+        protected virtual void OnClaimTimersReloaded(EventArgs e)
         {
             if (this.claimTimersReloaded != null)
             {
-                this.claimTimersReloaded((object) this, last);
+                this.claimTimersReloaded((object) this, e);
             }
         }
 
@@ -288,12 +288,12 @@ namespace @void
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetRegion(int spec)
+        private void SetRegion(int region)
         {
             object m_SettingsLock = this.m_SettingsLock;
             lock (m_SettingsLock)
             {
-                this.m_Region = spec;
+                this.m_Region = region;
             }
         }
 
@@ -328,12 +328,12 @@ namespace @void
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetPlayerZoom(float config)
+        private void SetPlayerZoom(float zoom)
         {
             object m_SettingsLock = this.m_SettingsLock;
             lock (m_SettingsLock)
             {
-                this.m_PlayerZoom = config;
+                this.m_PlayerZoom = zoom;
             }
         }
 
@@ -348,12 +348,12 @@ namespace @void
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetFollowGame(bool loadtask)
+        private void SetFollowGame(bool follow)
         {
             object m_SettingsLock = this.m_SettingsLock;
             lock (m_SettingsLock)
             {
-                this.m_FollowGame = loadtask;
+                this.m_FollowGame = follow;
             }
         }
 
@@ -513,7 +513,7 @@ namespace @void
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ReloadOnClaimsStored(object init, EventArgs counter)
+        private void ReloadOnClaimsStored(object sender, EventArgs e)
         {
             // The rebuild runs before the stored result of StopReg is passed on, so listeners of
             // OnClaimsReloaded fire first.
@@ -522,37 +522,37 @@ namespace @void
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ReloadOnDropsStored(object instance, EventArgs cust)
+        private void ReloadOnDropsStored(object sender, EventArgs e)
         {
             this.ReloadDrops();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ReloadOnClaimTimesStored(object param, EventArgs counter)
+        private void ReloadOnClaimTimesStored(object sender, EventArgs e)
         {
             this.ReloadClaimTimers();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ReloadOnClaimFilter(object value, EventArgs second)
+        private void ReloadOnClaimFilter(object sender, EventArgs e)
         {
             this.ReloadClaims();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ReloadOnDropFilter(object spec, EventArgs ivk)
+        private void ReloadOnDropFilter(object sender, EventArgs e)
         {
             this.ReloadDrops();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ReloadOnDropColour(object value, EventArgs attr)
+        private void ReloadOnDropColour(object sender, EventArgs e)
         {
             this.ReloadDrops();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ReloadOnClaimTimerVisibility(object item, EventArgs b)
+        private void ReloadOnClaimTimerVisibility(object sender, EventArgs e)
         {
             this.ReloadClaimTimers();
         }
@@ -582,13 +582,13 @@ namespace @void
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void ChangeRegion(int row_last)
+        internal void ChangeRegion(int region)
         {
             // Setting the same region again does nothing, so no redraw notifications are raised
             // for a repeated index.
-            if (row_last != this.GetRegion())
+            if (region != this.GetRegion())
             {
-                this.SetRegion(row_last);
+                this.SetRegion(region);
                 // The region rectangle is read again through GetRegion for each field. The index
                 // was just stored, so all four reads see the same entry unless another thread sets
                 // it in between. An index outside m_Class throws here, after the new index has
@@ -610,41 +610,41 @@ namespace @void
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void ChangePlayerZoom(float instance)
+        internal void ChangePlayerZoom(float zoom)
         {
             // Exact float comparison: only a value that differs bit for bit triggers the store and
             // the notification.
-            if (instance != this.GetPlayerZoom())
+            if (zoom != this.GetPlayerZoom())
             {
-                this.SetPlayerZoom(instance);
+                this.SetPlayerZoom(zoom);
                 this.OnViewChanged(new EventArgs());
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void ChangeFollowGame(bool verifyinstance)
+        internal void ChangeFollowGame(bool follow)
         {
             // Only a real change of the flag stores it and raises the notification that
             // ChangePlayerZoom also uses.
-            if (verifyinstance != this.GetFollowGame())
+            if (follow != this.GetFollowGame())
             {
-                this.SetFollowGame(verifyinstance);
+                this.SetFollowGame(follow);
                 this.OnViewChanged(new EventArgs());
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void AddClaimMarker(int start_ident, int connection_Ptr, int previous_role, int rowfirst2, int init3_low, DateTime ivk4, long start_col5)
+        internal void AddClaimMarker(int colourIndex, int x, int y, int itemId, int state, DateTime time, long id)
         {
             try
             {
                 Color color = Color.AntiqueWhite;
                 // An index outside the configured color list falls back to AntiqueWhite instead of
-                // throwing. A negative start_ident still passes this check, and the indexer then
+                // throwing. A negative colourIndex still passes this check, and the indexer then
                 // throws into the catch below.
-                if (start_ident < PredicateCandidate.importerCandidate.PatchCandidate().Count)
+                if (colourIndex < PredicateCandidate.importerCandidate.PatchCandidate().Count)
                 {
-                    color = PredicateCandidate.importerCandidate.PatchCandidate()[start_ident];
+                    color = PredicateCandidate.importerCandidate.PatchCandidate()[colourIndex];
                 }
                 // Both lists are appended under the same lock, so a reader holding m_MarkersLock
                 // sees claimMarkers and claimDetails grow in step. This applies only while every
@@ -653,12 +653,12 @@ namespace @void
                 {
                     // The X and Y expressions use the same transform as ToMapPoint: half the region
                     // span subtracted, plus the offset from the region origin divided by 16.
-                    // Example: regionSpanY 2048, regionOriginY 0 and previous_role 320 give
+                    // Example: regionSpanY 2048, regionOriginY 0 and y 320 give
                     // -1024 + 20 = -1004.
-                    this.claimMarkers.Add(new IssuerHelper(-((float)this.regionSpanX) / 2f + (((float)connection_Ptr - this.regionOriginX) / 16f), -((float)this.regionSpanY) / 2f + (((float)previous_role - this.regionOriginY) / 16f), 0.02f, color.ToArgb()));
+                    this.claimMarkers.Add(new IssuerHelper(-((float)this.regionSpanX) / 2f + (((float)x - this.regionOriginX) / 16f), -((float)this.regionSpanY) / 2f + (((float)y - this.regionOriginY) / 16f), 0.02f, color.ToArgb()));
                     // The descriptor keeps the same position and ARGB color as the marker above,
                     // plus the raw log fields, so each marker has a matching entry.
-                    this.claimDetails.Add(new ClientHelper(-((float)this.regionSpanX) / 2f + (((float)connection_Ptr - this.regionOriginX) / 16f), -((float)this.regionSpanY) / 2f + (((float)previous_role - this.regionOriginY) / 16f), color.ToArgb(), rowfirst2, init3_low,  start_ident, ivk4, start_col5));
+                    this.claimDetails.Add(new ClientHelper(-((float)this.regionSpanX) / 2f + (((float)x - this.regionOriginX) / 16f), -((float)this.regionSpanY) / 2f + (((float)y - this.regionOriginY) / 16f), color.ToArgb(), itemId, state,  colourIndex, time, id));
                 }
             }
             catch (Exception exception)
@@ -671,86 +671,86 @@ namespace @void
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void AddDropMarker(Template config)
+        internal void AddDropMarker(Template drop)
         {
             try
             {
-                float x_Pos = -((float)this.regionSpanX) / 2f + (((float)config.definition.X - this.regionOriginX) / 16f);
-                float y_Pos = -((float)this.regionSpanY) / 2f + (((float)config.definition.Y - this.regionOriginY) / 16f);
+                float x = -((float)this.regionSpanX) / 2f + (((float)drop.definition.X - this.regionOriginX) / 16f);
+                float y = -((float)this.regionSpanY) / 2f + (((float)drop.definition.Y - this.regionOriginY) / 16f);
                 float size = 0.01f;
                 // The half-size of the marker quad in map units, using the same divide by 16 as
                 // the position. Example: m_System 32 gives a step of 2.
-                float step = (float) (config.m_System / 16.0);
-                int num5 = 0;
+                float step = (float) (drop.m_System / 16.0);
+                int colour = 0;
                 // Unlike AddClaimMarker and AddDropToClaimLink, dropVertices is appended without taking
                 // m_MarkersLock.
-                if (config.strategy == 0)
+                if (drop.strategy == 0)
                 {
                     // A zero _Exporter picks the first color and the smaller size, and any other
                     // value picks the second. Each kind's second size is about 0.003 larger.
-                    if (config._Exporter == 0L)
+                    if (drop._Exporter == 0L)
                     {
-                        num5 = PredicateCandidate.importerCandidate.DropColor_Ore1.ToArgb();
+                        colour = PredicateCandidate.importerCandidate.DropColor_Ore1.ToArgb();
                         size = 0.011f;
                     }
                     else
                     {
-                        num5 = PredicateCandidate.importerCandidate.DropColor_Ore2.ToArgb();
+                        colour = PredicateCandidate.importerCandidate.DropColor_Ore2.ToArgb();
                         size = 0.014f;
                     }
                     // Six vertices, meaning two triangles, each with a texture coordinate pair in
                     // the last two arguments. The corners sit at ±step around the centre.
-                    this.dropVertices.Add(new ContextHelper(x_Pos - step, y_Pos - step, size, num5, 0f, 1f));
-                    this.dropVertices.Add(new ContextHelper(x_Pos - step, y_Pos + step, size, num5, 0f, 0f));
-                    this.dropVertices.Add(new ContextHelper(x_Pos + step, y_Pos - step, size, num5, 1f, 1f));
-                    this.dropVertices.Add(new ContextHelper(x_Pos - step, y_Pos + step, size, num5, 0f, 0f));
-                    this.dropVertices.Add(new ContextHelper(x_Pos + step, y_Pos + step, size, num5, 1f, 0f));
-                    this.dropVertices.Add(new ContextHelper(x_Pos + step, y_Pos - step, size, num5, 1f, 1f));
+                    this.dropVertices.Add(new ContextHelper(x - step, y - step, size, colour, 0f, 1f));
+                    this.dropVertices.Add(new ContextHelper(x - step, y + step, size, colour, 0f, 0f));
+                    this.dropVertices.Add(new ContextHelper(x + step, y - step, size, colour, 1f, 1f));
+                    this.dropVertices.Add(new ContextHelper(x - step, y + step, size, colour, 0f, 0f));
+                    this.dropVertices.Add(new ContextHelper(x + step, y + step, size, colour, 1f, 0f));
+                    this.dropVertices.Add(new ContextHelper(x + step, y - step, size, colour, 1f, 1f));
                 }
-                else if (config.strategy == 1)
+                else if (drop.strategy == 1)
                 {
-                    if (config._Exporter == 0L)
+                    if (drop._Exporter == 0L)
                     {
-                        num5 = PredicateCandidate.importerCandidate.DropColor_Enm1.ToArgb();
+                        colour = PredicateCandidate.importerCandidate.DropColor_Enm1.ToArgb();
                         size = 0.012f;
                     }
                     else
                     {
-                        num5 = PredicateCandidate.importerCandidate.DropColor_Enm2.ToArgb();
+                        colour = PredicateCandidate.importerCandidate.DropColor_Enm2.ToArgb();
                         size = 0.015f;
                     }
                     // For enemy drops the corners lie on the axes instead of the diagonals.
                     // Multiplying by √2 keeps their distance from the centre equal to a diagonal
                     // corner of the square: step 2 gives about 2.83.
                     float factor = (float)Math.Sqrt(2.0);
-                    this.dropVertices.Add(new ContextHelper(x_Pos - (factor * step), y_Pos, size, num5, 0f, 1f));
-                    this.dropVertices.Add(new ContextHelper(x_Pos, y_Pos + (factor * step), size, num5, 0f, 0f));
-                    this.dropVertices.Add(new ContextHelper(x_Pos, y_Pos - (factor * step), size, num5, 1f, 1f));
-                    this.dropVertices.Add(new ContextHelper(x_Pos, y_Pos + (factor * step), size, num5, 0f, 0f));
-                    this.dropVertices.Add(new ContextHelper(x_Pos + (factor * step), y_Pos, size, num5, 1f, 0f));
-                    this.dropVertices.Add(new ContextHelper(x_Pos, y_Pos - (factor * step), size, num5, 1f, 1f));
+                    this.dropVertices.Add(new ContextHelper(x - (factor * step), y, size, colour, 0f, 1f));
+                    this.dropVertices.Add(new ContextHelper(x, y + (factor * step), size, colour, 0f, 0f));
+                    this.dropVertices.Add(new ContextHelper(x, y - (factor * step), size, colour, 1f, 1f));
+                    this.dropVertices.Add(new ContextHelper(x, y + (factor * step), size, colour, 0f, 0f));
+                    this.dropVertices.Add(new ContextHelper(x + (factor * step), y, size, colour, 1f, 0f));
+                    this.dropVertices.Add(new ContextHelper(x, y - (factor * step), size, colour, 1f, 1f));
                 }
                 else
                 {
-                    if (config._Exporter == 0L)
+                    if (drop._Exporter == 0L)
                     {
-                        num5 = PredicateCandidate.importerCandidate.DropColor_Tre1.ToArgb();
+                        colour = PredicateCandidate.importerCandidate.DropColor_Tre1.ToArgb();
                         size = 0.013f;
                     }
                     else
                     {
-                        num5 = PredicateCandidate.importerCandidate.DropColor_Tre2.ToArgb();
+                        colour = PredicateCandidate.importerCandidate.DropColor_Tre2.ToArgb();
                         size = 0.016f;
                     }
                     // Treasure uses the same axis-aligned √2 layout as enemy drops and differs
                     // only in color and size. Any strategy value other than 0 or 1 lands here.
-                    float num4 = (float)Math.Sqrt(2.0);
-                    this.dropVertices.Add(new ContextHelper(x_Pos - (num4 * step), y_Pos, size, num5, 0f, 1f));
-                    this.dropVertices.Add(new ContextHelper(x_Pos, y_Pos + (num4 * step), size, num5, 0f, 0f));
-                    this.dropVertices.Add(new ContextHelper(x_Pos, y_Pos - (num4 * step), size, num5, 1f, 1f));
-                    this.dropVertices.Add(new ContextHelper(x_Pos, y_Pos + (num4 * step), size, num5, 0f, 0f));
-                    this.dropVertices.Add(new ContextHelper(x_Pos + (num4 * step), y_Pos, size, num5, 1f, 0f));
-                    this.dropVertices.Add(new ContextHelper(x_Pos, y_Pos - (num4 * step), size, num5, 1f, 1f));
+                    float factor = (float)Math.Sqrt(2.0);
+                    this.dropVertices.Add(new ContextHelper(x - (factor * step), y, size, colour, 0f, 1f));
+                    this.dropVertices.Add(new ContextHelper(x, y + (factor * step), size, colour, 0f, 0f));
+                    this.dropVertices.Add(new ContextHelper(x, y - (factor * step), size, colour, 1f, 1f));
+                    this.dropVertices.Add(new ContextHelper(x, y + (factor * step), size, colour, 0f, 0f));
+                    this.dropVertices.Add(new ContextHelper(x + (factor * step), y, size, colour, 1f, 0f));
+                    this.dropVertices.Add(new ContextHelper(x, y - (factor * step), size, colour, 1f, 1f));
                 }
             }
             catch (Exception exception)
@@ -760,19 +760,19 @@ namespace @void
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void AddDropToClaimLink(int referenceend, int num_token, int field_offset, int length_config2)
+        internal void AddDropToClaimLink(int dropX, int dropY, int claimX, int claimY)
         {
             try
             {
                 // Both ends of a claim link are converted with ToMapPoint, so they follow the
                 // current region offset. Two markers are added, one for each end, in two different
                 // colors.
-                Vector2 vector = this.ToMapPoint(referenceend, num_token);
-                Vector2 vector2 = this.ToMapPoint(field_offset, length_config2);
-                ObjectHelper helper = new ObjectHelper(vector.X, vector.Y, 0.25f, PredicateCandidate.importerCandidate.MapColor_DropToClaim1.ToArgb());
-                this.linkMarkers.Add(helper);
-                helper = new ObjectHelper(vector2.X, vector2.Y, 0.25f, PredicateCandidate.importerCandidate.MapColor_DropToClaim2.ToArgb());
-                this.linkMarkers.Add(helper);
+                Vector2 dropPoint = this.ToMapPoint(dropX, dropY);
+                Vector2 claimPoint = this.ToMapPoint(claimX, claimY);
+                ObjectHelper marker = new ObjectHelper(dropPoint.X, dropPoint.Y, 0.25f, PredicateCandidate.importerCandidate.MapColor_DropToClaim1.ToArgb());
+                this.linkMarkers.Add(marker);
+                marker = new ObjectHelper(claimPoint.X, claimPoint.Y, 0.25f, PredicateCandidate.importerCandidate.MapColor_DropToClaim2.ToArgb());
+                this.linkMarkers.Add(marker);
             }
             catch (Exception exception)
             {
@@ -781,14 +781,14 @@ namespace @void
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal Vector2 ToMapPoint(int setup_Y, int no__pol)
+        internal Vector2 ToMapPoint(int x, int y)
         {
             // Maps a world position to map-local coordinates, centred on the current region. The
             // region span (regionSpanX, regionSpanY) is halved and subtracted, and the offset from
             // the region origin is divided by 16. Example: regionSpanX 2048, regionOriginX 1000 and
-            // setup_Y 2600 give -1024 + 1600/16 = -924. AddClaimMarker and AddDropMarker repeat this formula
+            // x 2600 give -1024 + 1600/16 = -924. AddClaimMarker and AddDropMarker repeat this formula
             // inline, so a change here has to be made in all three places.
-            return new Vector2(-((float)this.regionSpanX) / 2f + (((float)setup_Y - this.regionOriginX) / 16f), -((float)this.regionSpanY) / 2f + (((float)no__pol - this.regionOriginY) / 16f));
+            return new Vector2(-((float)this.regionSpanX) / 2f + (((float)x - this.regionOriginX) / 16f), -((float)this.regionSpanY) / 2f + (((float)y - this.regionOriginY) / 16f));
         }
     }
 }
