@@ -235,7 +235,7 @@ namespace @void
             // is removed by another thread in between, the call can see null.
             if (this.regionChanged != null)
             {
-                this.regionChanged((object) this, e);
+                this.regionChanged(this, e);
             }
         }
 
@@ -244,7 +244,7 @@ namespace @void
         {
             if (this.viewChanged != null)
             {
-                this.viewChanged((object) this, e);
+                this.viewChanged(this, e);
             }
         }
 
@@ -253,7 +253,7 @@ namespace @void
         {
             if (this.claimsReloaded != null)
             {
-                this.claimsReloaded((object) this, e);
+                this.claimsReloaded(this, e);
             }
         }
 
@@ -262,7 +262,7 @@ namespace @void
         {
             if (this.dropsReloaded != null)
             {
-                this.dropsReloaded((object) this, e);
+                this.dropsReloaded(this, e);
             }
         }
 
@@ -271,7 +271,7 @@ namespace @void
         {
             if (this.claimTimersReloaded != null)
             {
-                this.claimTimersReloaded((object) this, e);
+                this.claimTimersReloaded(this, e);
             }
         }
 
@@ -280,8 +280,7 @@ namespace @void
         {
             // The lock only covers the read of the reference. The returned list is shared, and
             // later changes to it are not covered by m_SettingsLock.
-            object m_SettingsLock = this.m_SettingsLock;
-            lock (m_SettingsLock)
+            lock (this.m_SettingsLock)
             {
                 return this.m_Region;
             }
@@ -290,8 +289,7 @@ namespace @void
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetRegion(int region)
         {
-            object m_SettingsLock = this.m_SettingsLock;
-            lock (m_SettingsLock)
+            lock (this.m_SettingsLock)
             {
                 this.m_Region = region;
             }
@@ -300,8 +298,7 @@ namespace @void
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal float PrintPage()
         {
-            object m_SettingsLock = this.m_SettingsLock;
-            lock (m_SettingsLock)
+            lock (this.m_SettingsLock)
             {
                 return this.valPage;
             }
@@ -310,8 +307,7 @@ namespace @void
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal float SelectRecord()
         {
-            object m_SettingsLock = this.m_SettingsLock;
-            lock (m_SettingsLock)
+            lock (this.m_SettingsLock)
             {
                 return this._StatePage;
             }
@@ -320,8 +316,7 @@ namespace @void
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal float GetPlayerZoom()
         {
-            object m_SettingsLock = this.m_SettingsLock;
-            lock (m_SettingsLock)
+            lock (this.m_SettingsLock)
             {
                 return this.m_PlayerZoom;
             }
@@ -330,8 +325,7 @@ namespace @void
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetPlayerZoom(float zoom)
         {
-            object m_SettingsLock = this.m_SettingsLock;
-            lock (m_SettingsLock)
+            lock (this.m_SettingsLock)
             {
                 this.m_PlayerZoom = zoom;
             }
@@ -340,8 +334,7 @@ namespace @void
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal bool GetFollowGame()
         {
-            object m_SettingsLock = this.m_SettingsLock;
-            lock (m_SettingsLock)
+            lock (this.m_SettingsLock)
             {
                 return this.m_FollowGame;
             }
@@ -350,8 +343,7 @@ namespace @void
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetFollowGame(bool follow)
         {
-            object m_SettingsLock = this.m_SettingsLock;
-            lock (m_SettingsLock)
+            lock (this.m_SettingsLock)
             {
                 this.m_FollowGame = follow;
             }
@@ -360,8 +352,7 @@ namespace @void
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal List<CreatorHelper> GetClaimTimers()
         {
-            object m_SettingsLock = this.m_SettingsLock;
-            lock (m_SettingsLock)
+            lock (this.m_SettingsLock)
             {
                 // Returns the live list rather than a copy, so callers that change it do so
                 // outside this lock.
@@ -372,8 +363,7 @@ namespace @void
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void SetClaimTimers(List<CreatorHelper> value)
         {
-            object m_SettingsLock = this.m_SettingsLock;
-            lock (m_SettingsLock)
+            lock (this.m_SettingsLock)
             {
                 // Replaces the list reference under the lock. Callers that already hold the old
                 // list keep reading it.
@@ -384,8 +374,7 @@ namespace @void
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal int PrepareRecord()
         {
-            object m_SettingsLock = this.m_SettingsLock;
-            lock (m_SettingsLock)
+            lock (this.m_SettingsLock)
             {
                 return this.m_DefinitionPage;
             }
@@ -394,8 +383,7 @@ namespace @void
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void InitRecord(int item)
         {
-            object m_SettingsLock = this.m_SettingsLock;
-            lock (m_SettingsLock)
+            lock (this.m_SettingsLock)
             {
                 this.m_DefinitionPage = item;
             }
@@ -404,8 +392,7 @@ namespace @void
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal List<int> PushRecord()
         {
-            object m_SettingsLock = this.m_SettingsLock;
-            lock (m_SettingsLock)
+            lock (this.m_SettingsLock)
             {
                 return this._ExporterPage;
             }
@@ -414,8 +401,7 @@ namespace @void
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void OrderRecord(List<int> res)
         {
-            object m_SettingsLock = this.m_SettingsLock;
-            lock (m_SettingsLock)
+            lock (this.m_SettingsLock)
             {
                 this._ExporterPage = res;
             }
