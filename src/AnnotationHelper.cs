@@ -24,7 +24,7 @@ namespace @void
 
             InitializeComponent();
 
-            PredicateCandidate._ObserverCandidate.CalcReg(OnDataChanged);
+            PredicateCandidate._ObserverCandidate.AddDatabaseOpenedHandler(OnDataChanged);
             PredicateCandidate.bridgeCandidate.SubRangeChanged += OnSourceChanged;
 
             // m_Loaded is always false here on first construction, so the icons load at once when

@@ -19,11 +19,11 @@ namespace @void
     object stub;
     internal object m_Creator;
 
-    EventHandler ViewCallback;
-    EventHandler FilterCallback;
-    EventHandler ModeCallback;
-    EventHandler ReadCallback_;
-    EventHandler PageCallback;
+    EventHandler databaseOpened;
+    EventHandler claimsChanged;
+    EventHandler dropsChanged;
+    EventHandler runsChanged;
+    EventHandler claimTimesChanged;
     
     sealed class PrinterAttribute
     {
@@ -79,160 +79,160 @@ namespace @void
 
 
 
-    public void CalcReg(EventHandler add_)
+    public void AddDatabaseOpenedHandler(EventHandler handler)
     {
         EventHandler previous;
         EventHandler result;
 
         do {
-            previous = ViewCallback;
-            result = (EventHandler) Delegate.Combine(previous, add_);
-        } while (System.Threading.Interlocked.CompareExchange(ref ViewCallback, result, previous) != previous);
+            previous = databaseOpened;
+            result = (EventHandler) Delegate.Combine(previous, handler);
+        } while (System.Threading.Interlocked.CompareExchange(ref databaseOpened, result, previous) != previous);
     }
 
 
 
-    public void RestartReg(EventHandler featureCallback)
+    public void RemoveDatabaseOpenedHandler(EventHandler handler)
     {
         EventHandler previous;
         EventHandler result;
 
         do {
-            previous = ViewCallback;
-            result = (EventHandler) Delegate.Remove(previous, featureCallback);
-        } while (System.Threading.Interlocked.CompareExchange(ref ViewCallback, result, previous) != previous);
+            previous = databaseOpened;
+            result = (EventHandler) Delegate.Remove(previous, handler);
+        } while (System.Threading.Interlocked.CompareExchange(ref databaseOpened, result, previous) != previous);
     }
 
-    public void ViewReg(EventHandler q)
+    public void AddClaimsChangedHandler(EventHandler handler)
     {
         EventHandler previous;
         EventHandler result;
 
         do {
-            previous = FilterCallback;
-            result = (EventHandler)Delegate.Combine(previous, q);
-        } while (System.Threading.Interlocked.CompareExchange(ref FilterCallback, result, previous) != previous);
+            previous = claimsChanged;
+            result = (EventHandler)Delegate.Combine(previous, handler);
+        } while (System.Threading.Interlocked.CompareExchange(ref claimsChanged, result, previous) != previous);
     }
 
-    public void FindReg(EventHandler handlerMode)
+    public void RemoveClaimsChangedHandler(EventHandler handler)
     {
         EventHandler previous;
         EventHandler result;
 
         do
         {
-            previous = FilterCallback;
-            result = (EventHandler)Delegate.Remove(previous, handlerMode);
-        } while (System.Threading.Interlocked.CompareExchange(ref FilterCallback, result, previous) != previous);
+            previous = claimsChanged;
+            result = (EventHandler)Delegate.Remove(previous, handler);
+        } while (System.Threading.Interlocked.CompareExchange(ref claimsChanged, result, previous) != previous);
     }
 
-    public void PatchReg(EventHandler featureCallback)
+    public void AddDropsChangedHandler(EventHandler handler)
     {
         EventHandler previous;
         EventHandler result;
 
         do {
-            previous = ModeCallback;
-            result = (EventHandler) Delegate.Combine(previous, featureCallback);
-        } while (System.Threading.Interlocked.CompareExchange(ref ModeCallback, result, previous) != previous);
+            previous = dropsChanged;
+            result = (EventHandler) Delegate.Combine(previous, handler);
+        } while (System.Threading.Interlocked.CompareExchange(ref dropsChanged, result, previous) != previous);
     }
     
 
-    public void ManageReg(EventHandler jobCallback)
+    public void RemoveDropsChangedHandler(EventHandler handler)
     {
         EventHandler previous;
         EventHandler result;
 
         do {
-            previous = ModeCallback;
-            result = (EventHandler) Delegate.Remove(previous, jobCallback);
-        } while (System.Threading.Interlocked.CompareExchange(ref ModeCallback, result, previous) != previous);
+            previous = dropsChanged;
+            result = (EventHandler) Delegate.Remove(previous, handler);
+        } while (System.Threading.Interlocked.CompareExchange(ref dropsChanged, result, previous) != previous);
     }
 
-    public void ReadReg(EventHandler runCallback)
+    public void AddRunsChangedHandler(EventHandler handler)
     {
         EventHandler previous;
         EventHandler result;
 
         do {
-            previous = ReadCallback_;
-            result = (EventHandler) Delegate.Combine(previous, runCallback);
-        } while (System.Threading.Interlocked.CompareExchange(ref ReadCallback_, result, previous) != previous);
+            previous = runsChanged;
+            result = (EventHandler) Delegate.Combine(previous, handler);
+        } while (System.Threading.Interlocked.CompareExchange(ref runsChanged, result, previous) != previous);
     }
-    public void PrintReg(EventHandler workCallback)
+    public void RemoveRunsChangedHandler(EventHandler handler)
     {
         EventHandler previous;
         EventHandler result;
 
         do {
-            previous = ReadCallback_;
-            result = (EventHandler) Delegate.Remove(previous, workCallback);
-        } while (System.Threading.Interlocked.CompareExchange(ref ReadCallback_, result, previous) != previous);
+            previous = runsChanged;
+            result = (EventHandler) Delegate.Remove(previous, handler);
+        } while (System.Threading.Interlocked.CompareExchange(ref runsChanged, result, previous) != previous);
     }
 
-    public void SelectPage(EventHandler taskCallback)
+    public void AddClaimTimesChangedHandler(EventHandler handler)
     {
         EventHandler previous;
         EventHandler result;
 
         do {
-            previous = PageCallback;
-            result = (EventHandler) Delegate.Combine(previous, taskCallback);
-        } while (System.Threading.Interlocked.CompareExchange(ref PageCallback, result, previous) != previous);
+            previous = claimTimesChanged;
+            result = (EventHandler) Delegate.Combine(previous, handler);
+        } while (System.Threading.Interlocked.CompareExchange(ref claimTimesChanged, result, previous) != previous);
     }
     
-    public void ResolvePage(EventHandler setCallback)
+    public void RemoveClaimTimesChangedHandler(EventHandler handler)
     {
         EventHandler previous;
         EventHandler result;
 
         do {
-            previous = PageCallback;
-            result = (EventHandler) Delegate.Remove(previous, setCallback);
-        } while (System.Threading.Interlocked.CompareExchange(ref PageCallback, result, previous) != previous);
+            previous = claimTimesChanged;
+            result = (EventHandler) Delegate.Remove(previous, handler);
+        } while (System.Threading.Interlocked.CompareExchange(ref claimTimesChanged, result, previous) != previous);
     }
 
 
 
-    protected virtual void CloneFacade(EventArgs e)
+    protected virtual void OnDatabaseOpened(EventArgs e)
     {
-        EventHandler handler = ViewCallback;
+        EventHandler handler = databaseOpened;
         if (handler != null)
         {
             handler(this, e);
         }
     }
 
-    protected virtual void FlushFacade(EventArgs e)
+    protected virtual void OnClaimsChanged(EventArgs e)
     {
-        EventHandler handler = FilterCallback;
+        EventHandler handler = claimsChanged;
         if (handler != null)
         {
             handler(this, e);
         }
     }
 
-    protected virtual void PostFacade(EventArgs e)
+    protected virtual void OnDropsChanged(EventArgs e)
     {
-        EventHandler handler = ModeCallback;
+        EventHandler handler = dropsChanged;
         if (handler != null)
         {
             handler(this, e);
         }
     }
 
-    protected virtual void SortFacade(EventArgs e)
+    protected virtual void OnRunsChanged(EventArgs e)
     {
-        EventHandler handler = ReadCallback_;
+        EventHandler handler = runsChanged;
         if (handler != null)
         {
             handler(this, e);
         }
     }
     
-    protected virtual void ValidateFacade(EventArgs e)
+    protected virtual void OnClaimTimesChanged(EventArgs e)
     {
-        EventHandler handler = PageCallback;
+        EventHandler handler = claimTimesChanged;
         if (handler != null)
         {
             handler(this, e);
@@ -264,7 +264,7 @@ namespace @void
         ReflectReg();
         AddReg();
         m_Process = true;
-        CloneFacade(new EventArgs());
+        OnDatabaseOpened(new EventArgs());
     }
 
     internal void WriteReg()
@@ -658,7 +658,7 @@ namespace @void
                                 counter = 0;
                             }
 
-                            FlushFacade(new EventArgs()); 
+                            OnClaimsChanged(new EventArgs()); 
                         }
                     } while (counter != 0);
 
@@ -806,7 +806,7 @@ namespace @void
                         }
                     }
 
-                    FlushFacade(new EventArgs());
+                    OnClaimsChanged(new EventArgs());
                 }
             }
             #endregion
@@ -871,7 +871,7 @@ namespace @void
                                     {
                                         vers.Add((long)existing);
                                         createdId = (long)existing;
-                                        FlushFacade(new EventArgs());
+                                        OnClaimsChanged(new EventArgs());
                                     }
                                 }
                                 else
@@ -886,13 +886,13 @@ namespace @void
                                     cmd.CommandText = ReponseQueue.StartFilter(15944) + id.ToString() + ReponseQueue.StartFilter(16392) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(16392) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Candidate.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(16398) + dateAdded.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(16406);
                                     cmd.ExecuteNonQuery();
 
-                                    FlushFacade(new EventArgs());
+                                    OnClaimsChanged(new EventArgs());
 
                                     createdId = id;
 
                                     cmd.CommandText = ReponseQueue.StartFilter(16416) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(16638) + id.ToString() + ReponseQueue.StartFilter(16398) + claimDeed._Invocation.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(16406);
                                     cmd.ExecuteNonQuery();
-                                    ValidateFacade(new EventArgs());
+                                    OnClaimTimesChanged(new EventArgs());
 
                                     // get closest
                                     Template thisrule, closestInTimer = null, closestOutsideTimer = null;
@@ -950,7 +950,7 @@ namespace @void
 
                                         cmd.ExecuteNonQuery();
 
-                                        PostFacade(new EventArgs());
+                                        OnDropsChanged(new EventArgs());
 
                                         claimDeed.m_Request = thisrule;
                                     }
@@ -982,7 +982,7 @@ namespace @void
                             cmd.CommandText = ReponseQueue.StartFilter(15788) + rulemax.ToString() + ReponseQueue.StartFilter(15858) + min_rule.ToString() + ReponseQueue.StartFilter(17810) + idMin.ToString() + ReponseQueue.StartFilter(8840);
                             cmd.ExecuteNonQuery();
 
-                            FlushFacade(new EventArgs());
+                            OnClaimsChanged(new EventArgs());
 
                             // update
                             vers.Add(idMin);
@@ -1087,7 +1087,7 @@ namespace @void
                     {
                         cmd.CommandText = ReponseQueue.StartFilter(19168) + rul.strategy.ToString() + ReponseQueue.StartFilter(16392) + rul.m_System.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16392) + rul.m_Utils.ToString() + ReponseQueue.StartFilter(16392) + rul.definition.X.ToString() + ReponseQueue.StartFilter(16392) + rul.definition.Y.ToString() + ReponseQueue.StartFilter(19684) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(19696) + rul._Descriptor.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16398) + rul._Info.ToString() + ReponseQueue.StartFilter(16406);
                         cmd.ExecuteNonQuery();
-                        PostFacade(new EventArgs());
+                        OnDropsChanged(new EventArgs());
                     }
                     c_.Close();
                 }
@@ -1111,7 +1111,7 @@ namespace @void
                         cmd.CommandText = ReponseQueue.StartFilter(19748) + idCntr.ToString() + ReponseQueue.StartFilter(19938);
                         cmd.ExecuteNonQuery();
 
-                        PostFacade(new EventArgs());
+                        OnDropsChanged(new EventArgs());
                     }
                     c_.Close();
                 }
@@ -1133,7 +1133,7 @@ namespace @void
                     {
                         cmd.CommandText = ReponseQueue.StartFilter(19966) + param.predicate.ToString() + ReponseQueue.StartFilter(16392) + param.m_Bridge.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16392) + param.reader.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16398) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(19696) + param.mapper.ToString() + ReponseQueue.StartFilter(16392) + param.m_Importer.ToString() + ReponseQueue.StartFilter(16406);
                         cmd.ExecuteNonQuery();
-                        PostFacade(new EventArgs());
+                        OnDropsChanged(new EventArgs());
                     }
                     c_.Close();
                 }
@@ -1155,7 +1155,7 @@ namespace @void
                     {
                         cmd.CommandText = ReponseQueue.StartFilter(20490) + message.list.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(20818) + message.list.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(20818) + (message.m_Indexer ?? "").Replace("'", "''") + ReponseQueue.StartFilter(19696) + 0.ToString() + ReponseQueue.StartFilter(20828);
                         cmd.ExecuteNonQuery();
-                        SortFacade(new EventArgs());
+                        OnRunsChanged(new EventArgs());
                     }
                     c_.Close();
                 }
@@ -1288,7 +1288,7 @@ namespace @void
                         // update time
                         cmd.CommandText = ReponseQueue.StartFilter(36388) + (nn.m_Indexer ?? "").Replace("'", "''") + ReponseQueue.StartFilter(36546) + nn._Getter.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(36576) + nn.m_Producer.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(17750) + nn.reponse.ToString();
                         cmd.ExecuteNonQuery();
-                        SortFacade(new EventArgs());
+                        OnRunsChanged(new EventArgs());
                     }
                     c_.Close();
                 }
@@ -1310,11 +1310,11 @@ namespace @void
                     {
                         cmd.CommandText = ReponseQueue.StartFilter(36634) + item.reponse.ToString();
                         cmd.ExecuteNonQuery();
-                        PostFacade(new EventArgs());
+                        OnDropsChanged(new EventArgs());
 
                         cmd.CommandText = ReponseQueue.StartFilter(36712) + item.reponse.ToString();
                         cmd.ExecuteNonQuery();
-                        SortFacade(new EventArgs());
+                        OnRunsChanged(new EventArgs());
                     }
                     c_.Close();
                 }
@@ -1403,7 +1403,7 @@ namespace @void
                     }
                     c_.Close();
 
-                    ValidateFacade(new EventArgs());
+                    OnClaimTimesChanged(new EventArgs());
                 }
             }
         }
@@ -1763,7 +1763,7 @@ namespace @void
                                         + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(20828);
                                     cmd.ExecuteNonQuery();
                                         
-                                    FlushFacade(new EventArgs());
+                                    OnClaimsChanged(new EventArgs());
                                 }
                                 c_.Close();
                             }
@@ -1794,8 +1794,8 @@ namespace @void
                     {
                         cmd.CommandText = insQuery;
                         cmd.ExecuteNonQuery();
-                        SortFacade(new EventArgs());
-                        PostFacade(new EventArgs());
+                        OnRunsChanged(new EventArgs());
+                        OnDropsChanged(new EventArgs());
                     }
                     c_.Close();
                 }
@@ -1818,7 +1818,7 @@ namespace @void
                     {
                         cmd.CommandText = ReponseQueue.StartFilter(42174);
                         cmd.ExecuteNonQuery();
-                        FlushFacade(new EventArgs());
+                        OnClaimsChanged(new EventArgs());
                     }
                     c_.Close();
                 }

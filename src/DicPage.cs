@@ -489,9 +489,9 @@ namespace @void
             this.worldPerMapUnit = 0x10;
             // Subscribes to both candidates inside the constructor, so every DicPage instance
             // stays reachable from those static publishers. No unsubscribe appears in this class.
-            PredicateCandidate._ObserverCandidate.ViewReg(new EventHandler(this.ReloadOnClaimsStored));
-            PredicateCandidate._ObserverCandidate.PatchReg(new EventHandler(this.ReloadOnDropsStored));
-            PredicateCandidate._ObserverCandidate.SelectPage(new EventHandler(this.ReloadOnClaimTimesStored));
+            PredicateCandidate._ObserverCandidate.AddClaimsChangedHandler(new EventHandler(this.ReloadOnClaimsStored));
+            PredicateCandidate._ObserverCandidate.AddDropsChangedHandler(new EventHandler(this.ReloadOnDropsStored));
+            PredicateCandidate._ObserverCandidate.AddClaimTimesChangedHandler(new EventHandler(this.ReloadOnClaimTimesStored));
             PredicateCandidate.importerCandidate.SelectParser += new EventHandler(this.ReloadOnClaimFilter);
             PredicateCandidate.importerCandidate.ChangeParser += new EventHandler(this.ReloadOnDropFilter);
             PredicateCandidate.importerCandidate.AwakeParser += new EventHandler(this.ReloadOnDropColour);

@@ -25,7 +25,7 @@ namespace @void
             ConfigurationQueue.VerifyAdvisor();
             AwakeIdentifier();
             PredicateCandidate.schemaCandidate.SearchReg(new EventHandler(SelectIdentifier));
-            PredicateCandidate._ObserverCandidate.ReadReg(new EventHandler(ResolveIdentifier));
+            PredicateCandidate._ObserverCandidate.AddRunsChangedHandler(new EventHandler(ResolveIdentifier));
             try
             {
                 // Any failure in the first fill is reported through CollectIterator instead of

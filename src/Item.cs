@@ -74,7 +74,7 @@ public Item()
 ConfigurationQueue.VerifyAdvisor();
 this.m_Setter = new object();
 // Reloads the current session whenever _ObserverCandidate raises its change event.
-PredicateCandidate._ObserverCandidate.PatchReg(new EventHandler(this.InitReg));
+PredicateCandidate._ObserverCandidate.AddDropsChangedHandler(new EventHandler(this.InitReg));
 }
          [MethodImpl(MethodImplOptions.NoInlining)]
          public void PrepareReg()

@@ -90,7 +90,7 @@ namespace @void
             ConfigurationQueue.VerifyAdvisor();
             this.InitializeComponent();
             PredicateCandidate.refCandidate.AddRegionChangedHandler(new EventHandler(this.OnMapChanged));
-            PredicateCandidate._ObserverCandidate.ReadReg(new EventHandler(this.OnSessionsChanged));
+            PredicateCandidate._ObserverCandidate.AddRunsChangedHandler(new EventHandler(this.OnSessionsChanged));
             PredicateCandidate.m_AlgoCandidate.ComputeReg(new EventHandler(this.OnAddonStateChanged));
             try
             {
