@@ -74,7 +74,7 @@ namespace @void
         {
             // Icons are built only once the observer has data. Otherwise m_Loaded stays false, so
             // the next data change retries.
-            if (PredicateCandidate._ObserverCandidate.m_Process)
+            if (PredicateCandidate._ObserverCandidate.m_DatabaseReady)
             {
                 m_SortedItems = new List<Publisher>(PredicateCandidate._ObserverCandidate.tag);
                 m_SortedItems.Sort(delegate (Publisher first, Publisher second)

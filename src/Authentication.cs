@@ -16,8 +16,8 @@ namespace @void
  internal class Authentication
  {
     #region Variables
-    object stub;
-    internal object m_Creator;
+    object m_IdPoolLock;
+    internal object m_WriteLock;
 
     EventHandler databaseOpened;
     EventHandler claimsChanged;
@@ -27,29 +27,29 @@ namespace @void
     
     sealed class PrinterAttribute
     {
-        public long serialQuery;
+        public long localId;
 
         public PrinterAttribute()
         {
             ConfigurationQueue.VerifyAdvisor();
         }
         
-        internal bool AddFilter(ClientHelper clientHelper)
+        internal bool HasLocalId(ClientHelper clientHelper)
         {
-            return clientHelper.printerHelper == serialQuery;
+            return clientHelper.printerHelper == localId;
         }
     }
 
-    public bool m_Process;
+    public bool m_DatabaseReady;
 
-    List<long> listInles;
-    long lastEnd;
-    string m_Context;
-    string hash;
+    List<long> m_FreeIds;
+    long m_CurrentId;
+    string m_DbPassword;
+    string m_DbFile;
 
-    List<Observer> proxies;
+    List<Observer> m_Observers;
     
-    List<long> vers;
+    List<long> m_ChangedIds;
 
     internal Rectangle[] m_Class;
     internal int[] comparator;
@@ -244,16 +244,16 @@ namespace @void
 
     internal long LogoutReg()
     {
-        lock (stub)
+        lock (m_IdPoolLock)
         {
-            return lastEnd;
+            return m_CurrentId;
         }
     }
     internal void CheckReg(long j)
     {
-        lock (stub)
+        lock (m_IdPoolLock)
         {
-            lastEnd = j;
+            m_CurrentId = j;
         }
     }
     
@@ -263,7 +263,7 @@ namespace @void
         CreateReg();
         ReflectReg();
         AddReg();
-        m_Process = true;
+        m_DatabaseReady = true;
         OnDatabaseOpened(new EventArgs());
     }
 
@@ -275,16 +275,16 @@ namespace @void
             System.Security.Cryptography.MD5 csp = System.Security.Cryptography.MD5.Create();
             byte[] checksumBytes = System.Text.Encoding.ASCII.GetBytes(ReponseQueue.StartFilter(62) + whether.ToString());
             byte[] hashBytes = csp.ComputeHash(checksumBytes);
-            m_Context = Convert.ToBase64String(hashBytes);
+            m_DbPassword = Convert.ToBase64String(hashBytes);
 
             // token
             checksumBytes = System.Text.Encoding.ASCII.GetBytes(ReponseQueue.StartFilter(110) + whether.ToString());
             hashBytes = csp.ComputeHash(checksumBytes);
-            hash = ReponseQueue.StartFilter(128) + Convert.ToBase64String(hashBytes).Replace(ReponseQueue.StartFilter(140), ReponseQueue.StartFilter(146)).Replace(ReponseQueue.StartFilter(152), ReponseQueue.StartFilter(158)).Replace(ReponseQueue.StartFilter(164), ReponseQueue.StartFilter(170)) + ReponseQueue.StartFilter(176);
+            m_DbFile = ReponseQueue.StartFilter(128) + Convert.ToBase64String(hashBytes).Replace(ReponseQueue.StartFilter(140), ReponseQueue.StartFilter(146)).Replace(ReponseQueue.StartFilter(152), ReponseQueue.StartFilter(158)).Replace(ReponseQueue.StartFilter(164), ReponseQueue.StartFilter(170)) + ReponseQueue.StartFilter(176);
 
             int isFilter = VisitReg();
             // open connection and execute queries
-            using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context)) 
+            using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword)) 
             {
                 c_.Open();
                 using (SQLiteCommand cmd = new SQLiteCommand(c_))
@@ -328,9 +328,9 @@ namespace @void
     {
         // get status for client. if there is no entry, returns 0, not found
         string status = ReponseQueue.StartFilter(0);
-        if (m_Process)
+        if (m_DatabaseReady)
         {
-            using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+            using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
             {
                 c_.Open();
                 using (SQLiteCommand cmd = new SQLiteCommand(c_))
@@ -548,9 +548,9 @@ namespace @void
             int areaId = 0;
 
             #region update testfields, add if new
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context)) 
+                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword)) 
                 {
                     c_.Open();
 
@@ -674,7 +674,7 @@ namespace @void
     internal void InstantiateReg()
     {
         // check which ids are new, check which ids are the same, delete other
-        vers.Clear();
+        m_ChangedIds.Clear();
         try
         {
             string cl = ReponseQueue.StartFilter(0);
@@ -682,10 +682,10 @@ namespace @void
 
             #region generate idlist
             // generate idlist
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
                 int i = 0;
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context)) 
+                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword)) 
                 {
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
@@ -739,11 +739,11 @@ namespace @void
             if ((cl != ReponseQueue.StartFilter(0)) && !PrototypeAttribute.configAttribute)
             {
                 Template = QueueHelper.SetupAttribute(cl);
-                if (m_Process && Template != ReponseQueue.StartFilter(0))
+                if (m_DatabaseReady && Template != ReponseQueue.StartFilter(0))
                 {
-                    using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                    using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                     {
-                        lock (m_Creator)
+                        lock (m_WriteLock)
                         {
                         c_.Open();
                         using (SQLiteCommand cmd = new SQLiteCommand(c_))
@@ -753,40 +753,40 @@ namespace @void
                                 string[] contents = item.Split(new char[]{ '|' });
                                 if (contents.Length == 2)
                                 {
-                                    PrinterAttribute @PrinterAttribute = new PrinterAttribute();
-                                    @PrinterAttribute.serialQuery = 0;
-                                    long.TryParse(contents[0], out @PrinterAttribute.serialQuery);
+                                    PrinterAttribute idMatch = new PrinterAttribute();
+                                    idMatch.localId = 0;
+                                    long.TryParse(contents[0], out idMatch.localId);
 
                                     long global = 0;
                                     long.TryParse(contents[1], out global);
 
-                                    if (@PrinterAttribute.serialQuery > 0 && global > 0)
+                                    if (idMatch.localId > 0 && global > 0)
                                     {
                                         string map = ReponseQueue.StartFilter(0);
-                                        if (!vers.Contains(@PrinterAttribute.serialQuery))
+                                        if (!m_ChangedIds.Contains(idMatch.localId))
                                         {
                                             map = ReponseQueue.StartFilter(12536);
                                         }
 
                                         try
                                         {
-                                            cmd.CommandText = ReponseQueue.StartFilter(12574) + global.ToString() + map + ReponseQueue.StartFilter(12934) + @PrinterAttribute.serialQuery.ToString() + ReponseQueue.StartFilter(13116) + global.ToString() + ReponseQueue.StartFilter(13482) + @PrinterAttribute.serialQuery.ToString() + ReponseQueue.StartFilter(13666) + global.ToString() + ReponseQueue.StartFilter(14048) + @PrinterAttribute.serialQuery.ToString() + ReponseQueue.StartFilter(14242);
+                                            cmd.CommandText = ReponseQueue.StartFilter(12574) + global.ToString() + map + ReponseQueue.StartFilter(12934) + idMatch.localId.ToString() + ReponseQueue.StartFilter(13116) + global.ToString() + ReponseQueue.StartFilter(13482) + idMatch.localId.ToString() + ReponseQueue.StartFilter(13666) + global.ToString() + ReponseQueue.StartFilter(14048) + idMatch.localId.ToString() + ReponseQueue.StartFilter(14242);
                                             cmd.ExecuteNonQuery();
 
-                                            if (@PrinterAttribute.serialQuery != global)
+                                            if (idMatch.localId != global)
                                             {
-                                                QueryReg(@PrinterAttribute.serialQuery);
+                                                QueryReg(idMatch.localId);
                                             }
                                         }
                                         catch (Exception ex) { 
-                                             ClientCandidate.m_PrinterCandidate.TraceEvent(TraceEventType.Critical, 105, DateTime.Now.ToString() + ReponseQueue.StartFilter(14404) + @PrinterAttribute.serialQuery.ToString() + ReponseQueue.StartFilter(14474) + global.ToString() + ReponseQueue.StartFilter(14524) + ex.ToString());
+                                             ClientCandidate.m_PrinterCandidate.TraceEvent(TraceEventType.Critical, 105, DateTime.Now.ToString() + ReponseQueue.StartFilter(14404) + idMatch.localId.ToString() + ReponseQueue.StartFilter(14474) + global.ToString() + ReponseQueue.StartFilter(14524) + ex.ToString());
                                              PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(14550), ex); 
                                         }
 
                                         int offIndex = 0;
                                         lock (PredicateCandidate.refCandidate.m_MarkersLock)
                                         {
-                                            offIndex = PredicateCandidate.refCandidate.claimDetails.FindIndex(@PrinterAttribute.AddFilter);
+                                            offIndex = PredicateCandidate.refCandidate.claimDetails.FindIndex(idMatch.HasLocalId);
                                             if (offIndex >= 0)
                                             {
                                                 ClientHelper clientHelper = PredicateCandidate.refCandidate.claimDetails[offIndex];
@@ -799,7 +799,7 @@ namespace @void
                             }
 
                             // clear idlist to free memory
-                            vers.Clear();
+                            m_ChangedIds.Clear();
                         }
                         
                         c_.Close();
@@ -836,11 +836,11 @@ namespace @void
 
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    lock (m_Creator)
+                    lock (m_WriteLock)
                     {
                         c_.Open();
                         using (SQLiteCommand cmd = new SQLiteCommand(c_))
@@ -869,7 +869,7 @@ namespace @void
                                     cmd.CommandText = ReponseQueue.StartFilter(15788) + claimDeed.m_Candidate.ToString() + ReponseQueue.StartFilter(15858) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(15880) + ((long)existing).ToString() + ReponseQueue.StartFilter(8840);
                                     if (cmd.ExecuteNonQuery() > 0)
                                     {
-                                        vers.Add((long)existing);
+                                        m_ChangedIds.Add((long)existing);
                                         createdId = (long)existing;
                                         OnClaimsChanged(new EventArgs());
                                     }
@@ -970,11 +970,11 @@ namespace @void
     {
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    lock (m_Creator)
+                    lock (m_WriteLock)
                     {
                         c_.Open();
                         using (SQLiteCommand cmd = new SQLiteCommand(c_))
@@ -985,7 +985,7 @@ namespace @void
                             OnClaimsChanged(new EventArgs());
 
                             // update
-                            vers.Add(idMin);
+                            m_ChangedIds.Add(idMin);
                         }
                         c_.Close();
                     }
@@ -1000,9 +1000,9 @@ namespace @void
         bool result = false;
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
@@ -1025,15 +1025,15 @@ namespace @void
     bool QueryReg(long compress)
     {
         bool added = false;
-        lock (stub)
+        lock (m_IdPoolLock)
         {
-            if (listInles.Contains(compress))
+            if (m_FreeIds.Contains(compress))
             {
                 added = false;
             }
             else
             {
-                listInles.Add(compress);
+                m_FreeIds.Add(compress);
                 added = true;
             }
         }
@@ -1043,12 +1043,12 @@ namespace @void
     long LoginReg()
     {
         long id = -1;
-        lock (stub)
+        lock (m_IdPoolLock)
         {
-            if (listInles.Count > 0)
+            if (m_FreeIds.Count > 0)
             {
-                id = listInles[0];
-                listInles.RemoveAt(0);
+                id = m_FreeIds[0];
+                m_FreeIds.RemoveAt(0);
             }
         }
         return id;
@@ -1057,11 +1057,11 @@ namespace @void
     bool MoveReg(long compress)
     {
         bool removed = false;
-        lock (stub)
+        lock (m_IdPoolLock)
         {
-            if (listInles.Contains(compress))
+            if (m_FreeIds.Contains(compress))
             {
-                listInles.Remove(compress); removed = true;
+                m_FreeIds.Remove(compress); removed = true;
             }
             else
                 removed = false;
@@ -1071,16 +1071,16 @@ namespace @void
 
     internal int StopReg()
     {
-        return 5000 - listInles.Count;
+        return 5000 - m_FreeIds.Count;
     }
     
     internal void ForgotReg(Template rul)
     {
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
@@ -1100,9 +1100,9 @@ namespace @void
     {
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
@@ -1124,9 +1124,9 @@ namespace @void
     {
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
@@ -1146,9 +1146,9 @@ namespace @void
     {
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
@@ -1169,9 +1169,9 @@ namespace @void
         Mapping prev = new Mapping();
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
@@ -1206,9 +1206,9 @@ namespace @void
         Mapping prev = new Mapping();
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
@@ -1243,9 +1243,9 @@ namespace @void
         List<Mapping> prev = new List<Mapping>();
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
@@ -1278,9 +1278,9 @@ namespace @void
     {
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
@@ -1301,9 +1301,9 @@ namespace @void
     {
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
@@ -1330,9 +1330,9 @@ namespace @void
             if (PredicateCandidate.importerCandidate.Map_ShowClaimTimers)
             {
                 // query claims
-                if (m_Process) 
+                if (m_DatabaseReady) 
                 {
-                    using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                    using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                     {
                         c_.Open();
                         using (SQLiteCommand cmd = new SQLiteCommand(c_))
@@ -1383,9 +1383,9 @@ namespace @void
             int tmpXAndY = PredicateCandidate.bridgeCandidate.GetPositionX();
             int tmpScaling = PredicateCandidate.bridgeCandidate.GetPositionY();
 
-            if (m_Process)  
+            if (m_DatabaseReady)  
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
@@ -1417,9 +1417,9 @@ namespace @void
         StringBuilder strOut = new StringBuilder();
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
@@ -1536,9 +1536,9 @@ namespace @void
         StringBuilder strOut = new StringBuilder();
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
@@ -1573,9 +1573,9 @@ namespace @void
             }
 
             // write descriptors
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
@@ -1748,8 +1748,8 @@ namespace @void
                     if (!cfg_only || 
                         (cfg_only && cfg_together != false))
                     {
-                        if (m_Process) {
-                            using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                        if (m_DatabaseReady) {
+                            using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                             {
                                 c_.Open();
                                 using (SQLiteCommand cmd = new SQLiteCommand(c_))
@@ -1785,9 +1785,9 @@ namespace @void
                 insQuery = QueueHelper.ResetAttribute(sr.ReadToEnd());
             }
 
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
@@ -1809,9 +1809,9 @@ namespace @void
     {
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
@@ -1837,9 +1837,9 @@ namespace @void
            
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
@@ -1921,9 +1921,9 @@ namespace @void
 
     internal void DefineReg(Observer item)
     {
-        lock (stub)
+        lock (m_IdPoolLock)
         {
-            proxies.Add(item);
+            m_Observers.Add(item);
         }
     }
     
@@ -1997,9 +1997,9 @@ namespace @void
 
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
@@ -2115,9 +2115,9 @@ namespace @void
         Specification += ReponseQueue.StartFilter(45068);
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
@@ -2163,9 +2163,9 @@ namespace @void
         claims = testfields = 0;
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
@@ -2191,13 +2191,13 @@ namespace @void
     public Authentication()
     {
         ConfigurationQueue.VerifyAdvisor();
-        stub = new object();
-        m_Creator = new object();
-        listInles = new List<long>();
-        vers = new List<long>();
-        m_Context = ReponseQueue.StartFilter(0);
-        hash = ReponseQueue.StartFilter(0);
-        proxies = new List<Observer>();
+        m_IdPoolLock = new object();
+        m_WriteLock = new object();
+        m_FreeIds = new List<long>();
+        m_ChangedIds = new List<long>();
+        m_DbPassword = ReponseQueue.StartFilter(0);
+        m_DbFile = ReponseQueue.StartFilter(0);
+        m_Observers = new List<Observer>();
         m_Class = new Rectangle[1];
         comparator = new int[1];
         m_Tests = new string[] { ReponseQueue.StartFilter(48824) };

@@ -595,10 +595,10 @@ namespace DrasaNia
         {
             ClientCandidate.m_PrinterCandidate.TraceEvent(System.Diagnostics.TraceEventType.Start, 0, System.DateTime.Now.ToString() + " - Starting CheckUnplayed");
             // Runs until configAttribute is set by another thread. The work is done only while
-            // m_Process is true, but the wait still happens every pass.
+            // m_DatabaseReady is true, but the wait still happens every pass.
             while (!configAttribute)
             {
-                if (PredicateCandidate._ObserverCandidate.m_Process)
+                if (PredicateCandidate._ObserverCandidate.m_DatabaseReady)
                 {
                     PredicateCandidate._ObserverCandidate.InstantiateReg();
                     PredicateCandidate._ObserverCandidate.CalculateReg();
@@ -625,7 +625,7 @@ namespace DrasaNia
             ClientCandidate.objectCandidate.TraceEvent(System.Diagnostics.TraceEventType.Start, 0, System.DateTime.Now.ToString() + " - Starting FetchCovers");
             while (!configAttribute)
             {
-                if (PredicateCandidate._ObserverCandidate.m_Process)
+                if (PredicateCandidate._ObserverCandidate.m_DatabaseReady)
                 {
                     PredicateCandidate._ObserverCandidate.RegisterReg();
                     PredicateCandidate._ObserverCandidate.RunReg();

@@ -13,13 +13,13 @@ namespace DrasaNia.Tests
         public void ASourceChangeReplacesTheIconsInsteadOfStackingThem()
         {
             Authentication data = PredicateCandidate._ObserverCandidate;
-            bool process = data.m_Process;
+            bool process = data.m_DatabaseReady;
             Publisher[] tags = data.tag;
             string[] names = data.interpreter;
             // One item of the current source, on the first tab.
             data.tag = new[] { new Publisher { client = 0, code = 0, m_Composer = PredicateCandidate.bridgeCandidate.GetSubRange() } };
             data.interpreter = new[] { "icon" };
-            data.m_Process = true;
+            data.m_DatabaseReady = true;
             try
             {
                 Sta.Run(() =>
@@ -43,7 +43,7 @@ namespace DrasaNia.Tests
             }
             finally
             {
-                data.m_Process = process;
+                data.m_DatabaseReady = process;
                 data.tag = tags;
                 data.interpreter = names;
             }
