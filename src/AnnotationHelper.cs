@@ -76,7 +76,7 @@ namespace @void
             // the next data change retries.
             if (PredicateCandidate._ObserverCandidate.m_DatabaseReady)
             {
-                m_SortedItems = new List<Publisher>(PredicateCandidate._ObserverCandidate.tag);
+                m_SortedItems = new List<Publisher>(PredicateCandidate._ObserverCandidate.servers);
                 m_SortedItems.Sort(delegate (Publisher first, Publisher second)
                 {
                     return first.m_Rules.CompareTo(second.m_Rules);
@@ -89,12 +89,12 @@ namespace @void
                 foreach (var item in m_SortedItems)
                 {
                     // Entries whose resource name matches either excluded value get no icon.
-                    if (PredicateCandidate._ObserverCandidate.interpreter[item.client] != ReponseQueue.StartFilter(62664) && PredicateCandidate._ObserverCandidate.interpreter[item.client] != ReponseQueue.StartFilter(8864))
+                    if (PredicateCandidate._ObserverCandidate.serverIcons[item.client] != ReponseQueue.StartFilter(62664) && PredicateCandidate._ObserverCandidate.serverIcons[item.client] != ReponseQueue.StartFilter(8864))
                     {
                         var picture = new PictureBox();
                         // The resource with the suffix is shown at rest, and the plain name is
                         // shown on hover. Both resources must exist.
-                        picture.Image = (Image)(Bitmap)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.client] + ReponseQueue.StartFilter(62670));
+                        picture.Image = (Image)(Bitmap)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate._ObserverCandidate.serverIcons[item.client] + ReponseQueue.StartFilter(62670));
 
                         picture.Width = m_IconSize;
                         picture.Height = m_IconSize;
@@ -107,12 +107,12 @@ namespace @void
                         picture.MouseEnter += delegate (Object sender, EventArgs args)
                         {
                             using (((PictureBox)sender).Image)
-                                ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.client]);
+                                ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate._ObserverCandidate.serverIcons[item.client]);
                         };
                         picture.MouseLeave += delegate (Object sender, EventArgs args)
                         {
                             using (((PictureBox)sender).Image)
-                                ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.client] + ReponseQueue.StartFilter(62670));
+                                ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate._ObserverCandidate.serverIcons[item.client] + ReponseQueue.StartFilter(62670));
                         };
 
                         // Only items whose m_Composer matches the current bridge value are shown.
@@ -502,16 +502,16 @@ namespace @void
                     if (int.TryParse(numberText.Replace(ReponseQueue.StartFilter(62932), "").Trim(), out v.record))
                     {
                         v.m_Helper = -1;
-                        var callbackIndex = ProductHelper.ChangeQueue(callbackText.Replace(ReponseQueue.StartFilter(6), ReponseQueue.StartFilter(62926)).Replace(ReponseQueue.StartFilter(62938), ReponseQueue.StartFilter(62944)).Replace(ReponseQueue.StartFilter(56918), ReponseQueue.StartFilter(62944)).Split(new char[] { '(' })[0].Trim(), PredicateCandidate._ObserverCandidate._Callback);
+                        var callbackIndex = ProductHelper.ChangeQueue(callbackText.Replace(ReponseQueue.StartFilter(6), ReponseQueue.StartFilter(62926)).Replace(ReponseQueue.StartFilter(62938), ReponseQueue.StartFilter(62944)).Replace(ReponseQueue.StartFilter(56918), ReponseQueue.StartFilter(62944)).Split(new char[] { '(' })[0].Trim(), PredicateCandidate._ObserverCandidate.ruleModNames);
                         // A result equal to the list length means no entry was within the distance
                         // threshold, so the method returns policy 3.
-                        if (callbackIndex == PredicateCandidate._ObserverCandidate._Callback.Length)
+                        if (callbackIndex == PredicateCandidate._ObserverCandidate.ruleModNames.Length)
                         {
                             failure._Policy = 3;
                             return failure;
                         }
                         else
-                            _ = PredicateCandidate._ObserverCandidate._Callback[callbackIndex];
+                            _ = PredicateCandidate._ObserverCandidate.ruleModNames[callbackIndex];
                         v.m_Helper = callbackIndex;
                         if (v.m_Helper == -1)
                         {
@@ -524,14 +524,14 @@ namespace @void
                             serviceText = serviceText.Replace(ReponseQueue.StartFilter(40618), ReponseQueue.StartFilter(8496));
                         }
 
-                        var serviceIndex = ProductHelper.ChangeQueue(serviceText.Trim(), PredicateCandidate._ObserverCandidate._Service);
-                        if (serviceIndex == PredicateCandidate._ObserverCandidate._Service.Length)
+                        var serviceIndex = ProductHelper.ChangeQueue(serviceText.Trim(), PredicateCandidate._ObserverCandidate.serverNames);
+                        if (serviceIndex == PredicateCandidate._ObserverCandidate.serverNames.Length)
                         {
                             failure._Policy = 4;
                             return failure;
                         }
                         else
-                            v._Thread = PredicateCandidate._ObserverCandidate._Service[serviceIndex];
+                            v._Thread = PredicateCandidate._ObserverCandidate.serverNames[serviceIndex];
                         v.m_Candidate = serviceIndex;
 
                         if (m_StrategyHelper)
@@ -599,14 +599,14 @@ namespace @void
                             var xText = coords[0].Trim().Replace(ReponseQueue.StartFilter(62902), ReponseQueue.StartFilter(146)).Replace(ReponseQueue.StartFilter(62908), ReponseQueue.StartFilter(158)).Replace(ReponseQueue.StartFilter(62914), ReponseQueue.StartFilter(62920)).Replace(ReponseQueue.StartFilter(62944), "");
                             var yText = coords[1].Trim().Replace(ReponseQueue.StartFilter(62902), ReponseQueue.StartFilter(146)).Replace(ReponseQueue.StartFilter(62908), ReponseQueue.StartFilter(158)).Replace(ReponseQueue.StartFilter(62914), ReponseQueue.StartFilter(62920));
                             var zText = coords[2].Trim().Replace(ReponseQueue.StartFilter(62902), ReponseQueue.StartFilter(146)).Replace(ReponseQueue.StartFilter(62908), ReponseQueue.StartFilter(158)).Replace(ReponseQueue.StartFilter(62914), ReponseQueue.StartFilter(62920)).Replace(ReponseQueue.StartFilter(19938), "");
-                            var testIndex = ProductHelper.ChangeQueue(nameAndCoords[0].Trim().Replace(ReponseQueue.StartFilter(62968), "").Replace(ReponseQueue.StartFilter(62982), ReponseQueue.StartFilter(62994)), PredicateCandidate._ObserverCandidate.m_Tests);
-                            if (testIndex == PredicateCandidate._ObserverCandidate.m_Tests.Length)
+                            var testIndex = ProductHelper.ChangeQueue(nameAndCoords[0].Trim().Replace(ReponseQueue.StartFilter(62968), "").Replace(ReponseQueue.StartFilter(62982), ReponseQueue.StartFilter(62994)), PredicateCandidate._ObserverCandidate.regionNames);
+                            if (testIndex == PredicateCandidate._ObserverCandidate.regionNames.Length)
                             {
                                 failure._Policy = 6;
                                 return failure;
                             }
                             else
-                                _ = PredicateCandidate._ObserverCandidate.m_Tests[testIndex];
+                                _ = PredicateCandidate._ObserverCandidate.regionNames[testIndex];
                             v.attribute = testIndex;
                             if (int.TryParse(xText, out var xValue))
                             {

@@ -51,18 +51,18 @@ namespace @void
     
     List<long> m_ChangedIds;
 
-    internal Rectangle[] m_Class;
-    internal int[] comparator;
-    internal string[] m_Tests;
-    internal string[] _Service;
-    internal string[] collection;
-    internal int[] manager;
-    internal string[] _Callback;
-    internal float[] m_Error;
-    internal int[] adapter;
-    internal string[] interpreter;
-    internal float[] customer;
-    internal Publisher[] tag;
+    internal Rectangle[] regionBounds;
+    internal int[] regionZoneFlags;
+    internal string[] regionNames;
+    internal string[] serverNames;
+    internal string[] serverShortNames;
+    internal int[] serverTypes;
+    internal string[] ruleModNames;
+    internal float[] ruleModValues;
+    internal int[] serverAreaIds;
+    internal string[] serverIcons;
+    internal float[] serverSecs;
+    internal Publisher[] servers;
 
     string Rule;
     string Writer;
@@ -374,14 +374,14 @@ namespace @void
             {
                 string[] listOfServers_split = new string[] { ReponseQueue.StartFilter(8840) };
                 string[] arrayOfServers = configuration.Split(listOfServers_split, StringSplitOptions.RemoveEmptyEntries);
-                _Service = new string[arrayOfServers.Length];
-                collection = new string[arrayOfServers.Length];
+                serverNames = new string[arrayOfServers.Length];
+                serverShortNames = new string[arrayOfServers.Length];
 
-                manager = new int[arrayOfServers.Length];
-                adapter = new int[arrayOfServers.Length];
-                interpreter = new string[arrayOfServers.Length];
-                customer = new float[arrayOfServers.Length];
-                tag = new Publisher[arrayOfServers.Length];
+                serverTypes = new int[arrayOfServers.Length];
+                serverAreaIds = new int[arrayOfServers.Length];
+                serverIcons = new string[arrayOfServers.Length];
+                serverSecs = new float[arrayOfServers.Length];
+                servers = new Publisher[arrayOfServers.Length];
 
                 foreach (string serverLine in arrayOfServers)
                 {
@@ -404,41 +404,41 @@ namespace @void
                         float.TryParse(splittedServer[4], out secs);
                         calibre = splittedServer[5];
 
-                        tag[pub] = new Publisher();
-                        tag[pub].client = pub;
-                        _Service[pub] = calibre;
-                        tag[pub].configuration = calibre;
+                        servers[pub] = new Publisher();
+                        servers[pub].client = pub;
+                        serverNames[pub] = calibre;
+                        servers[pub].configuration = calibre;
                         if (calibre.Length > 20) {
-                             collection[pub] = calibre.Remove(20);
-                             tag[pub].m_Consumer = calibre.Remove(20);
+                             serverShortNames[pub] = calibre.Remove(20);
+                             servers[pub].m_Consumer = calibre.Remove(20);
                         } else {
-                             collection[pub] = calibre;
-                             tag[pub].m_Consumer = calibre;
+                             serverShortNames[pub] = calibre;
+                             servers[pub].m_Consumer = calibre;
                         }
                         
-                        manager[pub] = countryId;
-                        tag[pub].code = countryId;
-                        interpreter[pub] = pscName;
-                        tag[pub].m_Account = pscName;
-                        customer[pub] = secs;
-                        tag[pub].m_Rules = secs;
-                        adapter[pub] = areaId;
-                        tag[pub].m_Composer = areaId;
+                        serverTypes[pub] = countryId;
+                        servers[pub].code = countryId;
+                        serverIcons[pub] = pscName;
+                        servers[pub].m_Account = pscName;
+                        serverSecs[pub] = secs;
+                        servers[pub].m_Rules = secs;
+                        serverAreaIds[pub] = areaId;
+                        servers[pub].m_Composer = areaId;
                     }
                 }
 
                 // add default items
-                _Service[0] = ReponseQueue.StartFilter(8846);
-                collection[0] = ReponseQueue.StartFilter(8846);
-                interpreter[0] = ReponseQueue.StartFilter(8864);
-                tag[0] = new Publisher();
-                tag[0].client = 0;
-                tag[0].configuration = ReponseQueue.StartFilter(8846);
-                tag[0].m_Consumer = ReponseQueue.StartFilter(8846);
-                tag[0].code = 0;
-                tag[0].m_Account = ReponseQueue.StartFilter(8864);
-                tag[0].m_Rules = 0;
-                tag[0].m_Composer = 0;
+                serverNames[0] = ReponseQueue.StartFilter(8846);
+                serverShortNames[0] = ReponseQueue.StartFilter(8846);
+                serverIcons[0] = ReponseQueue.StartFilter(8864);
+                servers[0] = new Publisher();
+                servers[0].client = 0;
+                servers[0].configuration = ReponseQueue.StartFilter(8846);
+                servers[0].m_Consumer = ReponseQueue.StartFilter(8846);
+                servers[0].code = 0;
+                servers[0].m_Account = ReponseQueue.StartFilter(8864);
+                servers[0].m_Rules = 0;
+                servers[0].m_Composer = 0;
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(8874), ex); }
@@ -453,8 +453,8 @@ namespace @void
             {
                 string[] listOfServers_split = new string[] { ReponseQueue.StartFilter(8840) };
                 string[] arrayOfServers = configuration.Split(listOfServers_split, StringSplitOptions.RemoveEmptyEntries);
-                _Callback = new string[arrayOfServers.Length];
-                m_Error = new float[arrayOfServers.Length];
+                ruleModNames = new string[arrayOfServers.Length];
+                ruleModValues = new float[arrayOfServers.Length];
 
                 foreach (string testLine in arrayOfServers)
                 {
@@ -471,14 +471,14 @@ namespace @void
                         ztxt = splittedServer[1];
                         float.TryParse(splittedServer[2], out stv);
 
-                        _Callback[pub] = ztxt;
-                        m_Error[pub] = stv;
+                        ruleModNames[pub] = ztxt;
+                        ruleModValues[pub] = stv;
                     }
                 }
 
                 // add default items
-                _Callback[0] = ReponseQueue.StartFilter(8846);
-                m_Error[0] = 0;
+                ruleModNames[0] = ReponseQueue.StartFilter(8846);
+                ruleModValues[0] = 0;
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(8940), ex); }
@@ -494,9 +494,9 @@ namespace @void
                 string[] arrayOfServers_split = new string[] { ReponseQueue.StartFilter(8840) };
                 string[] arrayOfServers = configuration.Split(arrayOfServers_split, StringSplitOptions.RemoveEmptyEntries);
 
-                m_Tests = new string[arrayOfServers.Length];
-                m_Class = new Rectangle[arrayOfServers.Length];
-                comparator = new int[arrayOfServers.Length];
+                regionNames = new string[arrayOfServers.Length];
+                regionBounds = new Rectangle[arrayOfServers.Length];
+                regionZoneFlags = new int[arrayOfServers.Length];
 
                 foreach (string testLine in arrayOfServers)
                 {
@@ -522,18 +522,18 @@ namespace @void
                         int.TryParse(splittedServer[5], out height);
                         int.TryParse(splittedServer[6], out itp);
 
-                        m_Tests[pub] = column;
-                        m_Class[pub].X = iChange;
-                        m_Class[pub].Y = iPrev;
-                        m_Class[pub].Width = width;
-                        m_Class[pub].Height = height;
-                        comparator[pub] = itp;
+                        regionNames[pub] = column;
+                        regionBounds[pub].X = iChange;
+                        regionBounds[pub].Y = iPrev;
+                        regionBounds[pub].Width = width;
+                        regionBounds[pub].Height = height;
+                        regionZoneFlags[pub] = itp;
                     }
                 }
 
-                m_Tests[0] = ReponseQueue.StartFilter(8846);
-                m_Class[0] = new Rectangle(0, 0, 512, 512);
-                comparator[0] = 0;
+                regionNames[0] = ReponseQueue.StartFilter(8846);
+                regionBounds[0] = new Rectangle(0, 0, 512, 512);
+                regionZoneFlags[0] = 0;
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(9006), ex); }
@@ -1451,9 +1451,9 @@ namespace @void
                             int xsynth = sqlite_datareader.GetInt32(8);
                             int editable = sqlite_datareader.GetInt32(9);
 
-                            string tempString = _Service[countryId] + ReponseQueue.StartFilter(16392) + areaId.ToString() + ReponseQueue.StartFilter(16392) + itemId.ToString() + ReponseQueue.StartFilter(16392) + 
+                            string tempString = serverNames[countryId] + ReponseQueue.StartFilter(16392) + areaId.ToString() + ReponseQueue.StartFilter(16392) + itemId.ToString() + ReponseQueue.StartFilter(16392) + 
                                                        testfieldId.ToString() + ReponseQueue.StartFilter(16392) + conditionId.ToString() + ReponseQueue.StartFilter(16392) +
-                                                       eText + ReponseQueue.StartFilter(16392) + m_Tests[ss];
+                                                       eText + ReponseQueue.StartFilter(16392) + regionNames[ss];
 
                             string aRule = ReponseQueue.StartFilter(146);
                             if (xen == 1 && 
@@ -1500,7 +1500,7 @@ namespace @void
                             int ss = sqlite_datareader.GetInt32(6);
                             int editable = sqlite_datareader.GetInt32(7);
 
-                            string tempString = _Service[countryId] + ReponseQueue.StartFilter(16392) + areaId.ToString() + ReponseQueue.StartFilter(16392) + itemId.ToString() + ReponseQueue.StartFilter(16392) + testfieldId.ToString() + ReponseQueue.StartFilter(16392) + conditionId.ToString() + ReponseQueue.StartFilter(16392) + eText + ReponseQueue.StartFilter(16392) + m_Tests[ss];
+                            string tempString = serverNames[countryId] + ReponseQueue.StartFilter(16392) + areaId.ToString() + ReponseQueue.StartFilter(16392) + itemId.ToString() + ReponseQueue.StartFilter(16392) + testfieldId.ToString() + ReponseQueue.StartFilter(16392) + conditionId.ToString() + ReponseQueue.StartFilter(16392) + eText + ReponseQueue.StartFilter(16392) + regionNames[ss];
 
                             string aRule = ReponseQueue.StartFilter(146);
                             if (editable == 1)
@@ -1672,7 +1672,7 @@ namespace @void
                     // get testfield
                     if (header[j] == ReponseQueue.StartFilter(40624))
                     {
-                        claimDeed._Thread = testfields[j]; claimDeed.m_Candidate = ProductHelper.ChangeQueue(claimDeed._Thread, _Service);
+                        claimDeed._Thread = testfields[j]; claimDeed.m_Candidate = ProductHelper.ChangeQueue(claimDeed._Thread, serverNames);
                     }
 
                     // get x
@@ -1713,9 +1713,9 @@ namespace @void
                     // get servercategory
                     if (header[j] == ReponseQueue.StartFilter(40668))
                     {
-                        for (int k = 0; k < m_Tests.Length; k++)
+                        for (int k = 0; k < regionNames.Length; k++)
                         {
-                            if (testfields[j] == m_Tests[k])
+                            if (testfields[j] == regionNames[k])
                             {
                                 claimDeed.attribute = k;
                             }
@@ -1730,7 +1730,7 @@ namespace @void
                 }
 
                 // verify test - verify generated sid with genereted from given data
-                string generatedClaimSid = _Service[claimDeed.m_Candidate] + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(16392) + cfg_timestamp + ReponseQueue.StartFilter(16392) + m_Tests[claimDeed.attribute];
+                string generatedClaimSid = serverNames[claimDeed.m_Candidate] + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(16392) + cfg_timestamp + ReponseQueue.StartFilter(16392) + regionNames[claimDeed.attribute];
 
                 string calculatedLexSid = QueueHelper.CreateAttribute(ReponseQueue.StartFilter(39350) + generatedClaimSid);
                 if (lex_SID == calculatedLexSid) 
@@ -1742,7 +1742,7 @@ namespace @void
                     cfg_together = false; 
                 }
                 
-                if (claimDeed.m_Queue.X >= 0 && claimDeed.m_Queue.Y >= 0 && claimDeed.m_Helper >= 0 && claimDeed.m_Helper < 38 && claimDeed.m_Candidate >= 0 && claimDeed.m_Candidate < PredicateCandidate._ObserverCandidate._Service.Length && claimDeed.@record >= 0 && dtime <= PredicateCandidate.poolCandidate.DisablePage() && claimDeed.attribute > 0)
+                if (claimDeed.m_Queue.X >= 0 && claimDeed.m_Queue.Y >= 0 && claimDeed.m_Helper >= 0 && claimDeed.m_Helper < 38 && claimDeed.m_Candidate >= 0 && claimDeed.m_Candidate < PredicateCandidate._ObserverCandidate.serverNames.Length && claimDeed.@record >= 0 && dtime <= PredicateCandidate.poolCandidate.DisablePage() && claimDeed.attribute > 0)
                 {
                     // is only config
                     if (!cfg_only || 
@@ -2198,18 +2198,18 @@ namespace @void
         m_DbPassword = ReponseQueue.StartFilter(0);
         m_DbFile = ReponseQueue.StartFilter(0);
         m_Observers = new List<Observer>();
-        m_Class = new Rectangle[1];
-        comparator = new int[1];
-        m_Tests = new string[] { ReponseQueue.StartFilter(48824) };
-        _Service = new string[] { ReponseQueue.StartFilter(8846) };
-        collection = new string[] { ReponseQueue.StartFilter(8846) };
-        manager = new int[1];
-        _Callback = new string[] { ReponseQueue.StartFilter(8846) };
-        m_Error = new float[1];
-        adapter = new int[1];
-        interpreter = new string[] { ReponseQueue.StartFilter(8864) };
-        customer = new float[1];
-        tag = new Publisher[1];
+        regionBounds = new Rectangle[1];
+        regionZoneFlags = new int[1];
+        regionNames = new string[] { ReponseQueue.StartFilter(48824) };
+        serverNames = new string[] { ReponseQueue.StartFilter(8846) };
+        serverShortNames = new string[] { ReponseQueue.StartFilter(8846) };
+        serverTypes = new int[1];
+        ruleModNames = new string[] { ReponseQueue.StartFilter(8846) };
+        ruleModValues = new float[1];
+        serverAreaIds = new int[1];
+        serverIcons = new string[] { ReponseQueue.StartFilter(8864) };
+        serverSecs = new float[1];
+        servers = new Publisher[1];
         Rule = ReponseQueue.StartFilter(0);
         Writer = ReponseQueue.StartFilter(0);
         Worker = ReponseQueue.StartFilter(0);

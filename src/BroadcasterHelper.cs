@@ -971,9 +971,9 @@ namespace @void
         {
             if (spec == ReponseQueue.StartFilter(66928)) spec = ReponseQueue.StartFilter(48824);
             for (var i = 0;
-                i < PredicateCandidate._ObserverCandidate.m_Tests.Length;
+                i < PredicateCandidate._ObserverCandidate.regionNames.Length;
                 i++)
-                if (spec == PredicateCandidate._ObserverCandidate.m_Tests[i]
+                if (spec == PredicateCandidate._ObserverCandidate.regionNames[i]
                     && i != PredicateCandidate.bridgeCandidate.GetSubRange())
                 {
                     ClientCandidate._ComposerCandidate.TraceEvent(TraceEventType.Information,

@@ -577,14 +577,14 @@ namespace @void
                 this.SetRegion(region);
                 // The region rectangle is read again through GetRegion for each field. The index
                 // was just stored, so all four reads see the same entry unless another thread sets
-                // it in between. An index outside m_Class throws here, after the new index has
+                // it in between. An index outside regionBounds throws here, after the new index has
                 // already been stored.
-                this.regionOriginX = PredicateCandidate._ObserverCandidate.m_Class[this.GetRegion()].X;
-                this.regionOriginY = PredicateCandidate._ObserverCandidate.m_Class[this.GetRegion()].Y;
+                this.regionOriginX = PredicateCandidate._ObserverCandidate.regionBounds[this.GetRegion()].X;
+                this.regionOriginY = PredicateCandidate._ObserverCandidate.regionBounds[this.GetRegion()].Y;
                 // Width and height are scaled by 0x200 (512). Example: a region 4 wide gives
                 // regionSpanX 2048, so the map spans -1024 to +1024 after halving.
-                this.regionSpanX = PredicateCandidate._ObserverCandidate.m_Class[this.GetRegion()].Width * 0x200;
-                this.regionSpanY = PredicateCandidate._ObserverCandidate.m_Class[this.GetRegion()].Height * 0x200;
+                this.regionSpanX = PredicateCandidate._ObserverCandidate.regionBounds[this.GetRegion()].Width * 0x200;
+                this.regionSpanY = PredicateCandidate._ObserverCandidate.regionBounds[this.GetRegion()].Height * 0x200;
                 // The order matters. The region change is announced first, then the three rebuild
                 // steps run. Each of them resets its store on
                 // PredicateCandidate._ObserverCandidate before raising its own change event.

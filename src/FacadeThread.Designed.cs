@@ -217,9 +217,9 @@ internal class FacadeThread : Form{
                        : "") + ReponseQueue.StartFilter(69256) + (PredicateCandidate.readerCandidate.GetHotKeysOn() ? ReponseQueue.StartFilter(62944) + PredicateCandidate.readerCandidate.GetCaptureKey() + ReponseQueue.StartFilter(19938) : "") + ReponseQueue.StartFilter(69366);
         }
 
-        // GetSubRange() is used directly as an index into m_Tests. Every value it can return,
+        // GetSubRange() is used directly as an index into regionNames. Every value it can return,
         // including 0, must therefore be a valid index.
-        m_VisitorThread.Text = ReponseQueue.StartFilter(56918) + PredicateCandidate._ObserverCandidate.m_Tests[PredicateCandidate.bridgeCandidate.GetSubRange()] + ReponseQueue.StartFilter(62962);
+        m_VisitorThread.Text = ReponseQueue.StartFilter(56918) + PredicateCandidate._ObserverCandidate.regionNames[PredicateCandidate.bridgeCandidate.GetSubRange()] + ReponseQueue.StartFilter(62962);
     }
 
     /// <summary>
@@ -629,14 +629,14 @@ internal class FacadeThread : Form{
 
             m_ContextThread.Visible = true;
             m_ProccesorThread.Text = config._Thread;
-            // The size range runs from m_Error[m_Helper] up to the next threshold minus 0.01. For
+            // The size range runs from ruleModValues[m_Helper] up to the next threshold minus 0.01. For
             // example, with thresholds 10 and 25 the range shown is 10 to 24.99. The last bucket
             // has no upper threshold and uses its own suffix text instead. m_Helper must be a
-            // valid index into m_Error.
-            _ItemThread.Text = ReponseQueue.StartFilter(71908) + config.@record + ReponseQueue.StartFilter(71926) + config.m_Helper + ReponseQueue.StartFilter(40044) + PredicateCandidate._ObserverCandidate.m_Error[config.m_Helper] + ReponseQueue.StartFilter(71950) +
-                               (config.m_Helper + 1 >= PredicateCandidate._ObserverCandidate.m_Error.Length ? ReponseQueue.StartFilter(71960) : (PredicateCandidate._ObserverCandidate.m_Error[config.m_Helper + 1] - 0.01f).ToString(ReponseQueue.StartFilter(53830))) +
+            // valid index into ruleModValues.
+            _ItemThread.Text = ReponseQueue.StartFilter(71908) + config.@record + ReponseQueue.StartFilter(71926) + config.m_Helper + ReponseQueue.StartFilter(40044) + PredicateCandidate._ObserverCandidate.ruleModValues[config.m_Helper] + ReponseQueue.StartFilter(71950) +
+                               (config.m_Helper + 1 >= PredicateCandidate._ObserverCandidate.ruleModValues.Length ? ReponseQueue.StartFilter(71960) : (PredicateCandidate._ObserverCandidate.ruleModValues[config.m_Helper + 1] - 0.01f).ToString(ReponseQueue.StartFilter(53830))) +
                                ReponseQueue.StartFilter(71974) + config.m_Queue.X + ReponseQueue.StartFilter(45060) + config.m_Queue.Y + ReponseQueue.StartFilter(72006) + (score < 0 ? ReponseQueue.StartFilter(8846) : score.ToString(ReponseQueue.StartFilter(53830))) + ReponseQueue.StartFilter(72060);
-            setterThread.Image = (Image)Resources_Elements.FillRepository.GetObject(PredicateCandidate._ObserverCandidate.interpreter[config.m_Candidate]);
+            setterThread.Image = (Image)Resources_Elements.FillRepository.GetObject(PredicateCandidate._ObserverCandidate.serverIcons[config.m_Candidate]);
             _StrategyThread.Text = PredicateCandidate._ObserverCandidate.CollectReg();
 
             // These two checks keep the lowest and highest @record seen per tool set. Each new
@@ -679,16 +679,16 @@ internal class FacadeThread : Form{
                     spe += config.m_Helper;
 
                 if (PredicateCandidate.importerCandidate.Voice_SizeName)
-                    spe += ReponseQueue.StartFilter(72126) + PredicateCandidate._ObserverCandidate._Callback[config.m_Helper] + ReponseQueue.StartFilter(19938);
+                    spe += ReponseQueue.StartFilter(72126) + PredicateCandidate._ObserverCandidate.ruleModNames[config.m_Helper] + ReponseQueue.StartFilter(19938);
 
                 spe += ReponseQueue.StartFilter(72066);
             }
 
             if (PredicateCandidate.importerCandidate.Voice_ValueRange){
-                if (config.m_Helper + 1 >= PredicateCandidate._ObserverCandidate.m_Error.Length)
-                    spe += ReponseQueue.StartFilter(72136) + PredicateCandidate._ObserverCandidate.m_Error[config.m_Helper] + ReponseQueue.StartFilter(72152);
+                if (config.m_Helper + 1 >= PredicateCandidate._ObserverCandidate.ruleModValues.Length)
+                    spe += ReponseQueue.StartFilter(72136) + PredicateCandidate._ObserverCandidate.ruleModValues[config.m_Helper] + ReponseQueue.StartFilter(72152);
                 else
-                    spe += PredicateCandidate._ObserverCandidate.m_Error[config.m_Helper] + ReponseQueue.StartFilter(72168) + (PredicateCandidate._ObserverCandidate.m_Error[config.m_Helper + 1] - 0.01f).ToString(ReponseQueue.StartFilter(53830)) + ReponseQueue.StartFilter(72152);
+                    spe += PredicateCandidate._ObserverCandidate.ruleModValues[config.m_Helper] + ReponseQueue.StartFilter(72168) + (PredicateCandidate._ObserverCandidate.ruleModValues[config.m_Helper + 1] - 0.01f).ToString(ReponseQueue.StartFilter(53830)) + ReponseQueue.StartFilter(72152);
             }
 
             // The coverage part is left out when the score is -1.

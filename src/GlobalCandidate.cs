@@ -305,15 +305,15 @@ namespace @void
 
                 // Sizes the group to fit one 20-pixel row per entry, plus 15 pixels above and 5
                 // below. For example, 5 entries give 15 + 100 + 5 = 120.
-                this._AttrParser.Height = 15 + PredicateCandidate._ObserverCandidate._Service.Length * 20 + 5;
-                for (int i = 0; i < PredicateCandidate._ObserverCandidate._Service.Length; i++)
+                this._AttrParser.Height = 15 + PredicateCandidate._ObserverCandidate.serverNames.Length * 20 + 5;
+                for (int i = 0; i < PredicateCandidate._ObserverCandidate.serverNames.Length; i++)
                 {
                     // The first row starts at y = 20, just below the group caption. The swatch is
                     // placed one pixel higher so it lines up with the label text.
                     int y = 20 + i * 20;
 
                     Label label = new Label();
-                    label.Text = PredicateCandidate._ObserverCandidate._Service[i];
+                    label.Text = PredicateCandidate._ObserverCandidate.serverNames[i];
                     label.Location = new Point(5, y);
                     label.AutoSize = true;
                     this._AttrParser.Controls.Add(label);

@@ -316,7 +316,7 @@ namespace @void
                     {
                         _worldView = _worldView.Remove(20);
                     }
-                    int _worldHash = ProductHelper.ChangeQueue(_worldView, PredicateCandidate._ObserverCandidate.collection);
+                    int _worldHash = ProductHelper.ChangeQueue(_worldView, PredicateCandidate._ObserverCandidate.serverShortNames);
                     // A hash of 0 counts as unreadable, and a hash already seen this hour counts
                     // as a repeat. Both return the clone with its default code.
                     if (_WatcherHelper.Contains(_worldHash) || _worldHash == 0)

@@ -20,17 +20,17 @@ namespace @void
         {
             ConfigurationQueue.VerifyAdvisor();
             InitializeComponent();
-            // Starts at 1, so the entry at index 0 of _Service is never offered; each item keeps
+            // Starts at 1, so the entry at index 0 of serverNames is never offered; each item keeps
             // its original index as its value.
-            for (int i = 1; i < PredicateCandidate._ObserverCandidate._Service.Length; i++)
+            for (int i = 1; i < PredicateCandidate._ObserverCandidate.serverNames.Length; i++)
             {
                 var item = new ConfigurationAttribute();
-                item.GetInvocation(PredicateCandidate._ObserverCandidate._Service[i]);
+                item.GetInvocation(PredicateCandidate._ObserverCandidate.serverNames[i]);
                 item.DeleteInvocation(i);
                 baseAttribute.Items.Add(item);
             }
             // Sorting after filling reorders the list, so SelectedIndex no longer matches the
-            // _Service index; read the stored value instead.
+            // serverNames index; read the stored value instead.
             baseAttribute.Sorted = true;
         }
 

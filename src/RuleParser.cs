@@ -32,9 +32,9 @@ namespace @void
             FindIdentifier();
 
             // 在显示工具时间分类日志前，处理业务（跳过索引0）
-            for (int _ind = 1; _ind < PredicateCandidate._ObserverCandidate._Service.Length; _ind++)
+            for (int _ind = 1; _ind < PredicateCandidate._ObserverCandidate.serverNames.Length; _ind++)
             {
-                this.singletonParser.Items.Add(PredicateCandidate._ObserverCandidate._Service[_ind]);
+                this.singletonParser.Items.Add(PredicateCandidate._ObserverCandidate.serverNames[_ind]);
             }
 
             // Gives the picture box an image before the first real redraw.

@@ -96,11 +96,11 @@ namespace @void
             {
                 this.mapComboBox.Items.Clear();
                 // Index 0 is a fixed entry, and the loop below starts at 1, so combo index i lines
-                // up with m_Tests[i] and with the page number used by GetRegion and ChangeRegion.
+                // up with regionNames[i] and with the page number used by GetRegion and ChangeRegion.
                 this.mapComboBox.Items.Add(ReponseQueue.StartFilter(48824));
-                for (int Index = 1; Index < PredicateCandidate._ObserverCandidate.m_Tests.Length; Index++)
+                for (int Index = 1; Index < PredicateCandidate._ObserverCandidate.regionNames.Length; Index++)
                 {
-                    this.mapComboBox.Items.Add(PredicateCandidate._ObserverCandidate.m_Tests[Index]);
+                    this.mapComboBox.Items.Add(PredicateCandidate._ObserverCandidate.regionNames[Index]);
                 }
                 this.FillResourceTree();
                 // The size list and the session tree each push their filters into the settings
@@ -223,8 +223,8 @@ namespace @void
                 item0.Name = ReponseQueue.StartFilter(146);
                 item0.Text = ReponseQueue.StartFilter(8846);
                 resourceTreeView.Nodes.Add(item0);
-                // Index 0 of _Service is skipped. It is covered by the stand-alone node above.
-                for (int resid = 1; resid < PredicateCandidate._ObserverCandidate._Service.Length; resid++)
+                // Index 0 of serverNames is skipped. It is covered by the stand-alone node above.
+                for (int resid = 1; resid < PredicateCandidate._ObserverCandidate.serverNames.Length; resid++)
                 {
                     var item = new TreeNode();
                     if (PredicateCandidate.importerCandidate.Map_HiddenResourceId.Contains(resid))
@@ -238,18 +238,18 @@ namespace @void
                     item.Name = resid.ToString();
                     // Only the display text is trimmed. Name keeps the numeric id that
                     // ApplyResourceFilter parses back.
-                    item.Text = PredicateCandidate._ObserverCandidate._Service[resid].Replace(ReponseQueue.StartFilter(76988), "")
+                    item.Text = PredicateCandidate._ObserverCandidate.serverNames[resid].Replace(ReponseQueue.StartFilter(76988), "")
                         .Replace(ReponseQueue.StartFilter(76998), "")
                         .Replace(ReponseQueue.StartFilter(77014), "")
                         .Replace(ReponseQueue.StartFilter(77026), "");
-                    // manager[resid] chooses the group: 0 and 1 go to their own parents, and any
+                    // serverTypes[resid] chooses the group: 0 and 1 go to their own parents, and any
                     // other value falls into the third group. The groups are always shown checked,
                     // whatever state their children have.
-                    if (PredicateCandidate._ObserverCandidate.manager[resid] == 0)
+                    if (PredicateCandidate._ObserverCandidate.serverTypes[resid] == 0)
                     {
                         nodeOthers.Nodes.Add(item);
                     }
-                    else if (PredicateCandidate._ObserverCandidate.manager[resid] == 1)
+                    else if (PredicateCandidate._ObserverCandidate.serverTypes[resid] == 1)
                     {
                         nodeOres.Nodes.Add(item);
                     }

@@ -2289,7 +2289,7 @@ namespace @void
 				// Builds a separated list of resource indices, checking membership in the
 				// selection list for each index from 0 up to the resource count.
 				string hiddenResources = "";
-				for (int index = 0; index < PredicateCandidate._ObserverCandidate._Service.Length; index++)
+				for (int index = 0; index < PredicateCandidate._ObserverCandidate.serverNames.Length; index++)
 				{
 					if (!_TaskRecord.Contains(index))
 					{
@@ -2306,7 +2306,7 @@ namespace @void
 				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(53636), hiddenResources); }
 
 				string hiddenSizes = "";
-				for (int index = 0; index < PredicateCandidate._ObserverCandidate._Callback.Length; index++)
+				for (int index = 0; index < PredicateCandidate._ObserverCandidate.ruleModNames.Length; index++)
 				{
 					if (!m_PrototypeRecord.Contains(index))
 					{
@@ -2322,7 +2322,7 @@ namespace @void
 
 				// Writes one numbered colour per resource index. Indices past the end of the list
 				// are padded with AntiqueWhite, so on the next Load the loop reads all of them.
-				for (int index = 0; index < PredicateCandidate._ObserverCandidate._Service.Length; index++)
+				for (int index = 0; index < PredicateCandidate._ObserverCandidate.serverNames.Length; index++)
 				{
 					QueryRecord(config, ReponseQueue.StartFilter(53508) + index.ToString(), _GlobalRecord.Count > index ? _GlobalRecord[index] : System.Drawing.Color.AntiqueWhite);
 				}

@@ -230,7 +230,7 @@ namespace @void
 
 				// The flag set here decides whether the radius setters below divide by
 				// Player_SpecialZoneDiv, so it must be set before they run.
-				if (PredicateCandidate._ObserverCandidate.comparator[subRange] == 1) {	// during ore subrange set
+				if (PredicateCandidate._ObserverCandidate.regionZoneFlags[subRange] == 1) {	// during ore subrange set
 					SetInSpecialZone(true);
 
 					// With Player_SpecialZoneZoom on, the drag distance is multiplied by the same

@@ -50,7 +50,7 @@ namespace @void
             else
             {
                 this.TopMost = PredicateCandidate.importerCandidate.Map_AlwaysOnTop;
-                this.Text = PredicateCandidate._ObserverCandidate.m_Tests[PredicateCandidate.refCandidate.GetRegion()];
+                this.Text = PredicateCandidate._ObserverCandidate.regionNames[PredicateCandidate.refCandidate.GetRegion()];
                 this.Invalidate();
             }
         }

@@ -14,11 +14,11 @@ namespace DrasaNia.Tests
         {
             Authentication data = PredicateCandidate._ObserverCandidate;
             bool process = data.m_DatabaseReady;
-            Publisher[] tags = data.tag;
-            string[] names = data.interpreter;
+            Publisher[] tags = data.servers;
+            string[] names = data.serverIcons;
             // One item of the current source, on the first tab.
-            data.tag = new[] { new Publisher { client = 0, code = 0, m_Composer = PredicateCandidate.bridgeCandidate.GetSubRange() } };
-            data.interpreter = new[] { "icon" };
+            data.servers = new[] { new Publisher { client = 0, code = 0, m_Composer = PredicateCandidate.bridgeCandidate.GetSubRange() } };
+            data.serverIcons = new[] { "icon" };
             data.m_DatabaseReady = true;
             try
             {
@@ -44,8 +44,8 @@ namespace DrasaNia.Tests
             finally
             {
                 data.m_DatabaseReady = process;
-                data.tag = tags;
-                data.interpreter = names;
+                data.servers = tags;
+                data.serverIcons = names;
             }
         }
     }

@@ -46,12 +46,12 @@ namespace DrasaNia.Tests
         {
             DicPage map = PredicateCandidate.refCandidate;
             Authentication auth = PredicateCandidate._ObserverCandidate;
-            Rectangle[] regions = auth.m_Class;
-            string[] names = auth.m_Tests;
+            Rectangle[] regions = auth.regionBounds;
+            string[] names = auth.regionNames;
             int drops = map.dropVertices.Count, claims = map.claimMarkers.Count;
             // Region 0 keeps the start-up spans; region 1 is 2 wide: 1024 map units, 16384 world.
-            auth.m_Class = new[] { new Rectangle(0, 0, 4, 4), new Rectangle(1000, 2000, 2, 2) };
-            auth.m_Tests = new[] { "none", "second region" };
+            auth.regionBounds = new[] { new Rectangle(0, 0, 4, 4), new Rectangle(1000, 2000, 2, 2) };
+            auth.regionNames = new[] { "none", "second region" };
             Sta.Run(() =>
             {
             var window = new WrapperHelper();
@@ -85,8 +85,8 @@ namespace DrasaNia.Tests
                 map.dropVertices.RemoveRange(drops, map.dropVertices.Count - drops);
                 map.claimMarkers.RemoveRange(claims, map.claimMarkers.Count - claims);
                 map.claimDetails.RemoveRange(claims, map.claimDetails.Count - claims);
-                auth.m_Class = regions;
-                auth.m_Tests = names;
+                auth.regionBounds = regions;
+                auth.regionNames = names;
             }
             });
         }
