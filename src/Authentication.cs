@@ -64,18 +64,18 @@ namespace @void
     internal float[] serverSecs;
     internal Publisher[] servers;
 
-    string Rule;
-    string Writer;
-    string Worker;
-    string Broadcaster;
-    string Initializer;
-    string Singleton;
-    string Struct;
-    string Specification;
-    string Property;
-    string Container;
-    string RegPage;
-    string _PagePage;
+    string m_HiddenResourceFilter;
+    string m_HiddenSizeFilter;
+    string m_ClaimDateFilter;
+    string m_ClaimDepthFilter;
+    string m_ClaimCoordFilter;
+    string m_OwnClaimsFilter;
+    string m_RegionFilter;
+    string m_DropRunFilter;
+    string m_DropDateFilter;
+    string m_DropCoordFilter;
+    string m_DropAgeFilter;
+    string m_DropKindFilter;
 
 
 
@@ -1426,7 +1426,7 @@ namespace @void
                     {
                         if (haveMonoSearch)
                         {
-                            cmd.CommandText = ReponseQueue.StartFilter(39014) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(39252) + Rule + ReponseQueue.StartFilter(39252) + Writer + ReponseQueue.StartFilter(39252) + Worker + ReponseQueue.StartFilter(39252) + Broadcaster + ReponseQueue.StartFilter(39252) + Initializer + ReponseQueue.StartFilter(39252) + Struct;
+                            cmd.CommandText = ReponseQueue.StartFilter(39014) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(39252) + m_HiddenResourceFilter + ReponseQueue.StartFilter(39252) + m_HiddenSizeFilter + ReponseQueue.StartFilter(39252) + m_ClaimDateFilter + ReponseQueue.StartFilter(39252) + m_ClaimDepthFilter + ReponseQueue.StartFilter(39252) + m_ClaimCoordFilter + ReponseQueue.StartFilter(39252) + m_RegionFilter;
                         }
                         else
                         {
@@ -1481,7 +1481,7 @@ namespace @void
                         #region extra tests
                         if (haveMonoSearch)
                         {
-                            cmd.CommandText = ReponseQueue.StartFilter(39370) + Rule + ReponseQueue.StartFilter(39252) + Writer + ReponseQueue.StartFilter(39252) + Worker + ReponseQueue.StartFilter(39252) + Broadcaster + ReponseQueue.StartFilter(39252) + Initializer + ReponseQueue.StartFilter(39252) + Struct;
+                            cmd.CommandText = ReponseQueue.StartFilter(39370) + m_HiddenResourceFilter + ReponseQueue.StartFilter(39252) + m_HiddenSizeFilter + ReponseQueue.StartFilter(39252) + m_ClaimDateFilter + ReponseQueue.StartFilter(39252) + m_ClaimDepthFilter + ReponseQueue.StartFilter(39252) + m_ClaimCoordFilter + ReponseQueue.StartFilter(39252) + m_RegionFilter;
                         }
                         else
                         {
@@ -1929,60 +1929,60 @@ namespace @void
     
     internal void PublishReg()
     {
-        Rule = ReponseQueue.StartFilter(45022);
+        m_HiddenResourceFilter = ReponseQueue.StartFilter(45022);
         foreach (int rule_test_item in PredicateCandidate.importerCandidate.ExcludeHelper())
         {
-            Rule = Rule + rule_test_item.ToString() + ReponseQueue.StartFilter(45060);
+            m_HiddenResourceFilter = m_HiddenResourceFilter + rule_test_item.ToString() + ReponseQueue.StartFilter(45060);
         }
         if (PredicateCandidate.importerCandidate.ExcludeHelper().Count > 0)
         {
-            Rule = Rule.Remove(Rule.LastIndexOf(ReponseQueue.StartFilter(16392))) + ReponseQueue.StartFilter(45068);
+            m_HiddenResourceFilter = m_HiddenResourceFilter.Remove(m_HiddenResourceFilter.LastIndexOf(ReponseQueue.StartFilter(16392))) + ReponseQueue.StartFilter(45068);
         }
         else
         {
-            Rule = ReponseQueue.StartFilter(45076);
+            m_HiddenResourceFilter = ReponseQueue.StartFilter(45076);
         }
 
-        Writer = ReponseQueue.StartFilter(45086);
+        m_HiddenSizeFilter = ReponseQueue.StartFilter(45086);
         foreach (int rule_test_item in PredicateCandidate.importerCandidate.PatchHelper())
         {
-            Writer = Writer + rule_test_item.ToString() + ReponseQueue.StartFilter(45060);
+            m_HiddenSizeFilter = m_HiddenSizeFilter + rule_test_item.ToString() + ReponseQueue.StartFilter(45060);
         }
         if (PredicateCandidate.importerCandidate.PatchHelper().Count > 0)
         {
-            Writer = Writer.Remove(Writer.LastIndexOf(ReponseQueue.StartFilter(16392))) + ReponseQueue.StartFilter(45068);
+            m_HiddenSizeFilter = m_HiddenSizeFilter.Remove(m_HiddenSizeFilter.LastIndexOf(ReponseQueue.StartFilter(16392))) + ReponseQueue.StartFilter(45068);
         }
         else
         {
-            Writer = ReponseQueue.StartFilter(45076);
+            m_HiddenSizeFilter = ReponseQueue.StartFilter(45076);
         }
 
         // filter for claims
-        Worker = ReponseQueue.StartFilter(45110);
+        m_ClaimDateFilter = ReponseQueue.StartFilter(45110);
         if (PredicateCandidate.importerCandidate.Map_UseDateFilterForClaims)
         {
-            Worker = ReponseQueue.StartFilter(45120) + PredicateCandidate.importerCandidate.Map_UseDateFilterFrom.ToString(ReponseQueue.StartFilter(45152)) + ReponseQueue.StartFilter(45176) + PredicateCandidate.importerCandidate.Map_UseDateFilterTill.ToString(ReponseQueue.StartFilter(45152)) + ReponseQueue.StartFilter(45218);
+            m_ClaimDateFilter = ReponseQueue.StartFilter(45120) + PredicateCandidate.importerCandidate.Map_UseDateFilterFrom.ToString(ReponseQueue.StartFilter(45152)) + ReponseQueue.StartFilter(45176) + PredicateCandidate.importerCandidate.Map_UseDateFilterTill.ToString(ReponseQueue.StartFilter(45152)) + ReponseQueue.StartFilter(45218);
         }
 
-        Broadcaster = ReponseQueue.StartFilter(45110);
+        m_ClaimDepthFilter = ReponseQueue.StartFilter(45110);
         if (PredicateCandidate.importerCandidate.Map_UseDepthFilter)
         {
-            Broadcaster = ReponseQueue.StartFilter(45226) + PredicateCandidate.importerCandidate.Map_UseDepthFilterFrom.ToString() + ReponseQueue.StartFilter(45248) + PredicateCandidate.importerCandidate.Map_UseDepthFilterTill.ToString() + ReponseQueue.StartFilter(8496);
+            m_ClaimDepthFilter = ReponseQueue.StartFilter(45226) + PredicateCandidate.importerCandidate.Map_UseDepthFilterFrom.ToString() + ReponseQueue.StartFilter(45248) + PredicateCandidate.importerCandidate.Map_UseDepthFilterTill.ToString() + ReponseQueue.StartFilter(8496);
         }
 
-        Initializer = ReponseQueue.StartFilter(45110);
+        m_ClaimCoordFilter = ReponseQueue.StartFilter(45110);
         if (PredicateCandidate.importerCandidate.Map_UseCoordFilterForClaims)
         {
-            Initializer = ReponseQueue.StartFilter(45278) + PredicateCandidate.importerCandidate.Map_UseCoordFilterX1.ToString() + ReponseQueue.StartFilter(39252);
-            Initializer = Initializer + ReponseQueue.StartFilter(45298) + PredicateCandidate.importerCandidate.Map_UseCoordFilterX2.ToString() + ReponseQueue.StartFilter(39252);
-            Initializer = Initializer + ReponseQueue.StartFilter(45318) + PredicateCandidate.importerCandidate.Map_UseCoordFilterY1.ToString() + ReponseQueue.StartFilter(39252);
-            Initializer = Initializer + ReponseQueue.StartFilter(45338) + PredicateCandidate.importerCandidate.Map_UseCoordFilterY2.ToString() + ReponseQueue.StartFilter(8496);
+            m_ClaimCoordFilter = ReponseQueue.StartFilter(45278) + PredicateCandidate.importerCandidate.Map_UseCoordFilterX1.ToString() + ReponseQueue.StartFilter(39252);
+            m_ClaimCoordFilter = m_ClaimCoordFilter + ReponseQueue.StartFilter(45298) + PredicateCandidate.importerCandidate.Map_UseCoordFilterX2.ToString() + ReponseQueue.StartFilter(39252);
+            m_ClaimCoordFilter = m_ClaimCoordFilter + ReponseQueue.StartFilter(45318) + PredicateCandidate.importerCandidate.Map_UseCoordFilterY1.ToString() + ReponseQueue.StartFilter(39252);
+            m_ClaimCoordFilter = m_ClaimCoordFilter + ReponseQueue.StartFilter(45338) + PredicateCandidate.importerCandidate.Map_UseCoordFilterY2.ToString() + ReponseQueue.StartFilter(8496);
         }
 
-        Singleton = ReponseQueue.StartFilter(45110);
+        m_OwnClaimsFilter = ReponseQueue.StartFilter(45110);
         if (PredicateCandidate.importerCandidate.Map_ShowOnlyMyClaims)
         {
-            Singleton = ReponseQueue.StartFilter(45358) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(8496);
+            m_OwnClaimsFilter = ReponseQueue.StartFilter(45358) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(8496);
         }
 
 
@@ -1993,7 +1993,7 @@ namespace @void
 
         
         // load drops from server
-        Struct = ReponseQueue.StartFilter(45384) + PredicateCandidate.refCandidate.GetRegion().ToString() + ReponseQueue.StartFilter(8496);
+        m_RegionFilter = ReponseQueue.StartFilter(45384) + PredicateCandidate.refCandidate.GetRegion().ToString() + ReponseQueue.StartFilter(8496);
 
         try
         {
@@ -2004,7 +2004,7 @@ namespace @void
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
                     {
-                        cmd.CommandText = ReponseQueue.StartFilter(45408) + Rule + ReponseQueue.StartFilter(39252) + Writer + ReponseQueue.StartFilter(39252) + Worker + ReponseQueue.StartFilter(39252) + Broadcaster + ReponseQueue.StartFilter(39252) + Initializer + ReponseQueue.StartFilter(39252) + Singleton + ReponseQueue.StartFilter(45554) + backThreads.ToString() + ReponseQueue.StartFilter(45578) + (backThreads + ackShortCount).ToString() + ReponseQueue.StartFilter(45602) + maxThreadIndex.ToString() + ReponseQueue.StartFilter(45626) + (maxThreadIndex + maxAckIndex).ToString() + ReponseQueue.StartFilter(39252) + Struct;
+                        cmd.CommandText = ReponseQueue.StartFilter(45408) + m_HiddenResourceFilter + ReponseQueue.StartFilter(39252) + m_HiddenSizeFilter + ReponseQueue.StartFilter(39252) + m_ClaimDateFilter + ReponseQueue.StartFilter(39252) + m_ClaimDepthFilter + ReponseQueue.StartFilter(39252) + m_ClaimCoordFilter + ReponseQueue.StartFilter(39252) + m_OwnClaimsFilter + ReponseQueue.StartFilter(45554) + backThreads.ToString() + ReponseQueue.StartFilter(45578) + (backThreads + ackShortCount).ToString() + ReponseQueue.StartFilter(45602) + maxThreadIndex.ToString() + ReponseQueue.StartFilter(45626) + (maxThreadIndex + maxAckIndex).ToString() + ReponseQueue.StartFilter(39252) + m_RegionFilter;
 
 
                         SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
@@ -2031,7 +2031,7 @@ namespace @void
 
                         if (!PredicateCandidate.importerCandidate.Map_ShowOnlyMyClaims)
                         {
-                            cmd.CommandText = ReponseQueue.StartFilter(45650) + Rule + ReponseQueue.StartFilter(39252) + Writer + ReponseQueue.StartFilter(39252) + Worker + ReponseQueue.StartFilter(39252) + Broadcaster + ReponseQueue.StartFilter(39252) + Initializer + ReponseQueue.StartFilter(39252) + Singleton + ReponseQueue.StartFilter(45554) + backThreads.ToString() + ReponseQueue.StartFilter(45578) + (backThreads + ackShortCount).ToString() + ReponseQueue.StartFilter(45602) + maxThreadIndex.ToString() + ReponseQueue.StartFilter(45626) + (maxThreadIndex + maxAckIndex).ToString() + ReponseQueue.StartFilter(39252) + Struct;
+                            cmd.CommandText = ReponseQueue.StartFilter(45650) + m_HiddenResourceFilter + ReponseQueue.StartFilter(39252) + m_HiddenSizeFilter + ReponseQueue.StartFilter(39252) + m_ClaimDateFilter + ReponseQueue.StartFilter(39252) + m_ClaimDepthFilter + ReponseQueue.StartFilter(39252) + m_ClaimCoordFilter + ReponseQueue.StartFilter(39252) + m_OwnClaimsFilter + ReponseQueue.StartFilter(45554) + backThreads.ToString() + ReponseQueue.StartFilter(45578) + (backThreads + ackShortCount).ToString() + ReponseQueue.StartFilter(45602) + maxThreadIndex.ToString() + ReponseQueue.StartFilter(45626) + (maxThreadIndex + maxAckIndex).ToString() + ReponseQueue.StartFilter(39252) + m_RegionFilter;
 
                             sqlite_datareader = cmd.ExecuteReader();
                             while (sqlite_datareader.Read())
@@ -2058,61 +2058,61 @@ namespace @void
 
     internal void CallReg()
     {
-        Property = ReponseQueue.StartFilter(45110);
+        m_DropDateFilter = ReponseQueue.StartFilter(45110);
         if (PredicateCandidate.importerCandidate.Map_UseDateFilterForDrops)
         {
-            Property = ReponseQueue.StartFilter(45840) + PredicateCandidate.importerCandidate.Map_UseDateFilterFrom.ToString(ReponseQueue.StartFilter(45152)) + ReponseQueue.StartFilter(45892) + PredicateCandidate.importerCandidate.Map_UseDateFilterTill.ToString(ReponseQueue.StartFilter(45152)) + ReponseQueue.StartFilter(45218);
+            m_DropDateFilter = ReponseQueue.StartFilter(45840) + PredicateCandidate.importerCandidate.Map_UseDateFilterFrom.ToString(ReponseQueue.StartFilter(45152)) + ReponseQueue.StartFilter(45892) + PredicateCandidate.importerCandidate.Map_UseDateFilterTill.ToString(ReponseQueue.StartFilter(45152)) + ReponseQueue.StartFilter(45218);
         }
 
-        Container = ReponseQueue.StartFilter(45110);
+        m_DropCoordFilter = ReponseQueue.StartFilter(45110);
         if (PredicateCandidate.importerCandidate.Map_UseCoordFilterForDrops)
         {
-            Container = ReponseQueue.StartFilter(45954) + PredicateCandidate.importerCandidate.Map_UseCoordFilterX1.ToString() + ReponseQueue.StartFilter(39252);
-            Container = Container + ReponseQueue.StartFilter(45994) + PredicateCandidate.importerCandidate.Map_UseCoordFilterX2.ToString() + ReponseQueue.StartFilter(39252);
-            Container = Container + ReponseQueue.StartFilter(46034) + PredicateCandidate.importerCandidate.Map_UseCoordFilterY1.ToString() + ReponseQueue.StartFilter(39252);
-            Container = Container + ReponseQueue.StartFilter(46074) + PredicateCandidate.importerCandidate.Map_UseCoordFilterY2.ToString() + ReponseQueue.StartFilter(8496);
+            m_DropCoordFilter = ReponseQueue.StartFilter(45954) + PredicateCandidate.importerCandidate.Map_UseCoordFilterX1.ToString() + ReponseQueue.StartFilter(39252);
+            m_DropCoordFilter = m_DropCoordFilter + ReponseQueue.StartFilter(45994) + PredicateCandidate.importerCandidate.Map_UseCoordFilterX2.ToString() + ReponseQueue.StartFilter(39252);
+            m_DropCoordFilter = m_DropCoordFilter + ReponseQueue.StartFilter(46034) + PredicateCandidate.importerCandidate.Map_UseCoordFilterY1.ToString() + ReponseQueue.StartFilter(39252);
+            m_DropCoordFilter = m_DropCoordFilter + ReponseQueue.StartFilter(46074) + PredicateCandidate.importerCandidate.Map_UseCoordFilterY2.ToString() + ReponseQueue.StartFilter(8496);
         }
 
-        RegPage = ReponseQueue.StartFilter(45110);
+        m_DropAgeFilter = ReponseQueue.StartFilter(45110);
         if (PredicateCandidate.importerCandidate.Drops_UseLastXHours)
         {
-            RegPage = ReponseQueue.StartFilter(45840) + PredicateCandidate.poolCandidate.DisablePage().AddSeconds(-PredicateCandidate.importerCandidate.Drops_LastXHoursValue * 3600.0).ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(45218);
+            m_DropAgeFilter = ReponseQueue.StartFilter(45840) + PredicateCandidate.poolCandidate.DisablePage().AddSeconds(-PredicateCandidate.importerCandidate.Drops_LastXHoursValue * 3600.0).ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(45218);
         }
 
         // filtering testfield
-        _PagePage = ReponseQueue.StartFilter(46114);
+        m_DropKindFilter = ReponseQueue.StartFilter(46114);
         if (PredicateCandidate.importerCandidate.Drops_ShowOre)
         {
-            _PagePage += ReponseQueue.StartFilter(46124);
+            m_DropKindFilter += ReponseQueue.StartFilter(46124);
         }
         else
         {
-            _PagePage += ReponseQueue.StartFilter(45076);
+            m_DropKindFilter += ReponseQueue.StartFilter(45076);
         }
         if (PredicateCandidate.importerCandidate.Drops_ShowEnm)
         {
-            _PagePage += ReponseQueue.StartFilter(46174);
+            m_DropKindFilter += ReponseQueue.StartFilter(46174);
         }
         else
         {
-            _PagePage += ReponseQueue.StartFilter(46230);
+            m_DropKindFilter += ReponseQueue.StartFilter(46230);
         }
         if (PredicateCandidate.importerCandidate.Drops_ShowTre)
         {
-            _PagePage += ReponseQueue.StartFilter(46246);
+            m_DropKindFilter += ReponseQueue.StartFilter(46246);
         }
         else
         {
-            _PagePage += ReponseQueue.StartFilter(46230);
+            m_DropKindFilter += ReponseQueue.StartFilter(46230);
         }
-        _PagePage += ReponseQueue.StartFilter(46302);
+        m_DropKindFilter += ReponseQueue.StartFilter(46302);
 
-        Specification = ReponseQueue.StartFilter(46312) + PredicateCandidate.schemaCandidate.ConcatReg().ToString();
+        m_DropRunFilter = ReponseQueue.StartFilter(46312) + PredicateCandidate.schemaCandidate.ConcatReg().ToString();
         foreach (int pickTI in PredicateCandidate.importerCandidate.SelectThread())
         {
-            Specification = Specification + ReponseQueue.StartFilter(45060) + pickTI.ToString();
+            m_DropRunFilter = m_DropRunFilter + ReponseQueue.StartFilter(45060) + pickTI.ToString();
         }
-        Specification += ReponseQueue.StartFilter(45068);
+        m_DropRunFilter += ReponseQueue.StartFilter(45068);
         try
         {
             if (m_DatabaseReady) 
@@ -2122,7 +2122,7 @@ namespace @void
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
                     {
-                        cmd.CommandText = ReponseQueue.StartFilter(46360) + PredicateCandidate.refCandidate.GetRegion().ToString() + ReponseQueue.StartFilter(39252) + Specification + ReponseQueue.StartFilter(39252) + Property + ReponseQueue.StartFilter(39252) + Container + ReponseQueue.StartFilter(39252) + RegPage + ReponseQueue.StartFilter(39252) + _PagePage;
+                        cmd.CommandText = ReponseQueue.StartFilter(46360) + PredicateCandidate.refCandidate.GetRegion().ToString() + ReponseQueue.StartFilter(39252) + m_DropRunFilter + ReponseQueue.StartFilter(39252) + m_DropDateFilter + ReponseQueue.StartFilter(39252) + m_DropCoordFilter + ReponseQueue.StartFilter(39252) + m_DropAgeFilter + ReponseQueue.StartFilter(39252) + m_DropKindFilter;
 
                         SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
                         PredicateCandidate.refCandidate.dropVertices.Clear();
@@ -2210,18 +2210,18 @@ namespace @void
         serverIcons = new string[] { ReponseQueue.StartFilter(8864) };
         serverSecs = new float[1];
         servers = new Publisher[1];
-        Rule = ReponseQueue.StartFilter(0);
-        Writer = ReponseQueue.StartFilter(0);
-        Worker = ReponseQueue.StartFilter(0);
-        Broadcaster = ReponseQueue.StartFilter(0);
-        Initializer = ReponseQueue.StartFilter(0);
-        Singleton = ReponseQueue.StartFilter(0);
-        Struct = ReponseQueue.StartFilter(0);
-        Specification = ReponseQueue.StartFilter(0);
-        Property = ReponseQueue.StartFilter(0);
-        Container = ReponseQueue.StartFilter(0);
-        RegPage = ReponseQueue.StartFilter(0);
-        _PagePage = ReponseQueue.StartFilter(0);
+        m_HiddenResourceFilter = ReponseQueue.StartFilter(0);
+        m_HiddenSizeFilter = ReponseQueue.StartFilter(0);
+        m_ClaimDateFilter = ReponseQueue.StartFilter(0);
+        m_ClaimDepthFilter = ReponseQueue.StartFilter(0);
+        m_ClaimCoordFilter = ReponseQueue.StartFilter(0);
+        m_OwnClaimsFilter = ReponseQueue.StartFilter(0);
+        m_RegionFilter = ReponseQueue.StartFilter(0);
+        m_DropRunFilter = ReponseQueue.StartFilter(0);
+        m_DropDateFilter = ReponseQueue.StartFilter(0);
+        m_DropCoordFilter = ReponseQueue.StartFilter(0);
+        m_DropAgeFilter = ReponseQueue.StartFilter(0);
+        m_DropKindFilter = ReponseQueue.StartFilter(0);
     }
  }
 }
