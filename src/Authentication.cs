@@ -242,14 +242,14 @@ namespace @void
 
 
 
-    internal long LogoutReg()
+    internal long GetCurrentId()
     {
         lock (m_IdPoolLock)
         {
             return m_CurrentId;
         }
     }
-    internal void CheckReg(long j)
+    internal void SetCurrentId(long j)
     {
         lock (m_IdPoolLock)
         {
@@ -257,17 +257,17 @@ namespace @void
         }
     }
     
-    internal void CountReg()
+    internal void OpenDatabase()
     {
-        WriteReg();
-        CreateReg();
-        ReflectReg();
-        AddReg();
+        PrepareDatabase();
+        LoadServers();
+        LoadRuleMods();
+        LoadRegions();
         m_DatabaseReady = true;
         OnDatabaseOpened(new EventArgs());
     }
 
-    internal void WriteReg()
+    internal void PrepareDatabase()
     {
         try
         {
@@ -282,7 +282,7 @@ namespace @void
             hashBytes = csp.ComputeHash(checksumBytes);
             m_DbFile = ReponseQueue.StartFilter(128) + Convert.ToBase64String(hashBytes).Replace(ReponseQueue.StartFilter(140), ReponseQueue.StartFilter(146)).Replace(ReponseQueue.StartFilter(152), ReponseQueue.StartFilter(158)).Replace(ReponseQueue.StartFilter(164), ReponseQueue.StartFilter(170)) + ReponseQueue.StartFilter(176);
 
-            int isFilter = VisitReg();
+            int isFilter = GetDatabaseStatus();
             // open connection and execute queries
             using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword)) 
             {
@@ -301,7 +301,7 @@ namespace @void
                     for (long i = 4999995000; i < 5000000000; i++)
                     {
                         // fill the pool with candidate ids
-                        QueryReg(i);
+                        AddFreeId(i);
                     }
 
                     // get server ids
@@ -314,7 +314,7 @@ namespace @void
                         long idMode = sqlite_datareader.GetInt64(0);
                         
                         // remove used id from the pool
-                        MoveReg(idMode);
+                        RemoveFreeId(idMode);
                     }
                     sqlite_datareader.Close();
                 }
@@ -324,7 +324,7 @@ namespace @void
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(8396), ex); }
     }
 
-    int VisitReg()
+    int GetDatabaseStatus()
     {
         // get status for client. if there is no entry, returns 0, not found
         string status = ReponseQueue.StartFilter(0);
@@ -365,7 +365,7 @@ namespace @void
         }
     }
 
-    internal void CreateReg()
+    internal void LoadServers()
     {
         try
         {
@@ -444,7 +444,7 @@ namespace @void
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(8874), ex); }
     }
     
-    internal void ReflectReg()
+    internal void LoadRuleMods()
     {
         try
         {
@@ -484,7 +484,7 @@ namespace @void
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(8940), ex); }
     }
     
-    internal void AddReg()
+    internal void LoadRegions()
     {
         try
         {
@@ -539,7 +539,7 @@ namespace @void
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(9006), ex); }
     }
     
-    internal void SetReg(BackgroundWorker s_)
+    internal void DownloadTestfields(BackgroundWorker s_)
     {
         try
         {
@@ -671,7 +671,7 @@ namespace @void
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(11260), ex); }
     }
 
-    internal void InstantiateReg()
+    internal void SyncClaimIds()
     {
         // check which ids are new, check which ids are the same, delete other
         m_ChangedIds.Clear();
@@ -707,7 +707,7 @@ namespace @void
                             int isChange = sqlite_datareader.GetInt32(8);
 
                             // skip the id currently in use
-                            if (idMode != LogoutReg())
+                            if (idMode != GetCurrentId())
                             {
                                 cl = cl
                                      + idMode.ToString() + ReponseQueue.StartFilter(6)
@@ -775,7 +775,7 @@ namespace @void
 
                                             if (idMatch.localId != global)
                                             {
-                                                QueryReg(idMatch.localId);
+                                                AddFreeId(idMatch.localId);
                                             }
                                         }
                                         catch (Exception ex) { 
@@ -829,7 +829,7 @@ namespace @void
     {
     }
 
-    internal long SetupReg(Page claimDeed)
+    internal long StoreClaim(Page claimDeed)
     {
         long createdId = 0; // return claimindex created
         string innerSQL;
@@ -876,7 +876,7 @@ namespace @void
                                 }
                                 else
                                 {
-                                    long id = LoginReg();
+                                    long id = TakeFreeId();
                                     if (id < 0)
                                     {
                                         return id; // no free id left
@@ -966,7 +966,7 @@ namespace @void
         return createdId;
     }
 
-    internal void EnableReg(long idMin, int rulemax, int min_rule)
+    internal void UpdateClaim(long idMin, int rulemax, int min_rule)
     {
         try
         {
@@ -1022,7 +1022,7 @@ namespace @void
         return result;
     }
 
-    bool QueryReg(long compress)
+    bool AddFreeId(long compress)
     {
         bool added = false;
         lock (m_IdPoolLock)
@@ -1040,7 +1040,7 @@ namespace @void
         return added;
     }
 
-    long LoginReg()
+    long TakeFreeId()
     {
         long id = -1;
         lock (m_IdPoolLock)
@@ -1054,7 +1054,7 @@ namespace @void
         return id;
     }
 
-    bool MoveReg(long compress)
+    bool RemoveFreeId(long compress)
     {
         bool removed = false;
         lock (m_IdPoolLock)
@@ -1069,12 +1069,12 @@ namespace @void
         return removed;
     }
 
-    internal int StopReg()
+    internal int CountUsedIds()
     {
         return 5000 - m_FreeIds.Count;
     }
     
-    internal void ForgotReg(Template rul)
+    internal void StoreDrop(Template rul)
     {
         try
         {
@@ -1120,7 +1120,7 @@ namespace @void
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(19944), ex); }
     }
     
-    internal void GetReg(Params param)
+    internal void StoreParams(Params param)
     {
         try
         {
@@ -1142,7 +1142,7 @@ namespace @void
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(20446), ex); }
     }
 
-    internal void InterruptReg(Mapping message)
+    internal void StoreRun(Mapping message)
     {
         try
         {
@@ -1164,7 +1164,7 @@ namespace @void
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(20836), ex); }
     }
     
-    internal Mapping ResetReg()
+    internal Mapping LoadLastRun()
     {
         Mapping prev = new Mapping();
         try
@@ -1201,7 +1201,7 @@ namespace @void
         return prev;
     }
     
-    internal Mapping DeleteReg(int sprev)
+    internal Mapping LoadRun(int sprev)
     {
         Mapping prev = new Mapping();
         try
@@ -1238,7 +1238,7 @@ namespace @void
         return prev;
     }
     
-    internal List<Mapping> CloneReg()
+    internal List<Mapping> LoadRuns()
     {
         List<Mapping> prev = new List<Mapping>();
         try
@@ -1274,7 +1274,7 @@ namespace @void
         return prev;
     }
     
-    internal void FlushReg(Mapping nn)
+    internal void UpdateRun(Mapping nn)
     {
         try
         {
@@ -1297,7 +1297,7 @@ namespace @void
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(36616), ex); }
     }
 
-    internal void PostReg(Mapping item)
+    internal void DeleteRun(Mapping item)
     {
         try
         {
@@ -1323,7 +1323,7 @@ namespace @void
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(36780), ex); }
     }
 
-    internal void SortReg()            
+    internal void LoadClaimTimers()            
     {
         try
         {
@@ -1411,7 +1411,7 @@ namespace @void
     }
     
 
-    internal void TestReg(string min, bool haveMonoSearch, bool onlyExported)
+    internal void ExportTestfields(string min, bool haveMonoSearch, bool onlyExported)
     {
         // export testfields
         StringBuilder strOut = new StringBuilder();
@@ -1531,7 +1531,7 @@ namespace @void
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(39700), ex); }
     }
 
-    internal void DestroyReg(string program)
+    internal void ExportDescriptors(string program)
     {
         StringBuilder strOut = new StringBuilder();
         try
@@ -1628,7 +1628,7 @@ namespace @void
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(40566), ex); }
     }
     
-    internal void ListReg(BackgroundWorker sLoad, string stop, bool cfg_only)
+    internal void ImportClaims(BackgroundWorker sLoad, string stop, bool cfg_only)
     {
         // importtestfields
         try
@@ -1775,7 +1775,7 @@ namespace @void
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(42098), ex); }
     }
 
-    internal void CompareReg(string metadata)
+    internal void ImportDescriptors(string metadata)
     {
         try
         {
@@ -1805,7 +1805,7 @@ namespace @void
     }
 
     // set not bussy nodes to not running
-    internal void ConnectReg()
+    internal void ResetIdleNodes()
     {
         try
         {
@@ -1827,7 +1827,7 @@ namespace @void
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(42236), ex); }
     }
     
-    internal List<Dictionary<int, int>> FillReg(int valueOffset)
+    internal List<Dictionary<int, int>> LoadAchievementCounts(int valueOffset)
     {
         List<Dictionary<int, int>> ikey = new List<Dictionary<int, int>>();
         for (int i = 0; i < 30; i++)
@@ -1919,7 +1919,7 @@ namespace @void
         return ikey;
     }
 
-    internal void DefineReg(Observer item)
+    internal void AddObserver(Observer item)
     {
         lock (m_IdPoolLock)
         {
@@ -1927,7 +1927,7 @@ namespace @void
         }
     }
     
-    internal void PublishReg()
+    internal void LoadClaims()
     {
         m_HiddenResourceFilter = ReponseQueue.StartFilter(45022);
         foreach (int rule_test_item in PredicateCandidate.importerCandidate.ExcludeHelper())
@@ -2056,7 +2056,7 @@ namespace @void
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(45796), ex); }
     }
 
-    internal void CallReg()
+    internal void LoadDrops()
     {
         m_DropDateFilter = ReponseQueue.StartFilter(45110);
         if (PredicateCandidate.importerCandidate.Map_UseDateFilterForDrops)
@@ -2157,7 +2157,7 @@ namespace @void
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(47698), ex); }
     }
 
-    internal string CollectReg()
+    internal string CountClaimsAndTestfields()
     {
         int claims, testfields;
         claims = testfields = 0;

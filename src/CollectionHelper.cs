@@ -36,7 +36,7 @@ namespace @void
                 this.owner = owner;
                 // Loads the mapping by id; if this throws, the dialog still opens with empty
                 // fields and mapping stays null, so Save and Delete then fail into their catch.
-                this.mapping = PredicateCandidate._ObserverCandidate.DeleteReg(mappingId);
+                this.mapping = PredicateCandidate._ObserverCandidate.LoadRun(mappingId);
                 this.textBoxName.Text = this.mapping.m_Indexer;
                 this.textBoxEndState.Text = this.mapping.m_Producer.ToString(@"N");
                 // Fractions are scaled to percent with three integer digits, e.g. 0.1234 shows as
@@ -74,7 +74,7 @@ movie_pending_equation " + Math.Round(this.mapping._Filter / 100d + this.mapping
                 {
                     // Write to storage first, then notify the owner so its refresh reads the saved
                     // data.
-                    PredicateCandidate._ObserverCandidate.FlushReg(this.mapping);
+                    PredicateCandidate._ObserverCandidate.UpdateRun(this.mapping);
                     this.owner.IncludeIdentifier();
                     // Dispose closes and frees the dialog; it is not reused after a save.
                     this.Dispose();
@@ -103,7 +103,7 @@ movie_pending_equation " + Math.Round(this.mapping._Filter / 100d + this.mapping
             try
             {
                 // Delete also refreshes the owner before closing, mirroring Save.
-                PredicateCandidate._ObserverCandidate.PostReg(this.mapping);
+                PredicateCandidate._ObserverCandidate.DeleteRun(this.mapping);
                 this.owner.IncludeIdentifier();
                 this.Dispose();
             } //end try

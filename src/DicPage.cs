@@ -501,10 +501,10 @@ namespace @void
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ReloadOnClaimsStored(object sender, EventArgs e)
         {
-            // The rebuild runs before the stored result of StopReg is passed on, so listeners of
+            // The rebuild runs before the stored result of CountUsedIds is passed on, so listeners of
             // OnClaimsReloaded fire first.
             this.ReloadClaims();
-            PredicateCandidate.poolCandidate.SetCounter(PredicateCandidate._ObserverCandidate.StopReg());
+            PredicateCandidate.poolCandidate.SetCounter(PredicateCandidate._ObserverCandidate.CountUsedIds());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -549,21 +549,21 @@ namespace @void
             // Clears or rebuilds the registry state first, then tells subscribers that the first
             // marker group changed. The two later steps follow the same pattern for their own
             // groups.
-            PredicateCandidate._ObserverCandidate.PublishReg();
+            PredicateCandidate._ObserverCandidate.LoadClaims();
             this.OnClaimsReloaded(new EventArgs());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void ReloadDrops()
         {
-            PredicateCandidate._ObserverCandidate.CallReg();
+            PredicateCandidate._ObserverCandidate.LoadDrops();
             this.OnDropsReloaded(new EventArgs());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void ReloadClaimTimers()
         {
-            PredicateCandidate._ObserverCandidate.SortReg();
+            PredicateCandidate._ObserverCandidate.LoadClaimTimers();
             this.OnClaimTimersReloaded(new EventArgs());
         }
 

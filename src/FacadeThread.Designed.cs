@@ -109,7 +109,7 @@ internal class FacadeThread : Form{
         // this call.
         PatchMock();
 
-        PredicateCandidate._ObserverCandidate.CountReg();
+        PredicateCandidate._ObserverCandidate.OpenDatabase();
         PredicateCandidate.schemaCandidate.PrepareReg();
         PredicateCandidate.m_AlgoCandidate.SelectReg();
 
@@ -289,7 +289,7 @@ internal class FacadeThread : Form{
     /// </summary>
     private void InstantiateMock(object setup, System.ComponentModel.DoWorkEventArgs token){
         AddMock();
-        PredicateCandidate._ObserverCandidate.SetReg(_ExporterThread);
+        PredicateCandidate._ObserverCandidate.DownloadTestfields(_ExporterThread);
     }
 
     /// <summary>
@@ -320,7 +320,7 @@ internal class FacadeThread : Form{
         if (!selection.Cancelled){
             try{
                 SetMock();
-                _StrategyThread.Text = PredicateCandidate._ObserverCandidate.CollectReg();
+                _StrategyThread.Text = PredicateCandidate._ObserverCandidate.CountClaimsAndTestfields();
             }
             catch (Exception ex){
                 PredicateCandidate.CollectIterator(150, ex);
@@ -345,7 +345,7 @@ internal class FacadeThread : Form{
         AddMock();
         string src = ((string)cust.Argument).Substring(1);
         bool login = ((string)cust.Argument).Substring(0, 1) == ReponseQueue.StartFilter(158);
-        PredicateCandidate._ObserverCandidate.ListReg(m_ConsumerThread, src, login);
+        PredicateCandidate._ObserverCandidate.ImportClaims(m_ConsumerThread, src, login);
     }
 
     /// <summary>
@@ -370,7 +370,7 @@ internal class FacadeThread : Form{
         if (!vis.Cancelled){
             try{
                 SetMock();
-                _StrategyThread.Text = PredicateCandidate._ObserverCandidate.CollectReg();
+                _StrategyThread.Text = PredicateCandidate._ObserverCandidate.CountClaimsAndTestfields();
             }
             catch (Exception ex){
                 PredicateCandidate.CollectIterator(140, ex);
@@ -495,7 +495,7 @@ internal class FacadeThread : Form{
                     _Descriptor = PredicateCandidate.importerCandidate.Player_OreCost[PredicateCandidate.importerCandidate.Player_ActiveToolSet],
                     _Info = PredicateCandidate.schemaCandidate.ConcatReg()
                 };
-                PredicateCandidate._ObserverCandidate.ForgotReg(configuration);
+                PredicateCandidate._ObserverCandidate.StoreDrop(configuration);
             }
         }
         catch (Exception ex){
@@ -522,7 +522,7 @@ internal class FacadeThread : Form{
                     _Descriptor = PredicateCandidate.importerCandidate.Player_EnmCost[PredicateCandidate.importerCandidate.Player_ActiveToolSet],
                     _Info = PredicateCandidate.schemaCandidate.ConcatReg()
                 };
-                PredicateCandidate._ObserverCandidate.ForgotReg(configuration);
+                PredicateCandidate._ObserverCandidate.StoreDrop(configuration);
             }
         }
         catch (Exception ex){
@@ -549,7 +549,7 @@ internal class FacadeThread : Form{
                     _Descriptor = PredicateCandidate.importerCandidate.Player_TreCost[PredicateCandidate.importerCandidate.Player_ActiveToolSet],
                     _Info = PredicateCandidate.schemaCandidate.ConcatReg()
                 };
-                PredicateCandidate._ObserverCandidate.ForgotReg(configuration);
+                PredicateCandidate._ObserverCandidate.StoreDrop(configuration);
             }
         }
         catch (Exception ex){
@@ -614,9 +614,9 @@ internal class FacadeThread : Form{
             return res;
         }
 
-        // SetupReg returns a positive value when the find was stored and -1 for the case that maps
+        // StoreClaim returns a positive value when the find was stored and -1 for the case that maps
         // to policy 8. Any other value of 0 or less is a plain failure.
-        long iter = PredicateCandidate._ObserverCandidate.SetupReg(config);
+        long iter = PredicateCandidate._ObserverCandidate.StoreClaim(config);
         if (iter > 0){
             SystemSounds.Asterisk.Play();
             // The score stays -1, which means unavailable, when there is no request or its
@@ -637,7 +637,7 @@ internal class FacadeThread : Form{
                                (config.m_Helper + 1 >= PredicateCandidate._ObserverCandidate.ruleModValues.Length ? ReponseQueue.StartFilter(71960) : (PredicateCandidate._ObserverCandidate.ruleModValues[config.m_Helper + 1] - 0.01f).ToString(ReponseQueue.StartFilter(53830))) +
                                ReponseQueue.StartFilter(71974) + config.m_Queue.X + ReponseQueue.StartFilter(45060) + config.m_Queue.Y + ReponseQueue.StartFilter(72006) + (score < 0 ? ReponseQueue.StartFilter(8846) : score.ToString(ReponseQueue.StartFilter(53830))) + ReponseQueue.StartFilter(72060);
             setterThread.Image = (Image)Resources_Elements.FillRepository.GetObject(PredicateCandidate._ObserverCandidate.serverIcons[config.m_Candidate]);
-            _StrategyThread.Text = PredicateCandidate._ObserverCandidate.CollectReg();
+            _StrategyThread.Text = PredicateCandidate._ObserverCandidate.CountClaimsAndTestfields();
 
             // These two checks keep the lowest and highest @record seen per tool set. Each new
             // extreme is persisted straight away.
@@ -844,7 +844,7 @@ internal class FacadeThread : Form{
     }
 
     /// <summary>
-    /// CallMock and CollectMock share the dialog and differ only in the second TestReg argument,
+    /// CallMock and CollectMock share the dialog and differ only in the second ExportTestfields argument,
     /// which is false here and true there. The Yes/No answer becomes the third argument.
     /// </summary>
     private void CallMock(object spec, EventArgs second){
@@ -856,10 +856,10 @@ internal class FacadeThread : Form{
         if (_StatusThread.ShowDialog() == DialogResult.OK && _StatusThread.FileName != ""){
             var res = MessageBox.Show(ReponseQueue.StartFilter(72334), ReponseQueue.StartFilter(72448), MessageBoxButtons.YesNo);
             if (res == DialogResult.Yes){
-                PredicateCandidate._ObserverCandidate.TestReg(_StatusThread.FileName, false, true);
+                PredicateCandidate._ObserverCandidate.ExportTestfields(_StatusThread.FileName, false, true);
             }
             else{
-                PredicateCandidate._ObserverCandidate.TestReg(_StatusThread.FileName, false, false);
+                PredicateCandidate._ObserverCandidate.ExportTestfields(_StatusThread.FileName, false, false);
             }
         }
     }
@@ -873,10 +873,10 @@ internal class FacadeThread : Form{
         if (_StatusThread.ShowDialog() == DialogResult.OK && _StatusThread.FileName != ""){
             var res = MessageBox.Show(ReponseQueue.StartFilter(72484), ReponseQueue.StartFilter(72630), MessageBoxButtons.YesNo);
             if (res == DialogResult.Yes){
-                PredicateCandidate._ObserverCandidate.TestReg(_StatusThread.FileName, true, true);
+                PredicateCandidate._ObserverCandidate.ExportTestfields(_StatusThread.FileName, true, true);
             }
             else{
-                PredicateCandidate._ObserverCandidate.TestReg(_StatusThread.FileName, true, false);
+                PredicateCandidate._ObserverCandidate.ExportTestfields(_StatusThread.FileName, true, false);
             }
         }
     }
@@ -902,8 +902,8 @@ internal class FacadeThread : Form{
     }
 
     private void CheckMock(object v, EventArgs vis){
-        PredicateCandidate._ObserverCandidate.ConnectReg();
-        _StrategyThread.Text = PredicateCandidate._ObserverCandidate.CollectReg();
+        PredicateCandidate._ObserverCandidate.ResetIdleNodes();
+        _StrategyThread.Text = PredicateCandidate._ObserverCandidate.CountClaimsAndTestfields();
     }
 
     private void StartMock(object spec, EventArgs caller){
@@ -913,7 +913,7 @@ internal class FacadeThread : Form{
         _StatusThread.FileName = ReponseQueue.StartFilter(72284) + DateTime.UtcNow.ToString(ReponseQueue.StartFilter(72296)) + ReponseQueue.StartFilter(72978);
 
         if (_StatusThread.ShowDialog() == DialogResult.OK && _StatusThread.FileName != "")
-            PredicateCandidate._ObserverCandidate.DestroyReg(_StatusThread.FileName);
+            PredicateCandidate._ObserverCandidate.ExportDescriptors(_StatusThread.FileName);
     }
 
     private void CalcMock(object value, EventArgs cont){
@@ -923,7 +923,7 @@ internal class FacadeThread : Form{
         m_ConfigurationThread.InitialDirectory = Application.StartupPath;
 
         if (m_ConfigurationThread.ShowDialog() == DialogResult.OK)
-            PredicateCandidate._ObserverCandidate.CompareReg(m_ConfigurationThread.FileName);
+            PredicateCandidate._ObserverCandidate.ImportDescriptors(m_ConfigurationThread.FileName);
     }
 
     /// <summary>

@@ -74,7 +74,7 @@ namespace @void
             {
                 // The loop works on the list returned here. The pruning pass checks against this
                 // same list, so both passes see one consistent set of records.
-                List<Mapping> observerSetupNodes = PredicateCandidate._ObserverCandidate.CloneReg();
+                List<Mapping> observerSetupNodes = PredicateCandidate._ObserverCandidate.LoadRuns();
                 for (int i = 0; i < observerSetupNodes.Count; i++)
                 {
                     int timerParameterNode = observerSetupNodes[i].list.Year;

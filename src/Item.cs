@@ -79,13 +79,13 @@ PredicateCandidate._ObserverCandidate.AddDropsChangedHandler(new EventHandler(th
          [MethodImpl(MethodImplOptions.NoInlining)]
          public void PrepareReg()
          {
-             this.InvokeReg(PredicateCandidate._ObserverCandidate.ResetReg());
+             this.InvokeReg(PredicateCandidate._ObserverCandidate.LoadLastRun());
              this.DeleteFacade(new EventArgs());
          }
          [MethodImpl(MethodImplOptions.NoInlining)]
          private void InitReg(object first, EventArgs pred)
          {
-             this.InvokeReg(PredicateCandidate._ObserverCandidate.ResetReg());
+             this.InvokeReg(PredicateCandidate._ObserverCandidate.LoadLastRun());
              this.DeleteFacade(new EventArgs());
          }
          [MethodImpl(MethodImplOptions.NoInlining)]
@@ -111,9 +111,9 @@ internal void PushReg(string asset)
             list = PredicateCandidate.poolCandidate.DisablePage(),
             m_Indexer = asset.Split(new char[] { '\'' })[0]
         };
-        PredicateCandidate._ObserverCandidate.InterruptReg(configSearch);
+        PredicateCandidate._ObserverCandidate.StoreRun(configSearch);
         // Reads back what was stored instead of keeping configSearch.
-        this.InvokeReg(PredicateCandidate._ObserverCandidate.ResetReg());
+        this.InvokeReg(PredicateCandidate._ObserverCandidate.LoadLastRun());
         this.DeleteFacade(new EventArgs());
     }
     catch (Exception e)
@@ -138,7 +138,7 @@ internal void PushReg(string asset)
                      this._Message._Getter = PredicateCandidate.poolCandidate.DisablePage();
                      // Sets the end time and yield on the open record before saving it.
                      this._Message.m_Producer = value;
-                     PredicateCandidate._ObserverCandidate.FlushReg(this._Message);
+                     PredicateCandidate._ObserverCandidate.UpdateRun(this._Message);
                      // A fresh empty record replaces the saved one, so a next close finds no
                      // open session.
                      this._Message = new Mapping();

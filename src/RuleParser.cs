@@ -81,7 +81,7 @@ namespace @void
         private void CalcIdentifier(object last, EventArgs reg)
         {
             // Reverse of the offset used when filling the combo: combo index 0 is category 1.
-            m_WriterParser = PredicateCandidate._ObserverCandidate.FillReg(singletonParser.SelectedIndex + 1); // 加1，因为从索引1开始统计日志
+            m_WriterParser = PredicateCandidate._ObserverCandidate.LoadAchievementCounts(singletonParser.SelectedIndex + 1); // 加1，因为从索引1开始统计日志
             RestartIdentifier();
         }
 

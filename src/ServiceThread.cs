@@ -297,7 +297,7 @@ namespace @void
                 // The tree is merged with the current list rather than rebuilt, so check states
                 // the user has set on existing nodes survive a refresh. Only new nodes start
                 // checked.
-                List<Mapping> list = PredicateCandidate._ObserverCandidate.CloneReg();
+                List<Mapping> list = PredicateCandidate._ObserverCandidate.LoadRuns();
                 for (int index1 = 0; index1 < list.Count; index1++)
                 {
                     int year = list[index1].list.Year;

@@ -600,7 +600,7 @@ namespace DrasaNia
             {
                 if (PredicateCandidate._ObserverCandidate.m_DatabaseReady)
                 {
-                    PredicateCandidate._ObserverCandidate.InstantiateReg();
+                    PredicateCandidate._ObserverCandidate.SyncClaimIds();
                     PredicateCandidate._ObserverCandidate.CalculateReg();
                 }
                 // Sleeps in 50 ms slices, 60 * 20 = 1200 of them, so one pass waits about 60
