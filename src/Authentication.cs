@@ -249,11 +249,11 @@ namespace @void
             return m_CurrentId;
         }
     }
-    internal void SetCurrentId(long j)
+    internal void SetCurrentId(long id)
     {
         lock (m_IdPoolLock)
         {
-            m_CurrentId = j;
+            m_CurrentId = id;
         }
     }
     
@@ -271,26 +271,26 @@ namespace @void
     {
         try
         {
-            int whether = PredicateCandidate.bridgeCandidate.GetUserId();
+            int userId = PredicateCandidate.bridgeCandidate.GetUserId();
             System.Security.Cryptography.MD5 csp = System.Security.Cryptography.MD5.Create();
-            byte[] checksumBytes = System.Text.Encoding.ASCII.GetBytes(ReponseQueue.StartFilter(62) + whether.ToString());
+            byte[] checksumBytes = System.Text.Encoding.ASCII.GetBytes(ReponseQueue.StartFilter(62) + userId.ToString());
             byte[] hashBytes = csp.ComputeHash(checksumBytes);
             m_DbPassword = Convert.ToBase64String(hashBytes);
 
             // token
-            checksumBytes = System.Text.Encoding.ASCII.GetBytes(ReponseQueue.StartFilter(110) + whether.ToString());
+            checksumBytes = System.Text.Encoding.ASCII.GetBytes(ReponseQueue.StartFilter(110) + userId.ToString());
             hashBytes = csp.ComputeHash(checksumBytes);
             m_DbFile = ReponseQueue.StartFilter(128) + Convert.ToBase64String(hashBytes).Replace(ReponseQueue.StartFilter(140), ReponseQueue.StartFilter(146)).Replace(ReponseQueue.StartFilter(152), ReponseQueue.StartFilter(158)).Replace(ReponseQueue.StartFilter(164), ReponseQueue.StartFilter(170)) + ReponseQueue.StartFilter(176);
 
-            int isFilter = GetDatabaseStatus();
+            int status = GetDatabaseStatus();
             // open connection and execute queries
-            using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword)) 
+            using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword)) 
             {
-                c_.Open();
-                using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                connection.Open();
+                using (SQLiteCommand cmd = new SQLiteCommand(connection))
                 {
                     cmd.CommandText = "";
-                    if (isFilter == 1)
+                    if (status == 1)
                     {
                          cmd.CommandText += ReponseQueue.StartFilter(244);
                     }
@@ -318,7 +318,7 @@ namespace @void
                     }
                     sqlite_datareader.Close();
                 }
-                c_.Close();
+                connection.Close();
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(8396), ex); }
@@ -330,10 +330,10 @@ namespace @void
         string status = ReponseQueue.StartFilter(0);
         if (m_DatabaseReady)
         {
-            using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
+            using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
             {
-                c_.Open();
-                using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                connection.Open();
+                using (SQLiteCommand cmd = new SQLiteCommand(connection))
                 {
                     cmd.CommandText = ReponseQueue.StartFilter(8438);
 
@@ -344,7 +344,7 @@ namespace @void
                     }
                     sqlite_datareader.Close();
                 }
-                c_.Close();
+                connection.Close();
             }
         }
         if (status == ReponseQueue.StartFilter(0))
@@ -391,39 +391,39 @@ namespace @void
 
                     if (splittedServer.Length >= 6)
                     {
-                        int pub = 0;
-                        int countryId = 0;
+                        int id = 0;
+                        int type = 0;
                         int areaId = 0;
-                        string pscName = ReponseQueue.StartFilter(0);
+                        string iconName = ReponseQueue.StartFilter(0);
                         float secs = 0;
-                        string calibre = ReponseQueue.StartFilter(0);
-                        int.TryParse(splittedServer[0], out pub);
-                        int.TryParse(splittedServer[1], out countryId);
+                        string name = ReponseQueue.StartFilter(0);
+                        int.TryParse(splittedServer[0], out id);
+                        int.TryParse(splittedServer[1], out type);
                         int.TryParse(splittedServer[2], out areaId);
-                        pscName = splittedServer[3];
+                        iconName = splittedServer[3];
                         float.TryParse(splittedServer[4], out secs);
-                        calibre = splittedServer[5];
+                        name = splittedServer[5];
 
-                        servers[pub] = new Publisher();
-                        servers[pub].client = pub;
-                        serverNames[pub] = calibre;
-                        servers[pub].configuration = calibre;
-                        if (calibre.Length > 20) {
-                             serverShortNames[pub] = calibre.Remove(20);
-                             servers[pub].m_Consumer = calibre.Remove(20);
+                        servers[id] = new Publisher();
+                        servers[id].client = id;
+                        serverNames[id] = name;
+                        servers[id].configuration = name;
+                        if (name.Length > 20) {
+                             serverShortNames[id] = name.Remove(20);
+                             servers[id].m_Consumer = name.Remove(20);
                         } else {
-                             serverShortNames[pub] = calibre;
-                             servers[pub].m_Consumer = calibre;
+                             serverShortNames[id] = name;
+                             servers[id].m_Consumer = name;
                         }
                         
-                        serverTypes[pub] = countryId;
-                        servers[pub].code = countryId;
-                        serverIcons[pub] = pscName;
-                        servers[pub].m_Account = pscName;
-                        serverSecs[pub] = secs;
-                        servers[pub].m_Rules = secs;
-                        serverAreaIds[pub] = areaId;
-                        servers[pub].m_Composer = areaId;
+                        serverTypes[id] = type;
+                        servers[id].code = type;
+                        serverIcons[id] = iconName;
+                        servers[id].m_Account = iconName;
+                        serverSecs[id] = secs;
+                        servers[id].m_Rules = secs;
+                        serverAreaIds[id] = areaId;
+                        servers[id].m_Composer = areaId;
                     }
                 }
 
@@ -456,23 +456,23 @@ namespace @void
                 ruleModNames = new string[arrayOfServers.Length];
                 ruleModValues = new float[arrayOfServers.Length];
 
-                foreach (string testLine in arrayOfServers)
+                foreach (string line in arrayOfServers)
                 {
                     string[] splittedServer_split = new string[] { ReponseQueue.StartFilter(6) };
-                    string[] splittedServer = testLine.Split(splittedServer_split, StringSplitOptions.RemoveEmptyEntries);
+                    string[] splittedServer = line.Split(splittedServer_split, StringSplitOptions.RemoveEmptyEntries);
 
                     if (splittedServer.Length == 3)
                     {
-                        int pub = 0;
-                        string ztxt = ReponseQueue.StartFilter(0);
-                        float stv = 0;
+                        int id = 0;
+                        string name = ReponseQueue.StartFilter(0);
+                        float value = 0;
 
-                        int.TryParse(splittedServer[0], out pub);
-                        ztxt = splittedServer[1];
-                        float.TryParse(splittedServer[2], out stv);
+                        int.TryParse(splittedServer[0], out id);
+                        name = splittedServer[1];
+                        float.TryParse(splittedServer[2], out value);
 
-                        ruleModNames[pub] = ztxt;
-                        ruleModValues[pub] = stv;
+                        ruleModNames[id] = name;
+                        ruleModValues[id] = value;
                     }
                 }
 
@@ -498,36 +498,36 @@ namespace @void
                 regionBounds = new Rectangle[arrayOfServers.Length];
                 regionZoneFlags = new int[arrayOfServers.Length];
 
-                foreach (string testLine in arrayOfServers)
+                foreach (string line in arrayOfServers)
                 {
-                    // server line is : 'server id' | column | offsetX | offsetY | width | height | itp
+                    // server line is : 'server id' | name | offsetX | offsetY | width | height | zoneFlag
                     string[] splittedServer_split = new string[] { ReponseQueue.StartFilter(6) };
-                    string[] splittedServer = testLine.Split(splittedServer_split, StringSplitOptions.RemoveEmptyEntries);
+                    string[] splittedServer = line.Split(splittedServer_split, StringSplitOptions.RemoveEmptyEntries);
 
                     if (splittedServer.Length == 7)
                     {
-                        int pub = 0;
-                        string column = ReponseQueue.StartFilter(0);
-                        int iChange = 0;
-                        int iPrev = 0;
+                        int id = 0;
+                        string name = ReponseQueue.StartFilter(0);
+                        int x = 0;
+                        int y = 0;
                         int width = 0;
                         int height = 0;
-                        int itp = 0;
+                        int zoneFlag = 0;
                         
-                        int.TryParse(splittedServer[0], out pub);
-                        column = splittedServer[1];
-                        int.TryParse(splittedServer[2], out iChange);
-                        int.TryParse(splittedServer[3], out iPrev);
+                        int.TryParse(splittedServer[0], out id);
+                        name = splittedServer[1];
+                        int.TryParse(splittedServer[2], out x);
+                        int.TryParse(splittedServer[3], out y);
                         int.TryParse(splittedServer[4], out width);
                         int.TryParse(splittedServer[5], out height);
-                        int.TryParse(splittedServer[6], out itp);
+                        int.TryParse(splittedServer[6], out zoneFlag);
 
-                        regionNames[pub] = column;
-                        regionBounds[pub].X = iChange;
-                        regionBounds[pub].Y = iPrev;
-                        regionBounds[pub].Width = width;
-                        regionBounds[pub].Height = height;
-                        regionZoneFlags[pub] = itp;
+                        regionNames[id] = name;
+                        regionBounds[id].X = x;
+                        regionBounds[id].Y = y;
+                        regionBounds[id].Width = width;
+                        regionBounds[id].Height = height;
+                        regionZoneFlags[id] = zoneFlag;
                     }
                 }
 
@@ -539,7 +539,7 @@ namespace @void
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(9006), ex); }
     }
     
-    internal void DownloadTestfields(BackgroundWorker s_)
+    internal void DownloadTestfields(BackgroundWorker worker)
     {
         try
         {
@@ -550,16 +550,16 @@ namespace @void
             #region update testfields, add if new
             if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword)) 
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword)) 
                 {
-                    c_.Open();
+                    connection.Open();
 
                     // get testfield
                     int counter = 0;
                     do
                     {
                         counter = 0;
-                        using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                        using (SQLiteCommand cmd = new SQLiteCommand(connection))
                         {
                             cmd.CommandText = ReponseQueue.StartFilter(9076) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(9588) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(9992);
 
@@ -575,22 +575,22 @@ namespace @void
                         }
 
                         // query
-                        string BarAttribute = QueueHelper.RunAttribute(countryId, areaId);
-                        if (BarAttribute.Length > 0)
+                        string reply = QueueHelper.RunAttribute(countryId, areaId);
+                        if (reply.Length > 0)
                         {
                             string[] rowsOfData_split = new string[] { ReponseQueue.StartFilter(8840) };
                             string[] splittedVal_split = new string[] { ReponseQueue.StartFilter(0) };
-                            string[] rowsOfData = BarAttribute.Split(rowsOfData_split, StringSplitOptions.RemoveEmptyEntries);
+                            string[] rowsOfData = reply.Split(rowsOfData_split, StringSplitOptions.RemoveEmptyEntries);
 
                             try
                             {
                                 counter = int.Parse(rowsOfData[0].Split(splittedVal_split, StringSplitOptions.RemoveEmptyEntries)[1]);
-                                s_.ReportProgress(0, counter);
+                                worker.ReportProgress(0, counter);
 
                                 // put all into table
-                                using (var transaction = c_.BeginTransaction())
+                                using (var transaction = connection.BeginTransaction())
                                 {
-                                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                                     {
                                         SQLiteParameter idp = new SQLiteParameter(ReponseQueue.StartFilter(10276));
                                         SQLiteParameter xp = new SQLiteParameter(ReponseQueue.StartFilter(10284));
@@ -618,7 +618,7 @@ namespace @void
                                         string[] splittedRow_split = new string[] { ReponseQueue.StartFilter(6) };
                                         for (int j = 1; j < rowsOfData.Length; j++)
                                         {
-                                            if (s_.CancellationPending)
+                                            if (worker.CancellationPending)
                                             {
                                                 return;
                                             }
@@ -641,7 +641,7 @@ namespace @void
                                                 lin++;
                                             }
 
-                                            s_.ReportProgress((int)((j * 100f) / rowsOfData.Length), counter);
+                                            worker.ReportProgress((int)((j * 100f) / rowsOfData.Length), counter);
                                         }
 
                                         transaction.Commit();
@@ -649,7 +649,7 @@ namespace @void
                                 }
 
                                 counter -= (rowsOfData.Length - 1);
-                                s_.ReportProgress(100, counter);
+                                worker.ReportProgress(100, counter);
                             }
                             catch (Exception ex)
                             {
@@ -662,7 +662,7 @@ namespace @void
                         }
                     } while (counter != 0);
 
-                    c_.Close();
+                    connection.Close();
                 }
             }
             #endregion
@@ -677,18 +677,18 @@ namespace @void
         m_ChangedIds.Clear();
         try
         {
-            string cl = ReponseQueue.StartFilter(0);
-            string Template;
+            string idList = ReponseQueue.StartFilter(0);
+            string reply;
 
             #region generate idlist
             // generate idlist
             if (m_DatabaseReady) 
             {
                 int i = 0;
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword)) 
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword)) 
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
                         cmd.CommandText = ReponseQueue.StartFilter(11354);
 
@@ -709,7 +709,7 @@ namespace @void
                             // skip the id currently in use
                             if (idMode != GetCurrentId())
                             {
-                                cl = cl
+                                idList = idList
                                      + idMode.ToString() + ReponseQueue.StartFilter(6)
                                      + countryId.ToString() + ReponseQueue.StartFilter(6)
                                      + areaId.ToString() + ReponseQueue.StartFilter(6)
@@ -723,7 +723,7 @@ namespace @void
                         }
                         sqlite_datareader.Close();
                     }
-                    c_.Close();
+                    connection.Close();
                 }
 
                 // debug
@@ -734,21 +734,21 @@ namespace @void
             }
 
 
-            Template = ReponseQueue.StartFilter(0);
+            reply = ReponseQueue.StartFilter(0);
             
-            if ((cl != ReponseQueue.StartFilter(0)) && !PrototypeAttribute.configAttribute)
+            if ((idList != ReponseQueue.StartFilter(0)) && !PrototypeAttribute.configAttribute)
             {
-                Template = QueueHelper.SetupAttribute(cl);
-                if (m_DatabaseReady && Template != ReponseQueue.StartFilter(0))
+                reply = QueueHelper.SetupAttribute(idList);
+                if (m_DatabaseReady && reply != ReponseQueue.StartFilter(0))
                 {
-                    using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
+                    using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                     {
                         lock (m_WriteLock)
                         {
-                        c_.Open();
-                        using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                        connection.Open();
+                        using (SQLiteCommand cmd = new SQLiteCommand(connection))
                         {
-                            foreach (string item in Template.Split(new char[]{ ';' }))
+                            foreach (string item in reply.Split(new char[]{ ';' }))
                             {
                                 string[] contents = item.Split(new char[]{ '|' });
                                 if (contents.Length == 2)
@@ -757,29 +757,29 @@ namespace @void
                                     idMatch.localId = 0;
                                     long.TryParse(contents[0], out idMatch.localId);
 
-                                    long global = 0;
-                                    long.TryParse(contents[1], out global);
+                                    long globalId = 0;
+                                    long.TryParse(contents[1], out globalId);
 
-                                    if (idMatch.localId > 0 && global > 0)
+                                    if (idMatch.localId > 0 && globalId > 0)
                                     {
-                                        string map = ReponseQueue.StartFilter(0);
+                                        string extraSql = ReponseQueue.StartFilter(0);
                                         if (!m_ChangedIds.Contains(idMatch.localId))
                                         {
-                                            map = ReponseQueue.StartFilter(12536);
+                                            extraSql = ReponseQueue.StartFilter(12536);
                                         }
 
                                         try
                                         {
-                                            cmd.CommandText = ReponseQueue.StartFilter(12574) + global.ToString() + map + ReponseQueue.StartFilter(12934) + idMatch.localId.ToString() + ReponseQueue.StartFilter(13116) + global.ToString() + ReponseQueue.StartFilter(13482) + idMatch.localId.ToString() + ReponseQueue.StartFilter(13666) + global.ToString() + ReponseQueue.StartFilter(14048) + idMatch.localId.ToString() + ReponseQueue.StartFilter(14242);
+                                            cmd.CommandText = ReponseQueue.StartFilter(12574) + globalId.ToString() + extraSql + ReponseQueue.StartFilter(12934) + idMatch.localId.ToString() + ReponseQueue.StartFilter(13116) + globalId.ToString() + ReponseQueue.StartFilter(13482) + idMatch.localId.ToString() + ReponseQueue.StartFilter(13666) + globalId.ToString() + ReponseQueue.StartFilter(14048) + idMatch.localId.ToString() + ReponseQueue.StartFilter(14242);
                                             cmd.ExecuteNonQuery();
 
-                                            if (idMatch.localId != global)
+                                            if (idMatch.localId != globalId)
                                             {
                                                 AddFreeId(idMatch.localId);
                                             }
                                         }
                                         catch (Exception ex) { 
-                                             ClientCandidate.m_PrinterCandidate.TraceEvent(TraceEventType.Critical, 105, DateTime.Now.ToString() + ReponseQueue.StartFilter(14404) + idMatch.localId.ToString() + ReponseQueue.StartFilter(14474) + global.ToString() + ReponseQueue.StartFilter(14524) + ex.ToString());
+                                             ClientCandidate.m_PrinterCandidate.TraceEvent(TraceEventType.Critical, 105, DateTime.Now.ToString() + ReponseQueue.StartFilter(14404) + idMatch.localId.ToString() + ReponseQueue.StartFilter(14474) + globalId.ToString() + ReponseQueue.StartFilter(14524) + ex.ToString());
                                              PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(14550), ex); 
                                         }
 
@@ -790,7 +790,7 @@ namespace @void
                                             if (offIndex >= 0)
                                             {
                                                 ClientHelper clientHelper = PredicateCandidate.refCandidate.claimDetails[offIndex];
-                                                clientHelper.printerHelper = global;
+                                                clientHelper.printerHelper = globalId;
                                                 PredicateCandidate.refCandidate.claimDetails[offIndex] = clientHelper;
                                             }
                                         }
@@ -802,7 +802,7 @@ namespace @void
                             m_ChangedIds.Clear();
                         }
                         
-                        c_.Close();
+                        connection.Close();
                         }
                     }
 
@@ -838,12 +838,12 @@ namespace @void
         {
             if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
                     lock (m_WriteLock)
                     {
-                        c_.Open();
-                        using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                        connection.Open();
+                        using (SQLiteCommand cmd = new SQLiteCommand(connection))
                         {
                             // query - checking 'is idmode existing already'
                             innerSQL = ReponseQueue.StartFilter(0);
@@ -957,7 +957,7 @@ namespace @void
                                 }
                             }
                         }
-                        c_.Close();
+                        connection.Close();
                     }
                 }
             }
@@ -966,28 +966,28 @@ namespace @void
         return createdId;
     }
 
-    internal void UpdateClaim(long idMin, int rulemax, int min_rule)
+    internal void UpdateClaim(long claimId, int server, int ruleMod)
     {
         try
         {
             if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
                     lock (m_WriteLock)
                     {
-                        c_.Open();
-                        using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                        connection.Open();
+                        using (SQLiteCommand cmd = new SQLiteCommand(connection))
                         {
-                            cmd.CommandText = ReponseQueue.StartFilter(15788) + rulemax.ToString() + ReponseQueue.StartFilter(15858) + min_rule.ToString() + ReponseQueue.StartFilter(17810) + idMin.ToString() + ReponseQueue.StartFilter(8840);
+                            cmd.CommandText = ReponseQueue.StartFilter(15788) + server.ToString() + ReponseQueue.StartFilter(15858) + ruleMod.ToString() + ReponseQueue.StartFilter(17810) + claimId.ToString() + ReponseQueue.StartFilter(8840);
                             cmd.ExecuteNonQuery();
 
                             OnClaimsChanged(new EventArgs());
 
                             // update
-                            m_ChangedIds.Add(idMin);
+                            m_ChangedIds.Add(claimId);
                         }
-                        c_.Close();
+                        connection.Close();
                     }
                 }
             }
@@ -1002,10 +1002,10 @@ namespace @void
         {
             if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
                         cmd.CommandText = ReponseQueue.StartFilter(17944) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(18134) + claimDeed.parser.ToString() + ReponseQueue.StartFilter(18484) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(18588) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(18734) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(18836) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(18980) + currentRun_id.ToString() + ReponseQueue.StartFilter(8840);
                         if (cmd.ExecuteScalar() != null)
@@ -1014,7 +1014,7 @@ namespace @void
                         }
                     }
 
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
@@ -1022,18 +1022,18 @@ namespace @void
         return result;
     }
 
-    bool AddFreeId(long compress)
+    bool AddFreeId(long id)
     {
         bool added = false;
         lock (m_IdPoolLock)
         {
-            if (m_FreeIds.Contains(compress))
+            if (m_FreeIds.Contains(id))
             {
                 added = false;
             }
             else
             {
-                m_FreeIds.Add(compress);
+                m_FreeIds.Add(id);
                 added = true;
             }
         }
@@ -1054,14 +1054,14 @@ namespace @void
         return id;
     }
 
-    bool RemoveFreeId(long compress)
+    bool RemoveFreeId(long id)
     {
         bool removed = false;
         lock (m_IdPoolLock)
         {
-            if (m_FreeIds.Contains(compress))
+            if (m_FreeIds.Contains(id))
             {
-                m_FreeIds.Remove(compress); removed = true;
+                m_FreeIds.Remove(id); removed = true;
             }
             else
                 removed = false;
@@ -1074,46 +1074,46 @@ namespace @void
         return 5000 - m_FreeIds.Count;
     }
     
-    internal void StoreDrop(Template rul)
+    internal void StoreDrop(Template drop)
     {
         try
         {
             if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
-                        cmd.CommandText = ReponseQueue.StartFilter(19168) + rul.strategy.ToString() + ReponseQueue.StartFilter(16392) + rul.m_System.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16392) + rul.m_Utils.ToString() + ReponseQueue.StartFilter(16392) + rul.definition.X.ToString() + ReponseQueue.StartFilter(16392) + rul.definition.Y.ToString() + ReponseQueue.StartFilter(19684) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(19696) + rul._Descriptor.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16398) + rul._Info.ToString() + ReponseQueue.StartFilter(16406);
+                        cmd.CommandText = ReponseQueue.StartFilter(19168) + drop.strategy.ToString() + ReponseQueue.StartFilter(16392) + drop.m_System.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16392) + drop.m_Utils.ToString() + ReponseQueue.StartFilter(16392) + drop.definition.X.ToString() + ReponseQueue.StartFilter(16392) + drop.definition.Y.ToString() + ReponseQueue.StartFilter(19684) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(19696) + drop._Descriptor.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16398) + drop._Info.ToString() + ReponseQueue.StartFilter(16406);
                         cmd.ExecuteNonQuery();
                         OnDropsChanged(new EventArgs());
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(19704), ex); }
     }
     
-    internal void CustomizeReg(int idCntr)
+    internal void CustomizeReg(int runId)
     {
         try
         {
             if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
                         // update time
-                        cmd.CommandText = ReponseQueue.StartFilter(19748) + idCntr.ToString() + ReponseQueue.StartFilter(19938);
+                        cmd.CommandText = ReponseQueue.StartFilter(19748) + runId.ToString() + ReponseQueue.StartFilter(19938);
                         cmd.ExecuteNonQuery();
 
                         OnDropsChanged(new EventArgs());
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
@@ -1126,38 +1126,38 @@ namespace @void
         {
             if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
                         cmd.CommandText = ReponseQueue.StartFilter(19966) + param.predicate.ToString() + ReponseQueue.StartFilter(16392) + param.m_Bridge.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16392) + param.reader.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16398) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(19696) + param.mapper.ToString() + ReponseQueue.StartFilter(16392) + param.m_Importer.ToString() + ReponseQueue.StartFilter(16406);
                         cmd.ExecuteNonQuery();
                         OnDropsChanged(new EventArgs());
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(20446), ex); }
     }
 
-    internal void StoreRun(Mapping message)
+    internal void StoreRun(Mapping run)
     {
         try
         {
             if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
-                        cmd.CommandText = ReponseQueue.StartFilter(20490) + message.list.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(20818) + message.list.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(20818) + (message.m_Indexer ?? "").Replace("'", "''") + ReponseQueue.StartFilter(19696) + 0.ToString() + ReponseQueue.StartFilter(20828);
+                        cmd.CommandText = ReponseQueue.StartFilter(20490) + run.list.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(20818) + run.list.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(20818) + (run.m_Indexer ?? "").Replace("'", "''") + ReponseQueue.StartFilter(19696) + 0.ToString() + ReponseQueue.StartFilter(20828);
                         cmd.ExecuteNonQuery();
                         OnRunsChanged(new EventArgs());
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
@@ -1166,157 +1166,157 @@ namespace @void
     
     internal Mapping LoadLastRun()
     {
-        Mapping prev = new Mapping();
+        Mapping run = new Mapping();
         try
         {
             if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
                         cmd.CommandText = ReponseQueue.StartFilter(20878);
 
                         SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
                         while (sqlite_datareader.Read())
                         {
-                            prev.reponse = sqlite_datareader.GetInt32(0); prev.list = DateTime.Parse(sqlite_datareader.GetString(1)); prev._Getter = DateTime.Parse(sqlite_datareader.GetString(2)); prev.m_Indexer = sqlite_datareader.GetString(3); prev.m_Producer = sqlite_datareader.GetDouble(4); prev.m_Facade = sqlite_datareader.GetInt32(5); prev.m_Annotation = sqlite_datareader.GetInt32(6); prev._Interceptor = sqlite_datareader.GetInt32(7);
-                            if (sqlite_datareader.GetInt32(8) > 0) prev.dic = (float)sqlite_datareader.GetInt32(9) / (float)sqlite_datareader.GetInt32(8);
-                            if (prev.m_Facade > 0) prev.m_Task = (float)sqlite_datareader.GetInt32(10) / (float)sqlite_datareader.GetInt32(5);
-                            if (prev.m_Annotation > 0) prev.server = (float)sqlite_datareader.GetInt32(11) / (float)sqlite_datareader.GetInt32(6);
-                            if (prev._Interceptor > 0) prev.prototype = (float)sqlite_datareader.GetInt32(12) / (float)sqlite_datareader.GetInt32(7);
-                            prev._Filter = sqlite_datareader.GetDouble(13);
-                            prev.config = (float)sqlite_datareader.GetDouble(14);
-                            prev._Listener = (float)sqlite_datareader.GetDouble(15);
-                            prev._Decorator = (float)sqlite_datareader.GetDouble(16);
+                            run.reponse = sqlite_datareader.GetInt32(0); run.list = DateTime.Parse(sqlite_datareader.GetString(1)); run._Getter = DateTime.Parse(sqlite_datareader.GetString(2)); run.m_Indexer = sqlite_datareader.GetString(3); run.m_Producer = sqlite_datareader.GetDouble(4); run.m_Facade = sqlite_datareader.GetInt32(5); run.m_Annotation = sqlite_datareader.GetInt32(6); run._Interceptor = sqlite_datareader.GetInt32(7);
+                            if (sqlite_datareader.GetInt32(8) > 0) run.dic = (float)sqlite_datareader.GetInt32(9) / (float)sqlite_datareader.GetInt32(8);
+                            if (run.m_Facade > 0) run.m_Task = (float)sqlite_datareader.GetInt32(10) / (float)sqlite_datareader.GetInt32(5);
+                            if (run.m_Annotation > 0) run.server = (float)sqlite_datareader.GetInt32(11) / (float)sqlite_datareader.GetInt32(6);
+                            if (run._Interceptor > 0) run.prototype = (float)sqlite_datareader.GetInt32(12) / (float)sqlite_datareader.GetInt32(7);
+                            run._Filter = sqlite_datareader.GetDouble(13);
+                            run.config = (float)sqlite_datareader.GetDouble(14);
+                            run._Listener = (float)sqlite_datareader.GetDouble(15);
+                            run._Decorator = (float)sqlite_datareader.GetDouble(16);
                         }
                         sqlite_datareader.Close();
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(25656), ex); }
-        return prev;
+        return run;
     }
     
-    internal Mapping LoadRun(int sprev)
+    internal Mapping LoadRun(int runId)
     {
-        Mapping prev = new Mapping();
+        Mapping run = new Mapping();
         try
         {
             if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
-                        cmd.CommandText = ReponseQueue.StartFilter(25696) + sprev.ToString();
+                        cmd.CommandText = ReponseQueue.StartFilter(25696) + runId.ToString();
 
                         SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
                         while (sqlite_datareader.Read())
                         {
-                            prev.reponse = sqlite_datareader.GetInt32(0); prev.list = DateTime.Parse(sqlite_datareader.GetString(1)); prev._Getter = DateTime.Parse(sqlite_datareader.GetString(2)); prev.m_Indexer = sqlite_datareader.GetString(3); prev.m_Producer = sqlite_datareader.GetDouble(4); prev.m_Facade = sqlite_datareader.GetInt32(5); prev.m_Annotation = sqlite_datareader.GetInt32(6); prev._Interceptor = sqlite_datareader.GetInt32(7);
-                            if (sqlite_datareader.GetInt32(8) > 0) prev.dic = (float)sqlite_datareader.GetInt32(9) / (float)sqlite_datareader.GetInt32(8);
-                            if (prev.m_Facade > 0) prev.m_Task = (float)sqlite_datareader.GetInt32(10) / (float)sqlite_datareader.GetInt32(5);
-                            if (prev.m_Annotation > 0) prev.server = (float)sqlite_datareader.GetInt32(11) / (float)sqlite_datareader.GetInt32(6);
-                            if (prev._Interceptor > 0) prev.prototype = (float)sqlite_datareader.GetInt32(12) / (float)sqlite_datareader.GetInt32(7);
-                            prev._Filter = sqlite_datareader.GetDouble(13);
-                            prev.config = (float)sqlite_datareader.GetDouble(14);
-                            prev._Listener = (float)sqlite_datareader.GetDouble(15);
-                            prev._Decorator = (float)sqlite_datareader.GetDouble(16);
+                            run.reponse = sqlite_datareader.GetInt32(0); run.list = DateTime.Parse(sqlite_datareader.GetString(1)); run._Getter = DateTime.Parse(sqlite_datareader.GetString(2)); run.m_Indexer = sqlite_datareader.GetString(3); run.m_Producer = sqlite_datareader.GetDouble(4); run.m_Facade = sqlite_datareader.GetInt32(5); run.m_Annotation = sqlite_datareader.GetInt32(6); run._Interceptor = sqlite_datareader.GetInt32(7);
+                            if (sqlite_datareader.GetInt32(8) > 0) run.dic = (float)sqlite_datareader.GetInt32(9) / (float)sqlite_datareader.GetInt32(8);
+                            if (run.m_Facade > 0) run.m_Task = (float)sqlite_datareader.GetInt32(10) / (float)sqlite_datareader.GetInt32(5);
+                            if (run.m_Annotation > 0) run.server = (float)sqlite_datareader.GetInt32(11) / (float)sqlite_datareader.GetInt32(6);
+                            if (run._Interceptor > 0) run.prototype = (float)sqlite_datareader.GetInt32(12) / (float)sqlite_datareader.GetInt32(7);
+                            run._Filter = sqlite_datareader.GetDouble(13);
+                            run.config = (float)sqlite_datareader.GetDouble(14);
+                            run._Listener = (float)sqlite_datareader.GetDouble(15);
+                            run._Decorator = (float)sqlite_datareader.GetDouble(16);
                         }
                         sqlite_datareader.Close();
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(30510), ex); }
-        return prev;
+        return run;
     }
     
     internal List<Mapping> LoadRuns()
     {
-        List<Mapping> prev = new List<Mapping>();
+        List<Mapping> runs = new List<Mapping>();
         try
         {
             if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
                         cmd.CommandText = ReponseQueue.StartFilter(30546);
 
                         SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
                         while (sqlite_datareader.Read())
                         {
-                            Mapping prev1 = new Mapping();
-                            prev1.reponse = sqlite_datareader.GetInt32(0); prev1.list = DateTime.Parse(sqlite_datareader.GetString(1)); prev1._Getter = DateTime.Parse(sqlite_datareader.GetString(2)); prev1.m_Indexer = sqlite_datareader.GetString(3); prev1.m_Producer = sqlite_datareader.GetDouble(4); prev1.m_Facade = sqlite_datareader.GetInt32(5); prev1.m_Annotation = sqlite_datareader.GetInt32(6); prev1._Interceptor = sqlite_datareader.GetInt32(7);
-                            if (sqlite_datareader.GetInt32(8) > 0) prev1.dic = (float)sqlite_datareader.GetInt32(9) / (float)sqlite_datareader.GetInt32(8);
-                            if (prev1.m_Facade > 0) prev1.m_Task = (float)sqlite_datareader.GetInt32(10) / (float)sqlite_datareader.GetInt32(5);
-                            if (prev1.m_Annotation > 0) prev1.server = (float)sqlite_datareader.GetInt32(11) / (float)sqlite_datareader.GetInt32(6);
-                            if (prev1._Interceptor > 0) prev1.prototype = (float)sqlite_datareader.GetInt32(12) / (float)sqlite_datareader.GetInt32(7);
-                            prev1._Filter = sqlite_datareader.GetDouble(13);
-                            prev.Add(prev1);
+                            Mapping run = new Mapping();
+                            run.reponse = sqlite_datareader.GetInt32(0); run.list = DateTime.Parse(sqlite_datareader.GetString(1)); run._Getter = DateTime.Parse(sqlite_datareader.GetString(2)); run.m_Indexer = sqlite_datareader.GetString(3); run.m_Producer = sqlite_datareader.GetDouble(4); run.m_Facade = sqlite_datareader.GetInt32(5); run.m_Annotation = sqlite_datareader.GetInt32(6); run._Interceptor = sqlite_datareader.GetInt32(7);
+                            if (sqlite_datareader.GetInt32(8) > 0) run.dic = (float)sqlite_datareader.GetInt32(9) / (float)sqlite_datareader.GetInt32(8);
+                            if (run.m_Facade > 0) run.m_Task = (float)sqlite_datareader.GetInt32(10) / (float)sqlite_datareader.GetInt32(5);
+                            if (run.m_Annotation > 0) run.server = (float)sqlite_datareader.GetInt32(11) / (float)sqlite_datareader.GetInt32(6);
+                            if (run._Interceptor > 0) run.prototype = (float)sqlite_datareader.GetInt32(12) / (float)sqlite_datareader.GetInt32(7);
+                            run._Filter = sqlite_datareader.GetDouble(13);
+                            runs.Add(run);
                         }
                         sqlite_datareader.Close();
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(36350), ex); }
-        return prev;
+        return runs;
     }
     
-    internal void UpdateRun(Mapping nn)
+    internal void UpdateRun(Mapping run)
     {
         try
         {
             if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
                         // update time
-                        cmd.CommandText = ReponseQueue.StartFilter(36388) + (nn.m_Indexer ?? "").Replace("'", "''") + ReponseQueue.StartFilter(36546) + nn._Getter.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(36576) + nn.m_Producer.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(17750) + nn.reponse.ToString();
+                        cmd.CommandText = ReponseQueue.StartFilter(36388) + (run.m_Indexer ?? "").Replace("'", "''") + ReponseQueue.StartFilter(36546) + run._Getter.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(36576) + run.m_Producer.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(17750) + run.reponse.ToString();
                         cmd.ExecuteNonQuery();
                         OnRunsChanged(new EventArgs());
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(36616), ex); }
     }
 
-    internal void DeleteRun(Mapping item)
+    internal void DeleteRun(Mapping run)
     {
         try
         {
             if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
-                        cmd.CommandText = ReponseQueue.StartFilter(36634) + item.reponse.ToString();
+                        cmd.CommandText = ReponseQueue.StartFilter(36634) + run.reponse.ToString();
                         cmd.ExecuteNonQuery();
                         OnDropsChanged(new EventArgs());
 
-                        cmd.CommandText = ReponseQueue.StartFilter(36712) + item.reponse.ToString();
+                        cmd.CommandText = ReponseQueue.StartFilter(36712) + run.reponse.ToString();
                         cmd.ExecuteNonQuery();
                         OnRunsChanged(new EventArgs());
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
@@ -1332,10 +1332,10 @@ namespace @void
                 // query claims
                 if (m_DatabaseReady) 
                 {
-                    using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
+                    using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                     {
-                        c_.Open();
-                        using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                        connection.Open();
+                        using (SQLiteCommand cmd = new SQLiteCommand(connection))
                         {
                             cmd.CommandText = ReponseQueue.StartFilter(36804) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(36886);
                             cmd.ExecuteNonQuery();
@@ -1363,7 +1363,7 @@ namespace @void
                             PredicateCandidate.refCandidate.SetClaimTimers(claimItems);
                             
                         }
-                        c_.Close();
+                        connection.Close();
                     }
                 }
             }
@@ -1380,28 +1380,28 @@ namespace @void
     {
         try
         {
-            int tmpXAndY = PredicateCandidate.bridgeCandidate.GetPositionX();
-            int tmpScaling = PredicateCandidate.bridgeCandidate.GetPositionY();
+            int x = PredicateCandidate.bridgeCandidate.GetPositionX();
+            int y = PredicateCandidate.bridgeCandidate.GetPositionY();
 
             if (m_DatabaseReady)  
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
                         if (!match)
                         {
-                            cmd.CommandText = ReponseQueue.StartFilter(37200) + tmpXAndY.ToString() + ReponseQueue.StartFilter(37836) + tmpXAndY.ToString() + ReponseQueue.StartFilter(37860) + tmpScaling.ToString() + ReponseQueue.StartFilter(37888) + tmpScaling.ToString() + ReponseQueue.StartFilter(37912);
+                            cmd.CommandText = ReponseQueue.StartFilter(37200) + x.ToString() + ReponseQueue.StartFilter(37836) + x.ToString() + ReponseQueue.StartFilter(37860) + y.ToString() + ReponseQueue.StartFilter(37888) + y.ToString() + ReponseQueue.StartFilter(37912);
                         }
                         else
                         {
-                            cmd.CommandText = ReponseQueue.StartFilter(38172) + tmpXAndY.ToString() + ReponseQueue.StartFilter(37836) + tmpXAndY.ToString() + ReponseQueue.StartFilter(37860) + tmpScaling.ToString() + ReponseQueue.StartFilter(37888) + tmpScaling.ToString() + ReponseQueue.StartFilter(38798) + ((int)Math.Pow(3 + Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.GetEnemyRadius(), PredicateCandidate.bridgeCandidate.GetOreRadius()), PredicateCandidate.bridgeCandidate.GetTreasureRadius()), 2)).ToString() + ReponseQueue.StartFilter(38812) + tmpXAndY.ToString() + ReponseQueue.StartFilter(37836) + tmpXAndY.ToString() + ReponseQueue.StartFilter(37860) + tmpScaling.ToString() + ReponseQueue.StartFilter(37888) + tmpScaling.ToString() + ReponseQueue.StartFilter(37912);
+                            cmd.CommandText = ReponseQueue.StartFilter(38172) + x.ToString() + ReponseQueue.StartFilter(37836) + x.ToString() + ReponseQueue.StartFilter(37860) + y.ToString() + ReponseQueue.StartFilter(37888) + y.ToString() + ReponseQueue.StartFilter(38798) + ((int)Math.Pow(3 + Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.GetEnemyRadius(), PredicateCandidate.bridgeCandidate.GetOreRadius()), PredicateCandidate.bridgeCandidate.GetTreasureRadius()), 2)).ToString() + ReponseQueue.StartFilter(38812) + x.ToString() + ReponseQueue.StartFilter(37836) + x.ToString() + ReponseQueue.StartFilter(37860) + y.ToString() + ReponseQueue.StartFilter(37888) + y.ToString() + ReponseQueue.StartFilter(37912);
                         }
 
                         cmd.ExecuteNonQuery();
                     }
-                    c_.Close();
+                    connection.Close();
 
                     OnClaimTimesChanged(new EventArgs());
                 }
@@ -1411,7 +1411,7 @@ namespace @void
     }
     
 
-    internal void ExportTestfields(string min, bool haveMonoSearch, bool onlyExported)
+    internal void ExportTestfields(string path, bool useMapFilters, bool onlyExported)
     {
         // export testfields
         StringBuilder strOut = new StringBuilder();
@@ -1419,12 +1419,12 @@ namespace @void
         {
             if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
-                        if (haveMonoSearch)
+                        if (useMapFilters)
                         {
                             cmd.CommandText = ReponseQueue.StartFilter(39014) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(39252) + m_HiddenResourceFilter + ReponseQueue.StartFilter(39252) + m_HiddenSizeFilter + ReponseQueue.StartFilter(39252) + m_ClaimDateFilter + ReponseQueue.StartFilter(39252) + m_ClaimDepthFilter + ReponseQueue.StartFilter(39252) + m_ClaimCoordFilter + ReponseQueue.StartFilter(39252) + m_RegionFilter;
                         }
@@ -1446,14 +1446,14 @@ namespace @void
                             int testfieldId = sqlite_datareader.GetInt32(3);
                             int conditionId = sqlite_datareader.GetInt32(4);
                             string eText = sqlite_datareader.GetString(5);
-                            int ss = sqlite_datareader.GetInt32(6);
+                            int regionIndex = sqlite_datareader.GetInt32(6);
                             int xen = sqlite_datareader.GetInt32(7);
                             int xsynth = sqlite_datareader.GetInt32(8);
                             int editable = sqlite_datareader.GetInt32(9);
 
                             string tempString = serverNames[countryId] + ReponseQueue.StartFilter(16392) + areaId.ToString() + ReponseQueue.StartFilter(16392) + itemId.ToString() + ReponseQueue.StartFilter(16392) + 
                                                        testfieldId.ToString() + ReponseQueue.StartFilter(16392) + conditionId.ToString() + ReponseQueue.StartFilter(16392) +
-                                                       eText + ReponseQueue.StartFilter(16392) + regionNames[ss];
+                                                       eText + ReponseQueue.StartFilter(16392) + regionNames[regionIndex];
 
                             string aRule = ReponseQueue.StartFilter(146);
                             if (xen == 1 && 
@@ -1479,7 +1479,7 @@ namespace @void
                         #endregion
 
                         #region extra tests
-                        if (haveMonoSearch)
+                        if (useMapFilters)
                         {
                             cmd.CommandText = ReponseQueue.StartFilter(39370) + m_HiddenResourceFilter + ReponseQueue.StartFilter(39252) + m_HiddenSizeFilter + ReponseQueue.StartFilter(39252) + m_ClaimDateFilter + ReponseQueue.StartFilter(39252) + m_ClaimDepthFilter + ReponseQueue.StartFilter(39252) + m_ClaimCoordFilter + ReponseQueue.StartFilter(39252) + m_RegionFilter;
                         }
@@ -1497,10 +1497,10 @@ namespace @void
                             int testfieldId = sqlite_datareader.GetInt32(3);
                             int conditionId = sqlite_datareader.GetInt32(4);
                             string eText = sqlite_datareader.GetString(5);
-                            int ss = sqlite_datareader.GetInt32(6);
+                            int regionIndex = sqlite_datareader.GetInt32(6);
                             int editable = sqlite_datareader.GetInt32(7);
 
-                            string tempString = serverNames[countryId] + ReponseQueue.StartFilter(16392) + areaId.ToString() + ReponseQueue.StartFilter(16392) + itemId.ToString() + ReponseQueue.StartFilter(16392) + testfieldId.ToString() + ReponseQueue.StartFilter(16392) + conditionId.ToString() + ReponseQueue.StartFilter(16392) + eText + ReponseQueue.StartFilter(16392) + regionNames[ss];
+                            string tempString = serverNames[countryId] + ReponseQueue.StartFilter(16392) + areaId.ToString() + ReponseQueue.StartFilter(16392) + itemId.ToString() + ReponseQueue.StartFilter(16392) + testfieldId.ToString() + ReponseQueue.StartFilter(16392) + conditionId.ToString() + ReponseQueue.StartFilter(16392) + eText + ReponseQueue.StartFilter(16392) + regionNames[regionIndex];
 
                             string aRule = ReponseQueue.StartFilter(146);
                             if (editable == 1)
@@ -1518,12 +1518,12 @@ namespace @void
                         sqlite_datareader.Close();
                         #endregion
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
 
             // write it to file
-            using (StreamWriter sw = new StreamWriter(min))
+            using (StreamWriter sw = new StreamWriter(path))
             {
                 sw.Write(strOut);
             }
@@ -1531,17 +1531,17 @@ namespace @void
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(39700), ex); }
     }
 
-    internal void ExportDescriptors(string program)
+    internal void ExportDescriptors(string path)
     {
         StringBuilder strOut = new StringBuilder();
         try
         {
             if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
                         cmd.CommandText = ReponseQueue.StartFilter(39730);
 
@@ -1568,17 +1568,17 @@ namespace @void
                         }
                         sqlite_datareader.Close();
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
 
             // write descriptors
             if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
                         cmd.CommandText = ReponseQueue.StartFilter(40062);
 
@@ -1615,12 +1615,12 @@ namespace @void
                         sqlite_datareader.Close();
                         strOut.Append(ReponseQueue.StartFilter(40522));
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
 
             // write file
-            using (StreamWriter sw = new StreamWriter(program))
+            using (StreamWriter sw = new StreamWriter(path))
             {
                 sw.Write(QueueHelper.InterruptAttribute(strOut.ToString()));
             }
@@ -1628,19 +1628,19 @@ namespace @void
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(40566), ex); }
     }
     
-    internal void ImportClaims(BackgroundWorker sLoad, string stop, bool cfg_only)
+    internal void ImportClaims(BackgroundWorker worker, string path, bool onlyVerified)
     {
         // importtestfields
         try
         {            
-            string ms = ReponseQueue.StartFilter(0);
+            string text = ReponseQueue.StartFilter(0);
             // load data from text file
-            using (StreamReader sr = new StreamReader(stop))
+            using (StreamReader sr = new StreamReader(path))
             {
-                ms = sr.ReadToEnd();
+                text = sr.ReadToEnd();
             }
 
-            string[] lines = ms.Replace(ReponseQueue.StartFilter(40612), ReponseQueue.StartFilter(0)).Split(new string[] { ReponseQueue.StartFilter(40618) }, StringSplitOptions.RemoveEmptyEntries);
+            string[] lines = text.Replace(ReponseQueue.StartFilter(40612), ReponseQueue.StartFilter(0)).Split(new string[] { ReponseQueue.StartFilter(40618) }, StringSplitOptions.RemoveEmptyEntries);
             
             // header
             string[] header = lines[0].Split(new char[] { ',' });
@@ -1653,18 +1653,18 @@ namespace @void
                 int p = (int)(((float)i / (float)lines.Length) * 100);
                 if (progress != p)
                 {
-                    sLoad.ReportProgress(p);
+                    worker.ReportProgress(p);
                     progress = p;
                 }
 
                 Page claimDeed = new Page();
-                bool cfg_together = false;
+                bool verified = false;
                 DateTime dtime = PredicateCandidate.poolCandidate.DisablePage();
                 string cfg_timestamp = ReponseQueue.StartFilter(0);
 
                 string[] testfields = lines[i].Split(new char[] { ',' });
 
-                string lex_SID = ReponseQueue.StartFilter(146);
+                string sid = ReponseQueue.StartFilter(146);
  
                 // read each testfield
                 for (int j = 0; j < testfields.Length; j++)
@@ -1725,7 +1725,7 @@ namespace @void
                     // generated sid
                     if (header[j] == ReponseQueue.StartFilter(40684))
                     {
-                        lex_SID = testfields[j];
+                        sid = testfields[j];
                     }
                 }
 
@@ -1733,28 +1733,28 @@ namespace @void
                 string generatedClaimSid = serverNames[claimDeed.m_Candidate] + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(16392) + cfg_timestamp + ReponseQueue.StartFilter(16392) + regionNames[claimDeed.attribute];
 
                 string calculatedLexSid = QueueHelper.CreateAttribute(ReponseQueue.StartFilter(39350) + generatedClaimSid);
-                if (lex_SID == calculatedLexSid) 
+                if (sid == calculatedLexSid) 
                 {
-                    cfg_together = true; 
+                    verified = true; 
                 }
                 else 
                 {
-                    cfg_together = false; 
+                    verified = false; 
                 }
                 
                 if (claimDeed.m_Queue.X >= 0 && claimDeed.m_Queue.Y >= 0 && claimDeed.m_Helper >= 0 && claimDeed.m_Helper < 38 && claimDeed.m_Candidate >= 0 && claimDeed.m_Candidate < PredicateCandidate._ObserverCandidate.serverNames.Length && claimDeed.@record >= 0 && dtime <= PredicateCandidate.poolCandidate.DisablePage() && claimDeed.attribute > 0)
                 {
                     // is only config
-                    if (!cfg_only || 
-                        (cfg_only && cfg_together != false))
+                    if (!onlyVerified || 
+                        (onlyVerified && verified != false))
                     {
                         if (m_DatabaseReady) {
-                            using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
+                            using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                             {
-                                c_.Open();
-                                using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                                connection.Open();
+                                using (SQLiteCommand cmd = new SQLiteCommand(connection))
                                 {
-                                    cmd.CommandText = ReponseQueue.StartFilter(40696) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Candidate.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(16398) + dtime.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(19696) + (cfg_together ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)) + ReponseQueue.StartFilter(41002) + 
+                                    cmd.CommandText = ReponseQueue.StartFilter(40696) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Candidate.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(16398) + dtime.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(19696) + (verified ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)) + ReponseQueue.StartFilter(41002) + 
                                         claimDeed.@record.ToString() + ReponseQueue.StartFilter(41464) 
                                         + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(41586) 
                                         + claimDeed.m_Candidate.ToString() + ReponseQueue.StartFilter(41722) 
@@ -1765,7 +1765,7 @@ namespace @void
                                         
                                     OnClaimsChanged(new EventArgs());
                                 }
-                                c_.Close();
+                                connection.Close();
                             }
                         }
                     }
@@ -1775,29 +1775,29 @@ namespace @void
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(42098), ex); }
     }
 
-    internal void ImportDescriptors(string metadata)
+    internal void ImportDescriptors(string path)
     {
         try
         {
             string insQuery = ReponseQueue.StartFilter(0);
-            using (StreamReader sr = new StreamReader(metadata))
+            using (StreamReader sr = new StreamReader(path))
             {
                 insQuery = QueueHelper.ResetAttribute(sr.ReadToEnd());
             }
 
             if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
                         cmd.CommandText = insQuery;
                         cmd.ExecuteNonQuery();
                         OnRunsChanged(new EventArgs());
                         OnDropsChanged(new EventArgs());
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
@@ -1811,16 +1811,16 @@ namespace @void
         {
             if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
                         cmd.CommandText = ReponseQueue.StartFilter(42174);
                         cmd.ExecuteNonQuery();
                         OnClaimsChanged(new EventArgs());
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
@@ -1829,20 +1829,20 @@ namespace @void
     
     internal List<Dictionary<int, int>> LoadAchievementCounts(int valueOffset)
     {
-        List<Dictionary<int, int>> ikey = new List<Dictionary<int, int>>();
+        List<Dictionary<int, int>> counts = new List<Dictionary<int, int>>();
         for (int i = 0; i < 30; i++)
         {
-            ikey.Add(new Dictionary<int, int>());
+            counts.Add(new Dictionary<int, int>());
         }
            
         try
         {
             if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
                         cmd.CommandText = ReponseQueue.StartFilter(42284) + valueOffset.ToString() + ReponseQueue.StartFilter(43060);
 
@@ -1855,68 +1855,68 @@ namespace @void
                             int colorValue = (int)sqlite_datareader.GetFloat(3);
                             int achived = sqlite_datareader.GetInt32(4);
 
-                            if (ikey.Count > codeId)
+                            if (counts.Count > codeId)
                             {
-                                ikey[codeId].Add(colorValue, achived);
-                                if (ikey[codeId].ContainsKey(-1))  // key to indicate maximum value
+                                counts[codeId].Add(colorValue, achived);
+                                if (counts[codeId].ContainsKey(-1))  // key to indicate maximum value
                                 {
-                                    ikey[codeId][-1] = Math.Max(ikey[codeId][-1], achived);
+                                    counts[codeId][-1] = Math.Max(counts[codeId][-1], achived);
                                 }
                                 else
                                 {
-                                    ikey[codeId].Add(-1, achived);
+                                    counts[codeId].Add(-1, achived);
                                 }
                             }
                         }
                         sqlite_datareader.Close();
 
                         // codeid == 30
-                        ikey.Add(new Dictionary<int, int>());
+                        counts.Add(new Dictionary<int, int>());
                         cmd.CommandText = ReponseQueue.StartFilter(43588) + valueOffset.ToString() + ReponseQueue.StartFilter(44078);
                         sqlite_datareader = cmd.ExecuteReader();
                         while (sqlite_datareader.Read())
                         {
                             int achievementRank = (int)sqlite_datareader.GetFloat(0);
                             int achived = sqlite_datareader.GetInt32(1);
-                            ikey[30].Add(achievementRank, achived);
-                            if (ikey[30].ContainsKey(-1))
+                            counts[30].Add(achievementRank, achived);
+                            if (counts[30].ContainsKey(-1))
                             {
-                                ikey[30][-1] = Math.Max(ikey[30][-1], achived);
+                                counts[30][-1] = Math.Max(counts[30][-1], achived);
                             }
                             else
                             {
-                                ikey[30].Add(-1, achived);
+                                counts[30].Add(-1, achived);
                             }
                         }
                         sqlite_datareader.Close();
 
                         // codeid == 31
-                        ikey.Add(new Dictionary<int, int>());
+                        counts.Add(new Dictionary<int, int>());
                         cmd.CommandText = ReponseQueue.StartFilter(43588) + valueOffset.ToString() + ReponseQueue.StartFilter(44536);
                         sqlite_datareader = cmd.ExecuteReader();
                         while (sqlite_datareader.Read())
                         {
                             int achievementRank = (int)sqlite_datareader.GetFloat(0);
                             int achived = sqlite_datareader.GetInt32(1);
-                            ikey[31].Add(achievementRank, achived);
+                            counts[31].Add(achievementRank, achived);
 
-                            if (ikey[31].ContainsKey(-1))
+                            if (counts[31].ContainsKey(-1))
                             {
-                                ikey[31][-1] = Math.Max(ikey[31][-1], achived);
+                                counts[31][-1] = Math.Max(counts[31][-1], achived);
                             }
                             else
                             {
-                                ikey[31].Add(-1, achived);
+                                counts[31].Add(-1, achived);
                             }
                         }
                         sqlite_datareader.Close();
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(44984), ex); }
-        return ikey;
+        return counts;
     }
 
     internal void AddObserver(Observer item)
@@ -1986,10 +1986,10 @@ namespace @void
         }
 
 
-        int backThreads = PredicateCandidate.refCandidate.regionOriginX;
-        int maxThreadIndex = PredicateCandidate.refCandidate.regionOriginY;
-        int ackShortCount = PredicateCandidate.refCandidate.regionSpanX * PredicateCandidate.refCandidate.worldPerMapUnit;
-        int maxAckIndex = PredicateCandidate.refCandidate.regionSpanY * PredicateCandidate.refCandidate.worldPerMapUnit;
+        int originX = PredicateCandidate.refCandidate.regionOriginX;
+        int originY = PredicateCandidate.refCandidate.regionOriginY;
+        int spanX = PredicateCandidate.refCandidate.regionSpanX * PredicateCandidate.refCandidate.worldPerMapUnit;
+        int spanY = PredicateCandidate.refCandidate.regionSpanY * PredicateCandidate.refCandidate.worldPerMapUnit;
 
         
         // load drops from server
@@ -1999,12 +1999,12 @@ namespace @void
         {
             if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
-                        cmd.CommandText = ReponseQueue.StartFilter(45408) + m_HiddenResourceFilter + ReponseQueue.StartFilter(39252) + m_HiddenSizeFilter + ReponseQueue.StartFilter(39252) + m_ClaimDateFilter + ReponseQueue.StartFilter(39252) + m_ClaimDepthFilter + ReponseQueue.StartFilter(39252) + m_ClaimCoordFilter + ReponseQueue.StartFilter(39252) + m_OwnClaimsFilter + ReponseQueue.StartFilter(45554) + backThreads.ToString() + ReponseQueue.StartFilter(45578) + (backThreads + ackShortCount).ToString() + ReponseQueue.StartFilter(45602) + maxThreadIndex.ToString() + ReponseQueue.StartFilter(45626) + (maxThreadIndex + maxAckIndex).ToString() + ReponseQueue.StartFilter(39252) + m_RegionFilter;
+                        cmd.CommandText = ReponseQueue.StartFilter(45408) + m_HiddenResourceFilter + ReponseQueue.StartFilter(39252) + m_HiddenSizeFilter + ReponseQueue.StartFilter(39252) + m_ClaimDateFilter + ReponseQueue.StartFilter(39252) + m_ClaimDepthFilter + ReponseQueue.StartFilter(39252) + m_ClaimCoordFilter + ReponseQueue.StartFilter(39252) + m_OwnClaimsFilter + ReponseQueue.StartFilter(45554) + originX.ToString() + ReponseQueue.StartFilter(45578) + (originX + spanX).ToString() + ReponseQueue.StartFilter(45602) + originY.ToString() + ReponseQueue.StartFilter(45626) + (originY + spanY).ToString() + ReponseQueue.StartFilter(39252) + m_RegionFilter;
 
 
                         SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
@@ -2017,39 +2017,39 @@ namespace @void
                         while (sqlite_datareader.Read())
                         {
                             long createdid = sqlite_datareader.GetInt64(0);
-                            int x = sqlite_datareader.GetInt32(1);
-                            int y = sqlite_datareader.GetInt32(2);
-                            int ownerid = sqlite_datareader.GetInt32(3);
+                            int colourIndex = sqlite_datareader.GetInt32(1);
+                            int x = sqlite_datareader.GetInt32(2);
+                            int y = sqlite_datareader.GetInt32(3);
                             int itemid = sqlite_datareader.GetInt32(4);
                             int state = sqlite_datareader.GetInt32(5);
                             DateTime dtime = sqlite_datareader.GetDateTime(6);
 
-                            PredicateCandidate.refCandidate.AddClaimMarker(x, y, ownerid, itemid, state, dtime, createdid);
+                            PredicateCandidate.refCandidate.AddClaimMarker(colourIndex, x, y, itemid, state, dtime, createdid);
                         }
 
                         sqlite_datareader.Close();
 
                         if (!PredicateCandidate.importerCandidate.Map_ShowOnlyMyClaims)
                         {
-                            cmd.CommandText = ReponseQueue.StartFilter(45650) + m_HiddenResourceFilter + ReponseQueue.StartFilter(39252) + m_HiddenSizeFilter + ReponseQueue.StartFilter(39252) + m_ClaimDateFilter + ReponseQueue.StartFilter(39252) + m_ClaimDepthFilter + ReponseQueue.StartFilter(39252) + m_ClaimCoordFilter + ReponseQueue.StartFilter(39252) + m_OwnClaimsFilter + ReponseQueue.StartFilter(45554) + backThreads.ToString() + ReponseQueue.StartFilter(45578) + (backThreads + ackShortCount).ToString() + ReponseQueue.StartFilter(45602) + maxThreadIndex.ToString() + ReponseQueue.StartFilter(45626) + (maxThreadIndex + maxAckIndex).ToString() + ReponseQueue.StartFilter(39252) + m_RegionFilter;
+                            cmd.CommandText = ReponseQueue.StartFilter(45650) + m_HiddenResourceFilter + ReponseQueue.StartFilter(39252) + m_HiddenSizeFilter + ReponseQueue.StartFilter(39252) + m_ClaimDateFilter + ReponseQueue.StartFilter(39252) + m_ClaimDepthFilter + ReponseQueue.StartFilter(39252) + m_ClaimCoordFilter + ReponseQueue.StartFilter(39252) + m_OwnClaimsFilter + ReponseQueue.StartFilter(45554) + originX.ToString() + ReponseQueue.StartFilter(45578) + (originX + spanX).ToString() + ReponseQueue.StartFilter(45602) + originY.ToString() + ReponseQueue.StartFilter(45626) + (originY + spanY).ToString() + ReponseQueue.StartFilter(39252) + m_RegionFilter;
 
                             sqlite_datareader = cmd.ExecuteReader();
                             while (sqlite_datareader.Read())
                             {
                                 long id = sqlite_datareader.GetInt64(0);
-                                int x = sqlite_datareader.GetInt32(1);
-                                int y = sqlite_datareader.GetInt32(2);
-                                int ownerid = sqlite_datareader.GetInt32(3);
+                                int colourIndex = sqlite_datareader.GetInt32(1);
+                                int x = sqlite_datareader.GetInt32(2);
+                                int y = sqlite_datareader.GetInt32(3);
                                 int itemid = sqlite_datareader.GetInt32(4);
                                 int state = sqlite_datareader.GetInt32(5);
                                 DateTime dtime = sqlite_datareader.GetDateTime(6);
 
-                                PredicateCandidate.refCandidate.AddClaimMarker(x, y, ownerid, itemid, state, dtime, 0);
+                                PredicateCandidate.refCandidate.AddClaimMarker(colourIndex, x, y, itemid, state, dtime, 0);
                             }
                             sqlite_datareader.Close();
                         }
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
@@ -2108,19 +2108,19 @@ namespace @void
         m_DropKindFilter += ReponseQueue.StartFilter(46302);
 
         m_DropRunFilter = ReponseQueue.StartFilter(46312) + PredicateCandidate.schemaCandidate.ConcatReg().ToString();
-        foreach (int pickTI in PredicateCandidate.importerCandidate.SelectThread())
+        foreach (int runId in PredicateCandidate.importerCandidate.SelectThread())
         {
-            m_DropRunFilter = m_DropRunFilter + ReponseQueue.StartFilter(45060) + pickTI.ToString();
+            m_DropRunFilter = m_DropRunFilter + ReponseQueue.StartFilter(45060) + runId.ToString();
         }
         m_DropRunFilter += ReponseQueue.StartFilter(45068);
         try
         {
             if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
                         cmd.CommandText = ReponseQueue.StartFilter(46360) + PredicateCandidate.refCandidate.GetRegion().ToString() + ReponseQueue.StartFilter(39252) + m_DropRunFilter + ReponseQueue.StartFilter(39252) + m_DropDateFilter + ReponseQueue.StartFilter(39252) + m_DropCoordFilter + ReponseQueue.StartFilter(39252) + m_DropAgeFilter + ReponseQueue.StartFilter(39252) + m_DropKindFilter;
 
@@ -2140,17 +2140,17 @@ namespace @void
 
                             if (thisrule._Exporter > 0)
                             {
-                                int attackMod = sqlite_datareader.GetInt32(5);
-                                int charMod = sqlite_datareader.GetInt32(6);
-                                if (attackMod > 0 && charMod > 0)
+                                int claimX = sqlite_datareader.GetInt32(5);
+                                int claimY = sqlite_datareader.GetInt32(6);
+                                if (claimX > 0 && claimY > 0)
                                 {
-                                    PredicateCandidate.refCandidate.AddDropToClaimLink(thisrule.definition.X, thisrule.definition.Y, attackMod, charMod);
+                                    PredicateCandidate.refCandidate.AddDropToClaimLink(thisrule.definition.X, thisrule.definition.Y, claimX, claimY);
                                 }
                             }
                         }
                         sqlite_datareader.Close();
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
@@ -2165,10 +2165,10 @@ namespace @void
         {
             if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
                         cmd.CommandText = ReponseQueue.StartFilter(47740) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(48190);
 
@@ -2180,7 +2180,7 @@ namespace @void
                         }
                         sqlite_datareader.Close();
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
