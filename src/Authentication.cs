@@ -543,7 +543,6 @@ namespace @void
     {
         try
         {
-            int lin = 0;
             int countryId = 0;
             int areaId = 0;
 
@@ -637,8 +636,6 @@ namespace @void
                                                 testconditionp.Value = splittedRow[8];
                                                 isChangep.Value = splittedRow[9] == ReponseQueue.StartFilter(170) ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146);
                                                 cmd.ExecuteNonQuery();
-
-                                                lin++;
                                             }
 
                                             worker.ReportProgress((int)((j * 100f) / rowsOfData.Length), counter);
