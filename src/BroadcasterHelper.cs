@@ -796,7 +796,7 @@ namespace @void
                         // waiting.
                         timer = (int) _SelectorThread.ElapsedMilliseconds;
                         _SelectorThread.Reset();
-                        if (PredicateCandidate.importerCandidate.Map_ShowPerformaceStats) PredicateCandidate.poolCandidate.SetSettings(timer, callback, report, error, poll, push);
+                        if (PredicateCandidate.importerCandidate.Map_ShowPerformaceStats) PredicateCandidate.poolCandidate.SetTimings(timer, callback, report, error, poll, push);
                         // Remaining wait in 50 ms slices. For example, a 1000 ms frequency and a
                         // 230 ms pass give 15 slices, plus the one always-slept 50 ms, for 800 ms.
                         // When the pass overruns, the count is negative and only the single 50 ms

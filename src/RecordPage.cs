@@ -71,17 +71,17 @@ namespace @void
 
 		private int _counter;
 
-		private int _setting1;
+		private int _passTime;
 
-		private int _setting2;
+		private int _stage1Time;
 
-		private int _setting3;
+		private int _stage2Time;
 
-		private int _setting4;
+		private int _stage3Time;
 
-		private int _setting5;
+		private int _stage4Time;
 
-		private int _setting6;
+		private int _stage5Time;
 
 		private int _status;
 
@@ -154,7 +154,7 @@ namespace @void
 		public void AddValuesChangedHandler(EventHandler handler)
 		{
 			// Subscription for the values-changed event, which the four readings, the counter and
-			// the six limits all raise.
+			// the six timings all raise.
 			EventHandler eventHandler = _valuesChanged;
 			EventHandler eventHandler2;
 			do
@@ -367,39 +367,39 @@ namespace @void
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal int GetSetting1()
+		internal int GetPassTime()
 		{
-			return _setting1;
+			return _passTime;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal int GetSetting2()
+		internal int GetStage1Time()
 		{
-			return _setting2;
+			return _stage1Time;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal int GetSetting3()
+		internal int GetStage2Time()
 		{
-			return _setting3;
+			return _stage2Time;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal int GetSetting4()
+		internal int GetStage3Time()
 		{
-			return _setting4;
+			return _stage3Time;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal int GetSetting5()
+		internal int GetStage4Time()
 		{
-			return _setting5;
+			return _stage4Time;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal int GetSetting6()
+		internal int GetStage5Time()
 		{
-			return _setting6;
+			return _stage5Time;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -472,15 +472,15 @@ namespace @void
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void SetSettings(int setting1, int setting2, int setting3, int setting4, int setting5, int setting6)
+		internal void SetTimings(int passTime, int stage1Time, int stage2Time, int stage3Time, int stage4Time, int stage5Time)
 		{
-			_setting1 = setting1;
-			_setting2 = setting2;
-			_setting3 = setting3;
-			_setting4 = setting4;
-			_setting5 = setting5;
-			_setting6 = setting6;
-			// The six limits share the values-changed event with the readings, so a single
+			_passTime = passTime;
+			_stage1Time = stage1Time;
+			_stage2Time = stage2Time;
+			_stage3Time = stage3Time;
+			_stage4Time = stage4Time;
+			_stage5Time = stage5Time;
+			// The six timings share the values-changed event with the readings, so a single
 			// notification covers all six.
 			OnValuesChanged(new EventArgs());
 		}
