@@ -89,143 +89,143 @@ namespace @void
             // Lock-free add: the loop retries CompareExchange until no other thread has replaced
             // the delegate between the read and the swap, so concurrent subscriptions are not
             // lost. The remove and the other event accessors below follow the same pattern.
-            EventHandler handler;
+            EventHandler previous;
             EventHandler current = this.regionChanged;
             do
             {
-                handler = current;
-                EventHandler updated =  handler + value;
-                current = Interlocked.CompareExchange<EventHandler>(ref this.regionChanged, updated, handler);
+                previous = current;
+                EventHandler updated =  previous + value;
+                current = Interlocked.CompareExchange<EventHandler>(ref this.regionChanged, updated, previous);
             }
-            while ((object) current != handler);
+            while ((object) current != previous);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RemoveRegionChangedHandler(EventHandler value)
         {
-            EventHandler handler;
+            EventHandler previous;
             EventHandler current = this.regionChanged;
             do
             {
-                handler = current;
-                // Removing a handler that was never added leaves the delegate unchanged, and the
+                previous = current;
+                // Removing a previous that was never added leaves the delegate unchanged, and the
                 // loop still ends after one pass.
-                EventHandler updated =  handler - value;
-                current = Interlocked.CompareExchange<EventHandler>(ref this.regionChanged, updated, handler);
+                EventHandler updated =  previous - value;
+                current = Interlocked.CompareExchange<EventHandler>(ref this.regionChanged, updated, previous);
             }
-            while ((object) current != handler);
+            while ((object) current != previous);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddViewChangedHandler(EventHandler value)
         {
-            EventHandler handler;
+            EventHandler previous;
             EventHandler current = this.viewChanged;
             do
             {
-                handler = current;
-                EventHandler updated =  handler + value;
-                current = Interlocked.CompareExchange<EventHandler>(ref this.viewChanged, updated, handler);
+                previous = current;
+                EventHandler updated =  previous + value;
+                current = Interlocked.CompareExchange<EventHandler>(ref this.viewChanged, updated, previous);
             }
-            while ((object) current != handler);
+            while ((object) current != previous);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RemoveViewChangedHandler(EventHandler value)
         {
-            EventHandler handler;
+            EventHandler previous;
             EventHandler current = this.viewChanged;
             do
             {
-                handler = current;
-                EventHandler updated =  handler - value;
-                current = Interlocked.CompareExchange<EventHandler>(ref this.viewChanged, updated, handler);
+                previous = current;
+                EventHandler updated =  previous - value;
+                current = Interlocked.CompareExchange<EventHandler>(ref this.viewChanged, updated, previous);
             }
-            while ((object) current != handler);
+            while ((object) current != previous);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddClaimsReloadedHandler(EventHandler value)
         {
-            EventHandler handler;
+            EventHandler previous;
             EventHandler current = this.claimsReloaded;
             do
             {
-                handler = current;
-                EventHandler updated =  handler + value;
-                current = Interlocked.CompareExchange<EventHandler>(ref this.claimsReloaded, updated, handler);
+                previous = current;
+                EventHandler updated =  previous + value;
+                current = Interlocked.CompareExchange<EventHandler>(ref this.claimsReloaded, updated, previous);
             }
-            while ((object) current != handler);
+            while ((object) current != previous);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RemoveClaimsReloadedHandler(EventHandler value)
         {
-            EventHandler handler;
+            EventHandler previous;
             EventHandler current = this.claimsReloaded;
             do
             {
-                handler = current;
-                EventHandler updated =  handler - value;
-                current = Interlocked.CompareExchange<EventHandler>(ref this.claimsReloaded, updated, handler);
+                previous = current;
+                EventHandler updated =  previous - value;
+                current = Interlocked.CompareExchange<EventHandler>(ref this.claimsReloaded, updated, previous);
             }
-            while ((object) current != handler);
+            while ((object) current != previous);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddDropsReloadedHandler(EventHandler value)
         {
-            EventHandler handler;
+            EventHandler previous;
             EventHandler current = this.dropsReloaded;
             do
             {
-                handler = current;
-                EventHandler updated =  handler + value;
-                current = Interlocked.CompareExchange<EventHandler>(ref this.dropsReloaded, updated, handler);
+                previous = current;
+                EventHandler updated =  previous + value;
+                current = Interlocked.CompareExchange<EventHandler>(ref this.dropsReloaded, updated, previous);
             }
-            while ((object) current != handler);
+            while ((object) current != previous);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RemoveDropsReloadedHandler(EventHandler value)
         {
-            EventHandler handler;
+            EventHandler previous;
             EventHandler current = this.dropsReloaded;
             do
             {
-                handler = current;
-                EventHandler updated =  handler - value;
-                current = Interlocked.CompareExchange<EventHandler>(ref this.dropsReloaded, updated, handler);
+                previous = current;
+                EventHandler updated =  previous - value;
+                current = Interlocked.CompareExchange<EventHandler>(ref this.dropsReloaded, updated, previous);
             }
-            while ((object) current != handler);
+            while ((object) current != previous);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddClaimTimersReloadedHandler(EventHandler value)
         {
-            EventHandler handler;
+            EventHandler previous;
             EventHandler current = this.claimTimersReloaded;
             do
             {
-                handler = current;
-                EventHandler updated =  handler + value;
-                current = Interlocked.CompareExchange<EventHandler>(ref this.claimTimersReloaded, updated, handler);
+                previous = current;
+                EventHandler updated =  previous + value;
+                current = Interlocked.CompareExchange<EventHandler>(ref this.claimTimersReloaded, updated, previous);
             }
-            while ((object) current != handler);
+            while ((object) current != previous);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RemoveClaimTimersReloadedHandler(EventHandler value)
         {
-            EventHandler handler;
+            EventHandler previous;
             EventHandler current = this.claimTimersReloaded;
             do
             {
-                handler = current;
-                EventHandler updated =  handler - value;
-                current = Interlocked.CompareExchange<EventHandler>(ref this.claimTimersReloaded, updated, handler);
+                previous = current;
+                EventHandler updated =  previous - value;
+                current = Interlocked.CompareExchange<EventHandler>(ref this.claimTimersReloaded, updated, previous);
             }
-            while ((object) current != handler);
+            while ((object) current != previous);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -93,15 +93,15 @@ namespace @void
 			// Lock-free subscribe. Delegate.Combine builds a new delegate, and CompareExchange
 			// stores it only if the field still holds the snapshot. Otherwise the loop retries
 			// with the newer value, so a concurrent add or remove is not lost.
-			EventHandler eventHandler = _notified;
-			EventHandler eventHandler2;
+			EventHandler current = _notified;
+			EventHandler previous;
 			do
 			{
-				eventHandler2 = eventHandler;
-				EventHandler value2 = (EventHandler)Delegate.Combine(eventHandler2, handler);
-				eventHandler = Interlocked.CompareExchange(ref _notified, value2, eventHandler2);
+				previous = current;
+				EventHandler updated = (EventHandler)Delegate.Combine(previous, handler);
+				current = Interlocked.CompareExchange(ref _notified, updated, previous);
 			}
-			while ((object)eventHandler != eventHandler2);
+			while ((object)current != previous);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -109,15 +109,15 @@ namespace @void
 		{
 			// Lock-free unsubscribe, using the same retry loop as the matching add method.
 			// Removing a handler that is not subscribed leaves the list unchanged.
-			EventHandler eventHandler = _notified;
-			EventHandler eventHandler2;
+			EventHandler current = _notified;
+			EventHandler previous;
 			do
 			{
-				eventHandler2 = eventHandler;
-				EventHandler value2 = (EventHandler)Delegate.Remove(eventHandler2, handler);
-				eventHandler = Interlocked.CompareExchange(ref _notified, value2, eventHandler2);
+				previous = current;
+				EventHandler updated = (EventHandler)Delegate.Remove(previous, handler);
+				current = Interlocked.CompareExchange(ref _notified, updated, previous);
 			}
-			while ((object)eventHandler != eventHandler2);
+			while ((object)current != previous);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -125,29 +125,29 @@ namespace @void
 		{
 			// Subscription for the log-added event, with the same compare-and-swap retry as the
 			// other events.
-			EventHandler eventHandler = _logAdded;
-			EventHandler eventHandler2;
+			EventHandler current = _logAdded;
+			EventHandler previous;
 			do
 			{
-				eventHandler2 = eventHandler;
-				EventHandler value2 = (EventHandler)Delegate.Combine(eventHandler2, handler);
-				eventHandler = Interlocked.CompareExchange(ref _logAdded, value2, eventHandler2);
+				previous = current;
+				EventHandler updated = (EventHandler)Delegate.Combine(previous, handler);
+				current = Interlocked.CompareExchange(ref _logAdded, updated, previous);
 			}
-			while ((object)eventHandler != eventHandler2);
+			while ((object)current != previous);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void RemoveLogAddedHandler(EventHandler handler)
 		{
-			EventHandler eventHandler = _logAdded;
-			EventHandler eventHandler2;
+			EventHandler current = _logAdded;
+			EventHandler previous;
 			do
 			{
-				eventHandler2 = eventHandler;
-				EventHandler value2 = (EventHandler)Delegate.Remove(eventHandler2, handler);
-				eventHandler = Interlocked.CompareExchange(ref _logAdded, value2, eventHandler2);
+				previous = current;
+				EventHandler updated = (EventHandler)Delegate.Remove(previous, handler);
+				current = Interlocked.CompareExchange(ref _logAdded, updated, previous);
 			}
-			while ((object)eventHandler != eventHandler2);
+			while ((object)current != previous);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -155,58 +155,58 @@ namespace @void
 		{
 			// Subscription for the values-changed event, which the four readings, the counter and
 			// the six timings all raise.
-			EventHandler eventHandler = _valuesChanged;
-			EventHandler eventHandler2;
+			EventHandler current = _valuesChanged;
+			EventHandler previous;
 			do
 			{
-				eventHandler2 = eventHandler;
-				EventHandler value2 = (EventHandler)Delegate.Combine(eventHandler2, handler);
-				eventHandler = Interlocked.CompareExchange(ref _valuesChanged, value2, eventHandler2);
+				previous = current;
+				EventHandler updated = (EventHandler)Delegate.Combine(previous, handler);
+				current = Interlocked.CompareExchange(ref _valuesChanged, updated, previous);
 			}
-			while ((object)eventHandler != eventHandler2);
+			while ((object)current != previous);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void RemoveValuesChangedHandler(EventHandler handler)
 		{
-			EventHandler eventHandler = _valuesChanged;
-			EventHandler eventHandler2;
+			EventHandler current = _valuesChanged;
+			EventHandler previous;
 			do
 			{
-				eventHandler2 = eventHandler;
-				EventHandler value2 = (EventHandler)Delegate.Remove(eventHandler2, handler);
-				eventHandler = Interlocked.CompareExchange(ref _valuesChanged, value2, eventHandler2);
+				previous = current;
+				EventHandler updated = (EventHandler)Delegate.Remove(previous, handler);
+				current = Interlocked.CompareExchange(ref _valuesChanged, updated, previous);
 			}
-			while ((object)eventHandler != eventHandler2);
+			while ((object)current != previous);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void AddStatusChangedHandler(EventHandler handler)
 		{
 			// Subscription for the status-changed event.
-			EventHandler eventHandler = _statusChanged;
-			EventHandler eventHandler2;
+			EventHandler current = _statusChanged;
+			EventHandler previous;
 			do
 			{
-				eventHandler2 = eventHandler;
-				EventHandler value2 = (EventHandler)Delegate.Combine(eventHandler2, handler);
-				eventHandler = Interlocked.CompareExchange(ref _statusChanged, value2, eventHandler2);
+				previous = current;
+				EventHandler updated = (EventHandler)Delegate.Combine(previous, handler);
+				current = Interlocked.CompareExchange(ref _statusChanged, updated, previous);
 			}
-			while ((object)eventHandler != eventHandler2);
+			while ((object)current != previous);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void RemoveStatusChangedHandler(EventHandler handler)
 		{
-			EventHandler eventHandler = _statusChanged;
-			EventHandler eventHandler2;
+			EventHandler current = _statusChanged;
+			EventHandler previous;
 			do
 			{
-				eventHandler2 = eventHandler;
-				EventHandler value2 = (EventHandler)Delegate.Remove(eventHandler2, handler);
-				eventHandler = Interlocked.CompareExchange(ref _statusChanged, value2, eventHandler2);
+				previous = current;
+				EventHandler updated = (EventHandler)Delegate.Remove(previous, handler);
+				current = Interlocked.CompareExchange(ref _statusChanged, updated, previous);
 			}
-			while ((object)eventHandler != eventHandler2);
+			while ((object)current != previous);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -26,25 +26,25 @@ namespace @void
 			{
 				// Same compare-and-swap retry as the other event accessors, so concurrent
 				// subscriptions are not lost.
-				EventHandler observeCounter1, tmpObserveCounter;
-				observeCounter1 = this.bindingChanged;
+				EventHandler current, previous;
+				current = this.bindingChanged;
 				do
 				{
-					tmpObserveCounter = observeCounter1;
-					EventHandler observeCounter2 = (EventHandler)System.Delegate.Combine(tmpObserveCounter, value);
-					observeCounter1 = System.Threading.Interlocked.CompareExchange(ref bindingChanged, observeCounter2, tmpObserveCounter);
-				} while (observeCounter1 != tmpObserveCounter);
+					previous = current;
+					EventHandler updated = (EventHandler)System.Delegate.Combine(previous, value);
+					current = System.Threading.Interlocked.CompareExchange(ref bindingChanged, updated, previous);
+				} while (current != previous);
 			}
 			remove
 			{
-				EventHandler observeCounter1, tmpObserveCounter;
-				observeCounter1 = this.bindingChanged;
+				EventHandler current, previous;
+				current = this.bindingChanged;
 				do
 				{
-					tmpObserveCounter = observeCounter1;
-					EventHandler observeCounter2 = (EventHandler)System.Delegate.Remove(tmpObserveCounter, value);
-					observeCounter1 = System.Threading.Interlocked.CompareExchange(ref bindingChanged, observeCounter2, tmpObserveCounter);
-				} while (observeCounter1 != tmpObserveCounter);
+					previous = current;
+					EventHandler updated = (EventHandler)System.Delegate.Remove(previous, value);
+					current = System.Threading.Interlocked.CompareExchange(ref bindingChanged, updated, previous);
+				} while (current != previous);
 			}
 		}
 		//--------------------------------------------------------------------------------------------------

@@ -34,75 +34,75 @@ namespace @void
 				// Lock-free subscribe: read the delegate, build the combined one, and store it
 				// only if the field still holds what was read. Otherwise retry with the newer
 				// value, so concurrent adds and removes are not lost.
-				EventHandler observeCounter1, tmpObserveCounter;
-				observeCounter1 = this.positionChanged;
+				EventHandler current, previous;
+				current = this.positionChanged;
 				do
 				{
-					tmpObserveCounter = observeCounter1;
-					EventHandler observeCounter2 = (EventHandler)System.Delegate.Combine(tmpObserveCounter, value);
-					observeCounter1 = System.Threading.Interlocked.CompareExchange(ref positionChanged, observeCounter2, tmpObserveCounter);
-				} while (observeCounter1 != tmpObserveCounter);
+					previous = current;
+					EventHandler updated = (EventHandler)System.Delegate.Combine(previous, value);
+					current = System.Threading.Interlocked.CompareExchange(ref positionChanged, updated, previous);
+				} while (current != previous);
 			}
 			remove
 			{
-				EventHandler observeCounter1, tmpObserveCounter;
-				observeCounter1 = this.positionChanged;
+				EventHandler current, previous;
+				current = this.positionChanged;
 				do
 				{
-					tmpObserveCounter = observeCounter1;
-					EventHandler observeCounter2 = (EventHandler)System.Delegate.Remove(tmpObserveCounter, value);
-					observeCounter1 = System.Threading.Interlocked.CompareExchange(ref positionChanged, observeCounter2, tmpObserveCounter);
-				} while (observeCounter1 != tmpObserveCounter);
+					previous = current;
+					EventHandler updated = (EventHandler)System.Delegate.Remove(previous, value);
+					current = System.Threading.Interlocked.CompareExchange(ref positionChanged, updated, previous);
+				} while (current != previous);
 			}
 		}
 		public event EventHandler SubRangeChanged
 		{
 			add
 			{
-				EventHandler observeCounter1, tmpObserveCounter;
-				observeCounter1 = this.subRangeChanged;
+				EventHandler current, previous;
+				current = this.subRangeChanged;
 				do
 				{
-					tmpObserveCounter = observeCounter1;
-					EventHandler observeCounter2 = (EventHandler)System.Delegate.Combine(tmpObserveCounter, value);
-					observeCounter1 = System.Threading.Interlocked.CompareExchange(ref subRangeChanged, observeCounter2, tmpObserveCounter);
-				} while (observeCounter1 != tmpObserveCounter);
+					previous = current;
+					EventHandler updated = (EventHandler)System.Delegate.Combine(previous, value);
+					current = System.Threading.Interlocked.CompareExchange(ref subRangeChanged, updated, previous);
+				} while (current != previous);
 			}
 			remove
 			{
-				EventHandler observeCounter1, tmpObserveCounter;
-				observeCounter1 = this.subRangeChanged;
+				EventHandler current, previous;
+				current = this.subRangeChanged;
 				do
 				{
-					tmpObserveCounter = observeCounter1;
-					EventHandler observeCounter2 = (EventHandler)System.Delegate.Remove(tmpObserveCounter, value);
-					observeCounter1 = System.Threading.Interlocked.CompareExchange(ref subRangeChanged, observeCounter2, tmpObserveCounter);
-				} while (observeCounter1 != tmpObserveCounter);
+					previous = current;
+					EventHandler updated = (EventHandler)System.Delegate.Remove(previous, value);
+					current = System.Threading.Interlocked.CompareExchange(ref subRangeChanged, updated, previous);
+				} while (current != previous);
 			}
 		}
 		public event EventHandler RadarChanged
 		{
 			add
 			{
-				EventHandler observeCounter1, tmpObserveCounter;
-				observeCounter1 = this.radarChanged;
+				EventHandler current, previous;
+				current = this.radarChanged;
 				do
 				{
-					tmpObserveCounter = observeCounter1;
-					EventHandler observeCounter2 = (EventHandler)System.Delegate.Combine(tmpObserveCounter, value);
-					observeCounter1 = System.Threading.Interlocked.CompareExchange(ref radarChanged, observeCounter2, tmpObserveCounter);
-				} while (observeCounter1 != tmpObserveCounter);
+					previous = current;
+					EventHandler updated = (EventHandler)System.Delegate.Combine(previous, value);
+					current = System.Threading.Interlocked.CompareExchange(ref radarChanged, updated, previous);
+				} while (current != previous);
 			}
 			remove
 			{
-				EventHandler observeCounter1, tmpObserveCounter;
-				observeCounter1 = this.radarChanged;
+				EventHandler current, previous;
+				current = this.radarChanged;
 				do
 				{
-					tmpObserveCounter = observeCounter1;
-					EventHandler observeCounter2 = (EventHandler)System.Delegate.Remove(tmpObserveCounter, value);
-					observeCounter1 = System.Threading.Interlocked.CompareExchange(ref radarChanged, observeCounter2, tmpObserveCounter);
-				} while (observeCounter1 != tmpObserveCounter);
+					previous = current;
+					EventHandler updated = (EventHandler)System.Delegate.Remove(previous, value);
+					current = System.Threading.Interlocked.CompareExchange(ref radarChanged, updated, previous);
+				} while (current != previous);
 			}
 		}
 
