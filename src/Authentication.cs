@@ -1373,7 +1373,7 @@ namespace @void
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(37168), ex); }
     }
 
-    internal void ValidateReg(bool match)
+    internal void UpdateClaimsAtPosition(bool withinRadar)
     {
         try
         {
@@ -1387,7 +1387,7 @@ namespace @void
                     connection.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
-                        if (!match)
+                        if (!withinRadar)
                         {
                             cmd.CommandText = ReponseQueue.StartFilter(37200) + x.ToString() + ReponseQueue.StartFilter(37836) + x.ToString() + ReponseQueue.StartFilter(37860) + y.ToString() + ReponseQueue.StartFilter(37888) + y.ToString() + ReponseQueue.StartFilter(37912);
                         }

@@ -593,7 +593,7 @@ internal class FacadeThread : Form{
         }
 
         if (PredicateCandidate.bridgeCandidate.GetSubRange() > 0)
-            PredicateCandidate._ObserverCandidate.ValidateReg(false);
+            PredicateCandidate._ObserverCandidate.UpdateClaimsAtPosition(false);
     }
 
     /// <summary>
