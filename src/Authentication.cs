@@ -16,223 +16,223 @@ namespace @void
  internal class Authentication
  {
     #region Variables
-    object stub;
-    internal object m_Creator;
+    object m_IdPoolLock;
+    internal object m_WriteLock;
 
-    EventHandler ViewCallback;
-    EventHandler FilterCallback;
-    EventHandler ModeCallback;
-    EventHandler ReadCallback_;
-    EventHandler PageCallback;
+    EventHandler databaseOpened;
+    EventHandler claimsChanged;
+    EventHandler dropsChanged;
+    EventHandler runsChanged;
+    EventHandler claimTimesChanged;
     
     sealed class PrinterAttribute
     {
-        public long serialQuery;
+        public long localId;
 
         public PrinterAttribute()
         {
             ConfigurationQueue.VerifyAdvisor();
         }
         
-        internal bool AddFilter(ClientHelper clientHelper)
+        internal bool HasLocalId(ClientHelper clientHelper)
         {
-            return clientHelper.CreatedId == serialQuery;
+            return clientHelper.CreatedId == localId;
         }
     }
 
-    public bool m_Process;
+    public bool m_DatabaseReady;
 
-    List<long> listInles;
-    long lastEnd;
-    string m_Context;
-    string hash;
+    List<long> m_FreeIds;
+    long m_CurrentId;
+    string m_DbPassword;
+    string m_DbFile;
 
-    List<Observer> proxies;
+    List<Observer> m_Observers;
     
-    List<long> vers;
+    List<long> m_ChangedIds;
 
-    internal Rectangle[] m_Class;
-    internal int[] comparator;
-    internal string[] m_Tests;
-    internal string[] _Service;
-    internal string[] collection;
-    internal int[] manager;
-    internal string[] _Callback;
-    internal float[] m_Error;
-    internal int[] adapter;
-    internal string[] interpreter;
-    internal float[] customer;
-    internal Publisher[] tag;
+    internal Rectangle[] regionBounds;
+    internal int[] regionZoneFlags;
+    internal string[] regionNames;
+    internal string[] serverNames;
+    internal string[] serverShortNames;
+    internal int[] serverTypes;
+    internal string[] ruleModNames;
+    internal float[] ruleModValues;
+    internal int[] serverAreaIds;
+    internal string[] serverIcons;
+    internal float[] serverSecs;
+    internal Publisher[] servers;
 
-    string Rule;
-    string Writer;
-    string Worker;
-    string Broadcaster;
-    string Initializer;
-    string Singleton;
-    string Struct;
-    string Specification;
-    string Property;
-    string Container;
-    string RegPage;
-    string _PagePage;
+    string m_HiddenResourceFilter;
+    string m_HiddenSizeFilter;
+    string m_ClaimDateFilter;
+    string m_ClaimDepthFilter;
+    string m_ClaimCoordFilter;
+    string m_OwnClaimsFilter;
+    string m_RegionFilter;
+    string m_DropRunFilter;
+    string m_DropDateFilter;
+    string m_DropCoordFilter;
+    string m_DropAgeFilter;
+    string m_DropKindFilter;
 
 
 
-    public void CalcReg(EventHandler add_)
+    public void AddDatabaseOpenedHandler(EventHandler handler)
     {
         EventHandler previous;
         EventHandler result;
 
         do {
-            previous = ViewCallback;
-            result = (EventHandler) Delegate.Combine(previous, add_);
-        } while (System.Threading.Interlocked.CompareExchange(ref ViewCallback, result, previous) != previous);
+            previous = databaseOpened;
+            result = (EventHandler) Delegate.Combine(previous, handler);
+        } while (System.Threading.Interlocked.CompareExchange(ref databaseOpened, result, previous) != previous);
     }
 
 
 
-    public void RestartReg(EventHandler featureCallback)
+    public void RemoveDatabaseOpenedHandler(EventHandler handler)
     {
         EventHandler previous;
         EventHandler result;
 
         do {
-            previous = ViewCallback;
-            result = (EventHandler) Delegate.Remove(previous, featureCallback);
-        } while (System.Threading.Interlocked.CompareExchange(ref ViewCallback, result, previous) != previous);
+            previous = databaseOpened;
+            result = (EventHandler) Delegate.Remove(previous, handler);
+        } while (System.Threading.Interlocked.CompareExchange(ref databaseOpened, result, previous) != previous);
     }
 
-    public void ViewReg(EventHandler q)
+    public void AddClaimsChangedHandler(EventHandler handler)
     {
         EventHandler previous;
         EventHandler result;
 
         do {
-            previous = FilterCallback;
-            result = (EventHandler)Delegate.Combine(previous, q);
-        } while (System.Threading.Interlocked.CompareExchange(ref FilterCallback, result, previous) != previous);
+            previous = claimsChanged;
+            result = (EventHandler)Delegate.Combine(previous, handler);
+        } while (System.Threading.Interlocked.CompareExchange(ref claimsChanged, result, previous) != previous);
     }
 
-    public void FindReg(EventHandler handlerMode)
+    public void RemoveClaimsChangedHandler(EventHandler handler)
     {
         EventHandler previous;
         EventHandler result;
 
         do
         {
-            previous = FilterCallback;
-            result = (EventHandler)Delegate.Remove(previous, handlerMode);
-        } while (System.Threading.Interlocked.CompareExchange(ref FilterCallback, result, previous) != previous);
+            previous = claimsChanged;
+            result = (EventHandler)Delegate.Remove(previous, handler);
+        } while (System.Threading.Interlocked.CompareExchange(ref claimsChanged, result, previous) != previous);
     }
 
-    public void PatchReg(EventHandler featureCallback)
+    public void AddDropsChangedHandler(EventHandler handler)
     {
         EventHandler previous;
         EventHandler result;
 
         do {
-            previous = ModeCallback;
-            result = (EventHandler) Delegate.Combine(previous, featureCallback);
-        } while (System.Threading.Interlocked.CompareExchange(ref ModeCallback, result, previous) != previous);
+            previous = dropsChanged;
+            result = (EventHandler) Delegate.Combine(previous, handler);
+        } while (System.Threading.Interlocked.CompareExchange(ref dropsChanged, result, previous) != previous);
     }
     
 
-    public void ManageReg(EventHandler jobCallback)
+    public void RemoveDropsChangedHandler(EventHandler handler)
     {
         EventHandler previous;
         EventHandler result;
 
         do {
-            previous = ModeCallback;
-            result = (EventHandler) Delegate.Remove(previous, jobCallback);
-        } while (System.Threading.Interlocked.CompareExchange(ref ModeCallback, result, previous) != previous);
+            previous = dropsChanged;
+            result = (EventHandler) Delegate.Remove(previous, handler);
+        } while (System.Threading.Interlocked.CompareExchange(ref dropsChanged, result, previous) != previous);
     }
 
-    public void ReadReg(EventHandler runCallback)
+    public void AddRunsChangedHandler(EventHandler handler)
     {
         EventHandler previous;
         EventHandler result;
 
         do {
-            previous = ReadCallback_;
-            result = (EventHandler) Delegate.Combine(previous, runCallback);
-        } while (System.Threading.Interlocked.CompareExchange(ref ReadCallback_, result, previous) != previous);
+            previous = runsChanged;
+            result = (EventHandler) Delegate.Combine(previous, handler);
+        } while (System.Threading.Interlocked.CompareExchange(ref runsChanged, result, previous) != previous);
     }
-    public void PrintReg(EventHandler workCallback)
+    public void RemoveRunsChangedHandler(EventHandler handler)
     {
         EventHandler previous;
         EventHandler result;
 
         do {
-            previous = ReadCallback_;
-            result = (EventHandler) Delegate.Remove(previous, workCallback);
-        } while (System.Threading.Interlocked.CompareExchange(ref ReadCallback_, result, previous) != previous);
+            previous = runsChanged;
+            result = (EventHandler) Delegate.Remove(previous, handler);
+        } while (System.Threading.Interlocked.CompareExchange(ref runsChanged, result, previous) != previous);
     }
 
-    public void SelectPage(EventHandler taskCallback)
+    public void AddClaimTimesChangedHandler(EventHandler handler)
     {
         EventHandler previous;
         EventHandler result;
 
         do {
-            previous = PageCallback;
-            result = (EventHandler) Delegate.Combine(previous, taskCallback);
-        } while (System.Threading.Interlocked.CompareExchange(ref PageCallback, result, previous) != previous);
+            previous = claimTimesChanged;
+            result = (EventHandler) Delegate.Combine(previous, handler);
+        } while (System.Threading.Interlocked.CompareExchange(ref claimTimesChanged, result, previous) != previous);
     }
     
-    public void ResolvePage(EventHandler setCallback)
+    public void RemoveClaimTimesChangedHandler(EventHandler handler)
     {
         EventHandler previous;
         EventHandler result;
 
         do {
-            previous = PageCallback;
-            result = (EventHandler) Delegate.Remove(previous, setCallback);
-        } while (System.Threading.Interlocked.CompareExchange(ref PageCallback, result, previous) != previous);
+            previous = claimTimesChanged;
+            result = (EventHandler) Delegate.Remove(previous, handler);
+        } while (System.Threading.Interlocked.CompareExchange(ref claimTimesChanged, result, previous) != previous);
     }
 
 
 
-    protected virtual void CloneFacade(EventArgs e)
+    protected virtual void OnDatabaseOpened(EventArgs e)
     {
-        EventHandler handler = ViewCallback;
+        EventHandler handler = databaseOpened;
         if (handler != null)
         {
             handler(this, e);
         }
     }
 
-    protected virtual void FlushFacade(EventArgs e)
+    protected virtual void OnClaimsChanged(EventArgs e)
     {
-        EventHandler handler = FilterCallback;
+        EventHandler handler = claimsChanged;
         if (handler != null)
         {
             handler(this, e);
         }
     }
 
-    protected virtual void PostFacade(EventArgs e)
+    protected virtual void OnDropsChanged(EventArgs e)
     {
-        EventHandler handler = ModeCallback;
+        EventHandler handler = dropsChanged;
         if (handler != null)
         {
             handler(this, e);
         }
     }
 
-    protected virtual void SortFacade(EventArgs e)
+    protected virtual void OnRunsChanged(EventArgs e)
     {
-        EventHandler handler = ReadCallback_;
+        EventHandler handler = runsChanged;
         if (handler != null)
         {
             handler(this, e);
         }
     }
     
-    protected virtual void ValidateFacade(EventArgs e)
+    protected virtual void OnClaimTimesChanged(EventArgs e)
     {
-        EventHandler handler = PageCallback;
+        EventHandler handler = claimTimesChanged;
         if (handler != null)
         {
             handler(this, e);
@@ -242,55 +242,55 @@ namespace @void
 
 
 
-    internal long LogoutReg()
+    internal long GetCurrentId()
     {
-        lock (stub)
+        lock (m_IdPoolLock)
         {
-            return lastEnd;
+            return m_CurrentId;
         }
     }
-    internal void CheckReg(long j)
+    internal void SetCurrentId(long id)
     {
-        lock (stub)
+        lock (m_IdPoolLock)
         {
-            lastEnd = j;
+            m_CurrentId = id;
         }
     }
     
-    internal void CountReg()
+    internal void OpenDatabase()
     {
-        WriteReg();
-        CreateReg();
-        ReflectReg();
-        AddReg();
-        m_Process = true;
-        CloneFacade(new EventArgs());
+        PrepareDatabase();
+        LoadServers();
+        LoadRuleMods();
+        LoadRegions();
+        m_DatabaseReady = true;
+        OnDatabaseOpened(new EventArgs());
     }
 
-    internal void WriteReg()
+    internal void PrepareDatabase()
     {
         try
         {
-            int whether = PredicateCandidate.bridgeCandidate.CancelParser();
+            int userId = PredicateCandidate.bridgeCandidate.GetUserId();
             System.Security.Cryptography.MD5 csp = System.Security.Cryptography.MD5.Create();
-            byte[] checksumBytes = System.Text.Encoding.ASCII.GetBytes(ReponseQueue.StartFilter(62) + whether.ToString());
+            byte[] checksumBytes = System.Text.Encoding.ASCII.GetBytes(ReponseQueue.StartFilter(62) + userId.ToString());
             byte[] hashBytes = csp.ComputeHash(checksumBytes);
-            m_Context = Convert.ToBase64String(hashBytes);
+            m_DbPassword = Convert.ToBase64String(hashBytes);
 
             // token
-            checksumBytes = System.Text.Encoding.ASCII.GetBytes(ReponseQueue.StartFilter(110) + whether.ToString());
+            checksumBytes = System.Text.Encoding.ASCII.GetBytes(ReponseQueue.StartFilter(110) + userId.ToString());
             hashBytes = csp.ComputeHash(checksumBytes);
-            hash = ReponseQueue.StartFilter(128) + Convert.ToBase64String(hashBytes).Replace(ReponseQueue.StartFilter(140), ReponseQueue.StartFilter(146)).Replace(ReponseQueue.StartFilter(152), ReponseQueue.StartFilter(158)).Replace(ReponseQueue.StartFilter(164), ReponseQueue.StartFilter(170)) + ReponseQueue.StartFilter(176);
+            m_DbFile = ReponseQueue.StartFilter(128) + Convert.ToBase64String(hashBytes).Replace(ReponseQueue.StartFilter(140), ReponseQueue.StartFilter(146)).Replace(ReponseQueue.StartFilter(152), ReponseQueue.StartFilter(158)).Replace(ReponseQueue.StartFilter(164), ReponseQueue.StartFilter(170)) + ReponseQueue.StartFilter(176);
 
-            int isFilter = VisitReg();
+            int status = GetDatabaseStatus();
             // open connection and execute queries
-            using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context)) 
+            using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword)) 
             {
-                c_.Open();
-                using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                connection.Open();
+                using (SQLiteCommand cmd = new SQLiteCommand(connection))
                 {
                     cmd.CommandText = "";
-                    if (isFilter == 1)
+                    if (status == 1)
                     {
                          cmd.CommandText += ReponseQueue.StartFilter(244);
                     }
@@ -301,7 +301,7 @@ namespace @void
                     for (long i = 4999995000; i < 5000000000; i++)
                     {
                         // fill the pool with candidate ids
-                        QueryReg(i);
+                        AddFreeId(i);
                     }
 
                     // get server ids
@@ -314,26 +314,26 @@ namespace @void
                         long idMode = sqlite_datareader.GetInt64(0);
                         
                         // remove used id from the pool
-                        MoveReg(idMode);
+                        RemoveFreeId(idMode);
                     }
                     sqlite_datareader.Close();
                 }
-                c_.Close();
+                connection.Close();
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(8396), ex); }
     }
 
-    int VisitReg()
+    int GetDatabaseStatus()
     {
         // get status for client. if there is no entry, returns 0, not found
         string status = ReponseQueue.StartFilter(0);
-        if (m_Process)
+        if (m_DatabaseReady)
         {
-            using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+            using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
             {
-                c_.Open();
-                using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                connection.Open();
+                using (SQLiteCommand cmd = new SQLiteCommand(connection))
                 {
                     cmd.CommandText = ReponseQueue.StartFilter(8438);
 
@@ -344,7 +344,7 @@ namespace @void
                     }
                     sqlite_datareader.Close();
                 }
-                c_.Close();
+                connection.Close();
             }
         }
         if (status == ReponseQueue.StartFilter(0))
@@ -365,7 +365,7 @@ namespace @void
         }
     }
 
-    internal void CreateReg()
+    internal void LoadServers()
     {
         try
         {
@@ -374,14 +374,14 @@ namespace @void
             {
                 string[] listOfServers_split = new string[] { ReponseQueue.StartFilter(8840) };
                 string[] arrayOfServers = configuration.Split(listOfServers_split, StringSplitOptions.RemoveEmptyEntries);
-                _Service = new string[arrayOfServers.Length];
-                collection = new string[arrayOfServers.Length];
+                serverNames = new string[arrayOfServers.Length];
+                serverShortNames = new string[arrayOfServers.Length];
 
-                manager = new int[arrayOfServers.Length];
-                adapter = new int[arrayOfServers.Length];
-                interpreter = new string[arrayOfServers.Length];
-                customer = new float[arrayOfServers.Length];
-                tag = new Publisher[arrayOfServers.Length];
+                serverTypes = new int[arrayOfServers.Length];
+                serverAreaIds = new int[arrayOfServers.Length];
+                serverIcons = new string[arrayOfServers.Length];
+                serverSecs = new float[arrayOfServers.Length];
+                servers = new Publisher[arrayOfServers.Length];
 
                 foreach (string serverLine in arrayOfServers)
                 {
@@ -391,60 +391,60 @@ namespace @void
 
                     if (splittedServer.Length >= 6)
                     {
-                        int pub = 0;
-                        int countryId = 0;
+                        int id = 0;
+                        int type = 0;
                         int areaId = 0;
-                        string pscName = ReponseQueue.StartFilter(0);
+                        string iconName = ReponseQueue.StartFilter(0);
                         float secs = 0;
-                        string calibre = ReponseQueue.StartFilter(0);
-                        int.TryParse(splittedServer[0], out pub);
-                        int.TryParse(splittedServer[1], out countryId);
+                        string name = ReponseQueue.StartFilter(0);
+                        int.TryParse(splittedServer[0], out id);
+                        int.TryParse(splittedServer[1], out type);
                         int.TryParse(splittedServer[2], out areaId);
-                        pscName = splittedServer[3];
+                        iconName = splittedServer[3];
                         float.TryParse(splittedServer[4], out secs);
-                        calibre = splittedServer[5];
+                        name = splittedServer[5];
 
-                        tag[pub] = new Publisher();
-                        tag[pub].client = pub;
-                        _Service[pub] = calibre;
-                        tag[pub].configuration = calibre;
-                        if (calibre.Length > 20) {
-                             collection[pub] = calibre.Remove(20);
-                             tag[pub].m_Consumer = calibre.Remove(20);
+                        servers[id] = new Publisher();
+                        servers[id].client = id;
+                        serverNames[id] = name;
+                        servers[id].configuration = name;
+                        if (name.Length > 20) {
+                             serverShortNames[id] = name.Remove(20);
+                             servers[id].m_Consumer = name.Remove(20);
                         } else {
-                             collection[pub] = calibre;
-                             tag[pub].m_Consumer = calibre;
+                             serverShortNames[id] = name;
+                             servers[id].m_Consumer = name;
                         }
                         
-                        manager[pub] = countryId;
-                        tag[pub].code = countryId;
-                        interpreter[pub] = pscName;
-                        tag[pub].m_Account = pscName;
-                        customer[pub] = secs;
-                        tag[pub].m_Rules = secs;
-                        adapter[pub] = areaId;
-                        tag[pub].m_Composer = areaId;
+                        serverTypes[id] = type;
+                        servers[id].code = type;
+                        serverIcons[id] = iconName;
+                        servers[id].m_Account = iconName;
+                        serverSecs[id] = secs;
+                        servers[id].m_Rules = secs;
+                        serverAreaIds[id] = areaId;
+                        servers[id].m_Composer = areaId;
                     }
                 }
 
                 // add default items
-                _Service[0] = ReponseQueue.StartFilter(8846);
-                collection[0] = ReponseQueue.StartFilter(8846);
-                interpreter[0] = ReponseQueue.StartFilter(8864);
-                tag[0] = new Publisher();
-                tag[0].client = 0;
-                tag[0].configuration = ReponseQueue.StartFilter(8846);
-                tag[0].m_Consumer = ReponseQueue.StartFilter(8846);
-                tag[0].code = 0;
-                tag[0].m_Account = ReponseQueue.StartFilter(8864);
-                tag[0].m_Rules = 0;
-                tag[0].m_Composer = 0;
+                serverNames[0] = ReponseQueue.StartFilter(8846);
+                serverShortNames[0] = ReponseQueue.StartFilter(8846);
+                serverIcons[0] = ReponseQueue.StartFilter(8864);
+                servers[0] = new Publisher();
+                servers[0].client = 0;
+                servers[0].configuration = ReponseQueue.StartFilter(8846);
+                servers[0].m_Consumer = ReponseQueue.StartFilter(8846);
+                servers[0].code = 0;
+                servers[0].m_Account = ReponseQueue.StartFilter(8864);
+                servers[0].m_Rules = 0;
+                servers[0].m_Composer = 0;
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(8874), ex); }
     }
     
-    internal void ReflectReg()
+    internal void LoadRuleMods()
     {
         try
         {
@@ -453,38 +453,38 @@ namespace @void
             {
                 string[] listOfServers_split = new string[] { ReponseQueue.StartFilter(8840) };
                 string[] arrayOfServers = configuration.Split(listOfServers_split, StringSplitOptions.RemoveEmptyEntries);
-                _Callback = new string[arrayOfServers.Length];
-                m_Error = new float[arrayOfServers.Length];
+                ruleModNames = new string[arrayOfServers.Length];
+                ruleModValues = new float[arrayOfServers.Length];
 
-                foreach (string testLine in arrayOfServers)
+                foreach (string line in arrayOfServers)
                 {
                     string[] splittedServer_split = new string[] { ReponseQueue.StartFilter(6) };
-                    string[] splittedServer = testLine.Split(splittedServer_split, StringSplitOptions.RemoveEmptyEntries);
+                    string[] splittedServer = line.Split(splittedServer_split, StringSplitOptions.RemoveEmptyEntries);
 
                     if (splittedServer.Length == 3)
                     {
-                        int pub = 0;
-                        string ztxt = ReponseQueue.StartFilter(0);
-                        float stv = 0;
+                        int id = 0;
+                        string name = ReponseQueue.StartFilter(0);
+                        float value = 0;
 
-                        int.TryParse(splittedServer[0], out pub);
-                        ztxt = splittedServer[1];
-                        float.TryParse(splittedServer[2], out stv);
+                        int.TryParse(splittedServer[0], out id);
+                        name = splittedServer[1];
+                        float.TryParse(splittedServer[2], out value);
 
-                        _Callback[pub] = ztxt;
-                        m_Error[pub] = stv;
+                        ruleModNames[id] = name;
+                        ruleModValues[id] = value;
                     }
                 }
 
                 // add default items
-                _Callback[0] = ReponseQueue.StartFilter(8846);
-                m_Error[0] = 0;
+                ruleModNames[0] = ReponseQueue.StartFilter(8846);
+                ruleModValues[0] = 0;
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(8940), ex); }
     }
     
-    internal void AddReg()
+    internal void LoadRegions()
     {
         try
         {
@@ -494,74 +494,73 @@ namespace @void
                 string[] arrayOfServers_split = new string[] { ReponseQueue.StartFilter(8840) };
                 string[] arrayOfServers = configuration.Split(arrayOfServers_split, StringSplitOptions.RemoveEmptyEntries);
 
-                m_Tests = new string[arrayOfServers.Length];
-                m_Class = new Rectangle[arrayOfServers.Length];
-                comparator = new int[arrayOfServers.Length];
+                regionNames = new string[arrayOfServers.Length];
+                regionBounds = new Rectangle[arrayOfServers.Length];
+                regionZoneFlags = new int[arrayOfServers.Length];
 
-                foreach (string testLine in arrayOfServers)
+                foreach (string line in arrayOfServers)
                 {
-                    // server line is : 'server id' | column | offsetX | offsetY | width | height | itp
+                    // server line is : 'server id' | name | offsetX | offsetY | width | height | zoneFlag
                     string[] splittedServer_split = new string[] { ReponseQueue.StartFilter(6) };
-                    string[] splittedServer = testLine.Split(splittedServer_split, StringSplitOptions.RemoveEmptyEntries);
+                    string[] splittedServer = line.Split(splittedServer_split, StringSplitOptions.RemoveEmptyEntries);
 
                     if (splittedServer.Length == 7)
                     {
-                        int pub = 0;
-                        string column = ReponseQueue.StartFilter(0);
-                        int iChange = 0;
-                        int iPrev = 0;
+                        int id = 0;
+                        string name = ReponseQueue.StartFilter(0);
+                        int x = 0;
+                        int y = 0;
                         int width = 0;
                         int height = 0;
-                        int itp = 0;
+                        int zoneFlag = 0;
                         
-                        int.TryParse(splittedServer[0], out pub);
-                        column = splittedServer[1];
-                        int.TryParse(splittedServer[2], out iChange);
-                        int.TryParse(splittedServer[3], out iPrev);
+                        int.TryParse(splittedServer[0], out id);
+                        name = splittedServer[1];
+                        int.TryParse(splittedServer[2], out x);
+                        int.TryParse(splittedServer[3], out y);
                         int.TryParse(splittedServer[4], out width);
                         int.TryParse(splittedServer[5], out height);
-                        int.TryParse(splittedServer[6], out itp);
+                        int.TryParse(splittedServer[6], out zoneFlag);
 
-                        m_Tests[pub] = column;
-                        m_Class[pub].X = iChange;
-                        m_Class[pub].Y = iPrev;
-                        m_Class[pub].Width = width;
-                        m_Class[pub].Height = height;
-                        comparator[pub] = itp;
+                        regionNames[id] = name;
+                        regionBounds[id].X = x;
+                        regionBounds[id].Y = y;
+                        regionBounds[id].Width = width;
+                        regionBounds[id].Height = height;
+                        regionZoneFlags[id] = zoneFlag;
                     }
                 }
 
-                m_Tests[0] = ReponseQueue.StartFilter(8846);
-                m_Class[0] = new Rectangle(0, 0, 512, 512);
-                comparator[0] = 0;
+                regionNames[0] = ReponseQueue.StartFilter(8846);
+                regionBounds[0] = new Rectangle(0, 0, 512, 512);
+                regionZoneFlags[0] = 0;
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(9006), ex); }
     }
     
-    internal void SetReg(BackgroundWorker s_)
+    internal void DownloadTestfields(BackgroundWorker worker)
     {
         try
         {
-            int lin = 0;
             int countryId = 0;
             int areaId = 0;
 
             #region update testfields, add if new
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context)) 
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword)) 
                 {
-                    c_.Open();
+                    connection.Open();
 
                     // get testfield
                     int counter = 0;
                     do
                     {
                         counter = 0;
-                        using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                        using (SQLiteCommand cmd = new SQLiteCommand(connection))
                         {
-                            cmd.CommandText = ReponseQueue.StartFilter(9076) + PredicateCandidate.bridgeCandidate.CancelParser().ToString() + ReponseQueue.StartFilter(9588) + PredicateCandidate.bridgeCandidate.CancelParser().ToString() + ReponseQueue.StartFilter(9992);
+                            cmd.CommandText = ReponseQueue.StartFilter(9076) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(9588) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(9992);
 
                             SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
 
@@ -575,22 +574,22 @@ namespace @void
                         }
 
                         // query
-                        string BarAttribute = QueueHelper.RunAttribute(countryId, areaId);
-                        if (BarAttribute.Length > 0)
+                        string reply = QueueHelper.RunAttribute(countryId, areaId);
+                        if (reply.Length > 0)
                         {
                             string[] rowsOfData_split = new string[] { ReponseQueue.StartFilter(8840) };
                             string[] splittedVal_split = new string[] { ReponseQueue.StartFilter(0) };
-                            string[] rowsOfData = BarAttribute.Split(rowsOfData_split, StringSplitOptions.RemoveEmptyEntries);
+                            string[] rowsOfData = reply.Split(rowsOfData_split, StringSplitOptions.RemoveEmptyEntries);
 
                             try
                             {
                                 counter = int.Parse(rowsOfData[0].Split(splittedVal_split, StringSplitOptions.RemoveEmptyEntries)[1]);
-                                s_.ReportProgress(0, counter);
+                                worker.ReportProgress(0, counter);
 
                                 // put all into table
-                                using (var transaction = c_.BeginTransaction())
+                                using (var transaction = connection.BeginTransaction())
                                 {
-                                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                                     {
                                         SQLiteParameter idp = new SQLiteParameter(ReponseQueue.StartFilter(10276));
                                         SQLiteParameter xp = new SQLiteParameter(ReponseQueue.StartFilter(10284));
@@ -618,7 +617,7 @@ namespace @void
                                         string[] splittedRow_split = new string[] { ReponseQueue.StartFilter(6) };
                                         for (int j = 1; j < rowsOfData.Length; j++)
                                         {
-                                            if (s_.CancellationPending)
+                                            if (worker.CancellationPending)
                                             {
                                                 return;
                                             }
@@ -637,11 +636,9 @@ namespace @void
                                                 testconditionp.Value = splittedRow[8];
                                                 isChangep.Value = splittedRow[9] == ReponseQueue.StartFilter(170) ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146);
                                                 cmd.ExecuteNonQuery();
-
-                                                lin++;
                                             }
 
-                                            s_.ReportProgress((int)((j * 100f) / rowsOfData.Length), counter);
+                                            worker.ReportProgress((int)((j * 100f) / rowsOfData.Length), counter);
                                         }
 
                                         transaction.Commit();
@@ -649,7 +646,7 @@ namespace @void
                                 }
 
                                 counter -= (rowsOfData.Length - 1);
-                                s_.ReportProgress(100, counter);
+                                worker.ReportProgress(100, counter);
                             }
                             catch (Exception ex)
                             {
@@ -658,11 +655,11 @@ namespace @void
                                 counter = 0;
                             }
 
-                            FlushFacade(new EventArgs()); 
+                            OnClaimsChanged(new EventArgs()); 
                         }
                     } while (counter != 0);
 
-                    c_.Close();
+                    connection.Close();
                 }
             }
             #endregion
@@ -671,24 +668,24 @@ namespace @void
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(11260), ex); }
     }
 
-    internal void InstantiateReg()
+    internal void SyncClaimIds()
     {
         // check which ids are new, check which ids are the same, delete other
-        vers.Clear();
+        m_ChangedIds.Clear();
         try
         {
-            string cl = ReponseQueue.StartFilter(0);
-            string Template;
+            string idList = ReponseQueue.StartFilter(0);
+            string reply;
 
             #region generate idlist
             // generate idlist
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
                 int i = 0;
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context)) 
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword)) 
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
                         cmd.CommandText = ReponseQueue.StartFilter(11354);
 
@@ -707,9 +704,9 @@ namespace @void
                             int isChange = sqlite_datareader.GetInt32(8);
 
                             // skip the id currently in use
-                            if (idMode != LogoutReg())
+                            if (idMode != GetCurrentId())
                             {
-                                cl = cl
+                                idList = idList
                                      + idMode.ToString() + ReponseQueue.StartFilter(6)
                                      + countryId.ToString() + ReponseQueue.StartFilter(6)
                                      + areaId.ToString() + ReponseQueue.StartFilter(6)
@@ -723,7 +720,7 @@ namespace @void
                         }
                         sqlite_datareader.Close();
                     }
-                    c_.Close();
+                    connection.Close();
                 }
 
                 // debug
@@ -734,64 +731,64 @@ namespace @void
             }
 
 
-            Template = ReponseQueue.StartFilter(0);
+            reply = ReponseQueue.StartFilter(0);
             
-            if ((cl != ReponseQueue.StartFilter(0)) && !PrototypeAttribute.stopLoops)
+            if ((idList != ReponseQueue.StartFilter(0)) && !PrototypeAttribute.stopLoops)
             {
-                Template = QueueHelper.SetupAttribute(cl);
-                if (m_Process && Template != ReponseQueue.StartFilter(0))
+                reply = QueueHelper.SetupAttribute(idList);
+                if (m_DatabaseReady && reply != ReponseQueue.StartFilter(0))
                 {
-                    using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                    using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                     {
-                        lock (m_Creator)
+                        lock (m_WriteLock)
                         {
-                        c_.Open();
-                        using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                        connection.Open();
+                        using (SQLiteCommand cmd = new SQLiteCommand(connection))
                         {
-                            foreach (string item in Template.Split(new char[]{ ';' }))
+                            foreach (string item in reply.Split(new char[]{ ';' }))
                             {
                                 string[] contents = item.Split(new char[]{ '|' });
                                 if (contents.Length == 2)
                                 {
-                                    PrinterAttribute @PrinterAttribute = new PrinterAttribute();
-                                    @PrinterAttribute.serialQuery = 0;
-                                    long.TryParse(contents[0], out @PrinterAttribute.serialQuery);
+                                    PrinterAttribute idMatch = new PrinterAttribute();
+                                    idMatch.localId = 0;
+                                    long.TryParse(contents[0], out idMatch.localId);
 
-                                    long global = 0;
-                                    long.TryParse(contents[1], out global);
+                                    long globalId = 0;
+                                    long.TryParse(contents[1], out globalId);
 
-                                    if (@PrinterAttribute.serialQuery > 0 && global > 0)
+                                    if (idMatch.localId > 0 && globalId > 0)
                                     {
-                                        string map = ReponseQueue.StartFilter(0);
-                                        if (!vers.Contains(@PrinterAttribute.serialQuery))
+                                        string extraSql = ReponseQueue.StartFilter(0);
+                                        if (!m_ChangedIds.Contains(idMatch.localId))
                                         {
-                                            map = ReponseQueue.StartFilter(12536);
+                                            extraSql = ReponseQueue.StartFilter(12536);
                                         }
 
                                         try
                                         {
-                                            cmd.CommandText = ReponseQueue.StartFilter(12574) + global.ToString() + map + ReponseQueue.StartFilter(12934) + @PrinterAttribute.serialQuery.ToString() + ReponseQueue.StartFilter(13116) + global.ToString() + ReponseQueue.StartFilter(13482) + @PrinterAttribute.serialQuery.ToString() + ReponseQueue.StartFilter(13666) + global.ToString() + ReponseQueue.StartFilter(14048) + @PrinterAttribute.serialQuery.ToString() + ReponseQueue.StartFilter(14242);
+                                            cmd.CommandText = ReponseQueue.StartFilter(12574) + globalId.ToString() + extraSql + ReponseQueue.StartFilter(12934) + idMatch.localId.ToString() + ReponseQueue.StartFilter(13116) + globalId.ToString() + ReponseQueue.StartFilter(13482) + idMatch.localId.ToString() + ReponseQueue.StartFilter(13666) + globalId.ToString() + ReponseQueue.StartFilter(14048) + idMatch.localId.ToString() + ReponseQueue.StartFilter(14242);
                                             cmd.ExecuteNonQuery();
 
-                                            if (@PrinterAttribute.serialQuery != global)
+                                            if (idMatch.localId != globalId)
                                             {
-                                                QueryReg(@PrinterAttribute.serialQuery);
+                                                AddFreeId(idMatch.localId);
                                             }
                                         }
                                         catch (Exception ex) { 
-                                             ClientCandidate.programTrace.TraceEvent(TraceEventType.Critical, 105, DateTime.Now.ToString() + ReponseQueue.StartFilter(14404) + @PrinterAttribute.serialQuery.ToString() + ReponseQueue.StartFilter(14474) + global.ToString() + ReponseQueue.StartFilter(14524) + ex.ToString());
+                                             ClientCandidate.programTrace.TraceEvent(TraceEventType.Critical, 105, DateTime.Now.ToString() + ReponseQueue.StartFilter(14404) + idMatch.localId.ToString() + ReponseQueue.StartFilter(14474) + globalId.ToString() + ReponseQueue.StartFilter(14524) + ex.ToString());
                                              PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(14550), ex); 
                                         }
 
                                         int offIndex = 0;
-                                        lock (PredicateCandidate.mapState.m_ServerPage)
+                                        lock (PredicateCandidate.mapState.m_MarkersLock)
                                         {
-                                            offIndex = PredicateCandidate.mapState.descriptorPage.FindIndex(@PrinterAttribute.AddFilter);
+                                            offIndex = PredicateCandidate.mapState.claimDetails.FindIndex(idMatch.HasLocalId);
                                             if (offIndex >= 0)
                                             {
-                                                ClientHelper clientHelper = PredicateCandidate.mapState.descriptorPage[offIndex];
-                                                clientHelper.CreatedId = global;
-                                                PredicateCandidate.mapState.descriptorPage[offIndex] = clientHelper;
+                                                ClientHelper clientHelper = PredicateCandidate.mapState.claimDetails[offIndex];
+                                                clientHelper.CreatedId = globalId;
+                                                PredicateCandidate.mapState.claimDetails[offIndex] = clientHelper;
                                             }
                                         }
                                     }
@@ -799,14 +796,14 @@ namespace @void
                             }
 
                             // clear idlist to free memory
-                            vers.Clear();
+                            m_ChangedIds.Clear();
                         }
                         
-                        c_.Close();
+                        connection.Close();
                         }
                     }
 
-                    FlushFacade(new EventArgs());
+                    OnClaimsChanged(new EventArgs());
                 }
             }
             #endregion
@@ -829,21 +826,21 @@ namespace @void
     {
     }
 
-    internal long SetupReg(Page claimDeed)
+    internal long StoreClaim(Page claimDeed)
     {
         long createdId = 0; // return claimindex created
         string innerSQL;
 
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    lock (m_Creator)
+                    lock (m_WriteLock)
                     {
-                        c_.Open();
-                        using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                        connection.Open();
+                        using (SQLiteCommand cmd = new SQLiteCommand(connection))
                         {
                             // query - checking 'is idmode existing already'
                             innerSQL = ReponseQueue.StartFilter(0);
@@ -852,7 +849,7 @@ namespace @void
                                 innerSQL = ReponseQueue.StartFilter(14764) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(14790) + claimDeed.m_Candidate.ToString();
                             }
 
-                            cmd.CommandText = ReponseQueue.StartFilter(14888) + PredicateCandidate.bridgeCandidate.CancelParser().ToString() + ReponseQueue.StartFilter(15090) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(15178) + innerSQL + ReponseQueue.StartFilter(15242) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(15338) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(15424) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(8840);
+                            cmd.CommandText = ReponseQueue.StartFilter(14888) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(15090) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(15178) + innerSQL + ReponseQueue.StartFilter(15242) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(15338) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(15424) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(8840);
                             object existing = cmd.ExecuteScalar();
                             if (existing != null)
                             {
@@ -861,7 +858,7 @@ namespace @void
                             }
                             else
                             {
-                                cmd.CommandText = ReponseQueue.StartFilter(14888) + PredicateCandidate.bridgeCandidate.CancelParser().ToString() + ReponseQueue.StartFilter(15090) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(15510) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(15338) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(15424) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(8840);
+                                cmd.CommandText = ReponseQueue.StartFilter(14888) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(15090) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(15510) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(15338) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(15424) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(8840);
                                 existing = cmd.ExecuteScalar();
                                 if (existing != null)
                                 {
@@ -869,30 +866,30 @@ namespace @void
                                     cmd.CommandText = ReponseQueue.StartFilter(15788) + claimDeed.m_Candidate.ToString() + ReponseQueue.StartFilter(15858) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(15880) + ((long)existing).ToString() + ReponseQueue.StartFilter(8840);
                                     if (cmd.ExecuteNonQuery() > 0)
                                     {
-                                        vers.Add((long)existing);
+                                        m_ChangedIds.Add((long)existing);
                                         createdId = (long)existing;
-                                        FlushFacade(new EventArgs());
+                                        OnClaimsChanged(new EventArgs());
                                     }
                                 }
                                 else
                                 {
-                                    long id = LoginReg();
+                                    long id = TakeFreeId();
                                     if (id < 0)
                                     {
                                         return id; // no free id left
                                     }
 
                                     DateTime dateAdded = PredicateCandidate.poolCandidate.DisablePage();
-                                    cmd.CommandText = ReponseQueue.StartFilter(15944) + id.ToString() + ReponseQueue.StartFilter(16392) + PredicateCandidate.bridgeCandidate.CancelParser().ToString() + ReponseQueue.StartFilter(16392) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Candidate.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(16398) + dateAdded.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(16406);
+                                    cmd.CommandText = ReponseQueue.StartFilter(15944) + id.ToString() + ReponseQueue.StartFilter(16392) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(16392) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Candidate.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(16398) + dateAdded.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(16406);
                                     cmd.ExecuteNonQuery();
 
-                                    FlushFacade(new EventArgs());
+                                    OnClaimsChanged(new EventArgs());
 
                                     createdId = id;
 
                                     cmd.CommandText = ReponseQueue.StartFilter(16416) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(16638) + id.ToString() + ReponseQueue.StartFilter(16398) + claimDeed._Invocation.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(16406);
                                     cmd.ExecuteNonQuery();
-                                    ValidateFacade(new EventArgs());
+                                    OnClaimTimesChanged(new EventArgs());
 
                                     // get closest
                                     Template thisrule, closestInTimer = null, closestOutsideTimer = null;
@@ -950,14 +947,14 @@ namespace @void
 
                                         cmd.ExecuteNonQuery();
 
-                                        PostFacade(new EventArgs());
+                                        OnDropsChanged(new EventArgs());
 
                                         claimDeed.m_Request = thisrule;
                                     }
                                 }
                             }
                         }
-                        c_.Close();
+                        connection.Close();
                     }
                 }
             }
@@ -966,28 +963,28 @@ namespace @void
         return createdId;
     }
 
-    internal void EnableReg(long idMin, int rulemax, int min_rule)
+    internal void UpdateClaim(long claimId, int server, int ruleMod)
     {
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    lock (m_Creator)
+                    lock (m_WriteLock)
                     {
-                        c_.Open();
-                        using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                        connection.Open();
+                        using (SQLiteCommand cmd = new SQLiteCommand(connection))
                         {
-                            cmd.CommandText = ReponseQueue.StartFilter(15788) + rulemax.ToString() + ReponseQueue.StartFilter(15858) + min_rule.ToString() + ReponseQueue.StartFilter(17810) + idMin.ToString() + ReponseQueue.StartFilter(8840);
+                            cmd.CommandText = ReponseQueue.StartFilter(15788) + server.ToString() + ReponseQueue.StartFilter(15858) + ruleMod.ToString() + ReponseQueue.StartFilter(17810) + claimId.ToString() + ReponseQueue.StartFilter(8840);
                             cmd.ExecuteNonQuery();
 
-                            FlushFacade(new EventArgs());
+                            OnClaimsChanged(new EventArgs());
 
                             // update
-                            vers.Add(idMin);
+                            m_ChangedIds.Add(claimId);
                         }
-                        c_.Close();
+                        connection.Close();
                     }
                 }
             }
@@ -1000,12 +997,12 @@ namespace @void
         bool result = false;
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
                         cmd.CommandText = ReponseQueue.StartFilter(17944) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(18134) + claimDeed.parser.ToString() + ReponseQueue.StartFilter(18484) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(18588) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(18734) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(18836) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(18980) + currentRun_id.ToString() + ReponseQueue.StartFilter(8840);
                         if (cmd.ExecuteScalar() != null)
@@ -1014,7 +1011,7 @@ namespace @void
                         }
                     }
 
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
@@ -1022,46 +1019,46 @@ namespace @void
         return result;
     }
 
-    bool QueryReg(long compress)
+    bool AddFreeId(long id)
     {
         bool added = false;
-        lock (stub)
+        lock (m_IdPoolLock)
         {
-            if (listInles.Contains(compress))
+            if (m_FreeIds.Contains(id))
             {
                 added = false;
             }
             else
             {
-                listInles.Add(compress);
+                m_FreeIds.Add(id);
                 added = true;
             }
         }
         return added;
     }
 
-    long LoginReg()
+    long TakeFreeId()
     {
         long id = -1;
-        lock (stub)
+        lock (m_IdPoolLock)
         {
-            if (listInles.Count > 0)
+            if (m_FreeIds.Count > 0)
             {
-                id = listInles[0];
-                listInles.RemoveAt(0);
+                id = m_FreeIds[0];
+                m_FreeIds.RemoveAt(0);
             }
         }
         return id;
     }
 
-    bool MoveReg(long compress)
+    bool RemoveFreeId(long id)
     {
         bool removed = false;
-        lock (stub)
+        lock (m_IdPoolLock)
         {
-            if (listInles.Contains(compress))
+            if (m_FreeIds.Contains(id))
             {
-                listInles.Remove(compress); removed = true;
+                m_FreeIds.Remove(id); removed = true;
             }
             else
                 removed = false;
@@ -1069,277 +1066,277 @@ namespace @void
         return removed;
     }
 
-    internal int StopReg()
+    internal int CountUsedIds()
     {
-        return 5000 - listInles.Count;
+        return 5000 - m_FreeIds.Count;
     }
     
-    internal void ForgotReg(Template rul)
+    internal void StoreDrop(Template drop)
     {
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
-                        cmd.CommandText = ReponseQueue.StartFilter(19168) + rul.strategy.ToString() + ReponseQueue.StartFilter(16392) + rul.m_System.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16392) + rul.m_Utils.ToString() + ReponseQueue.StartFilter(16392) + rul.definition.X.ToString() + ReponseQueue.StartFilter(16392) + rul.definition.Y.ToString() + ReponseQueue.StartFilter(19684) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(19696) + rul._Descriptor.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16398) + rul._Info.ToString() + ReponseQueue.StartFilter(16406);
+                        cmd.CommandText = ReponseQueue.StartFilter(19168) + drop.strategy.ToString() + ReponseQueue.StartFilter(16392) + drop.m_System.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16392) + drop.m_Utils.ToString() + ReponseQueue.StartFilter(16392) + drop.definition.X.ToString() + ReponseQueue.StartFilter(16392) + drop.definition.Y.ToString() + ReponseQueue.StartFilter(19684) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(19696) + drop._Descriptor.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16398) + drop._Info.ToString() + ReponseQueue.StartFilter(16406);
                         cmd.ExecuteNonQuery();
-                        PostFacade(new EventArgs());
+                        OnDropsChanged(new EventArgs());
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(19704), ex); }
     }
     
-    internal void CustomizeReg(int idCntr)
+    internal void CustomizeReg(int runId)
     {
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
                         // update time
-                        cmd.CommandText = ReponseQueue.StartFilter(19748) + idCntr.ToString() + ReponseQueue.StartFilter(19938);
+                        cmd.CommandText = ReponseQueue.StartFilter(19748) + runId.ToString() + ReponseQueue.StartFilter(19938);
                         cmd.ExecuteNonQuery();
 
-                        PostFacade(new EventArgs());
+                        OnDropsChanged(new EventArgs());
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(19944), ex); }
     }
     
-    internal void GetReg(Params param)
+    internal void StoreParams(Params param)
     {
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
                         cmd.CommandText = ReponseQueue.StartFilter(19966) + param.predicate.ToString() + ReponseQueue.StartFilter(16392) + param.m_Bridge.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16392) + param.reader.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16398) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(19696) + param.mapper.ToString() + ReponseQueue.StartFilter(16392) + param.m_Importer.ToString() + ReponseQueue.StartFilter(16406);
                         cmd.ExecuteNonQuery();
-                        PostFacade(new EventArgs());
+                        OnDropsChanged(new EventArgs());
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(20446), ex); }
     }
 
-    internal void InterruptReg(Mapping message)
+    internal void StoreRun(Mapping run)
     {
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
-                        cmd.CommandText = ReponseQueue.StartFilter(20490) + message.list.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(20818) + message.list.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(20818) + (message.m_Indexer ?? "").Replace("'", "''") + ReponseQueue.StartFilter(19696) + 0.ToString() + ReponseQueue.StartFilter(20828);
+                        cmd.CommandText = ReponseQueue.StartFilter(20490) + run.list.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(20818) + run.list.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(20818) + (run.m_Indexer ?? "").Replace("'", "''") + ReponseQueue.StartFilter(19696) + 0.ToString() + ReponseQueue.StartFilter(20828);
                         cmd.ExecuteNonQuery();
-                        SortFacade(new EventArgs());
+                        OnRunsChanged(new EventArgs());
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(20836), ex); }
     }
     
-    internal Mapping ResetReg()
+    internal Mapping LoadLastRun()
     {
-        Mapping prev = new Mapping();
+        Mapping run = new Mapping();
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
                         cmd.CommandText = ReponseQueue.StartFilter(20878);
 
                         SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
                         while (sqlite_datareader.Read())
                         {
-                            prev.reponse = sqlite_datareader.GetInt32(0); prev.list = DateTime.Parse(sqlite_datareader.GetString(1)); prev._Getter = DateTime.Parse(sqlite_datareader.GetString(2)); prev.m_Indexer = sqlite_datareader.GetString(3); prev.m_Producer = sqlite_datareader.GetDouble(4); prev.m_Facade = sqlite_datareader.GetInt32(5); prev.m_Annotation = sqlite_datareader.GetInt32(6); prev._Interceptor = sqlite_datareader.GetInt32(7);
-                            if (sqlite_datareader.GetInt32(8) > 0) prev.dic = (float)sqlite_datareader.GetInt32(9) / (float)sqlite_datareader.GetInt32(8);
-                            if (prev.m_Facade > 0) prev.m_Task = (float)sqlite_datareader.GetInt32(10) / (float)sqlite_datareader.GetInt32(5);
-                            if (prev.m_Annotation > 0) prev.server = (float)sqlite_datareader.GetInt32(11) / (float)sqlite_datareader.GetInt32(6);
-                            if (prev._Interceptor > 0) prev.prototype = (float)sqlite_datareader.GetInt32(12) / (float)sqlite_datareader.GetInt32(7);
-                            prev._Filter = sqlite_datareader.GetDouble(13);
-                            prev.config = (float)sqlite_datareader.GetDouble(14);
-                            prev._Listener = (float)sqlite_datareader.GetDouble(15);
-                            prev._Decorator = (float)sqlite_datareader.GetDouble(16);
+                            run.reponse = sqlite_datareader.GetInt32(0); run.list = DateTime.Parse(sqlite_datareader.GetString(1)); run._Getter = DateTime.Parse(sqlite_datareader.GetString(2)); run.m_Indexer = sqlite_datareader.GetString(3); run.m_Producer = sqlite_datareader.GetDouble(4); run.m_Facade = sqlite_datareader.GetInt32(5); run.m_Annotation = sqlite_datareader.GetInt32(6); run._Interceptor = sqlite_datareader.GetInt32(7);
+                            if (sqlite_datareader.GetInt32(8) > 0) run.dic = (float)sqlite_datareader.GetInt32(9) / (float)sqlite_datareader.GetInt32(8);
+                            if (run.m_Facade > 0) run.m_Task = (float)sqlite_datareader.GetInt32(10) / (float)sqlite_datareader.GetInt32(5);
+                            if (run.m_Annotation > 0) run.server = (float)sqlite_datareader.GetInt32(11) / (float)sqlite_datareader.GetInt32(6);
+                            if (run._Interceptor > 0) run.prototype = (float)sqlite_datareader.GetInt32(12) / (float)sqlite_datareader.GetInt32(7);
+                            run._Filter = sqlite_datareader.GetDouble(13);
+                            run.config = (float)sqlite_datareader.GetDouble(14);
+                            run._Listener = (float)sqlite_datareader.GetDouble(15);
+                            run._Decorator = (float)sqlite_datareader.GetDouble(16);
                         }
                         sqlite_datareader.Close();
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(25656), ex); }
-        return prev;
+        return run;
     }
     
-    internal Mapping DeleteReg(int sprev)
+    internal Mapping LoadRun(int runId)
     {
-        Mapping prev = new Mapping();
+        Mapping run = new Mapping();
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
-                        cmd.CommandText = ReponseQueue.StartFilter(25696) + sprev.ToString();
+                        cmd.CommandText = ReponseQueue.StartFilter(25696) + runId.ToString();
 
                         SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
                         while (sqlite_datareader.Read())
                         {
-                            prev.reponse = sqlite_datareader.GetInt32(0); prev.list = DateTime.Parse(sqlite_datareader.GetString(1)); prev._Getter = DateTime.Parse(sqlite_datareader.GetString(2)); prev.m_Indexer = sqlite_datareader.GetString(3); prev.m_Producer = sqlite_datareader.GetDouble(4); prev.m_Facade = sqlite_datareader.GetInt32(5); prev.m_Annotation = sqlite_datareader.GetInt32(6); prev._Interceptor = sqlite_datareader.GetInt32(7);
-                            if (sqlite_datareader.GetInt32(8) > 0) prev.dic = (float)sqlite_datareader.GetInt32(9) / (float)sqlite_datareader.GetInt32(8);
-                            if (prev.m_Facade > 0) prev.m_Task = (float)sqlite_datareader.GetInt32(10) / (float)sqlite_datareader.GetInt32(5);
-                            if (prev.m_Annotation > 0) prev.server = (float)sqlite_datareader.GetInt32(11) / (float)sqlite_datareader.GetInt32(6);
-                            if (prev._Interceptor > 0) prev.prototype = (float)sqlite_datareader.GetInt32(12) / (float)sqlite_datareader.GetInt32(7);
-                            prev._Filter = sqlite_datareader.GetDouble(13);
-                            prev.config = (float)sqlite_datareader.GetDouble(14);
-                            prev._Listener = (float)sqlite_datareader.GetDouble(15);
-                            prev._Decorator = (float)sqlite_datareader.GetDouble(16);
+                            run.reponse = sqlite_datareader.GetInt32(0); run.list = DateTime.Parse(sqlite_datareader.GetString(1)); run._Getter = DateTime.Parse(sqlite_datareader.GetString(2)); run.m_Indexer = sqlite_datareader.GetString(3); run.m_Producer = sqlite_datareader.GetDouble(4); run.m_Facade = sqlite_datareader.GetInt32(5); run.m_Annotation = sqlite_datareader.GetInt32(6); run._Interceptor = sqlite_datareader.GetInt32(7);
+                            if (sqlite_datareader.GetInt32(8) > 0) run.dic = (float)sqlite_datareader.GetInt32(9) / (float)sqlite_datareader.GetInt32(8);
+                            if (run.m_Facade > 0) run.m_Task = (float)sqlite_datareader.GetInt32(10) / (float)sqlite_datareader.GetInt32(5);
+                            if (run.m_Annotation > 0) run.server = (float)sqlite_datareader.GetInt32(11) / (float)sqlite_datareader.GetInt32(6);
+                            if (run._Interceptor > 0) run.prototype = (float)sqlite_datareader.GetInt32(12) / (float)sqlite_datareader.GetInt32(7);
+                            run._Filter = sqlite_datareader.GetDouble(13);
+                            run.config = (float)sqlite_datareader.GetDouble(14);
+                            run._Listener = (float)sqlite_datareader.GetDouble(15);
+                            run._Decorator = (float)sqlite_datareader.GetDouble(16);
                         }
                         sqlite_datareader.Close();
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(30510), ex); }
-        return prev;
+        return run;
     }
     
-    internal List<Mapping> CloneReg()
+    internal List<Mapping> LoadRuns()
     {
-        List<Mapping> prev = new List<Mapping>();
+        List<Mapping> runs = new List<Mapping>();
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
                         cmd.CommandText = ReponseQueue.StartFilter(30546);
 
                         SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
                         while (sqlite_datareader.Read())
                         {
-                            Mapping prev1 = new Mapping();
-                            prev1.reponse = sqlite_datareader.GetInt32(0); prev1.list = DateTime.Parse(sqlite_datareader.GetString(1)); prev1._Getter = DateTime.Parse(sqlite_datareader.GetString(2)); prev1.m_Indexer = sqlite_datareader.GetString(3); prev1.m_Producer = sqlite_datareader.GetDouble(4); prev1.m_Facade = sqlite_datareader.GetInt32(5); prev1.m_Annotation = sqlite_datareader.GetInt32(6); prev1._Interceptor = sqlite_datareader.GetInt32(7);
-                            if (sqlite_datareader.GetInt32(8) > 0) prev1.dic = (float)sqlite_datareader.GetInt32(9) / (float)sqlite_datareader.GetInt32(8);
-                            if (prev1.m_Facade > 0) prev1.m_Task = (float)sqlite_datareader.GetInt32(10) / (float)sqlite_datareader.GetInt32(5);
-                            if (prev1.m_Annotation > 0) prev1.server = (float)sqlite_datareader.GetInt32(11) / (float)sqlite_datareader.GetInt32(6);
-                            if (prev1._Interceptor > 0) prev1.prototype = (float)sqlite_datareader.GetInt32(12) / (float)sqlite_datareader.GetInt32(7);
-                            prev1._Filter = sqlite_datareader.GetDouble(13);
-                            prev.Add(prev1);
+                            Mapping run = new Mapping();
+                            run.reponse = sqlite_datareader.GetInt32(0); run.list = DateTime.Parse(sqlite_datareader.GetString(1)); run._Getter = DateTime.Parse(sqlite_datareader.GetString(2)); run.m_Indexer = sqlite_datareader.GetString(3); run.m_Producer = sqlite_datareader.GetDouble(4); run.m_Facade = sqlite_datareader.GetInt32(5); run.m_Annotation = sqlite_datareader.GetInt32(6); run._Interceptor = sqlite_datareader.GetInt32(7);
+                            if (sqlite_datareader.GetInt32(8) > 0) run.dic = (float)sqlite_datareader.GetInt32(9) / (float)sqlite_datareader.GetInt32(8);
+                            if (run.m_Facade > 0) run.m_Task = (float)sqlite_datareader.GetInt32(10) / (float)sqlite_datareader.GetInt32(5);
+                            if (run.m_Annotation > 0) run.server = (float)sqlite_datareader.GetInt32(11) / (float)sqlite_datareader.GetInt32(6);
+                            if (run._Interceptor > 0) run.prototype = (float)sqlite_datareader.GetInt32(12) / (float)sqlite_datareader.GetInt32(7);
+                            run._Filter = sqlite_datareader.GetDouble(13);
+                            runs.Add(run);
                         }
                         sqlite_datareader.Close();
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(36350), ex); }
-        return prev;
+        return runs;
     }
     
-    internal void FlushReg(Mapping nn)
+    internal void UpdateRun(Mapping run)
     {
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
                         // update time
-                        cmd.CommandText = ReponseQueue.StartFilter(36388) + (nn.m_Indexer ?? "").Replace("'", "''") + ReponseQueue.StartFilter(36546) + nn._Getter.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(36576) + nn.m_Producer.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(17750) + nn.reponse.ToString();
+                        cmd.CommandText = ReponseQueue.StartFilter(36388) + (run.m_Indexer ?? "").Replace("'", "''") + ReponseQueue.StartFilter(36546) + run._Getter.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(36576) + run.m_Producer.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(17750) + run.reponse.ToString();
                         cmd.ExecuteNonQuery();
-                        SortFacade(new EventArgs());
+                        OnRunsChanged(new EventArgs());
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(36616), ex); }
     }
 
-    internal void PostReg(Mapping item)
+    internal void DeleteRun(Mapping run)
     {
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
-                        cmd.CommandText = ReponseQueue.StartFilter(36634) + item.reponse.ToString();
+                        cmd.CommandText = ReponseQueue.StartFilter(36634) + run.reponse.ToString();
                         cmd.ExecuteNonQuery();
-                        PostFacade(new EventArgs());
+                        OnDropsChanged(new EventArgs());
 
-                        cmd.CommandText = ReponseQueue.StartFilter(36712) + item.reponse.ToString();
+                        cmd.CommandText = ReponseQueue.StartFilter(36712) + run.reponse.ToString();
                         cmd.ExecuteNonQuery();
-                        SortFacade(new EventArgs());
+                        OnRunsChanged(new EventArgs());
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(36780), ex); }
     }
 
-    internal void SortReg()            
+    internal void LoadClaimTimers()            
     {
         try
         {
             if (PredicateCandidate.preferences.Map_ShowClaimTimers)
             {
                 // query claims
-                if (m_Process) 
+                if (m_DatabaseReady) 
                 {
-                    using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                    using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                     {
-                        c_.Open();
-                        using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                        connection.Open();
+                        using (SQLiteCommand cmd = new SQLiteCommand(connection))
                         {
                             cmd.CommandText = ReponseQueue.StartFilter(36804) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(36886);
                             cmd.ExecuteNonQuery();
-                            cmd.CommandText = ReponseQueue.StartFilter(36894) + PredicateCandidate.mapState.ManagePage().ToString() + ReponseQueue.StartFilter(37128) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(36886);
+                            cmd.CommandText = ReponseQueue.StartFilter(36894) + PredicateCandidate.mapState.GetRegion().ToString() + ReponseQueue.StartFilter(37128) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(36886);
 
                             SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
 
@@ -1360,50 +1357,50 @@ namespace @void
                             }
                             sqlite_datareader.Close();
 
-                            PredicateCandidate.mapState.AwakeRecord(claimItems);
+                            PredicateCandidate.mapState.SetClaimTimers(claimItems);
                             
                         }
-                        c_.Close();
+                        connection.Close();
                     }
                 }
             }
             else
             {
                 // no claims claim list is empty
-                PredicateCandidate.mapState.AwakeRecord(new List<CreatorHelper>());
+                PredicateCandidate.mapState.SetClaimTimers(new List<CreatorHelper>());
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(37168), ex); }
     }
 
-    internal void ValidateReg(bool match)
+    internal void UpdateClaimsAtPosition(bool withinRadar)
     {
         try
         {
-            int tmpXAndY = PredicateCandidate.bridgeCandidate.VisitParser();
-            int tmpScaling = PredicateCandidate.bridgeCandidate.AddParser();
+            int x = PredicateCandidate.bridgeCandidate.GetPositionX();
+            int y = PredicateCandidate.bridgeCandidate.GetPositionY();
 
-            if (m_Process)  
+            if (m_DatabaseReady)  
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
-                        if (!match)
+                        if (!withinRadar)
                         {
-                            cmd.CommandText = ReponseQueue.StartFilter(37200) + tmpXAndY.ToString() + ReponseQueue.StartFilter(37836) + tmpXAndY.ToString() + ReponseQueue.StartFilter(37860) + tmpScaling.ToString() + ReponseQueue.StartFilter(37888) + tmpScaling.ToString() + ReponseQueue.StartFilter(37912);
+                            cmd.CommandText = ReponseQueue.StartFilter(37200) + x.ToString() + ReponseQueue.StartFilter(37836) + x.ToString() + ReponseQueue.StartFilter(37860) + y.ToString() + ReponseQueue.StartFilter(37888) + y.ToString() + ReponseQueue.StartFilter(37912);
                         }
                         else
                         {
-                            cmd.CommandText = ReponseQueue.StartFilter(38172) + tmpXAndY.ToString() + ReponseQueue.StartFilter(37836) + tmpXAndY.ToString() + ReponseQueue.StartFilter(37860) + tmpScaling.ToString() + ReponseQueue.StartFilter(37888) + tmpScaling.ToString() + ReponseQueue.StartFilter(38798) + ((int)Math.Pow(3 + Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.CloneParser(), PredicateCandidate.bridgeCandidate.InterruptParser()), PredicateCandidate.bridgeCandidate.SortParser()), 2)).ToString() + ReponseQueue.StartFilter(38812) + tmpXAndY.ToString() + ReponseQueue.StartFilter(37836) + tmpXAndY.ToString() + ReponseQueue.StartFilter(37860) + tmpScaling.ToString() + ReponseQueue.StartFilter(37888) + tmpScaling.ToString() + ReponseQueue.StartFilter(37912);
+                            cmd.CommandText = ReponseQueue.StartFilter(38172) + x.ToString() + ReponseQueue.StartFilter(37836) + x.ToString() + ReponseQueue.StartFilter(37860) + y.ToString() + ReponseQueue.StartFilter(37888) + y.ToString() + ReponseQueue.StartFilter(38798) + ((int)Math.Pow(3 + Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.GetEnemyRadius(), PredicateCandidate.bridgeCandidate.GetOreRadius()), PredicateCandidate.bridgeCandidate.GetTreasureRadius()), 2)).ToString() + ReponseQueue.StartFilter(38812) + x.ToString() + ReponseQueue.StartFilter(37836) + x.ToString() + ReponseQueue.StartFilter(37860) + y.ToString() + ReponseQueue.StartFilter(37888) + y.ToString() + ReponseQueue.StartFilter(37912);
                         }
 
                         cmd.ExecuteNonQuery();
                     }
-                    c_.Close();
+                    connection.Close();
 
-                    ValidateFacade(new EventArgs());
+                    OnClaimTimesChanged(new EventArgs());
                 }
             }
         }
@@ -1411,26 +1408,26 @@ namespace @void
     }
     
 
-    internal void TestReg(string min, bool haveMonoSearch, bool onlyExported)
+    internal void ExportTestfields(string path, bool useMapFilters, bool onlyExported)
     {
         // export testfields
         StringBuilder strOut = new StringBuilder();
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
-                        if (haveMonoSearch)
+                        if (useMapFilters)
                         {
-                            cmd.CommandText = ReponseQueue.StartFilter(39014) + PredicateCandidate.bridgeCandidate.CancelParser().ToString() + ReponseQueue.StartFilter(39252) + Rule + ReponseQueue.StartFilter(39252) + Writer + ReponseQueue.StartFilter(39252) + Worker + ReponseQueue.StartFilter(39252) + Broadcaster + ReponseQueue.StartFilter(39252) + Initializer + ReponseQueue.StartFilter(39252) + Struct;
+                            cmd.CommandText = ReponseQueue.StartFilter(39014) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(39252) + m_HiddenResourceFilter + ReponseQueue.StartFilter(39252) + m_HiddenSizeFilter + ReponseQueue.StartFilter(39252) + m_ClaimDateFilter + ReponseQueue.StartFilter(39252) + m_ClaimDepthFilter + ReponseQueue.StartFilter(39252) + m_ClaimCoordFilter + ReponseQueue.StartFilter(39252) + m_RegionFilter;
                         }
                         else
                         {
-                            cmd.CommandText = ReponseQueue.StartFilter(39014) + PredicateCandidate.bridgeCandidate.CancelParser().ToString();
+                            cmd.CommandText = ReponseQueue.StartFilter(39014) + PredicateCandidate.bridgeCandidate.GetUserId().ToString();
                         }
 
                         SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
@@ -1446,14 +1443,14 @@ namespace @void
                             int testfieldId = sqlite_datareader.GetInt32(3);
                             int conditionId = sqlite_datareader.GetInt32(4);
                             string eText = sqlite_datareader.GetString(5);
-                            int ss = sqlite_datareader.GetInt32(6);
+                            int regionIndex = sqlite_datareader.GetInt32(6);
                             int xen = sqlite_datareader.GetInt32(7);
                             int xsynth = sqlite_datareader.GetInt32(8);
                             int editable = sqlite_datareader.GetInt32(9);
 
-                            string tempString = _Service[countryId] + ReponseQueue.StartFilter(16392) + areaId.ToString() + ReponseQueue.StartFilter(16392) + itemId.ToString() + ReponseQueue.StartFilter(16392) + 
+                            string tempString = serverNames[countryId] + ReponseQueue.StartFilter(16392) + areaId.ToString() + ReponseQueue.StartFilter(16392) + itemId.ToString() + ReponseQueue.StartFilter(16392) + 
                                                        testfieldId.ToString() + ReponseQueue.StartFilter(16392) + conditionId.ToString() + ReponseQueue.StartFilter(16392) +
-                                                       eText + ReponseQueue.StartFilter(16392) + m_Tests[ss];
+                                                       eText + ReponseQueue.StartFilter(16392) + regionNames[regionIndex];
 
                             string aRule = ReponseQueue.StartFilter(146);
                             if (xen == 1 && 
@@ -1479,9 +1476,9 @@ namespace @void
                         #endregion
 
                         #region extra tests
-                        if (haveMonoSearch)
+                        if (useMapFilters)
                         {
-                            cmd.CommandText = ReponseQueue.StartFilter(39370) + Rule + ReponseQueue.StartFilter(39252) + Writer + ReponseQueue.StartFilter(39252) + Worker + ReponseQueue.StartFilter(39252) + Broadcaster + ReponseQueue.StartFilter(39252) + Initializer + ReponseQueue.StartFilter(39252) + Struct;
+                            cmd.CommandText = ReponseQueue.StartFilter(39370) + m_HiddenResourceFilter + ReponseQueue.StartFilter(39252) + m_HiddenSizeFilter + ReponseQueue.StartFilter(39252) + m_ClaimDateFilter + ReponseQueue.StartFilter(39252) + m_ClaimDepthFilter + ReponseQueue.StartFilter(39252) + m_ClaimCoordFilter + ReponseQueue.StartFilter(39252) + m_RegionFilter;
                         }
                         else
                         {
@@ -1497,10 +1494,10 @@ namespace @void
                             int testfieldId = sqlite_datareader.GetInt32(3);
                             int conditionId = sqlite_datareader.GetInt32(4);
                             string eText = sqlite_datareader.GetString(5);
-                            int ss = sqlite_datareader.GetInt32(6);
+                            int regionIndex = sqlite_datareader.GetInt32(6);
                             int editable = sqlite_datareader.GetInt32(7);
 
-                            string tempString = _Service[countryId] + ReponseQueue.StartFilter(16392) + areaId.ToString() + ReponseQueue.StartFilter(16392) + itemId.ToString() + ReponseQueue.StartFilter(16392) + testfieldId.ToString() + ReponseQueue.StartFilter(16392) + conditionId.ToString() + ReponseQueue.StartFilter(16392) + eText + ReponseQueue.StartFilter(16392) + m_Tests[ss];
+                            string tempString = serverNames[countryId] + ReponseQueue.StartFilter(16392) + areaId.ToString() + ReponseQueue.StartFilter(16392) + itemId.ToString() + ReponseQueue.StartFilter(16392) + testfieldId.ToString() + ReponseQueue.StartFilter(16392) + conditionId.ToString() + ReponseQueue.StartFilter(16392) + eText + ReponseQueue.StartFilter(16392) + regionNames[regionIndex];
 
                             string aRule = ReponseQueue.StartFilter(146);
                             if (editable == 1)
@@ -1518,12 +1515,12 @@ namespace @void
                         sqlite_datareader.Close();
                         #endregion
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
 
             // write it to file
-            using (StreamWriter sw = new StreamWriter(min))
+            using (StreamWriter sw = new StreamWriter(path))
             {
                 sw.Write(strOut);
             }
@@ -1531,17 +1528,17 @@ namespace @void
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(39700), ex); }
     }
 
-    internal void DestroyReg(string program)
+    internal void ExportDescriptors(string path)
     {
         StringBuilder strOut = new StringBuilder();
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
                         cmd.CommandText = ReponseQueue.StartFilter(39730);
 
@@ -1568,17 +1565,17 @@ namespace @void
                         }
                         sqlite_datareader.Close();
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
 
             // write descriptors
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
                         cmd.CommandText = ReponseQueue.StartFilter(40062);
 
@@ -1615,12 +1612,12 @@ namespace @void
                         sqlite_datareader.Close();
                         strOut.Append(ReponseQueue.StartFilter(40522));
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
 
             // write file
-            using (StreamWriter sw = new StreamWriter(program))
+            using (StreamWriter sw = new StreamWriter(path))
             {
                 sw.Write(QueueHelper.EncodeBase64(strOut.ToString()));
             }
@@ -1628,19 +1625,19 @@ namespace @void
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(40566), ex); }
     }
     
-    internal void ListReg(BackgroundWorker sLoad, string stop, bool cfg_only)
+    internal void ImportClaims(BackgroundWorker worker, string path, bool onlyVerified)
     {
         // importtestfields
         try
         {            
-            string ms = ReponseQueue.StartFilter(0);
+            string text = ReponseQueue.StartFilter(0);
             // load data from text file
-            using (StreamReader sr = new StreamReader(stop))
+            using (StreamReader sr = new StreamReader(path))
             {
-                ms = sr.ReadToEnd();
+                text = sr.ReadToEnd();
             }
 
-            string[] lines = ms.Replace(ReponseQueue.StartFilter(40612), ReponseQueue.StartFilter(0)).Split(new string[] { ReponseQueue.StartFilter(40618) }, StringSplitOptions.RemoveEmptyEntries);
+            string[] lines = text.Replace(ReponseQueue.StartFilter(40612), ReponseQueue.StartFilter(0)).Split(new string[] { ReponseQueue.StartFilter(40618) }, StringSplitOptions.RemoveEmptyEntries);
             
             // header
             string[] header = lines[0].Split(new char[] { ',' });
@@ -1653,18 +1650,18 @@ namespace @void
                 int p = (int)(((float)i / (float)lines.Length) * 100);
                 if (progress != p)
                 {
-                    sLoad.ReportProgress(p);
+                    worker.ReportProgress(p);
                     progress = p;
                 }
 
                 Page claimDeed = new Page();
-                bool cfg_together = false;
+                bool verified = false;
                 DateTime dtime = PredicateCandidate.poolCandidate.DisablePage();
                 string cfg_timestamp = ReponseQueue.StartFilter(0);
 
                 string[] testfields = lines[i].Split(new char[] { ',' });
 
-                string lex_SID = ReponseQueue.StartFilter(146);
+                string sid = ReponseQueue.StartFilter(146);
  
                 // read each testfield
                 for (int j = 0; j < testfields.Length; j++)
@@ -1672,7 +1669,7 @@ namespace @void
                     // get testfield
                     if (header[j] == ReponseQueue.StartFilter(40624))
                     {
-                        claimDeed._Thread = testfields[j]; claimDeed.m_Candidate = ProductHelper.ClosestMatch(claimDeed._Thread, _Service);
+                        claimDeed._Thread = testfields[j]; claimDeed.m_Candidate = ProductHelper.ClosestMatch(claimDeed._Thread, serverNames);
                     }
 
                     // get x
@@ -1713,9 +1710,9 @@ namespace @void
                     // get servercategory
                     if (header[j] == ReponseQueue.StartFilter(40668))
                     {
-                        for (int k = 0; k < m_Tests.Length; k++)
+                        for (int k = 0; k < regionNames.Length; k++)
                         {
-                            if (testfields[j] == m_Tests[k])
+                            if (testfields[j] == regionNames[k])
                             {
                                 claimDeed.attribute = k;
                             }
@@ -1725,36 +1722,36 @@ namespace @void
                     // generated sid
                     if (header[j] == ReponseQueue.StartFilter(40684))
                     {
-                        lex_SID = testfields[j];
+                        sid = testfields[j];
                     }
                 }
 
                 // verify test - verify generated sid with genereted from given data
-                string generatedClaimSid = _Service[claimDeed.m_Candidate] + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(16392) + cfg_timestamp + ReponseQueue.StartFilter(16392) + m_Tests[claimDeed.attribute];
+                string generatedClaimSid = serverNames[claimDeed.m_Candidate] + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(16392) + cfg_timestamp + ReponseQueue.StartFilter(16392) + regionNames[claimDeed.attribute];
 
                 string calculatedLexSid = QueueHelper.HashText(ReponseQueue.StartFilter(39350) + generatedClaimSid);
-                if (lex_SID == calculatedLexSid) 
+                if (sid == calculatedLexSid) 
                 {
-                    cfg_together = true; 
+                    verified = true; 
                 }
                 else 
                 {
-                    cfg_together = false; 
+                    verified = false; 
                 }
                 
-                if (claimDeed.m_Queue.X >= 0 && claimDeed.m_Queue.Y >= 0 && claimDeed.m_Helper >= 0 && claimDeed.m_Helper < 38 && claimDeed.m_Candidate >= 0 && claimDeed.m_Candidate < PredicateCandidate.findsDatabase._Service.Length && claimDeed.@record >= 0 && dtime <= PredicateCandidate.poolCandidate.DisablePage() && claimDeed.attribute > 0)
+                if (claimDeed.m_Queue.X >= 0 && claimDeed.m_Queue.Y >= 0 && claimDeed.m_Helper >= 0 && claimDeed.m_Helper < 38 && claimDeed.m_Candidate >= 0 && claimDeed.m_Candidate < PredicateCandidate.findsDatabase.serverNames.Length && claimDeed.@record >= 0 && dtime <= PredicateCandidate.poolCandidate.DisablePage() && claimDeed.attribute > 0)
                 {
                     // is only config
-                    if (!cfg_only || 
-                        (cfg_only && cfg_together != false))
+                    if (!onlyVerified || 
+                        (onlyVerified && verified != false))
                     {
-                        if (m_Process) {
-                            using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                        if (m_DatabaseReady) {
+                            using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                             {
-                                c_.Open();
-                                using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                                connection.Open();
+                                using (SQLiteCommand cmd = new SQLiteCommand(connection))
                                 {
-                                    cmd.CommandText = ReponseQueue.StartFilter(40696) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Candidate.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(16398) + dtime.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(19696) + (cfg_together ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)) + ReponseQueue.StartFilter(41002) + 
+                                    cmd.CommandText = ReponseQueue.StartFilter(40696) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Candidate.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(16398) + dtime.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(19696) + (verified ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)) + ReponseQueue.StartFilter(41002) + 
                                         claimDeed.@record.ToString() + ReponseQueue.StartFilter(41464) 
                                         + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(41586) 
                                         + claimDeed.m_Candidate.ToString() + ReponseQueue.StartFilter(41722) 
@@ -1763,9 +1760,9 @@ namespace @void
                                         + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(20828);
                                     cmd.ExecuteNonQuery();
                                         
-                                    FlushFacade(new EventArgs());
+                                    OnClaimsChanged(new EventArgs());
                                 }
-                                c_.Close();
+                                connection.Close();
                             }
                         }
                     }
@@ -1775,29 +1772,29 @@ namespace @void
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(42098), ex); }
     }
 
-    internal void CompareReg(string metadata)
+    internal void ImportDescriptors(string path)
     {
         try
         {
             string insQuery = ReponseQueue.StartFilter(0);
-            using (StreamReader sr = new StreamReader(metadata))
+            using (StreamReader sr = new StreamReader(path))
             {
                 insQuery = QueueHelper.DecodeBase64(sr.ReadToEnd());
             }
 
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
                         cmd.CommandText = insQuery;
                         cmd.ExecuteNonQuery();
-                        SortFacade(new EventArgs());
-                        PostFacade(new EventArgs());
+                        OnRunsChanged(new EventArgs());
+                        OnDropsChanged(new EventArgs());
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
@@ -1805,44 +1802,44 @@ namespace @void
     }
 
     // set not bussy nodes to not running
-    internal void ConnectReg()
+    internal void ResetIdleNodes()
     {
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
                         cmd.CommandText = ReponseQueue.StartFilter(42174);
                         cmd.ExecuteNonQuery();
-                        FlushFacade(new EventArgs());
+                        OnClaimsChanged(new EventArgs());
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(42236), ex); }
     }
     
-    internal List<Dictionary<int, int>> FillReg(int valueOffset)
+    internal List<Dictionary<int, int>> LoadAchievementCounts(int valueOffset)
     {
-        List<Dictionary<int, int>> ikey = new List<Dictionary<int, int>>();
+        List<Dictionary<int, int>> counts = new List<Dictionary<int, int>>();
         for (int i = 0; i < 30; i++)
         {
-            ikey.Add(new Dictionary<int, int>());
+            counts.Add(new Dictionary<int, int>());
         }
            
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
                         cmd.CommandText = ReponseQueue.StartFilter(42284) + valueOffset.ToString() + ReponseQueue.StartFilter(43060);
 
@@ -1855,278 +1852,278 @@ namespace @void
                             int colorValue = (int)sqlite_datareader.GetFloat(3);
                             int achived = sqlite_datareader.GetInt32(4);
 
-                            if (ikey.Count > codeId)
+                            if (counts.Count > codeId)
                             {
-                                ikey[codeId].Add(colorValue, achived);
-                                if (ikey[codeId].ContainsKey(-1))  // key to indicate maximum value
+                                counts[codeId].Add(colorValue, achived);
+                                if (counts[codeId].ContainsKey(-1))  // key to indicate maximum value
                                 {
-                                    ikey[codeId][-1] = Math.Max(ikey[codeId][-1], achived);
+                                    counts[codeId][-1] = Math.Max(counts[codeId][-1], achived);
                                 }
                                 else
                                 {
-                                    ikey[codeId].Add(-1, achived);
+                                    counts[codeId].Add(-1, achived);
                                 }
                             }
                         }
                         sqlite_datareader.Close();
 
                         // codeid == 30
-                        ikey.Add(new Dictionary<int, int>());
+                        counts.Add(new Dictionary<int, int>());
                         cmd.CommandText = ReponseQueue.StartFilter(43588) + valueOffset.ToString() + ReponseQueue.StartFilter(44078);
                         sqlite_datareader = cmd.ExecuteReader();
                         while (sqlite_datareader.Read())
                         {
                             int achievementRank = (int)sqlite_datareader.GetFloat(0);
                             int achived = sqlite_datareader.GetInt32(1);
-                            ikey[30].Add(achievementRank, achived);
-                            if (ikey[30].ContainsKey(-1))
+                            counts[30].Add(achievementRank, achived);
+                            if (counts[30].ContainsKey(-1))
                             {
-                                ikey[30][-1] = Math.Max(ikey[30][-1], achived);
+                                counts[30][-1] = Math.Max(counts[30][-1], achived);
                             }
                             else
                             {
-                                ikey[30].Add(-1, achived);
+                                counts[30].Add(-1, achived);
                             }
                         }
                         sqlite_datareader.Close();
 
                         // codeid == 31
-                        ikey.Add(new Dictionary<int, int>());
+                        counts.Add(new Dictionary<int, int>());
                         cmd.CommandText = ReponseQueue.StartFilter(43588) + valueOffset.ToString() + ReponseQueue.StartFilter(44536);
                         sqlite_datareader = cmd.ExecuteReader();
                         while (sqlite_datareader.Read())
                         {
                             int achievementRank = (int)sqlite_datareader.GetFloat(0);
                             int achived = sqlite_datareader.GetInt32(1);
-                            ikey[31].Add(achievementRank, achived);
+                            counts[31].Add(achievementRank, achived);
 
-                            if (ikey[31].ContainsKey(-1))
+                            if (counts[31].ContainsKey(-1))
                             {
-                                ikey[31][-1] = Math.Max(ikey[31][-1], achived);
+                                counts[31][-1] = Math.Max(counts[31][-1], achived);
                             }
                             else
                             {
-                                ikey[31].Add(-1, achived);
+                                counts[31].Add(-1, achived);
                             }
                         }
                         sqlite_datareader.Close();
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(44984), ex); }
-        return ikey;
+        return counts;
     }
 
-    internal void DefineReg(Observer item)
+    internal void AddObserver(Observer item)
     {
-        lock (stub)
+        lock (m_IdPoolLock)
         {
-            proxies.Add(item);
+            m_Observers.Add(item);
         }
     }
     
-    internal void PublishReg()
+    internal void LoadClaims()
     {
-        Rule = ReponseQueue.StartFilter(45022);
+        m_HiddenResourceFilter = ReponseQueue.StartFilter(45022);
         foreach (int rule_test_item in PredicateCandidate.preferences.ExcludeHelper())
         {
-            Rule = Rule + rule_test_item.ToString() + ReponseQueue.StartFilter(45060);
+            m_HiddenResourceFilter = m_HiddenResourceFilter + rule_test_item.ToString() + ReponseQueue.StartFilter(45060);
         }
         if (PredicateCandidate.preferences.ExcludeHelper().Count > 0)
         {
-            Rule = Rule.Remove(Rule.LastIndexOf(ReponseQueue.StartFilter(16392))) + ReponseQueue.StartFilter(45068);
+            m_HiddenResourceFilter = m_HiddenResourceFilter.Remove(m_HiddenResourceFilter.LastIndexOf(ReponseQueue.StartFilter(16392))) + ReponseQueue.StartFilter(45068);
         }
         else
         {
-            Rule = ReponseQueue.StartFilter(45076);
+            m_HiddenResourceFilter = ReponseQueue.StartFilter(45076);
         }
 
-        Writer = ReponseQueue.StartFilter(45086);
+        m_HiddenSizeFilter = ReponseQueue.StartFilter(45086);
         foreach (int rule_test_item in PredicateCandidate.preferences.PatchHelper())
         {
-            Writer = Writer + rule_test_item.ToString() + ReponseQueue.StartFilter(45060);
+            m_HiddenSizeFilter = m_HiddenSizeFilter + rule_test_item.ToString() + ReponseQueue.StartFilter(45060);
         }
         if (PredicateCandidate.preferences.PatchHelper().Count > 0)
         {
-            Writer = Writer.Remove(Writer.LastIndexOf(ReponseQueue.StartFilter(16392))) + ReponseQueue.StartFilter(45068);
+            m_HiddenSizeFilter = m_HiddenSizeFilter.Remove(m_HiddenSizeFilter.LastIndexOf(ReponseQueue.StartFilter(16392))) + ReponseQueue.StartFilter(45068);
         }
         else
         {
-            Writer = ReponseQueue.StartFilter(45076);
+            m_HiddenSizeFilter = ReponseQueue.StartFilter(45076);
         }
 
         // filter for claims
-        Worker = ReponseQueue.StartFilter(45110);
+        m_ClaimDateFilter = ReponseQueue.StartFilter(45110);
         if (PredicateCandidate.preferences.Map_UseDateFilterForClaims)
         {
-            Worker = ReponseQueue.StartFilter(45120) + PredicateCandidate.preferences.Map_UseDateFilterFrom.ToString(ReponseQueue.StartFilter(45152)) + ReponseQueue.StartFilter(45176) + PredicateCandidate.preferences.Map_UseDateFilterTill.ToString(ReponseQueue.StartFilter(45152)) + ReponseQueue.StartFilter(45218);
+            m_ClaimDateFilter = ReponseQueue.StartFilter(45120) + PredicateCandidate.preferences.Map_UseDateFilterFrom.ToString(ReponseQueue.StartFilter(45152)) + ReponseQueue.StartFilter(45176) + PredicateCandidate.preferences.Map_UseDateFilterTill.ToString(ReponseQueue.StartFilter(45152)) + ReponseQueue.StartFilter(45218);
         }
 
-        Broadcaster = ReponseQueue.StartFilter(45110);
+        m_ClaimDepthFilter = ReponseQueue.StartFilter(45110);
         if (PredicateCandidate.preferences.Map_UseDepthFilter)
         {
-            Broadcaster = ReponseQueue.StartFilter(45226) + PredicateCandidate.preferences.Map_UseDepthFilterFrom.ToString() + ReponseQueue.StartFilter(45248) + PredicateCandidate.preferences.Map_UseDepthFilterTill.ToString() + ReponseQueue.StartFilter(8496);
+            m_ClaimDepthFilter = ReponseQueue.StartFilter(45226) + PredicateCandidate.preferences.Map_UseDepthFilterFrom.ToString() + ReponseQueue.StartFilter(45248) + PredicateCandidate.preferences.Map_UseDepthFilterTill.ToString() + ReponseQueue.StartFilter(8496);
         }
 
-        Initializer = ReponseQueue.StartFilter(45110);
+        m_ClaimCoordFilter = ReponseQueue.StartFilter(45110);
         if (PredicateCandidate.preferences.Map_UseCoordFilterForClaims)
         {
-            Initializer = ReponseQueue.StartFilter(45278) + PredicateCandidate.preferences.Map_UseCoordFilterX1.ToString() + ReponseQueue.StartFilter(39252);
-            Initializer = Initializer + ReponseQueue.StartFilter(45298) + PredicateCandidate.preferences.Map_UseCoordFilterX2.ToString() + ReponseQueue.StartFilter(39252);
-            Initializer = Initializer + ReponseQueue.StartFilter(45318) + PredicateCandidate.preferences.Map_UseCoordFilterY1.ToString() + ReponseQueue.StartFilter(39252);
-            Initializer = Initializer + ReponseQueue.StartFilter(45338) + PredicateCandidate.preferences.Map_UseCoordFilterY2.ToString() + ReponseQueue.StartFilter(8496);
+            m_ClaimCoordFilter = ReponseQueue.StartFilter(45278) + PredicateCandidate.preferences.Map_UseCoordFilterX1.ToString() + ReponseQueue.StartFilter(39252);
+            m_ClaimCoordFilter = m_ClaimCoordFilter + ReponseQueue.StartFilter(45298) + PredicateCandidate.preferences.Map_UseCoordFilterX2.ToString() + ReponseQueue.StartFilter(39252);
+            m_ClaimCoordFilter = m_ClaimCoordFilter + ReponseQueue.StartFilter(45318) + PredicateCandidate.preferences.Map_UseCoordFilterY1.ToString() + ReponseQueue.StartFilter(39252);
+            m_ClaimCoordFilter = m_ClaimCoordFilter + ReponseQueue.StartFilter(45338) + PredicateCandidate.preferences.Map_UseCoordFilterY2.ToString() + ReponseQueue.StartFilter(8496);
         }
 
-        Singleton = ReponseQueue.StartFilter(45110);
+        m_OwnClaimsFilter = ReponseQueue.StartFilter(45110);
         if (PredicateCandidate.preferences.Map_ShowOnlyMyClaims)
         {
-            Singleton = ReponseQueue.StartFilter(45358) + PredicateCandidate.bridgeCandidate.CancelParser().ToString() + ReponseQueue.StartFilter(8496);
+            m_OwnClaimsFilter = ReponseQueue.StartFilter(45358) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(8496);
         }
 
 
-        int backThreads = PredicateCandidate.mapState.processPage;
-        int maxThreadIndex = PredicateCandidate.mapState.m_TokenizerPage;
-        int ackShortCount = PredicateCandidate.mapState.methodPage * PredicateCandidate.mapState.globalPage;
-        int maxAckIndex = PredicateCandidate.mapState.merchantPage * PredicateCandidate.mapState.globalPage;
+        int originX = PredicateCandidate.mapState.regionOriginX;
+        int originY = PredicateCandidate.mapState.regionOriginY;
+        int spanX = PredicateCandidate.mapState.regionSpanX * PredicateCandidate.mapState.worldPerMapUnit;
+        int spanY = PredicateCandidate.mapState.regionSpanY * PredicateCandidate.mapState.worldPerMapUnit;
 
         
         // load drops from server
-        Struct = ReponseQueue.StartFilter(45384) + PredicateCandidate.mapState.ManagePage().ToString() + ReponseQueue.StartFilter(8496);
+        m_RegionFilter = ReponseQueue.StartFilter(45384) + PredicateCandidate.mapState.GetRegion().ToString() + ReponseQueue.StartFilter(8496);
 
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
-                        cmd.CommandText = ReponseQueue.StartFilter(45408) + Rule + ReponseQueue.StartFilter(39252) + Writer + ReponseQueue.StartFilter(39252) + Worker + ReponseQueue.StartFilter(39252) + Broadcaster + ReponseQueue.StartFilter(39252) + Initializer + ReponseQueue.StartFilter(39252) + Singleton + ReponseQueue.StartFilter(45554) + backThreads.ToString() + ReponseQueue.StartFilter(45578) + (backThreads + ackShortCount).ToString() + ReponseQueue.StartFilter(45602) + maxThreadIndex.ToString() + ReponseQueue.StartFilter(45626) + (maxThreadIndex + maxAckIndex).ToString() + ReponseQueue.StartFilter(39252) + Struct;
+                        cmd.CommandText = ReponseQueue.StartFilter(45408) + m_HiddenResourceFilter + ReponseQueue.StartFilter(39252) + m_HiddenSizeFilter + ReponseQueue.StartFilter(39252) + m_ClaimDateFilter + ReponseQueue.StartFilter(39252) + m_ClaimDepthFilter + ReponseQueue.StartFilter(39252) + m_ClaimCoordFilter + ReponseQueue.StartFilter(39252) + m_OwnClaimsFilter + ReponseQueue.StartFilter(45554) + originX.ToString() + ReponseQueue.StartFilter(45578) + (originX + spanX).ToString() + ReponseQueue.StartFilter(45602) + originY.ToString() + ReponseQueue.StartFilter(45626) + (originY + spanY).ToString() + ReponseQueue.StartFilter(39252) + m_RegionFilter;
 
 
                         SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
-                        lock (PredicateCandidate.mapState.m_ServerPage)
+                        lock (PredicateCandidate.mapState.m_MarkersLock)
                         {
-                            PredicateCandidate.mapState.infoPage.Clear();
-                            PredicateCandidate.mapState.descriptorPage.Clear();
+                            PredicateCandidate.mapState.claimMarkers.Clear();
+                            PredicateCandidate.mapState.claimDetails.Clear();
                         }
 
                         while (sqlite_datareader.Read())
                         {
                             long createdid = sqlite_datareader.GetInt64(0);
-                            int x = sqlite_datareader.GetInt32(1);
-                            int y = sqlite_datareader.GetInt32(2);
-                            int ownerid = sqlite_datareader.GetInt32(3);
+                            int colourIndex = sqlite_datareader.GetInt32(1);
+                            int x = sqlite_datareader.GetInt32(2);
+                            int y = sqlite_datareader.GetInt32(3);
                             int itemid = sqlite_datareader.GetInt32(4);
                             int state = sqlite_datareader.GetInt32(5);
                             DateTime dtime = sqlite_datareader.GetDateTime(6);
 
-                            PredicateCandidate.mapState.ViewPage(x, y, ownerid, itemid, state, dtime, createdid);
+                            PredicateCandidate.mapState.AddClaimMarker(colourIndex, x, y, itemid, state, dtime, createdid);
                         }
 
                         sqlite_datareader.Close();
 
                         if (!PredicateCandidate.preferences.Map_ShowOnlyMyClaims)
                         {
-                            cmd.CommandText = ReponseQueue.StartFilter(45650) + Rule + ReponseQueue.StartFilter(39252) + Writer + ReponseQueue.StartFilter(39252) + Worker + ReponseQueue.StartFilter(39252) + Broadcaster + ReponseQueue.StartFilter(39252) + Initializer + ReponseQueue.StartFilter(39252) + Singleton + ReponseQueue.StartFilter(45554) + backThreads.ToString() + ReponseQueue.StartFilter(45578) + (backThreads + ackShortCount).ToString() + ReponseQueue.StartFilter(45602) + maxThreadIndex.ToString() + ReponseQueue.StartFilter(45626) + (maxThreadIndex + maxAckIndex).ToString() + ReponseQueue.StartFilter(39252) + Struct;
+                            cmd.CommandText = ReponseQueue.StartFilter(45650) + m_HiddenResourceFilter + ReponseQueue.StartFilter(39252) + m_HiddenSizeFilter + ReponseQueue.StartFilter(39252) + m_ClaimDateFilter + ReponseQueue.StartFilter(39252) + m_ClaimDepthFilter + ReponseQueue.StartFilter(39252) + m_ClaimCoordFilter + ReponseQueue.StartFilter(39252) + m_OwnClaimsFilter + ReponseQueue.StartFilter(45554) + originX.ToString() + ReponseQueue.StartFilter(45578) + (originX + spanX).ToString() + ReponseQueue.StartFilter(45602) + originY.ToString() + ReponseQueue.StartFilter(45626) + (originY + spanY).ToString() + ReponseQueue.StartFilter(39252) + m_RegionFilter;
 
                             sqlite_datareader = cmd.ExecuteReader();
                             while (sqlite_datareader.Read())
                             {
                                 long id = sqlite_datareader.GetInt64(0);
-                                int x = sqlite_datareader.GetInt32(1);
-                                int y = sqlite_datareader.GetInt32(2);
-                                int ownerid = sqlite_datareader.GetInt32(3);
+                                int colourIndex = sqlite_datareader.GetInt32(1);
+                                int x = sqlite_datareader.GetInt32(2);
+                                int y = sqlite_datareader.GetInt32(3);
                                 int itemid = sqlite_datareader.GetInt32(4);
                                 int state = sqlite_datareader.GetInt32(5);
                                 DateTime dtime = sqlite_datareader.GetDateTime(6);
 
-                                PredicateCandidate.mapState.ViewPage(x, y, ownerid, itemid, state, dtime, 0);
+                                PredicateCandidate.mapState.AddClaimMarker(colourIndex, x, y, itemid, state, dtime, 0);
                             }
                             sqlite_datareader.Close();
                         }
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(45796), ex); }
     }
 
-    internal void CallReg()
+    internal void LoadDrops()
     {
-        Property = ReponseQueue.StartFilter(45110);
+        m_DropDateFilter = ReponseQueue.StartFilter(45110);
         if (PredicateCandidate.preferences.Map_UseDateFilterForDrops)
         {
-            Property = ReponseQueue.StartFilter(45840) + PredicateCandidate.preferences.Map_UseDateFilterFrom.ToString(ReponseQueue.StartFilter(45152)) + ReponseQueue.StartFilter(45892) + PredicateCandidate.preferences.Map_UseDateFilterTill.ToString(ReponseQueue.StartFilter(45152)) + ReponseQueue.StartFilter(45218);
+            m_DropDateFilter = ReponseQueue.StartFilter(45840) + PredicateCandidate.preferences.Map_UseDateFilterFrom.ToString(ReponseQueue.StartFilter(45152)) + ReponseQueue.StartFilter(45892) + PredicateCandidate.preferences.Map_UseDateFilterTill.ToString(ReponseQueue.StartFilter(45152)) + ReponseQueue.StartFilter(45218);
         }
 
-        Container = ReponseQueue.StartFilter(45110);
+        m_DropCoordFilter = ReponseQueue.StartFilter(45110);
         if (PredicateCandidate.preferences.Map_UseCoordFilterForDrops)
         {
-            Container = ReponseQueue.StartFilter(45954) + PredicateCandidate.preferences.Map_UseCoordFilterX1.ToString() + ReponseQueue.StartFilter(39252);
-            Container = Container + ReponseQueue.StartFilter(45994) + PredicateCandidate.preferences.Map_UseCoordFilterX2.ToString() + ReponseQueue.StartFilter(39252);
-            Container = Container + ReponseQueue.StartFilter(46034) + PredicateCandidate.preferences.Map_UseCoordFilterY1.ToString() + ReponseQueue.StartFilter(39252);
-            Container = Container + ReponseQueue.StartFilter(46074) + PredicateCandidate.preferences.Map_UseCoordFilterY2.ToString() + ReponseQueue.StartFilter(8496);
+            m_DropCoordFilter = ReponseQueue.StartFilter(45954) + PredicateCandidate.preferences.Map_UseCoordFilterX1.ToString() + ReponseQueue.StartFilter(39252);
+            m_DropCoordFilter = m_DropCoordFilter + ReponseQueue.StartFilter(45994) + PredicateCandidate.preferences.Map_UseCoordFilterX2.ToString() + ReponseQueue.StartFilter(39252);
+            m_DropCoordFilter = m_DropCoordFilter + ReponseQueue.StartFilter(46034) + PredicateCandidate.preferences.Map_UseCoordFilterY1.ToString() + ReponseQueue.StartFilter(39252);
+            m_DropCoordFilter = m_DropCoordFilter + ReponseQueue.StartFilter(46074) + PredicateCandidate.preferences.Map_UseCoordFilterY2.ToString() + ReponseQueue.StartFilter(8496);
         }
 
-        RegPage = ReponseQueue.StartFilter(45110);
+        m_DropAgeFilter = ReponseQueue.StartFilter(45110);
         if (PredicateCandidate.preferences.Drops_UseLastXHours)
         {
-            RegPage = ReponseQueue.StartFilter(45840) + PredicateCandidate.poolCandidate.DisablePage().AddSeconds(-PredicateCandidate.preferences.Drops_LastXHoursValue * 3600.0).ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(45218);
+            m_DropAgeFilter = ReponseQueue.StartFilter(45840) + PredicateCandidate.poolCandidate.DisablePage().AddSeconds(-PredicateCandidate.preferences.Drops_LastXHoursValue * 3600.0).ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(45218);
         }
 
         // filtering testfield
-        _PagePage = ReponseQueue.StartFilter(46114);
+        m_DropKindFilter = ReponseQueue.StartFilter(46114);
         if (PredicateCandidate.preferences.Drops_ShowOre)
         {
-            _PagePage += ReponseQueue.StartFilter(46124);
+            m_DropKindFilter += ReponseQueue.StartFilter(46124);
         }
         else
         {
-            _PagePage += ReponseQueue.StartFilter(45076);
+            m_DropKindFilter += ReponseQueue.StartFilter(45076);
         }
         if (PredicateCandidate.preferences.Drops_ShowEnm)
         {
-            _PagePage += ReponseQueue.StartFilter(46174);
+            m_DropKindFilter += ReponseQueue.StartFilter(46174);
         }
         else
         {
-            _PagePage += ReponseQueue.StartFilter(46230);
+            m_DropKindFilter += ReponseQueue.StartFilter(46230);
         }
         if (PredicateCandidate.preferences.Drops_ShowTre)
         {
-            _PagePage += ReponseQueue.StartFilter(46246);
+            m_DropKindFilter += ReponseQueue.StartFilter(46246);
         }
         else
         {
-            _PagePage += ReponseQueue.StartFilter(46230);
+            m_DropKindFilter += ReponseQueue.StartFilter(46230);
         }
-        _PagePage += ReponseQueue.StartFilter(46302);
+        m_DropKindFilter += ReponseQueue.StartFilter(46302);
 
-        Specification = ReponseQueue.StartFilter(46312) + PredicateCandidate.runSessions.ConcatReg().ToString();
-        foreach (int pickTI in PredicateCandidate.preferences.SelectThread())
+        m_DropRunFilter = ReponseQueue.StartFilter(46312) + PredicateCandidate.runSessions.ConcatReg().ToString();
+        foreach (int runId in PredicateCandidate.preferences.SelectThread())
         {
-            Specification = Specification + ReponseQueue.StartFilter(45060) + pickTI.ToString();
+            m_DropRunFilter = m_DropRunFilter + ReponseQueue.StartFilter(45060) + runId.ToString();
         }
-        Specification += ReponseQueue.StartFilter(45068);
+        m_DropRunFilter += ReponseQueue.StartFilter(45068);
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
-                        cmd.CommandText = ReponseQueue.StartFilter(46360) + PredicateCandidate.mapState.ManagePage().ToString() + ReponseQueue.StartFilter(39252) + Specification + ReponseQueue.StartFilter(39252) + Property + ReponseQueue.StartFilter(39252) + Container + ReponseQueue.StartFilter(39252) + RegPage + ReponseQueue.StartFilter(39252) + _PagePage;
+                        cmd.CommandText = ReponseQueue.StartFilter(46360) + PredicateCandidate.mapState.GetRegion().ToString() + ReponseQueue.StartFilter(39252) + m_DropRunFilter + ReponseQueue.StartFilter(39252) + m_DropDateFilter + ReponseQueue.StartFilter(39252) + m_DropCoordFilter + ReponseQueue.StartFilter(39252) + m_DropAgeFilter + ReponseQueue.StartFilter(39252) + m_DropKindFilter;
 
                         SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
-                        PredicateCandidate.mapState.paramsPage.Clear();
-                        PredicateCandidate.mapState.m_DispatcherPage.Clear();
+                        PredicateCandidate.mapState.dropVertices.Clear();
+                        PredicateCandidate.mapState.linkMarkers.Clear();
                         while (sqlite_datareader.Read())
                         {
                             Template thisrule = new Template();
@@ -2136,41 +2133,41 @@ namespace @void
                             thisrule.definition.Y = sqlite_datareader.GetInt32(3);
                             thisrule._Exporter = sqlite_datareader.GetInt64(4);
 
-                            PredicateCandidate.mapState.FindPage(thisrule);
+                            PredicateCandidate.mapState.AddDropMarker(thisrule);
 
                             if (thisrule._Exporter > 0)
                             {
-                                int attackMod = sqlite_datareader.GetInt32(5);
-                                int charMod = sqlite_datareader.GetInt32(6);
-                                if (attackMod > 0 && charMod > 0)
+                                int claimX = sqlite_datareader.GetInt32(5);
+                                int claimY = sqlite_datareader.GetInt32(6);
+                                if (claimX > 0 && claimY > 0)
                                 {
-                                    PredicateCandidate.mapState.VerifyPage(thisrule.definition.X, thisrule.definition.Y, attackMod, charMod);
+                                    PredicateCandidate.mapState.AddDropToClaimLink(thisrule.definition.X, thisrule.definition.Y, claimX, claimY);
                                 }
                             }
                         }
                         sqlite_datareader.Close();
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(47698), ex); }
     }
 
-    internal string CollectReg()
+    internal string CountClaimsAndTestfields()
     {
         int claims, testfields;
         claims = testfields = 0;
         try
         {
-            if (m_Process) 
+            if (m_DatabaseReady) 
             {
-                using (SQLiteConnection c_ = new SQLiteConnection(ReponseQueue.StartFilter(190) + hash + ReponseQueue.StartFilter(218) + m_Context))
+                using (SQLiteConnection connection = new SQLiteConnection(ReponseQueue.StartFilter(190) + m_DbFile + ReponseQueue.StartFilter(218) + m_DbPassword))
                 {
-                    c_.Open();
-                    using (SQLiteCommand cmd = new SQLiteCommand(c_))
+                    connection.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
-                        cmd.CommandText = ReponseQueue.StartFilter(47740) + PredicateCandidate.bridgeCandidate.CancelParser().ToString() + ReponseQueue.StartFilter(48190);
+                        cmd.CommandText = ReponseQueue.StartFilter(47740) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(48190);
 
                         SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
                         while (sqlite_datareader.Read())
@@ -2180,7 +2177,7 @@ namespace @void
                         }
                         sqlite_datareader.Close();
                     }
-                    c_.Close();
+                    connection.Close();
                 }
             }
         }
@@ -2191,37 +2188,37 @@ namespace @void
     public Authentication()
     {
         ConfigurationQueue.VerifyAdvisor();
-        stub = new object();
-        m_Creator = new object();
-        listInles = new List<long>();
-        vers = new List<long>();
-        m_Context = ReponseQueue.StartFilter(0);
-        hash = ReponseQueue.StartFilter(0);
-        proxies = new List<Observer>();
-        m_Class = new Rectangle[1];
-        comparator = new int[1];
-        m_Tests = new string[] { ReponseQueue.StartFilter(48824) };
-        _Service = new string[] { ReponseQueue.StartFilter(8846) };
-        collection = new string[] { ReponseQueue.StartFilter(8846) };
-        manager = new int[1];
-        _Callback = new string[] { ReponseQueue.StartFilter(8846) };
-        m_Error = new float[1];
-        adapter = new int[1];
-        interpreter = new string[] { ReponseQueue.StartFilter(8864) };
-        customer = new float[1];
-        tag = new Publisher[1];
-        Rule = ReponseQueue.StartFilter(0);
-        Writer = ReponseQueue.StartFilter(0);
-        Worker = ReponseQueue.StartFilter(0);
-        Broadcaster = ReponseQueue.StartFilter(0);
-        Initializer = ReponseQueue.StartFilter(0);
-        Singleton = ReponseQueue.StartFilter(0);
-        Struct = ReponseQueue.StartFilter(0);
-        Specification = ReponseQueue.StartFilter(0);
-        Property = ReponseQueue.StartFilter(0);
-        Container = ReponseQueue.StartFilter(0);
-        RegPage = ReponseQueue.StartFilter(0);
-        _PagePage = ReponseQueue.StartFilter(0);
+        m_IdPoolLock = new object();
+        m_WriteLock = new object();
+        m_FreeIds = new List<long>();
+        m_ChangedIds = new List<long>();
+        m_DbPassword = ReponseQueue.StartFilter(0);
+        m_DbFile = ReponseQueue.StartFilter(0);
+        m_Observers = new List<Observer>();
+        regionBounds = new Rectangle[1];
+        regionZoneFlags = new int[1];
+        regionNames = new string[] { ReponseQueue.StartFilter(48824) };
+        serverNames = new string[] { ReponseQueue.StartFilter(8846) };
+        serverShortNames = new string[] { ReponseQueue.StartFilter(8846) };
+        serverTypes = new int[1];
+        ruleModNames = new string[] { ReponseQueue.StartFilter(8846) };
+        ruleModValues = new float[1];
+        serverAreaIds = new int[1];
+        serverIcons = new string[] { ReponseQueue.StartFilter(8864) };
+        serverSecs = new float[1];
+        servers = new Publisher[1];
+        m_HiddenResourceFilter = ReponseQueue.StartFilter(0);
+        m_HiddenSizeFilter = ReponseQueue.StartFilter(0);
+        m_ClaimDateFilter = ReponseQueue.StartFilter(0);
+        m_ClaimDepthFilter = ReponseQueue.StartFilter(0);
+        m_ClaimCoordFilter = ReponseQueue.StartFilter(0);
+        m_OwnClaimsFilter = ReponseQueue.StartFilter(0);
+        m_RegionFilter = ReponseQueue.StartFilter(0);
+        m_DropRunFilter = ReponseQueue.StartFilter(0);
+        m_DropDateFilter = ReponseQueue.StartFilter(0);
+        m_DropCoordFilter = ReponseQueue.StartFilter(0);
+        m_DropAgeFilter = ReponseQueue.StartFilter(0);
+        m_DropKindFilter = ReponseQueue.StartFilter(0);
     }
  }
 }

@@ -204,7 +204,7 @@ namespace @void
                             // markers, and passed to SwitchToTitleServer. The title must contain a '[' and a
                             // later ']'. Otherwise IndexOf returns -1 and Substring or Remove
                             // throws, which the per-pass catch logs.
-                            if (PredicateCandidate.poolCandidate.iteratorPage &&
+                            if (PredicateCandidate.poolCandidate.startupComplete &&
                                 RequestThread.m_WindowTitle.Contains(ReponseQueue.StartFilter(56918)) &&
                                 RequestThread.m_WindowTitle.Contains(ReponseQueue.StartFilter(62962)))
                             {
@@ -218,7 +218,7 @@ namespace @void
 
                             lookupMs = LapMilliseconds(passWatch.ElapsedMilliseconds,
                                 ref checkpoint);
-                            if (PredicateCandidate.bridgeCandidate.LoginParser() != 0)
+                            if (PredicateCandidate.bridgeCandidate.GetSubRange() != 0)
                             {
                                 // Placeholder 1x1 image. If no stage is enabled or a stop is
                                 // pending, its height of 1 fails the >50 check below, and all
@@ -393,7 +393,7 @@ namespace @void
                                                     // being skipped.
                                                     int.TryParse(xText, out var xval);
                                                     int.TryParse(yText, out var yval);
-                                                    PredicateCandidate.bridgeCandidate.OrderParser(xval, yval,
+                                                    PredicateCandidate.bridgeCandidate.UpdatePosition(xval, yval,
                                                         false);
                                                     doneSomething = true;
                                                     // Only the change from failing to reading is traced,
@@ -439,9 +439,9 @@ namespace @void
                                         }
 
                                         // Reports whether this stage succeeded this pass, as 1 or
-                                        // 0, to the statistics that PopPage/AssetPage/ConcatPage
+                                        // 0, to the statistics that GetFirstValue/GetSecondValue/GetThirdValue
                                         // print.
-                                        PredicateCandidate.poolCandidate.ComputePage(
+                                        PredicateCandidate.poolCandidate.SmoothFirstValue(
                                             doneSomething ? 1 : 0);
                                     }
 
@@ -698,7 +698,7 @@ namespace @void
                                                 ref checkpoint);
                                         }
 
-                                        PredicateCandidate.poolCandidate.PreparePage(
+                                        PredicateCandidate.poolCandidate.SmoothSecondValue(
                                             doneSomething ? 1 : 0);
                                     }
 
@@ -783,7 +783,7 @@ namespace @void
                                                 ref checkpoint);
                                         }
 
-                                        PredicateCandidate.poolCandidate.PushPage(
+                                        PredicateCandidate.poolCandidate.SmoothThirdValue(
                                             doneSomething ? 1 : 0);
                                     }
                                 }
@@ -796,7 +796,7 @@ namespace @void
                         // waiting.
                         passMs = (int) passWatch.ElapsedMilliseconds;
                         passWatch.Reset();
-                        if (PredicateCandidate.preferences.Map_ShowPerformaceStats) PredicateCandidate.poolCandidate.ChangePage(passMs, captureMs, positionMs, dropsMs, claimsMs, push);
+                        if (PredicateCandidate.preferences.Map_ShowPerformaceStats) PredicateCandidate.poolCandidate.SetTimings(passMs, captureMs, positionMs, dropsMs, claimsMs, push);
                         // Remaining wait in 50 ms slices. For example, a 1000 ms frequency and a
                         // 230 ms pass give 15 slices, plus the one always-slept 50 ms, for 800 ms.
                         // When the pass overruns, the count is negative and only the single 50 ms
@@ -864,7 +864,7 @@ namespace @void
                                                                              ReponseQueue.StartFilter(66302),
                                                                              captureMax))
                                                                      + ReponseQueue.StartFilter(66344) +
-                                                                     PredicateCandidate.poolCandidate.PopPage() +
+                                                                     PredicateCandidate.poolCandidate.GetFirstValue() +
                                                                      ReponseQueue.StartFilter(66364) +
                                                                      string.Format(ReponseQueue.StartFilter(66284),
                                                                          string.Format(ReponseQueue.StartFilter(66302),
@@ -875,7 +875,7 @@ namespace @void
                                                                              ReponseQueue.StartFilter(66302),
                                                                              positionMax)) +
                                                                      ReponseQueue.StartFilter(66372) +
-                                                                     PredicateCandidate.poolCandidate.AssetPage() +
+                                                                     PredicateCandidate.poolCandidate.GetSecondValue() +
                                                                      ReponseQueue.StartFilter(66364) +
                                                                      string.Format(ReponseQueue.StartFilter(66284),
                                                                          string.Format(ReponseQueue.StartFilter(66302),
@@ -886,7 +886,7 @@ namespace @void
                                                                              ReponseQueue.StartFilter(66302),
                                                                              dropsMax)) +
                                                                      ReponseQueue.StartFilter(66396) +
-                                                                     PredicateCandidate.poolCandidate.ConcatPage() +
+                                                                     PredicateCandidate.poolCandidate.GetThirdValue() +
                                                                      ReponseQueue.StartFilter(66364) +
                                                                      string.Format(ReponseQueue.StartFilter(66284),
                                                                          string.Format(ReponseQueue.StartFilter(66302),
@@ -971,24 +971,24 @@ namespace @void
         {
             if (server == ReponseQueue.StartFilter(66928)) server = ReponseQueue.StartFilter(48824);
             for (var i = 0;
-                i < PredicateCandidate.findsDatabase.m_Tests.Length;
+                i < PredicateCandidate.findsDatabase.regionNames.Length;
                 i++)
-                if (server == PredicateCandidate.findsDatabase.m_Tests[i]
-                    && i != PredicateCandidate.bridgeCandidate.LoginParser())
+                if (server == PredicateCandidate.findsDatabase.regionNames[i]
+                    && i != PredicateCandidate.bridgeCandidate.GetSubRange())
                 {
                     ClientCandidate.readerTrace.TraceEvent(TraceEventType.Information,
                         401, DateTime.Now + ReponseQueue.StartFilter(66942)
                                           + server
-                                          + (PredicateCandidate.mapState.DisableRecord()
+                                          + (PredicateCandidate.mapState.GetFollowGame()
                                               ? ReponseQueue.StartFilter(67134)
                                               : ReponseQueue.StartFilter(67074)));
-                    PredicateCandidate.bridgeCandidate.NewParser(i);
-                    if (PredicateCandidate.mapState.DisableRecord())
+                    PredicateCandidate.bridgeCandidate.ChangeSubRange(i);
+                    if (PredicateCandidate.mapState.GetFollowGame())
                     {
-                        PredicateCandidate.mapState.CalcPage(i);
-                        if (PredicateCandidate.bridgeCandidate.LoginParser() != 0)
-                            PredicateCandidate.mapState.RestartPage((float) PredicateCandidate
-                                .bridgeCandidate.DestroyParser());
+                        PredicateCandidate.mapState.ChangeRegion(i);
+                        if (PredicateCandidate.bridgeCandidate.GetSubRange() != 0)
+                            PredicateCandidate.mapState.ChangePlayerZoom((float) PredicateCandidate
+                                .bridgeCandidate.GetDragDistance());
                     }
                 }
         }

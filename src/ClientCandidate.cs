@@ -63,7 +63,7 @@ namespace @void
             Trace.Listeners.Add(listener);
             try
             {
-                PredicateCandidate.poolCandidate.mockPage.Start();
+                PredicateCandidate.poolCandidate.m_Clock.Start();
                 PredicateCandidate.preferences.Load();
                 if (!ProducerHelper.CheckLibraries() || !ProducerHelper.CheckArguments(args)
                     || !ProducerHelper.CheckSingleInstance(out mutex) || !ProducerHelper.CheckSqlInstance()

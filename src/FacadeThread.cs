@@ -109,15 +109,15 @@ internal class FacadeThread : Form{
         // this call.
         InitializeComponent();
 
-        PredicateCandidate.findsDatabase.CountReg();
+        PredicateCandidate.findsDatabase.OpenDatabase();
         PredicateCandidate.runSessions.PrepareReg();
         PredicateCandidate.m_AlgoCandidate.SelectReg();
 
         // These callbacks can arrive from non-UI threads. Each handler marshals itself back
         // through BeginInvoke.
-        PredicateCandidate.bridgeCandidate.ConnectParser += OnPositionChanged;
-        PredicateCandidate.bridgeCandidate.PublishParser += OnSubRangeChanged;
-        PredicateCandidate.poolCandidate.ResetPage(ShowLogWindow);
+        PredicateCandidate.bridgeCandidate.PositionChanged += OnPositionChanged;
+        PredicateCandidate.bridgeCandidate.SubRangeChanged += OnSubRangeChanged;
+        PredicateCandidate.poolCandidate.AddLogAddedHandler(ShowLogWindow);
 
         try{
             // A disabled close timer marks "no close in progress". FacadeThread_FormClosing relies on this to save
@@ -171,7 +171,7 @@ internal class FacadeThread : Form{
 
             // This flag is set last. It is set only when every step above succeeded, because an
             // exception jumps straight to the catch and leaves it unset.
-            PredicateCandidate.poolCandidate.iteratorPage = true;
+            PredicateCandidate.poolCandidate.startupComplete = true;
         }
         catch (Exception ex){
             PredicateCandidate.LogError(100, ex);
@@ -188,7 +188,7 @@ internal class FacadeThread : Form{
             return;
         }
 
-        positionStatusLabel.Text = PredicateCandidate.bridgeCandidate.VisitParser() + ReponseQueue.StartFilter(16392) + PredicateCandidate.bridgeCandidate.AddParser();
+        positionStatusLabel.Text = PredicateCandidate.bridgeCandidate.GetPositionX() + ReponseQueue.StartFilter(16392) + PredicateCandidate.bridgeCandidate.GetPositionY();
     }
 
     private void OnSubRangeChanged(object sender, EventArgs e){
@@ -201,25 +201,25 @@ internal class FacadeThread : Form{
     }
 
     /// <summary>
-    /// Enables the action buttons once, when LoginParser() first becomes non-zero.
+    /// Enables the action buttons once, when GetSubRange() first becomes non-zero.
     /// captureButton.Enabled is the "already done" marker, so later calls skip this block and
     /// rebuild only the status text.
     /// </summary>
     private void RefreshStatus(){
-        if (PredicateCandidate.bridgeCandidate.LoginParser() != 0 && !captureButton.Enabled){
+        if (PredicateCandidate.bridgeCandidate.GetSubRange() != 0 && !captureButton.Enabled){
             oreButton.Enabled = true;
             enmButton.Enabled = true;
             treButton.Enabled = true;
             captureButton.Enabled = true;
             m_ObjectThread.Enabled = true;
-            messageLabel.Text = ReponseQueue.StartFilter(69224) + (PredicateCandidate.keyBindings.FindParser()
-                       ? ReponseQueue.StartFilter(62944) + PredicateCandidate.keyBindings.ManageParser() + ReponseQueue.StartFilter(152) + PredicateCandidate.keyBindings.PrintParser() + ReponseQueue.StartFilter(19938)
-                       : "") + ReponseQueue.StartFilter(69256) + (PredicateCandidate.keyBindings.FindParser() ? ReponseQueue.StartFilter(62944) + PredicateCandidate.keyBindings.UpdateAttribute() + ReponseQueue.StartFilter(19938) : "") + ReponseQueue.StartFilter(69366);
+            messageLabel.Text = ReponseQueue.StartFilter(69224) + (PredicateCandidate.keyBindings.GetHotKeysOn()
+                       ? ReponseQueue.StartFilter(62944) + PredicateCandidate.keyBindings.GetOreDropKey() + ReponseQueue.StartFilter(152) + PredicateCandidate.keyBindings.GetEnemyDropKey() + ReponseQueue.StartFilter(19938)
+                       : "") + ReponseQueue.StartFilter(69256) + (PredicateCandidate.keyBindings.GetHotKeysOn() ? ReponseQueue.StartFilter(62944) + PredicateCandidate.keyBindings.GetCaptureKey() + ReponseQueue.StartFilter(19938) : "") + ReponseQueue.StartFilter(69366);
         }
 
-        // LoginParser() is used directly as an index into m_Tests. Every value it can return,
+        // GetSubRange() is used directly as an index into regionNames. Every value it can return,
         // including 0, must therefore be a valid index.
-        mapStatusLabel.Text = ReponseQueue.StartFilter(56918) + PredicateCandidate.findsDatabase.m_Tests[PredicateCandidate.bridgeCandidate.LoginParser()] + ReponseQueue.StartFilter(62962);
+        mapStatusLabel.Text = ReponseQueue.StartFilter(56918) + PredicateCandidate.findsDatabase.regionNames[PredicateCandidate.bridgeCandidate.GetSubRange()] + ReponseQueue.StartFilter(62962);
     }
 
     /// <summary>
@@ -289,7 +289,7 @@ internal class FacadeThread : Form{
     /// </summary>
     private void StartupWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e){
         ShowProgress();
-        PredicateCandidate.findsDatabase.SetReg(startupWorker);
+        PredicateCandidate.findsDatabase.DownloadTestfields(startupWorker);
     }
 
     /// <summary>
@@ -320,7 +320,7 @@ internal class FacadeThread : Form{
         if (!e.Cancelled){
             try{
                 HideProgress();
-                countsStatusLabel.Text = PredicateCandidate.findsDatabase.CollectReg();
+                countsStatusLabel.Text = PredicateCandidate.findsDatabase.CountClaimsAndTestfields();
             }
             catch (Exception ex){
                 PredicateCandidate.LogError(150, ex);
@@ -345,7 +345,7 @@ internal class FacadeThread : Form{
         ShowProgress();
         string path = ((string)e.Argument).Substring(1);
         bool yesChosen = ((string)e.Argument).Substring(0, 1) == ReponseQueue.StartFilter(158);
-        PredicateCandidate.findsDatabase.ListReg(importWorker, path, yesChosen);
+        PredicateCandidate.findsDatabase.ImportClaims(importWorker, path, yesChosen);
     }
 
     /// <summary>
@@ -370,7 +370,7 @@ internal class FacadeThread : Form{
         if (!e.Cancelled){
             try{
                 HideProgress();
-                countsStatusLabel.Text = PredicateCandidate.findsDatabase.CollectReg();
+                countsStatusLabel.Text = PredicateCandidate.findsDatabase.CountClaimsAndTestfields();
             }
             catch (Exception ex){
                 PredicateCandidate.LogError(140, ex);
@@ -424,7 +424,7 @@ internal class FacadeThread : Form{
                 case 6:
                     messageLabel.Text = ReponseQueue.StartFilter(69932) + capture._Policy + ReponseQueue.StartFilter(69988);
                     RequestThread.SavePng(PredicateCandidate.preferences.Image_ErrorFolder.TrimEnd('\\') + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Year.ToString(ReponseQueue.StartFilter(70144)) + ReponseQueue.StartFilter(60364) +
-                                            DateTime.UtcNow.Month.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Day.ToString(ReponseQueue.StartFilter(70152)), PredicateCandidate.bridgeCandidate.CancelParser() + ReponseQueue.StartFilter(70160) +
+                                            DateTime.UtcNow.Month.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Day.ToString(ReponseQueue.StartFilter(70152)), PredicateCandidate.bridgeCandidate.GetUserId() + ReponseQueue.StartFilter(70160) +
                                             DateTime.UtcNow.ToString(ReponseQueue.StartFilter(70166)), capture.m_Iterator);
                     if (PredicateCandidate.preferences.Voice_Failure)
                         AdapterParser.Say(ReponseQueue.StartFilter(70186));
@@ -434,12 +434,12 @@ internal class FacadeThread : Form{
                 {
                     SystemSounds.Beep.Play();
                     // The value shown is 5 times the largest of the three values from
-                    // InterruptParser, CloneParser and SortParser. For example, with 3, 7 and 4
+                    // GetOreRadius, GetEnemyRadius and GetTreasureRadius. For example, with 3, 7 and 4
                     // the text shows 35.
-                    messageLabel.Text = ReponseQueue.StartFilter(70232) + (5d * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser())) + ReponseQueue.StartFilter(70438) + capture.m_Queue.X + ReponseQueue.StartFilter(45060) +
-                                              capture.m_Queue.Y + ReponseQueue.StartFilter(70530) + PredicateCandidate.bridgeCandidate.VisitParser() + ReponseQueue.StartFilter(45060) + PredicateCandidate.bridgeCandidate.AddParser() + ReponseQueue.StartFilter(70594);
+                    messageLabel.Text = ReponseQueue.StartFilter(70232) + (5d * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.GetOreRadius(), PredicateCandidate.bridgeCandidate.GetEnemyRadius()), PredicateCandidate.bridgeCandidate.GetTreasureRadius())) + ReponseQueue.StartFilter(70438) + capture.m_Queue.X + ReponseQueue.StartFilter(45060) +
+                                              capture.m_Queue.Y + ReponseQueue.StartFilter(70530) + PredicateCandidate.bridgeCandidate.GetPositionX() + ReponseQueue.StartFilter(45060) + PredicateCandidate.bridgeCandidate.GetPositionY() + ReponseQueue.StartFilter(70594);
                     if (PredicateCandidate.preferences.Voice_Warning)
-                        AdapterParser.Say(ReponseQueue.StartFilter(70644) + (5d * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser())) +
+                        AdapterParser.Say(ReponseQueue.StartFilter(70644) + (5d * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.GetOreRadius(), PredicateCandidate.bridgeCandidate.GetEnemyRadius()), PredicateCandidate.bridgeCandidate.GetTreasureRadius())) +
                                                         ReponseQueue.StartFilter(70848));
                 }
 
@@ -480,7 +480,7 @@ internal class FacadeThread : Form{
         }
 
         try{
-            if (PredicateCandidate.bridgeCandidate.LoginParser() > 0){
+            if (PredicateCandidate.bridgeCandidate.GetSubRange() > 0){
                 // When ConcatReg() is 0, a new entry is pushed first. The Template that follows
                 // then reads the fresh ConcatReg() value into _Info, so the push must come before
                 // the object is built.
@@ -488,14 +488,14 @@ internal class FacadeThread : Form{
                     PredicateCandidate.runSessions.PushReg(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
 
                 Template drop = new Template{
-                    m_Utils = PredicateCandidate.bridgeCandidate.LoginParser(),
+                    m_Utils = PredicateCandidate.bridgeCandidate.GetSubRange(),
                     strategy = 0,
-                    definition = new Point(PredicateCandidate.bridgeCandidate.VisitParser(), PredicateCandidate.bridgeCandidate.AddParser()),
-                    m_System = PredicateCandidate.bridgeCandidate.InterruptParser(),
+                    definition = new Point(PredicateCandidate.bridgeCandidate.GetPositionX(), PredicateCandidate.bridgeCandidate.GetPositionY()),
+                    m_System = PredicateCandidate.bridgeCandidate.GetOreRadius(),
                     _Descriptor = PredicateCandidate.preferences.Player_OreCost[PredicateCandidate.preferences.Player_ActiveToolSet],
                     _Info = PredicateCandidate.runSessions.ConcatReg()
                 };
-                PredicateCandidate.findsDatabase.ForgotReg(drop);
+                PredicateCandidate.findsDatabase.StoreDrop(drop);
             }
         }
         catch (Exception ex){
@@ -510,19 +510,19 @@ internal class FacadeThread : Form{
         }
 
         try{
-            if (PredicateCandidate.bridgeCandidate.LoginParser() > 0){
+            if (PredicateCandidate.bridgeCandidate.GetSubRange() > 0){
                 if (PredicateCandidate.runSessions.ConcatReg() == 0)
                     PredicateCandidate.runSessions.PushReg(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
 
                 Template drop = new Template{
-                    m_Utils = PredicateCandidate.bridgeCandidate.LoginParser(),
+                    m_Utils = PredicateCandidate.bridgeCandidate.GetSubRange(),
                     strategy = 1,
-                    definition = new Point(PredicateCandidate.bridgeCandidate.VisitParser(), PredicateCandidate.bridgeCandidate.AddParser()),
-                    m_System = PredicateCandidate.bridgeCandidate.CloneParser(),
+                    definition = new Point(PredicateCandidate.bridgeCandidate.GetPositionX(), PredicateCandidate.bridgeCandidate.GetPositionY()),
+                    m_System = PredicateCandidate.bridgeCandidate.GetEnemyRadius(),
                     _Descriptor = PredicateCandidate.preferences.Player_EnmCost[PredicateCandidate.preferences.Player_ActiveToolSet],
                     _Info = PredicateCandidate.runSessions.ConcatReg()
                 };
-                PredicateCandidate.findsDatabase.ForgotReg(drop);
+                PredicateCandidate.findsDatabase.StoreDrop(drop);
             }
         }
         catch (Exception ex){
@@ -537,19 +537,19 @@ internal class FacadeThread : Form{
         }
 
         try{
-            if (PredicateCandidate.bridgeCandidate.LoginParser() > 0){
+            if (PredicateCandidate.bridgeCandidate.GetSubRange() > 0){
                 if (PredicateCandidate.runSessions.ConcatReg() == 0)
                     PredicateCandidate.runSessions.PushReg(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
 
                 Template drop = new Template{
-                    m_Utils = PredicateCandidate.bridgeCandidate.LoginParser(),
+                    m_Utils = PredicateCandidate.bridgeCandidate.GetSubRange(),
                     strategy = 2,
-                    definition = new Point(PredicateCandidate.bridgeCandidate.VisitParser(), PredicateCandidate.bridgeCandidate.AddParser()),
-                    m_System = PredicateCandidate.bridgeCandidate.SortParser(),
+                    definition = new Point(PredicateCandidate.bridgeCandidate.GetPositionX(), PredicateCandidate.bridgeCandidate.GetPositionY()),
+                    m_System = PredicateCandidate.bridgeCandidate.GetTreasureRadius(),
                     _Descriptor = PredicateCandidate.preferences.Player_TreCost[PredicateCandidate.preferences.Player_ActiveToolSet],
                     _Info = PredicateCandidate.runSessions.ConcatReg()
                 };
-                PredicateCandidate.findsDatabase.ForgotReg(drop);
+                PredicateCandidate.findsDatabase.StoreDrop(drop);
             }
         }
         catch (Exception ex){
@@ -582,7 +582,7 @@ internal class FacadeThread : Form{
             return;
         }
 
-        if (PredicateCandidate.bridgeCandidate.LoginParser() > 0)
+        if (PredicateCandidate.bridgeCandidate.GetSubRange() > 0)
             CaptureAndRecord();
     }
 
@@ -592,8 +592,8 @@ internal class FacadeThread : Form{
             return;
         }
 
-        if (PredicateCandidate.bridgeCandidate.LoginParser() > 0)
-            PredicateCandidate.findsDatabase.ValidateReg(false);
+        if (PredicateCandidate.bridgeCandidate.GetSubRange() > 0)
+            PredicateCandidate.findsDatabase.UpdateClaimsAtPosition(false);
     }
 
     /// <summary>
@@ -614,9 +614,9 @@ internal class FacadeThread : Form{
             return recorded;
         }
 
-        // SetupReg returns a positive value when the find was stored and -1 for the case that maps
+        // StoreClaim returns a positive value when the find was stored and -1 for the case that maps
         // to policy 8. Any other value of 0 or less is a plain failure.
-        long findId = PredicateCandidate.findsDatabase.SetupReg(find);
+        long findId = PredicateCandidate.findsDatabase.StoreClaim(find);
         if (findId > 0){
             SystemSounds.Asterisk.Play();
             // The score stays -1, which means unavailable, when there is no request or its
@@ -629,15 +629,15 @@ internal class FacadeThread : Form{
 
             findPanel.Visible = true;
             findNameLabel.Text = find._Thread;
-            // The size range runs from m_Error[m_Helper] up to the next threshold minus 0.01. For
+            // The size range runs from ruleModValues[m_Helper] up to the next threshold minus 0.01. For
             // example, with thresholds 10 and 25 the range shown is 10 to 24.99. The last bucket
             // has no upper threshold and uses its own suffix text instead. m_Helper must be a
-            // valid index into m_Error.
-            findDetailsLabel.Text = ReponseQueue.StartFilter(71908) + find.@record + ReponseQueue.StartFilter(71926) + find.m_Helper + ReponseQueue.StartFilter(40044) + PredicateCandidate.findsDatabase.m_Error[find.m_Helper] + ReponseQueue.StartFilter(71950) +
-                               (find.m_Helper + 1 >= PredicateCandidate.findsDatabase.m_Error.Length ? ReponseQueue.StartFilter(71960) : (PredicateCandidate.findsDatabase.m_Error[find.m_Helper + 1] - 0.01f).ToString(ReponseQueue.StartFilter(53830))) +
+            // valid index into ruleModValues.
+            findDetailsLabel.Text = ReponseQueue.StartFilter(71908) + find.@record + ReponseQueue.StartFilter(71926) + find.m_Helper + ReponseQueue.StartFilter(40044) + PredicateCandidate.findsDatabase.ruleModValues[find.m_Helper] + ReponseQueue.StartFilter(71950) +
+                               (find.m_Helper + 1 >= PredicateCandidate.findsDatabase.ruleModValues.Length ? ReponseQueue.StartFilter(71960) : (PredicateCandidate.findsDatabase.ruleModValues[find.m_Helper + 1] - 0.01f).ToString(ReponseQueue.StartFilter(53830))) +
                                ReponseQueue.StartFilter(71974) + find.m_Queue.X + ReponseQueue.StartFilter(45060) + find.m_Queue.Y + ReponseQueue.StartFilter(72006) + (score < 0 ? ReponseQueue.StartFilter(8846) : score.ToString(ReponseQueue.StartFilter(53830))) + ReponseQueue.StartFilter(72060);
-            findPictureBox.Image = (Image)Resources_Elements.ResourceManager.GetObject(PredicateCandidate.findsDatabase.interpreter[find.m_Candidate]);
-            countsStatusLabel.Text = PredicateCandidate.findsDatabase.CollectReg();
+            findPictureBox.Image = (Image)Resources_Elements.ResourceManager.GetObject(PredicateCandidate.findsDatabase.serverIcons[find.m_Candidate]);
+            countsStatusLabel.Text = PredicateCandidate.findsDatabase.CountClaimsAndTestfields();
 
             // These two checks keep the lowest and highest @record seen per tool set. Each new
             // extreme is persisted straight away.
@@ -651,7 +651,7 @@ internal class FacadeThread : Form{
                 PredicateCandidate.preferences.RestartFacade(new PredicateCandidate.PropertyAttribute(false));
             }
 
-            PredicateCandidate.poolCandidate.QueryPage(find.m_Candidate);
+            PredicateCandidate.poolCandidate.SetStatus(find.m_Candidate);
 
             // A failed screenshot save is logged and swallowed so that it does not undo a find
             // that is already recorded.
@@ -679,16 +679,16 @@ internal class FacadeThread : Form{
                     speech += find.m_Helper;
 
                 if (PredicateCandidate.preferences.Voice_SizeName)
-                    speech += ReponseQueue.StartFilter(72126) + PredicateCandidate.findsDatabase._Callback[find.m_Helper] + ReponseQueue.StartFilter(19938);
+                    speech += ReponseQueue.StartFilter(72126) + PredicateCandidate.findsDatabase.ruleModNames[find.m_Helper] + ReponseQueue.StartFilter(19938);
 
                 speech += ReponseQueue.StartFilter(72066);
             }
 
             if (PredicateCandidate.preferences.Voice_ValueRange){
-                if (find.m_Helper + 1 >= PredicateCandidate.findsDatabase.m_Error.Length)
-                    speech += ReponseQueue.StartFilter(72136) + PredicateCandidate.findsDatabase.m_Error[find.m_Helper] + ReponseQueue.StartFilter(72152);
+                if (find.m_Helper + 1 >= PredicateCandidate.findsDatabase.ruleModValues.Length)
+                    speech += ReponseQueue.StartFilter(72136) + PredicateCandidate.findsDatabase.ruleModValues[find.m_Helper] + ReponseQueue.StartFilter(72152);
                 else
-                    speech += PredicateCandidate.findsDatabase.m_Error[find.m_Helper] + ReponseQueue.StartFilter(72168) + (PredicateCandidate.findsDatabase.m_Error[find.m_Helper + 1] - 0.01f).ToString(ReponseQueue.StartFilter(53830)) + ReponseQueue.StartFilter(72152);
+                    speech += PredicateCandidate.findsDatabase.ruleModValues[find.m_Helper] + ReponseQueue.StartFilter(72168) + (PredicateCandidate.findsDatabase.ruleModValues[find.m_Helper + 1] - 0.01f).ToString(ReponseQueue.StartFilter(53830)) + ReponseQueue.StartFilter(72152);
             }
 
             // The coverage part is left out when the score is -1.
@@ -810,7 +810,7 @@ internal class FacadeThread : Form{
     }
 
     private void CaptureButton_Click(object sender, EventArgs e){
-        if (PredicateCandidate.bridgeCandidate.LoginParser() > 0)
+        if (PredicateCandidate.bridgeCandidate.GetSubRange() > 0)
             CaptureFind();
     }
 
@@ -844,7 +844,7 @@ internal class FacadeThread : Form{
     }
 
     /// <summary>
-    /// ExportFindsMenuItem_Click and ExportFindsWithExtrasMenuItem_Click share the dialog and differ only in the second TestReg argument,
+    /// ExportFindsMenuItem_Click and ExportFindsWithExtrasMenuItem_Click share the dialog and differ only in the second ExportTestfields argument,
     /// which is false here and true there. The Yes/No answer becomes the third argument.
     /// </summary>
     private void ExportFindsMenuItem_Click(object sender, EventArgs e){
@@ -856,10 +856,10 @@ internal class FacadeThread : Form{
         if (saveFileDialog.ShowDialog() == DialogResult.OK && saveFileDialog.FileName != ""){
             var res = MessageBox.Show(ReponseQueue.StartFilter(72334), ReponseQueue.StartFilter(72448), MessageBoxButtons.YesNo);
             if (res == DialogResult.Yes){
-                PredicateCandidate.findsDatabase.TestReg(saveFileDialog.FileName, false, true);
+                PredicateCandidate.findsDatabase.ExportTestfields(saveFileDialog.FileName, false, true);
             }
             else{
-                PredicateCandidate.findsDatabase.TestReg(saveFileDialog.FileName, false, false);
+                PredicateCandidate.findsDatabase.ExportTestfields(saveFileDialog.FileName, false, false);
             }
         }
     }
@@ -873,10 +873,10 @@ internal class FacadeThread : Form{
         if (saveFileDialog.ShowDialog() == DialogResult.OK && saveFileDialog.FileName != ""){
             var res = MessageBox.Show(ReponseQueue.StartFilter(72484), ReponseQueue.StartFilter(72630), MessageBoxButtons.YesNo);
             if (res == DialogResult.Yes){
-                PredicateCandidate.findsDatabase.TestReg(saveFileDialog.FileName, true, true);
+                PredicateCandidate.findsDatabase.ExportTestfields(saveFileDialog.FileName, true, true);
             }
             else{
-                PredicateCandidate.findsDatabase.TestReg(saveFileDialog.FileName, true, false);
+                PredicateCandidate.findsDatabase.ExportTestfields(saveFileDialog.FileName, true, false);
             }
         }
     }
@@ -902,8 +902,8 @@ internal class FacadeThread : Form{
     }
 
     private void ResetNodesMenuItem_Click(object sender, EventArgs e){
-        PredicateCandidate.findsDatabase.ConnectReg();
-        countsStatusLabel.Text = PredicateCandidate.findsDatabase.CollectReg();
+        PredicateCandidate.findsDatabase.ResetIdleNodes();
+        countsStatusLabel.Text = PredicateCandidate.findsDatabase.CountClaimsAndTestfields();
     }
 
     private void ExportSqlMenuItem_Click(object sender, EventArgs e){
@@ -913,7 +913,7 @@ internal class FacadeThread : Form{
         saveFileDialog.FileName = ReponseQueue.StartFilter(72284) + DateTime.UtcNow.ToString(ReponseQueue.StartFilter(72296)) + ReponseQueue.StartFilter(72978);
 
         if (saveFileDialog.ShowDialog() == DialogResult.OK && saveFileDialog.FileName != "")
-            PredicateCandidate.findsDatabase.DestroyReg(saveFileDialog.FileName);
+            PredicateCandidate.findsDatabase.ExportDescriptors(saveFileDialog.FileName);
     }
 
     private void ImportSqlMenuItem_Click(object sender, EventArgs e){
@@ -923,7 +923,7 @@ internal class FacadeThread : Form{
         openFileDialog.InitialDirectory = Application.StartupPath;
 
         if (openFileDialog.ShowDialog() == DialogResult.OK)
-            PredicateCandidate.findsDatabase.CompareReg(openFileDialog.FileName);
+            PredicateCandidate.findsDatabase.ImportDescriptors(openFileDialog.FileName);
     }
 
     /// <summary>

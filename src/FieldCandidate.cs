@@ -25,7 +25,7 @@ namespace @void
             ConfigurationQueue.VerifyAdvisor();
             InitializeComponent();
             PredicateCandidate.runSessions.SearchReg(new EventHandler(OnOpenSessionChanged));
-            PredicateCandidate.findsDatabase.ReadReg(new EventHandler(OnSessionListChanged));
+            PredicateCandidate.findsDatabase.AddRunsChangedHandler(new EventHandler(OnSessionListChanged));
             try
             {
                 // Any failure in the first fill is reported through LogError instead of
@@ -74,7 +74,7 @@ namespace @void
             {
                 // The loop works on the list returned here. The pruning pass checks against this
                 // same list, so both passes see one consistent set of records.
-                List<Mapping> sessions = PredicateCandidate.findsDatabase.CloneReg();
+                List<Mapping> sessions = PredicateCandidate.findsDatabase.LoadRuns();
                 for (int i = 0; i < sessions.Count; i++)
                 {
                     int year = sessions[i].list.Year;

@@ -244,10 +244,10 @@ namespace @void
 
             try
             {
-                // When FindParser reports false, every hot-key set button is disabled and the
+                // When GetHotKeysOn reports false, every hot-key set button is disabled and the
                 // hot-key group caption is replaced with a red notice. The hot keys are still
                 // displayed below.
-                if (!PredicateCandidate.keyBindings.FindParser())
+                if (!PredicateCandidate.keyBindings.GetHotKeysOn())
                 {
                     this.hotKey1Button.Enabled = false;
                     this.hotKey2Button.Enabled = false;
@@ -261,12 +261,12 @@ namespace @void
 
                 // The first refresh of the hot-key labels. It leaves out hotKey7KeyLabel, which
                 // is only filled by OnHotKeysChanged once the hot-key object raises its event.
-                this.hotKey1KeyLabel.Text = PredicateCandidate.keyBindings.ManageParser().ToString();
-                this.hotKey2KeyLabel.Text = PredicateCandidate.keyBindings.PrintParser().ToString();
-                this.hotKey3KeyLabel.Text = PredicateCandidate.keyBindings.ResolveAttribute().ToString();
-                this.hotKey4KeyLabel.Text = PredicateCandidate.keyBindings.UpdateAttribute().ToString();
-                this.hotKey5KeyLabel.Text = PredicateCandidate.keyBindings.PopAttribute().ToString();
-                this.hotKey6KeyLabel.Text = PredicateCandidate.keyBindings.AssetAttribute().ToString();
+                this.hotKey1KeyLabel.Text = PredicateCandidate.keyBindings.GetOreDropKey().ToString();
+                this.hotKey2KeyLabel.Text = PredicateCandidate.keyBindings.GetEnemyDropKey().ToString();
+                this.hotKey3KeyLabel.Text = PredicateCandidate.keyBindings.GetTreasureDropKey().ToString();
+                this.hotKey4KeyLabel.Text = PredicateCandidate.keyBindings.GetCaptureKey().ToString();
+                this.hotKey5KeyLabel.Text = PredicateCandidate.keyBindings.GetClaimTimerKey().ToString();
+                this.hotKey6KeyLabel.Text = PredicateCandidate.keyBindings.GetRunUpdateKey().ToString();
 
                 this.screenshotEnableCheckBox.Checked = PredicateCandidate.preferences.Screenshot_Enable;
                 this.autoDelayTextBox.Text = PredicateCandidate.preferences.Screenshot_AutoDelay.ToString();
@@ -305,15 +305,15 @@ namespace @void
 
                 // Sizes the group to fit one 20-pixel row per entry, plus 15 pixels above and 5
                 // below. For example, 5 entries give 15 + 100 + 5 = 120.
-                this.serverColorsGroup.Height = 15 + PredicateCandidate.findsDatabase._Service.Length * 20 + 5;
-                for (int i = 0; i < PredicateCandidate.findsDatabase._Service.Length; i++)
+                this.serverColorsGroup.Height = 15 + PredicateCandidate.findsDatabase.serverNames.Length * 20 + 5;
+                for (int i = 0; i < PredicateCandidate.findsDatabase.serverNames.Length; i++)
                 {
                     // The first row starts at y = 20, just below the group caption. The swatch is
                     // placed one pixel higher so it lines up with the label text.
                     int y = 20 + i * 20;
 
                     Label label = new Label();
-                    label.Text = PredicateCandidate.findsDatabase._Service[i];
+                    label.Text = PredicateCandidate.findsDatabase.serverNames[i];
                     label.Location = new Point(5, y);
                     label.AutoSize = true;
                     this.serverColorsGroup.Controls.Add(label);
@@ -375,8 +375,8 @@ namespace @void
 
                 // Subscribes to hot-key changes and balance updates. The hot-key callback may
                 // arrive on another thread, so OnHotKeysChanged marshals itself to the UI thread.
-                PredicateCandidate.keyBindings.NewAttribute += new System.EventHandler(OnHotKeysChanged);
-                PredicateCandidate.poolCandidate.FlushPage(new System.EventHandler(OnReadingsChanged));
+                PredicateCandidate.keyBindings.BindingChanged += new System.EventHandler(OnHotKeysChanged);
+                PredicateCandidate.poolCandidate.AddValuesChangedHandler(new System.EventHandler(OnReadingsChanged));
             }
             catch (Exception ex)
             {
@@ -525,7 +525,7 @@ namespace @void
         }
 
         /// <summary>
-        /// Balance indicator. It maps PopPage() onto a red-to-green bar: yellow at 0.5, pure green
+        /// Balance indicator. It maps GetFirstValue() onto a red-to-green bar: yellow at 0.5, pure green
         /// at 0 and pure red at 1. For example, 0.75 gives balance 0.5 and colour (127, 255, 0),
         /// and 0.25 gives (255, 127, 0).
         /// </summary>
@@ -535,7 +535,7 @@ namespace @void
             int green = 255;
             // Rescales a value in 0..1 to -1..1. A result outside 0..1 would push one channel
             // outside 0..255, and Color.FromArgb throws for that.
-            float balance = (PredicateCandidate.poolCandidate.PopPage() - 0.5f) * 2f;
+            float balance = (PredicateCandidate.poolCandidate.GetFirstValue() - 0.5f) * 2f;
             if (balance > 0f)
             {
                 red = (int)(255f * (1f - balance));
@@ -565,13 +565,13 @@ namespace @void
                 });
                 return;
             }
-            this.hotKey1KeyLabel.Text = PredicateCandidate.keyBindings.ManageParser().ToString();
-            this.hotKey2KeyLabel.Text = PredicateCandidate.keyBindings.PrintParser().ToString();
-            this.hotKey3KeyLabel.Text = PredicateCandidate.keyBindings.ResolveAttribute().ToString();
-            this.hotKey4KeyLabel.Text = PredicateCandidate.keyBindings.UpdateAttribute().ToString();
-            this.hotKey5KeyLabel.Text = PredicateCandidate.keyBindings.PopAttribute().ToString();
-            this.hotKey6KeyLabel.Text = PredicateCandidate.keyBindings.AssetAttribute().ToString();
-            this.hotKey7KeyLabel.Text = PredicateCandidate.keyBindings.ConcatAttribute().ToString();
+            this.hotKey1KeyLabel.Text = PredicateCandidate.keyBindings.GetOreDropKey().ToString();
+            this.hotKey2KeyLabel.Text = PredicateCandidate.keyBindings.GetEnemyDropKey().ToString();
+            this.hotKey3KeyLabel.Text = PredicateCandidate.keyBindings.GetTreasureDropKey().ToString();
+            this.hotKey4KeyLabel.Text = PredicateCandidate.keyBindings.GetCaptureKey().ToString();
+            this.hotKey5KeyLabel.Text = PredicateCandidate.keyBindings.GetClaimTimerKey().ToString();
+            this.hotKey6KeyLabel.Text = PredicateCandidate.keyBindings.GetRunUpdateKey().ToString();
+            this.hotKey7KeyLabel.Text = PredicateCandidate.keyBindings.GetSpareKey().ToString();
         }
 
         /// <summary>
@@ -583,7 +583,7 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.keyBindings.ExcludeParser(1);
+                PredicateCandidate.keyBindings.SetBindingToFill(1);
                 this.hotKey1KeyLabel.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
@@ -596,7 +596,7 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.keyBindings.ExcludeParser(2);
+                PredicateCandidate.keyBindings.SetBindingToFill(2);
                 this.hotKey2KeyLabel.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
@@ -609,7 +609,7 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.keyBindings.ExcludeParser(3);
+                PredicateCandidate.keyBindings.SetBindingToFill(3);
                 this.hotKey3KeyLabel.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
@@ -622,7 +622,7 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.keyBindings.ExcludeParser(4);
+                PredicateCandidate.keyBindings.SetBindingToFill(4);
                 this.hotKey4KeyLabel.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
@@ -635,7 +635,7 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.keyBindings.ExcludeParser(5);
+                PredicateCandidate.keyBindings.SetBindingToFill(5);
                 this.hotKey5KeyLabel.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
@@ -648,7 +648,7 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.keyBindings.ExcludeParser(6);
+                PredicateCandidate.keyBindings.SetBindingToFill(6);
                 this.hotKey6KeyLabel.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
@@ -661,7 +661,7 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.keyBindings.ExcludeParser(7);
+                PredicateCandidate.keyBindings.SetBindingToFill(7);
                 this.hotKey7KeyLabel.Text = ReponseQueue.StartFilter(89276);
             }
             catch (Exception ex)
@@ -810,11 +810,11 @@ namespace @void
         {
             try
             {
-                PredicateCandidate.keyBindings.ExcludeParser(0);
-                this.hotKey1KeyLabel.Text = PredicateCandidate.keyBindings.ManageParser().ToString();
-                this.hotKey2KeyLabel.Text = PredicateCandidate.keyBindings.PrintParser().ToString();
-                this.hotKey4KeyLabel.Text = PredicateCandidate.keyBindings.UpdateAttribute().ToString();
-                this.hotKey5KeyLabel.Text = PredicateCandidate.keyBindings.PopAttribute().ToString();
+                PredicateCandidate.keyBindings.SetBindingToFill(0);
+                this.hotKey1KeyLabel.Text = PredicateCandidate.keyBindings.GetOreDropKey().ToString();
+                this.hotKey2KeyLabel.Text = PredicateCandidate.keyBindings.GetEnemyDropKey().ToString();
+                this.hotKey4KeyLabel.Text = PredicateCandidate.keyBindings.GetCaptureKey().ToString();
+                this.hotKey5KeyLabel.Text = PredicateCandidate.keyBindings.GetClaimTimerKey().ToString();
             }
             catch (Exception ex)
             {

@@ -74,18 +74,18 @@ public Item()
 ConfigurationQueue.VerifyAdvisor();
 this.m_Setter = new object();
 // Reloads the current session whenever findsDatabase raises its change event.
-PredicateCandidate.findsDatabase.PatchReg(new EventHandler(this.InitReg));
+PredicateCandidate.findsDatabase.AddDropsChangedHandler(new EventHandler(this.InitReg));
 }
          [MethodImpl(MethodImplOptions.NoInlining)]
          public void PrepareReg()
          {
-             this.InvokeReg(PredicateCandidate.findsDatabase.ResetReg());
+             this.InvokeReg(PredicateCandidate.findsDatabase.LoadLastRun());
              this.DeleteFacade(new EventArgs());
          }
          [MethodImpl(MethodImplOptions.NoInlining)]
          private void InitReg(object first, EventArgs pred)
          {
-             this.InvokeReg(PredicateCandidate.findsDatabase.ResetReg());
+             this.InvokeReg(PredicateCandidate.findsDatabase.LoadLastRun());
              this.DeleteFacade(new EventArgs());
          }
          [MethodImpl(MethodImplOptions.NoInlining)]
@@ -111,9 +111,9 @@ internal void PushReg(string asset)
             list = PredicateCandidate.poolCandidate.DisablePage(),
             m_Indexer = asset.Split(new char[] { '\'' })[0]
         };
-        PredicateCandidate.findsDatabase.InterruptReg(configSearch);
+        PredicateCandidate.findsDatabase.StoreRun(configSearch);
         // Reads back what was stored instead of keeping configSearch.
-        this.InvokeReg(PredicateCandidate.findsDatabase.ResetReg());
+        this.InvokeReg(PredicateCandidate.findsDatabase.LoadLastRun());
         this.DeleteFacade(new EventArgs());
     }
     catch (Exception e)
@@ -138,7 +138,7 @@ internal void PushReg(string asset)
                      this._Message._Getter = PredicateCandidate.poolCandidate.DisablePage();
                      // Sets the end time and yield on the open record before saving it.
                      this._Message.m_Producer = value;
-                     PredicateCandidate.findsDatabase.FlushReg(this._Message);
+                     PredicateCandidate.findsDatabase.UpdateRun(this._Message);
                      // A fresh empty record replaces the saved one, so a next close finds no
                      // open session.
                      this._Message = new Mapping();

@@ -167,7 +167,7 @@ namespace @void
                     if (arg == "hidden")
                     {
                         Trace.Write("hidden..");
-                        PredicateCandidate.keyBindings.VerifyParser(false);
+                        PredicateCandidate.keyBindings.SetHotKeysOn(false);
                     }
                 }
                 Trace.WriteLine("ok");

@@ -63,7 +63,7 @@ namespace @void
 
         /// <summary>
         /// Choosing a row sets the active tool set and applies its radii to the radar the way
-        /// TokenRecord.NewParser does on a sub-range change.
+        /// TokenRecord.ChangeSubRange does on a sub-range change.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ToolSetGrid_CurrentCellChanged(object sender, EventArgs e)
@@ -73,9 +73,9 @@ namespace @void
             try
             {
                 PredicateCandidate.preferences.Player_ActiveToolSet = this.toolSetGrid.CurrentCell.RowIndex;
-                PredicateCandidate.bridgeCandidate.ResetParser(PredicateCandidate.preferences.Player_OreRadius[PredicateCandidate.preferences.Player_ActiveToolSet]);
-                PredicateCandidate.bridgeCandidate.FlushParser(PredicateCandidate.preferences.Player_EnmRadius[PredicateCandidate.preferences.Player_ActiveToolSet]);
-                PredicateCandidate.bridgeCandidate.ValidateParser(PredicateCandidate.preferences.Player_TreRadius[PredicateCandidate.preferences.Player_ActiveToolSet]);
+                PredicateCandidate.bridgeCandidate.SetOreRadius(PredicateCandidate.preferences.Player_OreRadius[PredicateCandidate.preferences.Player_ActiveToolSet]);
+                PredicateCandidate.bridgeCandidate.SetEnemyRadius(PredicateCandidate.preferences.Player_EnmRadius[PredicateCandidate.preferences.Player_ActiveToolSet]);
+                PredicateCandidate.bridgeCandidate.SetTreasureRadius(PredicateCandidate.preferences.Player_TreRadius[PredicateCandidate.preferences.Player_ActiveToolSet]);
             }
             catch (Exception ex)
             {

@@ -32,9 +32,9 @@ namespace @void
             InitializeComponent();
 
             // 在显示工具时间分类日志前，处理业务（跳过索引0）
-            for (int i = 1; i < PredicateCandidate.findsDatabase._Service.Length; i++)
+            for (int i = 1; i < PredicateCandidate.findsDatabase.serverNames.Length; i++)
             {
-                this.serverComboBox.Items.Add(PredicateCandidate.findsDatabase._Service[i]);
+                this.serverComboBox.Items.Add(PredicateCandidate.findsDatabase.serverNames[i]);
             }
 
             // Gives the picture box an image before the first real redraw.
@@ -42,7 +42,7 @@ namespace @void
 
             RedrawChart();
             // 工具时间分类日志修改后，重绘日志图表
-            PredicateCandidate.poolCandidate.ValidatePage(OnPoolStatusChanged);
+            PredicateCandidate.poolCandidate.AddStatusChangedHandler(OnPoolStatusChanged);
             // 参数配置修改后，重绘日志图表
             PredicateCandidate.preferences.InitParser += OnSettingsChanged;
         }
@@ -58,11 +58,11 @@ namespace @void
                 return;
             }
             // 工具时间分类日志已修改
-            if (this.Visible && PredicateCandidate.poolCandidate.EnablePage() > 0)
+            if (this.Visible && PredicateCandidate.poolCandidate.GetStatus() > 0)
             {
                 // Setting SelectedIndex raises SelectedIndexChanged, which reloads the data and
                 // redraws through ServerComboBox_SelectedIndexChanged.
-                serverComboBox.SelectedIndex = PredicateCandidate.poolCandidate.EnablePage() - 1; // 默认1索引是总计，总计不在日志中存在，不显示
+                serverComboBox.SelectedIndex = PredicateCandidate.poolCandidate.GetStatus() - 1; // 默认1索引是总计，总计不在日志中存在，不显示
             }
         }
 
@@ -81,7 +81,7 @@ namespace @void
         private void ServerComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Reverse of the offset used when filling the combo: combo index 0 is category 1.
-            dayCounts = PredicateCandidate.findsDatabase.FillReg(serverComboBox.SelectedIndex + 1); // 加1，因为从索引1开始统计日志
+            dayCounts = PredicateCandidate.findsDatabase.LoadAchievementCounts(serverComboBox.SelectedIndex + 1); // 加1，因为从索引1开始统计日志
             RedrawChart();
         }
 

@@ -89,18 +89,18 @@ namespace @void
         {
             ConfigurationQueue.VerifyAdvisor();
             this.InitializeComponent();
-            PredicateCandidate.mapState.InvokeRecord(new EventHandler(this.OnMapChanged));
-            PredicateCandidate.findsDatabase.ReadReg(new EventHandler(this.OnSessionsChanged));
+            PredicateCandidate.mapState.AddRegionChangedHandler(new EventHandler(this.OnMapChanged));
+            PredicateCandidate.findsDatabase.AddRunsChangedHandler(new EventHandler(this.OnSessionsChanged));
             PredicateCandidate.m_AlgoCandidate.ComputeReg(new EventHandler(this.OnAddonStateChanged));
             try
             {
                 this.mapComboBox.Items.Clear();
                 // Index 0 is a fixed entry, and the loop below starts at 1, so combo index i lines
-                // up with m_Tests[i] and with the page number used by ManagePage and CalcPage.
+                // up with regionNames[i] and with the page number used by GetRegion and ChangeRegion.
                 this.mapComboBox.Items.Add(ReponseQueue.StartFilter(48824));
-                for (int i = 1; i < PredicateCandidate.findsDatabase.m_Tests.Length; i++)
+                for (int i = 1; i < PredicateCandidate.findsDatabase.regionNames.Length; i++)
                 {
-                    this.mapComboBox.Items.Add(PredicateCandidate.findsDatabase.m_Tests[i]);
+                    this.mapComboBox.Items.Add(PredicateCandidate.findsDatabase.regionNames[i]);
                 }
                 this.FillResourceTree();
                 // The size list and the session tree each push their filters into the settings
@@ -163,13 +163,13 @@ namespace @void
                 // thread before touching any control.
                 this.BeginInvoke(new EventInvoker(this.OnMapChanged), new object[] { sender, e });
             }
-            else if (this.mapComboBox.SelectedIndex != PredicateCandidate.mapState.ManagePage())
+            else if (this.mapComboBox.SelectedIndex != PredicateCandidate.mapState.GetRegion())
             {
                 // The flag makes the next SelectedIndexChanged a no-op. Without it, syncing the
                 // combo to the current map would call SelectMap and ask for a map switch that
                 // is already in effect.
                 this.ignoreMapSelectionChange = true;
-                this.mapComboBox.SelectedIndex = PredicateCandidate.mapState.ManagePage();
+                this.mapComboBox.SelectedIndex = PredicateCandidate.mapState.GetRegion();
             }
         }
 
@@ -223,8 +223,8 @@ namespace @void
                 item0.Name = ReponseQueue.StartFilter(146);
                 item0.Text = ReponseQueue.StartFilter(8846);
                 resourceTreeView.Nodes.Add(item0);
-                // Index 0 of _Service is skipped. It is covered by the stand-alone node above.
-                for (int resid = 1; resid < PredicateCandidate.findsDatabase._Service.Length; resid++)
+                // Index 0 of serverNames is skipped. It is covered by the stand-alone node above.
+                for (int resid = 1; resid < PredicateCandidate.findsDatabase.serverNames.Length; resid++)
                 {
                     var item = new TreeNode();
                     if (PredicateCandidate.preferences.Map_HiddenResourceId.Contains(resid))
@@ -238,18 +238,18 @@ namespace @void
                     item.Name = resid.ToString();
                     // Only the display text is trimmed. Name keeps the numeric id that
                     // ApplyResourceFilter parses back.
-                    item.Text = PredicateCandidate.findsDatabase._Service[resid].Replace(ReponseQueue.StartFilter(76988), "")
+                    item.Text = PredicateCandidate.findsDatabase.serverNames[resid].Replace(ReponseQueue.StartFilter(76988), "")
                         .Replace(ReponseQueue.StartFilter(76998), "")
                         .Replace(ReponseQueue.StartFilter(77014), "")
                         .Replace(ReponseQueue.StartFilter(77026), "");
-                    // manager[resid] chooses the group: 0 and 1 go to their own parents, and any
+                    // serverTypes[resid] chooses the group: 0 and 1 go to their own parents, and any
                     // other value falls into the third group. The groups are always shown checked,
                     // whatever state their children have.
-                    if (PredicateCandidate.findsDatabase.manager[resid] == 0)
+                    if (PredicateCandidate.findsDatabase.serverTypes[resid] == 0)
                     {
                         nodeOthers.Nodes.Add(item);
                     }
-                    else if (PredicateCandidate.findsDatabase.manager[resid] == 1)
+                    else if (PredicateCandidate.findsDatabase.serverTypes[resid] == 1)
                     {
                         nodeOres.Nodes.Add(item);
                     }
@@ -297,7 +297,7 @@ namespace @void
                 // The tree is merged with the current list rather than rebuilt, so check states
                 // the user has set on existing nodes survive a refresh. Only new nodes start
                 // checked.
-                List<Mapping> list = PredicateCandidate.findsDatabase.CloneReg();
+                List<Mapping> list = PredicateCandidate.findsDatabase.LoadRuns();
                 for (int i = 0; i < list.Count; i++)
                 {
                     int year = list[i].list.Year;
@@ -425,10 +425,10 @@ namespace @void
                     mapIndex = 0;
                 // Switching to the map that is already current does nothing, so echoes from the
                 // combo do not reload it.
-                if (mapIndex != PredicateCandidate.mapState.ManagePage())
+                if (mapIndex != PredicateCandidate.mapState.GetRegion())
                 {
-                    PredicateCandidate.mapState.ExcludePage(false);
-                    PredicateCandidate.mapState.CalcPage(mapIndex);
+                    PredicateCandidate.mapState.ChangeFollowGame(false);
+                    PredicateCandidate.mapState.ChangeRegion(mapIndex);
                 }
             }
             catch (Exception exception)
@@ -803,23 +803,23 @@ namespace @void
         {
             // The deployment centre comes from bridgeCandidate at the moment of the click, not
             // from anything typed into this form.
-            PredicateCandidate.preferences.Addon_Hexgrid_DeploymentXCoordinate = PredicateCandidate.bridgeCandidate.VisitParser();
-            PredicateCandidate.preferences.Addon_Hexgrid_DeploymentYCoordinate = PredicateCandidate.bridgeCandidate.AddParser();
+            PredicateCandidate.preferences.Addon_Hexgrid_DeploymentXCoordinate = PredicateCandidate.bridgeCandidate.GetPositionX();
+            PredicateCandidate.preferences.Addon_Hexgrid_DeploymentYCoordinate = PredicateCandidate.bridgeCandidate.GetPositionY();
             float range = 0f;
             // The size index selects which bridgeCandidate value to use. Any other index,
             // including -1 when nothing is selected, falls back to 50.
             switch (hexSizeComboBox.SelectedIndex)
             {
                 case 0:
-                    range = (float)PredicateCandidate.bridgeCandidate.InterruptParser();
+                    range = (float)PredicateCandidate.bridgeCandidate.GetOreRadius();
                     break;
 
                 case 1:
-                    range = (float)PredicateCandidate.bridgeCandidate.CloneParser();
+                    range = (float)PredicateCandidate.bridgeCandidate.GetEnemyRadius();
                     break;
 
                 case 2:
-                    range = (float)PredicateCandidate.bridgeCandidate.SortParser();
+                    range = (float)PredicateCandidate.bridgeCandidate.GetTreasureRadius();
                     break;
 
                 default:

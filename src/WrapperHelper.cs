@@ -27,15 +27,15 @@ namespace @void
             this.DoubleBuffered = true;
             this.FormClosing += (sender, e) => { if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; Hide(); } };
             EventHandler redraw = new EventHandler(this.OnMapChanged);
-            PredicateCandidate.mapState.InvokeRecord(redraw);
-            PredicateCandidate.mapState.RateRecord(redraw);
-            PredicateCandidate.mapState.WriteRecord(redraw);
-            PredicateCandidate.mapState.ReflectRecord(redraw);
-            PredicateCandidate.mapState.InstantiateRecord(redraw);
+            PredicateCandidate.mapState.AddRegionChangedHandler(redraw);
+            PredicateCandidate.mapState.AddViewChangedHandler(redraw);
+            PredicateCandidate.mapState.AddClaimsReloadedHandler(redraw);
+            PredicateCandidate.mapState.AddDropsReloadedHandler(redraw);
+            PredicateCandidate.mapState.AddClaimTimersReloadedHandler(redraw);
             PredicateCandidate.preferences.ReadCandidate += redraw;
-            PredicateCandidate.bridgeCandidate.ConnectParser += redraw;
-            PredicateCandidate.bridgeCandidate.LogoutParser += redraw;
-            PredicateCandidate.bridgeCandidate.PublishParser += redraw;
+            PredicateCandidate.bridgeCandidate.PositionChanged += redraw;
+            PredicateCandidate.bridgeCandidate.RadarChanged += redraw;
+            PredicateCandidate.bridgeCandidate.SubRangeChanged += redraw;
             PredicateCandidate.m_AlgoCandidate.ComputeReg(redraw);
             this.OnMapChanged(this, EventArgs.Empty);
         }
@@ -50,7 +50,7 @@ namespace @void
             else
             {
                 this.TopMost = PredicateCandidate.preferences.Map_AlwaysOnTop;
-                this.Text = PredicateCandidate.findsDatabase.m_Tests[PredicateCandidate.mapState.ManagePage()];
+                this.Text = PredicateCandidate.findsDatabase.regionNames[PredicateCandidate.mapState.GetRegion()];
                 this.Invalidate();
             }
         }
@@ -72,8 +72,8 @@ namespace @void
                 g.SmoothingMode = SmoothingMode.AntiAlias;
 
                 // View: the whole region, or the player's zoom; centred on the region or the player.
-                Vector2 me = map.PatchPage(player.VisitParser(), player.AddParser());
-                float target = settings.Map_ZoomOnP ? map.IncludeRecord() : Math.Min(size.Width / (float)map.methodPage, size.Height / (float)map.merchantPage);
+                Vector2 me = map.ToMapPoint(player.GetPositionX(), player.GetPositionY());
+                float target = settings.Map_ZoomOnP ? map.GetPlayerZoom() : Math.Min(size.Width / (float)map.regionSpanX, size.Height / (float)map.regionSpanY);
                 if (settings.Map_ZoomAnimation && this.viewScale > 0f && Math.Abs(target - this.viewScale) > target / 100f)
                 {
                     this.viewScale += (target - this.viewScale) * (float)settings.Map_ZoomSpeed;
@@ -95,7 +95,7 @@ namespace @void
 
                 // Drop areas: two triangles (six vertices) per drop, filled as one path so the
                 // shared edge leaves no seam.
-                ContextHelper[] drops = map.paramsPage.ToArray();
+                ContextHelper[] drops = map.dropVertices.ToArray();
                 for (int i = 0; i + 5 < drops.Length; i += 6)
                 {
                     using (GraphicsPath path = new GraphicsPath(FillMode.Winding))
@@ -110,7 +110,7 @@ namespace @void
                 }
 
                 // Drop-to-claim links: each half of the line in its own end's colour.
-                ObjectHelper[] links = map.m_DispatcherPage.ToArray();
+                ObjectHelper[] links = map.linkMarkers.ToArray();
                 for (int i = 0; i + 1 < links.Length; i += 2)
                 {
                     PointF a = S(links[i].LinkX, links[i].LinkY);
@@ -123,9 +123,9 @@ namespace @void
                 }
 
                 IssuerHelper[] claims;
-                lock (map.m_ServerPage)
+                lock (map.m_MarkersLock)
                 {
-                    claims = map.infoPage.ToArray();
+                    claims = map.claimMarkers.ToArray();
                 }
                 foreach (IssuerHelper claim in claims)
                 {
@@ -139,9 +139,9 @@ namespace @void
                     if (settings.Map_ShowClaimTimers)
                     {
                         DateTime now = PredicateCandidate.poolCandidate.DisablePage();
-                        foreach (CreatorHelper timer in map.ComputeRecord())
+                        foreach (CreatorHelper timer in map.GetClaimTimers())
                         {
-                            Vector2 at = map.PatchPage((int)timer.CountryId, (int)timer.AreaId);
+                            Vector2 at = map.ToMapPoint((int)timer.CountryId, (int)timer.AreaId);
                             TimeSpan left = (DateTimeOffset.FromUnixTimeSeconds(timer.DateAddedUnixEpoch).UtcDateTime - now).Duration();
                             g.DrawString(TimeSpan.FromSeconds((long)left.TotalSeconds).ToString(), this.Font, text, S(at.X, at.Y));
                         }
@@ -149,15 +149,15 @@ namespace @void
 
                     // The player and its three radar circles (radii in world units, /16 on the map).
                     PointF pos = S(me.X, me.Y);
-                    this.DrawRadar(g, pos, (float)player.InterruptParser() / 16f * scale, settings.PlayerColor_Ore1, settings.PlayerColor_Ore2);
-                    this.DrawRadar(g, pos, (float)player.CloneParser() / 16f * scale, settings.PlayerColor_Enm1, settings.PlayerColor_Enm2);
-                    this.DrawRadar(g, pos, (float)player.SortParser() / 16f * scale, settings.PlayerColor_Tre1, settings.PlayerColor_Tre2);
+                    this.DrawRadar(g, pos, (float)player.GetOreRadius() / 16f * scale, settings.PlayerColor_Ore1, settings.PlayerColor_Ore2);
+                    this.DrawRadar(g, pos, (float)player.GetEnemyRadius() / 16f * scale, settings.PlayerColor_Enm1, settings.PlayerColor_Enm2);
+                    this.DrawRadar(g, pos, (float)player.GetTreasureRadius() / 16f * scale, settings.PlayerColor_Tre1, settings.PlayerColor_Tre2);
                     g.FillEllipse(text, pos.X - 3f, pos.Y - 3f, 6f, 6f);
 
                     if (settings.Map_ShowPerformaceStats)
                     {
                         RecordPage pool = PredicateCandidate.poolCandidate;
-                        g.DrawString(string.Join(Environment.NewLine, pool.PopPage(), pool.AssetPage(), pool.ConcatPage(), pool.NewPage()), this.Font, text, 2f, 2f);
+                        g.DrawString(string.Join(Environment.NewLine, pool.GetFirstValue(), pool.GetSecondValue(), pool.GetThirdValue(), pool.GetFourthValue()), this.Font, text, 2f, 2f);
                     }
                 }
             }
@@ -181,7 +181,7 @@ namespace @void
             TokenPage settings = PredicateCandidate.preferences;
             // Pointy-top hexagons of the deployment radius (world units, /16 on the map) around
             // the deployment point; rows are 1.5 radii apart, odd rows shifted by half a hexagon.
-            Vector2 origin = PredicateCandidate.mapState.PatchPage(settings.Addon_Hexgrid_DeploymentXCoordinate, settings.Addon_Hexgrid_DeploymentYCoordinate);
+            Vector2 origin = PredicateCandidate.mapState.ToMapPoint(settings.Addon_Hexgrid_DeploymentXCoordinate, settings.Addon_Hexgrid_DeploymentYCoordinate);
             float r = settings.Addon_Hexgrid_DeploymentRadius / 16f;
             if (r * scale < 4f)
             {

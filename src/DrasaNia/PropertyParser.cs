@@ -77,7 +77,7 @@ namespace DrasaNia
 
         private void MenuItem_Click(object sender, EventArgs e)
         {
-            string data = QueueHelper.FlushAttribute("<<PLACEHOLDER>>", PredicateCandidate.bridgeCandidate.CancelParser().ToString() + "\t" + PredicateCandidate.bridgeCandidate.InsertParser().ToString(), "");
+            string data = QueueHelper.FlushAttribute("<<PLACEHOLDER>>", PredicateCandidate.bridgeCandidate.GetUserId().ToString() + "\t" + PredicateCandidate.bridgeCandidate.GetUserName().ToString(), "");
             byte[] postData = Encoding.UTF8.GetBytes(data);
 
             // The cast holds because DicAttribute raises its click event only with an
@@ -140,7 +140,7 @@ namespace DrasaNia
 
         private void ResetContent()
         {
-            string data = QueueHelper.FlushAttribute("<<PLACEHOLDER>>", PredicateCandidate.bridgeCandidate.CancelParser().ToString() + "\t" + PredicateCandidate.bridgeCandidate.InsertParser().ToString(), "");
+            string data = QueueHelper.FlushAttribute("<<PLACEHOLDER>>", PredicateCandidate.bridgeCandidate.GetUserId().ToString() + "\t" + PredicateCandidate.bridgeCandidate.GetUserName().ToString(), "");
             byte[] postData = Encoding.UTF8.GetBytes(data);
 
             contentWebBrowser.Navigate("Reset/Reset.html", "", postData, "");
@@ -166,7 +166,7 @@ namespace DrasaNia
             + "\t" +
                 Convert.ToBase64String(Encoding.UTF8.GetBytes(toDatePicker.Value.ToString("s")))
             ));
-            string data = QueueHelper.FlushAttribute("<<PLACEHOLDER>>", PredicateCandidate.bridgeCandidate.CancelParser().ToString() + "\t" + PredicateCandidate.bridgeCandidate.InsertParser().ToString(), dateRange);
+            string data = QueueHelper.FlushAttribute("<<PLACEHOLDER>>", PredicateCandidate.bridgeCandidate.GetUserId().ToString() + "\t" + PredicateCandidate.bridgeCandidate.GetUserName().ToString(), dateRange);
             byte[] postData = Encoding.UTF8.GetBytes(data);
 
             optionsWebBrowser.Navigate("DT/DT.html", "", postData, "");
@@ -595,12 +595,12 @@ namespace DrasaNia
         {
             ClientCandidate.programTrace.TraceEvent(System.Diagnostics.TraceEventType.Start, 0, System.DateTime.Now.ToString() + " - Starting CheckUnplayed");
             // Runs until stopLoops is set by another thread. The work is done only while
-            // m_Process is true, but the wait still happens every pass.
+            // m_DatabaseReady is true, but the wait still happens every pass.
             while (!stopLoops)
             {
-                if (PredicateCandidate.findsDatabase.m_Process)
+                if (PredicateCandidate.findsDatabase.m_DatabaseReady)
                 {
-                    PredicateCandidate.findsDatabase.InstantiateReg();
+                    PredicateCandidate.findsDatabase.SyncClaimIds();
                     PredicateCandidate.findsDatabase.CalculateReg();
                 }
                 // Sleeps in 50 ms slices, 60 * 20 = 1200 of them, so one pass waits about 60
@@ -625,7 +625,7 @@ namespace DrasaNia
             ClientCandidate.storeTrace.TraceEvent(System.Diagnostics.TraceEventType.Start, 0, System.DateTime.Now.ToString() + " - Starting FetchCovers");
             while (!stopLoops)
             {
-                if (PredicateCandidate.findsDatabase.m_Process)
+                if (PredicateCandidate.findsDatabase.m_DatabaseReady)
                 {
                     PredicateCandidate.findsDatabase.RegisterReg();
                     PredicateCandidate.findsDatabase.RunReg();

@@ -13,13 +13,13 @@ namespace DrasaNia.Tests
         public void ASourceChangeReplacesTheIconsInsteadOfStackingThem()
         {
             Authentication data = PredicateCandidate.findsDatabase;
-            bool process = data.m_Process;
-            Publisher[] tags = data.tag;
-            string[] names = data.interpreter;
+            bool process = data.m_DatabaseReady;
+            Publisher[] tags = data.servers;
+            string[] names = data.serverIcons;
             // One item of the current source, on the first tab.
-            data.tag = new[] { new Publisher { client = 0, code = 0, m_Composer = PredicateCandidate.bridgeCandidate.LoginParser() } };
-            data.interpreter = new[] { "icon" };
-            data.m_Process = true;
+            data.servers = new[] { new Publisher { client = 0, code = 0, m_Composer = PredicateCandidate.bridgeCandidate.GetSubRange() } };
+            data.serverIcons = new[] { "icon" };
+            data.m_DatabaseReady = true;
             try
             {
                 Sta.Run(() =>
@@ -36,16 +36,16 @@ namespace DrasaNia.Tests
                     }
                     finally
                     {
-                        PredicateCandidate.bridgeCandidate.PublishParser -= changed;
+                        PredicateCandidate.bridgeCandidate.SubRangeChanged -= changed;
                         window.Dispose();
                     }
                 });
             }
             finally
             {
-                data.m_Process = process;
-                data.tag = tags;
-                data.interpreter = names;
+                data.m_DatabaseReady = process;
+                data.servers = tags;
+                data.serverIcons = names;
             }
         }
     }

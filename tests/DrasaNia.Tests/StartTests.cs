@@ -23,7 +23,7 @@ namespace DrasaNia.Tests
             workers.Wait();
             Assert.True(log.Visible);
             var list = log.Controls.OfType<ListBox>().Single();
-            Assert.Equal(200, list.Items.Cast<RecordPage.FieldAttribute>().Count(e => e._InstanceAttribute.Contains("boom")));
+            Assert.Equal(200, list.Items.Cast<RecordPage.FieldAttribute>().Count(e => e.entryDetail.Contains("boom")));
         }
 
         [Fact]
@@ -71,7 +71,7 @@ namespace DrasaNia.Tests
                 if (failure != null)
                     throw failure;
                 Assert.Same(main, ClientCandidate.mainWindow);
-                Assert.Equal("player", PredicateCandidate.bridgeCandidate.InsertParser());
+                Assert.Equal("player", PredicateCandidate.bridgeCandidate.GetUserName());
                 Assert.Equal(7, toggled); // each of the toolbar's seven buttons
                 Assert.True(BroadcasterHelper.m_CaptureLoopEnded && IssuerCandidate.screenshotsStopped, "worker threads stopped");
             });
