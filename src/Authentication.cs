@@ -899,7 +899,7 @@ namespace @void
 
                                     thisrule = new Template();
                                     #region execute rule
-                                    cmd.CommandText = ReponseQueue.StartFilter(17214) + claimDeed.parser.ToString() + ReponseQueue.StartFilter(17362) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(17432) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(17508) + PredicateCandidate.schemaCandidate.NewReg().reponse.ToString() + ReponseQueue.StartFilter(17580) + PredicateCandidate.poolCandidate.DisablePage().AddSeconds(-PredicateCandidate.importerCandidate.Player_ClaimToDropMatchXHours * 3600.0).ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(17624);
+                                    cmd.CommandText = ReponseQueue.StartFilter(17214) + claimDeed.parser.ToString() + ReponseQueue.StartFilter(17362) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(17432) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(17508) + PredicateCandidate.schemaCandidate.GetCurrentSession().reponse.ToString() + ReponseQueue.StartFilter(17580) + PredicateCandidate.poolCandidate.DisablePage().AddSeconds(-PredicateCandidate.importerCandidate.Player_ClaimToDropMatchXHours * 3600.0).ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(17624);
                                     double aDist = 0, closestDist = 0; bool found = false;
                                     using (SQLiteDataReader sqlite_datareader = cmd.ExecuteReader())
                                     {
@@ -2107,7 +2107,7 @@ namespace @void
         }
         _PagePage += ReponseQueue.StartFilter(46302);
 
-        Specification = ReponseQueue.StartFilter(46312) + PredicateCandidate.schemaCandidate.ConcatReg().ToString();
+        Specification = ReponseQueue.StartFilter(46312) + PredicateCandidate.schemaCandidate.CurrentSessionId().ToString();
         foreach (int pickTI in PredicateCandidate.importerCandidate.SelectThread())
         {
             Specification = Specification + ReponseQueue.StartFilter(45060) + pickTI.ToString();

@@ -110,7 +110,7 @@ internal class FacadeThread : Form{
         PatchMock();
 
         PredicateCandidate._ObserverCandidate.CountReg();
-        PredicateCandidate.schemaCandidate.PrepareReg();
+        PredicateCandidate.schemaCandidate.ReloadSession();
         PredicateCandidate.m_AlgoCandidate.SelectReg();
 
         // These callbacks can arrive from non-UI threads. Each handler marshals itself back
@@ -481,11 +481,11 @@ internal class FacadeThread : Form{
 
         try{
             if (PredicateCandidate.bridgeCandidate.LoginParser() > 0){
-                // When ConcatReg() is 0, a new entry is pushed first. The Template that follows
-                // then reads the fresh ConcatReg() value into _Info, so the push must come before
+                // When CurrentSessionId() is 0, a new entry is pushed first. The Template that follows
+                // then reads the fresh CurrentSessionId() value into _Info, so the push must come before
                 // the object is built.
-                if (PredicateCandidate.schemaCandidate.ConcatReg() == 0)
-                    PredicateCandidate.schemaCandidate.PushReg(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
+                if (PredicateCandidate.schemaCandidate.CurrentSessionId() == 0)
+                    PredicateCandidate.schemaCandidate.StartSession(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
 
                 Template configuration = new Template{
                     m_Utils = PredicateCandidate.bridgeCandidate.LoginParser(),
@@ -493,7 +493,7 @@ internal class FacadeThread : Form{
                     definition = new Point(PredicateCandidate.bridgeCandidate.VisitParser(), PredicateCandidate.bridgeCandidate.AddParser()),
                     m_System = PredicateCandidate.bridgeCandidate.InterruptParser(),
                     _Descriptor = PredicateCandidate.importerCandidate.Player_OreCost[PredicateCandidate.importerCandidate.Player_ActiveToolSet],
-                    _Info = PredicateCandidate.schemaCandidate.ConcatReg()
+                    _Info = PredicateCandidate.schemaCandidate.CurrentSessionId()
                 };
                 PredicateCandidate._ObserverCandidate.ForgotReg(configuration);
             }
@@ -511,8 +511,8 @@ internal class FacadeThread : Form{
 
         try{
             if (PredicateCandidate.bridgeCandidate.LoginParser() > 0){
-                if (PredicateCandidate.schemaCandidate.ConcatReg() == 0)
-                    PredicateCandidate.schemaCandidate.PushReg(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
+                if (PredicateCandidate.schemaCandidate.CurrentSessionId() == 0)
+                    PredicateCandidate.schemaCandidate.StartSession(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
 
                 Template configuration = new Template{
                     m_Utils = PredicateCandidate.bridgeCandidate.LoginParser(),
@@ -520,7 +520,7 @@ internal class FacadeThread : Form{
                     definition = new Point(PredicateCandidate.bridgeCandidate.VisitParser(), PredicateCandidate.bridgeCandidate.AddParser()),
                     m_System = PredicateCandidate.bridgeCandidate.CloneParser(),
                     _Descriptor = PredicateCandidate.importerCandidate.Player_EnmCost[PredicateCandidate.importerCandidate.Player_ActiveToolSet],
-                    _Info = PredicateCandidate.schemaCandidate.ConcatReg()
+                    _Info = PredicateCandidate.schemaCandidate.CurrentSessionId()
                 };
                 PredicateCandidate._ObserverCandidate.ForgotReg(configuration);
             }
@@ -538,8 +538,8 @@ internal class FacadeThread : Form{
 
         try{
             if (PredicateCandidate.bridgeCandidate.LoginParser() > 0){
-                if (PredicateCandidate.schemaCandidate.ConcatReg() == 0)
-                    PredicateCandidate.schemaCandidate.PushReg(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
+                if (PredicateCandidate.schemaCandidate.CurrentSessionId() == 0)
+                    PredicateCandidate.schemaCandidate.StartSession(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
 
                 Template configuration = new Template{
                     m_Utils = PredicateCandidate.bridgeCandidate.LoginParser(),
@@ -547,7 +547,7 @@ internal class FacadeThread : Form{
                     definition = new Point(PredicateCandidate.bridgeCandidate.VisitParser(), PredicateCandidate.bridgeCandidate.AddParser()),
                     m_System = PredicateCandidate.bridgeCandidate.SortParser(),
                     _Descriptor = PredicateCandidate.importerCandidate.Player_TreCost[PredicateCandidate.importerCandidate.Player_ActiveToolSet],
-                    _Info = PredicateCandidate.schemaCandidate.ConcatReg()
+                    _Info = PredicateCandidate.schemaCandidate.CurrentSessionId()
                 };
                 PredicateCandidate._ObserverCandidate.ForgotReg(configuration);
             }
@@ -569,7 +569,7 @@ internal class FacadeThread : Form{
 
         try{
             if (MessageBox.Show(ReponseQueue.StartFilter(71600), ReponseQueue.StartFilter(71820), MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification) == DialogResult.OK)
-                PredicateCandidate._ObserverCandidate.CustomizeReg(PredicateCandidate.schemaCandidate.ConcatReg());
+                PredicateCandidate._ObserverCandidate.CustomizeReg(PredicateCandidate.schemaCandidate.CurrentSessionId());
         }
         catch (Exception ex){
             PredicateCandidate.CollectIterator(172, ex);

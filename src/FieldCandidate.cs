@@ -24,7 +24,7 @@ namespace @void
             // subscribing, so a change between the two steps is still picked up.
             ConfigurationQueue.VerifyAdvisor();
             AwakeIdentifier();
-            PredicateCandidate.schemaCandidate.SearchReg(new EventHandler(SelectIdentifier));
+            PredicateCandidate.schemaCandidate.AddSessionChanged(new EventHandler(SelectIdentifier));
             PredicateCandidate._ObserverCandidate.ReadReg(new EventHandler(ResolveIdentifier));
             try
             {
@@ -214,7 +214,7 @@ namespace @void
         {
             // The filter text is passed as typed, and may be empty, then cleared so the next start
             // begins with an empty box.
-            PredicateCandidate.schemaCandidate.PushReg(this._ContextCandidate.Text);
+            PredicateCandidate.schemaCandidate.StartSession(this._ContextCandidate.Text);
             this._ContextCandidate.Text = String.Empty;
         }
 
@@ -230,7 +230,7 @@ namespace @void
                 // The box is cleared only after a value has been accepted.
                 if (this.m_StubCandidate.Text == String.Empty || (double.TryParse(this.m_StubCandidate.Text, out filterContex)))
                 {
-                    PredicateCandidate.schemaCandidate.OrderReg(filterContex);                    
+                    PredicateCandidate.schemaCandidate.StopSession(filterContex);                    
                     this.m_StubCandidate.Text = String.Empty;
                 }
                 else
@@ -249,9 +249,9 @@ namespace @void
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void PopIdentifier()
         {
-            // A positive ConcatReg() means a session is running. The start box is locked, and the
+            // A positive CurrentSessionId() means a session is running. The start box is locked, and the
             // statistics and stop boxes are enabled. Otherwise the states are reversed.
-            if (PredicateCandidate.schemaCandidate.ConcatReg() > 0)
+            if (PredicateCandidate.schemaCandidate.CurrentSessionId() > 0)
             {
                 this.setterCandidate.Enabled = false;
                 this.processCandidate.Enabled = true;
@@ -265,7 +265,7 @@ namespace @void
             }
             // A null statistic leaves the label and visitorCandidate untouched, so the last text
             // shown stays in place.
-            Mapping statistic = PredicateCandidate.schemaCandidate.NewReg();
+            Mapping statistic = PredicateCandidate.schemaCandidate.GetCurrentSession();
 
             if (statistic != null)
             {

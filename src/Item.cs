@@ -7,114 +7,114 @@ using System.Collections.Concurrent;
 namespace @void
 {
     /// <summary>
-    /// Tracks the currently open session and raises _Proccesor when it is opened, closed or
+    /// Tracks the currently open session and raises _SessionChanged when it is opened, closed or
     /// reloaded.
     /// </summary>
     class Item
     {
-        private object m_Setter;
-        private EventHandler _Proccesor;
-        private Mapping _Message;
+        private object m_SessionLock;
+        private EventHandler _SessionChanged;
+        private Mapping _CurrentSession;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void SearchReg(EventHandler value)
+        public void AddSessionChanged(EventHandler value)
         {
             // Lock-free subscribe: retry until the swap sees the same delegate that was read.
-            EventHandler location = this._Proccesor;
+            EventHandler location = this._SessionChanged;
             EventHandler comparand;
             do
             {
                 comparand = location;
-                EventHandler type = (EventHandler)Delegate.Combine(comparand, value);
-                location = Interlocked.CompareExchange<EventHandler>(ref this._Proccesor, type, comparand);
+                EventHandler updated = (EventHandler)Delegate.Combine(comparand, value);
+                location = Interlocked.CompareExchange<EventHandler>(ref this._SessionChanged, updated, comparand);
             }
             while (location != comparand);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void RateReg(EventHandler value)
+        public void RemoveSessionChanged(EventHandler value)
         {
-            // Mirror of SearchReg for removal.
-            EventHandler location = this._Proccesor;
+            // Mirror of AddSessionChanged for removal.
+            EventHandler location = this._SessionChanged;
             EventHandler comparand;
             do
             {
                 comparand = location;
-                EventHandler type = (EventHandler)Delegate.Remove(comparand, value);
-                location = Interlocked.CompareExchange<EventHandler>(ref this._Proccesor, type, comparand);
+                EventHandler updated = (EventHandler)Delegate.Remove(comparand, value);
+                location = Interlocked.CompareExchange<EventHandler>(ref this._SessionChanged, updated, comparand);
             }
             while (location != comparand);
         }
 [MethodImpl(MethodImplOptions.NoInlining)]
-protected virtual void DeleteFacade(EventArgs config)
+protected virtual void OnSessionChanged(EventArgs e)
 {
-EventHandler handler = this._Proccesor;
+EventHandler handler = this._SessionChanged;
 if (handler != null)
 {
-handler(this, config);
+handler(this, e);
 }
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
-internal Mapping NewReg()
+internal Mapping GetCurrentSession()
 {
-lock (this.m_Setter)
+lock (this.m_SessionLock)
 {
-return this._Message;
+return this._CurrentSession;
 }
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
-private void InvokeReg(Mapping setup)
+private void SetCurrentSession(Mapping session)
 {
-lock (this.m_Setter)
+lock (this.m_SessionLock)
 {
-this._Message = setup;
+this._CurrentSession = session;
 }
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
 public Item()
 {
 ConfigurationQueue.VerifyAdvisor();
-this.m_Setter = new object();
+this.m_SessionLock = new object();
 // Reloads the current session whenever _ObserverCandidate raises its change event.
-PredicateCandidate._ObserverCandidate.PatchReg(new EventHandler(this.InitReg));
+PredicateCandidate._ObserverCandidate.PatchReg(new EventHandler(this.ReloadSessionOnChange));
 }
          [MethodImpl(MethodImplOptions.NoInlining)]
-         public void PrepareReg()
+         public void ReloadSession()
          {
-             this.InvokeReg(PredicateCandidate._ObserverCandidate.ResetReg());
-             this.DeleteFacade(new EventArgs());
+             this.SetCurrentSession(PredicateCandidate._ObserverCandidate.ResetReg());
+             this.OnSessionChanged(new EventArgs());
          }
          [MethodImpl(MethodImplOptions.NoInlining)]
-         private void InitReg(object first, EventArgs pred)
+         private void ReloadSessionOnChange(object sender, EventArgs e)
          {
-             this.InvokeReg(PredicateCandidate._ObserverCandidate.ResetReg());
-             this.DeleteFacade(new EventArgs());
+             this.SetCurrentSession(PredicateCandidate._ObserverCandidate.ResetReg());
+             this.OnSessionChanged(new EventArgs());
          }
          [MethodImpl(MethodImplOptions.NoInlining)]
-         internal int ConcatReg()
+         internal int CurrentSessionId()
          {
-             lock (this.m_Setter)
+             lock (this.m_SessionLock)
              {
-                 // With no session loaded the count reads as 0.
-                 if (this._Message != null)
+                 // With no session loaded the id reads as 0.
+                 if (this._CurrentSession != null)
                  {
-                     return this._Message.reponse;
+                     return this._CurrentSession.reponse;
                  }
                  return 0;
              }
          }
 [MethodImpl(MethodImplOptions.NoInlining)]
-internal void PushReg(string asset)
+internal void StartSession(string name)
 {
     try
     {
         // The name is cut at the first apostrophe; a name without one is kept whole.
-        Mapping configSearch = new Mapping {
+        Mapping session = new Mapping {
             list = PredicateCandidate.poolCandidate.DisablePage(),
-            m_Indexer = asset.Split(new char[] { '\'' })[0]
+            m_Indexer = name.Split(new char[] { '\'' })[0]
         };
-        PredicateCandidate._ObserverCandidate.InterruptReg(configSearch);
-        // Reads back what was stored instead of keeping configSearch.
-        this.InvokeReg(PredicateCandidate._ObserverCandidate.ResetReg());
-        this.DeleteFacade(new EventArgs());
+        PredicateCandidate._ObserverCandidate.InterruptReg(session);
+        // Reads back what was stored instead of keeping session.
+        this.SetCurrentSession(PredicateCandidate._ObserverCandidate.ResetReg());
+        this.OnSessionChanged(new EventArgs());
     }
     catch (Exception e)
     {
@@ -123,26 +123,26 @@ internal void PushReg(string asset)
     }
 }
          [MethodImpl(MethodImplOptions.NoInlining)]
-         internal void OrderReg(double value)
+         internal void StopSession(double value)
          {
              // Held for the whole close, so no other thread sees a session that is half saved.
-             lock (this.m_Setter)
+             lock (this.m_SessionLock)
              {
-                 // With no session open (see ConcatReg) nothing is saved and no event is raised.
-                 if (this.ConcatReg() == 0)
+                 // With no session open (see CurrentSessionId) nothing is saved and no event is raised.
+                 if (this.CurrentSessionId() == 0)
                  {
                      return;
                  }
                  try
                  {
-                     this._Message._Getter = PredicateCandidate.poolCandidate.DisablePage();
+                     this._CurrentSession._Getter = PredicateCandidate.poolCandidate.DisablePage();
                      // Sets the end time and yield on the open record before saving it.
-                     this._Message.m_Producer = value;
-                     PredicateCandidate._ObserverCandidate.FlushReg(this._Message);
+                     this._CurrentSession.m_Producer = value;
+                     PredicateCandidate._ObserverCandidate.FlushReg(this._CurrentSession);
                      // A fresh empty record replaces the saved one, so a next close finds no
                      // open session.
-                     this._Message = new Mapping();
-                     this.DeleteFacade(new EventArgs());
+                     this._CurrentSession = new Mapping();
+                     this.OnSessionChanged(new EventArgs());
                  }
                  catch (Exception x)
                  {

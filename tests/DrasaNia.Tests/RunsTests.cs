@@ -11,23 +11,23 @@ namespace DrasaNia.Tests
         public void StoppingASessionTwiceSavesAndAnnouncesTheStopOnce()
         {
             Item sessions = PredicateCandidate.schemaCandidate;
-            FieldInfo open = typeof(Item).GetField("_Message", BindingFlags.NonPublic | BindingFlags.Instance);
+            FieldInfo open = typeof(Item).GetField("_CurrentSession", BindingFlags.NonPublic | BindingFlags.Instance);
             object before = open.GetValue(sessions);
             int told = 0;
             EventHandler count = (s, e) => told++;
-            sessions.SearchReg(count);
+            sessions.AddSessionChanged(count);
             try
             {
                 open.SetValue(sessions, new Mapping { reponse = 3, m_Indexer = "run" });
-                sessions.OrderReg(12.5);
+                sessions.StopSession(12.5);
                 Assert.Equal(1, told);
-                Assert.Equal(0, sessions.ConcatReg());
-                sessions.OrderReg(12.5);
+                Assert.Equal(0, sessions.CurrentSessionId());
+                sessions.StopSession(12.5);
                 Assert.Equal(1, told);
             }
             finally
             {
-                sessions.RateReg(count);
+                sessions.RemoveSessionChanged(count);
                 open.SetValue(sessions, before);
             }
         }
