@@ -642,7 +642,7 @@ namespace @void
                             // already be among the drops of the current run. For example, a claim
                             // at (110, 100) seen from a player at (100, 100) with a maximum of 1
                             // is 10 away, which exceeds 5.
-                            if (Math.Sqrt(Math.Pow(v.m_Queue.X - PredicateCandidate.bridgeCandidate.VisitParser(), 2) + Math.Pow(v.m_Queue.Y - PredicateCandidate.bridgeCandidate.AddParser(), 2)) > 5 * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser()) && !PredicateCandidate._ObserverCandidate.CheckIfClaimInDropsOfCurrentRun(v, PredicateCandidate.schemaCandidate.GetCurrentSession().reponse))
+                            if (Math.Sqrt(Math.Pow(v.m_Queue.X - PredicateCandidate.bridgeCandidate.VisitParser(), 2) + Math.Pow(v.m_Queue.Y - PredicateCandidate.bridgeCandidate.AddParser(), 2)) > 5 * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser()) && !PredicateCandidate._ObserverCandidate.CheckIfClaimInDropsOfCurrentRun(v, PredicateCandidate.schemaCandidate.GetCurrentSession().sessionId))
                             {
                                 failure._Policy = 7;
                                 return failure;

@@ -899,7 +899,7 @@ namespace @void
 
                                     thisrule = new Template();
                                     #region execute rule
-                                    cmd.CommandText = ReponseQueue.StartFilter(17214) + claimDeed.parser.ToString() + ReponseQueue.StartFilter(17362) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(17432) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(17508) + PredicateCandidate.schemaCandidate.GetCurrentSession().reponse.ToString() + ReponseQueue.StartFilter(17580) + PredicateCandidate.poolCandidate.DisablePage().AddSeconds(-PredicateCandidate.importerCandidate.Player_ClaimToDropMatchXHours * 3600.0).ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(17624);
+                                    cmd.CommandText = ReponseQueue.StartFilter(17214) + claimDeed.parser.ToString() + ReponseQueue.StartFilter(17362) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(17432) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(17508) + PredicateCandidate.schemaCandidate.GetCurrentSession().sessionId.ToString() + ReponseQueue.StartFilter(17580) + PredicateCandidate.poolCandidate.DisablePage().AddSeconds(-PredicateCandidate.importerCandidate.Player_ClaimToDropMatchXHours * 3600.0).ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(17624);
                                     double aDist = 0, closestDist = 0; bool found = false;
                                     using (SQLiteDataReader sqlite_datareader = cmd.ExecuteReader())
                                     {
@@ -1153,7 +1153,7 @@ namespace @void
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
                     {
-                        cmd.CommandText = ReponseQueue.StartFilter(20490) + message.list.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(20818) + message.list.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(20818) + (message.m_Indexer ?? "").Replace("'", "''") + ReponseQueue.StartFilter(19696) + 0.ToString() + ReponseQueue.StartFilter(20828);
+                        cmd.CommandText = ReponseQueue.StartFilter(20490) + message.startTime.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(20818) + message.startTime.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(20818) + (message.sessionName ?? "").Replace("'", "''") + ReponseQueue.StartFilter(19696) + 0.ToString() + ReponseQueue.StartFilter(20828);
                         cmd.ExecuteNonQuery();
                         SortFacade(new EventArgs());
                     }
@@ -1181,7 +1181,7 @@ namespace @void
                         SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
                         while (sqlite_datareader.Read())
                         {
-                            prev.reponse = sqlite_datareader.GetInt32(0); prev.list = DateTime.Parse(sqlite_datareader.GetString(1)); prev._Getter = DateTime.Parse(sqlite_datareader.GetString(2)); prev.m_Indexer = sqlite_datareader.GetString(3); prev.m_Producer = sqlite_datareader.GetDouble(4); prev.m_Facade = sqlite_datareader.GetInt32(5); prev.m_Annotation = sqlite_datareader.GetInt32(6); prev._Interceptor = sqlite_datareader.GetInt32(7);
+                            prev.sessionId = sqlite_datareader.GetInt32(0); prev.startTime = DateTime.Parse(sqlite_datareader.GetString(1)); prev.endTime = DateTime.Parse(sqlite_datareader.GetString(2)); prev.sessionName = sqlite_datareader.GetString(3); prev.endState = sqlite_datareader.GetDouble(4); prev.m_Facade = sqlite_datareader.GetInt32(5); prev.m_Annotation = sqlite_datareader.GetInt32(6); prev._Interceptor = sqlite_datareader.GetInt32(7);
                             if (sqlite_datareader.GetInt32(8) > 0) prev.dic = (float)sqlite_datareader.GetInt32(9) / (float)sqlite_datareader.GetInt32(8);
                             if (prev.m_Facade > 0) prev.m_Task = (float)sqlite_datareader.GetInt32(10) / (float)sqlite_datareader.GetInt32(5);
                             if (prev.m_Annotation > 0) prev.server = (float)sqlite_datareader.GetInt32(11) / (float)sqlite_datareader.GetInt32(6);
@@ -1218,7 +1218,7 @@ namespace @void
                         SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
                         while (sqlite_datareader.Read())
                         {
-                            prev.reponse = sqlite_datareader.GetInt32(0); prev.list = DateTime.Parse(sqlite_datareader.GetString(1)); prev._Getter = DateTime.Parse(sqlite_datareader.GetString(2)); prev.m_Indexer = sqlite_datareader.GetString(3); prev.m_Producer = sqlite_datareader.GetDouble(4); prev.m_Facade = sqlite_datareader.GetInt32(5); prev.m_Annotation = sqlite_datareader.GetInt32(6); prev._Interceptor = sqlite_datareader.GetInt32(7);
+                            prev.sessionId = sqlite_datareader.GetInt32(0); prev.startTime = DateTime.Parse(sqlite_datareader.GetString(1)); prev.endTime = DateTime.Parse(sqlite_datareader.GetString(2)); prev.sessionName = sqlite_datareader.GetString(3); prev.endState = sqlite_datareader.GetDouble(4); prev.m_Facade = sqlite_datareader.GetInt32(5); prev.m_Annotation = sqlite_datareader.GetInt32(6); prev._Interceptor = sqlite_datareader.GetInt32(7);
                             if (sqlite_datareader.GetInt32(8) > 0) prev.dic = (float)sqlite_datareader.GetInt32(9) / (float)sqlite_datareader.GetInt32(8);
                             if (prev.m_Facade > 0) prev.m_Task = (float)sqlite_datareader.GetInt32(10) / (float)sqlite_datareader.GetInt32(5);
                             if (prev.m_Annotation > 0) prev.server = (float)sqlite_datareader.GetInt32(11) / (float)sqlite_datareader.GetInt32(6);
@@ -1256,7 +1256,7 @@ namespace @void
                         while (sqlite_datareader.Read())
                         {
                             Mapping prev1 = new Mapping();
-                            prev1.reponse = sqlite_datareader.GetInt32(0); prev1.list = DateTime.Parse(sqlite_datareader.GetString(1)); prev1._Getter = DateTime.Parse(sqlite_datareader.GetString(2)); prev1.m_Indexer = sqlite_datareader.GetString(3); prev1.m_Producer = sqlite_datareader.GetDouble(4); prev1.m_Facade = sqlite_datareader.GetInt32(5); prev1.m_Annotation = sqlite_datareader.GetInt32(6); prev1._Interceptor = sqlite_datareader.GetInt32(7);
+                            prev1.sessionId = sqlite_datareader.GetInt32(0); prev1.startTime = DateTime.Parse(sqlite_datareader.GetString(1)); prev1.endTime = DateTime.Parse(sqlite_datareader.GetString(2)); prev1.sessionName = sqlite_datareader.GetString(3); prev1.endState = sqlite_datareader.GetDouble(4); prev1.m_Facade = sqlite_datareader.GetInt32(5); prev1.m_Annotation = sqlite_datareader.GetInt32(6); prev1._Interceptor = sqlite_datareader.GetInt32(7);
                             if (sqlite_datareader.GetInt32(8) > 0) prev1.dic = (float)sqlite_datareader.GetInt32(9) / (float)sqlite_datareader.GetInt32(8);
                             if (prev1.m_Facade > 0) prev1.m_Task = (float)sqlite_datareader.GetInt32(10) / (float)sqlite_datareader.GetInt32(5);
                             if (prev1.m_Annotation > 0) prev1.server = (float)sqlite_datareader.GetInt32(11) / (float)sqlite_datareader.GetInt32(6);
@@ -1286,7 +1286,7 @@ namespace @void
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
                     {
                         // update time
-                        cmd.CommandText = ReponseQueue.StartFilter(36388) + (nn.m_Indexer ?? "").Replace("'", "''") + ReponseQueue.StartFilter(36546) + nn._Getter.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(36576) + nn.m_Producer.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(17750) + nn.reponse.ToString();
+                        cmd.CommandText = ReponseQueue.StartFilter(36388) + (nn.sessionName ?? "").Replace("'", "''") + ReponseQueue.StartFilter(36546) + nn.endTime.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(36576) + nn.endState.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(17750) + nn.sessionId.ToString();
                         cmd.ExecuteNonQuery();
                         SortFacade(new EventArgs());
                     }
@@ -1308,11 +1308,11 @@ namespace @void
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
                     {
-                        cmd.CommandText = ReponseQueue.StartFilter(36634) + item.reponse.ToString();
+                        cmd.CommandText = ReponseQueue.StartFilter(36634) + item.sessionId.ToString();
                         cmd.ExecuteNonQuery();
                         PostFacade(new EventArgs());
 
-                        cmd.CommandText = ReponseQueue.StartFilter(36712) + item.reponse.ToString();
+                        cmd.CommandText = ReponseQueue.StartFilter(36712) + item.sessionId.ToString();
                         cmd.ExecuteNonQuery();
                         SortFacade(new EventArgs());
                     }

@@ -37,12 +37,12 @@ namespace @void
                 // Loads the mapping by id; if this throws, the dialog still opens with empty
                 // fields and mapping stays null, so Save and Delete then fail into their catch.
                 this.mapping = PredicateCandidate._ObserverCandidate.DeleteReg(mappingId);
-                this.textBoxName.Text = this.mapping.m_Indexer;
-                this.textBoxEndState.Text = this.mapping.m_Producer.ToString(@"N");
+                this.textBoxName.Text = this.mapping.sessionName;
+                this.textBoxEndState.Text = this.mapping.endState.ToString(@"N");
                 // Fractions are scaled to percent with three integer digits, e.g. 0.1234 shows as
                 // 012.34.
-                this.labelChancesList.Text = @"person_inline " + this.mapping.list.ToString() + @"
-ress_comp " + this.mapping._Getter.ToString() + @"
+                this.labelChancesList.Text = @"person_inline " + this.mapping.startTime.ToString() + @"
+ress_comp " + this.mapping.endTime.ToString() + @"
 consumer_needed " + this.mapping.m_Facade.ToString() + @"
 consumer_wanted " + this.mapping.m_Annotation.ToString() + @"
 payment_inline " + this.mapping._Interceptor.ToString() + @"
@@ -54,8 +54,8 @@ decorator_comp " + this.mapping.config.ToString(@"### ### ### ###.00") + @"
 p_comp " + this.mapping._Listener.ToString(@"### ### ### ###.00") + @"
 p_comp " + this.mapping._Decorator.ToString(@"### ### ### ###.00") + @"
 accessory_pending_equation " + Math.Round(this.mapping._Filter / 100d, 4).ToString(@"N") + @"
-identifier_pending_equation " + Math.Round(this.mapping.m_Producer, 4).ToString(@"N") + @"
-movie_pending_equation " + Math.Round(this.mapping._Filter / 100d + this.mapping.m_Producer, 4).ToString(@"N") + @"{0}{0}";
+identifier_pending_equation " + Math.Round(this.mapping.endState, 4).ToString(@"N") + @"
+movie_pending_equation " + Math.Round(this.mapping._Filter / 100d + this.mapping.endState, 4).ToString(@"N") + @"{0}{0}";
             } //end statements
             catch (Exception ex)
             {
@@ -67,10 +67,10 @@ movie_pending_equation " + Math.Round(this.mapping._Filter / 100d + this.mapping
         {
             try
             {
-                this.mapping.m_Indexer = this.textBoxName.Text;
+                this.mapping.sessionName = this.textBoxName.Text;
                 // An empty end-state box saves while keeping the loaded value; otherwise TryParse
                 // writes straight into the mapping and zeroes it when parsing fails.
-                if (this.textBoxEndState.Text == @"" || double.TryParse(this.textBoxEndState.Text, out this.mapping.m_Producer))
+                if (this.textBoxEndState.Text == @"" || double.TryParse(this.textBoxEndState.Text, out this.mapping.endState))
                 {
                     // Write to storage first, then notify the owner so its refresh reads the saved
                     // data.

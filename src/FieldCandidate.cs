@@ -77,9 +77,9 @@ namespace @void
                 List<Mapping> observerSetupNodes = PredicateCandidate._ObserverCandidate.CloneReg();
                 for (int i = 0; i < observerSetupNodes.Count; i++)
                 {
-                    int timerParameterNode = observerSetupNodes[i].list.Year;
-                    int filterValueNode = observerSetupNodes[i].list.Month;
-                    int selectionResultNode = observerSetupNodes[i].list.Day;
+                    int timerParameterNode = observerSetupNodes[i].startTime.Year;
+                    int filterValueNode = observerSetupNodes[i].startTime.Month;
+                    int selectionResultNode = observerSetupNodes[i].startTime.Day;
 
                     // The year node is keyed and labelled with the plain year number, for example
                     // "2024".
@@ -109,21 +109,21 @@ namespace @void
                         originalSetupNodeMonth = toolResultNodeYear.Nodes.Add(timerParameterNode.ToString() + filterValueNode.ToString(), DateTimeFormatInfo.GetInstance(CultureInfo.InvariantCulture).GetMonthName(filterValueNode));
                     }
 
-                    // Day nodes are keyed by the record's reponse value, not by the date. Several
+                    // Day nodes are keyed by the record's sessionId value, not by the date. Several
                     // sessions on one day therefore get separate leaves, and the key can be parsed
                     // back as an int when the node is clicked.
-                    if (!originalSetupNodeMonth.Nodes.ContainsKey(observerSetupNodes[i].reponse.ToString()))
+                    if (!originalSetupNodeMonth.Nodes.ContainsKey(observerSetupNodes[i].sessionId.ToString()))
                     {
-                        // Leaf text is the two-digit day, a dash and m_Indexer. Day 5 with "A"
+                        // Leaf text is the two-digit day, a dash and sessionName. Day 5 with "A"
                         // gives "05 - A".
-                        TreeNode newDayNode = originalSetupNodeMonth.Nodes.Add(observerSetupNodes[i].reponse.ToString(), selectionResultNode.ToString("00") + " - " + observerSetupNodes[i].m_Indexer);
+                        TreeNode newDayNode = originalSetupNodeMonth.Nodes.Add(observerSetupNodes[i].sessionId.ToString(), selectionResultNode.ToString("00") + " - " + observerSetupNodes[i].sessionName);
                         
                     }
                     else
                     {
                         TreeNode[] schemaSetupNodes = null;
 
-                        schemaSetupNodes = originalSetupNodeMonth.Nodes.Find(observerSetupNodes[i].reponse.ToString(), false);
+                        schemaSetupNodes = originalSetupNodeMonth.Nodes.Find(observerSetupNodes[i].sessionId.ToString(), false);
 
                         if (schemaSetupNodes.Length > 0)
                         {
@@ -131,9 +131,9 @@ namespace @void
 
                             // Text is reassigned only when it differs, so an unchanged tree is not
                             // repainted on every refresh.
-                            if (setupNode.Text != selectionResultNode.ToString("00") + " - " + observerSetupNodes[i].m_Indexer)
+                            if (setupNode.Text != selectionResultNode.ToString("00") + " - " + observerSetupNodes[i].sessionName)
                             {
-                                setupNode.Text = selectionResultNode.ToString("00") + " - " + observerSetupNodes[i].m_Indexer;                                
+                                setupNode.Text = selectionResultNode.ToString("00") + " - " + observerSetupNodes[i].sessionName;                                
                             }
 
                         }
@@ -153,7 +153,7 @@ namespace @void
                             HelperQueue helperQueue = new HelperQueue();
                             helperQueue.m_ThreadQueue = dayNode;
                             // A day node survives only if some record in the current list has a
-                            // reponse whose string equals the node's Name. Every other node is a
+                            // sessionId whose string equals the node's Name. Every other node is a
                             // session that no longer exists and is pruned.
                             if(!observerSetupNodes.Exists(helperQueue.SortFilter))
                             {
@@ -189,7 +189,7 @@ namespace @void
                 {
                     int timerParameterNode = 0;
 
-                    // A leaf's Name is the record's reponse written by IncludeIdentifier. A name
+                    // A leaf's Name is the record's sessionId written by IncludeIdentifier. A name
                     // that is not an int opens nothing.
                     if (int.TryParse(token.Node.Name, out timerParameterNode))
                     {
@@ -271,11 +271,11 @@ namespace @void
             {
                 try
                 {
-                    // When reponse is 0, the session name and bet list are left blank while the
+                    // When sessionId is 0, the session name and bet list are left blank while the
                     // counters are still shown. The ratio fields are fractions scaled by 100, so
                     // dic = 0.125 gives "12.50%".
-                    this.visitorCandidate = "Session: " + (statistic.reponse == 0 ? "" : statistic.m_Indexer) + ", "
-                                                + "Bets: " + (statistic.reponse == 0 ? "" : statistic.list.ToString()) + ", "
+                    this.visitorCandidate = "Session: " + (statistic.sessionId == 0 ? "" : statistic.sessionName) + ", "
+                                                + "Bets: " + (statistic.sessionId == 0 ? "" : statistic.startTime.ToString()) + ", "
                                                 + "Placed: " + statistic.m_Facade.ToString() + ", "
                                                 + "Winning: " + statistic.m_Annotation.ToString() + ", "
                                                 + "Won%: " + statistic._Interceptor.ToString() + ", "
@@ -603,10 +603,10 @@ namespace @void
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal bool SortFilter(Mapping i)
             {
-                // Compares the record's reponse, as a string, with the node key assigned in
+                // Compares the record's sessionId, as a string, with the node key assigned in
                 // IncludeIdentifier. Both sides must use the same default int formatting for a
                 // match.
-                return i.reponse.ToString() == m_ThreadQueue.Name;
+                return i.sessionId.ToString() == m_ThreadQueue.Name;
             }
         }
     }

@@ -96,7 +96,7 @@ PredicateCandidate._ObserverCandidate.PatchReg(new EventHandler(this.ReloadSessi
                  // With no session loaded the id reads as 0.
                  if (this._CurrentSession != null)
                  {
-                     return this._CurrentSession.reponse;
+                     return this._CurrentSession.sessionId;
                  }
                  return 0;
              }
@@ -108,8 +108,8 @@ internal void StartSession(string name)
     {
         // The name is cut at the first apostrophe; a name without one is kept whole.
         Mapping session = new Mapping {
-            list = PredicateCandidate.poolCandidate.DisablePage(),
-            m_Indexer = name.Split(new char[] { '\'' })[0]
+            startTime = PredicateCandidate.poolCandidate.DisablePage(),
+            sessionName = name.Split(new char[] { '\'' })[0]
         };
         PredicateCandidate._ObserverCandidate.InterruptReg(session);
         // Reads back what was stored instead of keeping session.
@@ -135,9 +135,9 @@ internal void StartSession(string name)
                  }
                  try
                  {
-                     this._CurrentSession._Getter = PredicateCandidate.poolCandidate.DisablePage();
+                     this._CurrentSession.endTime = PredicateCandidate.poolCandidate.DisablePage();
                      // Sets the end time and yield on the open record before saving it.
-                     this._CurrentSession.m_Producer = value;
+                     this._CurrentSession.endState = value;
                      PredicateCandidate._ObserverCandidate.FlushReg(this._CurrentSession);
                      // A fresh empty record replaces the saved one, so a next close finds no
                      // open session.

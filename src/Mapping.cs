@@ -5,10 +5,10 @@ namespace @void
 {
     class Mapping {
         /// <summary>
-        /// Session record: list holds the start time, _Getter the end time, m_Indexer the name and
-        /// m_Producer the yield.
+        /// Session record: startTime holds the start time, endTime the end time, sessionName the
+        /// name and endState the yield.
         /// </summary>
-        internal int reponse; internal DateTime list;internal DateTime _Getter;internal string m_Indexer;internal double m_Producer;internal double _Filter;internal int m_Facade;
+        internal int sessionId; internal DateTime startTime;internal DateTime endTime;internal string sessionName;internal double endState;internal double _Filter;internal int m_Facade;
         internal int m_Annotation; internal int _Interceptor; internal float dic;internal float m_Task;internal float server;internal float prototype;internal float config;internal float _Listener;internal float _Decorator;
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Mapping()

@@ -300,9 +300,9 @@ namespace @void
                 List<Mapping> list = PredicateCandidate._ObserverCandidate.CloneReg();
                 for (int index1 = 0; index1 < list.Count; index1++)
                 {
-                    int year = list[index1].list.Year;
-                    int month = list[index1].list.Month;
-                    int day = list[index1].list.Day;
+                    int year = list[index1].startTime.Year;
+                    int month = list[index1].startTime.Month;
+                    int day = list[index1].startTime.Day;
                     TreeNode yearNode;
                     if (this.sessionTreeView.Nodes.ContainsKey(year.ToString()))
                     {
@@ -328,22 +328,22 @@ namespace @void
                         monthNode.Checked = true;
                     }
 
-                    // Session nodes are keyed by reponse, so a session that is already present
+                    // Session nodes are keyed by sessionId, so a session that is already present
                     // only has its label refreshed.
-                    if (!monthNode.Nodes.ContainsKey(list[index1].reponse.ToString()))
+                    if (!monthNode.Nodes.ContainsKey(list[index1].sessionId.ToString()))
                     {
-                        TreeNode item = monthNode.Nodes.Add(list[index1].reponse.ToString(), day.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(71950) + list[index1].m_Indexer);
+                        TreeNode item = monthNode.Nodes.Add(list[index1].sessionId.ToString(), day.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(71950) + list[index1].sessionName);
                         item.Checked = true;
                     }
                     else
                     {
-                        TreeNode[] nodeArray = monthNode.Nodes.Find(list[index1].reponse.ToString(), false);
+                        TreeNode[] nodeArray = monthNode.Nodes.Find(list[index1].sessionId.ToString(), false);
                         if (nodeArray.Length != 0)
                         {
                             TreeNode node2 = nodeArray[0];
-                            if (node2.Text != (day.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(71950) + list[index1].m_Indexer))
+                            if (node2.Text != (day.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(71950) + list[index1].sessionName))
                             {
-                                node2.Text = day.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(71950) + list[index1].m_Indexer;
+                                node2.Text = day.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(71950) + list[index1].sessionName;
                             }
                         }
                     }
@@ -1540,7 +1540,7 @@ namespace @void
 
         /// <summary>
         /// Predicate holder for List.Exists. A session leaf is kept while some item in the current
-        /// list has a reponse whose text equals the node's Name.
+        /// list has a sessionId whose text equals the node's Name.
         /// </summary>
         private sealed class SessionNodeMatcher
         {
@@ -1555,7 +1555,7 @@ namespace @void
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal bool Matches(Mapping task)
             {
-                return (task.reponse.ToString() == this.Node.Name);
+                return (task.sessionId.ToString() == this.Node.Name);
             }
         }
     }

@@ -18,7 +18,7 @@ namespace DrasaNia.Tests
             sessions.AddSessionChanged(count);
             try
             {
-                open.SetValue(sessions, new Mapping { reponse = 3, m_Indexer = "run" });
+                open.SetValue(sessions, new Mapping { sessionId = 3, sessionName = "run" });
                 sessions.StopSession(12.5);
                 Assert.Equal(1, told);
                 Assert.Equal(0, sessions.CurrentSessionId());
