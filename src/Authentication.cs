@@ -906,22 +906,22 @@ namespace @void
                                         while (sqlite_datareader.Read() && !found)
                                         {
                                             thisrule = new Template();
-                                            thisrule.val = sqlite_datareader.GetInt32(0);
-                                            thisrule.m_System = sqlite_datareader.GetDouble(1);
-                                            thisrule.definition.X = sqlite_datareader.GetInt32(2);
-                                            thisrule.definition.Y = sqlite_datareader.GetInt32(3);
-                                            thisrule._Exporter = sqlite_datareader.GetInt64(4);
+                                            thisrule.dropId = sqlite_datareader.GetInt32(0);
+                                            thisrule.dropRadius = sqlite_datareader.GetDouble(1);
+                                            thisrule.dropPosition.X = sqlite_datareader.GetInt32(2);
+                                            thisrule.dropPosition.Y = sqlite_datareader.GetInt32(3);
+                                            thisrule.claimId = sqlite_datareader.GetInt64(4);
 
                                             // distance from actual position
-                                            aDist = Math.Sqrt(Math.Pow(claimDeed.m_Queue.X - thisrule.definition.X, 2) + Math.Pow(claimDeed.m_Queue.Y - thisrule.definition.Y, 2));
+                                            aDist = Math.Sqrt(Math.Pow(claimDeed.m_Queue.X - thisrule.dropPosition.X, 2) + Math.Pow(claimDeed.m_Queue.Y - thisrule.dropPosition.Y, 2));
 
-                                            if (aDist <= thisrule.m_System && closestInTimer == null) //.. the first closest is closest(due to order by in query)
+                                            if (aDist <= thisrule.dropRadius && closestInTimer == null) //.. the first closest is closest(due to order by in query)
                                             {
                                                 closestInTimer = thisrule;
                                                 closestDist = aDist;
                                                 found = true;
                                             }
-                                            else if (aDist <= thisrule.m_System + 3 && closestOutsideTimer == null)
+                                            else if (aDist <= thisrule.dropRadius + 3 && closestOutsideTimer == null)
                                             {
                                                 closestOutsideTimer = thisrule;
                                                 closestDist = aDist;
@@ -941,12 +941,12 @@ namespace @void
                                             thisrule = closestOutsideTimer;
                                         }
 
-                                        double distUsed = Math.Min(closestDist, thisrule.m_System);
+                                        double distUsed = Math.Min(closestDist, thisrule.dropRadius);
                                         if (!PredicateCandidate.importerCandidate.Drop_ShrinkToClaim)
                                         {
-                                            distUsed = thisrule.m_System;
+                                            distUsed = thisrule.dropRadius;
                                         }
-                                        cmd.CommandText = ReponseQueue.StartFilter(17668) + id.ToString() + ReponseQueue.StartFilter(17722) + distUsed.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(17750) + thisrule.val.ToString();
+                                        cmd.CommandText = ReponseQueue.StartFilter(17668) + id.ToString() + ReponseQueue.StartFilter(17722) + distUsed.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(17750) + thisrule.dropId.ToString();
 
                                         cmd.ExecuteNonQuery();
 
@@ -1085,7 +1085,7 @@ namespace @void
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
                     {
-                        cmd.CommandText = ReponseQueue.StartFilter(19168) + rul.strategy.ToString() + ReponseQueue.StartFilter(16392) + rul.m_System.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16392) + rul.m_Utils.ToString() + ReponseQueue.StartFilter(16392) + rul.definition.X.ToString() + ReponseQueue.StartFilter(16392) + rul.definition.Y.ToString() + ReponseQueue.StartFilter(19684) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(19696) + rul._Descriptor.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16398) + rul._Info.ToString() + ReponseQueue.StartFilter(16406);
+                        cmd.CommandText = ReponseQueue.StartFilter(19168) + rul.dropKind.ToString() + ReponseQueue.StartFilter(16392) + rul.dropRadius.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16392) + rul.m_Utils.ToString() + ReponseQueue.StartFilter(16392) + rul.dropPosition.X.ToString() + ReponseQueue.StartFilter(16392) + rul.dropPosition.Y.ToString() + ReponseQueue.StartFilter(19684) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(19696) + rul.dropCost.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16398) + rul.runSessionId.ToString() + ReponseQueue.StartFilter(16406);
                         cmd.ExecuteNonQuery();
                         PostFacade(new EventArgs());
                     }
@@ -2130,21 +2130,21 @@ namespace @void
                         while (sqlite_datareader.Read())
                         {
                             Template thisrule = new Template();
-                            thisrule.strategy = sqlite_datareader.GetInt32(0);
-                            thisrule.m_System = sqlite_datareader.GetDouble(1);
-                            thisrule.definition.X = sqlite_datareader.GetInt32(2);
-                            thisrule.definition.Y = sqlite_datareader.GetInt32(3);
-                            thisrule._Exporter = sqlite_datareader.GetInt64(4);
+                            thisrule.dropKind = sqlite_datareader.GetInt32(0);
+                            thisrule.dropRadius = sqlite_datareader.GetDouble(1);
+                            thisrule.dropPosition.X = sqlite_datareader.GetInt32(2);
+                            thisrule.dropPosition.Y = sqlite_datareader.GetInt32(3);
+                            thisrule.claimId = sqlite_datareader.GetInt64(4);
 
                             PredicateCandidate.refCandidate.FindPage(thisrule);
 
-                            if (thisrule._Exporter > 0)
+                            if (thisrule.claimId > 0)
                             {
                                 int attackMod = sqlite_datareader.GetInt32(5);
                                 int charMod = sqlite_datareader.GetInt32(6);
                                 if (attackMod > 0 && charMod > 0)
                                 {
-                                    PredicateCandidate.refCandidate.VerifyPage(thisrule.definition.X, thisrule.definition.Y, attackMod, charMod);
+                                    PredicateCandidate.refCandidate.VerifyPage(thisrule.dropPosition.X, thisrule.dropPosition.Y, attackMod, charMod);
                                 }
                             }
                         }

@@ -675,20 +675,20 @@ namespace @void
         {
             try
             {
-                float x_Pos = -((float)this.methodPage) / 2f + (((float)config.definition.X - this.processPage) / 16f);
-                float y_Pos = -((float)this.merchantPage) / 2f + (((float)config.definition.Y - this.m_TokenizerPage) / 16f);
+                float x_Pos = -((float)this.methodPage) / 2f + (((float)config.dropPosition.X - this.processPage) / 16f);
+                float y_Pos = -((float)this.merchantPage) / 2f + (((float)config.dropPosition.Y - this.m_TokenizerPage) / 16f);
                 float size = 0.01f;
                 // The half-size of the marker quad in map units, using the same divide by 16 as
-                // the position. Example: m_System 32 gives a step of 2.
-                float step = (float) (config.m_System / 16.0);
+                // the position. Example: dropRadius 32 gives a step of 2.
+                float step = (float) (config.dropRadius / 16.0);
                 int num5 = 0;
                 // Unlike ViewPage and VerifyPage, paramsPage is appended without taking
                 // m_ServerPage.
-                if (config.strategy == 0)
+                if (config.dropKind == 0)
                 {
-                    // A zero _Exporter picks the first color and the smaller size, and any other
+                    // A zero claimId picks the first color and the smaller size, and any other
                     // value picks the second. Each kind's second size is about 0.003 larger.
-                    if (config._Exporter == 0L)
+                    if (config.claimId == 0L)
                     {
                         num5 = PredicateCandidate.importerCandidate.DropColor_Ore1.ToArgb();
                         size = 0.011f;
@@ -707,9 +707,9 @@ namespace @void
                     this.paramsPage.Add(new ContextHelper(x_Pos + step, y_Pos + step, size, num5, 1f, 0f));
                     this.paramsPage.Add(new ContextHelper(x_Pos + step, y_Pos - step, size, num5, 1f, 1f));
                 }
-                else if (config.strategy == 1)
+                else if (config.dropKind == 1)
                 {
-                    if (config._Exporter == 0L)
+                    if (config.claimId == 0L)
                     {
                         num5 = PredicateCandidate.importerCandidate.DropColor_Enm1.ToArgb();
                         size = 0.012f;
@@ -732,7 +732,7 @@ namespace @void
                 }
                 else
                 {
-                    if (config._Exporter == 0L)
+                    if (config.claimId == 0L)
                     {
                         num5 = PredicateCandidate.importerCandidate.DropColor_Tre1.ToArgb();
                         size = 0.013f;
@@ -743,7 +743,7 @@ namespace @void
                         size = 0.016f;
                     }
                     // Treasure uses the same axis-aligned √2 layout as enemy drops and differs
-                    // only in color and size. Any strategy value other than 0 or 1 lands here.
+                    // only in color and size. Any dropKind value other than 0 or 1 lands here.
                     float num4 = (float)Math.Sqrt(2.0);
                     this.paramsPage.Add(new ContextHelper(x_Pos - (num4 * step), y_Pos, size, num5, 0f, 1f));
                     this.paramsPage.Add(new ContextHelper(x_Pos, y_Pos + (num4 * step), size, num5, 0f, 0f));

@@ -469,7 +469,7 @@ internal class FacadeThread : Form{
     }
 
     /// <summary>
-    /// The next three methods record a value for strategy 0, 1 and 2. Each takes its own value
+    /// The next three methods record a value for dropKind 0, 1 and 2. Each takes its own value
     /// getter and its own cost table, indexed by the active tool set. Player_ActiveToolSet must be
     /// a valid index into that table.
     /// </summary>
@@ -482,18 +482,18 @@ internal class FacadeThread : Form{
         try{
             if (PredicateCandidate.bridgeCandidate.LoginParser() > 0){
                 // When CurrentSessionId() is 0, a new entry is pushed first. The Template that follows
-                // then reads the fresh CurrentSessionId() value into _Info, so the push must come before
+                // then reads the fresh CurrentSessionId() value into runSessionId, so the push must come before
                 // the object is built.
                 if (PredicateCandidate.schemaCandidate.CurrentSessionId() == 0)
                     PredicateCandidate.schemaCandidate.StartSession(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
 
                 Template configuration = new Template{
                     m_Utils = PredicateCandidate.bridgeCandidate.LoginParser(),
-                    strategy = 0,
-                    definition = new Point(PredicateCandidate.bridgeCandidate.VisitParser(), PredicateCandidate.bridgeCandidate.AddParser()),
-                    m_System = PredicateCandidate.bridgeCandidate.InterruptParser(),
-                    _Descriptor = PredicateCandidate.importerCandidate.Player_OreCost[PredicateCandidate.importerCandidate.Player_ActiveToolSet],
-                    _Info = PredicateCandidate.schemaCandidate.CurrentSessionId()
+                    dropKind = 0,
+                    dropPosition = new Point(PredicateCandidate.bridgeCandidate.VisitParser(), PredicateCandidate.bridgeCandidate.AddParser()),
+                    dropRadius = PredicateCandidate.bridgeCandidate.InterruptParser(),
+                    dropCost = PredicateCandidate.importerCandidate.Player_OreCost[PredicateCandidate.importerCandidate.Player_ActiveToolSet],
+                    runSessionId = PredicateCandidate.schemaCandidate.CurrentSessionId()
                 };
                 PredicateCandidate._ObserverCandidate.ForgotReg(configuration);
             }
@@ -516,11 +516,11 @@ internal class FacadeThread : Form{
 
                 Template configuration = new Template{
                     m_Utils = PredicateCandidate.bridgeCandidate.LoginParser(),
-                    strategy = 1,
-                    definition = new Point(PredicateCandidate.bridgeCandidate.VisitParser(), PredicateCandidate.bridgeCandidate.AddParser()),
-                    m_System = PredicateCandidate.bridgeCandidate.CloneParser(),
-                    _Descriptor = PredicateCandidate.importerCandidate.Player_EnmCost[PredicateCandidate.importerCandidate.Player_ActiveToolSet],
-                    _Info = PredicateCandidate.schemaCandidate.CurrentSessionId()
+                    dropKind = 1,
+                    dropPosition = new Point(PredicateCandidate.bridgeCandidate.VisitParser(), PredicateCandidate.bridgeCandidate.AddParser()),
+                    dropRadius = PredicateCandidate.bridgeCandidate.CloneParser(),
+                    dropCost = PredicateCandidate.importerCandidate.Player_EnmCost[PredicateCandidate.importerCandidate.Player_ActiveToolSet],
+                    runSessionId = PredicateCandidate.schemaCandidate.CurrentSessionId()
                 };
                 PredicateCandidate._ObserverCandidate.ForgotReg(configuration);
             }
@@ -543,11 +543,11 @@ internal class FacadeThread : Form{
 
                 Template configuration = new Template{
                     m_Utils = PredicateCandidate.bridgeCandidate.LoginParser(),
-                    strategy = 2,
-                    definition = new Point(PredicateCandidate.bridgeCandidate.VisitParser(), PredicateCandidate.bridgeCandidate.AddParser()),
-                    m_System = PredicateCandidate.bridgeCandidate.SortParser(),
-                    _Descriptor = PredicateCandidate.importerCandidate.Player_TreCost[PredicateCandidate.importerCandidate.Player_ActiveToolSet],
-                    _Info = PredicateCandidate.schemaCandidate.CurrentSessionId()
+                    dropKind = 2,
+                    dropPosition = new Point(PredicateCandidate.bridgeCandidate.VisitParser(), PredicateCandidate.bridgeCandidate.AddParser()),
+                    dropRadius = PredicateCandidate.bridgeCandidate.SortParser(),
+                    dropCost = PredicateCandidate.importerCandidate.Player_TreCost[PredicateCandidate.importerCandidate.Player_ActiveToolSet],
+                    runSessionId = PredicateCandidate.schemaCandidate.CurrentSessionId()
                 };
                 PredicateCandidate._ObserverCandidate.ForgotReg(configuration);
             }
@@ -620,12 +620,12 @@ internal class FacadeThread : Form{
         if (iter > 0){
             SystemSounds.Asterisk.Play();
             // The score stays -1, which means unavailable, when there is no request or its
-            // m_System is 0. That guard also prevents a division by zero. Otherwise the score is
-            // (distance / m_System)² × 100. For example, a distance of 10 with m_System 20 gives
+            // dropRadius is 0. That guard also prevents a division by zero. Otherwise the score is
+            // (distance / dropRadius)² × 100. For example, a distance of 10 with dropRadius 20 gives
             // 25.
             double score = -1;
-            if (config.m_Request != null && config.m_Request.m_System != 0)
-                score = Math.Pow(Math.Sqrt(Math.Pow(config.m_Queue.X - config.m_Request.definition.X, 2) + Math.Pow(config.m_Queue.Y - config.m_Request.definition.Y, 2)) / config.m_Request.m_System, 2) * 100;
+            if (config.m_Request != null && config.m_Request.dropRadius != 0)
+                score = Math.Pow(Math.Sqrt(Math.Pow(config.m_Queue.X - config.m_Request.dropPosition.X, 2) + Math.Pow(config.m_Queue.Y - config.m_Request.dropPosition.Y, 2)) / config.m_Request.dropRadius, 2) * 100;
 
             m_ContextThread.Visible = true;
             m_ProccesorThread.Text = config._Thread;

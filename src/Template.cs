@@ -8,8 +8,8 @@ namespace @void
     /// </summary>
     class Template
     {
-        internal int val;internal int strategy;internal double m_System;internal int m_Utils;internal Point definition;
-        internal long _Exporter; internal double _Descriptor;internal int _Info;
+        internal int dropId;internal int dropKind;internal double dropRadius;internal int m_Utils;internal Point dropPosition;
+        internal long claimId; internal double dropCost;internal int runSessionId;
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Template()
         {

@@ -62,7 +62,7 @@ namespace DrasaNia.Tests
                 Bitmap empty = Render(window, 256);
 
                 // Map centre (0,0) at pixel 128,128; 4 world units per pixel; map y grows up.
-                map.FindPage(new Template { strategy = 0, m_System = 320, definition = new Point(9192, 10192) });
+                map.FindPage(new Template { dropKind = 0, dropRadius = 320, dropPosition = new Point(9192, 10192) });
                 map.ViewPage(0, 9192 + 3200, 10192, 0, 0, DateTime.UtcNow, 0);
                 PredicateCandidate.bridgeCandidate.OrderParser(9192 - 3200, 10192 + 3200, true);
                 PredicateCandidate.bridgeCandidate.ResetParser(320);
