@@ -333,40 +333,40 @@ namespace @void
             var failure = new Page();
             // Failure results keep the source image so the caller can still show it. A null image
             // returns policy 1 immediately.
-            failure.m_Iterator = v.m_Iterator;
+            failure.claimImage = v.claimImage;
 
             try
             {
-                if (v.m_Iterator == null)
+                if (v.claimImage == null)
                 {
-                    failure._Policy = 1;
+                    failure.resultCode = 1;
                     return failure;
                 }
 
                 // Both coordinates negative means no anchor has been found yet. A caller may pass
                 // a preset anchor, which skips every template search.
-                if (v._Identifier.X < 0 && v._Identifier.Y < 0)
+                if (v.claimAnchor.X < 0 && v.claimAnchor.Y < 0)
                 {
-                    v._Identifier = RequestThread.ResolveMock(v.m_Iterator, DrasaNia.Properties.Resources.IncludeRepository(), 60);
+                    v.claimAnchor = RequestThread.ResolveMock(v.claimImage, DrasaNia.Properties.Resources.IncludeRepository(), 60);
                 }
                 // The first template search failed, so each fallback template is tried in turn. A
                 // later search runs only while the earlier ones have all missed.
-                if (v._Identifier.X < 0 && v._Identifier.Y < 0)
+                if (v.claimAnchor.X < 0 && v.claimAnchor.Y < 0)
                 {
-                    if (v._Identifier.X < 0 && v._Identifier.Y < 0)
-                        v._Identifier = RequestThread.ResolveMock(v.m_Iterator, DrasaNia.Properties.Resources.MapRepository(), 60);
-                    if (v._Identifier.X < 0 && v._Identifier.Y < 0)
-                        v._Identifier = RequestThread.ResolveMock(v.m_Iterator, DrasaNia.Properties.Resources.UpdateRepository(), 60);
-                    if (v._Identifier.X < 0 && v._Identifier.Y < 0)
-                        v._Identifier = RequestThread.ResolveMock(v.m_Iterator, DrasaNia.Properties.Resources.ComputeRepository(), 60);
+                    if (v.claimAnchor.X < 0 && v.claimAnchor.Y < 0)
+                        v.claimAnchor = RequestThread.ResolveMock(v.claimImage, DrasaNia.Properties.Resources.MapRepository(), 60);
+                    if (v.claimAnchor.X < 0 && v.claimAnchor.Y < 0)
+                        v.claimAnchor = RequestThread.ResolveMock(v.claimImage, DrasaNia.Properties.Resources.UpdateRepository(), 60);
+                    if (v.claimAnchor.X < 0 && v.claimAnchor.Y < 0)
+                        v.claimAnchor = RequestThread.ResolveMock(v.claimImage, DrasaNia.Properties.Resources.ComputeRepository(), 60);
 
-                    if (v._Identifier.X >= 0 && v._Identifier.Y >= 0)
+                    if (v.claimAnchor.X >= 0 && v.claimAnchor.Y >= 0)
                     {
                         // Rebase the match point so the mark and clip offsets below hold for every
                         // template. The marks are probed at X + 111 and Y - 62 in the next block,
                         // undoing this shift.
-                        v._Identifier.X -= 111;
-                        v._Identifier.Y -= -62;
+                        v.claimAnchor.X -= 111;
+                        v.claimAnchor.Y -= -62;
                     }
                 }
 
@@ -375,22 +375,22 @@ namespace @void
 
                 // The anchor must leave room to its right and below for the clips that follow. The
                 // text area reaches X + 400 and Y + 146, so Clone would throw without this bound.
-                if (v._Identifier.X >= 0 && v._Identifier.Y >= 0 && v._Identifier.X < v.m_Iterator.Width - 400 && v._Identifier.Y < v.m_Iterator.Height - 150)
+                if (v.claimAnchor.X >= 0 && v.claimAnchor.Y >= 0 && v.claimAnchor.X < v.claimImage.Width - 400 && v.claimAnchor.Y < v.claimImage.Height - 150)
                 {
-                    if (RequestThread.IncludeMock(v.m_Iterator, DrasaNia.Properties.Resources.MapRepository(), 60, v._Identifier.X + 111, v._Identifier.Y - 62))
-                        v.parser = 0;
-                    if (RequestThread.IncludeMock(v.m_Iterator, DrasaNia.Properties.Resources.UpdateRepository(), 60, v._Identifier.X + 111, v._Identifier.Y - 62))
-                        v.parser = 1;
-                    if (RequestThread.IncludeMock(v.m_Iterator, DrasaNia.Properties.Resources.ComputeRepository(), 60, v._Identifier.X + 111, v._Identifier.Y - 62))
-                        v.parser = 2;
+                    if (RequestThread.IncludeMock(v.claimImage, DrasaNia.Properties.Resources.MapRepository(), 60, v.claimAnchor.X + 111, v.claimAnchor.Y - 62))
+                        v.claimKind = 0;
+                    if (RequestThread.IncludeMock(v.claimImage, DrasaNia.Properties.Resources.UpdateRepository(), 60, v.claimAnchor.X + 111, v.claimAnchor.Y - 62))
+                        v.claimKind = 1;
+                    if (RequestThread.IncludeMock(v.claimImage, DrasaNia.Properties.Resources.ComputeRepository(), 60, v.claimAnchor.X + 111, v.claimAnchor.Y - 62))
+                        v.claimKind = 2;
 
-                    // Each later matching mark overwrites parser, so when several marks match, the
+                    // Each later matching mark overwrites claimKind, so when several marks match, the
                     // last one checked wins. A value of -1 leaves both areas null, which gives
                     // policy 2 further down.
-                    if (v.parser != -1)
+                    if (v.claimKind != -1)
                     {
-                        textArea = v.m_Iterator.Clone(new Rectangle(v._Identifier.X + 100, v._Identifier.Y - 6, 300, 152), v.m_Iterator.PixelFormat);
-                        labelArea = v.m_Iterator.Clone(new Rectangle(v._Identifier.X - 0, v._Identifier.Y - 6, 100, 152), v.m_Iterator.PixelFormat);
+                        textArea = v.claimImage.Clone(new Rectangle(v.claimAnchor.X + 100, v.claimAnchor.Y - 6, 300, 152), v.claimImage.PixelFormat);
+                        labelArea = v.claimImage.Clone(new Rectangle(v.claimAnchor.X - 0, v.claimAnchor.Y - 6, 100, 152), v.claimImage.PixelFormat);
 
                         using (var graphics = Graphics.FromImage(textArea))
                         {
@@ -499,23 +499,23 @@ namespace @void
                     else
                         numberText = "";
 
-                    if (int.TryParse(numberText.Replace(ReponseQueue.StartFilter(62932), "").Trim(), out v.record))
+                    if (int.TryParse(numberText.Replace(ReponseQueue.StartFilter(62932), "").Trim(), out v.claimDepth))
                     {
-                        v.m_Helper = -1;
+                        v.sizeIndex = -1;
                         var callbackIndex = ProductHelper.ChangeQueue(callbackText.Replace(ReponseQueue.StartFilter(6), ReponseQueue.StartFilter(62926)).Replace(ReponseQueue.StartFilter(62938), ReponseQueue.StartFilter(62944)).Replace(ReponseQueue.StartFilter(56918), ReponseQueue.StartFilter(62944)).Split(new char[] { '(' })[0].Trim(), PredicateCandidate._ObserverCandidate._Callback);
                         // A result equal to the list length means no entry was within the distance
                         // threshold, so the method returns policy 3.
                         if (callbackIndex == PredicateCandidate._ObserverCandidate._Callback.Length)
                         {
-                            failure._Policy = 3;
+                            failure.resultCode = 3;
                             return failure;
                         }
                         else
                             _ = PredicateCandidate._ObserverCandidate._Callback[callbackIndex];
-                        v.m_Helper = callbackIndex;
-                        if (v.m_Helper == -1)
+                        v.sizeIndex = callbackIndex;
+                        if (v.sizeIndex == -1)
                         {
-                            failure._Policy = 3;
+                            failure.resultCode = 3;
                             return failure;
                         }
 
@@ -527,12 +527,12 @@ namespace @void
                         var serviceIndex = ProductHelper.ChangeQueue(serviceText.Trim(), PredicateCandidate._ObserverCandidate._Service);
                         if (serviceIndex == PredicateCandidate._ObserverCandidate._Service.Length)
                         {
-                            failure._Policy = 4;
+                            failure.resultCode = 4;
                             return failure;
                         }
                         else
-                            v._Thread = PredicateCandidate._ObserverCandidate._Service[serviceIndex];
-                        v.m_Candidate = serviceIndex;
+                            v.resourceName = PredicateCandidate._ObserverCandidate._Service[serviceIndex];
+                        v.resourceIndex = serviceIndex;
 
                         if (m_StrategyHelper)
                         {
@@ -541,7 +541,7 @@ namespace @void
                             // For example, "1d 02:03:04" gives 26 h, 3 min and 4 s added to
                             // baseTime.
                             var timeParts = timeText.Trim().Replace(ReponseQueue.StartFilter(8840), ReponseQueue.StartFilter(0)).Split(new char[] { ':' });
-                            v._Invocation = DateTime.MinValue;
+                            v.timerEnd = DateTime.MinValue;
                             if (timeParts.Length == 3)
                             {
                                 var days = 0;
@@ -562,7 +562,7 @@ namespace @void
                                 int.TryParse(timeParts[1], out minutes);
                                 int.TryParse(timeParts[2], out seconds);
                                 hours = hours + days * 24;
-                                v._Invocation = baseTime.AddHours(hours).AddMinutes(minutes).AddSeconds(seconds);
+                                v.timerEnd = baseTime.AddHours(hours).AddMinutes(minutes).AddSeconds(seconds);
                             }
                         }
 
@@ -584,14 +584,14 @@ namespace @void
                         var nameAndCoords = locationText.Split(new char[] { '(' });
                         if (nameAndCoords.Length != 2)
                         {
-                            failure._Policy = 6;
+                            failure.resultCode = 6;
                             return failure;
                         }
 
                         var coords = nameAndCoords[1].Split(new char[] { ' ' });
                         if (coords.Length != 3)
                         {
-                            failure._Policy = 6;
+                            failure.resultCode = 6;
                             return failure;
                         }
                         else
@@ -602,37 +602,37 @@ namespace @void
                             var testIndex = ProductHelper.ChangeQueue(nameAndCoords[0].Trim().Replace(ReponseQueue.StartFilter(62968), "").Replace(ReponseQueue.StartFilter(62982), ReponseQueue.StartFilter(62994)), PredicateCandidate._ObserverCandidate.m_Tests);
                             if (testIndex == PredicateCandidate._ObserverCandidate.m_Tests.Length)
                             {
-                                failure._Policy = 6;
+                                failure.resultCode = 6;
                                 return failure;
                             }
                             else
                                 _ = PredicateCandidate._ObserverCandidate.m_Tests[testIndex];
-                            v.attribute = testIndex;
+                            v.locationIndex = testIndex;
                             if (int.TryParse(xText, out var xValue))
                             {
-                                v.m_Queue.X = xValue;
+                                v.claimPosition.X = xValue;
                             }
                             else
                             {
-                                failure._Policy = 6;
+                                failure.resultCode = 6;
                                 return failure;
                             }
                             if (int.TryParse(yText, out var yValue))
                             {
-                                v.m_Queue.Y = yValue;
+                                v.claimPosition.Y = yValue;
                             }
                             else
                             {
-                                failure._Policy = 6;
+                                failure.resultCode = 6;
                                 return failure;
                             }
                             if (int.TryParse(zText, out var zValue))
                             {
-                                v._Mock = zValue;
+                                v.positionZ = zValue;
                             }
                             else
                             {
-                                failure._Policy = 6;
+                                failure.resultCode = 6;
                                 return failure;
                             }
 
@@ -642,9 +642,9 @@ namespace @void
                             // already be among the drops of the current run. For example, a claim
                             // at (110, 100) seen from a player at (100, 100) with a maximum of 1
                             // is 10 away, which exceeds 5.
-                            if (Math.Sqrt(Math.Pow(v.m_Queue.X - PredicateCandidate.bridgeCandidate.VisitParser(), 2) + Math.Pow(v.m_Queue.Y - PredicateCandidate.bridgeCandidate.AddParser(), 2)) > 5 * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser()) && !PredicateCandidate._ObserverCandidate.CheckIfClaimInDropsOfCurrentRun(v, PredicateCandidate.schemaCandidate.GetCurrentSession().sessionId))
+                            if (Math.Sqrt(Math.Pow(v.claimPosition.X - PredicateCandidate.bridgeCandidate.VisitParser(), 2) + Math.Pow(v.claimPosition.Y - PredicateCandidate.bridgeCandidate.AddParser(), 2)) > 5 * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser()) && !PredicateCandidate._ObserverCandidate.CheckIfClaimInDropsOfCurrentRun(v, PredicateCandidate.schemaCandidate.GetCurrentSession().sessionId))
                             {
-                                failure._Policy = 7;
+                                failure.resultCode = 7;
                                 return failure;
 
                             }
@@ -662,7 +662,7 @@ namespace @void
                 }
                 else
                 {
-                    failure._Policy = 2;
+                    failure.resultCode = 2;
                     return failure;
                 }
 
@@ -675,7 +675,7 @@ namespace @void
 
             // This point is reached only after an exception, or when the number fails to parse.
             // The returned object never carries the parsed fields.
-            failure._Policy = -1;
+            failure.resultCode = -1;
             return failure;
         }
     }

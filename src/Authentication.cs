@@ -847,12 +847,12 @@ namespace @void
                         {
                             // query - checking 'is idmode existing already'
                             innerSQL = ReponseQueue.StartFilter(0);
-                            if (claimDeed.m_Helper > 0 && claimDeed.m_Candidate > 0)
+                            if (claimDeed.sizeIndex > 0 && claimDeed.resourceIndex > 0)
                             {
-                                innerSQL = ReponseQueue.StartFilter(14764) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(14790) + claimDeed.m_Candidate.ToString();
+                                innerSQL = ReponseQueue.StartFilter(14764) + claimDeed.sizeIndex.ToString() + ReponseQueue.StartFilter(14790) + claimDeed.resourceIndex.ToString();
                             }
 
-                            cmd.CommandText = ReponseQueue.StartFilter(14888) + PredicateCandidate.bridgeCandidate.CancelParser().ToString() + ReponseQueue.StartFilter(15090) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(15178) + innerSQL + ReponseQueue.StartFilter(15242) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(15338) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(15424) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(8840);
+                            cmd.CommandText = ReponseQueue.StartFilter(14888) + PredicateCandidate.bridgeCandidate.CancelParser().ToString() + ReponseQueue.StartFilter(15090) + claimDeed.claimDepth.ToString() + ReponseQueue.StartFilter(15178) + innerSQL + ReponseQueue.StartFilter(15242) + claimDeed.locationIndex.ToString() + ReponseQueue.StartFilter(15338) + claimDeed.claimPosition.X.ToString() + ReponseQueue.StartFilter(15424) + claimDeed.claimPosition.Y.ToString() + ReponseQueue.StartFilter(8840);
                             object existing = cmd.ExecuteScalar();
                             if (existing != null)
                             {
@@ -861,12 +861,12 @@ namespace @void
                             }
                             else
                             {
-                                cmd.CommandText = ReponseQueue.StartFilter(14888) + PredicateCandidate.bridgeCandidate.CancelParser().ToString() + ReponseQueue.StartFilter(15090) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(15510) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(15338) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(15424) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(8840);
+                                cmd.CommandText = ReponseQueue.StartFilter(14888) + PredicateCandidate.bridgeCandidate.CancelParser().ToString() + ReponseQueue.StartFilter(15090) + claimDeed.claimDepth.ToString() + ReponseQueue.StartFilter(15510) + claimDeed.locationIndex.ToString() + ReponseQueue.StartFilter(15338) + claimDeed.claimPosition.X.ToString() + ReponseQueue.StartFilter(15424) + claimDeed.claimPosition.Y.ToString() + ReponseQueue.StartFilter(8840);
                                 existing = cmd.ExecuteScalar();
                                 if (existing != null)
                                 {
                                     // node is existing node
-                                    cmd.CommandText = ReponseQueue.StartFilter(15788) + claimDeed.m_Candidate.ToString() + ReponseQueue.StartFilter(15858) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(15880) + ((long)existing).ToString() + ReponseQueue.StartFilter(8840);
+                                    cmd.CommandText = ReponseQueue.StartFilter(15788) + claimDeed.resourceIndex.ToString() + ReponseQueue.StartFilter(15858) + claimDeed.sizeIndex.ToString() + ReponseQueue.StartFilter(15880) + ((long)existing).ToString() + ReponseQueue.StartFilter(8840);
                                     if (cmd.ExecuteNonQuery() > 0)
                                     {
                                         vers.Add((long)existing);
@@ -883,14 +883,14 @@ namespace @void
                                     }
 
                                     DateTime dateAdded = PredicateCandidate.poolCandidate.DisablePage();
-                                    cmd.CommandText = ReponseQueue.StartFilter(15944) + id.ToString() + ReponseQueue.StartFilter(16392) + PredicateCandidate.bridgeCandidate.CancelParser().ToString() + ReponseQueue.StartFilter(16392) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Candidate.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(16398) + dateAdded.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(16406);
+                                    cmd.CommandText = ReponseQueue.StartFilter(15944) + id.ToString() + ReponseQueue.StartFilter(16392) + PredicateCandidate.bridgeCandidate.CancelParser().ToString() + ReponseQueue.StartFilter(16392) + claimDeed.claimDepth.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.sizeIndex.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.resourceIndex.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.locationIndex.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.claimPosition.X.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.claimPosition.Y.ToString() + ReponseQueue.StartFilter(16398) + dateAdded.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(16406);
                                     cmd.ExecuteNonQuery();
 
                                     FlushFacade(new EventArgs());
 
                                     createdId = id;
 
-                                    cmd.CommandText = ReponseQueue.StartFilter(16416) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(16638) + id.ToString() + ReponseQueue.StartFilter(16398) + claimDeed._Invocation.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(16406);
+                                    cmd.CommandText = ReponseQueue.StartFilter(16416) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(16638) + id.ToString() + ReponseQueue.StartFilter(16398) + claimDeed.timerEnd.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(16406);
                                     cmd.ExecuteNonQuery();
                                     ValidateFacade(new EventArgs());
 
@@ -899,7 +899,7 @@ namespace @void
 
                                     thisrule = new Template();
                                     #region execute rule
-                                    cmd.CommandText = ReponseQueue.StartFilter(17214) + claimDeed.parser.ToString() + ReponseQueue.StartFilter(17362) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(17432) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(17508) + PredicateCandidate.schemaCandidate.GetCurrentSession().sessionId.ToString() + ReponseQueue.StartFilter(17580) + PredicateCandidate.poolCandidate.DisablePage().AddSeconds(-PredicateCandidate.importerCandidate.Player_ClaimToDropMatchXHours * 3600.0).ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(17624);
+                                    cmd.CommandText = ReponseQueue.StartFilter(17214) + claimDeed.claimKind.ToString() + ReponseQueue.StartFilter(17362) + claimDeed.claimPosition.X.ToString() + ReponseQueue.StartFilter(17432) + claimDeed.claimPosition.Y.ToString() + ReponseQueue.StartFilter(17508) + PredicateCandidate.schemaCandidate.GetCurrentSession().sessionId.ToString() + ReponseQueue.StartFilter(17580) + PredicateCandidate.poolCandidate.DisablePage().AddSeconds(-PredicateCandidate.importerCandidate.Player_ClaimToDropMatchXHours * 3600.0).ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(17624);
                                     double aDist = 0, closestDist = 0; bool found = false;
                                     using (SQLiteDataReader sqlite_datareader = cmd.ExecuteReader())
                                     {
@@ -913,7 +913,7 @@ namespace @void
                                             thisrule.claimId = sqlite_datareader.GetInt64(4);
 
                                             // distance from actual position
-                                            aDist = Math.Sqrt(Math.Pow(claimDeed.m_Queue.X - thisrule.dropPosition.X, 2) + Math.Pow(claimDeed.m_Queue.Y - thisrule.dropPosition.Y, 2));
+                                            aDist = Math.Sqrt(Math.Pow(claimDeed.claimPosition.X - thisrule.dropPosition.X, 2) + Math.Pow(claimDeed.claimPosition.Y - thisrule.dropPosition.Y, 2));
 
                                             if (aDist <= thisrule.dropRadius && closestInTimer == null) //.. the first closest is closest(due to order by in query)
                                             {
@@ -952,7 +952,7 @@ namespace @void
 
                                         PostFacade(new EventArgs());
 
-                                        claimDeed.m_Request = thisrule;
+                                        claimDeed.matchedDrop = thisrule;
                                     }
                                 }
                             }
@@ -1007,7 +1007,7 @@ namespace @void
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
                     {
-                        cmd.CommandText = ReponseQueue.StartFilter(17944) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(18134) + claimDeed.parser.ToString() + ReponseQueue.StartFilter(18484) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(18588) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(18734) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(18836) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(18980) + currentRun_id.ToString() + ReponseQueue.StartFilter(8840);
+                        cmd.CommandText = ReponseQueue.StartFilter(17944) + claimDeed.locationIndex.ToString() + ReponseQueue.StartFilter(18134) + claimDeed.claimKind.ToString() + ReponseQueue.StartFilter(18484) + claimDeed.claimPosition.X.ToString() + ReponseQueue.StartFilter(18588) + claimDeed.claimPosition.X.ToString() + ReponseQueue.StartFilter(18734) + claimDeed.claimPosition.Y.ToString() + ReponseQueue.StartFilter(18836) + claimDeed.claimPosition.Y.ToString() + ReponseQueue.StartFilter(18980) + currentRun_id.ToString() + ReponseQueue.StartFilter(8840);
                         if (cmd.ExecuteScalar() != null)
                         {
                             result = true;
@@ -1672,7 +1672,7 @@ namespace @void
                     // get testfield
                     if (header[j] == ReponseQueue.StartFilter(40624))
                     {
-                        claimDeed._Thread = testfields[j]; claimDeed.m_Candidate = ProductHelper.ChangeQueue(claimDeed._Thread, _Service);
+                        claimDeed.resourceName = testfields[j]; claimDeed.resourceIndex = ProductHelper.ChangeQueue(claimDeed.resourceName, _Service);
                     }
 
                     // get x
@@ -1680,7 +1680,7 @@ namespace @void
                     {
                         int x = 0;
                         int.TryParse(testfields[j], out x);
-                        claimDeed.m_Queue.X = x;
+                        claimDeed.claimPosition.X = x;
                     }
 
                     // get y
@@ -1688,19 +1688,19 @@ namespace @void
                     {
                         int y = 0;
                         int.TryParse(testfields[j], out y);
-                        claimDeed.m_Queue.Y = y;
+                        claimDeed.claimPosition.Y = y;
                     }
 
                     // get rulemod
                     if (header[j] == ReponseQueue.StartFilter(10316))
                     {
-                        int.TryParse(testfields[j], out claimDeed.m_Helper);
+                        int.TryParse(testfields[j], out claimDeed.sizeIndex);
                     }
 
                     // get server
                     if (header[j] == ReponseQueue.StartFilter(10302))
                     {
-                        int.TryParse(testfields[j], out claimDeed.@record);
+                        int.TryParse(testfields[j], out claimDeed.claimDepth);
                     }
 
                     // get timestamp utc
@@ -1717,7 +1717,7 @@ namespace @void
                         {
                             if (testfields[j] == m_Tests[k])
                             {
-                                claimDeed.attribute = k;
+                                claimDeed.locationIndex = k;
                             }
                         }
                     }
@@ -1730,7 +1730,7 @@ namespace @void
                 }
 
                 // verify test - verify generated sid with genereted from given data
-                string generatedClaimSid = _Service[claimDeed.m_Candidate] + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(16392) + cfg_timestamp + ReponseQueue.StartFilter(16392) + m_Tests[claimDeed.attribute];
+                string generatedClaimSid = _Service[claimDeed.resourceIndex] + ReponseQueue.StartFilter(16392) + claimDeed.claimPosition.X.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.claimPosition.Y.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.sizeIndex.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.claimDepth.ToString() + ReponseQueue.StartFilter(16392) + cfg_timestamp + ReponseQueue.StartFilter(16392) + m_Tests[claimDeed.locationIndex];
 
                 string calculatedLexSid = QueueHelper.CreateAttribute(ReponseQueue.StartFilter(39350) + generatedClaimSid);
                 if (lex_SID == calculatedLexSid) 
@@ -1742,7 +1742,7 @@ namespace @void
                     cfg_together = false; 
                 }
                 
-                if (claimDeed.m_Queue.X >= 0 && claimDeed.m_Queue.Y >= 0 && claimDeed.m_Helper >= 0 && claimDeed.m_Helper < 38 && claimDeed.m_Candidate >= 0 && claimDeed.m_Candidate < PredicateCandidate._ObserverCandidate._Service.Length && claimDeed.@record >= 0 && dtime <= PredicateCandidate.poolCandidate.DisablePage() && claimDeed.attribute > 0)
+                if (claimDeed.claimPosition.X >= 0 && claimDeed.claimPosition.Y >= 0 && claimDeed.sizeIndex >= 0 && claimDeed.sizeIndex < 38 && claimDeed.resourceIndex >= 0 && claimDeed.resourceIndex < PredicateCandidate._ObserverCandidate._Service.Length && claimDeed.claimDepth >= 0 && dtime <= PredicateCandidate.poolCandidate.DisablePage() && claimDeed.locationIndex > 0)
                 {
                     // is only config
                     if (!cfg_only || 
@@ -1754,13 +1754,13 @@ namespace @void
                                 c_.Open();
                                 using (SQLiteCommand cmd = new SQLiteCommand(c_))
                                 {
-                                    cmd.CommandText = ReponseQueue.StartFilter(40696) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Candidate.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(16398) + dtime.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(19696) + (cfg_together ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)) + ReponseQueue.StartFilter(41002) + 
-                                        claimDeed.@record.ToString() + ReponseQueue.StartFilter(41464) 
-                                        + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(41586) 
-                                        + claimDeed.m_Candidate.ToString() + ReponseQueue.StartFilter(41722) 
-                                        + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(41854) 
-                                        + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(41976) 
-                                        + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(20828);
+                                    cmd.CommandText = ReponseQueue.StartFilter(40696) + claimDeed.claimDepth.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.sizeIndex.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.resourceIndex.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.locationIndex.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.claimPosition.X.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.claimPosition.Y.ToString() + ReponseQueue.StartFilter(16398) + dtime.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(19696) + (cfg_together ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)) + ReponseQueue.StartFilter(41002) + 
+                                        claimDeed.claimDepth.ToString() + ReponseQueue.StartFilter(41464) 
+                                        + claimDeed.sizeIndex.ToString() + ReponseQueue.StartFilter(41586) 
+                                        + claimDeed.resourceIndex.ToString() + ReponseQueue.StartFilter(41722) 
+                                        + claimDeed.locationIndex.ToString() + ReponseQueue.StartFilter(41854) 
+                                        + claimDeed.claimPosition.X.ToString() + ReponseQueue.StartFilter(41976) 
+                                        + claimDeed.claimPosition.Y.ToString() + ReponseQueue.StartFilter(20828);
                                     cmd.ExecuteNonQuery();
                                         
                                     FlushFacade(new EventArgs());

@@ -745,13 +745,13 @@ namespace @void
                                             {
                                                 _EntityThread = retPoint;
                                                 // The anchor and frame are passed to the parser.
-                                                // Only a positive record value counts as a claim.
+                                                // Only a positive claimDepth value counts as a claim.
                                                 // The frame is passed as is, not copied.
                                                 var page = new Page();
-                                                page._Identifier = _EntityThread;
-                                                page.m_Iterator = backupImage;
+                                                page.claimAnchor = _EntityThread;
+                                                page.claimImage = backupImage;
                                                 page = ValHelper.DisableQueue(page);
-                                                if (page.@record > 0)
+                                                if (page.claimDepth > 0)
                                                 {
                                                     doneSomething = true;
                                                     // The claim is traced only when InterruptMock
@@ -761,11 +761,11 @@ namespace @void
                                                         ClientCandidate._ComposerCandidate.TraceEvent(
                                                             TraceEventType.Information, 303, DateTime.Now +
                                                                                              ReponseQueue.StartFilter(65942)
-                                                                                             + page._Thread +
-                                                                                             ReponseQueue.StartFilter(66056) + page.m_Helper +
-                                                                                             ReponseQueue.StartFilter(66072) + page.@record +
+                                                                                             + page.resourceName +
+                                                                                             ReponseQueue.StartFilter(66056) + page.sizeIndex +
+                                                                                             ReponseQueue.StartFilter(66072) + page.claimDepth +
                                                                                              ReponseQueue.StartFilter(66090) +
-                                                                                             (page._Invocation -
+                                                                                             (page.timerEnd -
                                                                                               PredicateCandidate.poolCandidate
                                                                                                  .DisablePage()).ToString(
                                                                                                  ReponseQueue.StartFilter(66112)));

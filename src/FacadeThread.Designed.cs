@@ -379,7 +379,7 @@ internal class FacadeThread : Form{
     }
 
     /// <summary>
-    /// Captures the screen and classifies it. _Policy selects the outcome: 0 tries to record a
+    /// Captures the screen and classifies it. resultCode selects the outcome: 0 tries to record a
     /// find, 2 to 6 save the capture to the error folder under year, month and day subfolders, 7
     /// warns, 8 is the code that InterruptMock assigns when it returns -1, and anything else falls
     /// to default. Each failure outcome is spoken only when the matching voice option is on.
@@ -387,7 +387,7 @@ internal class FacadeThread : Form{
     private void QueryMock(){
         try{
             Page configuration = new Page{
-                m_Iterator = RequestThread.ReadQueue()
+                claimImage = RequestThread.ReadQueue()
             };
 
             configuration = ValHelper.DisableQueue(configuration);
@@ -395,14 +395,14 @@ internal class FacadeThread : Form{
             // The result panel is hidden before each new capture. InterruptMock shows it again
             // only when a find was recorded, so a stale result never stays on screen.
             m_ContextThread.Visible = false;
-            switch (configuration._Policy){
+            switch (configuration.resultCode){
                 case 0:
                 {
                     // Case 0 writes its own failure text only when the find was not recorded. On
                     // success, InterruptMock has already filled the result panel. When it sets
                     // policy 8, that case's text is shown instead.
                     if (!InterruptMock(configuration)){
-                        if (configuration._Policy == 8)
+                        if (configuration.resultCode == 8)
                             goto case 8;
                         bridgeThread.Text = ReponseQueue.StartFilter(69640);
                         if (PredicateCandidate.importerCandidate.Voice_Failure)
@@ -422,10 +422,10 @@ internal class FacadeThread : Form{
                 case 4:
                 case 5:
                 case 6:
-                    bridgeThread.Text = ReponseQueue.StartFilter(69932) + configuration._Policy + ReponseQueue.StartFilter(69988);
+                    bridgeThread.Text = ReponseQueue.StartFilter(69932) + configuration.resultCode + ReponseQueue.StartFilter(69988);
                     RequestThread.InsertMock(PredicateCandidate.importerCandidate.Image_ErrorFolder.TrimEnd('\\') + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Year.ToString(ReponseQueue.StartFilter(70144)) + ReponseQueue.StartFilter(60364) +
                                             DateTime.UtcNow.Month.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Day.ToString(ReponseQueue.StartFilter(70152)), PredicateCandidate.bridgeCandidate.CancelParser() + ReponseQueue.StartFilter(70160) +
-                                            DateTime.UtcNow.ToString(ReponseQueue.StartFilter(70166)), configuration.m_Iterator);
+                                            DateTime.UtcNow.ToString(ReponseQueue.StartFilter(70166)), configuration.claimImage);
                     if (PredicateCandidate.importerCandidate.Voice_Failure)
                         AdapterParser.PublishIdentifier(ReponseQueue.StartFilter(70186));
 
@@ -436,8 +436,8 @@ internal class FacadeThread : Form{
                     // The value shown is 5 times the largest of the three values from
                     // InterruptParser, CloneParser and SortParser. For example, with 3, 7 and 4
                     // the text shows 35.
-                    bridgeThread.Text = ReponseQueue.StartFilter(70232) + (5d * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser())) + ReponseQueue.StartFilter(70438) + configuration.m_Queue.X + ReponseQueue.StartFilter(45060) +
-                                              configuration.m_Queue.Y + ReponseQueue.StartFilter(70530) + PredicateCandidate.bridgeCandidate.VisitParser() + ReponseQueue.StartFilter(45060) + PredicateCandidate.bridgeCandidate.AddParser() + ReponseQueue.StartFilter(70594);
+                    bridgeThread.Text = ReponseQueue.StartFilter(70232) + (5d * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser())) + ReponseQueue.StartFilter(70438) + configuration.claimPosition.X + ReponseQueue.StartFilter(45060) +
+                                              configuration.claimPosition.Y + ReponseQueue.StartFilter(70530) + PredicateCandidate.bridgeCandidate.VisitParser() + ReponseQueue.StartFilter(45060) + PredicateCandidate.bridgeCandidate.AddParser() + ReponseQueue.StartFilter(70594);
                     if (PredicateCandidate.importerCandidate.Voice_Warning)
                         AdapterParser.PublishIdentifier(ReponseQueue.StartFilter(70644) + (5d * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.InterruptParser(), PredicateCandidate.bridgeCandidate.CloneParser()), PredicateCandidate.bridgeCandidate.SortParser())) +
                                                         ReponseQueue.StartFilter(70848));
@@ -624,41 +624,41 @@ internal class FacadeThread : Form{
             // (distance / dropRadius)² × 100. For example, a distance of 10 with dropRadius 20 gives
             // 25.
             double score = -1;
-            if (config.m_Request != null && config.m_Request.dropRadius != 0)
-                score = Math.Pow(Math.Sqrt(Math.Pow(config.m_Queue.X - config.m_Request.dropPosition.X, 2) + Math.Pow(config.m_Queue.Y - config.m_Request.dropPosition.Y, 2)) / config.m_Request.dropRadius, 2) * 100;
+            if (config.matchedDrop != null && config.matchedDrop.dropRadius != 0)
+                score = Math.Pow(Math.Sqrt(Math.Pow(config.claimPosition.X - config.matchedDrop.dropPosition.X, 2) + Math.Pow(config.claimPosition.Y - config.matchedDrop.dropPosition.Y, 2)) / config.matchedDrop.dropRadius, 2) * 100;
 
             m_ContextThread.Visible = true;
-            m_ProccesorThread.Text = config._Thread;
-            // The size range runs from m_Error[m_Helper] up to the next threshold minus 0.01. For
+            m_ProccesorThread.Text = config.resourceName;
+            // The size range runs from m_Error[sizeIndex] up to the next threshold minus 0.01. For
             // example, with thresholds 10 and 25 the range shown is 10 to 24.99. The last bucket
-            // has no upper threshold and uses its own suffix text instead. m_Helper must be a
+            // has no upper threshold and uses its own suffix text instead. sizeIndex must be a
             // valid index into m_Error.
-            _ItemThread.Text = ReponseQueue.StartFilter(71908) + config.@record + ReponseQueue.StartFilter(71926) + config.m_Helper + ReponseQueue.StartFilter(40044) + PredicateCandidate._ObserverCandidate.m_Error[config.m_Helper] + ReponseQueue.StartFilter(71950) +
-                               (config.m_Helper + 1 >= PredicateCandidate._ObserverCandidate.m_Error.Length ? ReponseQueue.StartFilter(71960) : (PredicateCandidate._ObserverCandidate.m_Error[config.m_Helper + 1] - 0.01f).ToString(ReponseQueue.StartFilter(53830))) +
-                               ReponseQueue.StartFilter(71974) + config.m_Queue.X + ReponseQueue.StartFilter(45060) + config.m_Queue.Y + ReponseQueue.StartFilter(72006) + (score < 0 ? ReponseQueue.StartFilter(8846) : score.ToString(ReponseQueue.StartFilter(53830))) + ReponseQueue.StartFilter(72060);
-            setterThread.Image = (Image)Resources_Elements.FillRepository.GetObject(PredicateCandidate._ObserverCandidate.interpreter[config.m_Candidate]);
+            _ItemThread.Text = ReponseQueue.StartFilter(71908) + config.claimDepth + ReponseQueue.StartFilter(71926) + config.sizeIndex + ReponseQueue.StartFilter(40044) + PredicateCandidate._ObserverCandidate.m_Error[config.sizeIndex] + ReponseQueue.StartFilter(71950) +
+                               (config.sizeIndex + 1 >= PredicateCandidate._ObserverCandidate.m_Error.Length ? ReponseQueue.StartFilter(71960) : (PredicateCandidate._ObserverCandidate.m_Error[config.sizeIndex + 1] - 0.01f).ToString(ReponseQueue.StartFilter(53830))) +
+                               ReponseQueue.StartFilter(71974) + config.claimPosition.X + ReponseQueue.StartFilter(45060) + config.claimPosition.Y + ReponseQueue.StartFilter(72006) + (score < 0 ? ReponseQueue.StartFilter(8846) : score.ToString(ReponseQueue.StartFilter(53830))) + ReponseQueue.StartFilter(72060);
+            setterThread.Image = (Image)Resources_Elements.FillRepository.GetObject(PredicateCandidate._ObserverCandidate.interpreter[config.resourceIndex]);
             _StrategyThread.Text = PredicateCandidate._ObserverCandidate.CollectReg();
 
-            // These two checks keep the lowest and highest @record seen per tool set. Each new
+            // These two checks keep the lowest and highest claimDepth seen per tool set. Each new
             // extreme is persisted straight away.
-            if (config.@record < PredicateCandidate.importerCandidate.RegisterHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet]){
-                PredicateCandidate.importerCandidate.RegisterHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] = config.@record;
+            if (config.claimDepth < PredicateCandidate.importerCandidate.RegisterHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet]){
+                PredicateCandidate.importerCandidate.RegisterHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] = config.claimDepth;
                 PredicateCandidate.importerCandidate.RestartFacade(new PredicateCandidate.PropertyAttribute(false));
             }
 
-            if (config.@record > PredicateCandidate.importerCandidate.VisitHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet]){
-                PredicateCandidate.importerCandidate.VisitHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] = config.@record;
+            if (config.claimDepth > PredicateCandidate.importerCandidate.VisitHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet]){
+                PredicateCandidate.importerCandidate.VisitHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] = config.claimDepth;
                 PredicateCandidate.importerCandidate.RestartFacade(new PredicateCandidate.PropertyAttribute(false));
             }
 
-            PredicateCandidate.poolCandidate.QueryPage(config.m_Candidate);
+            PredicateCandidate.poolCandidate.QueryPage(config.resourceIndex);
 
             // A failed screenshot save is logged and swallowed so that it does not undo a find
             // that is already recorded.
             try{
                 RequestThread.SearchMock(PredicateCandidate.importerCandidate.Image_SuccessFolder.TrimEnd('\\') + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Year.ToString(ReponseQueue.StartFilter(70144)) + ReponseQueue.StartFilter(60364) +
-                                        DateTime.UtcNow.Month.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Day.ToString(ReponseQueue.StartFilter(70152)), config.m_Helper + ReponseQueue.StartFilter(70160) + config._Thread.Replace(' ', '_') +
-                                        ReponseQueue.StartFilter(70160) + DateTime.UtcNow.ToString(ReponseQueue.StartFilter(70166)), config.m_Iterator, PredicateCandidate.importerCandidate.Image_JpegQuality);
+                                        DateTime.UtcNow.Month.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Day.ToString(ReponseQueue.StartFilter(70152)), config.sizeIndex + ReponseQueue.StartFilter(70160) + config.resourceName.Replace(' ', '_') +
+                                        ReponseQueue.StartFilter(70160) + DateTime.UtcNow.ToString(ReponseQueue.StartFilter(70166)), config.claimImage, PredicateCandidate.importerCandidate.Image_JpegQuality);
             }
             catch (Exception ex){
                 PredicateCandidate.CollectIterator(103, ex);
@@ -670,25 +670,25 @@ internal class FacadeThread : Form{
             string spe = "";
 
             if (PredicateCandidate.importerCandidate.Voice_ResourceName)
-                spe += config._Thread + ReponseQueue.StartFilter(72066);
+                spe += config.resourceName + ReponseQueue.StartFilter(72066);
             if (PredicateCandidate.importerCandidate.Voice_Depth)
-                spe += ReponseQueue.StartFilter(72074) + config.@record + ReponseQueue.StartFilter(72090);
+                spe += ReponseQueue.StartFilter(72074) + config.claimDepth + ReponseQueue.StartFilter(72090);
             if (PredicateCandidate.importerCandidate.Voice_Size || PredicateCandidate.importerCandidate.Voice_SizeName){
                 spe += ReponseQueue.StartFilter(72112);
                 if (PredicateCandidate.importerCandidate.Voice_Size)
-                    spe += config.m_Helper;
+                    spe += config.sizeIndex;
 
                 if (PredicateCandidate.importerCandidate.Voice_SizeName)
-                    spe += ReponseQueue.StartFilter(72126) + PredicateCandidate._ObserverCandidate._Callback[config.m_Helper] + ReponseQueue.StartFilter(19938);
+                    spe += ReponseQueue.StartFilter(72126) + PredicateCandidate._ObserverCandidate._Callback[config.sizeIndex] + ReponseQueue.StartFilter(19938);
 
                 spe += ReponseQueue.StartFilter(72066);
             }
 
             if (PredicateCandidate.importerCandidate.Voice_ValueRange){
-                if (config.m_Helper + 1 >= PredicateCandidate._ObserverCandidate.m_Error.Length)
-                    spe += ReponseQueue.StartFilter(72136) + PredicateCandidate._ObserverCandidate.m_Error[config.m_Helper] + ReponseQueue.StartFilter(72152);
+                if (config.sizeIndex + 1 >= PredicateCandidate._ObserverCandidate.m_Error.Length)
+                    spe += ReponseQueue.StartFilter(72136) + PredicateCandidate._ObserverCandidate.m_Error[config.sizeIndex] + ReponseQueue.StartFilter(72152);
                 else
-                    spe += PredicateCandidate._ObserverCandidate.m_Error[config.m_Helper] + ReponseQueue.StartFilter(72168) + (PredicateCandidate._ObserverCandidate.m_Error[config.m_Helper + 1] - 0.01f).ToString(ReponseQueue.StartFilter(53830)) + ReponseQueue.StartFilter(72152);
+                    spe += PredicateCandidate._ObserverCandidate.m_Error[config.sizeIndex] + ReponseQueue.StartFilter(72168) + (PredicateCandidate._ObserverCandidate.m_Error[config.sizeIndex + 1] - 0.01f).ToString(ReponseQueue.StartFilter(53830)) + ReponseQueue.StartFilter(72152);
             }
 
             // The coverage part is left out when the score is -1.
@@ -699,7 +699,7 @@ internal class FacadeThread : Form{
                 AdapterParser.PublishIdentifier(spe);
         }
         else if (iter == -1){
-            config._Policy = 8;
+            config.resultCode = 8;
         }
 
         // Callers treat only a positive result as success. Both 0 and -1 return false.
