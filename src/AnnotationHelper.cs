@@ -79,7 +79,7 @@ namespace @void
                 m_SortedItems = new List<Publisher>(PredicateCandidate._ObserverCandidate.tag);
                 m_SortedItems.Sort(delegate (Publisher first, Publisher second)
                 {
-                    return first.m_Rules.CompareTo(second.m_Rules);
+                    return first.sortKey.CompareTo(second.sortKey);
                 });
 
                 int count1 = 0;
@@ -89,12 +89,12 @@ namespace @void
                 foreach (var item in m_SortedItems)
                 {
                     // Entries whose resource name matches either excluded value get no icon.
-                    if (PredicateCandidate._ObserverCandidate.interpreter[item.client] != ReponseQueue.StartFilter(62664) && PredicateCandidate._ObserverCandidate.interpreter[item.client] != ReponseQueue.StartFilter(8864))
+                    if (PredicateCandidate._ObserverCandidate.interpreter[item.entryIndex] != ReponseQueue.StartFilter(62664) && PredicateCandidate._ObserverCandidate.interpreter[item.entryIndex] != ReponseQueue.StartFilter(8864))
                     {
                         var picture = new PictureBox();
                         // The resource with the suffix is shown at rest, and the plain name is
                         // shown on hover. Both resources must exist.
-                        picture.Image = (Image)(Bitmap)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.client] + ReponseQueue.StartFilter(62670));
+                        picture.Image = (Image)(Bitmap)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.entryIndex] + ReponseQueue.StartFilter(62670));
 
                         picture.Width = m_IconSize;
                         picture.Height = m_IconSize;
@@ -107,20 +107,20 @@ namespace @void
                         picture.MouseEnter += delegate (Object sender, EventArgs args)
                         {
                             using (((PictureBox)sender).Image)
-                                ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.client]);
+                                ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.entryIndex]);
                         };
                         picture.MouseLeave += delegate (Object sender, EventArgs args)
                         {
                             using (((PictureBox)sender).Image)
-                                ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.client] + ReponseQueue.StartFilter(62670));
+                                ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.entryIndex] + ReponseQueue.StartFilter(62670));
                         };
 
-                        // Only items whose m_Composer matches the current bridge value are shown.
-                        // The code value selects the tab, and any code other than 0, 1 or 2 is
+                        // Only items whose sourceIndex matches the current bridge value are shown.
+                        // The tabGroup value selects the tab, and any tabGroup other than 0, 1 or 2 is
                         // dropped.
-                        if (item.m_Composer == PredicateCandidate.bridgeCandidate.LoginParser())
+                        if (item.sourceIndex == PredicateCandidate.bridgeCandidate.LoginParser())
                         {
-                            if (item.code == 0)
+                            if (item.tabGroup == 0)
                             {
                                 // Icons are laid out ten per row on a 100 px pitch (90 px icon
                                 // plus a 10 px gap). For example, the 13th icon (index 12) lands
@@ -129,13 +129,13 @@ namespace @void
                                 tabPage1.Controls.Add(picture);
                                 count1++;
                             }
-                            if (item.code == 1)
+                            if (item.tabGroup == 1)
                             {
                                 picture.Location = new Point((m_IconSize + 10) * (count2 % 10), (m_IconSize + 10) * (count2 / 10));
                                 tabPage2.Controls.Add(picture);
                                 count2++;
                             }
-                            if (item.code == 2)
+                            if (item.tabGroup == 2)
                             {
                                 picture.Location = new Point((m_IconSize + 10) * (count3 % 10), (m_IconSize + 10) * (count3 / 10));
                                 tabPage3.Controls.Add(picture);

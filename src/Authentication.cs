@@ -405,25 +405,25 @@ namespace @void
                         calibre = splittedServer[5];
 
                         tag[pub] = new Publisher();
-                        tag[pub].client = pub;
+                        tag[pub].entryIndex = pub;
                         _Service[pub] = calibre;
-                        tag[pub].configuration = calibre;
+                        tag[pub].fullName = calibre;
                         if (calibre.Length > 20) {
                              collection[pub] = calibre.Remove(20);
-                             tag[pub].m_Consumer = calibre.Remove(20);
+                             tag[pub].shortName = calibre.Remove(20);
                         } else {
                              collection[pub] = calibre;
-                             tag[pub].m_Consumer = calibre;
+                             tag[pub].shortName = calibre;
                         }
                         
                         manager[pub] = countryId;
-                        tag[pub].code = countryId;
+                        tag[pub].tabGroup = countryId;
                         interpreter[pub] = pscName;
-                        tag[pub].m_Account = pscName;
+                        tag[pub].iconName = pscName;
                         customer[pub] = secs;
-                        tag[pub].m_Rules = secs;
+                        tag[pub].sortKey = secs;
                         adapter[pub] = areaId;
-                        tag[pub].m_Composer = areaId;
+                        tag[pub].sourceIndex = areaId;
                     }
                 }
 
@@ -432,13 +432,13 @@ namespace @void
                 collection[0] = ReponseQueue.StartFilter(8846);
                 interpreter[0] = ReponseQueue.StartFilter(8864);
                 tag[0] = new Publisher();
-                tag[0].client = 0;
-                tag[0].configuration = ReponseQueue.StartFilter(8846);
-                tag[0].m_Consumer = ReponseQueue.StartFilter(8846);
-                tag[0].code = 0;
-                tag[0].m_Account = ReponseQueue.StartFilter(8864);
-                tag[0].m_Rules = 0;
-                tag[0].m_Composer = 0;
+                tag[0].entryIndex = 0;
+                tag[0].fullName = ReponseQueue.StartFilter(8846);
+                tag[0].shortName = ReponseQueue.StartFilter(8846);
+                tag[0].tabGroup = 0;
+                tag[0].iconName = ReponseQueue.StartFilter(8864);
+                tag[0].sortKey = 0;
+                tag[0].sourceIndex = 0;
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(8874), ex); }

@@ -9,11 +9,11 @@ namespace @void
     /// </summary>
     class Publisher
     {
-        internal int client;
-        internal string configuration; internal string m_Consumer;
-        internal int code; internal int m_Composer;
-        internal string m_Account;
-        internal float m_Rules;
+        internal int entryIndex;
+        internal string fullName; internal string shortName;
+        internal int tabGroup; internal int sourceIndex;
+        internal string iconName;
+        internal float sortKey;
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Publisher()
         {
