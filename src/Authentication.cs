@@ -1085,7 +1085,7 @@ namespace @void
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
                     {
-                        cmd.CommandText = ReponseQueue.StartFilter(19168) + rul.dropKind.ToString() + ReponseQueue.StartFilter(16392) + rul.dropRadius.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16392) + rul.m_Utils.ToString() + ReponseQueue.StartFilter(16392) + rul.dropPosition.X.ToString() + ReponseQueue.StartFilter(16392) + rul.dropPosition.Y.ToString() + ReponseQueue.StartFilter(19684) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(19696) + rul.dropCost.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16398) + rul.runSessionId.ToString() + ReponseQueue.StartFilter(16406);
+                        cmd.CommandText = ReponseQueue.StartFilter(19168) + rul.dropKind.ToString() + ReponseQueue.StartFilter(16392) + rul.dropRadius.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16392) + rul.dropSourceIndex.ToString() + ReponseQueue.StartFilter(16392) + rul.dropPosition.X.ToString() + ReponseQueue.StartFilter(16392) + rul.dropPosition.Y.ToString() + ReponseQueue.StartFilter(19684) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(19696) + rul.dropCost.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16398) + rul.runSessionId.ToString() + ReponseQueue.StartFilter(16406);
                         cmd.ExecuteNonQuery();
                         PostFacade(new EventArgs());
                     }
