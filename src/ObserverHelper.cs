@@ -269,25 +269,25 @@ namespace @void
             // 2 means the crop failed and 8 means an exception was thrown. Every other rejection
             // returns the clone with its default code.
             Observer clone = new Observer();
-            clone._Base = scannedMv._Base;
+            clone.logImage = scannedMv.logImage;
 
             try
             {
-                if (scannedMv._Base == null)
+                if (scannedMv.logImage == null)
                 {
-                    clone.@event = 1;
+                    clone.logStatus = 1;
                     return clone;
                 }
 
                 // The point is searched for in the capture only when both coordinates are
                 // negative. A point passed in with one negative coordinate reaches ComputeQueue
                 // unchanged, and ComputeQueue then returns null.
-                if (scannedMv._Attr.X < 0 && scannedMv._Attr.Y < 0)
+                if (scannedMv.logAnchor.X < 0 && scannedMv.logAnchor.Y < 0)
                 {
-                    scannedMv._Attr = RequestThread.ResolveMock(scannedMv._Base, DrasaNia.Properties.Resources.IncludeRepository(), 5);
+                    scannedMv.logAnchor = RequestThread.ResolveMock(scannedMv.logImage, DrasaNia.Properties.Resources.IncludeRepository(), 5);
                 }
 
-                Bitmap v = ComputeQueue(scannedMv._Base, scannedMv._Attr);
+                Bitmap v = ComputeQueue(scannedMv.logImage, scannedMv.logAnchor);
 
                 if (v != null)
                 {
@@ -324,7 +324,7 @@ namespace @void
                         foreach (var used in new[] { v, header, network }) used.Dispose();
                         return clone;
                     }
-                    scannedMv.m_Pool = _worldHash;
+                    scannedMv.logHash = _worldHash;
 
                     // The five rows start at y 52, 71, 89, 108 and 126 and are each 17 high. The
                     // last one ends at y 143, which is exactly the crop height, so moving it down
@@ -492,13 +492,13 @@ namespace @void
 
                     // The hash is recorded only after every check has passed, so a log that was
                     // rejected can still be counted by a later read within the same hour.
-                    _WatcherHelper.Add(scannedMv.m_Pool);
+                    _WatcherHelper.Add(scannedMv.logHash);
 
                     return scannedMv;
                 }
                 else
                 {
-                    clone.@event = 2;
+                    clone.logStatus = 2;
                     return clone;
                 }
             }
@@ -507,7 +507,7 @@ namespace @void
                 // Any exception is logged here and the call returns code 8 rather than rethrowing.
                 PredicateCandidate.LogoutIterator("DoPSM problem", ex);
             }
-            clone.@event = 8;
+            clone.logStatus = 8;
             return clone;
         }
     }
