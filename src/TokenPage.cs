@@ -360,49 +360,49 @@ namespace @void
 		/// Login values start empty. Load keeps them empty when their keys are absent from the
 		/// config file.
 		/// </summary>
-		string m_CallbackPage = "";
+		string loginUserName = "";
 		internal string Login_UserName
 		{
-			get { lock (managerPage) return m_CallbackPage; }
-			set { lock (managerPage) { m_CallbackPage = value; } }
+			get { lock (managerPage) return loginUserName; }
+			set { lock (managerPage) { loginUserName = value; } }
 		}
 
-		string errorPage = "";
+		string loginPassword = "";
 		internal string Login_Password
 		{
-			get { lock (managerPage) return errorPage; }
-			set { lock (managerPage) { errorPage = value; } }
+			get { lock (managerPage) return loginPassword; }
+			set { lock (managerPage) { loginPassword = value; } }
 		}
 
-		bool _AdapterPage;
+		bool loginAutoLog;
 		internal bool Login_AutoLog
 		{
-			get { lock (managerPage) return _AdapterPage; }
-			set { lock (managerPage) { _AdapterPage = value; } }
+			get { lock (managerPage) return loginAutoLog; }
+			set { lock (managerPage) { loginAutoLog = value; } }
 		}
 
 
 		#endregion
 
-		bool m_InterpreterPage;
+		bool autoPosition;
 		internal bool Auto_Position
 		{
-			get { lock (managerPage) return m_InterpreterPage; }
-			set { lock (managerPage) { m_InterpreterPage = value; } }
+			get { lock (managerPage) return autoPosition; }
+			set { lock (managerPage) { autoPosition = value; } }
 		}
 
-		bool m_CustomerPage;
+		bool autoDrops;
 		internal bool Auto_Drops
 		{
-			get { lock (managerPage) return m_CustomerPage; }
-			set { lock (managerPage) { m_CustomerPage = value; } }
+			get { lock (managerPage) return autoDrops; }
+			set { lock (managerPage) { autoDrops = value; } }
 		}
 
-		bool _ExceptionPage;
+		bool autoClaims;
 		internal bool Auto_Claims
 		{
-			get { lock (managerPage) return _ExceptionPage; }
-			set { lock (managerPage) { _ExceptionPage = value; } }
+			get { lock (managerPage) return autoClaims; }
+			set { lock (managerPage) { autoClaims = value; } }
 		}
 
 		/// <summary>
@@ -418,11 +418,11 @@ namespace @void
 		/// Sample interval in milliseconds, default 200. Load stores 0 when the config text is not
 		/// an integer.
 		/// </summary>
-		int _RulePage = 200;
+		int autoSampleFrequencyMs = 200;
 		internal int Auto_SampleFrequencyMs
 		{
-			get { lock (managerPage) return _RulePage; }
-			set { lock (managerPage) { _RulePage = value; } }
+			get { lock (managerPage) return autoSampleFrequencyMs; }
+			set { lock (managerPage) { autoSampleFrequencyMs = value; } }
 		}
 
 
@@ -432,67 +432,67 @@ namespace @void
 		/// The window-position strings use the six-field pipe format that GetRecord produces and
 		/// CustomizeRecord reads. An empty string matches no form and is ignored.
 		/// </summary>
-		string m_WriterPage = "";
+		string windowPositionMain = "";
 		internal string Window_Position_Main
 		{
-			get { lock (managerPage) return m_WriterPage; }
-			set { lock (managerPage) { m_WriterPage = value; } }
+			get { lock (managerPage) return windowPositionMain; }
+			set { lock (managerPage) { windowPositionMain = value; } }
 		}
 
-		string m_WorkerPage = "";
+		string windowPositionMap = "";
 		internal string Window_Position_Map
 		{
-			get { lock (managerPage) return m_WorkerPage; }
-			set { lock (managerPage) { m_WorkerPage = value; } }
+			get { lock (managerPage) return windowPositionMap; }
+			set { lock (managerPage) { windowPositionMap = value; } }
 		}
 
-		string _AdvisorPage = "";
+		string windowPositionFilters = "";
 		internal string Window_Position_Filters
 		{
-			get { lock (managerPage) return _AdvisorPage; }
-			set { lock (managerPage) { _AdvisorPage = value; } }
+			get { lock (managerPage) return windowPositionFilters; }
+			set { lock (managerPage) { windowPositionFilters = value; } }
 		}
 
-		string m_BroadcasterPage = "";
+		string windowPositionTools = "";
 		internal string Window_Position_Tools
 		{
-			get { lock (managerPage) return m_BroadcasterPage; }
-			set { lock (managerPage) { m_BroadcasterPage = value; } }
+			get { lock (managerPage) return windowPositionTools; }
+			set { lock (managerPage) { windowPositionTools = value; } }
 		}
 
-		string initializerPage = "";
+		string windowPositionRuns = "";
 		internal string Window_Position_Runs
 		{
-			get { lock (managerPage) return initializerPage; }
-			set { lock (managerPage) { initializerPage = value; } }
+			get { lock (managerPage) return windowPositionRuns; }
+			set { lock (managerPage) { windowPositionRuns = value; } }
 		}
 
-		string m_SingletonPage = "";
+		string windowPositionStats = "";
 		internal string Window_Position_Stats
 		{
-			get { lock (managerPage) return m_SingletonPage; }
-			set { lock (managerPage) { m_SingletonPage = value; } }
+			get { lock (managerPage) return windowPositionStats; }
+			set { lock (managerPage) { windowPositionStats = value; } }
 		}
 
-		string m_StructPage = "";
+		string windowPositionSettings = "";
 		internal string Window_Position_Settings
 		{
-			get { lock (managerPage) return m_StructPage; }
-			set { lock (managerPage) { m_StructPage = value; } }
+			get { lock (managerPage) return windowPositionSettings; }
+			set { lock (managerPage) { windowPositionSettings = value; } }
 		}
 
-		string specificationPage = "";
+		string windowPositionStore = "";
 		internal string Window_Position_Store
 		{
-			get { lock (managerPage) return specificationPage; }
-			set { lock (managerPage) { specificationPage = value; } }
+			get { lock (managerPage) return windowPositionStore; }
+			set { lock (managerPage) { windowPositionStore = value; } }
 		}
 
-		string m_PropertyPage = "";
+		string windowPositionPeriodicTable = "";
 		internal string Window_Position_PeriodicTable
 		{
-			get { lock (managerPage) return m_PropertyPage; }
-			set { lock (managerPage) { m_PropertyPage = value; } }
+			get { lock (managerPage) return windowPositionPeriodicTable; }
+			set { lock (managerPage) { windowPositionPeriodicTable = value; } }
 		}
 
 		bool _ContainerPage;
@@ -507,13 +507,13 @@ namespace @void
 
 		#endregion
 		#region Player
-		int m_RegRecord;
+		int playerActiveToolSet;
 		/// <summary>
 		/// The active tool-set index selects one slot from each per-tool array below.
 		/// </summary>
 		internal int Player_ActiveToolSet
 		{
-			get { lock (managerPage) return m_RegRecord; }
+			get { lock (managerPage) return playerActiveToolSet; }
 			set
 			{
 				lock (managerPage)
@@ -528,11 +528,11 @@ namespace @void
 						value < Player_EnmCost.Length &&
 						value < Player_TreRadius.Length)
 					{
-						m_RegRecord = value;
+						playerActiveToolSet = value;
 					}
 					else
 					{
-						m_RegRecord = 0;
+						playerActiveToolSet = 0;
 					}
 				}
 			}
@@ -543,54 +543,54 @@ namespace @void
 		/// edits an element changes the stored value without taking the lock and without raising an
 		/// event.
 		/// </summary>
-		double[] pageRecord = new double[] { 54, 54, 54, 54, 54 };
+		double[] playerOreRadius = new double[] { 54, 54, 54, 54, 54 };
 		internal double[] Player_OreRadius
 		{
-			get { lock (managerPage) return pageRecord; }
-			set { lock (managerPage) { pageRecord = value; } }
+			get { lock (managerPage) return playerOreRadius; }
+			set { lock (managerPage) { playerOreRadius = value; } }
 		}
 
-		double[] recordRecord = new double[] { 54, 54, 54, 54, 54 };
+		double[] playerEnmRadius = new double[] { 54, 54, 54, 54, 54 };
 		internal double[] Player_EnmRadius
 		{
-			get { lock (managerPage) return recordRecord; }
-			set { lock (managerPage) { recordRecord = value; } }
+			get { lock (managerPage) return playerEnmRadius; }
+			set { lock (managerPage) { playerEnmRadius = value; } }
 		}
-		double[] m_HelperRecord = new double[] { 54, 54, 54, 54, 54 };
+		double[] playerTreRadius = new double[] { 54, 54, 54, 54, 54 };
 		internal double[] Player_TreRadius
 		{
-			get { lock (managerPage) return m_HelperRecord; }
-			set { lock (managerPage) { m_HelperRecord = value; } }
+			get { lock (managerPage) return playerTreRadius; }
+			set { lock (managerPage) { playerTreRadius = value; } }
 		}
 
-		double[] _ThreadRecord = new double[] { 200, 200, 200, 200, 200 };
+		double[] playerOreCost = new double[] { 200, 200, 200, 200, 200 };
 		internal double[] Player_OreCost
 		{
-			get { lock (managerPage) return _ThreadRecord; }
-			set { lock (managerPage) { _ThreadRecord = value; } }
+			get { lock (managerPage) return playerOreCost; }
+			set { lock (managerPage) { playerOreCost = value; } }
 		}
-		double[] m_CandidateRecord = new double[] { 100, 100, 100, 100, 100 };
+		double[] playerEnmCost = new double[] { 100, 100, 100, 100, 100 };
 		internal double[] Player_EnmCost
 		{
-			get { lock (managerPage) return m_CandidateRecord; }
-			set { lock (managerPage) { m_CandidateRecord = value; } }
+			get { lock (managerPage) return playerEnmCost; }
+			set { lock (managerPage) { playerEnmCost = value; } }
 		}
-		double[] _ParserRecord = new double[] { 300, 300, 300, 300, 300 };
+		double[] playerTreCost = new double[] { 300, 300, 300, 300, 300 };
 		internal double[] Player_TreCost
 		{
-			get { lock (managerPage) return _ParserRecord; }
-			set { lock (managerPage) { _ParserRecord = value; } }
+			get { lock (managerPage) return playerTreCost; }
+			set { lock (managerPage) { playerTreCost = value; } }
 		}
 
 		/// <summary>
 		/// Default display names for the five tool sets. SetupRecord can replace this with an array
 		/// of any length taken from the config file.
 		/// </summary>
-		string[] m_AttributeRecord = new string[] { ReponseQueue.StartFilter(54088), ReponseQueue.StartFilter(54102), ReponseQueue.StartFilter(54116), ReponseQueue.StartFilter(54130), ReponseQueue.StartFilter(54144) };
+		string[] playerToolNames = new string[] { ReponseQueue.StartFilter(54088), ReponseQueue.StartFilter(54102), ReponseQueue.StartFilter(54116), ReponseQueue.StartFilter(54130), ReponseQueue.StartFilter(54144) };
 		internal string[] Player_ToolNames
 		{
-			get { lock (managerPage) return m_AttributeRecord; }
-			set { lock (managerPage) { m_AttributeRecord = value; } }
+			get { lock (managerPage) return playerToolNames; }
+			set { lock (managerPage) { playerToolNames = value; } }
 		}
 
 		/// <summary>
@@ -613,28 +613,28 @@ namespace @void
 		/// This setter raises the display event on every assignment, even when the value does not
 		/// change.
 		/// </summary>
-		double m_IdentifierRecord = 2.5;
+		double playerSpecialZoneDiv = 2.5;
 		internal double Player_SpecialZoneDiv
 		{
-			get { lock (managerPage) { return m_IdentifierRecord; } }
+			get { lock (managerPage) { return playerSpecialZoneDiv; } }
 			set
 			{
 				lock (managerPage)
 				{
-					m_IdentifierRecord = value;
+					playerSpecialZoneDiv = value;
 					CollectFacade(new EventArgs());
 				}
 			}
 		}
-		bool _InvocationRecord = true;
+		bool playerSpecialZoneZoom = true;
 		internal bool Player_SpecialZoneZoom
 		{
-			get { lock (managerPage) { return _InvocationRecord; } }
+			get { lock (managerPage) { return playerSpecialZoneZoom; } }
 			set
 			{
 				lock (managerPage)
 				{
-					_InvocationRecord = value;
+					playerSpecialZoneZoom = value;
 					CollectFacade(new EventArgs());
 				}
 			}
@@ -644,43 +644,43 @@ namespace @void
 		/// Unlike its neighbours, this setter raises no event, so listeners are not told when the
 		/// value changes.
 		/// </summary>
-		double _RepositoryRecord = 1;
+		double playerClaimToDropMatchXHours = 1;
 		internal double Player_ClaimToDropMatchXHours
 		{
-			get { lock (managerPage) { return _RepositoryRecord; } }
+			get { lock (managerPage) { return playerClaimToDropMatchXHours; } }
 			set
 			{
 				lock (managerPage)
 				{
-					_RepositoryRecord = value;
+					playerClaimToDropMatchXHours = value;
 				}
 			}
 		}
 
 		#endregion
 		#region Map
-		bool policyRecord;
+		bool mapUseDateFilterForClaims;
 		internal bool Map_UseDateFilterForClaims
 		{
-			get { lock (managerPage) { return policyRecord; } }
+			get { lock (managerPage) { return mapUseDateFilterForClaims; } }
 			set
 			{
 				lock (managerPage)
 				{
-					policyRecord = value;
+					mapUseDateFilterForClaims = value;
 					LogoutFacade(new EventArgs());
 				}
 			}
 		}
-		bool requestRecord;
+		bool mapUseDateFilterForDrops;
 		internal bool Map_UseDateFilterForDrops
 		{
-			get { lock (managerPage) { return requestRecord; } }
+			get { lock (managerPage) { return mapUseDateFilterForDrops; } }
 			set
 			{
 				lock (managerPage)
 				{
-					requestRecord = value;
+					mapUseDateFilterForDrops = value;
 					CheckFacade(new EventArgs());
 				}
 			}
@@ -689,47 +689,47 @@ namespace @void
 		/// Both date bounds default to the moment the instance is created, in UTC, giving an empty
 		/// range until Load or the user sets them.
 		/// </summary>
-		DateTime mappingRecord = DateTime.UtcNow;
+		DateTime mapUseDateFilterFrom = DateTime.UtcNow;
 		internal DateTime Map_UseDateFilterFrom
 		{
-			get { lock (managerPage) { return mappingRecord; } }
+			get { lock (managerPage) { return mapUseDateFilterFrom; } }
 			set
 			{
 				lock (managerPage)
 				{
 					// Listeners are notified only for the filters currently switched on. Changing
 					// a bound while both date filters are off stays silent.
-					mappingRecord = value;
+					mapUseDateFilterFrom = value;
 
 					// The claim-side event fires only when the claim date filter is on.
-					if (policyRecord)
+					if (mapUseDateFilterForClaims)
 					{
 						LogoutFacade(new EventArgs());
 					}
 					// The drop-side event fires separately when the drop date filter is on. With
 					// both filters on, both events fire.
-					if (requestRecord)
+					if (mapUseDateFilterForDrops)
 					{
 						CheckFacade(new EventArgs());
 					}
 				}
 			}
 		}
-		DateTime m_RoleRecord = DateTime.UtcNow;
+		DateTime mapUseDateFilterTill = DateTime.UtcNow;
 		internal DateTime Map_UseDateFilterTill
 		{
-			get { lock (managerPage) { return m_RoleRecord; } }
+			get { lock (managerPage) { return mapUseDateFilterTill; } }
 			set
 			{
 				lock (managerPage)
 				{
-					m_RoleRecord = value;
+					mapUseDateFilterTill = value;
 
-					if (policyRecord)
+					if (mapUseDateFilterForClaims)
 					{
 						LogoutFacade(new EventArgs());
 					}
-					if (requestRecord)
+					if (mapUseDateFilterForDrops)
 					{
 						CheckFacade(new EventArgs());
 					}
@@ -737,31 +737,31 @@ namespace @void
 			}
 		}
 
-		bool m_ReponseRecord;
+		bool mapUseDepthFilter;
 		internal bool Map_UseDepthFilter
 		{
-			get { lock (managerPage) { return m_ReponseRecord; } }
+			get { lock (managerPage) { return mapUseDepthFilter; } }
 			set
 			{
 				lock (managerPage)
 				{
-					m_ReponseRecord = value;
+					mapUseDepthFilter = value;
 					LogoutFacade(new EventArgs());
 				}
 			}
 		}
 
-		int _GetterRecord;
+		int mapUseDepthFilterFrom;
 		internal int Map_UseDepthFilterFrom
 		{
-			get { lock (managerPage) { return _GetterRecord; } }
+			get { lock (managerPage) { return mapUseDepthFilterFrom; } }
 			set
 			{
 				lock (managerPage)
 				{
 					// The depth bounds notify listeners only while the depth filter is enabled.
-					_GetterRecord = value;
-					if (m_ReponseRecord)
+					mapUseDepthFilterFrom = value;
+					if (mapUseDepthFilter)
 					{
 						LogoutFacade(new EventArgs());
 					}
@@ -769,16 +769,16 @@ namespace @void
 			}
 		}
 
-		int indexerRecord;
+		int mapUseDepthFilterTill;
 		internal int Map_UseDepthFilterTill
 		{
-			get { lock (managerPage) { return indexerRecord; } }
+			get { lock (managerPage) { return mapUseDepthFilterTill; } }
 			set
 			{
 				lock (managerPage)
 				{
-					indexerRecord = value;
-					if (m_ReponseRecord)
+					mapUseDepthFilterTill = value;
+					if (mapUseDepthFilter)
 					{
 						LogoutFacade(new EventArgs());
 					}
@@ -786,50 +786,50 @@ namespace @void
 			}
 		}
 
-		bool _ProducerRecord;
+		bool mapUseCoordFilterForClaims;
 		internal bool Map_UseCoordFilterForClaims
 		{
-			get { lock (managerPage) { return _ProducerRecord; } }
+			get { lock (managerPage) { return mapUseCoordFilterForClaims; } }
 			set
 			{
 				lock (managerPage)
 				{
-					_ProducerRecord = value;
+					mapUseCoordFilterForClaims = value;
 					LogoutFacade(new EventArgs());
 				}
 			}
 		}
 
-		bool filterRecord;
+		bool mapUseCoordFilterForDrops;
 		internal bool Map_UseCoordFilterForDrops
 		{
-			get { lock (managerPage) { return filterRecord; } }
+			get { lock (managerPage) { return mapUseCoordFilterForDrops; } }
 			set
 			{
 				lock (managerPage)
 				{
-					filterRecord = value;
+					mapUseCoordFilterForDrops = value;
 					CheckFacade(new EventArgs());
 				}
 			}
 		}
 
-		int facadeRecord;
+		int mapUseCoordFilterX1;
 		internal int Map_UseCoordFilterX1
 		{
-			get { lock (managerPage) { return facadeRecord; } }
+			get { lock (managerPage) { return mapUseCoordFilterX1; } }
 			set
 			{
 				lock (managerPage)
 				{
-					facadeRecord = value;
+					mapUseCoordFilterX1 = value;
 					// Each coordinate bound notifies the claim side and the drop side
 					// independently, depending on which coordinate filters are on.
-					if (_ProducerRecord)
+					if (mapUseCoordFilterForClaims)
 					{
 						LogoutFacade(new EventArgs());
 					}
-					if (filterRecord)
+					if (mapUseCoordFilterForDrops)
 					{
 						CheckFacade(new EventArgs());
 					}
@@ -837,20 +837,20 @@ namespace @void
 			}
 		}
 
-		int annotationRecord;
+		int mapUseCoordFilterX2;
 		internal int Map_UseCoordFilterX2
 		{
-			get { lock (managerPage) { return annotationRecord; } }
+			get { lock (managerPage) { return mapUseCoordFilterX2; } }
 			set
 			{
 				lock (managerPage)
 				{
-					annotationRecord = value;
-					if (_ProducerRecord)
+					mapUseCoordFilterX2 = value;
+					if (mapUseCoordFilterForClaims)
 					{
 						LogoutFacade(new EventArgs());
 					}
-					if (filterRecord)
+					if (mapUseCoordFilterForDrops)
 					{
 						CheckFacade(new EventArgs());
 					}
@@ -858,20 +858,20 @@ namespace @void
 			}
 		}
 
-		int _InterceptorRecord;
+		int mapUseCoordFilterY1;
 		internal int Map_UseCoordFilterY1
 		{
-			get { lock (managerPage) { return _InterceptorRecord; } }
+			get { lock (managerPage) { return mapUseCoordFilterY1; } }
 			set
 			{
 				lock (managerPage)
 				{
-					_InterceptorRecord = value;
-					if (_ProducerRecord)
+					mapUseCoordFilterY1 = value;
+					if (mapUseCoordFilterForClaims)
 					{
 						LogoutFacade(new EventArgs());
 					}
-					if (filterRecord)
+					if (mapUseCoordFilterForDrops)
 					{
 						CheckFacade(new EventArgs());
 					}
@@ -879,20 +879,20 @@ namespace @void
 			}
 		}
 
-		int dicRecord;
+		int mapUseCoordFilterY2;
 		internal int Map_UseCoordFilterY2
 		{
-			get { lock (managerPage) { return dicRecord; } }
+			get { lock (managerPage) { return mapUseCoordFilterY2; } }
 			set
 			{
 				lock (managerPage)
 				{
-					dicRecord = value;
-					if (_ProducerRecord)
+					mapUseCoordFilterY2 = value;
+					if (mapUseCoordFilterForClaims)
 					{
 						LogoutFacade(new EventArgs());
 					}
-					if (filterRecord)
+					if (mapUseCoordFilterForDrops)
 					{
 						CheckFacade(new EventArgs());
 					}
@@ -909,14 +909,14 @@ namespace @void
 		/// </summary>
 		internal void ViewHelper(List<int> setup) { lock (managerPage) { _TaskRecord = setup; LogoutFacade(new EventArgs()); } }
 
-		List<int> serverRecord = new List<int>();
+		List<int> mapHiddenResourceId = new List<int>();
 		/// <summary>
 		/// There is no setter for this list. Load clears it and refills the same instance, so any
 		/// holder of the reference sees the new contents.
 		/// </summary>
 		internal List<int> Map_HiddenResourceId
 		{
-			get { lock (managerPage) { return serverRecord; } }
+			get { lock (managerPage) { return mapHiddenResourceId; } }
 		}
 		List<int> m_PrototypeRecord = new List<int>();
 		internal List<int> PatchHelper() { lock (managerPage) return m_PrototypeRecord; }
@@ -927,23 +927,23 @@ namespace @void
 		/// </summary>
 		internal void ManageHelper(List<int> value) { lock (managerPage) { m_PrototypeRecord = value; LogoutFacade(new EventArgs()); } }
 
-		List<int> m_ConfigRecord = new List<int>();
+		List<int> mapHiddenSizes = new List<int>();
 		/// <summary>
 		/// There is no setter for this list either. Load refills the existing instance in place.
 		/// </summary>
 		internal List<int> Map_HiddenSizes
 		{
-			get { lock (managerPage) { return m_ConfigRecord; } }
+			get { lock (managerPage) { return mapHiddenSizes; } }
 		}
-		bool m_ListenerRecord;
+		bool mapShowOnlyMyClaims;
 		internal bool Map_ShowOnlyMyClaims
 		{
-			get { lock (managerPage) { return m_ListenerRecord; } }
+			get { lock (managerPage) { return mapShowOnlyMyClaims; } }
 			set
 			{
 				lock (managerPage)
 				{
-					m_ListenerRecord = value;
+					mapShowOnlyMyClaims = value;
 					LogoutFacade(new EventArgs());
 				}
 			}
@@ -955,30 +955,30 @@ namespace @void
 		/// </summary>
 		internal void ResolveThread(List<int> key) { lock (managerPage) { _DecoratorRecord = key; CheckFacade(new EventArgs()); } }
 
-		bool m_ProductRecord;
+		bool dropsUseLastXHours;
 		internal bool Drops_UseLastXHours
 		{
-			get { lock (managerPage) { return m_ProductRecord; } }
+			get { lock (managerPage) { return dropsUseLastXHours; } }
 			set
 			{
 				lock (managerPage)
 				{
-					m_ProductRecord = value;
+					dropsUseLastXHours = value;
 					CheckFacade(new EventArgs());
 				}
 			}
 		}
-		double _TemplateRecord;
+		double dropsLastXHoursValue;
 		internal double Drops_LastXHoursValue
 		{
-			get { lock (managerPage) { return _TemplateRecord; } }
+			get { lock (managerPage) { return dropsLastXHoursValue; } }
 			set
 			{
 				lock (managerPage)
 				{
-					_TemplateRecord = value;
+					dropsLastXHoursValue = value;
 					// The hours value notifies listeners only while the last-X-hours filter is on.
-					if (m_ProductRecord)
+					if (dropsUseLastXHours)
 					{
 						CheckFacade(new EventArgs());
 					}
@@ -986,194 +986,194 @@ namespace @void
 			}
 		}
 
-		bool valRecord = true;
+		bool dropsShowOre = true;
 		internal bool Drops_ShowOre
 		{
-			get { lock (managerPage) { return valRecord; } }
+			get { lock (managerPage) { return dropsShowOre; } }
 			set
 			{
 				lock (managerPage)
 				{
-					valRecord = value;
+					dropsShowOre = value;
 					CheckFacade(new EventArgs());
 				}
 			}
 		}
-		bool stateRecord = true;
+		bool dropsShowEnm = true;
 		internal bool Drops_ShowEnm
 		{
-			get { lock (managerPage) { return stateRecord; } }
+			get { lock (managerPage) { return dropsShowEnm; } }
 			set
 			{
 				lock (managerPage)
 				{
-					stateRecord = value;
+					dropsShowEnm = value;
 					CheckFacade(new EventArgs());
 				}
 			}
 		}
-		bool m_StrategyRecord = true;
+		bool dropsShowTre = true;
 		internal bool Drops_ShowTre
 		{
-			get { lock (managerPage) { return m_StrategyRecord; } }
+			get { lock (managerPage) { return dropsShowTre; } }
 			set
 			{
 				lock (managerPage)
 				{
-					m_StrategyRecord = value;
+					dropsShowTre = value;
 					CheckFacade(new EventArgs());
 				}
 			}
 		}
 
-		bool _SystemRecord = true;
+		bool mapFollowOnP = true;
 		internal bool Map_FollowOnP
 		{
-			get { lock (managerPage) { return _SystemRecord; } }
-			set { lock (managerPage) { _SystemRecord = value; } }
+			get { lock (managerPage) { return mapFollowOnP; } }
+			set { lock (managerPage) { mapFollowOnP = value; } }
 		}
-		bool _UtilsRecord = true;
+		bool mapZoomOnP = true;
 		internal bool Map_ZoomOnP
 		{
-			get { lock (managerPage) { return _UtilsRecord; } }
-			set { lock (managerPage) { _UtilsRecord = value; } }
+			get { lock (managerPage) { return mapZoomOnP; } }
+			set { lock (managerPage) { mapZoomOnP = value; } }
 		}
-		double m_DefinitionRecord = 15;
+		double mapZoomOnPLevel = 15;
 		internal double Map_ZoomOnPLevel
 		{
-			get { lock (managerPage) { return m_DefinitionRecord; } }
-			set { lock (managerPage) { m_DefinitionRecord = value; } }
+			get { lock (managerPage) { return mapZoomOnPLevel; } }
+			set { lock (managerPage) { mapZoomOnPLevel = value; } }
 		}
-		bool m_ExporterRecord = true;
+		bool mapZoomAnimation = true;
 		internal bool Map_ZoomAnimation
 		{
-			get { lock (managerPage) { return m_ExporterRecord; } }
+			get { lock (managerPage) { return mapZoomAnimation; } }
 			set
 			{
 				lock (managerPage)
 				{
-					m_ExporterRecord = value;
+					mapZoomAnimation = value;
 					CollectFacade(new EventArgs());
 				}
 			}
 		}
-		bool m_DescriptorRecord;
+		bool mapAlwaysOnTop;
 		internal bool Map_AlwaysOnTop
 		{
-			get { lock (managerPage) { return m_DescriptorRecord; } }
+			get { lock (managerPage) { return mapAlwaysOnTop; } }
 			set
 			{
 				lock (managerPage)
 				{
-					m_DescriptorRecord = value;
+					mapAlwaysOnTop = value;
 					CollectFacade(new EventArgs());
 				}
 			}
 		}
 
-		double m_InfoRecord = 0.8;
+		double mapZoomSpeed = 0.8;
 		internal double Map_ZoomSpeed
 		{
-			get { lock (managerPage) { return m_InfoRecord; } }
-			set { lock (managerPage) { m_InfoRecord = value; } }
+			get { lock (managerPage) { return mapZoomSpeed; } }
+			set { lock (managerPage) { mapZoomSpeed = value; } }
 		}
-		bool _ParamsRecord = true;
+		bool mapShowClaimTimers = true;
 		internal bool Map_ShowClaimTimers
 		{
-			get { lock (managerPage) { return _ParamsRecord; } }
+			get { lock (managerPage) { return mapShowClaimTimers; } }
 			set
 			{
 				lock (managerPage)
 				{
-					_ParamsRecord = value;
+					mapShowClaimTimers = value;
 					StartFacade(new EventArgs());
 				}
 			}
 		}
-		bool _DispatcherRecord = true;
+		bool mapShowPerformaceStats = true;
 		internal bool Map_ShowPerformaceStats
 		{
-			get { lock (managerPage) { return _DispatcherRecord; } }
+			get { lock (managerPage) { return mapShowPerformaceStats; } }
 			set
 			{
 				lock (managerPage)
 				{
-					_DispatcherRecord = value;
+					mapShowPerformaceStats = value;
 					CollectFacade(new EventArgs());
 				}
 			}
 		}
 
-		bool _PredicateRecord = true;
+		bool dropShrinkToClaim = true;
 		internal bool Drop_ShrinkToClaim
 		{
-			get { lock (managerPage) { return _PredicateRecord; } }
-			set { lock (managerPage) { _PredicateRecord = value; } }
+			get { lock (managerPage) { return dropShrinkToClaim; } }
+			set { lock (managerPage) { dropShrinkToClaim = value; } }
 		}
 
-		bool m_BridgeRecord = true;
+		bool addonHexGridShow = true;
 		internal bool Addon_HexGrid_Show
 		{
-			get { lock (managerPage) { return m_BridgeRecord; } }
+			get { lock (managerPage) { return addonHexGridShow; } }
 			set
 			{
 				lock (managerPage)
 				{
-					m_BridgeRecord = value;
+					addonHexGridShow = value;
 					CollectFacade(new EventArgs());
 				}
 			}
 		}
-		int readerRecord;
+		int addonHexgridShape;
 		internal int Addon_Hexgrid_Shape
 		{
-			get { lock (managerPage) { return readerRecord; } }
-			set { lock (managerPage) { readerRecord = value; } }
+			get { lock (managerPage) { return addonHexgridShape; } }
+			set { lock (managerPage) { addonHexgridShape = value; } }
 		}
-		int mapperRecord;
+		int addonHexgridSize;
 		internal int Addon_Hexgrid_Size
 		{
-			get { lock (managerPage) { return mapperRecord; } }
-			set { lock (managerPage) { mapperRecord = value; } }
+			get { lock (managerPage) { return addonHexgridSize; } }
+			set { lock (managerPage) { addonHexgridSize = value; } }
 		}
 		/// <summary>
 		/// Kept as float. Load parses a double and narrows it, so precision beyond float is lost.
 		/// </summary>
-		float m_ImporterRecord;
+		float addonHexgridDeploymentRadius;
 		internal float Addon_Hexgrid_DeploymentRadius
 		{
-			get { lock (managerPage) { return m_ImporterRecord; } }
+			get { lock (managerPage) { return addonHexgridDeploymentRadius; } }
 			set
 			{
 				lock (managerPage)
 				{
-					m_ImporterRecord = value;
+					addonHexgridDeploymentRadius = value;
 					CollectFacade(new EventArgs());
 				}
 			}
 		}
-		int observerRecord;
+		int addonHexgridDeploymentXCoordinate;
 		internal int Addon_Hexgrid_DeploymentXCoordinate
 		{
-			get { lock (managerPage) { return observerRecord; } }
+			get { lock (managerPage) { return addonHexgridDeploymentXCoordinate; } }
 			set
 			{
 				lock (managerPage)
 				{
-					observerRecord = value;
+					addonHexgridDeploymentXCoordinate = value;
 					CollectFacade(new EventArgs());
 				}
 			}
 		}
-		int poolRecord;
+		int addonHexgridDeploymentYCoordinate;
 		internal int Addon_Hexgrid_DeploymentYCoordinate
 		{
-			get { lock (managerPage) { return poolRecord; } }
+			get { lock (managerPage) { return addonHexgridDeploymentYCoordinate; } }
 			set
 			{
 				lock (managerPage)
 				{
-					poolRecord = value;
+					addonHexgridDeploymentYCoordinate = value;
 					CollectFacade(new EventArgs());
 				}
 			}
@@ -1185,77 +1185,77 @@ namespace @void
 
 		#endregion
 		#region Voice
-		bool _SchemaRecord = true;
+		bool voiceEnable = true;
 		internal bool Voice_Enable
 		{
-			get { lock (managerPage) { return _SchemaRecord; } }
-			set { lock (managerPage) { _SchemaRecord = value; } }
+			get { lock (managerPage) { return voiceEnable; } }
+			set { lock (managerPage) { voiceEnable = value; } }
 		}
-		bool m_AlgoRecord = true;
+		bool voiceFailure = true;
 		internal bool Voice_Failure
 		{
-			get { lock (managerPage) { return m_AlgoRecord; } }
-			set { lock (managerPage) { m_AlgoRecord = value; } }
+			get { lock (managerPage) { return voiceFailure; } }
+			set { lock (managerPage) { voiceFailure = value; } }
 		}
-		bool _ValueRecord = true;
+		bool voiceWarning = true;
 		internal bool Voice_Warning
 		{
-			get { lock (managerPage) { return _ValueRecord; } }
-			set { lock (managerPage) { _ValueRecord = value; } }
+			get { lock (managerPage) { return voiceWarning; } }
+			set { lock (managerPage) { voiceWarning = value; } }
 		}
-		bool m_RegistryRecord = true;
+		bool voiceCongratulations = true;
 		internal bool Voice_Congratulations
 		{
-			get { lock (managerPage) { return m_RegistryRecord; } }
-			set { lock (managerPage) { m_RegistryRecord = value; } }
+			get { lock (managerPage) { return voiceCongratulations; } }
+			set { lock (managerPage) { voiceCongratulations = value; } }
 		}
-		bool m_FactoryRecord = true;
+		bool voiceDepleted = true;
 		internal bool Voice_Depleted
 		{
-			get { lock (managerPage) { return m_FactoryRecord; } }
-			set { lock (managerPage) { m_FactoryRecord = value; } }
+			get { lock (managerPage) { return voiceDepleted; } }
+			set { lock (managerPage) { voiceDepleted = value; } }
 		}
-		bool modelRecord = true;
+		bool voiceClaimData = true;
 		internal bool Voice_ClaimData
 		{
-			get { lock (managerPage) { return modelRecord; } }
-			set { lock (managerPage) { modelRecord = value; } }
+			get { lock (managerPage) { return voiceClaimData; } }
+			set { lock (managerPage) { voiceClaimData = value; } }
 		}
-		bool expressionRecord = true;
+		bool voiceResourceName = true;
 		internal bool Voice_ResourceName
 		{
-			get { lock (managerPage) { return expressionRecord; } }
-			set { lock (managerPage) { expressionRecord = value; } }
+			get { lock (managerPage) { return voiceResourceName; } }
+			set { lock (managerPage) { voiceResourceName = value; } }
 		}
-		bool m_ResolverRecord = true;
+		bool voiceDepth = true;
 		internal bool Voice_Depth
 		{
-			get { lock (managerPage) { return m_ResolverRecord; } }
-			set { lock (managerPage) { m_ResolverRecord = value; } }
+			get { lock (managerPage) { return voiceDepth; } }
+			set { lock (managerPage) { voiceDepth = value; } }
 		}
-		bool _WatcherRecord = true;
+		bool voiceSize = true;
 		internal bool Voice_Size
 		{
-			get { lock (managerPage) { return _WatcherRecord; } }
-			set { lock (managerPage) { _WatcherRecord = value; } }
+			get { lock (managerPage) { return voiceSize; } }
+			set { lock (managerPage) { voiceSize = value; } }
 		}
-		bool m_ProxyRecord = true;
+		bool voiceSizeName = true;
 		internal bool Voice_SizeName
 		{
-			get { lock (managerPage) { return m_ProxyRecord; } }
-			set { lock (managerPage) { m_ProxyRecord = value; } }
+			get { lock (managerPage) { return voiceSizeName; } }
+			set { lock (managerPage) { voiceSizeName = value; } }
 		}
-		bool issuerRecord = true;
+		bool voiceDropCoverage = true;
 		internal bool Voice_DropCoverage
 		{
-			get { lock (managerPage) { return issuerRecord; } }
-			set { lock (managerPage) { issuerRecord = value; } }
+			get { lock (managerPage) { return voiceDropCoverage; } }
+			set { lock (managerPage) { voiceDropCoverage = value; } }
 		}
-		bool _BaseRecord = true;
+		bool voiceValueRange = true;
 		internal bool Voice_ValueRange
 		{
-			get { lock (managerPage) { return _BaseRecord; } }
-			set { lock (managerPage) { _BaseRecord = value; } }
+			get { lock (managerPage) { return voiceValueRange; } }
+			set { lock (managerPage) { voiceValueRange = value; } }
 		}
 
 		/// <summary>
@@ -1295,28 +1295,28 @@ namespace @void
 		internal int NewCandidate() { lock (managerPage) return _CodeRecord; }
 		internal void InvokeCandidate(int i_size) { lock (managerPage) { _CodeRecord = i_size; } }
 
-		string _ComposerRecord = ReponseQueue.StartFilter(54158);
-		internal string Image_ErrorFolder { get { lock (managerPage) return _ComposerRecord; } set { lock (managerPage) { _ComposerRecord = value; } } }
-		string accountRecord = "";
-		internal string Image_SuccessFolder { get { lock (managerPage) return accountRecord; } set { lock (managerPage) { accountRecord = value; } } }
+		string imageErrorFolder = ReponseQueue.StartFilter(54158);
+		internal string Image_ErrorFolder { get { lock (managerPage) return imageErrorFolder; } set { lock (managerPage) { imageErrorFolder = value; } } }
+		string imageSuccessFolder = "";
+		internal string Image_SuccessFolder { get { lock (managerPage) return imageSuccessFolder; } set { lock (managerPage) { imageSuccessFolder = value; } } }
 
 		/// <summary>
 		/// The 0–100 range is not enforced here. Load stores any integer it finds, and stores 0
 		/// when the text cannot be parsed.
 		/// </summary>
-		int m_RulesRecord = 80;  // jpeg quality 0-100
-		internal int Image_JpegQuality { get { lock (managerPage) return m_RulesRecord; } set { lock (managerPage) { m_RulesRecord = value; } } }
-		bool printerRecord;
-		internal bool Screenshot_Enable { get { lock (managerPage) return printerRecord; } set { lock (managerPage) { printerRecord = value; } } }
-		int m_ObjectRecord;
+		int imageJpegQuality = 80;  // jpeg quality 0-100
+		internal int Image_JpegQuality { get { lock (managerPage) return imageJpegQuality; } set { lock (managerPage) { imageJpegQuality = value; } } }
+		bool screenshotEnable;
+		internal bool Screenshot_Enable { get { lock (managerPage) return screenshotEnable; } set { lock (managerPage) { screenshotEnable = value; } } }
+		int screenshotAutoDelay;
 		/// <summary>
 		/// The unit of the delay is not stated here. Load stores 0 when the text is not an integer.
 		/// </summary>
-		internal int Screenshot_AutoDelay { get { lock (managerPage) return m_ObjectRecord; } set { lock (managerPage) { m_ObjectRecord = value; } } }
-		bool m_FieldRecord;
-		internal bool Screenshot_IsPng { get { lock (managerPage) return m_FieldRecord; } set { lock (managerPage) { m_FieldRecord = value; } } }
-		int _VisitorRecord = 80;  // jpeg quality 0-100
-		internal int Screenshot_JpegQuality { get { lock (managerPage) return _VisitorRecord; } set { lock (managerPage) { _VisitorRecord = value; } } }
+		internal int Screenshot_AutoDelay { get { lock (managerPage) return screenshotAutoDelay; } set { lock (managerPage) { screenshotAutoDelay = value; } } }
+		bool screenshotIsPng;
+		internal bool Screenshot_IsPng { get { lock (managerPage) return screenshotIsPng; } set { lock (managerPage) { screenshotIsPng = value; } } }
+		int screenshotJpegQuality = 80;  // jpeg quality 0-100
+		internal int Screenshot_JpegQuality { get { lock (managerPage) return screenshotJpegQuality; } set { lock (managerPage) { screenshotJpegQuality = value; } } }
 
 		#region Initialize User's Colors
 
@@ -1324,120 +1324,120 @@ namespace @void
 		/// Changing any player colour raises the display event. Drop colours below raise the
 		/// separate colour event instead.
 		/// </summary>
-		System.Drawing.Color _InstanceRecord = System.Drawing.Color.ForestGreen;
+		System.Drawing.Color playerColorOre1 = System.Drawing.Color.ForestGreen;
 		internal System.Drawing.Color PlayerColor_Ore1
 		{
-			get { lock (managerPage) return _InstanceRecord; }
-			set { lock (managerPage) { _InstanceRecord = value; CollectFacade(new EventArgs()); } }
+			get { lock (managerPage) return playerColorOre1; }
+			set { lock (managerPage) { playerColorOre1 = value; CollectFacade(new EventArgs()); } }
 		}
-		System.Drawing.Color parameterRecord = System.Drawing.Color.Lime;
+		System.Drawing.Color playerColorOre2 = System.Drawing.Color.Lime;
 		internal System.Drawing.Color PlayerColor_Ore2
 		{
-			get { lock (managerPage) return parameterRecord; }
-			set { lock (managerPage) { parameterRecord = value; CollectFacade(new EventArgs()); } }
+			get { lock (managerPage) return playerColorOre2; }
+			set { lock (managerPage) { playerColorOre2 = value; CollectFacade(new EventArgs()); } }
 		}
-		System.Drawing.Color contextRecord = System.Drawing.Color.DodgerBlue;
+		System.Drawing.Color playerColorEnm1 = System.Drawing.Color.DodgerBlue;
 		internal System.Drawing.Color PlayerColor_Enm1
 		{
-			get { lock (managerPage) return contextRecord; }
-			set { lock (managerPage) { contextRecord = value; CollectFacade(new EventArgs()); } }
+			get { lock (managerPage) return playerColorEnm1; }
+			set { lock (managerPage) { playerColorEnm1 = value; CollectFacade(new EventArgs()); } }
 		}
-		System.Drawing.Color m_ItemRecord = System.Drawing.Color.Cyan;
+		System.Drawing.Color playerColorEnm2 = System.Drawing.Color.Cyan;
 		internal System.Drawing.Color PlayerColor_Enm2
 		{
-			get { lock (managerPage) return m_ItemRecord; }
-			set { lock (managerPage) { m_ItemRecord = value; CollectFacade(new EventArgs()); } }
+			get { lock (managerPage) return playerColorEnm2; }
+			set { lock (managerPage) { playerColorEnm2 = value; CollectFacade(new EventArgs()); } }
 		}
-		System.Drawing.Color setterRecord = System.Drawing.Color.Pink;
+		System.Drawing.Color playerColorTre1 = System.Drawing.Color.Pink;
 		internal System.Drawing.Color PlayerColor_Tre1
 		{
-			get { lock (managerPage) return setterRecord; }
-			set { lock (managerPage) { setterRecord = value; CollectFacade(new EventArgs()); } }
+			get { lock (managerPage) return playerColorTre1; }
+			set { lock (managerPage) { playerColorTre1 = value; CollectFacade(new EventArgs()); } }
 		}
-		System.Drawing.Color proccesorRecord = System.Drawing.Color.HotPink;
+		System.Drawing.Color playerColorTre2 = System.Drawing.Color.HotPink;
 		internal System.Drawing.Color PlayerColor_Tre2
 		{
-			get { lock (managerPage) return proccesorRecord; }
-			set { lock (managerPage) { proccesorRecord = value; CollectFacade(new EventArgs()); } }
+			get { lock (managerPage) return playerColorTre2; }
+			set { lock (managerPage) { playerColorTre2 = value; CollectFacade(new EventArgs()); } }
 		}
 
-		System.Drawing.Color _MessageRecord = System.Drawing.Color.ForestGreen;
+		System.Drawing.Color dropColorOre1 = System.Drawing.Color.ForestGreen;
 		internal System.Drawing.Color DropColor_Ore1
 		{
-			get { lock (managerPage) return _MessageRecord; }
-			set { lock (managerPage) { _MessageRecord = value; CalcFacade(new EventArgs()); } }
+			get { lock (managerPage) return dropColorOre1; }
+			set { lock (managerPage) { dropColorOre1 = value; CalcFacade(new EventArgs()); } }
 		}
-		System.Drawing.Color authenticationRecord = System.Drawing.Color.Lime;
+		System.Drawing.Color dropColorOre2 = System.Drawing.Color.Lime;
 		internal System.Drawing.Color DropColor_Ore2
 		{
-			get { lock (managerPage) return authenticationRecord; }
-			set { lock (managerPage) { authenticationRecord = value; CalcFacade(new EventArgs()); } }
+			get { lock (managerPage) return dropColorOre2; }
+			set { lock (managerPage) { dropColorOre2 = value; CalcFacade(new EventArgs()); } }
 		}
-		System.Drawing.Color stubRecord = System.Drawing.Color.DodgerBlue;
+		System.Drawing.Color dropColorEnm1 = System.Drawing.Color.DodgerBlue;
 		internal System.Drawing.Color DropColor_Enm1
 		{
-			get { lock (managerPage) return stubRecord; }
-			set { lock (managerPage) { stubRecord = value; CalcFacade(new EventArgs()); } }
+			get { lock (managerPage) return dropColorEnm1; }
+			set { lock (managerPage) { dropColorEnm1 = value; CalcFacade(new EventArgs()); } }
 		}
-		System.Drawing.Color _CreatorRecord = System.Drawing.Color.Cyan;
+		System.Drawing.Color dropColorEnm2 = System.Drawing.Color.Cyan;
 		internal System.Drawing.Color DropColor_Enm2
 		{
-			get { lock (managerPage) return _CreatorRecord; }
-			set { lock (managerPage) { _CreatorRecord = value; CalcFacade(new EventArgs()); } }
+			get { lock (managerPage) return dropColorEnm2; }
+			set { lock (managerPage) { dropColorEnm2 = value; CalcFacade(new EventArgs()); } }
 		}
-		System.Drawing.Color databaseRecord = System.Drawing.Color.Pink;
+		System.Drawing.Color dropColorTre1 = System.Drawing.Color.Pink;
 		internal System.Drawing.Color DropColor_Tre1
 		{
-			get { lock (managerPage) return databaseRecord; }
-			set { lock (managerPage) { databaseRecord = value; CalcFacade(new EventArgs()); } }
+			get { lock (managerPage) return dropColorTre1; }
+			set { lock (managerPage) { dropColorTre1 = value; CalcFacade(new EventArgs()); } }
 		}
-		System.Drawing.Color _ConnectionRecord = System.Drawing.Color.HotPink;
+		System.Drawing.Color dropColorTre2 = System.Drawing.Color.HotPink;
 		internal System.Drawing.Color DropColor_Tre2
 		{
-			get { lock (managerPage) return _ConnectionRecord; }
-			set { lock (managerPage) { _ConnectionRecord = value; CalcFacade(new EventArgs()); } }
+			get { lock (managerPage) return dropColorTre2; }
+			set { lock (managerPage) { dropColorTre2 = value; CalcFacade(new EventArgs()); } }
 		}
 
-		System.Drawing.Color m_SerializerRecord = System.Drawing.Color.Red;
+		System.Drawing.Color mapColorDropToClaim1 = System.Drawing.Color.Red;
 		internal System.Drawing.Color MapColor_DropToClaim1
 		{
-			get { lock (managerPage) return m_SerializerRecord; }
-			set { lock (managerPage) { m_SerializerRecord = value; CalcFacade(new EventArgs()); } }
+			get { lock (managerPage) return mapColorDropToClaim1; }
+			set { lock (managerPage) { mapColorDropToClaim1 = value; CalcFacade(new EventArgs()); } }
 		}
-		System.Drawing.Color _WrapperRecord = System.Drawing.Color.Gold;
+		System.Drawing.Color mapColorDropToClaim2 = System.Drawing.Color.Gold;
 		internal System.Drawing.Color MapColor_DropToClaim2
 		{
-			get { lock (managerPage) return _WrapperRecord; }
-			set { lock (managerPage) { _WrapperRecord = value; CalcFacade(new EventArgs()); } }
+			get { lock (managerPage) return mapColorDropToClaim2; }
+			set { lock (managerPage) { mapColorDropToClaim2 = value; CalcFacade(new EventArgs()); } }
 		}
 
 		/// <summary>
 		/// These colours are built from RGB values, so they are not known colours. Save writes them
 		/// as RGB text rather than by name.
 		/// </summary>
-		System.Drawing.Color m_ProcessRecord = System.Drawing.Color.FromArgb(255, 225, 0);
+		System.Drawing.Color mapColorHexGridGrid = System.Drawing.Color.FromArgb(255, 225, 0);
 		internal System.Drawing.Color MapColor_HexGrid_Grid
 		{
-			get { lock (managerPage) return m_ProcessRecord; }
-			set { lock (managerPage) { m_ProcessRecord = value; CollectFacade(new EventArgs()); } }
+			get { lock (managerPage) return mapColorHexGridGrid; }
+			set { lock (managerPage) { mapColorHexGridGrid = value; CollectFacade(new EventArgs()); } }
 		}
-		System.Drawing.Color _TokenizerRecord = System.Drawing.Color.FromArgb(0, 255, 225);
+		System.Drawing.Color mapColorHexGridVector = System.Drawing.Color.FromArgb(0, 255, 225);
 		internal System.Drawing.Color MapColor_HexGrid_Vector
 		{
-			get { lock (managerPage) return _TokenizerRecord; }
-			set { lock (managerPage) { _TokenizerRecord = value; CollectFacade(new EventArgs()); } }
+			get { lock (managerPage) return mapColorHexGridVector; }
+			set { lock (managerPage) { mapColorHexGridVector = value; CollectFacade(new EventArgs()); } }
 		}
-		System.Drawing.Color m_MethodRecord = System.Drawing.Color.FromArgb(255, 225, 0);
+		System.Drawing.Color mapColorHexGridDistX = System.Drawing.Color.FromArgb(255, 225, 0);
 		internal System.Drawing.Color MapColor_HexGrid_DistX
 		{
-			get { lock (managerPage) return m_MethodRecord; }
-			set { lock (managerPage) { m_MethodRecord = value; CollectFacade(new EventArgs()); } }
+			get { lock (managerPage) return mapColorHexGridDistX; }
+			set { lock (managerPage) { mapColorHexGridDistX = value; CollectFacade(new EventArgs()); } }
 		}
-		System.Drawing.Color m_MerchantRecord = System.Drawing.Color.FromArgb(255, 225, 0);
+		System.Drawing.Color mapColorHexGridDistY = System.Drawing.Color.FromArgb(255, 225, 0);
 		internal System.Drawing.Color MapColor_HexGrid_DistY
 		{
-			get { lock (managerPage) return m_MerchantRecord; }
-			set { lock (managerPage) { m_MerchantRecord = value; CollectFacade(new EventArgs()); } }
+			get { lock (managerPage) return mapColorHexGridDistY; }
+			set { lock (managerPage) { mapColorHexGridDistY = value; CollectFacade(new EventArgs()); } }
 		}
 
 		/// <summary>
@@ -1984,23 +1984,23 @@ namespace @void
 				{
 					// Cleared only when the key is present, so a missing key keeps the list
 					// unchanged.
-					serverRecord.Clear();
+					mapHiddenResourceId.Clear();
 					// Characters matching the filter text are stripped before splitting on commas.
 					// Parts that are not integers, including the empty parts produced by ",,", are
 					// skipped.
 					foreach (string part in System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53636)].Replace(ReponseQueue.StartFilter(8496),"").Split(new char[] { ',' }))
 					{
 						int id = 0;
-						if (int.TryParse(part, out id)){ serverRecord.Add(id); }
+						if (int.TryParse(part, out id)){ mapHiddenResourceId.Add(id); }
 					}
 				}
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53680)] != null)
 				{
-					m_ConfigRecord.Clear();
+					mapHiddenSizes.Clear();
 					foreach (string part in System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53680)].Replace(ReponseQueue.StartFilter(8496), "").Split(new char[] { ',' }))
 					{
 						int size = 0;
-						if (int.TryParse(part, out size)) { m_ConfigRecord.Add(size); }
+						if (int.TryParse(part, out size)) { mapHiddenSizes.Add(size); }
 					}
 				}
 				return true;
@@ -2114,8 +2114,8 @@ namespace @void
 				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49376), Window_Position_Map); }
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49418)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49418)].Value = Window_Position_Filters; }
 				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49418), Window_Position_Filters); }
-				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49468)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49468)].Value = m_BroadcasterPage; }
-				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49468), m_BroadcasterPage); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49468)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49468)].Value = windowPositionTools; }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49468), windowPositionTools); }
 
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49514)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49514)].Value = Window_Position_Runs; }
 				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49514), Window_Position_Runs); }
