@@ -22,7 +22,7 @@ namespace @void
 		/// allowed, but a handler that waits on another thread which needs this lock would
 		/// deadlock.
 		/// </summary>
-		private object managerPage = new object();
+		private object settingsLock = new object();
 
 		public TokenPage()
 		{
@@ -363,22 +363,22 @@ namespace @void
 		string loginUserName = "";
 		internal string Login_UserName
 		{
-			get { lock (managerPage) return loginUserName; }
-			set { lock (managerPage) { loginUserName = value; } }
+			get { lock (settingsLock) return loginUserName; }
+			set { lock (settingsLock) { loginUserName = value; } }
 		}
 
 		string loginPassword = "";
 		internal string Login_Password
 		{
-			get { lock (managerPage) return loginPassword; }
-			set { lock (managerPage) { loginPassword = value; } }
+			get { lock (settingsLock) return loginPassword; }
+			set { lock (settingsLock) { loginPassword = value; } }
 		}
 
 		bool loginAutoLog;
 		internal bool Login_AutoLog
 		{
-			get { lock (managerPage) return loginAutoLog; }
-			set { lock (managerPage) { loginAutoLog = value; } }
+			get { lock (settingsLock) return loginAutoLog; }
+			set { lock (settingsLock) { loginAutoLog = value; } }
 		}
 
 
@@ -387,31 +387,31 @@ namespace @void
 		bool autoPosition;
 		internal bool Auto_Position
 		{
-			get { lock (managerPage) return autoPosition; }
-			set { lock (managerPage) { autoPosition = value; } }
+			get { lock (settingsLock) return autoPosition; }
+			set { lock (settingsLock) { autoPosition = value; } }
 		}
 
 		bool autoDrops;
 		internal bool Auto_Drops
 		{
-			get { lock (managerPage) return autoDrops; }
-			set { lock (managerPage) { autoDrops = value; } }
+			get { lock (settingsLock) return autoDrops; }
+			set { lock (settingsLock) { autoDrops = value; } }
 		}
 
 		bool autoClaims;
 		internal bool Auto_Claims
 		{
-			get { lock (managerPage) return autoClaims; }
-			set { lock (managerPage) { autoClaims = value; } }
+			get { lock (settingsLock) return autoClaims; }
+			set { lock (settingsLock) { autoClaims = value; } }
 		}
 
 		/// <summary>
 		/// Accessor pair for a flag that starts true. Load and Save never touch it, so it is reset
 		/// on every start.
 		/// </summary>
-		internal bool ConnectRecord() { lock (managerPage) return tagPage; }
+		internal bool ConnectRecord() { lock (settingsLock) return tagPage; }
 
-		internal void FillRecord(bool isinstance) { lock (managerPage) { tagPage = isinstance; } }
+		internal void FillRecord(bool isinstance) { lock (settingsLock) { tagPage = isinstance; } }
 
 		bool tagPage = true;
 		/// <summary>
@@ -421,8 +421,8 @@ namespace @void
 		int autoSampleFrequencyMs = 200;
 		internal int Auto_SampleFrequencyMs
 		{
-			get { lock (managerPage) return autoSampleFrequencyMs; }
-			set { lock (managerPage) { autoSampleFrequencyMs = value; } }
+			get { lock (settingsLock) return autoSampleFrequencyMs; }
+			set { lock (settingsLock) { autoSampleFrequencyMs = value; } }
 		}
 
 
@@ -435,75 +435,75 @@ namespace @void
 		string windowPositionMain = "";
 		internal string Window_Position_Main
 		{
-			get { lock (managerPage) return windowPositionMain; }
-			set { lock (managerPage) { windowPositionMain = value; } }
+			get { lock (settingsLock) return windowPositionMain; }
+			set { lock (settingsLock) { windowPositionMain = value; } }
 		}
 
 		string windowPositionMap = "";
 		internal string Window_Position_Map
 		{
-			get { lock (managerPage) return windowPositionMap; }
-			set { lock (managerPage) { windowPositionMap = value; } }
+			get { lock (settingsLock) return windowPositionMap; }
+			set { lock (settingsLock) { windowPositionMap = value; } }
 		}
 
 		string windowPositionFilters = "";
 		internal string Window_Position_Filters
 		{
-			get { lock (managerPage) return windowPositionFilters; }
-			set { lock (managerPage) { windowPositionFilters = value; } }
+			get { lock (settingsLock) return windowPositionFilters; }
+			set { lock (settingsLock) { windowPositionFilters = value; } }
 		}
 
 		string windowPositionTools = "";
 		internal string Window_Position_Tools
 		{
-			get { lock (managerPage) return windowPositionTools; }
-			set { lock (managerPage) { windowPositionTools = value; } }
+			get { lock (settingsLock) return windowPositionTools; }
+			set { lock (settingsLock) { windowPositionTools = value; } }
 		}
 
 		string windowPositionRuns = "";
 		internal string Window_Position_Runs
 		{
-			get { lock (managerPage) return windowPositionRuns; }
-			set { lock (managerPage) { windowPositionRuns = value; } }
+			get { lock (settingsLock) return windowPositionRuns; }
+			set { lock (settingsLock) { windowPositionRuns = value; } }
 		}
 
 		string windowPositionStats = "";
 		internal string Window_Position_Stats
 		{
-			get { lock (managerPage) return windowPositionStats; }
-			set { lock (managerPage) { windowPositionStats = value; } }
+			get { lock (settingsLock) return windowPositionStats; }
+			set { lock (settingsLock) { windowPositionStats = value; } }
 		}
 
 		string windowPositionSettings = "";
 		internal string Window_Position_Settings
 		{
-			get { lock (managerPage) return windowPositionSettings; }
-			set { lock (managerPage) { windowPositionSettings = value; } }
+			get { lock (settingsLock) return windowPositionSettings; }
+			set { lock (settingsLock) { windowPositionSettings = value; } }
 		}
 
 		string windowPositionStore = "";
 		internal string Window_Position_Store
 		{
-			get { lock (managerPage) return windowPositionStore; }
-			set { lock (managerPage) { windowPositionStore = value; } }
+			get { lock (settingsLock) return windowPositionStore; }
+			set { lock (settingsLock) { windowPositionStore = value; } }
 		}
 
 		string windowPositionPeriodicTable = "";
 		internal string Window_Position_PeriodicTable
 		{
-			get { lock (managerPage) return windowPositionPeriodicTable; }
-			set { lock (managerPage) { windowPositionPeriodicTable = value; } }
+			get { lock (settingsLock) return windowPositionPeriodicTable; }
+			set { lock (settingsLock) { windowPositionPeriodicTable = value; } }
 		}
 
 		bool _ContainerPage;
-		internal bool IncludeHelper() { lock (managerPage) return _ContainerPage; }
+		internal bool IncludeHelper() { lock (settingsLock) return _ContainerPage; }
 
-		internal void ChangeHelper(bool acceptkey) { lock (managerPage) { _ContainerPage = acceptkey; } }
+		internal void ChangeHelper(bool acceptkey) { lock (settingsLock) { _ContainerPage = acceptkey; } }
 
 		string _ProcPage = "";
-		internal string DisableHelper() { lock (managerPage) return _ProcPage; }
+		internal string DisableHelper() { lock (settingsLock) return _ProcPage; }
 
-		internal void MapHelper(string v) { lock (managerPage) { _ProcPage = v; } }
+		internal void MapHelper(string v) { lock (settingsLock) { _ProcPage = v; } }
 
 		#endregion
 		#region Player
@@ -513,10 +513,10 @@ namespace @void
 		/// </summary>
 		internal int Player_ActiveToolSet
 		{
-			get { lock (managerPage) return playerActiveToolSet; }
+			get { lock (settingsLock) return playerActiveToolSet; }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					// A value is kept only if it is below the length of each array checked. Any
 					// larger value falls back to 0. For example, with five-element arrays, 4 is
@@ -546,40 +546,40 @@ namespace @void
 		double[] playerOreRadius = new double[] { 54, 54, 54, 54, 54 };
 		internal double[] Player_OreRadius
 		{
-			get { lock (managerPage) return playerOreRadius; }
-			set { lock (managerPage) { playerOreRadius = value; } }
+			get { lock (settingsLock) return playerOreRadius; }
+			set { lock (settingsLock) { playerOreRadius = value; } }
 		}
 
 		double[] playerEnmRadius = new double[] { 54, 54, 54, 54, 54 };
 		internal double[] Player_EnmRadius
 		{
-			get { lock (managerPage) return playerEnmRadius; }
-			set { lock (managerPage) { playerEnmRadius = value; } }
+			get { lock (settingsLock) return playerEnmRadius; }
+			set { lock (settingsLock) { playerEnmRadius = value; } }
 		}
 		double[] playerTreRadius = new double[] { 54, 54, 54, 54, 54 };
 		internal double[] Player_TreRadius
 		{
-			get { lock (managerPage) return playerTreRadius; }
-			set { lock (managerPage) { playerTreRadius = value; } }
+			get { lock (settingsLock) return playerTreRadius; }
+			set { lock (settingsLock) { playerTreRadius = value; } }
 		}
 
 		double[] playerOreCost = new double[] { 200, 200, 200, 200, 200 };
 		internal double[] Player_OreCost
 		{
-			get { lock (managerPage) return playerOreCost; }
-			set { lock (managerPage) { playerOreCost = value; } }
+			get { lock (settingsLock) return playerOreCost; }
+			set { lock (settingsLock) { playerOreCost = value; } }
 		}
 		double[] playerEnmCost = new double[] { 100, 100, 100, 100, 100 };
 		internal double[] Player_EnmCost
 		{
-			get { lock (managerPage) return playerEnmCost; }
-			set { lock (managerPage) { playerEnmCost = value; } }
+			get { lock (settingsLock) return playerEnmCost; }
+			set { lock (settingsLock) { playerEnmCost = value; } }
 		}
 		double[] playerTreCost = new double[] { 300, 300, 300, 300, 300 };
 		internal double[] Player_TreCost
 		{
-			get { lock (managerPage) return playerTreCost; }
-			set { lock (managerPage) { playerTreCost = value; } }
+			get { lock (settingsLock) return playerTreCost; }
+			set { lock (settingsLock) { playerTreCost = value; } }
 		}
 
 		/// <summary>
@@ -589,8 +589,8 @@ namespace @void
 		string[] playerToolNames = new string[] { ReponseQueue.StartFilter(54088), ReponseQueue.StartFilter(54102), ReponseQueue.StartFilter(54116), ReponseQueue.StartFilter(54130), ReponseQueue.StartFilter(54144) };
 		internal string[] Player_ToolNames
 		{
-			get { lock (managerPage) return playerToolNames; }
-			set { lock (managerPage) { playerToolNames = value; } }
+			get { lock (settingsLock) return playerToolNames; }
+			set { lock (settingsLock) { playerToolNames = value; } }
 		}
 
 		/// <summary>
@@ -598,16 +598,16 @@ namespace @void
 		/// at their defaults.
 		/// </summary>
 		double[] _QueueRecord = new double[] { 5, 5, 5, 5, 5 };
-		internal double[] VisitHelper() { lock (managerPage) return _QueueRecord; }
+		internal double[] VisitHelper() { lock (settingsLock) return _QueueRecord; }
 
-		internal void CreateHelper(double[] def) { lock (managerPage) { _QueueRecord = def; } }
+		internal void CreateHelper(double[] def) { lock (settingsLock) { _QueueRecord = def; } }
 		double[] m_MockRecord = new double[] { 109.5, 109.5, 109.5, 109.5, 109.5 };
-		internal double[] AddHelper() { lock (managerPage) return m_MockRecord; }
-		internal void SetHelper(double[] v) { lock (managerPage) { m_MockRecord = v; } }
+		internal double[] AddHelper() { lock (settingsLock) return m_MockRecord; }
+		internal void SetHelper(double[] v) { lock (settingsLock) { m_MockRecord = v; } }
 
 		double[] _IteratorRecord = new double[] { 2000, 2000, 2000, 2000, 2000 };
-		internal double[] RegisterHelper() { lock (managerPage) return _IteratorRecord; }
-		internal void CalculateHelper(double[] i) { lock (managerPage) { _IteratorRecord = i; } }
+		internal double[] RegisterHelper() { lock (settingsLock) return _IteratorRecord; }
+		internal void CalculateHelper(double[] i) { lock (settingsLock) { _IteratorRecord = i; } }
 
 		/// <summary>
 		/// This setter raises the display event on every assignment, even when the value does not
@@ -616,10 +616,10 @@ namespace @void
 		double playerSpecialZoneDiv = 2.5;
 		internal double Player_SpecialZoneDiv
 		{
-			get { lock (managerPage) { return playerSpecialZoneDiv; } }
+			get { lock (settingsLock) { return playerSpecialZoneDiv; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					playerSpecialZoneDiv = value;
 					CollectFacade(new EventArgs());
@@ -629,10 +629,10 @@ namespace @void
 		bool playerSpecialZoneZoom = true;
 		internal bool Player_SpecialZoneZoom
 		{
-			get { lock (managerPage) { return playerSpecialZoneZoom; } }
+			get { lock (settingsLock) { return playerSpecialZoneZoom; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					playerSpecialZoneZoom = value;
 					CollectFacade(new EventArgs());
@@ -647,10 +647,10 @@ namespace @void
 		double playerClaimToDropMatchXHours = 1;
 		internal double Player_ClaimToDropMatchXHours
 		{
-			get { lock (managerPage) { return playerClaimToDropMatchXHours; } }
+			get { lock (settingsLock) { return playerClaimToDropMatchXHours; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					playerClaimToDropMatchXHours = value;
 				}
@@ -662,10 +662,10 @@ namespace @void
 		bool mapUseDateFilterForClaims;
 		internal bool Map_UseDateFilterForClaims
 		{
-			get { lock (managerPage) { return mapUseDateFilterForClaims; } }
+			get { lock (settingsLock) { return mapUseDateFilterForClaims; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					mapUseDateFilterForClaims = value;
 					LogoutFacade(new EventArgs());
@@ -675,10 +675,10 @@ namespace @void
 		bool mapUseDateFilterForDrops;
 		internal bool Map_UseDateFilterForDrops
 		{
-			get { lock (managerPage) { return mapUseDateFilterForDrops; } }
+			get { lock (settingsLock) { return mapUseDateFilterForDrops; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					mapUseDateFilterForDrops = value;
 					CheckFacade(new EventArgs());
@@ -692,10 +692,10 @@ namespace @void
 		DateTime mapUseDateFilterFrom = DateTime.UtcNow;
 		internal DateTime Map_UseDateFilterFrom
 		{
-			get { lock (managerPage) { return mapUseDateFilterFrom; } }
+			get { lock (settingsLock) { return mapUseDateFilterFrom; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					// Listeners are notified only for the filters currently switched on. Changing
 					// a bound while both date filters are off stays silent.
@@ -718,10 +718,10 @@ namespace @void
 		DateTime mapUseDateFilterTill = DateTime.UtcNow;
 		internal DateTime Map_UseDateFilterTill
 		{
-			get { lock (managerPage) { return mapUseDateFilterTill; } }
+			get { lock (settingsLock) { return mapUseDateFilterTill; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					mapUseDateFilterTill = value;
 
@@ -740,10 +740,10 @@ namespace @void
 		bool mapUseDepthFilter;
 		internal bool Map_UseDepthFilter
 		{
-			get { lock (managerPage) { return mapUseDepthFilter; } }
+			get { lock (settingsLock) { return mapUseDepthFilter; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					mapUseDepthFilter = value;
 					LogoutFacade(new EventArgs());
@@ -754,10 +754,10 @@ namespace @void
 		int mapUseDepthFilterFrom;
 		internal int Map_UseDepthFilterFrom
 		{
-			get { lock (managerPage) { return mapUseDepthFilterFrom; } }
+			get { lock (settingsLock) { return mapUseDepthFilterFrom; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					// The depth bounds notify listeners only while the depth filter is enabled.
 					mapUseDepthFilterFrom = value;
@@ -772,10 +772,10 @@ namespace @void
 		int mapUseDepthFilterTill;
 		internal int Map_UseDepthFilterTill
 		{
-			get { lock (managerPage) { return mapUseDepthFilterTill; } }
+			get { lock (settingsLock) { return mapUseDepthFilterTill; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					mapUseDepthFilterTill = value;
 					if (mapUseDepthFilter)
@@ -789,10 +789,10 @@ namespace @void
 		bool mapUseCoordFilterForClaims;
 		internal bool Map_UseCoordFilterForClaims
 		{
-			get { lock (managerPage) { return mapUseCoordFilterForClaims; } }
+			get { lock (settingsLock) { return mapUseCoordFilterForClaims; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					mapUseCoordFilterForClaims = value;
 					LogoutFacade(new EventArgs());
@@ -803,10 +803,10 @@ namespace @void
 		bool mapUseCoordFilterForDrops;
 		internal bool Map_UseCoordFilterForDrops
 		{
-			get { lock (managerPage) { return mapUseCoordFilterForDrops; } }
+			get { lock (settingsLock) { return mapUseCoordFilterForDrops; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					mapUseCoordFilterForDrops = value;
 					CheckFacade(new EventArgs());
@@ -817,10 +817,10 @@ namespace @void
 		int mapUseCoordFilterX1;
 		internal int Map_UseCoordFilterX1
 		{
-			get { lock (managerPage) { return mapUseCoordFilterX1; } }
+			get { lock (settingsLock) { return mapUseCoordFilterX1; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					mapUseCoordFilterX1 = value;
 					// Each coordinate bound notifies the claim side and the drop side
@@ -840,10 +840,10 @@ namespace @void
 		int mapUseCoordFilterX2;
 		internal int Map_UseCoordFilterX2
 		{
-			get { lock (managerPage) { return mapUseCoordFilterX2; } }
+			get { lock (settingsLock) { return mapUseCoordFilterX2; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					mapUseCoordFilterX2 = value;
 					if (mapUseCoordFilterForClaims)
@@ -861,10 +861,10 @@ namespace @void
 		int mapUseCoordFilterY1;
 		internal int Map_UseCoordFilterY1
 		{
-			get { lock (managerPage) { return mapUseCoordFilterY1; } }
+			get { lock (settingsLock) { return mapUseCoordFilterY1; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					mapUseCoordFilterY1 = value;
 					if (mapUseCoordFilterForClaims)
@@ -882,10 +882,10 @@ namespace @void
 		int mapUseCoordFilterY2;
 		internal int Map_UseCoordFilterY2
 		{
-			get { lock (managerPage) { return mapUseCoordFilterY2; } }
+			get { lock (settingsLock) { return mapUseCoordFilterY2; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					mapUseCoordFilterY2 = value;
 					if (mapUseCoordFilterForClaims)
@@ -901,13 +901,13 @@ namespace @void
 		}
 
 		List<int> _TaskRecord = new List<int>();
-		internal List<int> ExcludeHelper() { lock (managerPage) return _TaskRecord; }
+		internal List<int> ExcludeHelper() { lock (settingsLock) return _TaskRecord; }
 
 		/// <summary>
 		/// Replaces the list reference, not its contents, then tells claim listeners. Save reads
 		/// this list to decide which resource indices to write.
 		/// </summary>
-		internal void ViewHelper(List<int> setup) { lock (managerPage) { _TaskRecord = setup; LogoutFacade(new EventArgs()); } }
+		internal void ViewHelper(List<int> setup) { lock (settingsLock) { _TaskRecord = setup; LogoutFacade(new EventArgs()); } }
 
 		List<int> mapHiddenResourceId = new List<int>();
 		/// <summary>
@@ -916,16 +916,16 @@ namespace @void
 		/// </summary>
 		internal List<int> Map_HiddenResourceId
 		{
-			get { lock (managerPage) { return mapHiddenResourceId; } }
+			get { lock (settingsLock) { return mapHiddenResourceId; } }
 		}
 		List<int> m_PrototypeRecord = new List<int>();
-		internal List<int> PatchHelper() { lock (managerPage) return m_PrototypeRecord; }
+		internal List<int> PatchHelper() { lock (settingsLock) return m_PrototypeRecord; }
 
 		/// <summary>
 		/// Replaces the list reference, then raises the claim event. Save reads this list when
 		/// writing hidden sizes.
 		/// </summary>
-		internal void ManageHelper(List<int> value) { lock (managerPage) { m_PrototypeRecord = value; LogoutFacade(new EventArgs()); } }
+		internal void ManageHelper(List<int> value) { lock (settingsLock) { m_PrototypeRecord = value; LogoutFacade(new EventArgs()); } }
 
 		List<int> mapHiddenSizes = new List<int>();
 		/// <summary>
@@ -933,15 +933,15 @@ namespace @void
 		/// </summary>
 		internal List<int> Map_HiddenSizes
 		{
-			get { lock (managerPage) { return mapHiddenSizes; } }
+			get { lock (settingsLock) { return mapHiddenSizes; } }
 		}
 		bool mapShowOnlyMyClaims;
 		internal bool Map_ShowOnlyMyClaims
 		{
-			get { lock (managerPage) { return mapShowOnlyMyClaims; } }
+			get { lock (settingsLock) { return mapShowOnlyMyClaims; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					mapShowOnlyMyClaims = value;
 					LogoutFacade(new EventArgs());
@@ -949,19 +949,19 @@ namespace @void
 			}
 		}
 		List<int> _DecoratorRecord = new List<int>();
-		internal List<int> SelectThread() { lock (managerPage) return _DecoratorRecord; }
+		internal List<int> SelectThread() { lock (settingsLock) return _DecoratorRecord; }
 		/// <summary>
 		/// Replacing this list raises the drop event rather than the claim event.
 		/// </summary>
-		internal void ResolveThread(List<int> key) { lock (managerPage) { _DecoratorRecord = key; CheckFacade(new EventArgs()); } }
+		internal void ResolveThread(List<int> key) { lock (settingsLock) { _DecoratorRecord = key; CheckFacade(new EventArgs()); } }
 
 		bool dropsUseLastXHours;
 		internal bool Drops_UseLastXHours
 		{
-			get { lock (managerPage) { return dropsUseLastXHours; } }
+			get { lock (settingsLock) { return dropsUseLastXHours; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					dropsUseLastXHours = value;
 					CheckFacade(new EventArgs());
@@ -971,10 +971,10 @@ namespace @void
 		double dropsLastXHoursValue;
 		internal double Drops_LastXHoursValue
 		{
-			get { lock (managerPage) { return dropsLastXHoursValue; } }
+			get { lock (settingsLock) { return dropsLastXHoursValue; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					dropsLastXHoursValue = value;
 					// The hours value notifies listeners only while the last-X-hours filter is on.
@@ -989,10 +989,10 @@ namespace @void
 		bool dropsShowOre = true;
 		internal bool Drops_ShowOre
 		{
-			get { lock (managerPage) { return dropsShowOre; } }
+			get { lock (settingsLock) { return dropsShowOre; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					dropsShowOre = value;
 					CheckFacade(new EventArgs());
@@ -1002,10 +1002,10 @@ namespace @void
 		bool dropsShowEnm = true;
 		internal bool Drops_ShowEnm
 		{
-			get { lock (managerPage) { return dropsShowEnm; } }
+			get { lock (settingsLock) { return dropsShowEnm; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					dropsShowEnm = value;
 					CheckFacade(new EventArgs());
@@ -1015,10 +1015,10 @@ namespace @void
 		bool dropsShowTre = true;
 		internal bool Drops_ShowTre
 		{
-			get { lock (managerPage) { return dropsShowTre; } }
+			get { lock (settingsLock) { return dropsShowTre; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					dropsShowTre = value;
 					CheckFacade(new EventArgs());
@@ -1029,28 +1029,28 @@ namespace @void
 		bool mapFollowOnP = true;
 		internal bool Map_FollowOnP
 		{
-			get { lock (managerPage) { return mapFollowOnP; } }
-			set { lock (managerPage) { mapFollowOnP = value; } }
+			get { lock (settingsLock) { return mapFollowOnP; } }
+			set { lock (settingsLock) { mapFollowOnP = value; } }
 		}
 		bool mapZoomOnP = true;
 		internal bool Map_ZoomOnP
 		{
-			get { lock (managerPage) { return mapZoomOnP; } }
-			set { lock (managerPage) { mapZoomOnP = value; } }
+			get { lock (settingsLock) { return mapZoomOnP; } }
+			set { lock (settingsLock) { mapZoomOnP = value; } }
 		}
 		double mapZoomOnPLevel = 15;
 		internal double Map_ZoomOnPLevel
 		{
-			get { lock (managerPage) { return mapZoomOnPLevel; } }
-			set { lock (managerPage) { mapZoomOnPLevel = value; } }
+			get { lock (settingsLock) { return mapZoomOnPLevel; } }
+			set { lock (settingsLock) { mapZoomOnPLevel = value; } }
 		}
 		bool mapZoomAnimation = true;
 		internal bool Map_ZoomAnimation
 		{
-			get { lock (managerPage) { return mapZoomAnimation; } }
+			get { lock (settingsLock) { return mapZoomAnimation; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					mapZoomAnimation = value;
 					CollectFacade(new EventArgs());
@@ -1060,10 +1060,10 @@ namespace @void
 		bool mapAlwaysOnTop;
 		internal bool Map_AlwaysOnTop
 		{
-			get { lock (managerPage) { return mapAlwaysOnTop; } }
+			get { lock (settingsLock) { return mapAlwaysOnTop; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					mapAlwaysOnTop = value;
 					CollectFacade(new EventArgs());
@@ -1074,16 +1074,16 @@ namespace @void
 		double mapZoomSpeed = 0.8;
 		internal double Map_ZoomSpeed
 		{
-			get { lock (managerPage) { return mapZoomSpeed; } }
-			set { lock (managerPage) { mapZoomSpeed = value; } }
+			get { lock (settingsLock) { return mapZoomSpeed; } }
+			set { lock (settingsLock) { mapZoomSpeed = value; } }
 		}
 		bool mapShowClaimTimers = true;
 		internal bool Map_ShowClaimTimers
 		{
-			get { lock (managerPage) { return mapShowClaimTimers; } }
+			get { lock (settingsLock) { return mapShowClaimTimers; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					mapShowClaimTimers = value;
 					StartFacade(new EventArgs());
@@ -1093,10 +1093,10 @@ namespace @void
 		bool mapShowPerformaceStats = true;
 		internal bool Map_ShowPerformaceStats
 		{
-			get { lock (managerPage) { return mapShowPerformaceStats; } }
+			get { lock (settingsLock) { return mapShowPerformaceStats; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					mapShowPerformaceStats = value;
 					CollectFacade(new EventArgs());
@@ -1107,17 +1107,17 @@ namespace @void
 		bool dropShrinkToClaim = true;
 		internal bool Drop_ShrinkToClaim
 		{
-			get { lock (managerPage) { return dropShrinkToClaim; } }
-			set { lock (managerPage) { dropShrinkToClaim = value; } }
+			get { lock (settingsLock) { return dropShrinkToClaim; } }
+			set { lock (settingsLock) { dropShrinkToClaim = value; } }
 		}
 
 		bool addonHexGridShow = true;
 		internal bool Addon_HexGrid_Show
 		{
-			get { lock (managerPage) { return addonHexGridShow; } }
+			get { lock (settingsLock) { return addonHexGridShow; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					addonHexGridShow = value;
 					CollectFacade(new EventArgs());
@@ -1127,14 +1127,14 @@ namespace @void
 		int addonHexgridShape;
 		internal int Addon_Hexgrid_Shape
 		{
-			get { lock (managerPage) { return addonHexgridShape; } }
-			set { lock (managerPage) { addonHexgridShape = value; } }
+			get { lock (settingsLock) { return addonHexgridShape; } }
+			set { lock (settingsLock) { addonHexgridShape = value; } }
 		}
 		int addonHexgridSize;
 		internal int Addon_Hexgrid_Size
 		{
-			get { lock (managerPage) { return addonHexgridSize; } }
-			set { lock (managerPage) { addonHexgridSize = value; } }
+			get { lock (settingsLock) { return addonHexgridSize; } }
+			set { lock (settingsLock) { addonHexgridSize = value; } }
 		}
 		/// <summary>
 		/// Kept as float. Load parses a double and narrows it, so precision beyond float is lost.
@@ -1142,10 +1142,10 @@ namespace @void
 		float addonHexgridDeploymentRadius;
 		internal float Addon_Hexgrid_DeploymentRadius
 		{
-			get { lock (managerPage) { return addonHexgridDeploymentRadius; } }
+			get { lock (settingsLock) { return addonHexgridDeploymentRadius; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					addonHexgridDeploymentRadius = value;
 					CollectFacade(new EventArgs());
@@ -1155,10 +1155,10 @@ namespace @void
 		int addonHexgridDeploymentXCoordinate;
 		internal int Addon_Hexgrid_DeploymentXCoordinate
 		{
-			get { lock (managerPage) { return addonHexgridDeploymentXCoordinate; } }
+			get { lock (settingsLock) { return addonHexgridDeploymentXCoordinate; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					addonHexgridDeploymentXCoordinate = value;
 					CollectFacade(new EventArgs());
@@ -1168,10 +1168,10 @@ namespace @void
 		int addonHexgridDeploymentYCoordinate;
 		internal int Addon_Hexgrid_DeploymentYCoordinate
 		{
-			get { lock (managerPage) { return addonHexgridDeploymentYCoordinate; } }
+			get { lock (settingsLock) { return addonHexgridDeploymentYCoordinate; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					addonHexgridDeploymentYCoordinate = value;
 					CollectFacade(new EventArgs());
@@ -1180,82 +1180,82 @@ namespace @void
 		}
 
 		bool _RefRecord;
-		internal bool ResetThread() { lock (managerPage) return _RefRecord; }
-		internal void DeleteThread(bool dov) { lock (managerPage) { _RefRecord = dov; CollectFacade(new EventArgs()); } }
+		internal bool ResetThread() { lock (settingsLock) return _RefRecord; }
+		internal void DeleteThread(bool dov) { lock (settingsLock) { _RefRecord = dov; CollectFacade(new EventArgs()); } }
 
 		#endregion
 		#region Voice
 		bool voiceEnable = true;
 		internal bool Voice_Enable
 		{
-			get { lock (managerPage) { return voiceEnable; } }
-			set { lock (managerPage) { voiceEnable = value; } }
+			get { lock (settingsLock) { return voiceEnable; } }
+			set { lock (settingsLock) { voiceEnable = value; } }
 		}
 		bool voiceFailure = true;
 		internal bool Voice_Failure
 		{
-			get { lock (managerPage) { return voiceFailure; } }
-			set { lock (managerPage) { voiceFailure = value; } }
+			get { lock (settingsLock) { return voiceFailure; } }
+			set { lock (settingsLock) { voiceFailure = value; } }
 		}
 		bool voiceWarning = true;
 		internal bool Voice_Warning
 		{
-			get { lock (managerPage) { return voiceWarning; } }
-			set { lock (managerPage) { voiceWarning = value; } }
+			get { lock (settingsLock) { return voiceWarning; } }
+			set { lock (settingsLock) { voiceWarning = value; } }
 		}
 		bool voiceCongratulations = true;
 		internal bool Voice_Congratulations
 		{
-			get { lock (managerPage) { return voiceCongratulations; } }
-			set { lock (managerPage) { voiceCongratulations = value; } }
+			get { lock (settingsLock) { return voiceCongratulations; } }
+			set { lock (settingsLock) { voiceCongratulations = value; } }
 		}
 		bool voiceDepleted = true;
 		internal bool Voice_Depleted
 		{
-			get { lock (managerPage) { return voiceDepleted; } }
-			set { lock (managerPage) { voiceDepleted = value; } }
+			get { lock (settingsLock) { return voiceDepleted; } }
+			set { lock (settingsLock) { voiceDepleted = value; } }
 		}
 		bool voiceClaimData = true;
 		internal bool Voice_ClaimData
 		{
-			get { lock (managerPage) { return voiceClaimData; } }
-			set { lock (managerPage) { voiceClaimData = value; } }
+			get { lock (settingsLock) { return voiceClaimData; } }
+			set { lock (settingsLock) { voiceClaimData = value; } }
 		}
 		bool voiceResourceName = true;
 		internal bool Voice_ResourceName
 		{
-			get { lock (managerPage) { return voiceResourceName; } }
-			set { lock (managerPage) { voiceResourceName = value; } }
+			get { lock (settingsLock) { return voiceResourceName; } }
+			set { lock (settingsLock) { voiceResourceName = value; } }
 		}
 		bool voiceDepth = true;
 		internal bool Voice_Depth
 		{
-			get { lock (managerPage) { return voiceDepth; } }
-			set { lock (managerPage) { voiceDepth = value; } }
+			get { lock (settingsLock) { return voiceDepth; } }
+			set { lock (settingsLock) { voiceDepth = value; } }
 		}
 		bool voiceSize = true;
 		internal bool Voice_Size
 		{
-			get { lock (managerPage) { return voiceSize; } }
-			set { lock (managerPage) { voiceSize = value; } }
+			get { lock (settingsLock) { return voiceSize; } }
+			set { lock (settingsLock) { voiceSize = value; } }
 		}
 		bool voiceSizeName = true;
 		internal bool Voice_SizeName
 		{
-			get { lock (managerPage) { return voiceSizeName; } }
-			set { lock (managerPage) { voiceSizeName = value; } }
+			get { lock (settingsLock) { return voiceSizeName; } }
+			set { lock (settingsLock) { voiceSizeName = value; } }
 		}
 		bool voiceDropCoverage = true;
 		internal bool Voice_DropCoverage
 		{
-			get { lock (managerPage) { return voiceDropCoverage; } }
-			set { lock (managerPage) { voiceDropCoverage = value; } }
+			get { lock (settingsLock) { return voiceDropCoverage; } }
+			set { lock (settingsLock) { voiceDropCoverage = value; } }
 		}
 		bool voiceValueRange = true;
 		internal bool Voice_ValueRange
 		{
-			get { lock (managerPage) { return voiceValueRange; } }
-			set { lock (managerPage) { voiceValueRange = value; } }
+			get { lock (settingsLock) { return voiceValueRange; } }
+			set { lock (settingsLock) { voiceValueRange = value; } }
 		}
 
 		/// <summary>
@@ -1264,59 +1264,59 @@ namespace @void
 		/// default.
 		/// </summary>
 		int _AttrRecord = 160;
-		internal int ManageThread() { lock (managerPage) return _AttrRecord; }
-		internal void RemoveThread(int versionres) { lock (managerPage) { _AttrRecord = versionres; } }
+		internal int ManageThread() { lock (settingsLock) return _AttrRecord; }
+		internal void RemoveThread(int versionres) { lock (settingsLock) { _AttrRecord = versionres; } }
 
 		int eventRecord = 36;
-		internal int PrintThread() { lock (managerPage) return eventRecord; }
-		internal void RevertThread(int imax) { lock (managerPage) { eventRecord = imax; } }
+		internal int PrintThread() { lock (settingsLock) return eventRecord; }
+		internal void RevertThread(int imax) { lock (settingsLock) { eventRecord = imax; } }
 
 		int publisherRecord = 95;
-		internal int ResolveCandidate() { lock (managerPage) return publisherRecord; }
-		internal void IncludeCandidate(int value) { lock (managerPage) { publisherRecord = value; } }
+		internal int ResolveCandidate() { lock (settingsLock) return publisherRecord; }
+		internal void IncludeCandidate(int value) { lock (settingsLock) { publisherRecord = value; } }
 
 		int clientRecord = 19;
-		internal int UpdateCandidate() { lock (managerPage) return clientRecord; }
-		internal void DisableCandidate(int value) { lock (managerPage) { clientRecord = value; } }
+		internal int UpdateCandidate() { lock (settingsLock) return clientRecord; }
+		internal void DisableCandidate(int value) { lock (settingsLock) { clientRecord = value; } }
 
 		int configurationRecord = 65;
-		internal int PopCandidate() { lock (managerPage) return configurationRecord; }
-		internal void ComputeCandidate(int indexOf_first) { lock (managerPage) { configurationRecord = indexOf_first; } }
+		internal int PopCandidate() { lock (settingsLock) return configurationRecord; }
+		internal void ComputeCandidate(int indexOf_first) { lock (settingsLock) { configurationRecord = indexOf_first; } }
 
 		int statusRecord = 36;
-		internal int AssetCandidate() { lock (managerPage) return statusRecord; }
-		internal void PrepareCandidate(int indexOf_reference) { lock (managerPage) { statusRecord = indexOf_reference; } }
+		internal int AssetCandidate() { lock (settingsLock) return statusRecord; }
+		internal void PrepareCandidate(int indexOf_reference) { lock (settingsLock) { statusRecord = indexOf_reference; } }
 
 		int m_ConsumerRecord = 100;
-		internal int ConcatCandidate() { lock (managerPage) return m_ConsumerRecord; }
-		internal void PushCandidate(int value) { lock (managerPage) { m_ConsumerRecord = value; } }
+		internal int ConcatCandidate() { lock (settingsLock) return m_ConsumerRecord; }
+		internal void PushCandidate(int value) { lock (settingsLock) { m_ConsumerRecord = value; } }
 
 		int _CodeRecord = 19;
-		internal int NewCandidate() { lock (managerPage) return _CodeRecord; }
-		internal void InvokeCandidate(int i_size) { lock (managerPage) { _CodeRecord = i_size; } }
+		internal int NewCandidate() { lock (settingsLock) return _CodeRecord; }
+		internal void InvokeCandidate(int i_size) { lock (settingsLock) { _CodeRecord = i_size; } }
 
 		string imageErrorFolder = ReponseQueue.StartFilter(54158);
-		internal string Image_ErrorFolder { get { lock (managerPage) return imageErrorFolder; } set { lock (managerPage) { imageErrorFolder = value; } } }
+		internal string Image_ErrorFolder { get { lock (settingsLock) return imageErrorFolder; } set { lock (settingsLock) { imageErrorFolder = value; } } }
 		string imageSuccessFolder = "";
-		internal string Image_SuccessFolder { get { lock (managerPage) return imageSuccessFolder; } set { lock (managerPage) { imageSuccessFolder = value; } } }
+		internal string Image_SuccessFolder { get { lock (settingsLock) return imageSuccessFolder; } set { lock (settingsLock) { imageSuccessFolder = value; } } }
 
 		/// <summary>
 		/// The 0–100 range is not enforced here. Load stores any integer it finds, and stores 0
 		/// when the text cannot be parsed.
 		/// </summary>
 		int imageJpegQuality = 80;  // jpeg quality 0-100
-		internal int Image_JpegQuality { get { lock (managerPage) return imageJpegQuality; } set { lock (managerPage) { imageJpegQuality = value; } } }
+		internal int Image_JpegQuality { get { lock (settingsLock) return imageJpegQuality; } set { lock (settingsLock) { imageJpegQuality = value; } } }
 		bool screenshotEnable;
-		internal bool Screenshot_Enable { get { lock (managerPage) return screenshotEnable; } set { lock (managerPage) { screenshotEnable = value; } } }
+		internal bool Screenshot_Enable { get { lock (settingsLock) return screenshotEnable; } set { lock (settingsLock) { screenshotEnable = value; } } }
 		int screenshotAutoDelay;
 		/// <summary>
 		/// The unit of the delay is not stated here. Load stores 0 when the text is not an integer.
 		/// </summary>
-		internal int Screenshot_AutoDelay { get { lock (managerPage) return screenshotAutoDelay; } set { lock (managerPage) { screenshotAutoDelay = value; } } }
+		internal int Screenshot_AutoDelay { get { lock (settingsLock) return screenshotAutoDelay; } set { lock (settingsLock) { screenshotAutoDelay = value; } } }
 		bool screenshotIsPng;
-		internal bool Screenshot_IsPng { get { lock (managerPage) return screenshotIsPng; } set { lock (managerPage) { screenshotIsPng = value; } } }
+		internal bool Screenshot_IsPng { get { lock (settingsLock) return screenshotIsPng; } set { lock (settingsLock) { screenshotIsPng = value; } } }
 		int screenshotJpegQuality = 80;  // jpeg quality 0-100
-		internal int Screenshot_JpegQuality { get { lock (managerPage) return screenshotJpegQuality; } set { lock (managerPage) { screenshotJpegQuality = value; } } }
+		internal int Screenshot_JpegQuality { get { lock (settingsLock) return screenshotJpegQuality; } set { lock (settingsLock) { screenshotJpegQuality = value; } } }
 
 		#region Initialize User's Colors
 
@@ -1327,88 +1327,88 @@ namespace @void
 		System.Drawing.Color playerColorOre1 = System.Drawing.Color.ForestGreen;
 		internal System.Drawing.Color PlayerColor_Ore1
 		{
-			get { lock (managerPage) return playerColorOre1; }
-			set { lock (managerPage) { playerColorOre1 = value; CollectFacade(new EventArgs()); } }
+			get { lock (settingsLock) return playerColorOre1; }
+			set { lock (settingsLock) { playerColorOre1 = value; CollectFacade(new EventArgs()); } }
 		}
 		System.Drawing.Color playerColorOre2 = System.Drawing.Color.Lime;
 		internal System.Drawing.Color PlayerColor_Ore2
 		{
-			get { lock (managerPage) return playerColorOre2; }
-			set { lock (managerPage) { playerColorOre2 = value; CollectFacade(new EventArgs()); } }
+			get { lock (settingsLock) return playerColorOre2; }
+			set { lock (settingsLock) { playerColorOre2 = value; CollectFacade(new EventArgs()); } }
 		}
 		System.Drawing.Color playerColorEnm1 = System.Drawing.Color.DodgerBlue;
 		internal System.Drawing.Color PlayerColor_Enm1
 		{
-			get { lock (managerPage) return playerColorEnm1; }
-			set { lock (managerPage) { playerColorEnm1 = value; CollectFacade(new EventArgs()); } }
+			get { lock (settingsLock) return playerColorEnm1; }
+			set { lock (settingsLock) { playerColorEnm1 = value; CollectFacade(new EventArgs()); } }
 		}
 		System.Drawing.Color playerColorEnm2 = System.Drawing.Color.Cyan;
 		internal System.Drawing.Color PlayerColor_Enm2
 		{
-			get { lock (managerPage) return playerColorEnm2; }
-			set { lock (managerPage) { playerColorEnm2 = value; CollectFacade(new EventArgs()); } }
+			get { lock (settingsLock) return playerColorEnm2; }
+			set { lock (settingsLock) { playerColorEnm2 = value; CollectFacade(new EventArgs()); } }
 		}
 		System.Drawing.Color playerColorTre1 = System.Drawing.Color.Pink;
 		internal System.Drawing.Color PlayerColor_Tre1
 		{
-			get { lock (managerPage) return playerColorTre1; }
-			set { lock (managerPage) { playerColorTre1 = value; CollectFacade(new EventArgs()); } }
+			get { lock (settingsLock) return playerColorTre1; }
+			set { lock (settingsLock) { playerColorTre1 = value; CollectFacade(new EventArgs()); } }
 		}
 		System.Drawing.Color playerColorTre2 = System.Drawing.Color.HotPink;
 		internal System.Drawing.Color PlayerColor_Tre2
 		{
-			get { lock (managerPage) return playerColorTre2; }
-			set { lock (managerPage) { playerColorTre2 = value; CollectFacade(new EventArgs()); } }
+			get { lock (settingsLock) return playerColorTre2; }
+			set { lock (settingsLock) { playerColorTre2 = value; CollectFacade(new EventArgs()); } }
 		}
 
 		System.Drawing.Color dropColorOre1 = System.Drawing.Color.ForestGreen;
 		internal System.Drawing.Color DropColor_Ore1
 		{
-			get { lock (managerPage) return dropColorOre1; }
-			set { lock (managerPage) { dropColorOre1 = value; CalcFacade(new EventArgs()); } }
+			get { lock (settingsLock) return dropColorOre1; }
+			set { lock (settingsLock) { dropColorOre1 = value; CalcFacade(new EventArgs()); } }
 		}
 		System.Drawing.Color dropColorOre2 = System.Drawing.Color.Lime;
 		internal System.Drawing.Color DropColor_Ore2
 		{
-			get { lock (managerPage) return dropColorOre2; }
-			set { lock (managerPage) { dropColorOre2 = value; CalcFacade(new EventArgs()); } }
+			get { lock (settingsLock) return dropColorOre2; }
+			set { lock (settingsLock) { dropColorOre2 = value; CalcFacade(new EventArgs()); } }
 		}
 		System.Drawing.Color dropColorEnm1 = System.Drawing.Color.DodgerBlue;
 		internal System.Drawing.Color DropColor_Enm1
 		{
-			get { lock (managerPage) return dropColorEnm1; }
-			set { lock (managerPage) { dropColorEnm1 = value; CalcFacade(new EventArgs()); } }
+			get { lock (settingsLock) return dropColorEnm1; }
+			set { lock (settingsLock) { dropColorEnm1 = value; CalcFacade(new EventArgs()); } }
 		}
 		System.Drawing.Color dropColorEnm2 = System.Drawing.Color.Cyan;
 		internal System.Drawing.Color DropColor_Enm2
 		{
-			get { lock (managerPage) return dropColorEnm2; }
-			set { lock (managerPage) { dropColorEnm2 = value; CalcFacade(new EventArgs()); } }
+			get { lock (settingsLock) return dropColorEnm2; }
+			set { lock (settingsLock) { dropColorEnm2 = value; CalcFacade(new EventArgs()); } }
 		}
 		System.Drawing.Color dropColorTre1 = System.Drawing.Color.Pink;
 		internal System.Drawing.Color DropColor_Tre1
 		{
-			get { lock (managerPage) return dropColorTre1; }
-			set { lock (managerPage) { dropColorTre1 = value; CalcFacade(new EventArgs()); } }
+			get { lock (settingsLock) return dropColorTre1; }
+			set { lock (settingsLock) { dropColorTre1 = value; CalcFacade(new EventArgs()); } }
 		}
 		System.Drawing.Color dropColorTre2 = System.Drawing.Color.HotPink;
 		internal System.Drawing.Color DropColor_Tre2
 		{
-			get { lock (managerPage) return dropColorTre2; }
-			set { lock (managerPage) { dropColorTre2 = value; CalcFacade(new EventArgs()); } }
+			get { lock (settingsLock) return dropColorTre2; }
+			set { lock (settingsLock) { dropColorTre2 = value; CalcFacade(new EventArgs()); } }
 		}
 
 		System.Drawing.Color mapColorDropToClaim1 = System.Drawing.Color.Red;
 		internal System.Drawing.Color MapColor_DropToClaim1
 		{
-			get { lock (managerPage) return mapColorDropToClaim1; }
-			set { lock (managerPage) { mapColorDropToClaim1 = value; CalcFacade(new EventArgs()); } }
+			get { lock (settingsLock) return mapColorDropToClaim1; }
+			set { lock (settingsLock) { mapColorDropToClaim1 = value; CalcFacade(new EventArgs()); } }
 		}
 		System.Drawing.Color mapColorDropToClaim2 = System.Drawing.Color.Gold;
 		internal System.Drawing.Color MapColor_DropToClaim2
 		{
-			get { lock (managerPage) return mapColorDropToClaim2; }
-			set { lock (managerPage) { mapColorDropToClaim2 = value; CalcFacade(new EventArgs()); } }
+			get { lock (settingsLock) return mapColorDropToClaim2; }
+			set { lock (settingsLock) { mapColorDropToClaim2 = value; CalcFacade(new EventArgs()); } }
 		}
 
 		/// <summary>
@@ -1418,26 +1418,26 @@ namespace @void
 		System.Drawing.Color mapColorHexGridGrid = System.Drawing.Color.FromArgb(255, 225, 0);
 		internal System.Drawing.Color MapColor_HexGrid_Grid
 		{
-			get { lock (managerPage) return mapColorHexGridGrid; }
-			set { lock (managerPage) { mapColorHexGridGrid = value; CollectFacade(new EventArgs()); } }
+			get { lock (settingsLock) return mapColorHexGridGrid; }
+			set { lock (settingsLock) { mapColorHexGridGrid = value; CollectFacade(new EventArgs()); } }
 		}
 		System.Drawing.Color mapColorHexGridVector = System.Drawing.Color.FromArgb(0, 255, 225);
 		internal System.Drawing.Color MapColor_HexGrid_Vector
 		{
-			get { lock (managerPage) return mapColorHexGridVector; }
-			set { lock (managerPage) { mapColorHexGridVector = value; CollectFacade(new EventArgs()); } }
+			get { lock (settingsLock) return mapColorHexGridVector; }
+			set { lock (settingsLock) { mapColorHexGridVector = value; CollectFacade(new EventArgs()); } }
 		}
 		System.Drawing.Color mapColorHexGridDistX = System.Drawing.Color.FromArgb(255, 225, 0);
 		internal System.Drawing.Color MapColor_HexGrid_DistX
 		{
-			get { lock (managerPage) return mapColorHexGridDistX; }
-			set { lock (managerPage) { mapColorHexGridDistX = value; CollectFacade(new EventArgs()); } }
+			get { lock (settingsLock) return mapColorHexGridDistX; }
+			set { lock (settingsLock) { mapColorHexGridDistX = value; CollectFacade(new EventArgs()); } }
 		}
 		System.Drawing.Color mapColorHexGridDistY = System.Drawing.Color.FromArgb(255, 225, 0);
 		internal System.Drawing.Color MapColor_HexGrid_DistY
 		{
-			get { lock (managerPage) return mapColorHexGridDistY; }
-			set { lock (managerPage) { mapColorHexGridDistY = value; CollectFacade(new EventArgs()); } }
+			get { lock (settingsLock) return mapColorHexGridDistY; }
+			set { lock (settingsLock) { mapColorHexGridDistY = value; CollectFacade(new EventArgs()); } }
 		}
 
 		/// <summary>
@@ -1445,8 +1445,8 @@ namespace @void
 		/// one entry per resource index. Replacing it raises no event.
 		/// </summary>
 		List<System.Drawing.Color> _GlobalRecord = new List<System.Drawing.Color>();
-		internal List<System.Drawing.Color> PatchCandidate() { lock (managerPage) return _GlobalRecord; }
-		internal void ManageCandidate(List<System.Drawing.Color> config) { lock (managerPage) { _GlobalRecord = config; } }
+		internal List<System.Drawing.Color> PatchCandidate() { lock (settingsLock) return _GlobalRecord; }
+		internal void ManageCandidate(List<System.Drawing.Color> config) { lock (settingsLock) { _GlobalRecord = config; } }
 
 
 		#endregion
