@@ -506,10 +506,10 @@ namespace @void
             PredicateCandidate._ObserverCandidate.ViewReg(new EventHandler(this.ComparePage));
             PredicateCandidate._ObserverCandidate.PatchReg(new EventHandler(this.ConnectPage));
             PredicateCandidate._ObserverCandidate.SelectPage(new EventHandler(this.FillPage));
-            PredicateCandidate.importerCandidate.SelectParser += new EventHandler(this.DefinePage);
-            PredicateCandidate.importerCandidate.ChangeParser += new EventHandler(this.PublishPage);
-            PredicateCandidate.importerCandidate.AwakeParser += new EventHandler(this.CallPage);
-            PredicateCandidate.importerCandidate.MapParser += new EventHandler(this.CollectPage);
+            PredicateCandidate.importerCandidate.ClaimFilterChanged += new EventHandler(this.DefinePage);
+            PredicateCandidate.importerCandidate.DropFilterChanged += new EventHandler(this.PublishPage);
+            PredicateCandidate.importerCandidate.DropColorsChanged += new EventHandler(this.CallPage);
+            PredicateCandidate.importerCandidate.ClaimTimersChanged += new EventHandler(this.CollectPage);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

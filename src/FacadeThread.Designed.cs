@@ -643,12 +643,12 @@ internal class FacadeThread : Form{
             // extreme is persisted straight away.
             if (config.claimDepth < PredicateCandidate.importerCandidate.RegisterHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet]){
                 PredicateCandidate.importerCandidate.RegisterHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] = config.claimDepth;
-                PredicateCandidate.importerCandidate.RestartFacade(new PredicateCandidate.PropertyAttribute(false));
+                PredicateCandidate.importerCandidate.OnToolSetDepthsChanged(new PredicateCandidate.PropertyAttribute(false));
             }
 
             if (config.claimDepth > PredicateCandidate.importerCandidate.VisitHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet]){
                 PredicateCandidate.importerCandidate.VisitHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] = config.claimDepth;
-                PredicateCandidate.importerCandidate.RestartFacade(new PredicateCandidate.PropertyAttribute(false));
+                PredicateCandidate.importerCandidate.OnToolSetDepthsChanged(new PredicateCandidate.PropertyAttribute(false));
             }
 
             PredicateCandidate.poolCandidate.QueryPage(config.resourceIndex);

@@ -421,7 +421,7 @@ namespace @void
                             }
                             // This settings update sits inside the loop over group boxes, so it
                             // runs once per GroupBox in the panel. The writes are repeated with
-                            // the same colour, and LogoutFacade is raised once per group box.
+                            // the same colour, and OnClaimFilterChanged is raised once per group box.
                             if (group == ReponseQueue.StartFilter(89090))
                             {
                                 // Dynamic rows carry their list index after the colon. int.Parse
@@ -432,7 +432,7 @@ namespace @void
                                 while (PredicateCandidate.importerCandidate.PatchCandidate().Count <= index)
                                     PredicateCandidate.importerCandidate.PatchCandidate().Add(Color.AntiqueWhite);
                                 PredicateCandidate.importerCandidate.PatchCandidate()[index] = this._ProxyParser.Color;
-                                PredicateCandidate.importerCandidate.LogoutFacade(new EventArgs());
+                                PredicateCandidate.importerCandidate.OnClaimFilterChanged(new EventArgs());
                             }
                             if (group == ReponseQueue.StartFilter(89114))
                             {

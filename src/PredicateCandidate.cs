@@ -19,7 +19,7 @@ namespace @void
         internal static Printer m_AlgoCandidate = new Printer();
 
         /// <summary>
-        /// Event argument that TokenPage.RestartFacade passes on unchanged.
+        /// Event argument that TokenPage.OnToolSetDepthsChanged passes on unchanged.
         /// </summary>
         internal class PropertyAttribute : EventArgs
         {

@@ -44,7 +44,7 @@ namespace @void
             // 工具时间分类日志修改后，重绘日志图表
             PredicateCandidate.poolCandidate.ValidatePage(CheckIdentifier);
             // 参数配置修改后，重绘日志图表
-            PredicateCandidate.importerCandidate.InitParser += StartIdentifier;
+            PredicateCandidate.importerCandidate.ToolSetDepthsChanged += StartIdentifier;
         }
 
         // 工具时间分类日志修改后要执行的方法

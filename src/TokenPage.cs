@@ -39,11 +39,11 @@ namespace @void
 		/// thread changed it in between, the loop retries with the newer value. Delegates are
 		/// immutable, so no subscriber is ever lost or applied twice.
 		/// </summary>
-		public event EventHandler ReadCandidate
+		public event EventHandler DisplayChanged
 		{
 			add
 			{
-				EventHandler prevEventHandler = _ParamPage;
+				EventHandler prevEventHandler = _DisplayChanged;
 				EventHandler currEventHandler;
 				do
 				{
@@ -55,7 +55,7 @@ namespace @void
 					// the race and this pass must run again.
 					prevEventHandler =
 						System.Threading.Interlocked.CompareExchange(
-							ref _ParamPage,
+							ref _DisplayChanged,
 							newEventHandler,
 							currEventHandler);
 				} while (prevEventHandler != currEventHandler);
@@ -64,7 +64,7 @@ namespace @void
 			{
 				// Removing a handler that was never added leaves the delegate unchanged, so the
 				// exchange succeeds on the first pass.
-				EventHandler prevEventHandler = _ParamPage;
+				EventHandler prevEventHandler = _DisplayChanged;
 				EventHandler currEventHandler;
 				do
 				{
@@ -75,7 +75,7 @@ namespace @void
 						(EventHandler)Delegate.Remove(currEventHandler, value);
 					prevEventHandler =
 						System.Threading.Interlocked.CompareExchange(
-							ref _ParamPage,
+							ref _DisplayChanged,
 							newEventHandler,
 							currEventHandler);
 				} while (prevEventHandler != currEventHandler);
@@ -87,23 +87,23 @@ namespace @void
 		/// Raised by display-related setters such as zoom, always-on-top, hex grid and player
 		/// colours, so listeners can redraw.
 		/// </summary>
-		protected virtual void CollectFacade(EventArgs res)
+		protected virtual void OnDisplayChanged(EventArgs e)
 		{
 			// The field is read twice, once for the test and once for the call. A concurrent
 			// removal of the last handler between the two reads would leave null to invoke.
-			if (_ParamPage != null)
+			if (_DisplayChanged != null)
 			{
-				_ParamPage(this, res);
+				_DisplayChanged(this, e);
 			}
 		}
-		private EventHandler _ParamPage;
+		private EventHandler _DisplayChanged;
 
 
-		public event EventHandler SelectParser
+		public event EventHandler ClaimFilterChanged
 		{
 			add
 			{
-				EventHandler prevEventHandler = m_ClassPage;
+				EventHandler prevEventHandler = _ClaimFilterChanged;
 				EventHandler currEventHandler;
 				do
 				{
@@ -112,14 +112,14 @@ namespace @void
 						(EventHandler)Delegate.Combine(currEventHandler, value);
 					prevEventHandler =
 						System.Threading.Interlocked.CompareExchange(
-							ref m_ClassPage,
+							ref _ClaimFilterChanged,
 							newEventHandler,
 							currEventHandler);
 				} while (prevEventHandler != currEventHandler);
 			}
 			remove
 			{
-				EventHandler prevEventHandler = m_ClassPage;
+				EventHandler prevEventHandler = _ClaimFilterChanged;
 				EventHandler currEventHandler;
 				do
 				{
@@ -128,7 +128,7 @@ namespace @void
 						(EventHandler)Delegate.Remove(currEventHandler, value);
 					prevEventHandler =
 						System.Threading.Interlocked.CompareExchange(
-							ref m_ClassPage,
+							ref _ClaimFilterChanged,
 							newEventHandler,
 							currEventHandler);
 				} while (prevEventHandler != currEventHandler);
@@ -140,21 +140,21 @@ namespace @void
 		/// Raised when a claim-side map filter changes: date, depth, coordinates, hidden resources,
 		/// hidden sizes or show-only-my-claims.
 		/// </summary>
-		internal virtual void LogoutFacade(EventArgs key)
+		internal virtual void OnClaimFilterChanged(EventArgs e)
 		{
-			if (m_ClassPage != null)
+			if (_ClaimFilterChanged != null)
 			{
-				m_ClassPage(this, key);
+				_ClaimFilterChanged(this, e);
 			}
 		}
-		private EventHandler m_ClassPage;
+		private EventHandler _ClaimFilterChanged;
 
 
-		public event EventHandler ChangeParser
+		public event EventHandler DropFilterChanged
 		{
 			add
 			{
-				EventHandler prevEventHandler = _ComparatorPage;
+				EventHandler prevEventHandler = _DropFilterChanged;
 				EventHandler currEventHandler;
 				do
 				{
@@ -163,14 +163,14 @@ namespace @void
 						(EventHandler)Delegate.Combine(currEventHandler, value);
 					prevEventHandler =
 						System.Threading.Interlocked.CompareExchange(
-							ref _ComparatorPage,
+							ref _DropFilterChanged,
 							newEventHandler,
 							currEventHandler);
 				} while (prevEventHandler != currEventHandler);
 			}
 			remove
 			{
-				EventHandler prevEventHandler = _ComparatorPage;
+				EventHandler prevEventHandler = _DropFilterChanged;
 				EventHandler currEventHandler;
 				do
 				{
@@ -179,7 +179,7 @@ namespace @void
 						(EventHandler)Delegate.Remove(currEventHandler, value);
 					prevEventHandler =
 						System.Threading.Interlocked.CompareExchange(
-							ref _ComparatorPage,
+							ref _DropFilterChanged,
 							newEventHandler,
 							currEventHandler);
 				} while (prevEventHandler != currEventHandler);
@@ -191,20 +191,20 @@ namespace @void
 		/// Raised when a drop-side filter changes: date, coordinates, last-X-hours, ore/enm/tre
 		/// visibility or the drop selection list.
 		/// </summary>
-		protected virtual void CheckFacade(EventArgs config)
+		protected virtual void OnDropFilterChanged(EventArgs e)
 		{
-			if (_ComparatorPage != null)
+			if (_DropFilterChanged != null)
 			{
-				_ComparatorPage(this, config);
+				_DropFilterChanged(this, e);
 			}
 		}
-		private EventHandler _ComparatorPage;
+		private EventHandler _DropFilterChanged;
 
-		public event EventHandler MapParser
+		public event EventHandler ClaimTimersChanged
 		{
 			add
 			{
-				EventHandler prevEventHandler = m_TestsPage;
+				EventHandler prevEventHandler = _ClaimTimersChanged;
 				EventHandler currEventHandler;
 				do
 				{
@@ -213,14 +213,14 @@ namespace @void
 						(EventHandler)Delegate.Combine(currEventHandler, value);
 					prevEventHandler =
 						System.Threading.Interlocked.CompareExchange(
-							ref m_TestsPage,
+							ref _ClaimTimersChanged,
 							newEventHandler,
 							currEventHandler);
 				} while (prevEventHandler != currEventHandler);
 			}
 			remove
 			{
-				EventHandler prevEventHandler = m_TestsPage;
+				EventHandler prevEventHandler = _ClaimTimersChanged;
 				EventHandler currEventHandler;
 				do
 				{
@@ -229,7 +229,7 @@ namespace @void
 						(EventHandler)Delegate.Remove(currEventHandler, value);
 					prevEventHandler =
 						System.Threading.Interlocked.CompareExchange(
-							ref m_TestsPage,
+							ref _ClaimTimersChanged,
 							newEventHandler,
 							currEventHandler);
 				} while (prevEventHandler != currEventHandler);
@@ -240,20 +240,20 @@ namespace @void
 		/// <summary>
 		/// Raised only by the claim-timer visibility setter.
 		/// </summary>
-		protected virtual void StartFacade(EventArgs instance)
+		protected virtual void OnClaimTimersChanged(EventArgs e)
 		{
-			if (m_TestsPage != null)
+			if (_ClaimTimersChanged != null)
 			{
-				m_TestsPage(this, instance);
+				_ClaimTimersChanged(this, e);
 			}
 		}
-		private EventHandler m_TestsPage;
+		private EventHandler _ClaimTimersChanged;
 
-		public event EventHandler AwakeParser
+		public event EventHandler DropColorsChanged
 		{
 			add
 			{
-				EventHandler prevEventHandler = servicePage;
+				EventHandler prevEventHandler = _DropColorsChanged;
 				EventHandler currEventHandler;
 				do
 				{
@@ -263,14 +263,14 @@ namespace @void
 							value);
 					prevEventHandler =
 						System.Threading.Interlocked.CompareExchange(
-							ref servicePage,
+							ref _DropColorsChanged,
 							newEventHandler,
 							currEventHandler);
 				} while (prevEventHandler != currEventHandler);
 			}
 			remove
 			{
-				EventHandler prevEventHandler = servicePage;
+				EventHandler prevEventHandler = _DropColorsChanged;
 				EventHandler currEventHandler;
 				do
 				{
@@ -280,7 +280,7 @@ namespace @void
 							value);
 					prevEventHandler =
 						System.Threading.Interlocked.CompareExchange(
-							ref servicePage,
+							ref _DropColorsChanged,
 							newEventHandler,
 							currEventHandler);
 				} while (prevEventHandler != currEventHandler);
@@ -291,20 +291,20 @@ namespace @void
 		/// <summary>
 		/// Raised when a drop colour or a drop-to-claim map colour changes.
 		/// </summary>
-		protected virtual void CalcFacade(EventArgs spec)
+		protected virtual void OnDropColorsChanged(EventArgs e)
 		{
-			if (servicePage != null)
+			if (_DropColorsChanged != null)
 			{
-				servicePage(this, spec);
+				_DropColorsChanged(this, e);
 			}
 		}
-		private EventHandler servicePage;
+		private EventHandler _DropColorsChanged;
 
-		public event EventHandler InitParser
+		public event EventHandler ToolSetDepthsChanged
 		{
 			add
 			{
-				EventHandler prevEventHandler = collectionPage;
+				EventHandler prevEventHandler = _ToolSetDepthsChanged;
 				EventHandler currEventHandler;
 				do
 				{
@@ -314,14 +314,14 @@ namespace @void
 							currEventHandler, value);
 					prevEventHandler =
 						System.Threading.Interlocked.CompareExchange(
-							ref collectionPage,
+							ref _ToolSetDepthsChanged,
 							newEventHandler,
 							currEventHandler);
 				} while (prevEventHandler != currEventHandler);
 			}
 			remove
 			{
-				EventHandler prevEventHandler = collectionPage;
+				EventHandler prevEventHandler = _ToolSetDepthsChanged;
 				EventHandler currEventHandler;
 				do
 				{
@@ -331,7 +331,7 @@ namespace @void
 							currEventHandler, value);
 					prevEventHandler =
 						System.Threading.Interlocked.CompareExchange(
-							ref collectionPage,
+							ref _ToolSetDepthsChanged,
 							newEventHandler,
 							currEventHandler);
 				} while (prevEventHandler != currEventHandler);
@@ -343,14 +343,14 @@ namespace @void
 		/// Takes a PropertyAttribute as its event argument and passes it through unchanged. No
 		/// setter in this class calls it.
 		/// </summary>
-		internal virtual void RestartFacade(PredicateCandidate.PropertyAttribute setup)
+		internal virtual void OnToolSetDepthsChanged(PredicateCandidate.PropertyAttribute e)
 		{
-			if (collectionPage != null)
+			if (_ToolSetDepthsChanged != null)
 			{
-				collectionPage(this, setup);
+				_ToolSetDepthsChanged(this, e);
 			}
 		}
-		private EventHandler collectionPage;
+		private EventHandler _ToolSetDepthsChanged;
 		#endregion
 
 		#region Properies stolen from ConfigurationQueue
@@ -622,7 +622,7 @@ namespace @void
 				lock (settingsLock)
 				{
 					playerSpecialZoneDiv = value;
-					CollectFacade(new EventArgs());
+					OnDisplayChanged(new EventArgs());
 				}
 			}
 		}
@@ -635,7 +635,7 @@ namespace @void
 				lock (settingsLock)
 				{
 					playerSpecialZoneZoom = value;
-					CollectFacade(new EventArgs());
+					OnDisplayChanged(new EventArgs());
 				}
 			}
 		}
@@ -668,7 +668,7 @@ namespace @void
 				lock (settingsLock)
 				{
 					mapUseDateFilterForClaims = value;
-					LogoutFacade(new EventArgs());
+					OnClaimFilterChanged(new EventArgs());
 				}
 			}
 		}
@@ -681,7 +681,7 @@ namespace @void
 				lock (settingsLock)
 				{
 					mapUseDateFilterForDrops = value;
-					CheckFacade(new EventArgs());
+					OnDropFilterChanged(new EventArgs());
 				}
 			}
 		}
@@ -704,13 +704,13 @@ namespace @void
 					// The claim-side event fires only when the claim date filter is on.
 					if (mapUseDateFilterForClaims)
 					{
-						LogoutFacade(new EventArgs());
+						OnClaimFilterChanged(new EventArgs());
 					}
 					// The drop-side event fires separately when the drop date filter is on. With
 					// both filters on, both events fire.
 					if (mapUseDateFilterForDrops)
 					{
-						CheckFacade(new EventArgs());
+						OnDropFilterChanged(new EventArgs());
 					}
 				}
 			}
@@ -727,11 +727,11 @@ namespace @void
 
 					if (mapUseDateFilterForClaims)
 					{
-						LogoutFacade(new EventArgs());
+						OnClaimFilterChanged(new EventArgs());
 					}
 					if (mapUseDateFilterForDrops)
 					{
-						CheckFacade(new EventArgs());
+						OnDropFilterChanged(new EventArgs());
 					}
 				}
 			}
@@ -746,7 +746,7 @@ namespace @void
 				lock (settingsLock)
 				{
 					mapUseDepthFilter = value;
-					LogoutFacade(new EventArgs());
+					OnClaimFilterChanged(new EventArgs());
 				}
 			}
 		}
@@ -763,7 +763,7 @@ namespace @void
 					mapUseDepthFilterFrom = value;
 					if (mapUseDepthFilter)
 					{
-						LogoutFacade(new EventArgs());
+						OnClaimFilterChanged(new EventArgs());
 					}
 				}
 			}
@@ -780,7 +780,7 @@ namespace @void
 					mapUseDepthFilterTill = value;
 					if (mapUseDepthFilter)
 					{
-						LogoutFacade(new EventArgs());
+						OnClaimFilterChanged(new EventArgs());
 					}
 				}
 			}
@@ -795,7 +795,7 @@ namespace @void
 				lock (settingsLock)
 				{
 					mapUseCoordFilterForClaims = value;
-					LogoutFacade(new EventArgs());
+					OnClaimFilterChanged(new EventArgs());
 				}
 			}
 		}
@@ -809,7 +809,7 @@ namespace @void
 				lock (settingsLock)
 				{
 					mapUseCoordFilterForDrops = value;
-					CheckFacade(new EventArgs());
+					OnDropFilterChanged(new EventArgs());
 				}
 			}
 		}
@@ -827,11 +827,11 @@ namespace @void
 					// independently, depending on which coordinate filters are on.
 					if (mapUseCoordFilterForClaims)
 					{
-						LogoutFacade(new EventArgs());
+						OnClaimFilterChanged(new EventArgs());
 					}
 					if (mapUseCoordFilterForDrops)
 					{
-						CheckFacade(new EventArgs());
+						OnDropFilterChanged(new EventArgs());
 					}
 				}
 			}
@@ -848,11 +848,11 @@ namespace @void
 					mapUseCoordFilterX2 = value;
 					if (mapUseCoordFilterForClaims)
 					{
-						LogoutFacade(new EventArgs());
+						OnClaimFilterChanged(new EventArgs());
 					}
 					if (mapUseCoordFilterForDrops)
 					{
-						CheckFacade(new EventArgs());
+						OnDropFilterChanged(new EventArgs());
 					}
 				}
 			}
@@ -869,11 +869,11 @@ namespace @void
 					mapUseCoordFilterY1 = value;
 					if (mapUseCoordFilterForClaims)
 					{
-						LogoutFacade(new EventArgs());
+						OnClaimFilterChanged(new EventArgs());
 					}
 					if (mapUseCoordFilterForDrops)
 					{
-						CheckFacade(new EventArgs());
+						OnDropFilterChanged(new EventArgs());
 					}
 				}
 			}
@@ -890,11 +890,11 @@ namespace @void
 					mapUseCoordFilterY2 = value;
 					if (mapUseCoordFilterForClaims)
 					{
-						LogoutFacade(new EventArgs());
+						OnClaimFilterChanged(new EventArgs());
 					}
 					if (mapUseCoordFilterForDrops)
 					{
-						CheckFacade(new EventArgs());
+						OnDropFilterChanged(new EventArgs());
 					}
 				}
 			}
@@ -907,7 +907,7 @@ namespace @void
 		/// Replaces the list reference, not its contents, then tells claim listeners. Save reads
 		/// this list to decide which resource indices to write.
 		/// </summary>
-		internal void ViewHelper(List<int> setup) { lock (settingsLock) { _TaskRecord = setup; LogoutFacade(new EventArgs()); } }
+		internal void ViewHelper(List<int> setup) { lock (settingsLock) { _TaskRecord = setup; OnClaimFilterChanged(new EventArgs()); } }
 
 		List<int> mapHiddenResourceId = new List<int>();
 		/// <summary>
@@ -925,7 +925,7 @@ namespace @void
 		/// Replaces the list reference, then raises the claim event. Save reads this list when
 		/// writing hidden sizes.
 		/// </summary>
-		internal void ManageHelper(List<int> value) { lock (settingsLock) { m_PrototypeRecord = value; LogoutFacade(new EventArgs()); } }
+		internal void ManageHelper(List<int> value) { lock (settingsLock) { m_PrototypeRecord = value; OnClaimFilterChanged(new EventArgs()); } }
 
 		List<int> mapHiddenSizes = new List<int>();
 		/// <summary>
@@ -944,7 +944,7 @@ namespace @void
 				lock (settingsLock)
 				{
 					mapShowOnlyMyClaims = value;
-					LogoutFacade(new EventArgs());
+					OnClaimFilterChanged(new EventArgs());
 				}
 			}
 		}
@@ -953,7 +953,7 @@ namespace @void
 		/// <summary>
 		/// Replacing this list raises the drop event rather than the claim event.
 		/// </summary>
-		internal void ResolveThread(List<int> key) { lock (settingsLock) { _DecoratorRecord = key; CheckFacade(new EventArgs()); } }
+		internal void ResolveThread(List<int> key) { lock (settingsLock) { _DecoratorRecord = key; OnDropFilterChanged(new EventArgs()); } }
 
 		bool dropsUseLastXHours;
 		internal bool Drops_UseLastXHours
@@ -964,7 +964,7 @@ namespace @void
 				lock (settingsLock)
 				{
 					dropsUseLastXHours = value;
-					CheckFacade(new EventArgs());
+					OnDropFilterChanged(new EventArgs());
 				}
 			}
 		}
@@ -980,7 +980,7 @@ namespace @void
 					// The hours value notifies listeners only while the last-X-hours filter is on.
 					if (dropsUseLastXHours)
 					{
-						CheckFacade(new EventArgs());
+						OnDropFilterChanged(new EventArgs());
 					}
 				}
 			}
@@ -995,7 +995,7 @@ namespace @void
 				lock (settingsLock)
 				{
 					dropsShowOre = value;
-					CheckFacade(new EventArgs());
+					OnDropFilterChanged(new EventArgs());
 				}
 			}
 		}
@@ -1008,7 +1008,7 @@ namespace @void
 				lock (settingsLock)
 				{
 					dropsShowEnm = value;
-					CheckFacade(new EventArgs());
+					OnDropFilterChanged(new EventArgs());
 				}
 			}
 		}
@@ -1021,7 +1021,7 @@ namespace @void
 				lock (settingsLock)
 				{
 					dropsShowTre = value;
-					CheckFacade(new EventArgs());
+					OnDropFilterChanged(new EventArgs());
 				}
 			}
 		}
@@ -1053,7 +1053,7 @@ namespace @void
 				lock (settingsLock)
 				{
 					mapZoomAnimation = value;
-					CollectFacade(new EventArgs());
+					OnDisplayChanged(new EventArgs());
 				}
 			}
 		}
@@ -1066,7 +1066,7 @@ namespace @void
 				lock (settingsLock)
 				{
 					mapAlwaysOnTop = value;
-					CollectFacade(new EventArgs());
+					OnDisplayChanged(new EventArgs());
 				}
 			}
 		}
@@ -1086,7 +1086,7 @@ namespace @void
 				lock (settingsLock)
 				{
 					mapShowClaimTimers = value;
-					StartFacade(new EventArgs());
+					OnClaimTimersChanged(new EventArgs());
 				}
 			}
 		}
@@ -1099,7 +1099,7 @@ namespace @void
 				lock (settingsLock)
 				{
 					mapShowPerformaceStats = value;
-					CollectFacade(new EventArgs());
+					OnDisplayChanged(new EventArgs());
 				}
 			}
 		}
@@ -1120,7 +1120,7 @@ namespace @void
 				lock (settingsLock)
 				{
 					addonHexGridShow = value;
-					CollectFacade(new EventArgs());
+					OnDisplayChanged(new EventArgs());
 				}
 			}
 		}
@@ -1148,7 +1148,7 @@ namespace @void
 				lock (settingsLock)
 				{
 					addonHexgridDeploymentRadius = value;
-					CollectFacade(new EventArgs());
+					OnDisplayChanged(new EventArgs());
 				}
 			}
 		}
@@ -1161,7 +1161,7 @@ namespace @void
 				lock (settingsLock)
 				{
 					addonHexgridDeploymentXCoordinate = value;
-					CollectFacade(new EventArgs());
+					OnDisplayChanged(new EventArgs());
 				}
 			}
 		}
@@ -1174,14 +1174,14 @@ namespace @void
 				lock (settingsLock)
 				{
 					addonHexgridDeploymentYCoordinate = value;
-					CollectFacade(new EventArgs());
+					OnDisplayChanged(new EventArgs());
 				}
 			}
 		}
 
 		bool _RefRecord;
 		internal bool ResetThread() { lock (settingsLock) return _RefRecord; }
-		internal void DeleteThread(bool dov) { lock (settingsLock) { _RefRecord = dov; CollectFacade(new EventArgs()); } }
+		internal void DeleteThread(bool dov) { lock (settingsLock) { _RefRecord = dov; OnDisplayChanged(new EventArgs()); } }
 
 		#endregion
 		#region Voice
@@ -1328,87 +1328,87 @@ namespace @void
 		internal System.Drawing.Color PlayerColor_Ore1
 		{
 			get { lock (settingsLock) return playerColorOre1; }
-			set { lock (settingsLock) { playerColorOre1 = value; CollectFacade(new EventArgs()); } }
+			set { lock (settingsLock) { playerColorOre1 = value; OnDisplayChanged(new EventArgs()); } }
 		}
 		System.Drawing.Color playerColorOre2 = System.Drawing.Color.Lime;
 		internal System.Drawing.Color PlayerColor_Ore2
 		{
 			get { lock (settingsLock) return playerColorOre2; }
-			set { lock (settingsLock) { playerColorOre2 = value; CollectFacade(new EventArgs()); } }
+			set { lock (settingsLock) { playerColorOre2 = value; OnDisplayChanged(new EventArgs()); } }
 		}
 		System.Drawing.Color playerColorEnm1 = System.Drawing.Color.DodgerBlue;
 		internal System.Drawing.Color PlayerColor_Enm1
 		{
 			get { lock (settingsLock) return playerColorEnm1; }
-			set { lock (settingsLock) { playerColorEnm1 = value; CollectFacade(new EventArgs()); } }
+			set { lock (settingsLock) { playerColorEnm1 = value; OnDisplayChanged(new EventArgs()); } }
 		}
 		System.Drawing.Color playerColorEnm2 = System.Drawing.Color.Cyan;
 		internal System.Drawing.Color PlayerColor_Enm2
 		{
 			get { lock (settingsLock) return playerColorEnm2; }
-			set { lock (settingsLock) { playerColorEnm2 = value; CollectFacade(new EventArgs()); } }
+			set { lock (settingsLock) { playerColorEnm2 = value; OnDisplayChanged(new EventArgs()); } }
 		}
 		System.Drawing.Color playerColorTre1 = System.Drawing.Color.Pink;
 		internal System.Drawing.Color PlayerColor_Tre1
 		{
 			get { lock (settingsLock) return playerColorTre1; }
-			set { lock (settingsLock) { playerColorTre1 = value; CollectFacade(new EventArgs()); } }
+			set { lock (settingsLock) { playerColorTre1 = value; OnDisplayChanged(new EventArgs()); } }
 		}
 		System.Drawing.Color playerColorTre2 = System.Drawing.Color.HotPink;
 		internal System.Drawing.Color PlayerColor_Tre2
 		{
 			get { lock (settingsLock) return playerColorTre2; }
-			set { lock (settingsLock) { playerColorTre2 = value; CollectFacade(new EventArgs()); } }
+			set { lock (settingsLock) { playerColorTre2 = value; OnDisplayChanged(new EventArgs()); } }
 		}
 
 		System.Drawing.Color dropColorOre1 = System.Drawing.Color.ForestGreen;
 		internal System.Drawing.Color DropColor_Ore1
 		{
 			get { lock (settingsLock) return dropColorOre1; }
-			set { lock (settingsLock) { dropColorOre1 = value; CalcFacade(new EventArgs()); } }
+			set { lock (settingsLock) { dropColorOre1 = value; OnDropColorsChanged(new EventArgs()); } }
 		}
 		System.Drawing.Color dropColorOre2 = System.Drawing.Color.Lime;
 		internal System.Drawing.Color DropColor_Ore2
 		{
 			get { lock (settingsLock) return dropColorOre2; }
-			set { lock (settingsLock) { dropColorOre2 = value; CalcFacade(new EventArgs()); } }
+			set { lock (settingsLock) { dropColorOre2 = value; OnDropColorsChanged(new EventArgs()); } }
 		}
 		System.Drawing.Color dropColorEnm1 = System.Drawing.Color.DodgerBlue;
 		internal System.Drawing.Color DropColor_Enm1
 		{
 			get { lock (settingsLock) return dropColorEnm1; }
-			set { lock (settingsLock) { dropColorEnm1 = value; CalcFacade(new EventArgs()); } }
+			set { lock (settingsLock) { dropColorEnm1 = value; OnDropColorsChanged(new EventArgs()); } }
 		}
 		System.Drawing.Color dropColorEnm2 = System.Drawing.Color.Cyan;
 		internal System.Drawing.Color DropColor_Enm2
 		{
 			get { lock (settingsLock) return dropColorEnm2; }
-			set { lock (settingsLock) { dropColorEnm2 = value; CalcFacade(new EventArgs()); } }
+			set { lock (settingsLock) { dropColorEnm2 = value; OnDropColorsChanged(new EventArgs()); } }
 		}
 		System.Drawing.Color dropColorTre1 = System.Drawing.Color.Pink;
 		internal System.Drawing.Color DropColor_Tre1
 		{
 			get { lock (settingsLock) return dropColorTre1; }
-			set { lock (settingsLock) { dropColorTre1 = value; CalcFacade(new EventArgs()); } }
+			set { lock (settingsLock) { dropColorTre1 = value; OnDropColorsChanged(new EventArgs()); } }
 		}
 		System.Drawing.Color dropColorTre2 = System.Drawing.Color.HotPink;
 		internal System.Drawing.Color DropColor_Tre2
 		{
 			get { lock (settingsLock) return dropColorTre2; }
-			set { lock (settingsLock) { dropColorTre2 = value; CalcFacade(new EventArgs()); } }
+			set { lock (settingsLock) { dropColorTre2 = value; OnDropColorsChanged(new EventArgs()); } }
 		}
 
 		System.Drawing.Color mapColorDropToClaim1 = System.Drawing.Color.Red;
 		internal System.Drawing.Color MapColor_DropToClaim1
 		{
 			get { lock (settingsLock) return mapColorDropToClaim1; }
-			set { lock (settingsLock) { mapColorDropToClaim1 = value; CalcFacade(new EventArgs()); } }
+			set { lock (settingsLock) { mapColorDropToClaim1 = value; OnDropColorsChanged(new EventArgs()); } }
 		}
 		System.Drawing.Color mapColorDropToClaim2 = System.Drawing.Color.Gold;
 		internal System.Drawing.Color MapColor_DropToClaim2
 		{
 			get { lock (settingsLock) return mapColorDropToClaim2; }
-			set { lock (settingsLock) { mapColorDropToClaim2 = value; CalcFacade(new EventArgs()); } }
+			set { lock (settingsLock) { mapColorDropToClaim2 = value; OnDropColorsChanged(new EventArgs()); } }
 		}
 
 		/// <summary>
@@ -1419,25 +1419,25 @@ namespace @void
 		internal System.Drawing.Color MapColor_HexGrid_Grid
 		{
 			get { lock (settingsLock) return mapColorHexGridGrid; }
-			set { lock (settingsLock) { mapColorHexGridGrid = value; CollectFacade(new EventArgs()); } }
+			set { lock (settingsLock) { mapColorHexGridGrid = value; OnDisplayChanged(new EventArgs()); } }
 		}
 		System.Drawing.Color mapColorHexGridVector = System.Drawing.Color.FromArgb(0, 255, 225);
 		internal System.Drawing.Color MapColor_HexGrid_Vector
 		{
 			get { lock (settingsLock) return mapColorHexGridVector; }
-			set { lock (settingsLock) { mapColorHexGridVector = value; CollectFacade(new EventArgs()); } }
+			set { lock (settingsLock) { mapColorHexGridVector = value; OnDisplayChanged(new EventArgs()); } }
 		}
 		System.Drawing.Color mapColorHexGridDistX = System.Drawing.Color.FromArgb(255, 225, 0);
 		internal System.Drawing.Color MapColor_HexGrid_DistX
 		{
 			get { lock (settingsLock) return mapColorHexGridDistX; }
-			set { lock (settingsLock) { mapColorHexGridDistX = value; CollectFacade(new EventArgs()); } }
+			set { lock (settingsLock) { mapColorHexGridDistX = value; OnDisplayChanged(new EventArgs()); } }
 		}
 		System.Drawing.Color mapColorHexGridDistY = System.Drawing.Color.FromArgb(255, 225, 0);
 		internal System.Drawing.Color MapColor_HexGrid_DistY
 		{
 			get { lock (settingsLock) return mapColorHexGridDistY; }
-			set { lock (settingsLock) { mapColorHexGridDistY = value; CollectFacade(new EventArgs()); } }
+			set { lock (settingsLock) { mapColorHexGridDistY = value; OnDisplayChanged(new EventArgs()); } }
 		}
 
 		/// <summary>

@@ -32,7 +32,7 @@ namespace @void
             PredicateCandidate.refCandidate.WriteRecord(redraw);
             PredicateCandidate.refCandidate.ReflectRecord(redraw);
             PredicateCandidate.refCandidate.InstantiateRecord(redraw);
-            PredicateCandidate.importerCandidate.ReadCandidate += redraw;
+            PredicateCandidate.importerCandidate.DisplayChanged += redraw;
             PredicateCandidate.bridgeCandidate.ConnectParser += redraw;
             PredicateCandidate.bridgeCandidate.LogoutParser += redraw;
             PredicateCandidate.bridgeCandidate.PublishParser += redraw;
