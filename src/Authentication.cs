@@ -1930,11 +1930,11 @@ namespace @void
     internal void PublishReg()
     {
         Rule = ReponseQueue.StartFilter(45022);
-        foreach (int rule_test_item in PredicateCandidate.importerCandidate.ExcludeHelper())
+        foreach (int rule_test_item in PredicateCandidate.importerCandidate.GetResourceFilter())
         {
             Rule = Rule + rule_test_item.ToString() + ReponseQueue.StartFilter(45060);
         }
-        if (PredicateCandidate.importerCandidate.ExcludeHelper().Count > 0)
+        if (PredicateCandidate.importerCandidate.GetResourceFilter().Count > 0)
         {
             Rule = Rule.Remove(Rule.LastIndexOf(ReponseQueue.StartFilter(16392))) + ReponseQueue.StartFilter(45068);
         }
@@ -1944,11 +1944,11 @@ namespace @void
         }
 
         Writer = ReponseQueue.StartFilter(45086);
-        foreach (int rule_test_item in PredicateCandidate.importerCandidate.PatchHelper())
+        foreach (int rule_test_item in PredicateCandidate.importerCandidate.GetSizeFilter())
         {
             Writer = Writer + rule_test_item.ToString() + ReponseQueue.StartFilter(45060);
         }
-        if (PredicateCandidate.importerCandidate.PatchHelper().Count > 0)
+        if (PredicateCandidate.importerCandidate.GetSizeFilter().Count > 0)
         {
             Writer = Writer.Remove(Writer.LastIndexOf(ReponseQueue.StartFilter(16392))) + ReponseQueue.StartFilter(45068);
         }
@@ -2108,7 +2108,7 @@ namespace @void
         _PagePage += ReponseQueue.StartFilter(46302);
 
         Specification = ReponseQueue.StartFilter(46312) + PredicateCandidate.schemaCandidate.CurrentSessionId().ToString();
-        foreach (int pickTI in PredicateCandidate.importerCandidate.SelectThread())
+        foreach (int pickTI in PredicateCandidate.importerCandidate.GetSessionFilter())
         {
             Specification = Specification + ReponseQueue.StartFilter(45060) + pickTI.ToString();
         }

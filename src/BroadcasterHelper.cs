@@ -227,7 +227,7 @@ namespace @void
                                 if (PredicateCandidate.importerCandidate.Auto_Position
                                     || PredicateCandidate.importerCandidate.Auto_Drops
                                     || PredicateCandidate.importerCandidate.Auto_Claims
-                                    || PredicateCandidate.importerCandidate.ConnectRecord())
+                                    || PredicateCandidate.importerCandidate.GetAlwaysCapture())
                                     if (!singletonHelper)
                                     {
                                         // Captures the window. The request flag is only served
@@ -261,11 +261,11 @@ namespace @void
                                             // Coordinates are read only when the configured box
                                             // lies inside the frame on both axes. Otherwise Clone
                                             // would throw.
-                                            if (PredicateCandidate.importerCandidate.ManageThread() +
-                                                PredicateCandidate.importerCandidate.ResolveCandidate() <
+                                            if (PredicateCandidate.importerCandidate.GetPositionRegionX() +
+                                                PredicateCandidate.importerCandidate.GetPositionRegionWidth() <
                                                 backupImage.Width
-                                                && PredicateCandidate.importerCandidate.PrintThread() +
-                                                PredicateCandidate.importerCandidate.UpdateCandidate() <
+                                                && PredicateCandidate.importerCandidate.GetPositionRegionY() +
+                                                PredicateCandidate.importerCandidate.GetPositionRegionHeight() <
                                                 backupImage.Height)
                                             {
                                                 var percText = "";
@@ -281,32 +281,32 @@ namespace @void
                                                 var xradarImage = backupImage.Clone(
                                                     new Rectangle(
                                                         PredicateCandidate.importerCandidate
-                                                            .ManageThread(),
+                                                            .GetPositionRegionX(),
                                                         PredicateCandidate.importerCandidate
-                                                            .PrintThread(),
+                                                            .GetPositionRegionY(),
                                                         Max(
                                                             PredicateCandidate.importerCandidate
-                                                                .ResolveCandidate(),
+                                                                .GetPositionRegionWidth(),
                                                             1),
                                                         Max(
                                                             PredicateCandidate.importerCandidate
-                                                                .UpdateCandidate(),
+                                                                .GetPositionRegionHeight(),
                                                             2) / 2), backupImage.PixelFormat);
                                                 var yradarImage = backupImage.Clone(
                                                     new Rectangle(
                                                         PredicateCandidate.importerCandidate
-                                                            .ManageThread(),
+                                                            .GetPositionRegionX(),
                                                         PredicateCandidate.importerCandidate
-                                                            .PrintThread() +
+                                                            .GetPositionRegionY() +
                                                         PredicateCandidate.importerCandidate
-                                                            .UpdateCandidate() / 2,
+                                                            .GetPositionRegionHeight() / 2,
                                                         Max(
                                                             PredicateCandidate.importerCandidate
-                                                                .ResolveCandidate(),
+                                                                .GetPositionRegionWidth(),
                                                             1),
                                                         Max(
                                                             PredicateCandidate.importerCandidate
-                                                                .UpdateCandidate(),
+                                                                .GetPositionRegionHeight(),
                                                             2) / 2), backupImage.PixelFormat);
                                                 // Two rounds of pixel processing come before the
                                                 // text recognition: filter, threshold and scale,

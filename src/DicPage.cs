@@ -642,9 +642,9 @@ namespace @void
                 // An index outside the configured color list falls back to AntiqueWhite instead of
                 // throwing. A negative start_ident still passes this check, and the indexer then
                 // throws into the catch below.
-                if (start_ident < PredicateCandidate.importerCandidate.PatchCandidate().Count)
+                if (start_ident < PredicateCandidate.importerCandidate.GetResourceColors().Count)
                 {
-                    color = PredicateCandidate.importerCandidate.PatchCandidate()[start_ident];
+                    color = PredicateCandidate.importerCandidate.GetResourceColors()[start_ident];
                 }
                 // Both lists are appended under the same lock, so a reader holding m_ServerPage
                 // sees infoPage and descriptorPage grow in step. This applies only while every

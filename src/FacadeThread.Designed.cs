@@ -641,13 +641,13 @@ internal class FacadeThread : Form{
 
             // These two checks keep the lowest and highest claimDepth seen per tool set. Each new
             // extreme is persisted straight away.
-            if (config.claimDepth < PredicateCandidate.importerCandidate.RegisterHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet]){
-                PredicateCandidate.importerCandidate.RegisterHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] = config.claimDepth;
+            if (config.claimDepth < PredicateCandidate.importerCandidate.GetToolSetLowestDepths()[PredicateCandidate.importerCandidate.Player_ActiveToolSet]){
+                PredicateCandidate.importerCandidate.GetToolSetLowestDepths()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] = config.claimDepth;
                 PredicateCandidate.importerCandidate.OnToolSetDepthsChanged(new PredicateCandidate.PropertyAttribute(false));
             }
 
-            if (config.claimDepth > PredicateCandidate.importerCandidate.VisitHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet]){
-                PredicateCandidate.importerCandidate.VisitHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] = config.claimDepth;
+            if (config.claimDepth > PredicateCandidate.importerCandidate.GetToolSetHighestDepths()[PredicateCandidate.importerCandidate.Player_ActiveToolSet]){
+                PredicateCandidate.importerCandidate.GetToolSetHighestDepths()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] = config.claimDepth;
                 PredicateCandidate.importerCandidate.OnToolSetDepthsChanged(new PredicateCandidate.PropertyAttribute(false));
             }
 

@@ -321,8 +321,8 @@ namespace @void
                     PictureBox pictureBox = new PictureBox();
                     // Entries beyond the end of the stored colour list fall back to AntiqueWhite.
                     // The list is only read here; AssetIdentifier pads it when such a row is set.
-                    if (PredicateCandidate.importerCandidate.PatchCandidate().Count > i)
-                        pictureBox.BackColor = PredicateCandidate.importerCandidate.PatchCandidate()[i];
+                    if (PredicateCandidate.importerCandidate.GetResourceColors().Count > i)
+                        pictureBox.BackColor = PredicateCandidate.importerCandidate.GetResourceColors()[i];
                     else
                         pictureBox.BackColor = Color.AntiqueWhite;
                     pictureBox.BorderStyle = BorderStyle.FixedSingle;
@@ -368,10 +368,10 @@ namespace @void
                 // Writing these texts fires their TextChanged handlers. Each one parses its box,
                 // stores the value again and calls ConnectIdentifier, so the preview is redrawn
                 // during construction.
-                this.collectionParser.Text = PredicateCandidate.importerCandidate.ResolveCandidate().ToString();
-                this._TestsParser.Text = PredicateCandidate.importerCandidate.UpdateCandidate().ToString();
-                this.m_ClassParser.Text = PredicateCandidate.importerCandidate.ManageThread().ToString();
-                this._TokenParser.Text = PredicateCandidate.importerCandidate.PrintThread().ToString();
+                this.collectionParser.Text = PredicateCandidate.importerCandidate.GetPositionRegionWidth().ToString();
+                this._TestsParser.Text = PredicateCandidate.importerCandidate.GetPositionRegionHeight().ToString();
+                this.m_ClassParser.Text = PredicateCandidate.importerCandidate.GetPositionRegionX().ToString();
+                this._TokenParser.Text = PredicateCandidate.importerCandidate.GetPositionRegionY().ToString();
 
                 // Subscribes to counter changes and balance updates. The counter callback may
                 // arrive on another thread, so InitIdentifier marshals itself to the UI thread.
@@ -429,9 +429,9 @@ namespace @void
                                 // showed the AntiqueWhite fallback, so the list is padded with it
                                 // up to that row, as Save pads it.
                                 int index = int.Parse(array[1]);
-                                while (PredicateCandidate.importerCandidate.PatchCandidate().Count <= index)
-                                    PredicateCandidate.importerCandidate.PatchCandidate().Add(Color.AntiqueWhite);
-                                PredicateCandidate.importerCandidate.PatchCandidate()[index] = this._ProxyParser.Color;
+                                while (PredicateCandidate.importerCandidate.GetResourceColors().Count <= index)
+                                    PredicateCandidate.importerCandidate.GetResourceColors().Add(Color.AntiqueWhite);
+                                PredicateCandidate.importerCandidate.GetResourceColors()[index] = this._ProxyParser.Color;
                                 PredicateCandidate.importerCandidate.OnClaimFilterChanged(new EventArgs());
                             }
                             if (group == ReponseQueue.StartFilter(89114))
@@ -1118,10 +1118,10 @@ namespace @void
                 // The second region is stored directly. The first goes through the text boxes,
                 // whose TextChanged handlers store each value and redraw the preview, so
                 // ConnectIdentifier runs once per box and once more below.
-                PredicateCandidate.importerCandidate.ComputeCandidate(point4.X);
-                PredicateCandidate.importerCandidate.PrepareCandidate(point4.Y);
-                PredicateCandidate.importerCandidate.PushCandidate(size2.Width);
-                PredicateCandidate.importerCandidate.InvokeCandidate(size2.Height);
+                PredicateCandidate.importerCandidate.SetSecondRegionX(point4.X);
+                PredicateCandidate.importerCandidate.SetSecondRegionY(point4.Y);
+                PredicateCandidate.importerCandidate.SetSecondRegionWidth(size2.Width);
+                PredicateCandidate.importerCandidate.SetSecondRegionHeight(size2.Height);
                 this.m_ClassParser.Text = point3.X.ToString();
                 this._TokenParser.Text = point3.Y.ToString();
                 this.collectionParser.Text = size.Width.ToString();
@@ -1180,7 +1180,7 @@ namespace @void
         {
             int value = 1;
             int.TryParse(this.collectionParser.Text, out value);
-            PredicateCandidate.importerCandidate.IncludeCandidate(value);
+            PredicateCandidate.importerCandidate.SetPositionRegionWidth(value);
             this.ConnectIdentifier();
         }
 
@@ -1188,7 +1188,7 @@ namespace @void
         {
             int value = 1;
             int.TryParse(this._TestsParser.Text, out value);
-            PredicateCandidate.importerCandidate.DisableCandidate(value);
+            PredicateCandidate.importerCandidate.SetPositionRegionHeight(value);
             this.ConnectIdentifier();
         }
 
@@ -1196,7 +1196,7 @@ namespace @void
         {
             int value = 1;
             int.TryParse(this.m_ClassParser.Text, out value);
-            PredicateCandidate.importerCandidate.RemoveThread(value);
+            PredicateCandidate.importerCandidate.SetPositionRegionX(value);
             this.ConnectIdentifier();
         }
 
@@ -1204,7 +1204,7 @@ namespace @void
         {
             int value = 1;
             int.TryParse(this._TokenParser.Text, out value);
-            PredicateCandidate.importerCandidate.RevertThread(value);
+            PredicateCandidate.importerCandidate.SetPositionRegionY(value);
             this.ConnectIdentifier();
         }
 
@@ -1216,15 +1216,15 @@ namespace @void
         /// </summary>
         private void ConnectIdentifier()
         {
-            if (this.m_ManagerCandidate.Width > PredicateCandidate.importerCandidate.ManageThread() + PredicateCandidate.importerCandidate.ResolveCandidate() && this.m_ManagerCandidate.Height > PredicateCandidate.importerCandidate.PrintThread() + PredicateCandidate.importerCandidate.UpdateCandidate() && this.m_ManagerCandidate.Width > PredicateCandidate.importerCandidate.PopCandidate() + PredicateCandidate.importerCandidate.ConcatCandidate() && this.m_ManagerCandidate.Height > PredicateCandidate.importerCandidate.AssetCandidate() + PredicateCandidate.importerCandidate.NewCandidate())
+            if (this.m_ManagerCandidate.Width > PredicateCandidate.importerCandidate.GetPositionRegionX() + PredicateCandidate.importerCandidate.GetPositionRegionWidth() && this.m_ManagerCandidate.Height > PredicateCandidate.importerCandidate.GetPositionRegionY() + PredicateCandidate.importerCandidate.GetPositionRegionHeight() && this.m_ManagerCandidate.Width > PredicateCandidate.importerCandidate.GetSecondRegionX() + PredicateCandidate.importerCandidate.GetSecondRegionWidth() && this.m_ManagerCandidate.Height > PredicateCandidate.importerCandidate.GetSecondRegionY() + PredicateCandidate.importerCandidate.GetSecondRegionHeight())
             {
                 // Bitmap throws for zero or negative sizes, so a region stored as 0 wide here
                 // stops the redraw with an exception.
-                Bitmap bitmap = new Bitmap(Math.Max(PredicateCandidate.importerCandidate.ResolveCandidate(), PredicateCandidate.importerCandidate.ConcatCandidate()), PredicateCandidate.importerCandidate.UpdateCandidate() + 20 + PredicateCandidate.importerCandidate.NewCandidate());
+                Bitmap bitmap = new Bitmap(Math.Max(PredicateCandidate.importerCandidate.GetPositionRegionWidth(), PredicateCandidate.importerCandidate.GetSecondRegionWidth()), PredicateCandidate.importerCandidate.GetPositionRegionHeight() + 20 + PredicateCandidate.importerCandidate.GetSecondRegionHeight());
                 using (Graphics graphics = Graphics.FromImage(bitmap))
                 {
-                    graphics.DrawImage(this.m_ManagerCandidate, new Rectangle(0, 0, PredicateCandidate.importerCandidate.ResolveCandidate(), PredicateCandidate.importerCandidate.UpdateCandidate()), new Rectangle(PredicateCandidate.importerCandidate.ManageThread(), PredicateCandidate.importerCandidate.PrintThread(), PredicateCandidate.importerCandidate.ResolveCandidate(), PredicateCandidate.importerCandidate.UpdateCandidate()), GraphicsUnit.Pixel);
-                    graphics.DrawImage(this.m_ManagerCandidate, new Rectangle(0, PredicateCandidate.importerCandidate.UpdateCandidate() + 20, PredicateCandidate.importerCandidate.ConcatCandidate(), PredicateCandidate.importerCandidate.NewCandidate()), new Rectangle(PredicateCandidate.importerCandidate.PopCandidate(), PredicateCandidate.importerCandidate.AssetCandidate(), PredicateCandidate.importerCandidate.ConcatCandidate(), PredicateCandidate.importerCandidate.NewCandidate()), GraphicsUnit.Pixel);
+                    graphics.DrawImage(this.m_ManagerCandidate, new Rectangle(0, 0, PredicateCandidate.importerCandidate.GetPositionRegionWidth(), PredicateCandidate.importerCandidate.GetPositionRegionHeight()), new Rectangle(PredicateCandidate.importerCandidate.GetPositionRegionX(), PredicateCandidate.importerCandidate.GetPositionRegionY(), PredicateCandidate.importerCandidate.GetPositionRegionWidth(), PredicateCandidate.importerCandidate.GetPositionRegionHeight()), GraphicsUnit.Pixel);
+                    graphics.DrawImage(this.m_ManagerCandidate, new Rectangle(0, PredicateCandidate.importerCandidate.GetPositionRegionHeight() + 20, PredicateCandidate.importerCandidate.GetSecondRegionWidth(), PredicateCandidate.importerCandidate.GetSecondRegionHeight()), new Rectangle(PredicateCandidate.importerCandidate.GetSecondRegionX(), PredicateCandidate.importerCandidate.GetSecondRegionY(), PredicateCandidate.importerCandidate.GetSecondRegionWidth(), PredicateCandidate.importerCandidate.GetSecondRegionHeight()), GraphicsUnit.Pixel);
                 }
                 this._DescriptorParser.Image = bitmap;
                 this._DescriptorParser.SizeMode = PictureBoxSizeMode.Normal;

@@ -227,9 +227,9 @@ namespace @void
                 }
 
                 // 参数配置之间的门限，线型画图
-                _fill.DrawLine(Pens.OrangeRed, _indent, (float)(_replace + PredicateCandidate.importerCandidate.AddHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher), width - _frame, (float)(_replace + PredicateCandidate.importerCandidate.AddHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher)); //工具速率
-                _fill.DrawLine(Pens.Orange, _indent, (float)(_replace + PredicateCandidate.importerCandidate.RegisterHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher), width - _frame, (float)(_replace + PredicateCandidate.importerCandidate.RegisterHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher)); //最大数量
-                _fill.DrawLine(Pens.Orange, _indent, (float)(_replace + PredicateCandidate.importerCandidate.VisitHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher), width - _frame, (float)(_replace + PredicateCandidate.importerCandidate.VisitHelper()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher)); //最大数量
+                _fill.DrawLine(Pens.OrangeRed, _indent, (float)(_replace + PredicateCandidate.importerCandidate.GetToolSetRates()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher), width - _frame, (float)(_replace + PredicateCandidate.importerCandidate.GetToolSetRates()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher)); //工具速率
+                _fill.DrawLine(Pens.Orange, _indent, (float)(_replace + PredicateCandidate.importerCandidate.GetToolSetLowestDepths()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher), width - _frame, (float)(_replace + PredicateCandidate.importerCandidate.GetToolSetLowestDepths()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher)); //最大数量
+                _fill.DrawLine(Pens.Orange, _indent, (float)(_replace + PredicateCandidate.importerCandidate.GetToolSetHighestDepths()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher), width - _frame, (float)(_replace + PredicateCandidate.importerCandidate.GetToolSetHighestDepths()[PredicateCandidate.importerCandidate.Player_ActiveToolSet] * _matcher)); //最大数量
             }
 
             specificationParser.Image = m_WorkerParser;

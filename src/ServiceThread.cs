@@ -504,7 +504,7 @@ namespace @void
                     }
                 }
             }
-            PredicateCandidate.importerCandidate.ViewHelper(list);
+            PredicateCandidate.importerCandidate.SetResourceFilter(list);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -547,7 +547,7 @@ namespace @void
                     list.Add(i);
                 }
             }
-            PredicateCandidate.importerCandidate.ManageHelper(list);
+            PredicateCandidate.importerCandidate.SetSizeFilter(list);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -739,7 +739,7 @@ namespace @void
                     }
                 }
             }
-            PredicateCandidate.importerCandidate.ResolveThread(list);
+            PredicateCandidate.importerCandidate.SetSessionFilter(list);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -864,7 +864,7 @@ namespace @void
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ExtraOptionCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.importerCandidate.DeleteThread(extraOptionCheckBox.Checked);
+            PredicateCandidate.importerCandidate.SetExtraOption(extraOptionCheckBox.Checked);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

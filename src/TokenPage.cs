@@ -409,11 +409,11 @@ namespace @void
 		/// Accessor pair for a flag that starts true. Load and Save never touch it, so it is reset
 		/// on every start.
 		/// </summary>
-		internal bool ConnectRecord() { lock (settingsLock) return tagPage; }
+		internal bool GetAlwaysCapture() { lock (settingsLock) return alwaysCapture; }
 
-		internal void FillRecord(bool isinstance) { lock (settingsLock) { tagPage = isinstance; } }
+		internal void SetAlwaysCapture(bool value) { lock (settingsLock) { alwaysCapture = value; } }
 
-		bool tagPage = true;
+		bool alwaysCapture = true;
 		/// <summary>
 		/// Sample interval in milliseconds, default 200. Load stores 0 when the config text is not
 		/// an integer.
@@ -597,17 +597,17 @@ namespace @void
 		/// These three helper-accessed arrays have no load or save code here, so they always start
 		/// at their defaults.
 		/// </summary>
-		double[] _QueueRecord = new double[] { 5, 5, 5, 5, 5 };
-		internal double[] VisitHelper() { lock (settingsLock) return _QueueRecord; }
+		double[] toolSetHighestDepths = new double[] { 5, 5, 5, 5, 5 };
+		internal double[] GetToolSetHighestDepths() { lock (settingsLock) return toolSetHighestDepths; }
 
-		internal void CreateHelper(double[] def) { lock (settingsLock) { _QueueRecord = def; } }
-		double[] m_MockRecord = new double[] { 109.5, 109.5, 109.5, 109.5, 109.5 };
-		internal double[] AddHelper() { lock (settingsLock) return m_MockRecord; }
-		internal void SetHelper(double[] v) { lock (settingsLock) { m_MockRecord = v; } }
+		internal void SetToolSetHighestDepths(double[] value) { lock (settingsLock) { toolSetHighestDepths = value; } }
+		double[] toolSetRates = new double[] { 109.5, 109.5, 109.5, 109.5, 109.5 };
+		internal double[] GetToolSetRates() { lock (settingsLock) return toolSetRates; }
+		internal void SetToolSetRates(double[] value) { lock (settingsLock) { toolSetRates = value; } }
 
-		double[] _IteratorRecord = new double[] { 2000, 2000, 2000, 2000, 2000 };
-		internal double[] RegisterHelper() { lock (settingsLock) return _IteratorRecord; }
-		internal void CalculateHelper(double[] i) { lock (settingsLock) { _IteratorRecord = i; } }
+		double[] toolSetLowestDepths = new double[] { 2000, 2000, 2000, 2000, 2000 };
+		internal double[] GetToolSetLowestDepths() { lock (settingsLock) return toolSetLowestDepths; }
+		internal void SetToolSetLowestDepths(double[] value) { lock (settingsLock) { toolSetLowestDepths = value; } }
 
 		/// <summary>
 		/// This setter raises the display event on every assignment, even when the value does not
@@ -900,14 +900,14 @@ namespace @void
 			}
 		}
 
-		List<int> _TaskRecord = new List<int>();
-		internal List<int> ExcludeHelper() { lock (settingsLock) return _TaskRecord; }
+		List<int> resourceFilter = new List<int>();
+		internal List<int> GetResourceFilter() { lock (settingsLock) return resourceFilter; }
 
 		/// <summary>
 		/// Replaces the list reference, not its contents, then tells claim listeners. Save reads
 		/// this list to decide which resource indices to write.
 		/// </summary>
-		internal void ViewHelper(List<int> setup) { lock (settingsLock) { _TaskRecord = setup; OnClaimFilterChanged(new EventArgs()); } }
+		internal void SetResourceFilter(List<int> value) { lock (settingsLock) { resourceFilter = value; OnClaimFilterChanged(new EventArgs()); } }
 
 		List<int> mapHiddenResourceId = new List<int>();
 		/// <summary>
@@ -918,14 +918,14 @@ namespace @void
 		{
 			get { lock (settingsLock) { return mapHiddenResourceId; } }
 		}
-		List<int> m_PrototypeRecord = new List<int>();
-		internal List<int> PatchHelper() { lock (settingsLock) return m_PrototypeRecord; }
+		List<int> sizeFilter = new List<int>();
+		internal List<int> GetSizeFilter() { lock (settingsLock) return sizeFilter; }
 
 		/// <summary>
 		/// Replaces the list reference, then raises the claim event. Save reads this list when
 		/// writing hidden sizes.
 		/// </summary>
-		internal void ManageHelper(List<int> value) { lock (settingsLock) { m_PrototypeRecord = value; OnClaimFilterChanged(new EventArgs()); } }
+		internal void SetSizeFilter(List<int> value) { lock (settingsLock) { sizeFilter = value; OnClaimFilterChanged(new EventArgs()); } }
 
 		List<int> mapHiddenSizes = new List<int>();
 		/// <summary>
@@ -948,12 +948,12 @@ namespace @void
 				}
 			}
 		}
-		List<int> _DecoratorRecord = new List<int>();
-		internal List<int> SelectThread() { lock (settingsLock) return _DecoratorRecord; }
+		List<int> sessionFilter = new List<int>();
+		internal List<int> GetSessionFilter() { lock (settingsLock) return sessionFilter; }
 		/// <summary>
 		/// Replacing this list raises the drop event rather than the claim event.
 		/// </summary>
-		internal void ResolveThread(List<int> key) { lock (settingsLock) { _DecoratorRecord = key; OnDropFilterChanged(new EventArgs()); } }
+		internal void SetSessionFilter(List<int> value) { lock (settingsLock) { sessionFilter = value; OnDropFilterChanged(new EventArgs()); } }
 
 		bool dropsUseLastXHours;
 		internal bool Drops_UseLastXHours
@@ -1179,9 +1179,9 @@ namespace @void
 			}
 		}
 
-		bool _RefRecord;
-		internal bool ResetThread() { lock (settingsLock) return _RefRecord; }
-		internal void DeleteThread(bool dov) { lock (settingsLock) { _RefRecord = dov; OnDisplayChanged(new EventArgs()); } }
+		bool extraOption;
+		internal bool GetExtraOption() { lock (settingsLock) return extraOption; }
+		internal void SetExtraOption(bool value) { lock (settingsLock) { extraOption = value; OnDisplayChanged(new EventArgs()); } }
 
 		#endregion
 		#region Voice
@@ -1263,37 +1263,37 @@ namespace @void
 		/// LoginRecord with their defaults. A non-numeric config value turns into 0, not the
 		/// default.
 		/// </summary>
-		int _AttrRecord = 160;
-		internal int ManageThread() { lock (settingsLock) return _AttrRecord; }
-		internal void RemoveThread(int versionres) { lock (settingsLock) { _AttrRecord = versionres; } }
+		int positionRegionX = 160;
+		internal int GetPositionRegionX() { lock (settingsLock) return positionRegionX; }
+		internal void SetPositionRegionX(int value) { lock (settingsLock) { positionRegionX = value; } }
 
-		int eventRecord = 36;
-		internal int PrintThread() { lock (settingsLock) return eventRecord; }
-		internal void RevertThread(int imax) { lock (settingsLock) { eventRecord = imax; } }
+		int positionRegionY = 36;
+		internal int GetPositionRegionY() { lock (settingsLock) return positionRegionY; }
+		internal void SetPositionRegionY(int value) { lock (settingsLock) { positionRegionY = value; } }
 
-		int publisherRecord = 95;
-		internal int ResolveCandidate() { lock (settingsLock) return publisherRecord; }
-		internal void IncludeCandidate(int value) { lock (settingsLock) { publisherRecord = value; } }
+		int positionRegionWidth = 95;
+		internal int GetPositionRegionWidth() { lock (settingsLock) return positionRegionWidth; }
+		internal void SetPositionRegionWidth(int value) { lock (settingsLock) { positionRegionWidth = value; } }
 
-		int clientRecord = 19;
-		internal int UpdateCandidate() { lock (settingsLock) return clientRecord; }
-		internal void DisableCandidate(int value) { lock (settingsLock) { clientRecord = value; } }
+		int positionRegionHeight = 19;
+		internal int GetPositionRegionHeight() { lock (settingsLock) return positionRegionHeight; }
+		internal void SetPositionRegionHeight(int value) { lock (settingsLock) { positionRegionHeight = value; } }
 
-		int configurationRecord = 65;
-		internal int PopCandidate() { lock (settingsLock) return configurationRecord; }
-		internal void ComputeCandidate(int indexOf_first) { lock (settingsLock) { configurationRecord = indexOf_first; } }
+		int secondRegionX = 65;
+		internal int GetSecondRegionX() { lock (settingsLock) return secondRegionX; }
+		internal void SetSecondRegionX(int value) { lock (settingsLock) { secondRegionX = value; } }
 
-		int statusRecord = 36;
-		internal int AssetCandidate() { lock (settingsLock) return statusRecord; }
-		internal void PrepareCandidate(int indexOf_reference) { lock (settingsLock) { statusRecord = indexOf_reference; } }
+		int secondRegionY = 36;
+		internal int GetSecondRegionY() { lock (settingsLock) return secondRegionY; }
+		internal void SetSecondRegionY(int value) { lock (settingsLock) { secondRegionY = value; } }
 
-		int m_ConsumerRecord = 100;
-		internal int ConcatCandidate() { lock (settingsLock) return m_ConsumerRecord; }
-		internal void PushCandidate(int value) { lock (settingsLock) { m_ConsumerRecord = value; } }
+		int secondRegionWidth = 100;
+		internal int GetSecondRegionWidth() { lock (settingsLock) return secondRegionWidth; }
+		internal void SetSecondRegionWidth(int value) { lock (settingsLock) { secondRegionWidth = value; } }
 
-		int _CodeRecord = 19;
-		internal int NewCandidate() { lock (settingsLock) return _CodeRecord; }
-		internal void InvokeCandidate(int i_size) { lock (settingsLock) { _CodeRecord = i_size; } }
+		int secondRegionHeight = 19;
+		internal int GetSecondRegionHeight() { lock (settingsLock) return secondRegionHeight; }
+		internal void SetSecondRegionHeight(int value) { lock (settingsLock) { secondRegionHeight = value; } }
 
 		string imageErrorFolder = ReponseQueue.StartFilter(54158);
 		internal string Image_ErrorFolder { get { lock (settingsLock) return imageErrorFolder; } set { lock (settingsLock) { imageErrorFolder = value; } } }
@@ -1444,9 +1444,9 @@ namespace @void
 		/// An indexed colour list. Load fills it from consecutive numbered keys, and Save writes
 		/// one entry per resource index. Replacing it raises no event.
 		/// </summary>
-		List<System.Drawing.Color> _GlobalRecord = new List<System.Drawing.Color>();
-		internal List<System.Drawing.Color> PatchCandidate() { lock (settingsLock) return _GlobalRecord; }
-		internal void ManageCandidate(List<System.Drawing.Color> config) { lock (settingsLock) { _GlobalRecord = config; } }
+		List<System.Drawing.Color> resourceColors = new List<System.Drawing.Color>();
+		internal List<System.Drawing.Color> GetResourceColors() { lock (settingsLock) return resourceColors; }
+		internal void SetResourceColors(List<System.Drawing.Color> value) { lock (settingsLock) { resourceColors = value; } }
 
 
 		#endregion
@@ -1842,14 +1842,14 @@ namespace @void
 
 				// Each value reads with its current value as the fallback. A present but
 				// non-numeric entry becomes 0.
-				RemoveThread(EnableRecord(ReponseQueue.StartFilter(52238), ManageThread()));
-				RevertThread(EnableRecord(ReponseQueue.StartFilter(52290), PrintThread()));
-				IncludeCandidate(EnableRecord(ReponseQueue.StartFilter(52342), ResolveCandidate()));
-				DisableCandidate(EnableRecord(ReponseQueue.StartFilter(52390), UpdateCandidate()));
-				ComputeCandidate(EnableRecord(ReponseQueue.StartFilter(52438), PopCandidate()));
-				PrepareCandidate(EnableRecord(ReponseQueue.StartFilter(52490), AssetCandidate()));
-				PushCandidate(EnableRecord(ReponseQueue.StartFilter(52542), ConcatCandidate()));
-				InvokeCandidate(EnableRecord(ReponseQueue.StartFilter(52590), NewCandidate()));
+				SetPositionRegionX(EnableRecord(ReponseQueue.StartFilter(52238), GetPositionRegionX()));
+				SetPositionRegionY(EnableRecord(ReponseQueue.StartFilter(52290), GetPositionRegionY()));
+				SetPositionRegionWidth(EnableRecord(ReponseQueue.StartFilter(52342), GetPositionRegionWidth()));
+				SetPositionRegionHeight(EnableRecord(ReponseQueue.StartFilter(52390), GetPositionRegionHeight()));
+				SetSecondRegionX(EnableRecord(ReponseQueue.StartFilter(52438), GetSecondRegionX()));
+				SetSecondRegionY(EnableRecord(ReponseQueue.StartFilter(52490), GetSecondRegionY()));
+				SetSecondRegionWidth(EnableRecord(ReponseQueue.StartFilter(52542), GetSecondRegionWidth()));
+				SetSecondRegionHeight(EnableRecord(ReponseQueue.StartFilter(52590), GetSecondRegionHeight()));
 
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52638)] != null)
 				{
@@ -1978,7 +1978,7 @@ namespace @void
 						System.Windows.Forms.MessageBox.Show(ReponseQueue.StartFilter(53524) + index.ToString() + ReponseQueue.StartFilter(53540) + ex.ToString());
 					}
 				}
-				ManageCandidate(colors);
+				SetResourceColors(colors);
 
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53636)] != null)
 				{
@@ -2266,14 +2266,14 @@ namespace @void
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52202)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(52202)].Value = Voice_ValueRange ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
 				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(52202), Voice_ValueRange ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
 
-				LoginRecord(config, ReponseQueue.StartFilter(52238), ManageThread());
-				LoginRecord(config, ReponseQueue.StartFilter(52290), PrintThread());
-				LoginRecord(config, ReponseQueue.StartFilter(52342), ResolveCandidate());
-				LoginRecord(config, ReponseQueue.StartFilter(52390), UpdateCandidate());
-				LoginRecord(config, ReponseQueue.StartFilter(52438), PopCandidate());
-				LoginRecord(config, ReponseQueue.StartFilter(52490), AssetCandidate());
-				LoginRecord(config, ReponseQueue.StartFilter(52542), ConcatCandidate());
-				LoginRecord(config, ReponseQueue.StartFilter(52590), NewCandidate());
+				LoginRecord(config, ReponseQueue.StartFilter(52238), GetPositionRegionX());
+				LoginRecord(config, ReponseQueue.StartFilter(52290), GetPositionRegionY());
+				LoginRecord(config, ReponseQueue.StartFilter(52342), GetPositionRegionWidth());
+				LoginRecord(config, ReponseQueue.StartFilter(52390), GetPositionRegionHeight());
+				LoginRecord(config, ReponseQueue.StartFilter(52438), GetSecondRegionX());
+				LoginRecord(config, ReponseQueue.StartFilter(52490), GetSecondRegionY());
+				LoginRecord(config, ReponseQueue.StartFilter(52542), GetSecondRegionWidth());
+				LoginRecord(config, ReponseQueue.StartFilter(52590), GetSecondRegionHeight());
 
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52638)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(52638)].Value = Drops_UseLastXHours ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
 				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(52638), Drops_UseLastXHours ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
@@ -2291,7 +2291,7 @@ namespace @void
 				string hiddenResources = "";
 				for (int index = 0; index < PredicateCandidate._ObserverCandidate._Service.Length; index++)
 				{
-					if (!_TaskRecord.Contains(index))
+					if (!resourceFilter.Contains(index))
 					{
 						hiddenResources += index.ToString() + ReponseQueue.StartFilter(16392);
 					}
@@ -2308,7 +2308,7 @@ namespace @void
 				string hiddenSizes = "";
 				for (int index = 0; index < PredicateCandidate._ObserverCandidate._Callback.Length; index++)
 				{
-					if (!m_PrototypeRecord.Contains(index))
+					if (!sizeFilter.Contains(index))
 					{
 						hiddenSizes += index.ToString() + ReponseQueue.StartFilter(16392);
 					}
@@ -2324,7 +2324,7 @@ namespace @void
 				// are padded with AntiqueWhite, so on the next Load the loop reads all of them.
 				for (int index = 0; index < PredicateCandidate._ObserverCandidate._Service.Length; index++)
 				{
-					QueryRecord(config, ReponseQueue.StartFilter(53508) + index.ToString(), _GlobalRecord.Count > index ? _GlobalRecord[index] : System.Drawing.Color.AntiqueWhite);
+					QueryRecord(config, ReponseQueue.StartFilter(53508) + index.ToString(), resourceColors.Count > index ? resourceColors[index] : System.Drawing.Color.AntiqueWhite);
 				}
 
 				#region Write user's colors

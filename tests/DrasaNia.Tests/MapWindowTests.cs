@@ -21,8 +21,8 @@ namespace DrasaNia.Tests
             zoomAnimation = settings.Map_ZoomAnimation; hexGridShow = settings.Addon_HexGrid_Show;
             hexRadius = settings.Addon_Hexgrid_DeploymentRadius;
             settings.Map_ZoomOnP = settings.Map_FollowOnP = settings.Map_ZoomAnimation = false;
-            resources = settings.ExcludeHelper().ToArray(); sizes = settings.PatchHelper().ToArray();
-            settings.ExcludeHelper().Clear(); settings.PatchHelper().Clear();
+            resources = settings.GetResourceFilter().ToArray(); sizes = settings.GetSizeFilter().ToArray();
+            settings.GetResourceFilter().Clear(); settings.GetSizeFilter().Clear();
         }
 
         public void Dispose()
@@ -30,7 +30,7 @@ namespace DrasaNia.Tests
             settings.Map_ZoomOnP = zoomOnP; settings.Map_FollowOnP = followOnP;
             settings.Map_ZoomAnimation = zoomAnimation; settings.Addon_HexGrid_Show = hexGridShow;
             settings.Addon_Hexgrid_DeploymentRadius = hexRadius;
-            settings.ExcludeHelper().AddRange(resources); settings.PatchHelper().AddRange(sizes);
+            settings.GetResourceFilter().AddRange(resources); settings.GetSizeFilter().AddRange(sizes);
         }
 
         static Bitmap Render(WrapperHelper window, int size)

@@ -57,7 +57,7 @@ namespace DrasaNia.Tests
         public void ASecondPointAboveTheFirstAimsTheSecondZoomAgainAndOneBelowSetsTheRegions()
         {
             var s = Settings;
-            int[] regions = { s.ManageThread(), s.PrintThread(), s.ResolveCandidate(), s.UpdateCandidate(), s.PopCandidate(), s.AssetCandidate(), s.ConcatCandidate(), s.NewCandidate() };
+            int[] regions = { s.GetPositionRegionX(), s.GetPositionRegionY(), s.GetPositionRegionWidth(), s.GetPositionRegionHeight(), s.GetSecondRegionX(), s.GetSecondRegionY(), s.GetSecondRegionWidth(), s.GetSecondRegionHeight() };
             bool position = s.Auto_Position;
             Bitmap frame = BroadcasterHelper.RestartQueue();
             try
@@ -87,18 +87,18 @@ namespace DrasaNia.Tests
                         Click(picture, 100, 50);
                         Click(picture, 120, 120);
                         Assert.Same(crop, picture.Image);
-                        Assert.Equal(regions[4], s.PopCandidate());
+                        Assert.Equal(regions[4], s.GetSecondRegionX());
 
                         Click(picture, 100, 150);
                         Click(picture, 120, 120);
-                        Assert.Equal(new[] { 499, 529, 32, 14, 506, 431, 98, 98 }, new[] { s.ManageThread(), s.PrintThread(), s.ResolveCandidate(), s.UpdateCandidate(), s.PopCandidate(), s.AssetCandidate(), s.ConcatCandidate(), s.NewCandidate() });
+                        Assert.Equal(new[] { 499, 529, 32, 14, 506, 431, 98, 98 }, new[] { s.GetPositionRegionX(), s.GetPositionRegionY(), s.GetPositionRegionWidth(), s.GetPositionRegionHeight(), s.GetSecondRegionX(), s.GetSecondRegionY(), s.GetSecondRegionWidth(), s.GetSecondRegionHeight() });
                     }
                 });
             }
             finally
             {
-                s.RemoveThread(regions[0]); s.RevertThread(regions[1]); s.IncludeCandidate(regions[2]); s.DisableCandidate(regions[3]);
-                s.ComputeCandidate(regions[4]); s.PrepareCandidate(regions[5]); s.PushCandidate(regions[6]); s.InvokeCandidate(regions[7]);
+                s.SetPositionRegionX(regions[0]); s.SetPositionRegionY(regions[1]); s.SetPositionRegionWidth(regions[2]); s.SetPositionRegionHeight(regions[3]);
+                s.SetSecondRegionX(regions[4]); s.SetSecondRegionY(regions[5]); s.SetSecondRegionWidth(regions[6]); s.SetSecondRegionHeight(regions[7]);
                 s.Auto_Position = position;
                 BroadcasterHelper.ExcludeQueue(frame);
                 BroadcasterHelper.VerifyQueue(false);
