@@ -245,16 +245,16 @@ internal class FacadeThread : Form{
     /// shown.
     /// </summary>
     private void ReflectMock(object last, EventArgs cust){
-        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Main, this);
+        PredicateCandidate.importerCandidate.ApplyWindowPosition(PredicateCandidate.importerCandidate.Window_Position_Main, this);
         Visible = true;
-        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Map, _AnnotationThread);
-        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Filters, m_DicThread);
-        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Tools, _DecoratorThread);
-        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Runs, m_InterceptorThread);
-        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Stats, serverThread);
-        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Store, listenerThread);
-        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_Settings, _PrototypeThread);
-        PredicateCandidate.importerCandidate.CustomizeRecord(PredicateCandidate.importerCandidate.Window_Position_PeriodicTable, m_TaskThread);
+        PredicateCandidate.importerCandidate.ApplyWindowPosition(PredicateCandidate.importerCandidate.Window_Position_Map, _AnnotationThread);
+        PredicateCandidate.importerCandidate.ApplyWindowPosition(PredicateCandidate.importerCandidate.Window_Position_Filters, m_DicThread);
+        PredicateCandidate.importerCandidate.ApplyWindowPosition(PredicateCandidate.importerCandidate.Window_Position_Tools, _DecoratorThread);
+        PredicateCandidate.importerCandidate.ApplyWindowPosition(PredicateCandidate.importerCandidate.Window_Position_Runs, m_InterceptorThread);
+        PredicateCandidate.importerCandidate.ApplyWindowPosition(PredicateCandidate.importerCandidate.Window_Position_Stats, serverThread);
+        PredicateCandidate.importerCandidate.ApplyWindowPosition(PredicateCandidate.importerCandidate.Window_Position_Store, listenerThread);
+        PredicateCandidate.importerCandidate.ApplyWindowPosition(PredicateCandidate.importerCandidate.Window_Position_Settings, _PrototypeThread);
+        PredicateCandidate.importerCandidate.ApplyWindowPosition(PredicateCandidate.importerCandidate.Window_Position_PeriodicTable, m_TaskThread);
     }
 
     /// <summary>
@@ -958,15 +958,15 @@ internal class FacadeThread : Form{
     /// </summary>
     private void FindMock(object sender, FormClosingEventArgs reg){
         if (!_BaseThread.Enabled){
-            PredicateCandidate.importerCandidate.Window_Position_Main = PredicateCandidate.importerCandidate.GetRecord(this);
-            PredicateCandidate.importerCandidate.Window_Position_Map = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate._AnnotationThread);
-            PredicateCandidate.importerCandidate.Window_Position_Filters = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.m_DicThread);
-            PredicateCandidate.importerCandidate.Window_Position_Tools = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate._DecoratorThread);
-            PredicateCandidate.importerCandidate.Window_Position_Runs = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.m_InterceptorThread);
-            PredicateCandidate.importerCandidate.Window_Position_Stats = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.serverThread);
-            PredicateCandidate.importerCandidate.Window_Position_Store = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.listenerThread);
-            PredicateCandidate.importerCandidate.Window_Position_Settings = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate._PrototypeThread);
-            PredicateCandidate.importerCandidate.Window_Position_PeriodicTable = PredicateCandidate.importerCandidate.GetRecord(ClientCandidate.configurationCandidate.m_TaskThread);
+            PredicateCandidate.importerCandidate.Window_Position_Main = PredicateCandidate.importerCandidate.GetWindowPosition(this);
+            PredicateCandidate.importerCandidate.Window_Position_Map = PredicateCandidate.importerCandidate.GetWindowPosition(ClientCandidate.configurationCandidate._AnnotationThread);
+            PredicateCandidate.importerCandidate.Window_Position_Filters = PredicateCandidate.importerCandidate.GetWindowPosition(ClientCandidate.configurationCandidate.m_DicThread);
+            PredicateCandidate.importerCandidate.Window_Position_Tools = PredicateCandidate.importerCandidate.GetWindowPosition(ClientCandidate.configurationCandidate._DecoratorThread);
+            PredicateCandidate.importerCandidate.Window_Position_Runs = PredicateCandidate.importerCandidate.GetWindowPosition(ClientCandidate.configurationCandidate.m_InterceptorThread);
+            PredicateCandidate.importerCandidate.Window_Position_Stats = PredicateCandidate.importerCandidate.GetWindowPosition(ClientCandidate.configurationCandidate.serverThread);
+            PredicateCandidate.importerCandidate.Window_Position_Store = PredicateCandidate.importerCandidate.GetWindowPosition(ClientCandidate.configurationCandidate.listenerThread);
+            PredicateCandidate.importerCandidate.Window_Position_Settings = PredicateCandidate.importerCandidate.GetWindowPosition(ClientCandidate.configurationCandidate._PrototypeThread);
+            PredicateCandidate.importerCandidate.Window_Position_PeriodicTable = PredicateCandidate.importerCandidate.GetWindowPosition(ClientCandidate.configurationCandidate.m_TaskThread);
             RestartMock();
             _BaseThread.Start();
         }

@@ -429,8 +429,8 @@ namespace @void
 		#region Gui
 
 		/// <summary>
-		/// The window-position strings use the six-field pipe format that GetRecord produces and
-		/// CustomizeRecord reads. An empty string matches no form and is ignored.
+		/// The window-position strings use the six-field pipe format that GetWindowPosition produces and
+		/// ApplyWindowPosition reads. An empty string matches no form and is ignored.
 		/// </summary>
 		string windowPositionMain = "";
 		internal string Window_Position_Main
@@ -583,7 +583,7 @@ namespace @void
 		}
 
 		/// <summary>
-		/// Default display names for the five tool sets. SetupRecord can replace this with an array
+		/// Default display names for the five tool sets. ReadStringArraySetting can replace this with an array
 		/// of any length taken from the config file.
 		/// </summary>
 		string[] playerToolNames = new string[] { ReponseQueue.StartFilter(54088), ReponseQueue.StartFilter(54102), ReponseQueue.StartFilter(54116), ReponseQueue.StartFilter(54130), ReponseQueue.StartFilter(54144) };
@@ -1259,8 +1259,8 @@ namespace @void
 		}
 
 		/// <summary>
-		/// The eight integer pairs from here on are loaded and saved through EnableRecord and
-		/// LoginRecord with their defaults. A non-numeric config value turns into 0, not the
+		/// The eight integer pairs from here on are loaded and saved through ReadIntSetting and
+		/// WriteIntSetting with their defaults. A non-numeric config value turns into 0, not the
 		/// default.
 		/// </summary>
 		int positionRegionX = 160;
@@ -1581,18 +1581,18 @@ namespace @void
 				}
 				// The five arrays load in this order. The active tool set is read after them, so
 				// its range check compares against the lengths just loaded.
-				Player_OreRadius = RunRecord(ReponseQueue.StartFilter(49764), Player_OreRadius);
-				Player_EnmRadius = RunRecord(ReponseQueue.StartFilter(49800), Player_EnmRadius);
-				Player_TreRadius = RunRecord(ReponseQueue.StartFilter(49836), Player_TreRadius);
-				Player_OreCost = RunRecord(ReponseQueue.StartFilter(49872), Player_OreCost);
-				Player_EnmCost = RunRecord(ReponseQueue.StartFilter(49904), Player_EnmCost);
-				Player_TreCost = RunRecord(ReponseQueue.StartFilter(49936), Player_TreCost);
-				// EnableRecord runs before the setter's range check. An out-of-range stored index
+				Player_OreRadius = ReadDoubleArraySetting(ReponseQueue.StartFilter(49764), Player_OreRadius);
+				Player_EnmRadius = ReadDoubleArraySetting(ReponseQueue.StartFilter(49800), Player_EnmRadius);
+				Player_TreRadius = ReadDoubleArraySetting(ReponseQueue.StartFilter(49836), Player_TreRadius);
+				Player_OreCost = ReadDoubleArraySetting(ReponseQueue.StartFilter(49872), Player_OreCost);
+				Player_EnmCost = ReadDoubleArraySetting(ReponseQueue.StartFilter(49904), Player_EnmCost);
+				Player_TreCost = ReadDoubleArraySetting(ReponseQueue.StartFilter(49936), Player_TreCost);
+				// ReadIntSetting runs before the setter's range check. An out-of-range stored index
 				// therefore ends up as 0.
-				Player_ActiveToolSet = EnableRecord(ReponseQueue.StartFilter(49968), Player_ActiveToolSet);
+				Player_ActiveToolSet = ReadIntSetting(ReponseQueue.StartFilter(49968), Player_ActiveToolSet);
 				// Tool names can change length here, but the range check on the active tool set
 				// does not look at this array.
-				Player_ToolNames = SetupRecord(ReponseQueue.StartFilter(50012), Player_ToolNames);
+				Player_ToolNames = ReadStringArraySetting(ReponseQueue.StartFilter(50012), Player_ToolNames);
 
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50048)] != null)
 				{
@@ -1842,14 +1842,14 @@ namespace @void
 
 				// Each value reads with its current value as the fallback. A present but
 				// non-numeric entry becomes 0.
-				SetPositionRegionX(EnableRecord(ReponseQueue.StartFilter(52238), GetPositionRegionX()));
-				SetPositionRegionY(EnableRecord(ReponseQueue.StartFilter(52290), GetPositionRegionY()));
-				SetPositionRegionWidth(EnableRecord(ReponseQueue.StartFilter(52342), GetPositionRegionWidth()));
-				SetPositionRegionHeight(EnableRecord(ReponseQueue.StartFilter(52390), GetPositionRegionHeight()));
-				SetSecondRegionX(EnableRecord(ReponseQueue.StartFilter(52438), GetSecondRegionX()));
-				SetSecondRegionY(EnableRecord(ReponseQueue.StartFilter(52490), GetSecondRegionY()));
-				SetSecondRegionWidth(EnableRecord(ReponseQueue.StartFilter(52542), GetSecondRegionWidth()));
-				SetSecondRegionHeight(EnableRecord(ReponseQueue.StartFilter(52590), GetSecondRegionHeight()));
+				SetPositionRegionX(ReadIntSetting(ReponseQueue.StartFilter(52238), GetPositionRegionX()));
+				SetPositionRegionY(ReadIntSetting(ReponseQueue.StartFilter(52290), GetPositionRegionY()));
+				SetPositionRegionWidth(ReadIntSetting(ReponseQueue.StartFilter(52342), GetPositionRegionWidth()));
+				SetPositionRegionHeight(ReadIntSetting(ReponseQueue.StartFilter(52390), GetPositionRegionHeight()));
+				SetSecondRegionX(ReadIntSetting(ReponseQueue.StartFilter(52438), GetSecondRegionX()));
+				SetSecondRegionY(ReadIntSetting(ReponseQueue.StartFilter(52490), GetSecondRegionY()));
+				SetSecondRegionWidth(ReadIntSetting(ReponseQueue.StartFilter(52542), GetSecondRegionWidth()));
+				SetSecondRegionHeight(ReadIntSetting(ReponseQueue.StartFilter(52590), GetSecondRegionHeight()));
 
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52638)] != null)
 				{
@@ -2021,7 +2021,7 @@ namespace @void
 		/// length are ignored, and slots with no matching part keep their old values. For example,
 		/// "10|20" over five 54s gives 10, 20, 54, 54, 54.
 		/// </summary>
-		double[] RunRecord(string value, double[] col)
+		double[] ReadDoubleArraySetting(string value, double[] col)
 		{
 			// result is the same array as col, not a copy, so the caller's array is changed even
 			// before the return.
@@ -2044,10 +2044,10 @@ namespace @void
 			return result;
 		}
 		/// <summary>
-		/// Unlike RunRecord, this replaces the whole array. A stored "a|b" yields two names
+		/// Unlike ReadDoubleArraySetting, this replaces the whole array. A stored "a|b" yields two names
 		/// whatever the previous length was.
 		/// </summary>
-		string[] SetupRecord(string i, string[] cfg)
+		string[] ReadStringArraySetting(string i, string[] cfg)
 		{
 			string[] result = cfg;
 			if (System.Configuration.ConfigurationManager.AppSettings[i] != null)
@@ -2060,7 +2060,7 @@ namespace @void
 		/// The fallback is used only when the key is missing. A present but unparsable value
 		/// returns 0, because TryParse zeroes its out argument.
 		/// </summary>
-		int EnableRecord(string info, int attr)
+		int ReadIntSetting(string info, int attr)
 		{
 			int result = attr;
 			if (System.Configuration.ConfigurationManager.AppSettings[info] != null)
@@ -2147,18 +2147,18 @@ namespace @void
 
 				// Radii and costs are saved with two different number formats. Each array becomes
 				// one pipe-separated value.
-				MoveRecord(config, ReponseQueue.StartFilter(49764), Player_OreRadius, ReponseQueue.StartFilter(53830));
-				MoveRecord(config, ReponseQueue.StartFilter(49800), Player_EnmRadius, ReponseQueue.StartFilter(53830));
-				MoveRecord(config, ReponseQueue.StartFilter(49836), Player_TreRadius, ReponseQueue.StartFilter(53830));
+				WriteDoubleArraySetting(config, ReponseQueue.StartFilter(49764), Player_OreRadius, ReponseQueue.StartFilter(53830));
+				WriteDoubleArraySetting(config, ReponseQueue.StartFilter(49800), Player_EnmRadius, ReponseQueue.StartFilter(53830));
+				WriteDoubleArraySetting(config, ReponseQueue.StartFilter(49836), Player_TreRadius, ReponseQueue.StartFilter(53830));
 
-				MoveRecord(config, ReponseQueue.StartFilter(49872), Player_OreCost, ReponseQueue.StartFilter(53838));
-				MoveRecord(config, ReponseQueue.StartFilter(49904), Player_EnmCost, ReponseQueue.StartFilter(53838));
-				MoveRecord(config, ReponseQueue.StartFilter(49936), Player_TreCost, ReponseQueue.StartFilter(53838));
+				WriteDoubleArraySetting(config, ReponseQueue.StartFilter(49872), Player_OreCost, ReponseQueue.StartFilter(53838));
+				WriteDoubleArraySetting(config, ReponseQueue.StartFilter(49904), Player_EnmCost, ReponseQueue.StartFilter(53838));
+				WriteDoubleArraySetting(config, ReponseQueue.StartFilter(49936), Player_TreCost, ReponseQueue.StartFilter(53838));
 
 				// The active tool set is written as its index. Load range-checks it against the
 				// array lengths.
-				LoginRecord(config, ReponseQueue.StartFilter(49968), Player_ActiveToolSet);
-				StopRecord(config, ReponseQueue.StartFilter(50012), Player_ToolNames);
+				WriteIntSetting(config, ReponseQueue.StartFilter(49968), Player_ActiveToolSet);
+				WriteStringArraySetting(config, ReponseQueue.StartFilter(50012), Player_ToolNames);
 
 				// The same character replacement used in Load is applied after formatting, so the
 				// saved text parses back with the fixed culture.
@@ -2266,14 +2266,14 @@ namespace @void
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52202)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(52202)].Value = Voice_ValueRange ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
 				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(52202), Voice_ValueRange ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
 
-				LoginRecord(config, ReponseQueue.StartFilter(52238), GetPositionRegionX());
-				LoginRecord(config, ReponseQueue.StartFilter(52290), GetPositionRegionY());
-				LoginRecord(config, ReponseQueue.StartFilter(52342), GetPositionRegionWidth());
-				LoginRecord(config, ReponseQueue.StartFilter(52390), GetPositionRegionHeight());
-				LoginRecord(config, ReponseQueue.StartFilter(52438), GetSecondRegionX());
-				LoginRecord(config, ReponseQueue.StartFilter(52490), GetSecondRegionY());
-				LoginRecord(config, ReponseQueue.StartFilter(52542), GetSecondRegionWidth());
-				LoginRecord(config, ReponseQueue.StartFilter(52590), GetSecondRegionHeight());
+				WriteIntSetting(config, ReponseQueue.StartFilter(52238), GetPositionRegionX());
+				WriteIntSetting(config, ReponseQueue.StartFilter(52290), GetPositionRegionY());
+				WriteIntSetting(config, ReponseQueue.StartFilter(52342), GetPositionRegionWidth());
+				WriteIntSetting(config, ReponseQueue.StartFilter(52390), GetPositionRegionHeight());
+				WriteIntSetting(config, ReponseQueue.StartFilter(52438), GetSecondRegionX());
+				WriteIntSetting(config, ReponseQueue.StartFilter(52490), GetSecondRegionY());
+				WriteIntSetting(config, ReponseQueue.StartFilter(52542), GetSecondRegionWidth());
+				WriteIntSetting(config, ReponseQueue.StartFilter(52590), GetSecondRegionHeight());
 
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52638)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(52638)].Value = Drops_UseLastXHours ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
 				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(52638), Drops_UseLastXHours ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
@@ -2324,28 +2324,28 @@ namespace @void
 				// are padded with AntiqueWhite, so on the next Load the loop reads all of them.
 				for (int index = 0; index < PredicateCandidate._ObserverCandidate._Service.Length; index++)
 				{
-					QueryRecord(config, ReponseQueue.StartFilter(53508) + index.ToString(), resourceColors.Count > index ? resourceColors[index] : System.Drawing.Color.AntiqueWhite);
+					WriteColorSetting(config, ReponseQueue.StartFilter(53508) + index.ToString(), resourceColors.Count > index ? resourceColors[index] : System.Drawing.Color.AntiqueWhite);
 				}
 
 				#region Write user's colors
-				QueryRecord(config, ReponseQueue.StartFilter(52816), PlayerColor_Ore1);
-				QueryRecord(config, ReponseQueue.StartFilter(52852), PlayerColor_Ore2);
-				QueryRecord(config, ReponseQueue.StartFilter(52888), PlayerColor_Enm1);
-				QueryRecord(config, ReponseQueue.StartFilter(52924), PlayerColor_Enm2);
-				QueryRecord(config, ReponseQueue.StartFilter(52960), PlayerColor_Tre1);
-				QueryRecord(config, ReponseQueue.StartFilter(52996), PlayerColor_Tre2);
-				QueryRecord(config, ReponseQueue.StartFilter(53032), DropColor_Ore1);
-				QueryRecord(config, ReponseQueue.StartFilter(53064), DropColor_Ore2);
-				QueryRecord(config, ReponseQueue.StartFilter(53096), DropColor_Enm1);
-				QueryRecord(config, ReponseQueue.StartFilter(53128), DropColor_Enm2);
-				QueryRecord(config, ReponseQueue.StartFilter(53160), DropColor_Tre1);
-				QueryRecord(config, ReponseQueue.StartFilter(53192), DropColor_Tre2);
-				QueryRecord(config, ReponseQueue.StartFilter(53224), MapColor_DropToClaim1);
-				QueryRecord(config, ReponseQueue.StartFilter(53270), MapColor_DropToClaim2);
-				QueryRecord(config, ReponseQueue.StartFilter(53316), MapColor_HexGrid_Grid);
-				QueryRecord(config, ReponseQueue.StartFilter(53362), MapColor_HexGrid_Vector);
-				QueryRecord(config, ReponseQueue.StartFilter(53412), MapColor_HexGrid_DistX);
-				QueryRecord(config, ReponseQueue.StartFilter(53460), MapColor_HexGrid_DistY);
+				WriteColorSetting(config, ReponseQueue.StartFilter(52816), PlayerColor_Ore1);
+				WriteColorSetting(config, ReponseQueue.StartFilter(52852), PlayerColor_Ore2);
+				WriteColorSetting(config, ReponseQueue.StartFilter(52888), PlayerColor_Enm1);
+				WriteColorSetting(config, ReponseQueue.StartFilter(52924), PlayerColor_Enm2);
+				WriteColorSetting(config, ReponseQueue.StartFilter(52960), PlayerColor_Tre1);
+				WriteColorSetting(config, ReponseQueue.StartFilter(52996), PlayerColor_Tre2);
+				WriteColorSetting(config, ReponseQueue.StartFilter(53032), DropColor_Ore1);
+				WriteColorSetting(config, ReponseQueue.StartFilter(53064), DropColor_Ore2);
+				WriteColorSetting(config, ReponseQueue.StartFilter(53096), DropColor_Enm1);
+				WriteColorSetting(config, ReponseQueue.StartFilter(53128), DropColor_Enm2);
+				WriteColorSetting(config, ReponseQueue.StartFilter(53160), DropColor_Tre1);
+				WriteColorSetting(config, ReponseQueue.StartFilter(53192), DropColor_Tre2);
+				WriteColorSetting(config, ReponseQueue.StartFilter(53224), MapColor_DropToClaim1);
+				WriteColorSetting(config, ReponseQueue.StartFilter(53270), MapColor_DropToClaim2);
+				WriteColorSetting(config, ReponseQueue.StartFilter(53316), MapColor_HexGrid_Grid);
+				WriteColorSetting(config, ReponseQueue.StartFilter(53362), MapColor_HexGrid_Vector);
+				WriteColorSetting(config, ReponseQueue.StartFilter(53412), MapColor_HexGrid_DistX);
+				WriteColorSetting(config, ReponseQueue.StartFilter(53460), MapColor_HexGrid_DistY);
 				#endregion
 
 				// Full mode writes every setting to the file, not only the ones that changed.
@@ -2368,17 +2368,17 @@ namespace @void
 		/// <summary>
 		/// Writes a colour as text that the ColorConverter in Load can parse back.
 		/// </summary>
-		private void QueryRecord(System.Configuration.Configuration param, string visitor, System.Drawing.Color control)
+		private void WriteColorSetting(System.Configuration.Configuration param, string visitor, System.Drawing.Color control)
 		{
-			if (System.Configuration.ConfigurationManager.AppSettings[visitor] != null) { param.AppSettings.Settings[visitor].Value = ForgotRecord(control); }
-			else { param.AppSettings.Settings.Add(visitor, ForgotRecord(control)); }
+			if (System.Configuration.ConfigurationManager.AppSettings[visitor] != null) { param.AppSettings.Settings[visitor].Value = ColorToSettingText(control); }
+			else { param.AppSettings.Settings.Add(visitor, ColorToSettingText(control)); }
 		}
 
 		/// <summary>
 		/// Writes an integer with the current culture's default format. Load reads it back with
 		/// int.TryParse.
 		/// </summary>
-		private void LoginRecord(System.Configuration.Configuration i, string second, int min_third)
+		private void WriteIntSetting(System.Configuration.Configuration i, string second, int min_third)
 		{
 			if (System.Configuration.ConfigurationManager.AppSettings[second] != null) { i.AppSettings.Settings[second].Value = min_third.ToString(); }
 			else { i.AppSettings.Settings.Add(second, min_third.ToString()); }
@@ -2387,7 +2387,7 @@ namespace @void
 		/// Joins the array with the separator and then trims it from the end. An empty array writes
 		/// an empty string.
 		/// </summary>
-		void MoveRecord(System.Configuration.Configuration ident, string pred, double[] consumer, string init2)
+		void WriteDoubleArraySetting(System.Configuration.Configuration ident, string pred, double[] consumer, string init2)
 		{
 			string text = "";
 			foreach (double item in consumer)
@@ -2401,9 +2401,9 @@ namespace @void
 		}
 		/// <summary>
 		/// Joins the names with pipes. A pipe inside a name is replaced first, so the count read
-		/// back by SetupRecord matches the count written.
+		/// back by ReadStringArraySetting matches the count written.
 		/// </summary>
-		void StopRecord(System.Configuration.Configuration info, string pol, string[] control)
+		void WriteStringArraySetting(System.Configuration.Configuration info, string pol, string[] control)
 		{
 			string text = "";
 			foreach (string item in control)
@@ -2422,7 +2422,7 @@ namespace @void
 		/// Known colours are saved by name. Any other colour is saved as its red, green and blue
 		/// components, so alpha is not kept and reloads as opaque.
 		/// </summary>
-		string ForgotRecord(System.Drawing.Color spec)
+		string ColorToSettingText(System.Drawing.Color spec)
 		{
 			if (!spec.IsKnownColor)
 			{
@@ -2440,7 +2440,7 @@ namespace @void
 		/// Applies a saved window string to a form. Only a string with exactly six pipe-separated
 		/// fields is used; any other string leaves the form unchanged.
 		/// </summary>
-		public void CustomizeRecord(string asset, System.Windows.Forms.Form b)
+		public void ApplyWindowPosition(string asset, System.Windows.Forms.Form b)
 		{
 			string[] parts = asset.Split(new char[] { '|' });
 			if (parts.Length == 6)
@@ -2484,12 +2484,12 @@ namespace @void
 		}
 
 		/// <summary>
-		/// Produces the six-field string CustomizeRecord reads: X, Y, width, height, window state
+		/// Produces the six-field string ApplyWindowPosition reads: X, Y, width, height, window state
 		/// name and visibility. For example, a normal, visible form at 10,20 sized 800×600 gives
 		/// 10|20|800|600|Normal followed by the visible text. When the form is maximised, the
 		/// location and size are whatever the form reports in that state.
 		/// </summary>
-		public string GetRecord(System.Windows.Forms.Form init)
+		public string GetWindowPosition(System.Windows.Forms.Form init)
 		{
 			return init.Location.X.ToString() + ReponseQueue.StartFilter(6) + init.Location.Y.ToString() + ReponseQueue.StartFilter(6) + init.Size.Width.ToString() + ReponseQueue.StartFilter(6) + init.Size.Height.ToString() + ReponseQueue.StartFilter(6) + init.WindowState.ToString() + ReponseQueue.StartFilter(6) + (init.Visible ? ReponseQueue.StartFilter(54064) : ReponseQueue.StartFilter(54076));
 		}

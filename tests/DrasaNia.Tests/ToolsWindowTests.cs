@@ -76,7 +76,7 @@ namespace DrasaNia.Tests
                 WithToolsWindow((window, grid) =>
                 {
                     grid.Rows[1].Cells[2].Value = 77.0;
-                    Settings.Window_Position_Tools = Settings.GetRecord(window);
+                    Settings.Window_Position_Tools = Settings.GetWindowPosition(window);
                 });
                 Assert.Equal(77.0, Settings.Player_EnmRadius[1]);
                 Assert.True(Settings.Save());
