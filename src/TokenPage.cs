@@ -2021,14 +2021,14 @@ namespace @void
 		/// length are ignored, and slots with no matching part keep their old values. For example,
 		/// "10|20" over five 54s gives 10, 20, 54, 54, 54.
 		/// </summary>
-		double[] ReadDoubleArraySetting(string value, double[] col)
+		double[] ReadDoubleArraySetting(string key, double[] current)
 		{
-			// result is the same array as col, not a copy, so the caller's array is changed even
+			// result is the same array as current, not a copy, so the caller's array is changed even
 			// before the return.
-			double[] result = col;
-			if (System.Configuration.ConfigurationManager.AppSettings[value] != null)
+			double[] result = current;
+			if (System.Configuration.ConfigurationManager.AppSettings[key] != null)
 			{
-				string[] parts = System.Configuration.ConfigurationManager.AppSettings[value].Split(new char[] { '|' });
+				string[] parts = System.Configuration.ConfigurationManager.AppSettings[key].Split(new char[] { '|' });
 				int index = 0;
 				foreach (var part in parts)
 				{
@@ -2047,12 +2047,12 @@ namespace @void
 		/// Unlike ReadDoubleArraySetting, this replaces the whole array. A stored "a|b" yields two names
 		/// whatever the previous length was.
 		/// </summary>
-		string[] ReadStringArraySetting(string i, string[] cfg)
+		string[] ReadStringArraySetting(string key, string[] current)
 		{
-			string[] result = cfg;
-			if (System.Configuration.ConfigurationManager.AppSettings[i] != null)
+			string[] result = current;
+			if (System.Configuration.ConfigurationManager.AppSettings[key] != null)
 			{
-				result = System.Configuration.ConfigurationManager.AppSettings[i].Split(new char[] { '|' });
+				result = System.Configuration.ConfigurationManager.AppSettings[key].Split(new char[] { '|' });
 			}
 			return result;
 		}
@@ -2060,12 +2060,12 @@ namespace @void
 		/// The fallback is used only when the key is missing. A present but unparsable value
 		/// returns 0, because TryParse zeroes its out argument.
 		/// </summary>
-		int ReadIntSetting(string info, int attr)
+		int ReadIntSetting(string key, int fallback)
 		{
-			int result = attr;
-			if (System.Configuration.ConfigurationManager.AppSettings[info] != null)
+			int result = fallback;
+			if (System.Configuration.ConfigurationManager.AppSettings[key] != null)
 			{
-				int.TryParse(System.Configuration.ConfigurationManager.AppSettings[info], out result);
+				int.TryParse(System.Configuration.ConfigurationManager.AppSettings[key], out result);
 			}
 			return result;
 		}
@@ -2368,52 +2368,52 @@ namespace @void
 		/// <summary>
 		/// Writes a colour as text that the ColorConverter in Load can parse back.
 		/// </summary>
-		private void WriteColorSetting(System.Configuration.Configuration param, string visitor, System.Drawing.Color control)
+		private void WriteColorSetting(System.Configuration.Configuration config, string key, System.Drawing.Color color)
 		{
-			if (System.Configuration.ConfigurationManager.AppSettings[visitor] != null) { param.AppSettings.Settings[visitor].Value = ColorToSettingText(control); }
-			else { param.AppSettings.Settings.Add(visitor, ColorToSettingText(control)); }
+			if (System.Configuration.ConfigurationManager.AppSettings[key] != null) { config.AppSettings.Settings[key].Value = ColorToSettingText(color); }
+			else { config.AppSettings.Settings.Add(key, ColorToSettingText(color)); }
 		}
 
 		/// <summary>
 		/// Writes an integer with the current culture's default format. Load reads it back with
 		/// int.TryParse.
 		/// </summary>
-		private void WriteIntSetting(System.Configuration.Configuration i, string second, int min_third)
+		private void WriteIntSetting(System.Configuration.Configuration config, string key, int value)
 		{
-			if (System.Configuration.ConfigurationManager.AppSettings[second] != null) { i.AppSettings.Settings[second].Value = min_third.ToString(); }
-			else { i.AppSettings.Settings.Add(second, min_third.ToString()); }
+			if (System.Configuration.ConfigurationManager.AppSettings[key] != null) { config.AppSettings.Settings[key].Value = value.ToString(); }
+			else { config.AppSettings.Settings.Add(key, value.ToString()); }
 		}
 		/// <summary>
 		/// Joins the array with the separator and then trims it from the end. An empty array writes
 		/// an empty string.
 		/// </summary>
-		void WriteDoubleArraySetting(System.Configuration.Configuration ident, string pred, double[] consumer, string init2)
+		void WriteDoubleArraySetting(System.Configuration.Configuration config, string key, double[] values, string format)
 		{
 			string text = "";
-			foreach (double item in consumer)
+			foreach (double item in values)
 			{
-				text += item.ToString(init2) + ReponseQueue.StartFilter(6);
+				text += item.ToString(format) + ReponseQueue.StartFilter(6);
 			}
 			// TrimEnd removes every trailing pipe, not just the last one.
 			text = text.TrimEnd(new char[] { '|' });
-			if (System.Configuration.ConfigurationManager.AppSettings[pred] != null) { ident.AppSettings.Settings[pred].Value = text; }
-			else { ident.AppSettings.Settings.Add(pred, text); }
+			if (System.Configuration.ConfigurationManager.AppSettings[key] != null) { config.AppSettings.Settings[key].Value = text; }
+			else { config.AppSettings.Settings.Add(key, text); }
 		}
 		/// <summary>
 		/// Joins the names with pipes. A pipe inside a name is replaced first, so the count read
 		/// back by ReadStringArraySetting matches the count written.
 		/// </summary>
-		void WriteStringArraySetting(System.Configuration.Configuration info, string pol, string[] control)
+		void WriteStringArraySetting(System.Configuration.Configuration config, string key, string[] names)
 		{
 			string text = "";
-			foreach (string item in control)
+			foreach (string item in names)
 			{
 				text += item.Replace(ReponseQueue.StartFilter(6), ReponseQueue.StartFilter(152)) + ReponseQueue.StartFilter(6);
 			}
 			text = text.TrimEnd(new char[] { '|' });
 
-			if (System.Configuration.ConfigurationManager.AppSettings[pol] != null) { info.AppSettings.Settings[pol].Value = text; }
-			else { info.AppSettings.Settings.Add(pol, text); }
+			if (System.Configuration.ConfigurationManager.AppSettings[key] != null) { config.AppSettings.Settings[key].Value = text; }
+			else { config.AppSettings.Settings.Add(key, text); }
 		}
 
 
@@ -2422,15 +2422,15 @@ namespace @void
 		/// Known colours are saved by name. Any other colour is saved as its red, green and blue
 		/// components, so alpha is not kept and reloads as opaque.
 		/// </summary>
-		string ColorToSettingText(System.Drawing.Color spec)
+		string ColorToSettingText(System.Drawing.Color color)
 		{
-			if (!spec.IsKnownColor)
+			if (!color.IsKnownColor)
 			{
-				return ReponseQueue.StartFilter(54012) + spec.R.ToString(ReponseQueue.StartFilter(54018)) + spec.G.ToString(ReponseQueue.StartFilter(54018)) + spec.B.ToString(ReponseQueue.StartFilter(54018));
+				return ReponseQueue.StartFilter(54012) + color.R.ToString(ReponseQueue.StartFilter(54018)) + color.G.ToString(ReponseQueue.StartFilter(54018)) + color.B.ToString(ReponseQueue.StartFilter(54018));
 			}
 			else
 			{
-				return spec.Name;
+				return color.Name;
 			}
 		}
 		#endregion
@@ -2440,9 +2440,9 @@ namespace @void
 		/// Applies a saved window string to a form. Only a string with exactly six pipe-separated
 		/// fields is used; any other string leaves the form unchanged.
 		/// </summary>
-		public void ApplyWindowPosition(string asset, System.Windows.Forms.Form b)
+		public void ApplyWindowPosition(string position, System.Windows.Forms.Form form)
 		{
-			string[] parts = asset.Split(new char[] { '|' });
+			string[] parts = position.Split(new char[] { '|' });
 			if (parts.Length == 6)
 			{
 				string state = parts[4];
@@ -2457,28 +2457,28 @@ namespace @void
 					{
 						System.Drawing.Point loc = new System.Drawing.Point(x, y);
 						System.Drawing.Size siz = new System.Drawing.Size(w, h);
-						b.Location = loc;
-						b.Size = siz;
+						form.Location = loc;
+						form.Size = siz;
 						// Manual start position makes Windows Forms honour the Location set above
 						// instead of choosing its own.
-						b.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
-						b.WindowState = System.Windows.Forms.FormWindowState.Normal;
+						form.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
+						form.WindowState = System.Windows.Forms.FormWindowState.Normal;
 					}
 				}
 				else if (state == ReponseQueue.StartFilter(54042))
 				{
 					// In this branch only the maximised state is restored. The saved bounds are
 					// not applied.
-					b.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+					form.WindowState = System.Windows.Forms.FormWindowState.Maximized;
 				}
 				// Any visibility text other than the visible constant hides the form.
 				if (visibility == ReponseQueue.StartFilter(54064))
 				{
-					b.Visible = true;
+					form.Visible = true;
 				}
 				else
 				{
-					b.Visible = false;
+					form.Visible = false;
 				}
 			}
 		}
@@ -2489,9 +2489,9 @@ namespace @void
 		/// 10|20|800|600|Normal followed by the visible text. When the form is maximised, the
 		/// location and size are whatever the form reports in that state.
 		/// </summary>
-		public string GetWindowPosition(System.Windows.Forms.Form init)
+		public string GetWindowPosition(System.Windows.Forms.Form form)
 		{
-			return init.Location.X.ToString() + ReponseQueue.StartFilter(6) + init.Location.Y.ToString() + ReponseQueue.StartFilter(6) + init.Size.Width.ToString() + ReponseQueue.StartFilter(6) + init.Size.Height.ToString() + ReponseQueue.StartFilter(6) + init.WindowState.ToString() + ReponseQueue.StartFilter(6) + (init.Visible ? ReponseQueue.StartFilter(54064) : ReponseQueue.StartFilter(54076));
+			return form.Location.X.ToString() + ReponseQueue.StartFilter(6) + form.Location.Y.ToString() + ReponseQueue.StartFilter(6) + form.Size.Width.ToString() + ReponseQueue.StartFilter(6) + form.Size.Height.ToString() + ReponseQueue.StartFilter(6) + form.WindowState.ToString() + ReponseQueue.StartFilter(6) + (form.Visible ? ReponseQueue.StartFilter(54064) : ReponseQueue.StartFilter(54076));
 		}
 		#endregion
 	}
