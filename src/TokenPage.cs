@@ -2455,10 +2455,8 @@ namespace @void
 					// field leaves the form where it is.
 					if (int.TryParse(parts[0], out x) && int.TryParse(parts[1], out y) && int.TryParse(parts[2], out w) && int.TryParse(parts[3], out h))
 					{
-						System.Drawing.Point loc = new System.Drawing.Point(x, y);
-						System.Drawing.Size siz = new System.Drawing.Size(w, h);
-						form.Location = loc;
-						form.Size = siz;
+						form.Location = new System.Drawing.Point(x, y);
+						form.Size = new System.Drawing.Size(w, h);
 						// Manual start position makes Windows Forms honour the Location set above
 						// instead of choosing its own.
 						form.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
