@@ -594,7 +594,7 @@ namespace @void
 		}
 
 		/// <summary>
-		/// These three helper-accessed arrays have no load or save code here, so they always start
+		/// These three method-accessed arrays have no load or save code here, so they always start
 		/// at their defaults.
 		/// </summary>
 		double[] toolSetHighestDepths = new double[] { 5, 5, 5, 5, 5 };
