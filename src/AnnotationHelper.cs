@@ -115,10 +115,10 @@ namespace @void
                                 ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.PostInvocation.GetObject(PredicateCandidate._ObserverCandidate.interpreter[item.entryIndex] + ReponseQueue.StartFilter(62670));
                         };
 
-                        // Only items whose sourceIndex matches the current bridge value are shown.
+                        // Only items whose subRange matches the current bridge value are shown.
                         // The tabGroup value selects the tab, and any tabGroup other than 0, 1 or 2 is
                         // dropped.
-                        if (item.sourceIndex == PredicateCandidate.bridgeCandidate.LoginParser())
+                        if (item.subRange == PredicateCandidate.bridgeCandidate.LoginParser())
                         {
                             if (item.tabGroup == 0)
                             {

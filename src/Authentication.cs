@@ -423,7 +423,7 @@ namespace @void
                         customer[pub] = secs;
                         tag[pub].sortKey = secs;
                         adapter[pub] = areaId;
-                        tag[pub].sourceIndex = areaId;
+                        tag[pub].subRange = areaId;
                     }
                 }
 
@@ -438,7 +438,7 @@ namespace @void
                 tag[0].tabGroup = 0;
                 tag[0].iconName = ReponseQueue.StartFilter(8864);
                 tag[0].sortKey = 0;
-                tag[0].sourceIndex = 0;
+                tag[0].subRange = 0;
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(8874), ex); }
@@ -1085,7 +1085,7 @@ namespace @void
                     c_.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(c_))
                     {
-                        cmd.CommandText = ReponseQueue.StartFilter(19168) + rul.dropKind.ToString() + ReponseQueue.StartFilter(16392) + rul.dropRadius.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16392) + rul.dropSourceIndex.ToString() + ReponseQueue.StartFilter(16392) + rul.dropPosition.X.ToString() + ReponseQueue.StartFilter(16392) + rul.dropPosition.Y.ToString() + ReponseQueue.StartFilter(19684) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(19696) + rul.dropCost.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16398) + rul.runSessionId.ToString() + ReponseQueue.StartFilter(16406);
+                        cmd.CommandText = ReponseQueue.StartFilter(19168) + rul.dropKind.ToString() + ReponseQueue.StartFilter(16392) + rul.dropRadius.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16392) + rul.dropSubRange.ToString() + ReponseQueue.StartFilter(16392) + rul.dropPosition.X.ToString() + ReponseQueue.StartFilter(16392) + rul.dropPosition.Y.ToString() + ReponseQueue.StartFilter(19684) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(19696) + rul.dropCost.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16398) + rul.runSessionId.ToString() + ReponseQueue.StartFilter(16406);
                         cmd.ExecuteNonQuery();
                         PostFacade(new EventArgs());
                     }

@@ -488,7 +488,7 @@ internal class FacadeThread : Form{
                     PredicateCandidate.schemaCandidate.StartSession(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
 
                 Template configuration = new Template{
-                    dropSourceIndex = PredicateCandidate.bridgeCandidate.LoginParser(),
+                    dropSubRange = PredicateCandidate.bridgeCandidate.LoginParser(),
                     dropKind = 0,
                     dropPosition = new Point(PredicateCandidate.bridgeCandidate.VisitParser(), PredicateCandidate.bridgeCandidate.AddParser()),
                     dropRadius = PredicateCandidate.bridgeCandidate.InterruptParser(),
@@ -515,7 +515,7 @@ internal class FacadeThread : Form{
                     PredicateCandidate.schemaCandidate.StartSession(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
 
                 Template configuration = new Template{
-                    dropSourceIndex = PredicateCandidate.bridgeCandidate.LoginParser(),
+                    dropSubRange = PredicateCandidate.bridgeCandidate.LoginParser(),
                     dropKind = 1,
                     dropPosition = new Point(PredicateCandidate.bridgeCandidate.VisitParser(), PredicateCandidate.bridgeCandidate.AddParser()),
                     dropRadius = PredicateCandidate.bridgeCandidate.CloneParser(),
@@ -542,7 +542,7 @@ internal class FacadeThread : Form{
                     PredicateCandidate.schemaCandidate.StartSession(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
 
                 Template configuration = new Template{
-                    dropSourceIndex = PredicateCandidate.bridgeCandidate.LoginParser(),
+                    dropSubRange = PredicateCandidate.bridgeCandidate.LoginParser(),
                     dropKind = 2,
                     dropPosition = new Point(PredicateCandidate.bridgeCandidate.VisitParser(), PredicateCandidate.bridgeCandidate.AddParser()),
                     dropRadius = PredicateCandidate.bridgeCandidate.SortParser(),

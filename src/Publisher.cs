@@ -11,7 +11,7 @@ namespace @void
     {
         internal int entryIndex;
         internal string fullName; internal string shortName;
-        internal int tabGroup; internal int sourceIndex;
+        internal int tabGroup; internal int subRange;
         internal string iconName;
         internal float sortKey;
         [MethodImpl(MethodImplOptions.NoInlining)]

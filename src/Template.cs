@@ -8,7 +8,7 @@ namespace @void
     /// </summary>
     class Template
     {
-        internal int dropId;internal int dropKind;internal double dropRadius;internal int dropSourceIndex;internal Point dropPosition;
+        internal int dropId;internal int dropKind;internal double dropRadius;internal int dropSubRange;internal Point dropPosition;
         internal long claimId; internal double dropCost;internal int runSessionId;
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Template()

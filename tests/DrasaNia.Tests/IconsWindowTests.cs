@@ -17,7 +17,7 @@ namespace DrasaNia.Tests
             Publisher[] tags = data.tag;
             string[] names = data.interpreter;
             // One item of the current source, on the first tab.
-            data.tag = new[] { new Publisher { entryIndex = 0, tabGroup = 0, sourceIndex = PredicateCandidate.bridgeCandidate.LoginParser() } };
+            data.tag = new[] { new Publisher { entryIndex = 0, tabGroup = 0, subRange = PredicateCandidate.bridgeCandidate.LoginParser() } };
             data.interpreter = new[] { "icon" };
             data.m_Process = true;
             try
