@@ -332,7 +332,7 @@ namespace @void
             var baseTime = PredicateCandidate.poolCandidate.DisablePage();
             var failure = new Page();
             // Failure results keep the source image so the caller can still show it. A null image
-            // returns policy 1 immediately.
+            // returns result code 1 immediately.
             failure.claimImage = v.claimImage;
 
             try
@@ -386,7 +386,7 @@ namespace @void
 
                     // Each later matching mark overwrites claimKind, so when several marks match, the
                     // last one checked wins. A value of -1 leaves both areas null, which gives
-                    // policy 2 further down.
+                    // result code 2 further down.
                     if (v.claimKind != -1)
                     {
                         textArea = v.claimImage.Clone(new Rectangle(v.claimAnchor.X + 100, v.claimAnchor.Y - 6, 300, 152), v.claimImage.PixelFormat);
@@ -492,7 +492,7 @@ namespace @void
 
                     // Only the text after the first ':' is kept as the number. If there is no
                     // colon, the number text becomes empty, TryParse fails, and the method falls
-                    // through to policy -1.
+                    // through to result code -1.
                     var numberParts = numberText.Replace(ReponseQueue.StartFilter(62902), ReponseQueue.StartFilter(146)).Replace(ReponseQueue.StartFilter(62908), ReponseQueue.StartFilter(158)).Replace(ReponseQueue.StartFilter(62914), ReponseQueue.StartFilter(62920)).Replace(ReponseQueue.StartFilter(8840), ReponseQueue.StartFilter(0)).Replace(ReponseQueue.StartFilter(62926), ReponseQueue.StartFilter(0)).Split(new char[] { ':' }, 2);
                     if (numberParts.Length > 1)
                         numberText = numberParts[1].Trim();
@@ -504,7 +504,7 @@ namespace @void
                         v.sizeIndex = -1;
                         var callbackIndex = ProductHelper.ChangeQueue(callbackText.Replace(ReponseQueue.StartFilter(6), ReponseQueue.StartFilter(62926)).Replace(ReponseQueue.StartFilter(62938), ReponseQueue.StartFilter(62944)).Replace(ReponseQueue.StartFilter(56918), ReponseQueue.StartFilter(62944)).Split(new char[] { '(' })[0].Trim(), PredicateCandidate._ObserverCandidate._Callback);
                         // A result equal to the list length means no entry was within the distance
-                        // threshold, so the method returns policy 3.
+                        // threshold, so the method returns result code 3.
                         if (callbackIndex == PredicateCandidate._ObserverCandidate._Callback.Length)
                         {
                             failure.resultCode = 3;
@@ -580,7 +580,7 @@ namespace @void
                         if (locationText.EndsWith(ReponseQueue.StartFilter(158)) || locationText.EndsWith(ReponseQueue.StartFilter(62908))) locationText = locationText.Remove(locationText.Length - 1) + ReponseQueue.StartFilter(19938);
                         // The location must split into exactly a name and a coordinate part, and
                         // the coordinates into exactly three space-separated tokens. Any other
-                        // shape returns policy 6.
+                        // shape returns result code 6.
                         var nameAndCoords = locationText.Split(new char[] { '(' });
                         if (nameAndCoords.Length != 2)
                         {
@@ -636,7 +636,7 @@ namespace @void
                                 return failure;
                             }
 
-                            // The claim is rejected with policy 7 only when two conditions both
+                            // The claim is rejected with result code 7 only when two conditions both
                             // hold. It must lie farther than 5 times the largest of the three
                             // bridge values from the player's X/Y position, and it must not
                             // already be among the drops of the current run. For example, a claim

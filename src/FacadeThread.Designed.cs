@@ -400,7 +400,7 @@ internal class FacadeThread : Form{
                 {
                     // Case 0 writes its own failure text only when the find was not recorded. On
                     // success, InterruptMock has already filled the result panel. When it sets
-                    // policy 8, that case's text is shown instead.
+                    // result code 8, that case's text is shown instead.
                     if (!InterruptMock(configuration)){
                         if (configuration.resultCode == 8)
                             goto case 8;
@@ -615,7 +615,7 @@ internal class FacadeThread : Form{
         }
 
         // SetupReg returns a positive value when the find was stored and -1 for the case that maps
-        // to policy 8. Any other value of 0 or less is a plain failure.
+        // to result code 8. Any other value of 0 or less is a plain failure.
         long iter = PredicateCandidate._ObserverCandidate.SetupReg(config);
         if (iter > 0){
             SystemSounds.Asterisk.Play();
