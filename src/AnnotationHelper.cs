@@ -79,7 +79,7 @@ namespace @void
                 m_SortedItems = new List<Publisher>(PredicateCandidate.findsDatabase.servers);
                 m_SortedItems.Sort(delegate (Publisher first, Publisher second)
                 {
-                    return first.m_Rules.CompareTo(second.m_Rules);
+                    return first.sortKey.CompareTo(second.sortKey);
                 });
 
                 int count1 = 0;
@@ -89,12 +89,12 @@ namespace @void
                 foreach (var item in m_SortedItems)
                 {
                     // Entries whose resource name matches either excluded value get no icon.
-                    if (PredicateCandidate.findsDatabase.serverIcons[item.client] != ReponseQueue.StartFilter(62664) && PredicateCandidate.findsDatabase.serverIcons[item.client] != ReponseQueue.StartFilter(8864))
+                    if (PredicateCandidate.findsDatabase.serverIcons[item.entryIndex] != ReponseQueue.StartFilter(62664) && PredicateCandidate.findsDatabase.serverIcons[item.entryIndex] != ReponseQueue.StartFilter(8864))
                     {
                         var picture = new PictureBox();
                         // The resource with the suffix is shown at rest, and the plain name is
                         // shown on hover. Both resources must exist.
-                        picture.Image = (Bitmap)DrasaNia.Properties.Resources.ResourceManager.GetObject(PredicateCandidate.findsDatabase.serverIcons[item.client] + ReponseQueue.StartFilter(62670));
+                        picture.Image = (Bitmap)DrasaNia.Properties.Resources.ResourceManager.GetObject(PredicateCandidate.findsDatabase.serverIcons[item.entryIndex] + ReponseQueue.StartFilter(62670));
 
                         picture.Width = m_IconSize;
                         picture.Height = m_IconSize;
@@ -107,20 +107,20 @@ namespace @void
                         picture.MouseEnter += delegate (Object sender, EventArgs args)
                         {
                             using (((PictureBox)sender).Image)
-                                ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.ResourceManager.GetObject(PredicateCandidate.findsDatabase.serverIcons[item.client]);
+                                ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.ResourceManager.GetObject(PredicateCandidate.findsDatabase.serverIcons[item.entryIndex]);
                         };
                         picture.MouseLeave += delegate (Object sender, EventArgs args)
                         {
                             using (((PictureBox)sender).Image)
-                                ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.ResourceManager.GetObject(PredicateCandidate.findsDatabase.serverIcons[item.client] + ReponseQueue.StartFilter(62670));
+                                ((PictureBox)sender).Image = (Image)DrasaNia.Properties.Resources.ResourceManager.GetObject(PredicateCandidate.findsDatabase.serverIcons[item.entryIndex] + ReponseQueue.StartFilter(62670));
                         };
 
-                        // Only items whose m_Composer matches the current bridge value are shown.
-                        // The code value selects the tab, and any code other than 0, 1 or 2 is
+                        // Only items whose subRange matches the current bridge value are shown.
+                        // The tabGroup value selects the tab, and any tabGroup other than 0, 1 or 2 is
                         // dropped.
-                        if (item.m_Composer == PredicateCandidate.bridgeCandidate.GetSubRange())
+                        if (item.subRange == PredicateCandidate.bridgeCandidate.GetSubRange())
                         {
-                            if (item.code == 0)
+                            if (item.tabGroup == 0)
                             {
                                 // Icons are laid out ten per row on a 100 px pitch (90 px icon
                                 // plus a 10 px gap). For example, the 13th icon (index 12) lands
@@ -129,13 +129,13 @@ namespace @void
                                 tabPage1.Controls.Add(picture);
                                 count1++;
                             }
-                            if (item.code == 1)
+                            if (item.tabGroup == 1)
                             {
                                 picture.Location = new Point((m_IconSize + 10) * (count2 % 10), (m_IconSize + 10) * (count2 / 10));
                                 tabPage2.Controls.Add(picture);
                                 count2++;
                             }
-                            if (item.code == 2)
+                            if (item.tabGroup == 2)
                             {
                                 picture.Location = new Point((m_IconSize + 10) * (count3 % 10), (m_IconSize + 10) * (count3 / 10));
                                 tabPage3.Controls.Add(picture);
@@ -332,41 +332,41 @@ namespace @void
             var baseTime = PredicateCandidate.poolCandidate.DisablePage();
             var failure = new Page();
             // Failure results keep the source image so the caller can still show it. A null image
-            // returns policy 1 immediately.
-            failure.m_Iterator = claim.m_Iterator;
+            // returns result code 1 immediately.
+            failure.claimImage = claim.claimImage;
 
             try
             {
-                if (claim.m_Iterator == null)
+                if (claim.claimImage == null)
                 {
-                    failure._Policy = 1;
+                    failure.resultCode = 1;
                     return failure;
                 }
 
                 // Both coordinates negative means no anchor has been found yet. A caller may pass
                 // a preset anchor, which skips every template search.
-                if (claim._Identifier.X < 0 && claim._Identifier.Y < 0)
+                if (claim.claimAnchor.X < 0 && claim.claimAnchor.Y < 0)
                 {
-                    claim._Identifier = RequestThread.FindTemplate(claim.m_Iterator, DrasaNia.Properties.Resources.IncludeRepository(), 60);
+                    claim.claimAnchor = RequestThread.FindTemplate(claim.claimImage, DrasaNia.Properties.Resources.IncludeRepository(), 60);
                 }
                 // The first template search failed, so each fallback template is tried in turn. A
                 // later search runs only while the earlier ones have all missed.
-                if (claim._Identifier.X < 0 && claim._Identifier.Y < 0)
+                if (claim.claimAnchor.X < 0 && claim.claimAnchor.Y < 0)
                 {
-                    if (claim._Identifier.X < 0 && claim._Identifier.Y < 0)
-                        claim._Identifier = RequestThread.FindTemplate(claim.m_Iterator, DrasaNia.Properties.Resources.MapRepository(), 60);
-                    if (claim._Identifier.X < 0 && claim._Identifier.Y < 0)
-                        claim._Identifier = RequestThread.FindTemplate(claim.m_Iterator, DrasaNia.Properties.Resources.UpdateRepository(), 60);
-                    if (claim._Identifier.X < 0 && claim._Identifier.Y < 0)
-                        claim._Identifier = RequestThread.FindTemplate(claim.m_Iterator, DrasaNia.Properties.Resources.ComputeRepository(), 60);
+                    if (claim.claimAnchor.X < 0 && claim.claimAnchor.Y < 0)
+                        claim.claimAnchor = RequestThread.FindTemplate(claim.claimImage, DrasaNia.Properties.Resources.MapRepository(), 60);
+                    if (claim.claimAnchor.X < 0 && claim.claimAnchor.Y < 0)
+                        claim.claimAnchor = RequestThread.FindTemplate(claim.claimImage, DrasaNia.Properties.Resources.UpdateRepository(), 60);
+                    if (claim.claimAnchor.X < 0 && claim.claimAnchor.Y < 0)
+                        claim.claimAnchor = RequestThread.FindTemplate(claim.claimImage, DrasaNia.Properties.Resources.ComputeRepository(), 60);
 
-                    if (claim._Identifier.X >= 0 && claim._Identifier.Y >= 0)
+                    if (claim.claimAnchor.X >= 0 && claim.claimAnchor.Y >= 0)
                     {
                         // Rebase the match point so the mark and clip offsets below hold for every
                         // template. The marks are probed at X + 111 and Y - 62 in the next block,
                         // undoing this shift.
-                        claim._Identifier.X -= 111;
-                        claim._Identifier.Y -= -62;
+                        claim.claimAnchor.X -= 111;
+                        claim.claimAnchor.Y -= -62;
                     }
                 }
 
@@ -375,22 +375,22 @@ namespace @void
 
                 // The anchor must leave room to its right and below for the clips that follow. The
                 // text area reaches X + 400 and Y + 146, so Clone would throw without this bound.
-                if (claim._Identifier.X >= 0 && claim._Identifier.Y >= 0 && claim._Identifier.X < claim.m_Iterator.Width - 400 && claim._Identifier.Y < claim.m_Iterator.Height - 150)
+                if (claim.claimAnchor.X >= 0 && claim.claimAnchor.Y >= 0 && claim.claimAnchor.X < claim.claimImage.Width - 400 && claim.claimAnchor.Y < claim.claimImage.Height - 150)
                 {
-                    if (RequestThread.TemplateMatchesAt(claim.m_Iterator, DrasaNia.Properties.Resources.MapRepository(), 60, claim._Identifier.X + 111, claim._Identifier.Y - 62))
-                        claim.parser = 0;
-                    if (RequestThread.TemplateMatchesAt(claim.m_Iterator, DrasaNia.Properties.Resources.UpdateRepository(), 60, claim._Identifier.X + 111, claim._Identifier.Y - 62))
-                        claim.parser = 1;
-                    if (RequestThread.TemplateMatchesAt(claim.m_Iterator, DrasaNia.Properties.Resources.ComputeRepository(), 60, claim._Identifier.X + 111, claim._Identifier.Y - 62))
-                        claim.parser = 2;
+                    if (RequestThread.TemplateMatchesAt(claim.claimImage, DrasaNia.Properties.Resources.MapRepository(), 60, claim.claimAnchor.X + 111, claim.claimAnchor.Y - 62))
+                        claim.claimKind = 0;
+                    if (RequestThread.TemplateMatchesAt(claim.claimImage, DrasaNia.Properties.Resources.UpdateRepository(), 60, claim.claimAnchor.X + 111, claim.claimAnchor.Y - 62))
+                        claim.claimKind = 1;
+                    if (RequestThread.TemplateMatchesAt(claim.claimImage, DrasaNia.Properties.Resources.ComputeRepository(), 60, claim.claimAnchor.X + 111, claim.claimAnchor.Y - 62))
+                        claim.claimKind = 2;
 
-                    // Each later matching mark overwrites parser, so when several marks match, the
+                    // Each later matching mark overwrites claimKind, so when several marks match, the
                     // last one checked wins. A value of -1 leaves both areas null, which gives
-                    // policy 2 further down.
-                    if (claim.parser != -1)
+                    // result code 2 further down.
+                    if (claim.claimKind != -1)
                     {
-                        textArea = claim.m_Iterator.Clone(new Rectangle(claim._Identifier.X + 100, claim._Identifier.Y - 6, 300, 152), claim.m_Iterator.PixelFormat);
-                        labelArea = claim.m_Iterator.Clone(new Rectangle(claim._Identifier.X - 0, claim._Identifier.Y - 6, 100, 152), claim.m_Iterator.PixelFormat);
+                        textArea = claim.claimImage.Clone(new Rectangle(claim.claimAnchor.X + 100, claim.claimAnchor.Y - 6, 300, 152), claim.claimImage.PixelFormat);
+                        labelArea = claim.claimImage.Clone(new Rectangle(claim.claimAnchor.X - 0, claim.claimAnchor.Y - 6, 100, 152), claim.claimImage.PixelFormat);
 
                         using (var graphics = Graphics.FromImage(textArea))
                         {
@@ -492,28 +492,28 @@ namespace @void
 
                     // Only the text after the first ':' is kept as the number. If there is no
                     // colon, the number text becomes empty, TryParse fails, and the method falls
-                    // through to policy -1.
+                    // through to result code -1.
                     var numberParts = numberText.Replace(ReponseQueue.StartFilter(62902), ReponseQueue.StartFilter(146)).Replace(ReponseQueue.StartFilter(62908), ReponseQueue.StartFilter(158)).Replace(ReponseQueue.StartFilter(62914), ReponseQueue.StartFilter(62920)).Replace(ReponseQueue.StartFilter(8840), ReponseQueue.StartFilter(0)).Replace(ReponseQueue.StartFilter(62926), ReponseQueue.StartFilter(0)).Split(new char[] { ':' }, 2);
                     if (numberParts.Length > 1)
                         numberText = numberParts[1].Trim();
                     else
                         numberText = "";
 
-                    if (int.TryParse(numberText.Replace(ReponseQueue.StartFilter(62932), "").Trim(), out claim.record))
+                    if (int.TryParse(numberText.Replace(ReponseQueue.StartFilter(62932), "").Trim(), out claim.claimDepth))
                     {
-                        claim.m_Helper = -1;
+                        claim.sizeIndex = -1;
                         var callbackIndex = ProductHelper.ClosestMatch(callbackText.Replace(ReponseQueue.StartFilter(6), ReponseQueue.StartFilter(62926)).Replace(ReponseQueue.StartFilter(62938), ReponseQueue.StartFilter(62944)).Replace(ReponseQueue.StartFilter(56918), ReponseQueue.StartFilter(62944)).Split(new char[] { '(' })[0].Trim(), PredicateCandidate.findsDatabase.ruleModNames);
                         // A result equal to the list length means no entry was within the distance
-                        // threshold, so the method returns policy 3.
+                        // threshold, so the method returns result code 3.
                         if (callbackIndex == PredicateCandidate.findsDatabase.ruleModNames.Length)
                         {
-                            failure._Policy = 3;
+                            failure.resultCode = 3;
                             return failure;
                         }
-                        claim.m_Helper = callbackIndex;
-                        if (claim.m_Helper == -1)
+                        claim.sizeIndex = callbackIndex;
+                        if (claim.sizeIndex == -1)
                         {
-                            failure._Policy = 3;
+                            failure.resultCode = 3;
                             return failure;
                         }
 
@@ -525,12 +525,12 @@ namespace @void
                         var serviceIndex = ProductHelper.ClosestMatch(serviceText.Trim(), PredicateCandidate.findsDatabase.serverNames);
                         if (serviceIndex == PredicateCandidate.findsDatabase.serverNames.Length)
                         {
-                            failure._Policy = 4;
+                            failure.resultCode = 4;
                             return failure;
                         }
                         else
-                            claim._Thread = PredicateCandidate.findsDatabase.serverNames[serviceIndex];
-                        claim.m_Candidate = serviceIndex;
+                            claim.resourceName = PredicateCandidate.findsDatabase.serverNames[serviceIndex];
+                        claim.resourceIndex = serviceIndex;
 
                         if (m_HasTimer)
                         {
@@ -539,7 +539,7 @@ namespace @void
                             // For example, "1d 02:03:04" gives 26 h, 3 min and 4 s added to
                             // baseTime.
                             var timeParts = timeText.Trim().Replace(ReponseQueue.StartFilter(8840), ReponseQueue.StartFilter(0)).Split(new char[] { ':' });
-                            claim._Invocation = DateTime.MinValue;
+                            claim.timerEnd = DateTime.MinValue;
                             if (timeParts.Length == 3)
                             {
                                 var days = 0;
@@ -560,7 +560,7 @@ namespace @void
                                 int.TryParse(timeParts[1], out minutes);
                                 int.TryParse(timeParts[2], out seconds);
                                 hours = hours + days * 24;
-                                claim._Invocation = baseTime.AddHours(hours).AddMinutes(minutes).AddSeconds(seconds);
+                                claim.timerEnd = baseTime.AddHours(hours).AddMinutes(minutes).AddSeconds(seconds);
                             }
                         }
 
@@ -578,18 +578,18 @@ namespace @void
                         if (locationText.EndsWith(ReponseQueue.StartFilter(158)) || locationText.EndsWith(ReponseQueue.StartFilter(62908))) locationText = locationText.Remove(locationText.Length - 1) + ReponseQueue.StartFilter(19938);
                         // The location must split into exactly a name and a coordinate part, and
                         // the coordinates into exactly three space-separated tokens. Any other
-                        // shape returns policy 6.
+                        // shape returns result code 6.
                         var nameAndCoords = locationText.Split(new char[] { '(' });
                         if (nameAndCoords.Length != 2)
                         {
-                            failure._Policy = 6;
+                            failure.resultCode = 6;
                             return failure;
                         }
 
                         var coords = nameAndCoords[1].Split(new char[] { ' ' });
                         if (coords.Length != 3)
                         {
-                            failure._Policy = 6;
+                            failure.resultCode = 6;
                             return failure;
                         }
                         else
@@ -600,47 +600,47 @@ namespace @void
                             var serverIndex = ProductHelper.ClosestMatch(nameAndCoords[0].Trim().Replace(ReponseQueue.StartFilter(62968), "").Replace(ReponseQueue.StartFilter(62982), ReponseQueue.StartFilter(62994)), PredicateCandidate.findsDatabase.regionNames);
                             if (serverIndex == PredicateCandidate.findsDatabase.regionNames.Length)
                             {
-                                failure._Policy = 6;
+                                failure.resultCode = 6;
                                 return failure;
                             }
-                            claim.attribute = serverIndex;
+                            claim.locationIndex = serverIndex;
                             if (int.TryParse(xText, out var xValue))
                             {
-                                claim.m_Queue.X = xValue;
+                                claim.claimPosition.X = xValue;
                             }
                             else
                             {
-                                failure._Policy = 6;
+                                failure.resultCode = 6;
                                 return failure;
                             }
                             if (int.TryParse(yText, out var yValue))
                             {
-                                claim.m_Queue.Y = yValue;
+                                claim.claimPosition.Y = yValue;
                             }
                             else
                             {
-                                failure._Policy = 6;
+                                failure.resultCode = 6;
                                 return failure;
                             }
                             if (int.TryParse(zText, out var zValue))
                             {
-                                claim._Mock = zValue;
+                                claim.positionZ = zValue;
                             }
                             else
                             {
-                                failure._Policy = 6;
+                                failure.resultCode = 6;
                                 return failure;
                             }
 
-                            // The claim is rejected with policy 7 only when two conditions both
+                            // The claim is rejected with result code 7 only when two conditions both
                             // hold. It must lie farther than 5 times the largest of the three
                             // bridge values from the player's X/Y position, and it must not
                             // already be among the drops of the current run. For example, a claim
                             // at (110, 100) seen from a player at (100, 100) with a maximum of 1
                             // is 10 away, which exceeds 5.
-                            if (Math.Sqrt(Math.Pow(claim.m_Queue.X - PredicateCandidate.bridgeCandidate.GetPositionX(), 2) + Math.Pow(claim.m_Queue.Y - PredicateCandidate.bridgeCandidate.GetPositionY(), 2)) > 5 * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.GetOreRadius(), PredicateCandidate.bridgeCandidate.GetEnemyRadius()), PredicateCandidate.bridgeCandidate.GetTreasureRadius()) && !PredicateCandidate.findsDatabase.CheckIfClaimInDropsOfCurrentRun(claim, PredicateCandidate.runSessions.NewReg().reponse))
+                            if (Math.Sqrt(Math.Pow(claim.claimPosition.X - PredicateCandidate.bridgeCandidate.GetPositionX(), 2) + Math.Pow(claim.claimPosition.Y - PredicateCandidate.bridgeCandidate.GetPositionY(), 2)) > 5 * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.GetOreRadius(), PredicateCandidate.bridgeCandidate.GetEnemyRadius()), PredicateCandidate.bridgeCandidate.GetTreasureRadius()) && !PredicateCandidate.findsDatabase.CheckIfClaimInDropsOfCurrentRun(claim, PredicateCandidate.runSessions.GetCurrentSession().sessionId))
                             {
-                                failure._Policy = 7;
+                                failure.resultCode = 7;
                                 return failure;
 
                             }
@@ -658,7 +658,7 @@ namespace @void
                 }
                 else
                 {
-                    failure._Policy = 2;
+                    failure.resultCode = 2;
                     return failure;
                 }
 
@@ -671,7 +671,7 @@ namespace @void
 
             // This point is reached only after an exception, or when the number fails to parse.
             // The returned object never carries the parsed fields.
-            failure._Policy = -1;
+            failure.resultCode = -1;
             return failure;
         }
     }

@@ -405,25 +405,25 @@ namespace @void
                         name = splittedServer[5];
 
                         servers[id] = new Publisher();
-                        servers[id].client = id;
+                        servers[id].entryIndex = id;
                         serverNames[id] = name;
-                        servers[id].configuration = name;
+                        servers[id].fullName = name;
                         if (name.Length > 20) {
                              serverShortNames[id] = name.Remove(20);
-                             servers[id].m_Consumer = name.Remove(20);
+                             servers[id].shortName = name.Remove(20);
                         } else {
                              serverShortNames[id] = name;
-                             servers[id].m_Consumer = name;
+                             servers[id].shortName = name;
                         }
                         
                         serverTypes[id] = type;
-                        servers[id].code = type;
+                        servers[id].tabGroup = type;
                         serverIcons[id] = iconName;
-                        servers[id].m_Account = iconName;
+                        servers[id].iconName = iconName;
                         serverSecs[id] = secs;
-                        servers[id].m_Rules = secs;
+                        servers[id].sortKey = secs;
                         serverAreaIds[id] = areaId;
-                        servers[id].m_Composer = areaId;
+                        servers[id].subRange = areaId;
                     }
                 }
 
@@ -432,13 +432,13 @@ namespace @void
                 serverShortNames[0] = ReponseQueue.StartFilter(8846);
                 serverIcons[0] = ReponseQueue.StartFilter(8864);
                 servers[0] = new Publisher();
-                servers[0].client = 0;
-                servers[0].configuration = ReponseQueue.StartFilter(8846);
-                servers[0].m_Consumer = ReponseQueue.StartFilter(8846);
-                servers[0].code = 0;
-                servers[0].m_Account = ReponseQueue.StartFilter(8864);
-                servers[0].m_Rules = 0;
-                servers[0].m_Composer = 0;
+                servers[0].entryIndex = 0;
+                servers[0].fullName = ReponseQueue.StartFilter(8846);
+                servers[0].shortName = ReponseQueue.StartFilter(8846);
+                servers[0].tabGroup = 0;
+                servers[0].iconName = ReponseQueue.StartFilter(8864);
+                servers[0].sortKey = 0;
+                servers[0].subRange = 0;
             }
         }
         catch (Exception ex) { PredicateCandidate.LogoutIterator(ReponseQueue.StartFilter(8874), ex); }
@@ -844,12 +844,12 @@ namespace @void
                         {
                             // query - checking 'is idmode existing already'
                             innerSQL = ReponseQueue.StartFilter(0);
-                            if (claimDeed.m_Helper > 0 && claimDeed.m_Candidate > 0)
+                            if (claimDeed.sizeIndex > 0 && claimDeed.resourceIndex > 0)
                             {
-                                innerSQL = ReponseQueue.StartFilter(14764) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(14790) + claimDeed.m_Candidate.ToString();
+                                innerSQL = ReponseQueue.StartFilter(14764) + claimDeed.sizeIndex.ToString() + ReponseQueue.StartFilter(14790) + claimDeed.resourceIndex.ToString();
                             }
 
-                            cmd.CommandText = ReponseQueue.StartFilter(14888) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(15090) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(15178) + innerSQL + ReponseQueue.StartFilter(15242) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(15338) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(15424) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(8840);
+                            cmd.CommandText = ReponseQueue.StartFilter(14888) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(15090) + claimDeed.claimDepth.ToString() + ReponseQueue.StartFilter(15178) + innerSQL + ReponseQueue.StartFilter(15242) + claimDeed.locationIndex.ToString() + ReponseQueue.StartFilter(15338) + claimDeed.claimPosition.X.ToString() + ReponseQueue.StartFilter(15424) + claimDeed.claimPosition.Y.ToString() + ReponseQueue.StartFilter(8840);
                             object existing = cmd.ExecuteScalar();
                             if (existing != null)
                             {
@@ -858,12 +858,12 @@ namespace @void
                             }
                             else
                             {
-                                cmd.CommandText = ReponseQueue.StartFilter(14888) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(15090) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(15510) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(15338) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(15424) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(8840);
+                                cmd.CommandText = ReponseQueue.StartFilter(14888) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(15090) + claimDeed.claimDepth.ToString() + ReponseQueue.StartFilter(15510) + claimDeed.locationIndex.ToString() + ReponseQueue.StartFilter(15338) + claimDeed.claimPosition.X.ToString() + ReponseQueue.StartFilter(15424) + claimDeed.claimPosition.Y.ToString() + ReponseQueue.StartFilter(8840);
                                 existing = cmd.ExecuteScalar();
                                 if (existing != null)
                                 {
                                     // node is existing node
-                                    cmd.CommandText = ReponseQueue.StartFilter(15788) + claimDeed.m_Candidate.ToString() + ReponseQueue.StartFilter(15858) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(15880) + ((long)existing).ToString() + ReponseQueue.StartFilter(8840);
+                                    cmd.CommandText = ReponseQueue.StartFilter(15788) + claimDeed.resourceIndex.ToString() + ReponseQueue.StartFilter(15858) + claimDeed.sizeIndex.ToString() + ReponseQueue.StartFilter(15880) + ((long)existing).ToString() + ReponseQueue.StartFilter(8840);
                                     if (cmd.ExecuteNonQuery() > 0)
                                     {
                                         m_ChangedIds.Add((long)existing);
@@ -880,14 +880,14 @@ namespace @void
                                     }
 
                                     DateTime dateAdded = PredicateCandidate.poolCandidate.DisablePage();
-                                    cmd.CommandText = ReponseQueue.StartFilter(15944) + id.ToString() + ReponseQueue.StartFilter(16392) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(16392) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Candidate.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(16398) + dateAdded.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(16406);
+                                    cmd.CommandText = ReponseQueue.StartFilter(15944) + id.ToString() + ReponseQueue.StartFilter(16392) + PredicateCandidate.bridgeCandidate.GetUserId().ToString() + ReponseQueue.StartFilter(16392) + claimDeed.claimDepth.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.sizeIndex.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.resourceIndex.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.locationIndex.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.claimPosition.X.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.claimPosition.Y.ToString() + ReponseQueue.StartFilter(16398) + dateAdded.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(16406);
                                     cmd.ExecuteNonQuery();
 
                                     OnClaimsChanged(new EventArgs());
 
                                     createdId = id;
 
-                                    cmd.CommandText = ReponseQueue.StartFilter(16416) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(16638) + id.ToString() + ReponseQueue.StartFilter(16398) + claimDeed._Invocation.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(16406);
+                                    cmd.CommandText = ReponseQueue.StartFilter(16416) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(16638) + id.ToString() + ReponseQueue.StartFilter(16398) + claimDeed.timerEnd.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(16406);
                                     cmd.ExecuteNonQuery();
                                     OnClaimTimesChanged(new EventArgs());
 
@@ -896,29 +896,29 @@ namespace @void
 
                                     thisrule = new Template();
                                     #region execute rule
-                                    cmd.CommandText = ReponseQueue.StartFilter(17214) + claimDeed.parser.ToString() + ReponseQueue.StartFilter(17362) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(17432) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(17508) + PredicateCandidate.runSessions.NewReg().reponse.ToString() + ReponseQueue.StartFilter(17580) + PredicateCandidate.poolCandidate.DisablePage().AddSeconds(-PredicateCandidate.preferences.Player_ClaimToDropMatchXHours * 3600.0).ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(17624);
+                                    cmd.CommandText = ReponseQueue.StartFilter(17214) + claimDeed.claimKind.ToString() + ReponseQueue.StartFilter(17362) + claimDeed.claimPosition.X.ToString() + ReponseQueue.StartFilter(17432) + claimDeed.claimPosition.Y.ToString() + ReponseQueue.StartFilter(17508) + PredicateCandidate.runSessions.GetCurrentSession().sessionId.ToString() + ReponseQueue.StartFilter(17580) + PredicateCandidate.poolCandidate.DisablePage().AddSeconds(-PredicateCandidate.preferences.Player_ClaimToDropMatchXHours * 3600.0).ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(17624);
                                     double aDist = 0, closestDist = 0; bool found = false;
                                     using (SQLiteDataReader sqlite_datareader = cmd.ExecuteReader())
                                     {
                                         while (sqlite_datareader.Read() && !found)
                                         {
                                             thisrule = new Template();
-                                            thisrule.val = sqlite_datareader.GetInt32(0);
-                                            thisrule.m_System = sqlite_datareader.GetDouble(1);
-                                            thisrule.definition.X = sqlite_datareader.GetInt32(2);
-                                            thisrule.definition.Y = sqlite_datareader.GetInt32(3);
-                                            thisrule._Exporter = sqlite_datareader.GetInt64(4);
+                                            thisrule.dropId = sqlite_datareader.GetInt32(0);
+                                            thisrule.dropRadius = sqlite_datareader.GetDouble(1);
+                                            thisrule.dropPosition.X = sqlite_datareader.GetInt32(2);
+                                            thisrule.dropPosition.Y = sqlite_datareader.GetInt32(3);
+                                            thisrule.claimId = sqlite_datareader.GetInt64(4);
 
                                             // distance from actual position
-                                            aDist = Math.Sqrt(Math.Pow(claimDeed.m_Queue.X - thisrule.definition.X, 2) + Math.Pow(claimDeed.m_Queue.Y - thisrule.definition.Y, 2));
+                                            aDist = Math.Sqrt(Math.Pow(claimDeed.claimPosition.X - thisrule.dropPosition.X, 2) + Math.Pow(claimDeed.claimPosition.Y - thisrule.dropPosition.Y, 2));
 
-                                            if (aDist <= thisrule.m_System && closestInTimer == null) //.. the first closest is closest(due to order by in query)
+                                            if (aDist <= thisrule.dropRadius && closestInTimer == null) //.. the first closest is closest(due to order by in query)
                                             {
                                                 closestInTimer = thisrule;
                                                 closestDist = aDist;
                                                 found = true;
                                             }
-                                            else if (aDist <= thisrule.m_System + 3 && closestOutsideTimer == null)
+                                            else if (aDist <= thisrule.dropRadius + 3 && closestOutsideTimer == null)
                                             {
                                                 closestOutsideTimer = thisrule;
                                                 closestDist = aDist;
@@ -938,18 +938,18 @@ namespace @void
                                             thisrule = closestOutsideTimer;
                                         }
 
-                                        double distUsed = Math.Min(closestDist, thisrule.m_System);
+                                        double distUsed = Math.Min(closestDist, thisrule.dropRadius);
                                         if (!PredicateCandidate.preferences.Drop_ShrinkToClaim)
                                         {
-                                            distUsed = thisrule.m_System;
+                                            distUsed = thisrule.dropRadius;
                                         }
-                                        cmd.CommandText = ReponseQueue.StartFilter(17668) + id.ToString() + ReponseQueue.StartFilter(17722) + distUsed.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(17750) + thisrule.val.ToString();
+                                        cmd.CommandText = ReponseQueue.StartFilter(17668) + id.ToString() + ReponseQueue.StartFilter(17722) + distUsed.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(17750) + thisrule.dropId.ToString();
 
                                         cmd.ExecuteNonQuery();
 
                                         OnDropsChanged(new EventArgs());
 
-                                        claimDeed.m_Request = thisrule;
+                                        claimDeed.matchedDrop = thisrule;
                                     }
                                 }
                             }
@@ -1004,7 +1004,7 @@ namespace @void
                     connection.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
-                        cmd.CommandText = ReponseQueue.StartFilter(17944) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(18134) + claimDeed.parser.ToString() + ReponseQueue.StartFilter(18484) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(18588) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(18734) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(18836) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(18980) + currentRun_id.ToString() + ReponseQueue.StartFilter(8840);
+                        cmd.CommandText = ReponseQueue.StartFilter(17944) + claimDeed.locationIndex.ToString() + ReponseQueue.StartFilter(18134) + claimDeed.claimKind.ToString() + ReponseQueue.StartFilter(18484) + claimDeed.claimPosition.X.ToString() + ReponseQueue.StartFilter(18588) + claimDeed.claimPosition.X.ToString() + ReponseQueue.StartFilter(18734) + claimDeed.claimPosition.Y.ToString() + ReponseQueue.StartFilter(18836) + claimDeed.claimPosition.Y.ToString() + ReponseQueue.StartFilter(18980) + currentRun_id.ToString() + ReponseQueue.StartFilter(8840);
                         if (cmd.ExecuteScalar() != null)
                         {
                             result = true;
@@ -1082,7 +1082,7 @@ namespace @void
                     connection.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
-                        cmd.CommandText = ReponseQueue.StartFilter(19168) + drop.strategy.ToString() + ReponseQueue.StartFilter(16392) + drop.m_System.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16392) + drop.m_Utils.ToString() + ReponseQueue.StartFilter(16392) + drop.definition.X.ToString() + ReponseQueue.StartFilter(16392) + drop.definition.Y.ToString() + ReponseQueue.StartFilter(19684) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(19696) + drop._Descriptor.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16398) + drop._Info.ToString() + ReponseQueue.StartFilter(16406);
+                        cmd.CommandText = ReponseQueue.StartFilter(19168) + drop.dropKind.ToString() + ReponseQueue.StartFilter(16392) + drop.dropRadius.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16392) + drop.dropSubRange.ToString() + ReponseQueue.StartFilter(16392) + drop.dropPosition.X.ToString() + ReponseQueue.StartFilter(16392) + drop.dropPosition.Y.ToString() + ReponseQueue.StartFilter(19684) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(19696) + drop.dropCost.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(16398) + drop.runSessionId.ToString() + ReponseQueue.StartFilter(16406);
                         cmd.ExecuteNonQuery();
                         OnDropsChanged(new EventArgs());
                     }
@@ -1150,7 +1150,7 @@ namespace @void
                     connection.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
-                        cmd.CommandText = ReponseQueue.StartFilter(20490) + run.list.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(20818) + run.list.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(20818) + (run.m_Indexer ?? "").Replace("'", "''") + ReponseQueue.StartFilter(19696) + 0.ToString() + ReponseQueue.StartFilter(20828);
+                        cmd.CommandText = ReponseQueue.StartFilter(20490) + run.startTime.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(20818) + run.startTime.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(20818) + (run.sessionName ?? "").Replace("'", "''") + ReponseQueue.StartFilter(19696) + 0.ToString() + ReponseQueue.StartFilter(20828);
                         cmd.ExecuteNonQuery();
                         OnRunsChanged(new EventArgs());
                     }
@@ -1178,7 +1178,7 @@ namespace @void
                         SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
                         while (sqlite_datareader.Read())
                         {
-                            run.reponse = sqlite_datareader.GetInt32(0); run.list = DateTime.Parse(sqlite_datareader.GetString(1)); run._Getter = DateTime.Parse(sqlite_datareader.GetString(2)); run.m_Indexer = sqlite_datareader.GetString(3); run.m_Producer = sqlite_datareader.GetDouble(4); run.m_Facade = sqlite_datareader.GetInt32(5); run.m_Annotation = sqlite_datareader.GetInt32(6); run._Interceptor = sqlite_datareader.GetInt32(7);
+                            run.sessionId = sqlite_datareader.GetInt32(0); run.startTime = DateTime.Parse(sqlite_datareader.GetString(1)); run.endTime = DateTime.Parse(sqlite_datareader.GetString(2)); run.sessionName = sqlite_datareader.GetString(3); run.endState = sqlite_datareader.GetDouble(4); run.m_Facade = sqlite_datareader.GetInt32(5); run.m_Annotation = sqlite_datareader.GetInt32(6); run._Interceptor = sqlite_datareader.GetInt32(7);
                             if (sqlite_datareader.GetInt32(8) > 0) run.dic = (float)sqlite_datareader.GetInt32(9) / (float)sqlite_datareader.GetInt32(8);
                             if (run.m_Facade > 0) run.m_Task = (float)sqlite_datareader.GetInt32(10) / (float)sqlite_datareader.GetInt32(5);
                             if (run.m_Annotation > 0) run.server = (float)sqlite_datareader.GetInt32(11) / (float)sqlite_datareader.GetInt32(6);
@@ -1215,7 +1215,7 @@ namespace @void
                         SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
                         while (sqlite_datareader.Read())
                         {
-                            run.reponse = sqlite_datareader.GetInt32(0); run.list = DateTime.Parse(sqlite_datareader.GetString(1)); run._Getter = DateTime.Parse(sqlite_datareader.GetString(2)); run.m_Indexer = sqlite_datareader.GetString(3); run.m_Producer = sqlite_datareader.GetDouble(4); run.m_Facade = sqlite_datareader.GetInt32(5); run.m_Annotation = sqlite_datareader.GetInt32(6); run._Interceptor = sqlite_datareader.GetInt32(7);
+                            run.sessionId = sqlite_datareader.GetInt32(0); run.startTime = DateTime.Parse(sqlite_datareader.GetString(1)); run.endTime = DateTime.Parse(sqlite_datareader.GetString(2)); run.sessionName = sqlite_datareader.GetString(3); run.endState = sqlite_datareader.GetDouble(4); run.m_Facade = sqlite_datareader.GetInt32(5); run.m_Annotation = sqlite_datareader.GetInt32(6); run._Interceptor = sqlite_datareader.GetInt32(7);
                             if (sqlite_datareader.GetInt32(8) > 0) run.dic = (float)sqlite_datareader.GetInt32(9) / (float)sqlite_datareader.GetInt32(8);
                             if (run.m_Facade > 0) run.m_Task = (float)sqlite_datareader.GetInt32(10) / (float)sqlite_datareader.GetInt32(5);
                             if (run.m_Annotation > 0) run.server = (float)sqlite_datareader.GetInt32(11) / (float)sqlite_datareader.GetInt32(6);
@@ -1253,7 +1253,7 @@ namespace @void
                         while (sqlite_datareader.Read())
                         {
                             Mapping run = new Mapping();
-                            run.reponse = sqlite_datareader.GetInt32(0); run.list = DateTime.Parse(sqlite_datareader.GetString(1)); run._Getter = DateTime.Parse(sqlite_datareader.GetString(2)); run.m_Indexer = sqlite_datareader.GetString(3); run.m_Producer = sqlite_datareader.GetDouble(4); run.m_Facade = sqlite_datareader.GetInt32(5); run.m_Annotation = sqlite_datareader.GetInt32(6); run._Interceptor = sqlite_datareader.GetInt32(7);
+                            run.sessionId = sqlite_datareader.GetInt32(0); run.startTime = DateTime.Parse(sqlite_datareader.GetString(1)); run.endTime = DateTime.Parse(sqlite_datareader.GetString(2)); run.sessionName = sqlite_datareader.GetString(3); run.endState = sqlite_datareader.GetDouble(4); run.m_Facade = sqlite_datareader.GetInt32(5); run.m_Annotation = sqlite_datareader.GetInt32(6); run._Interceptor = sqlite_datareader.GetInt32(7);
                             if (sqlite_datareader.GetInt32(8) > 0) run.dic = (float)sqlite_datareader.GetInt32(9) / (float)sqlite_datareader.GetInt32(8);
                             if (run.m_Facade > 0) run.m_Task = (float)sqlite_datareader.GetInt32(10) / (float)sqlite_datareader.GetInt32(5);
                             if (run.m_Annotation > 0) run.server = (float)sqlite_datareader.GetInt32(11) / (float)sqlite_datareader.GetInt32(6);
@@ -1283,7 +1283,7 @@ namespace @void
                     using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
                         // update time
-                        cmd.CommandText = ReponseQueue.StartFilter(36388) + (run.m_Indexer ?? "").Replace("'", "''") + ReponseQueue.StartFilter(36546) + run._Getter.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(36576) + run.m_Producer.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(17750) + run.reponse.ToString();
+                        cmd.CommandText = ReponseQueue.StartFilter(36388) + (run.sessionName ?? "").Replace("'", "''") + ReponseQueue.StartFilter(36546) + run.endTime.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(36576) + run.endState.ToString(CultureInfo.InvariantCulture) + ReponseQueue.StartFilter(17750) + run.sessionId.ToString();
                         cmd.ExecuteNonQuery();
                         OnRunsChanged(new EventArgs());
                     }
@@ -1305,11 +1305,11 @@ namespace @void
                     connection.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(connection))
                     {
-                        cmd.CommandText = ReponseQueue.StartFilter(36634) + run.reponse.ToString();
+                        cmd.CommandText = ReponseQueue.StartFilter(36634) + run.sessionId.ToString();
                         cmd.ExecuteNonQuery();
                         OnDropsChanged(new EventArgs());
 
-                        cmd.CommandText = ReponseQueue.StartFilter(36712) + run.reponse.ToString();
+                        cmd.CommandText = ReponseQueue.StartFilter(36712) + run.sessionId.ToString();
                         cmd.ExecuteNonQuery();
                         OnRunsChanged(new EventArgs());
                     }
@@ -1669,7 +1669,7 @@ namespace @void
                     // get testfield
                     if (header[j] == ReponseQueue.StartFilter(40624))
                     {
-                        claimDeed._Thread = testfields[j]; claimDeed.m_Candidate = ProductHelper.ClosestMatch(claimDeed._Thread, serverNames);
+                        claimDeed.resourceName = testfields[j]; claimDeed.resourceIndex = ProductHelper.ClosestMatch(claimDeed.resourceName, serverNames);
                     }
 
                     // get x
@@ -1677,7 +1677,7 @@ namespace @void
                     {
                         int x = 0;
                         int.TryParse(testfields[j], out x);
-                        claimDeed.m_Queue.X = x;
+                        claimDeed.claimPosition.X = x;
                     }
 
                     // get y
@@ -1685,19 +1685,19 @@ namespace @void
                     {
                         int y = 0;
                         int.TryParse(testfields[j], out y);
-                        claimDeed.m_Queue.Y = y;
+                        claimDeed.claimPosition.Y = y;
                     }
 
                     // get rulemod
                     if (header[j] == ReponseQueue.StartFilter(10316))
                     {
-                        int.TryParse(testfields[j], out claimDeed.m_Helper);
+                        int.TryParse(testfields[j], out claimDeed.sizeIndex);
                     }
 
                     // get server
                     if (header[j] == ReponseQueue.StartFilter(10302))
                     {
-                        int.TryParse(testfields[j], out claimDeed.@record);
+                        int.TryParse(testfields[j], out claimDeed.claimDepth);
                     }
 
                     // get timestamp utc
@@ -1714,7 +1714,7 @@ namespace @void
                         {
                             if (testfields[j] == regionNames[k])
                             {
-                                claimDeed.attribute = k;
+                                claimDeed.locationIndex = k;
                             }
                         }
                     }
@@ -1727,7 +1727,7 @@ namespace @void
                 }
 
                 // verify test - verify generated sid with genereted from given data
-                string generatedClaimSid = serverNames[claimDeed.m_Candidate] + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(16392) + cfg_timestamp + ReponseQueue.StartFilter(16392) + regionNames[claimDeed.attribute];
+                string generatedClaimSid = serverNames[claimDeed.resourceIndex] + ReponseQueue.StartFilter(16392) + claimDeed.claimPosition.X.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.claimPosition.Y.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.sizeIndex.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.claimDepth.ToString() + ReponseQueue.StartFilter(16392) + cfg_timestamp + ReponseQueue.StartFilter(16392) + regionNames[claimDeed.locationIndex];
 
                 string calculatedLexSid = QueueHelper.HashText(ReponseQueue.StartFilter(39350) + generatedClaimSid);
                 if (sid == calculatedLexSid) 
@@ -1739,7 +1739,7 @@ namespace @void
                     verified = false; 
                 }
                 
-                if (claimDeed.m_Queue.X >= 0 && claimDeed.m_Queue.Y >= 0 && claimDeed.m_Helper >= 0 && claimDeed.m_Helper < 38 && claimDeed.m_Candidate >= 0 && claimDeed.m_Candidate < PredicateCandidate.findsDatabase.serverNames.Length && claimDeed.@record >= 0 && dtime <= PredicateCandidate.poolCandidate.DisablePage() && claimDeed.attribute > 0)
+                if (claimDeed.claimPosition.X >= 0 && claimDeed.claimPosition.Y >= 0 && claimDeed.sizeIndex >= 0 && claimDeed.sizeIndex < 38 && claimDeed.resourceIndex >= 0 && claimDeed.resourceIndex < PredicateCandidate.findsDatabase.serverNames.Length && claimDeed.claimDepth >= 0 && dtime <= PredicateCandidate.poolCandidate.DisablePage() && claimDeed.locationIndex > 0)
                 {
                     // is only config
                     if (!onlyVerified || 
@@ -1751,13 +1751,13 @@ namespace @void
                                 connection.Open();
                                 using (SQLiteCommand cmd = new SQLiteCommand(connection))
                                 {
-                                    cmd.CommandText = ReponseQueue.StartFilter(40696) + claimDeed.@record.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Candidate.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(16398) + dtime.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(19696) + (verified ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)) + ReponseQueue.StartFilter(41002) + 
-                                        claimDeed.@record.ToString() + ReponseQueue.StartFilter(41464) 
-                                        + claimDeed.m_Helper.ToString() + ReponseQueue.StartFilter(41586) 
-                                        + claimDeed.m_Candidate.ToString() + ReponseQueue.StartFilter(41722) 
-                                        + claimDeed.attribute.ToString() + ReponseQueue.StartFilter(41854) 
-                                        + claimDeed.m_Queue.X.ToString() + ReponseQueue.StartFilter(41976) 
-                                        + claimDeed.m_Queue.Y.ToString() + ReponseQueue.StartFilter(20828);
+                                    cmd.CommandText = ReponseQueue.StartFilter(40696) + claimDeed.claimDepth.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.sizeIndex.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.resourceIndex.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.locationIndex.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.claimPosition.X.ToString() + ReponseQueue.StartFilter(16392) + claimDeed.claimPosition.Y.ToString() + ReponseQueue.StartFilter(16398) + dtime.ToString(ReponseQueue.StartFilter(12352)) + ReponseQueue.StartFilter(19696) + (verified ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)) + ReponseQueue.StartFilter(41002) + 
+                                        claimDeed.claimDepth.ToString() + ReponseQueue.StartFilter(41464) 
+                                        + claimDeed.sizeIndex.ToString() + ReponseQueue.StartFilter(41586) 
+                                        + claimDeed.resourceIndex.ToString() + ReponseQueue.StartFilter(41722) 
+                                        + claimDeed.locationIndex.ToString() + ReponseQueue.StartFilter(41854) 
+                                        + claimDeed.claimPosition.X.ToString() + ReponseQueue.StartFilter(41976) 
+                                        + claimDeed.claimPosition.Y.ToString() + ReponseQueue.StartFilter(20828);
                                     cmd.ExecuteNonQuery();
                                         
                                     OnClaimsChanged(new EventArgs());
@@ -1927,11 +1927,11 @@ namespace @void
     internal void LoadClaims()
     {
         m_HiddenResourceFilter = ReponseQueue.StartFilter(45022);
-        foreach (int rule_test_item in PredicateCandidate.preferences.ExcludeHelper())
+        foreach (int rule_test_item in PredicateCandidate.preferences.GetResourceFilter())
         {
             m_HiddenResourceFilter = m_HiddenResourceFilter + rule_test_item.ToString() + ReponseQueue.StartFilter(45060);
         }
-        if (PredicateCandidate.preferences.ExcludeHelper().Count > 0)
+        if (PredicateCandidate.preferences.GetResourceFilter().Count > 0)
         {
             m_HiddenResourceFilter = m_HiddenResourceFilter.Remove(m_HiddenResourceFilter.LastIndexOf(ReponseQueue.StartFilter(16392))) + ReponseQueue.StartFilter(45068);
         }
@@ -1941,11 +1941,11 @@ namespace @void
         }
 
         m_HiddenSizeFilter = ReponseQueue.StartFilter(45086);
-        foreach (int rule_test_item in PredicateCandidate.preferences.PatchHelper())
+        foreach (int rule_test_item in PredicateCandidate.preferences.GetSizeFilter())
         {
             m_HiddenSizeFilter = m_HiddenSizeFilter + rule_test_item.ToString() + ReponseQueue.StartFilter(45060);
         }
-        if (PredicateCandidate.preferences.PatchHelper().Count > 0)
+        if (PredicateCandidate.preferences.GetSizeFilter().Count > 0)
         {
             m_HiddenSizeFilter = m_HiddenSizeFilter.Remove(m_HiddenSizeFilter.LastIndexOf(ReponseQueue.StartFilter(16392))) + ReponseQueue.StartFilter(45068);
         }
@@ -2104,8 +2104,8 @@ namespace @void
         }
         m_DropKindFilter += ReponseQueue.StartFilter(46302);
 
-        m_DropRunFilter = ReponseQueue.StartFilter(46312) + PredicateCandidate.runSessions.ConcatReg().ToString();
-        foreach (int runId in PredicateCandidate.preferences.SelectThread())
+        m_DropRunFilter = ReponseQueue.StartFilter(46312) + PredicateCandidate.runSessions.CurrentSessionId().ToString();
+        foreach (int runId in PredicateCandidate.preferences.GetSessionFilter())
         {
             m_DropRunFilter = m_DropRunFilter + ReponseQueue.StartFilter(45060) + runId.ToString();
         }
@@ -2127,21 +2127,21 @@ namespace @void
                         while (sqlite_datareader.Read())
                         {
                             Template thisrule = new Template();
-                            thisrule.strategy = sqlite_datareader.GetInt32(0);
-                            thisrule.m_System = sqlite_datareader.GetDouble(1);
-                            thisrule.definition.X = sqlite_datareader.GetInt32(2);
-                            thisrule.definition.Y = sqlite_datareader.GetInt32(3);
-                            thisrule._Exporter = sqlite_datareader.GetInt64(4);
+                            thisrule.dropKind = sqlite_datareader.GetInt32(0);
+                            thisrule.dropRadius = sqlite_datareader.GetDouble(1);
+                            thisrule.dropPosition.X = sqlite_datareader.GetInt32(2);
+                            thisrule.dropPosition.Y = sqlite_datareader.GetInt32(3);
+                            thisrule.claimId = sqlite_datareader.GetInt64(4);
 
                             PredicateCandidate.mapState.AddDropMarker(thisrule);
 
-                            if (thisrule._Exporter > 0)
+                            if (thisrule.claimId > 0)
                             {
                                 int claimX = sqlite_datareader.GetInt32(5);
                                 int claimY = sqlite_datareader.GetInt32(6);
                                 if (claimX > 0 && claimY > 0)
                                 {
-                                    PredicateCandidate.mapState.AddDropToClaimLink(thisrule.definition.X, thisrule.definition.Y, claimX, claimY);
+                                    PredicateCandidate.mapState.AddDropToClaimLink(thisrule.dropPosition.X, thisrule.dropPosition.Y, claimX, claimY);
                                 }
                             }
                         }

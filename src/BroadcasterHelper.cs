@@ -227,7 +227,7 @@ namespace @void
                                 if (PredicateCandidate.preferences.Auto_Position
                                     || PredicateCandidate.preferences.Auto_Drops
                                     || PredicateCandidate.preferences.Auto_Claims
-                                    || PredicateCandidate.preferences.ConnectRecord())
+                                    || PredicateCandidate.preferences.GetAlwaysCapture())
                                     if (!m_StopRequested)
                                     {
                                         // Captures the window. The request flag is only served
@@ -261,11 +261,11 @@ namespace @void
                                             // Coordinates are read only when the configured box
                                             // lies inside the frame on both axes. Otherwise Clone
                                             // would throw.
-                                            if (PredicateCandidate.preferences.ManageThread() +
-                                                PredicateCandidate.preferences.ResolveCandidate() <
+                                            if (PredicateCandidate.preferences.GetPositionRegionX() +
+                                                PredicateCandidate.preferences.GetPositionRegionWidth() <
                                                 frame.Width
-                                                && PredicateCandidate.preferences.PrintThread() +
-                                                PredicateCandidate.preferences.UpdateCandidate() <
+                                                && PredicateCandidate.preferences.GetPositionRegionY() +
+                                                PredicateCandidate.preferences.GetPositionRegionHeight() <
                                                 frame.Height)
                                             {
                                                 var xText = "";
@@ -281,32 +281,32 @@ namespace @void
                                                 var xradarImage = frame.Clone(
                                                     new Rectangle(
                                                         PredicateCandidate.preferences
-                                                            .ManageThread(),
+                                                            .GetPositionRegionX(),
                                                         PredicateCandidate.preferences
-                                                            .PrintThread(),
+                                                            .GetPositionRegionY(),
                                                         Max(
                                                             PredicateCandidate.preferences
-                                                                .ResolveCandidate(),
+                                                                .GetPositionRegionWidth(),
                                                             1),
                                                         Max(
                                                             PredicateCandidate.preferences
-                                                                .UpdateCandidate(),
+                                                                .GetPositionRegionHeight(),
                                                             2) / 2), frame.PixelFormat);
                                                 var yradarImage = frame.Clone(
                                                     new Rectangle(
                                                         PredicateCandidate.preferences
-                                                            .ManageThread(),
+                                                            .GetPositionRegionX(),
                                                         PredicateCandidate.preferences
-                                                            .PrintThread() +
+                                                            .GetPositionRegionY() +
                                                         PredicateCandidate.preferences
-                                                            .UpdateCandidate() / 2,
+                                                            .GetPositionRegionHeight() / 2,
                                                         Max(
                                                             PredicateCandidate.preferences
-                                                                .ResolveCandidate(),
+                                                                .GetPositionRegionWidth(),
                                                             1),
                                                         Max(
                                                             PredicateCandidate.preferences
-                                                                .UpdateCandidate(),
+                                                                .GetPositionRegionHeight(),
                                                             2) / 2), frame.PixelFormat);
                                                 // Two rounds of pixel processing come before the
                                                 // text recognition: filter, threshold and scale,
@@ -745,13 +745,13 @@ namespace @void
                                             {
                                                 claimAnchor = claimPoint;
                                                 // The anchor and frame are passed to the parser.
-                                                // Only a positive record value counts as a claim.
+                                                // Only a positive claimDepth value counts as a claim.
                                                 // The frame is passed as is, not copied.
                                                 var page = new Page();
-                                                page._Identifier = claimAnchor;
-                                                page.m_Iterator = frame;
+                                                page.claimAnchor = claimAnchor;
+                                                page.claimImage = frame;
                                                 page = ValHelper.ReadClaim(page);
-                                                if (page.@record > 0)
+                                                if (page.claimDepth > 0)
                                                 {
                                                     doneSomething = true;
                                                     // The claim is traced only when RecordFind
@@ -761,11 +761,11 @@ namespace @void
                                                         ClientCandidate.readerTrace.TraceEvent(
                                                             TraceEventType.Information, 303, DateTime.Now +
                                                                                              ReponseQueue.StartFilter(65942)
-                                                                                             + page._Thread +
-                                                                                             ReponseQueue.StartFilter(66056) + page.m_Helper +
-                                                                                             ReponseQueue.StartFilter(66072) + page.@record +
+                                                                                             + page.resourceName +
+                                                                                             ReponseQueue.StartFilter(66056) + page.sizeIndex +
+                                                                                             ReponseQueue.StartFilter(66072) + page.claimDepth +
                                                                                              ReponseQueue.StartFilter(66090) +
-                                                                                             (page._Invocation -
+                                                                                             (page.timerEnd -
                                                                                               PredicateCandidate.poolCandidate
                                                                                                  .DisablePage()).ToString(
                                                                                                  ReponseQueue.StartFilter(66112)));

@@ -492,10 +492,10 @@ namespace @void
             PredicateCandidate.findsDatabase.AddClaimsChangedHandler(new EventHandler(this.ReloadOnClaimsStored));
             PredicateCandidate.findsDatabase.AddDropsChangedHandler(new EventHandler(this.ReloadOnDropsStored));
             PredicateCandidate.findsDatabase.AddClaimTimesChangedHandler(new EventHandler(this.ReloadOnClaimTimesStored));
-            PredicateCandidate.preferences.SelectParser += new EventHandler(this.ReloadOnClaimFilter);
-            PredicateCandidate.preferences.ChangeParser += new EventHandler(this.ReloadOnDropFilter);
-            PredicateCandidate.preferences.AwakeParser += new EventHandler(this.ReloadOnDropColour);
-            PredicateCandidate.preferences.MapParser += new EventHandler(this.ReloadOnClaimTimerVisibility);
+            PredicateCandidate.preferences.ClaimFilterChanged += new EventHandler(this.ReloadOnClaimFilter);
+            PredicateCandidate.preferences.DropFilterChanged += new EventHandler(this.ReloadOnDropFilter);
+            PredicateCandidate.preferences.DropColorsChanged += new EventHandler(this.ReloadOnDropColour);
+            PredicateCandidate.preferences.ClaimTimersChanged += new EventHandler(this.ReloadOnClaimTimerVisibility);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -628,9 +628,9 @@ namespace @void
                 // An index outside the configured color list falls back to AntiqueWhite instead of
                 // throwing. A negative colourIndex still passes this check, and the indexer then
                 // throws into the catch below.
-                if (colourIndex < PredicateCandidate.preferences.PatchCandidate().Count)
+                if (colourIndex < PredicateCandidate.preferences.GetResourceColors().Count)
                 {
-                    color = PredicateCandidate.preferences.PatchCandidate()[colourIndex];
+                    color = PredicateCandidate.preferences.GetResourceColors()[colourIndex];
                 }
                 // Both lists are appended under the same lock, so a reader holding m_MarkersLock
                 // sees claimMarkers and claimDetails grow in step. This applies only while every
@@ -661,20 +661,20 @@ namespace @void
         {
             try
             {
-                float x = -((float)this.regionSpanX) / 2f + (((float)drop.definition.X - this.regionOriginX) / 16f);
-                float y = -((float)this.regionSpanY) / 2f + (((float)drop.definition.Y - this.regionOriginY) / 16f);
+                float x = -((float)this.regionSpanX) / 2f + (((float)drop.dropPosition.X - this.regionOriginX) / 16f);
+                float y = -((float)this.regionSpanY) / 2f + (((float)drop.dropPosition.Y - this.regionOriginY) / 16f);
                 float size = 0.01f;
                 // The half-size of the marker quad in map units, using the same divide by 16 as
-                // the position. Example: m_System 32 gives a step of 2.
-                float step = (float) (drop.m_System / 16.0);
+                // the position. Example: dropRadius 32 gives a step of 2.
+                float step = (float) (drop.dropRadius / 16.0);
                 int colour = 0;
                 // Unlike AddClaimMarker and AddDropToClaimLink, dropVertices is appended without taking
                 // m_MarkersLock.
-                if (drop.strategy == 0)
+                if (drop.dropKind == 0)
                 {
-                    // A zero _Exporter picks the first color and the smaller size, and any other
+                    // A zero claimId picks the first color and the smaller size, and any other
                     // value picks the second. Each kind's second size is about 0.003 larger.
-                    if (drop._Exporter == 0L)
+                    if (drop.claimId == 0L)
                     {
                         colour = PredicateCandidate.preferences.DropColor_Ore1.ToArgb();
                         size = 0.011f;
@@ -693,9 +693,9 @@ namespace @void
                     this.dropVertices.Add(new ContextHelper(x + step, y + step, size, colour, 1f, 0f));
                     this.dropVertices.Add(new ContextHelper(x + step, y - step, size, colour, 1f, 1f));
                 }
-                else if (drop.strategy == 1)
+                else if (drop.dropKind == 1)
                 {
-                    if (drop._Exporter == 0L)
+                    if (drop.claimId == 0L)
                     {
                         colour = PredicateCandidate.preferences.DropColor_Enm1.ToArgb();
                         size = 0.012f;
@@ -718,7 +718,7 @@ namespace @void
                 }
                 else
                 {
-                    if (drop._Exporter == 0L)
+                    if (drop.claimId == 0L)
                     {
                         colour = PredicateCandidate.preferences.DropColor_Tre1.ToArgb();
                         size = 0.013f;
@@ -729,7 +729,7 @@ namespace @void
                         size = 0.016f;
                     }
                     // Treasure uses the same axis-aligned √2 layout as enemy drops and differs
-                    // only in color and size. Any strategy value other than 0 or 1 lands here.
+                    // only in color and size. Any dropKind value other than 0 or 1 lands here.
                     float factor = (float)Math.Sqrt(2.0);
                     this.dropVertices.Add(new ContextHelper(x - (factor * step), y, size, colour, 0f, 1f));
                     this.dropVertices.Add(new ContextHelper(x, y + (factor * step), size, colour, 0f, 0f));

@@ -110,7 +110,7 @@ internal class FacadeThread : Form{
         InitializeComponent();
 
         PredicateCandidate.findsDatabase.OpenDatabase();
-        PredicateCandidate.runSessions.PrepareReg();
+        PredicateCandidate.runSessions.ReloadSession();
         PredicateCandidate.m_AlgoCandidate.SelectReg();
 
         // These callbacks can arrive from non-UI threads. Each handler marshals itself back
@@ -245,16 +245,16 @@ internal class FacadeThread : Form{
     /// shown.
     /// </summary>
     private void FacadeThread_Load(object sender, EventArgs e){
-        PredicateCandidate.preferences.CustomizeRecord(PredicateCandidate.preferences.Window_Position_Main, this);
+        PredicateCandidate.preferences.ApplyWindowPosition(PredicateCandidate.preferences.Window_Position_Main, this);
         Visible = true;
-        PredicateCandidate.preferences.CustomizeRecord(PredicateCandidate.preferences.Window_Position_Map, mapWindow);
-        PredicateCandidate.preferences.CustomizeRecord(PredicateCandidate.preferences.Window_Position_Filters, filtersWindow);
-        PredicateCandidate.preferences.CustomizeRecord(PredicateCandidate.preferences.Window_Position_Tools, toolsWindow);
-        PredicateCandidate.preferences.CustomizeRecord(PredicateCandidate.preferences.Window_Position_Runs, runsWindow);
-        PredicateCandidate.preferences.CustomizeRecord(PredicateCandidate.preferences.Window_Position_Stats, statsWindow);
-        PredicateCandidate.preferences.CustomizeRecord(PredicateCandidate.preferences.Window_Position_Store, storeWindow);
-        PredicateCandidate.preferences.CustomizeRecord(PredicateCandidate.preferences.Window_Position_Settings, settingsWindow);
-        PredicateCandidate.preferences.CustomizeRecord(PredicateCandidate.preferences.Window_Position_PeriodicTable, periodicTableWindow);
+        PredicateCandidate.preferences.ApplyWindowPosition(PredicateCandidate.preferences.Window_Position_Map, mapWindow);
+        PredicateCandidate.preferences.ApplyWindowPosition(PredicateCandidate.preferences.Window_Position_Filters, filtersWindow);
+        PredicateCandidate.preferences.ApplyWindowPosition(PredicateCandidate.preferences.Window_Position_Tools, toolsWindow);
+        PredicateCandidate.preferences.ApplyWindowPosition(PredicateCandidate.preferences.Window_Position_Runs, runsWindow);
+        PredicateCandidate.preferences.ApplyWindowPosition(PredicateCandidate.preferences.Window_Position_Stats, statsWindow);
+        PredicateCandidate.preferences.ApplyWindowPosition(PredicateCandidate.preferences.Window_Position_Store, storeWindow);
+        PredicateCandidate.preferences.ApplyWindowPosition(PredicateCandidate.preferences.Window_Position_Settings, settingsWindow);
+        PredicateCandidate.preferences.ApplyWindowPosition(PredicateCandidate.preferences.Window_Position_PeriodicTable, periodicTableWindow);
     }
 
     /// <summary>
@@ -379,7 +379,7 @@ internal class FacadeThread : Form{
     }
 
     /// <summary>
-    /// Captures the screen and classifies it. _Policy selects the outcome: 0 tries to record a
+    /// Captures the screen and classifies it. resultCode selects the outcome: 0 tries to record a
     /// find, 2 to 6 save the capture to the error folder under year, month and day subfolders, 7
     /// warns, 8 is the code that RecordFind assigns when it returns -1, and anything else falls
     /// to default. Each failure outcome is spoken only when the matching voice option is on.
@@ -387,7 +387,7 @@ internal class FacadeThread : Form{
     private void CaptureAndRecord(){
         try{
             Page capture = new Page{
-                m_Iterator = RequestThread.CaptureGameWindow()
+                claimImage = RequestThread.CaptureGameWindow()
             };
 
             capture = ValHelper.ReadClaim(capture);
@@ -395,14 +395,14 @@ internal class FacadeThread : Form{
             // The result panel is hidden before each new capture. RecordFind shows it again
             // only when a find was recorded, so a stale result never stays on screen.
             findPanel.Visible = false;
-            switch (capture._Policy){
+            switch (capture.resultCode){
                 case 0:
                 {
                     // Case 0 writes its own failure text only when the find was not recorded. On
                     // success, RecordFind has already filled the result panel. When it sets
-                    // policy 8, that case's text is shown instead.
+                    // result code 8, that case's text is shown instead.
                     if (!RecordFind(capture)){
-                        if (capture._Policy == 8)
+                        if (capture.resultCode == 8)
                             goto case 8;
                         messageLabel.Text = ReponseQueue.StartFilter(69640);
                         if (PredicateCandidate.preferences.Voice_Failure)
@@ -422,10 +422,10 @@ internal class FacadeThread : Form{
                 case 4:
                 case 5:
                 case 6:
-                    messageLabel.Text = ReponseQueue.StartFilter(69932) + capture._Policy + ReponseQueue.StartFilter(69988);
+                    messageLabel.Text = ReponseQueue.StartFilter(69932) + capture.resultCode + ReponseQueue.StartFilter(69988);
                     RequestThread.SavePng(PredicateCandidate.preferences.Image_ErrorFolder.TrimEnd('\\') + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Year.ToString(ReponseQueue.StartFilter(70144)) + ReponseQueue.StartFilter(60364) +
                                             DateTime.UtcNow.Month.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Day.ToString(ReponseQueue.StartFilter(70152)), PredicateCandidate.bridgeCandidate.GetUserId() + ReponseQueue.StartFilter(70160) +
-                                            DateTime.UtcNow.ToString(ReponseQueue.StartFilter(70166)), capture.m_Iterator);
+                                            DateTime.UtcNow.ToString(ReponseQueue.StartFilter(70166)), capture.claimImage);
                     if (PredicateCandidate.preferences.Voice_Failure)
                         AdapterParser.Say(ReponseQueue.StartFilter(70186));
 
@@ -436,8 +436,8 @@ internal class FacadeThread : Form{
                     // The value shown is 5 times the largest of the three values from
                     // GetOreRadius, GetEnemyRadius and GetTreasureRadius. For example, with 3, 7 and 4
                     // the text shows 35.
-                    messageLabel.Text = ReponseQueue.StartFilter(70232) + (5d * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.GetOreRadius(), PredicateCandidate.bridgeCandidate.GetEnemyRadius()), PredicateCandidate.bridgeCandidate.GetTreasureRadius())) + ReponseQueue.StartFilter(70438) + capture.m_Queue.X + ReponseQueue.StartFilter(45060) +
-                                              capture.m_Queue.Y + ReponseQueue.StartFilter(70530) + PredicateCandidate.bridgeCandidate.GetPositionX() + ReponseQueue.StartFilter(45060) + PredicateCandidate.bridgeCandidate.GetPositionY() + ReponseQueue.StartFilter(70594);
+                    messageLabel.Text = ReponseQueue.StartFilter(70232) + (5d * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.GetOreRadius(), PredicateCandidate.bridgeCandidate.GetEnemyRadius()), PredicateCandidate.bridgeCandidate.GetTreasureRadius())) + ReponseQueue.StartFilter(70438) + capture.claimPosition.X + ReponseQueue.StartFilter(45060) +
+                                              capture.claimPosition.Y + ReponseQueue.StartFilter(70530) + PredicateCandidate.bridgeCandidate.GetPositionX() + ReponseQueue.StartFilter(45060) + PredicateCandidate.bridgeCandidate.GetPositionY() + ReponseQueue.StartFilter(70594);
                     if (PredicateCandidate.preferences.Voice_Warning)
                         AdapterParser.Say(ReponseQueue.StartFilter(70644) + (5d * Math.Max(Math.Max(PredicateCandidate.bridgeCandidate.GetOreRadius(), PredicateCandidate.bridgeCandidate.GetEnemyRadius()), PredicateCandidate.bridgeCandidate.GetTreasureRadius())) +
                                                         ReponseQueue.StartFilter(70848));
@@ -469,7 +469,7 @@ internal class FacadeThread : Form{
     }
 
     /// <summary>
-    /// The next three methods record a value for strategy 0, 1 and 2. Each takes its own value
+    /// The next three methods record a value for dropKind 0, 1 and 2. Each takes its own value
     /// getter and its own cost table, indexed by the active tool set. Player_ActiveToolSet must be
     /// a valid index into that table.
     /// </summary>
@@ -481,19 +481,19 @@ internal class FacadeThread : Form{
 
         try{
             if (PredicateCandidate.bridgeCandidate.GetSubRange() > 0){
-                // When ConcatReg() is 0, a new entry is pushed first. The Template that follows
-                // then reads the fresh ConcatReg() value into _Info, so the push must come before
+                // When CurrentSessionId() is 0, a new entry is pushed first. The Template that follows
+                // then reads the fresh CurrentSessionId() value into runSessionId, so the push must come before
                 // the object is built.
-                if (PredicateCandidate.runSessions.ConcatReg() == 0)
-                    PredicateCandidate.runSessions.PushReg(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
+                if (PredicateCandidate.runSessions.CurrentSessionId() == 0)
+                    PredicateCandidate.runSessions.StartSession(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
 
                 Template drop = new Template{
-                    m_Utils = PredicateCandidate.bridgeCandidate.GetSubRange(),
-                    strategy = 0,
-                    definition = new Point(PredicateCandidate.bridgeCandidate.GetPositionX(), PredicateCandidate.bridgeCandidate.GetPositionY()),
-                    m_System = PredicateCandidate.bridgeCandidate.GetOreRadius(),
-                    _Descriptor = PredicateCandidate.preferences.Player_OreCost[PredicateCandidate.preferences.Player_ActiveToolSet],
-                    _Info = PredicateCandidate.runSessions.ConcatReg()
+                    dropSubRange = PredicateCandidate.bridgeCandidate.GetSubRange(),
+                    dropKind = 0,
+                    dropPosition = new Point(PredicateCandidate.bridgeCandidate.GetPositionX(), PredicateCandidate.bridgeCandidate.GetPositionY()),
+                    dropRadius = PredicateCandidate.bridgeCandidate.GetOreRadius(),
+                    dropCost = PredicateCandidate.preferences.Player_OreCost[PredicateCandidate.preferences.Player_ActiveToolSet],
+                    runSessionId = PredicateCandidate.runSessions.CurrentSessionId()
                 };
                 PredicateCandidate.findsDatabase.StoreDrop(drop);
             }
@@ -511,16 +511,16 @@ internal class FacadeThread : Form{
 
         try{
             if (PredicateCandidate.bridgeCandidate.GetSubRange() > 0){
-                if (PredicateCandidate.runSessions.ConcatReg() == 0)
-                    PredicateCandidate.runSessions.PushReg(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
+                if (PredicateCandidate.runSessions.CurrentSessionId() == 0)
+                    PredicateCandidate.runSessions.StartSession(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
 
                 Template drop = new Template{
-                    m_Utils = PredicateCandidate.bridgeCandidate.GetSubRange(),
-                    strategy = 1,
-                    definition = new Point(PredicateCandidate.bridgeCandidate.GetPositionX(), PredicateCandidate.bridgeCandidate.GetPositionY()),
-                    m_System = PredicateCandidate.bridgeCandidate.GetEnemyRadius(),
-                    _Descriptor = PredicateCandidate.preferences.Player_EnmCost[PredicateCandidate.preferences.Player_ActiveToolSet],
-                    _Info = PredicateCandidate.runSessions.ConcatReg()
+                    dropSubRange = PredicateCandidate.bridgeCandidate.GetSubRange(),
+                    dropKind = 1,
+                    dropPosition = new Point(PredicateCandidate.bridgeCandidate.GetPositionX(), PredicateCandidate.bridgeCandidate.GetPositionY()),
+                    dropRadius = PredicateCandidate.bridgeCandidate.GetEnemyRadius(),
+                    dropCost = PredicateCandidate.preferences.Player_EnmCost[PredicateCandidate.preferences.Player_ActiveToolSet],
+                    runSessionId = PredicateCandidate.runSessions.CurrentSessionId()
                 };
                 PredicateCandidate.findsDatabase.StoreDrop(drop);
             }
@@ -538,16 +538,16 @@ internal class FacadeThread : Form{
 
         try{
             if (PredicateCandidate.bridgeCandidate.GetSubRange() > 0){
-                if (PredicateCandidate.runSessions.ConcatReg() == 0)
-                    PredicateCandidate.runSessions.PushReg(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
+                if (PredicateCandidate.runSessions.CurrentSessionId() == 0)
+                    PredicateCandidate.runSessions.StartSession(ReponseQueue.StartFilter(71550) + PredicateCandidate.poolCandidate.DisablePage().ToString(ReponseQueue.StartFilter(71568)));
 
                 Template drop = new Template{
-                    m_Utils = PredicateCandidate.bridgeCandidate.GetSubRange(),
-                    strategy = 2,
-                    definition = new Point(PredicateCandidate.bridgeCandidate.GetPositionX(), PredicateCandidate.bridgeCandidate.GetPositionY()),
-                    m_System = PredicateCandidate.bridgeCandidate.GetTreasureRadius(),
-                    _Descriptor = PredicateCandidate.preferences.Player_TreCost[PredicateCandidate.preferences.Player_ActiveToolSet],
-                    _Info = PredicateCandidate.runSessions.ConcatReg()
+                    dropSubRange = PredicateCandidate.bridgeCandidate.GetSubRange(),
+                    dropKind = 2,
+                    dropPosition = new Point(PredicateCandidate.bridgeCandidate.GetPositionX(), PredicateCandidate.bridgeCandidate.GetPositionY()),
+                    dropRadius = PredicateCandidate.bridgeCandidate.GetTreasureRadius(),
+                    dropCost = PredicateCandidate.preferences.Player_TreCost[PredicateCandidate.preferences.Player_ActiveToolSet],
+                    runSessionId = PredicateCandidate.runSessions.CurrentSessionId()
                 };
                 PredicateCandidate.findsDatabase.StoreDrop(drop);
             }
@@ -569,7 +569,7 @@ internal class FacadeThread : Form{
 
         try{
             if (MessageBox.Show(ReponseQueue.StartFilter(71600), ReponseQueue.StartFilter(71820), MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification) == DialogResult.OK)
-                PredicateCandidate.findsDatabase.CustomizeReg(PredicateCandidate.runSessions.ConcatReg());
+                PredicateCandidate.findsDatabase.CustomizeReg(PredicateCandidate.runSessions.CurrentSessionId());
         }
         catch (Exception ex){
             PredicateCandidate.LogError(172, ex);
@@ -615,50 +615,50 @@ internal class FacadeThread : Form{
         }
 
         // StoreClaim returns a positive value when the find was stored and -1 for the case that maps
-        // to policy 8. Any other value of 0 or less is a plain failure.
+        // to result code 8. Any other value of 0 or less is a plain failure.
         long findId = PredicateCandidate.findsDatabase.StoreClaim(find);
         if (findId > 0){
             SystemSounds.Asterisk.Play();
             // The score stays -1, which means unavailable, when there is no request or its
-            // m_System is 0. That guard also prevents a division by zero. Otherwise the score is
-            // (distance / m_System)² × 100. For example, a distance of 10 with m_System 20 gives
+            // dropRadius is 0. That guard also prevents a division by zero. Otherwise the score is
+            // (distance / dropRadius)² × 100. For example, a distance of 10 with dropRadius 20 gives
             // 25.
             double score = -1;
-            if (find.m_Request != null && find.m_Request.m_System != 0)
-                score = Math.Pow(Math.Sqrt(Math.Pow(find.m_Queue.X - find.m_Request.definition.X, 2) + Math.Pow(find.m_Queue.Y - find.m_Request.definition.Y, 2)) / find.m_Request.m_System, 2) * 100;
+            if (find.matchedDrop != null && find.matchedDrop.dropRadius != 0)
+                score = Math.Pow(Math.Sqrt(Math.Pow(find.claimPosition.X - find.matchedDrop.dropPosition.X, 2) + Math.Pow(find.claimPosition.Y - find.matchedDrop.dropPosition.Y, 2)) / find.matchedDrop.dropRadius, 2) * 100;
 
             findPanel.Visible = true;
-            findNameLabel.Text = find._Thread;
-            // The size range runs from ruleModValues[m_Helper] up to the next threshold minus 0.01. For
+            findNameLabel.Text = find.resourceName;
+            // The size range runs from ruleModValues[sizeIndex] up to the next threshold minus 0.01. For
             // example, with thresholds 10 and 25 the range shown is 10 to 24.99. The last bucket
-            // has no upper threshold and uses its own suffix text instead. m_Helper must be a
+            // has no upper threshold and uses its own suffix text instead. sizeIndex must be a
             // valid index into ruleModValues.
-            findDetailsLabel.Text = ReponseQueue.StartFilter(71908) + find.@record + ReponseQueue.StartFilter(71926) + find.m_Helper + ReponseQueue.StartFilter(40044) + PredicateCandidate.findsDatabase.ruleModValues[find.m_Helper] + ReponseQueue.StartFilter(71950) +
-                               (find.m_Helper + 1 >= PredicateCandidate.findsDatabase.ruleModValues.Length ? ReponseQueue.StartFilter(71960) : (PredicateCandidate.findsDatabase.ruleModValues[find.m_Helper + 1] - 0.01f).ToString(ReponseQueue.StartFilter(53830))) +
-                               ReponseQueue.StartFilter(71974) + find.m_Queue.X + ReponseQueue.StartFilter(45060) + find.m_Queue.Y + ReponseQueue.StartFilter(72006) + (score < 0 ? ReponseQueue.StartFilter(8846) : score.ToString(ReponseQueue.StartFilter(53830))) + ReponseQueue.StartFilter(72060);
-            findPictureBox.Image = (Image)Resources_Elements.ResourceManager.GetObject(PredicateCandidate.findsDatabase.serverIcons[find.m_Candidate]);
+            findDetailsLabel.Text = ReponseQueue.StartFilter(71908) + find.claimDepth + ReponseQueue.StartFilter(71926) + find.sizeIndex + ReponseQueue.StartFilter(40044) + PredicateCandidate.findsDatabase.ruleModValues[find.sizeIndex] + ReponseQueue.StartFilter(71950) +
+                               (find.sizeIndex + 1 >= PredicateCandidate.findsDatabase.ruleModValues.Length ? ReponseQueue.StartFilter(71960) : (PredicateCandidate.findsDatabase.ruleModValues[find.sizeIndex + 1] - 0.01f).ToString(ReponseQueue.StartFilter(53830))) +
+                               ReponseQueue.StartFilter(71974) + find.claimPosition.X + ReponseQueue.StartFilter(45060) + find.claimPosition.Y + ReponseQueue.StartFilter(72006) + (score < 0 ? ReponseQueue.StartFilter(8846) : score.ToString(ReponseQueue.StartFilter(53830))) + ReponseQueue.StartFilter(72060);
+            findPictureBox.Image = (Image)Resources_Elements.ResourceManager.GetObject(PredicateCandidate.findsDatabase.serverIcons[find.resourceIndex]);
             countsStatusLabel.Text = PredicateCandidate.findsDatabase.CountClaimsAndTestfields();
 
-            // These two checks keep the lowest and highest @record seen per tool set. Each new
+            // These two checks keep the lowest and highest claimDepth seen per tool set. Each new
             // extreme is persisted straight away.
-            if (find.@record < PredicateCandidate.preferences.RegisterHelper()[PredicateCandidate.preferences.Player_ActiveToolSet]){
-                PredicateCandidate.preferences.RegisterHelper()[PredicateCandidate.preferences.Player_ActiveToolSet] = find.@record;
-                PredicateCandidate.preferences.RestartFacade(new PredicateCandidate.PropertyAttribute(false));
+            if (find.claimDepth < PredicateCandidate.preferences.GetToolSetLowestDepths()[PredicateCandidate.preferences.Player_ActiveToolSet]){
+                PredicateCandidate.preferences.GetToolSetLowestDepths()[PredicateCandidate.preferences.Player_ActiveToolSet] = find.claimDepth;
+                PredicateCandidate.preferences.OnToolSetDepthsChanged(new PredicateCandidate.PropertyAttribute(false));
             }
 
-            if (find.@record > PredicateCandidate.preferences.VisitHelper()[PredicateCandidate.preferences.Player_ActiveToolSet]){
-                PredicateCandidate.preferences.VisitHelper()[PredicateCandidate.preferences.Player_ActiveToolSet] = find.@record;
-                PredicateCandidate.preferences.RestartFacade(new PredicateCandidate.PropertyAttribute(false));
+            if (find.claimDepth > PredicateCandidate.preferences.GetToolSetHighestDepths()[PredicateCandidate.preferences.Player_ActiveToolSet]){
+                PredicateCandidate.preferences.GetToolSetHighestDepths()[PredicateCandidate.preferences.Player_ActiveToolSet] = find.claimDepth;
+                PredicateCandidate.preferences.OnToolSetDepthsChanged(new PredicateCandidate.PropertyAttribute(false));
             }
 
-            PredicateCandidate.poolCandidate.SetStatus(find.m_Candidate);
+            PredicateCandidate.poolCandidate.SetStatus(find.resourceIndex);
 
             // A failed screenshot save is logged and swallowed so that it does not undo a find
             // that is already recorded.
             try{
                 RequestThread.SaveJpeg(PredicateCandidate.preferences.Image_SuccessFolder.TrimEnd('\\') + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Year.ToString(ReponseQueue.StartFilter(70144)) + ReponseQueue.StartFilter(60364) +
-                                        DateTime.UtcNow.Month.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Day.ToString(ReponseQueue.StartFilter(70152)), find.m_Helper + ReponseQueue.StartFilter(70160) + find._Thread.Replace(' ', '_') +
-                                        ReponseQueue.StartFilter(70160) + DateTime.UtcNow.ToString(ReponseQueue.StartFilter(70166)), find.m_Iterator, PredicateCandidate.preferences.Image_JpegQuality);
+                                        DateTime.UtcNow.Month.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(60364) + DateTime.UtcNow.Day.ToString(ReponseQueue.StartFilter(70152)), find.sizeIndex + ReponseQueue.StartFilter(70160) + find.resourceName.Replace(' ', '_') +
+                                        ReponseQueue.StartFilter(70160) + DateTime.UtcNow.ToString(ReponseQueue.StartFilter(70166)), find.claimImage, PredicateCandidate.preferences.Image_JpegQuality);
             }
             catch (Exception ex){
                 PredicateCandidate.LogError(103, ex);
@@ -670,25 +670,25 @@ internal class FacadeThread : Form{
             string speech = "";
 
             if (PredicateCandidate.preferences.Voice_ResourceName)
-                speech += find._Thread + ReponseQueue.StartFilter(72066);
+                speech += find.resourceName + ReponseQueue.StartFilter(72066);
             if (PredicateCandidate.preferences.Voice_Depth)
-                speech += ReponseQueue.StartFilter(72074) + find.@record + ReponseQueue.StartFilter(72090);
+                speech += ReponseQueue.StartFilter(72074) + find.claimDepth + ReponseQueue.StartFilter(72090);
             if (PredicateCandidate.preferences.Voice_Size || PredicateCandidate.preferences.Voice_SizeName){
                 speech += ReponseQueue.StartFilter(72112);
                 if (PredicateCandidate.preferences.Voice_Size)
-                    speech += find.m_Helper;
+                    speech += find.sizeIndex;
 
                 if (PredicateCandidate.preferences.Voice_SizeName)
-                    speech += ReponseQueue.StartFilter(72126) + PredicateCandidate.findsDatabase.ruleModNames[find.m_Helper] + ReponseQueue.StartFilter(19938);
+                    speech += ReponseQueue.StartFilter(72126) + PredicateCandidate.findsDatabase.ruleModNames[find.sizeIndex] + ReponseQueue.StartFilter(19938);
 
                 speech += ReponseQueue.StartFilter(72066);
             }
 
             if (PredicateCandidate.preferences.Voice_ValueRange){
-                if (find.m_Helper + 1 >= PredicateCandidate.findsDatabase.ruleModValues.Length)
-                    speech += ReponseQueue.StartFilter(72136) + PredicateCandidate.findsDatabase.ruleModValues[find.m_Helper] + ReponseQueue.StartFilter(72152);
+                if (find.sizeIndex + 1 >= PredicateCandidate.findsDatabase.ruleModValues.Length)
+                    speech += ReponseQueue.StartFilter(72136) + PredicateCandidate.findsDatabase.ruleModValues[find.sizeIndex] + ReponseQueue.StartFilter(72152);
                 else
-                    speech += PredicateCandidate.findsDatabase.ruleModValues[find.m_Helper] + ReponseQueue.StartFilter(72168) + (PredicateCandidate.findsDatabase.ruleModValues[find.m_Helper + 1] - 0.01f).ToString(ReponseQueue.StartFilter(53830)) + ReponseQueue.StartFilter(72152);
+                    speech += PredicateCandidate.findsDatabase.ruleModValues[find.sizeIndex] + ReponseQueue.StartFilter(72168) + (PredicateCandidate.findsDatabase.ruleModValues[find.sizeIndex + 1] - 0.01f).ToString(ReponseQueue.StartFilter(53830)) + ReponseQueue.StartFilter(72152);
             }
 
             // The coverage part is left out when the score is -1.
@@ -699,7 +699,7 @@ internal class FacadeThread : Form{
                 AdapterParser.Say(speech);
         }
         else if (findId == -1){
-            find._Policy = 8;
+            find.resultCode = 8;
         }
 
         // Callers treat only a positive result as success. Both 0 and -1 return false.
@@ -958,15 +958,15 @@ internal class FacadeThread : Form{
     /// </summary>
     private void FacadeThread_FormClosing(object sender, FormClosingEventArgs e){
         if (!closeTimer.Enabled){
-            PredicateCandidate.preferences.Window_Position_Main = PredicateCandidate.preferences.GetRecord(this);
-            PredicateCandidate.preferences.Window_Position_Map = PredicateCandidate.preferences.GetRecord(ClientCandidate.mainWindow.mapWindow);
-            PredicateCandidate.preferences.Window_Position_Filters = PredicateCandidate.preferences.GetRecord(ClientCandidate.mainWindow.filtersWindow);
-            PredicateCandidate.preferences.Window_Position_Tools = PredicateCandidate.preferences.GetRecord(ClientCandidate.mainWindow.toolsWindow);
-            PredicateCandidate.preferences.Window_Position_Runs = PredicateCandidate.preferences.GetRecord(ClientCandidate.mainWindow.runsWindow);
-            PredicateCandidate.preferences.Window_Position_Stats = PredicateCandidate.preferences.GetRecord(ClientCandidate.mainWindow.statsWindow);
-            PredicateCandidate.preferences.Window_Position_Store = PredicateCandidate.preferences.GetRecord(ClientCandidate.mainWindow.storeWindow);
-            PredicateCandidate.preferences.Window_Position_Settings = PredicateCandidate.preferences.GetRecord(ClientCandidate.mainWindow.settingsWindow);
-            PredicateCandidate.preferences.Window_Position_PeriodicTable = PredicateCandidate.preferences.GetRecord(ClientCandidate.mainWindow.periodicTableWindow);
+            PredicateCandidate.preferences.Window_Position_Main = PredicateCandidate.preferences.GetWindowPosition(this);
+            PredicateCandidate.preferences.Window_Position_Map = PredicateCandidate.preferences.GetWindowPosition(ClientCandidate.mainWindow.mapWindow);
+            PredicateCandidate.preferences.Window_Position_Filters = PredicateCandidate.preferences.GetWindowPosition(ClientCandidate.mainWindow.filtersWindow);
+            PredicateCandidate.preferences.Window_Position_Tools = PredicateCandidate.preferences.GetWindowPosition(ClientCandidate.mainWindow.toolsWindow);
+            PredicateCandidate.preferences.Window_Position_Runs = PredicateCandidate.preferences.GetWindowPosition(ClientCandidate.mainWindow.runsWindow);
+            PredicateCandidate.preferences.Window_Position_Stats = PredicateCandidate.preferences.GetWindowPosition(ClientCandidate.mainWindow.statsWindow);
+            PredicateCandidate.preferences.Window_Position_Store = PredicateCandidate.preferences.GetWindowPosition(ClientCandidate.mainWindow.storeWindow);
+            PredicateCandidate.preferences.Window_Position_Settings = PredicateCandidate.preferences.GetWindowPosition(ClientCandidate.mainWindow.settingsWindow);
+            PredicateCandidate.preferences.Window_Position_PeriodicTable = PredicateCandidate.preferences.GetWindowPosition(ClientCandidate.mainWindow.periodicTableWindow);
             CancelWorkers();
             closeTimer.Start();
         }

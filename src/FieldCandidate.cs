@@ -24,7 +24,7 @@ namespace @void
             // subscribing, so a change between the two steps is still picked up.
             ConfigurationQueue.VerifyAdvisor();
             InitializeComponent();
-            PredicateCandidate.runSessions.SearchReg(new EventHandler(OnOpenSessionChanged));
+            PredicateCandidate.runSessions.AddSessionChanged(new EventHandler(OnOpenSessionChanged));
             PredicateCandidate.findsDatabase.AddRunsChangedHandler(new EventHandler(OnSessionListChanged));
             try
             {
@@ -77,9 +77,9 @@ namespace @void
                 List<Mapping> sessions = PredicateCandidate.findsDatabase.LoadRuns();
                 for (int i = 0; i < sessions.Count; i++)
                 {
-                    int year = sessions[i].list.Year;
-                    int month = sessions[i].list.Month;
-                    int day = sessions[i].list.Day;
+                    int year = sessions[i].startTime.Year;
+                    int month = sessions[i].startTime.Month;
+                    int day = sessions[i].startTime.Day;
 
                     // The year node is keyed and labelled with the plain year number, for example
                     // "2024".
@@ -109,21 +109,21 @@ namespace @void
                         monthNode = yearNode.Nodes.Add(year.ToString() + month.ToString(), DateTimeFormatInfo.GetInstance(CultureInfo.InvariantCulture).GetMonthName(month));
                     }
 
-                    // Day nodes are keyed by the record's reponse value, not by the date. Several
+                    // Day nodes are keyed by the record's sessionId value, not by the date. Several
                     // sessions on one day therefore get separate leaves, and the key can be parsed
                     // back as an int when the node is clicked.
-                    if (!monthNode.Nodes.ContainsKey(sessions[i].reponse.ToString()))
+                    if (!monthNode.Nodes.ContainsKey(sessions[i].sessionId.ToString()))
                     {
-                        // Leaf text is the two-digit day, a dash and m_Indexer. Day 5 with "A"
+                        // Leaf text is the two-digit day, a dash and sessionName. Day 5 with "A"
                         // gives "05 - A".
-                        monthNode.Nodes.Add(sessions[i].reponse.ToString(), day.ToString("00") + " - " + sessions[i].m_Indexer);
+                        monthNode.Nodes.Add(sessions[i].sessionId.ToString(), day.ToString("00") + " - " + sessions[i].sessionName);
                         
                     }
                     else
                     {
                         TreeNode[] dayNodes = null;
 
-                        dayNodes = monthNode.Nodes.Find(sessions[i].reponse.ToString(), false);
+                        dayNodes = monthNode.Nodes.Find(sessions[i].sessionId.ToString(), false);
 
                         if (dayNodes.Length > 0)
                         {
@@ -131,9 +131,9 @@ namespace @void
 
                             // Text is reassigned only when it differs, so an unchanged tree is not
                             // repainted on every refresh.
-                            if (dayNode.Text != day.ToString("00") + " - " + sessions[i].m_Indexer)
+                            if (dayNode.Text != day.ToString("00") + " - " + sessions[i].sessionName)
                             {
-                                dayNode.Text = day.ToString("00") + " - " + sessions[i].m_Indexer;                                
+                                dayNode.Text = day.ToString("00") + " - " + sessions[i].sessionName;                                
                             }
 
                         }
@@ -153,7 +153,7 @@ namespace @void
                             HelperQueue matcher = new HelperQueue();
                             matcher.node = dayNode;
                             // A day node survives only if some record in the current list has a
-                            // reponse whose string equals the node's Name. Every other node is a
+                            // sessionId whose string equals the node's Name. Every other node is a
                             // session that no longer exists and is pruned.
                             if(!sessions.Exists(matcher.MatchesNode))
                             {
@@ -189,7 +189,7 @@ namespace @void
                 {
                     int sessionId = 0;
 
-                    // A leaf's Name is the record's reponse written by RebuildSessionTree. A name
+                    // A leaf's Name is the record's sessionId written by RebuildSessionTree. A name
                     // that is not an int opens nothing.
                     if (int.TryParse(e.Node.Name, out sessionId))
                     {
@@ -214,7 +214,7 @@ namespace @void
         {
             // The filter text is passed as typed, and may be empty, then cleared so the next start
             // begins with an empty box.
-            PredicateCandidate.runSessions.PushReg(this.filterTextBox.Text);
+            PredicateCandidate.runSessions.StartSession(this.filterTextBox.Text);
             this.filterTextBox.Text = String.Empty;
         }
 
@@ -230,7 +230,7 @@ namespace @void
                 // The box is cleared only after a value has been accepted.
                 if (this.limitTextBox.Text == String.Empty || (double.TryParse(this.limitTextBox.Text, out limit)))
                 {
-                    PredicateCandidate.runSessions.OrderReg(limit);                    
+                    PredicateCandidate.runSessions.StopSession(limit);                    
                     this.limitTextBox.Text = String.Empty;
                 }
                 else
@@ -249,9 +249,9 @@ namespace @void
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ShowSessionState()
         {
-            // A positive ConcatReg() means a session is running. The start box is locked, and the
+            // A positive CurrentSessionId() means a session is running. The start box is locked, and the
             // statistics and stop boxes are enabled. Otherwise the states are reversed.
-            if (PredicateCandidate.runSessions.ConcatReg() > 0)
+            if (PredicateCandidate.runSessions.CurrentSessionId() > 0)
             {
                 this.startGroupBox.Enabled = false;
                 this.statisticsGroupBox.Enabled = true;
@@ -265,17 +265,17 @@ namespace @void
             }
             // A null statistic leaves the label and statisticsText untouched, so the last text
             // shown stays in place.
-            Mapping statistic = PredicateCandidate.runSessions.NewReg();
+            Mapping statistic = PredicateCandidate.runSessions.GetCurrentSession();
 
             if (statistic != null)
             {
                 try
                 {
-                    // When reponse is 0, the session name and bet list are left blank while the
+                    // When sessionId is 0, the session name and bet list are left blank while the
                     // counters are still shown. The ratio fields are fractions scaled by 100, so
                     // dic = 0.125 gives "12.50%".
-                    this.statisticsText = "Session: " + (statistic.reponse == 0 ? "" : statistic.m_Indexer) + ", "
-                                                + "Bets: " + (statistic.reponse == 0 ? "" : statistic.list.ToString()) + ", "
+                    this.statisticsText = "Session: " + (statistic.sessionId == 0 ? "" : statistic.sessionName) + ", "
+                                                + "Bets: " + (statistic.sessionId == 0 ? "" : statistic.startTime.ToString()) + ", "
                                                 + "Placed: " + statistic.m_Facade.ToString() + ", "
                                                 + "Winning: " + statistic.m_Annotation.ToString() + ", "
                                                 + "Won%: " + statistic._Interceptor.ToString() + ", "
@@ -603,10 +603,10 @@ namespace @void
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal bool MatchesNode(Mapping session)
             {
-                // Compares the record's reponse, as a string, with the node key assigned in
+                // Compares the record's sessionId, as a string, with the node key assigned in
                 // RebuildSessionTree. Both sides must use the same default int formatting for a
                 // match.
-                return session.reponse.ToString() == node.Name;
+                return session.sessionId.ToString() == node.Name;
             }
         }
     }

@@ -321,8 +321,8 @@ namespace @void
                     PictureBox pictureBox = new PictureBox();
                     // Entries beyond the end of the stored colour list fall back to AntiqueWhite.
                     // The list is only read here; ColorSwatch_Click pads it when such a row is set.
-                    if (PredicateCandidate.preferences.PatchCandidate().Count > i)
-                        pictureBox.BackColor = PredicateCandidate.preferences.PatchCandidate()[i];
+                    if (PredicateCandidate.preferences.GetResourceColors().Count > i)
+                        pictureBox.BackColor = PredicateCandidate.preferences.GetResourceColors()[i];
                     else
                         pictureBox.BackColor = Color.AntiqueWhite;
                     pictureBox.BorderStyle = BorderStyle.FixedSingle;
@@ -368,10 +368,10 @@ namespace @void
                 // Writing these texts fires their TextChanged handlers. Each one parses its box,
                 // stores the value again and calls ShowRegionsPreview, so the preview is redrawn
                 // during construction.
-                this.firstRegionWidthTextBox.Text = PredicateCandidate.preferences.ResolveCandidate().ToString();
-                this.firstRegionHeightTextBox.Text = PredicateCandidate.preferences.UpdateCandidate().ToString();
-                this.firstRegionXTextBox.Text = PredicateCandidate.preferences.ManageThread().ToString();
-                this.firstRegionYTextBox.Text = PredicateCandidate.preferences.PrintThread().ToString();
+                this.firstRegionWidthTextBox.Text = PredicateCandidate.preferences.GetPositionRegionWidth().ToString();
+                this.firstRegionHeightTextBox.Text = PredicateCandidate.preferences.GetPositionRegionHeight().ToString();
+                this.firstRegionXTextBox.Text = PredicateCandidate.preferences.GetPositionRegionX().ToString();
+                this.firstRegionYTextBox.Text = PredicateCandidate.preferences.GetPositionRegionY().ToString();
 
                 // Subscribes to hot-key changes and balance updates. The hot-key callback may
                 // arrive on another thread, so OnHotKeysChanged marshals itself to the UI thread.
@@ -421,7 +421,7 @@ namespace @void
                             }
                             // This settings update sits inside the loop over group boxes, so it
                             // runs once per GroupBox in the panel. The writes are repeated with
-                            // the same colour, and LogoutFacade is raised once per group box.
+                            // the same colour, and OnClaimFilterChanged is raised once per group box.
                             if (group == ReponseQueue.StartFilter(89090))
                             {
                                 // Dynamic rows carry their list index after the colon. int.Parse
@@ -429,10 +429,10 @@ namespace @void
                                 // showed the AntiqueWhite fallback, so the list is padded with it
                                 // up to that row, as Save pads it.
                                 int index = int.Parse(array[1]);
-                                while (PredicateCandidate.preferences.PatchCandidate().Count <= index)
-                                    PredicateCandidate.preferences.PatchCandidate().Add(Color.AntiqueWhite);
-                                PredicateCandidate.preferences.PatchCandidate()[index] = this.colorDialog.Color;
-                                PredicateCandidate.preferences.LogoutFacade(new EventArgs());
+                                while (PredicateCandidate.preferences.GetResourceColors().Count <= index)
+                                    PredicateCandidate.preferences.GetResourceColors().Add(Color.AntiqueWhite);
+                                PredicateCandidate.preferences.GetResourceColors()[index] = this.colorDialog.Color;
+                                PredicateCandidate.preferences.OnClaimFilterChanged(new EventArgs());
                             }
                             if (group == ReponseQueue.StartFilter(89114))
                             {
@@ -1119,10 +1119,10 @@ namespace @void
                 // The second region is stored directly. The first goes through the text boxes,
                 // whose TextChanged handlers store each value and redraw the preview, so
                 // ShowRegionsPreview runs once per box and once more below.
-                PredicateCandidate.preferences.ComputeCandidate(secondRegionLocation.X);
-                PredicateCandidate.preferences.PrepareCandidate(secondRegionLocation.Y);
-                PredicateCandidate.preferences.PushCandidate(secondRegionSize.Width);
-                PredicateCandidate.preferences.InvokeCandidate(secondRegionSize.Height);
+                PredicateCandidate.preferences.SetSecondRegionX(secondRegionLocation.X);
+                PredicateCandidate.preferences.SetSecondRegionY(secondRegionLocation.Y);
+                PredicateCandidate.preferences.SetSecondRegionWidth(secondRegionSize.Width);
+                PredicateCandidate.preferences.SetSecondRegionHeight(secondRegionSize.Height);
                 this.firstRegionXTextBox.Text = firstRegionLocation.X.ToString();
                 this.firstRegionYTextBox.Text = firstRegionLocation.Y.ToString();
                 this.firstRegionWidthTextBox.Text = firstRegionSize.Width.ToString();
@@ -1181,7 +1181,7 @@ namespace @void
         {
             int value = 1;
             int.TryParse(this.firstRegionWidthTextBox.Text, out value);
-            PredicateCandidate.preferences.IncludeCandidate(value);
+            PredicateCandidate.preferences.SetPositionRegionWidth(value);
             this.ShowRegionsPreview();
         }
 
@@ -1189,7 +1189,7 @@ namespace @void
         {
             int value = 1;
             int.TryParse(this.firstRegionHeightTextBox.Text, out value);
-            PredicateCandidate.preferences.DisableCandidate(value);
+            PredicateCandidate.preferences.SetPositionRegionHeight(value);
             this.ShowRegionsPreview();
         }
 
@@ -1197,7 +1197,7 @@ namespace @void
         {
             int value = 1;
             int.TryParse(this.firstRegionXTextBox.Text, out value);
-            PredicateCandidate.preferences.RemoveThread(value);
+            PredicateCandidate.preferences.SetPositionRegionX(value);
             this.ShowRegionsPreview();
         }
 
@@ -1205,7 +1205,7 @@ namespace @void
         {
             int value = 1;
             int.TryParse(this.firstRegionYTextBox.Text, out value);
-            PredicateCandidate.preferences.RevertThread(value);
+            PredicateCandidate.preferences.SetPositionRegionY(value);
             this.ShowRegionsPreview();
         }
 
@@ -1217,15 +1217,15 @@ namespace @void
         /// </summary>
         private void ShowRegionsPreview()
         {
-            if (this.capturedScreen.Width > PredicateCandidate.preferences.ManageThread() + PredicateCandidate.preferences.ResolveCandidate() && this.capturedScreen.Height > PredicateCandidate.preferences.PrintThread() + PredicateCandidate.preferences.UpdateCandidate() && this.capturedScreen.Width > PredicateCandidate.preferences.PopCandidate() + PredicateCandidate.preferences.ConcatCandidate() && this.capturedScreen.Height > PredicateCandidate.preferences.AssetCandidate() + PredicateCandidate.preferences.NewCandidate())
+            if (this.capturedScreen.Width > PredicateCandidate.preferences.GetPositionRegionX() + PredicateCandidate.preferences.GetPositionRegionWidth() && this.capturedScreen.Height > PredicateCandidate.preferences.GetPositionRegionY() + PredicateCandidate.preferences.GetPositionRegionHeight() && this.capturedScreen.Width > PredicateCandidate.preferences.GetSecondRegionX() + PredicateCandidate.preferences.GetSecondRegionWidth() && this.capturedScreen.Height > PredicateCandidate.preferences.GetSecondRegionY() + PredicateCandidate.preferences.GetSecondRegionHeight())
             {
                 // Bitmap throws for zero or negative sizes, so a region stored as 0 wide here
                 // stops the redraw with an exception.
-                Bitmap bitmap = new Bitmap(Math.Max(PredicateCandidate.preferences.ResolveCandidate(), PredicateCandidate.preferences.ConcatCandidate()), PredicateCandidate.preferences.UpdateCandidate() + 20 + PredicateCandidate.preferences.NewCandidate());
+                Bitmap bitmap = new Bitmap(Math.Max(PredicateCandidate.preferences.GetPositionRegionWidth(), PredicateCandidate.preferences.GetSecondRegionWidth()), PredicateCandidate.preferences.GetPositionRegionHeight() + 20 + PredicateCandidate.preferences.GetSecondRegionHeight());
                 using (Graphics graphics = Graphics.FromImage(bitmap))
                 {
-                    graphics.DrawImage(this.capturedScreen, new Rectangle(0, 0, PredicateCandidate.preferences.ResolveCandidate(), PredicateCandidate.preferences.UpdateCandidate()), new Rectangle(PredicateCandidate.preferences.ManageThread(), PredicateCandidate.preferences.PrintThread(), PredicateCandidate.preferences.ResolveCandidate(), PredicateCandidate.preferences.UpdateCandidate()), GraphicsUnit.Pixel);
-                    graphics.DrawImage(this.capturedScreen, new Rectangle(0, PredicateCandidate.preferences.UpdateCandidate() + 20, PredicateCandidate.preferences.ConcatCandidate(), PredicateCandidate.preferences.NewCandidate()), new Rectangle(PredicateCandidate.preferences.PopCandidate(), PredicateCandidate.preferences.AssetCandidate(), PredicateCandidate.preferences.ConcatCandidate(), PredicateCandidate.preferences.NewCandidate()), GraphicsUnit.Pixel);
+                    graphics.DrawImage(this.capturedScreen, new Rectangle(0, 0, PredicateCandidate.preferences.GetPositionRegionWidth(), PredicateCandidate.preferences.GetPositionRegionHeight()), new Rectangle(PredicateCandidate.preferences.GetPositionRegionX(), PredicateCandidate.preferences.GetPositionRegionY(), PredicateCandidate.preferences.GetPositionRegionWidth(), PredicateCandidate.preferences.GetPositionRegionHeight()), GraphicsUnit.Pixel);
+                    graphics.DrawImage(this.capturedScreen, new Rectangle(0, PredicateCandidate.preferences.GetPositionRegionHeight() + 20, PredicateCandidate.preferences.GetSecondRegionWidth(), PredicateCandidate.preferences.GetSecondRegionHeight()), new Rectangle(PredicateCandidate.preferences.GetSecondRegionX(), PredicateCandidate.preferences.GetSecondRegionY(), PredicateCandidate.preferences.GetSecondRegionWidth(), PredicateCandidate.preferences.GetSecondRegionHeight()), GraphicsUnit.Pixel);
                 }
                 this.calibrationPictureBox.Image = bitmap;
                 this.calibrationPictureBox.SizeMode = PictureBoxSizeMode.Normal;

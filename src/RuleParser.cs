@@ -44,7 +44,7 @@ namespace @void
             // 工具时间分类日志修改后，重绘日志图表
             PredicateCandidate.poolCandidate.AddStatusChangedHandler(OnPoolStatusChanged);
             // 参数配置修改后，重绘日志图表
-            PredicateCandidate.preferences.InitParser += OnSettingsChanged;
+            PredicateCandidate.preferences.ToolSetDepthsChanged += OnSettingsChanged;
         }
 
         // 工具时间分类日志修改后要执行的方法
@@ -227,9 +227,9 @@ namespace @void
                 }
 
                 // 参数配置之间的门限，线型画图
-                g.DrawLine(Pens.OrangeRed, leftMargin, (float)(topMargin + PredicateCandidate.preferences.AddHelper()[PredicateCandidate.preferences.Player_ActiveToolSet] * yScale), width - rightMargin, (float)(topMargin + PredicateCandidate.preferences.AddHelper()[PredicateCandidate.preferences.Player_ActiveToolSet] * yScale)); //工具速率
-                g.DrawLine(Pens.Orange, leftMargin, (float)(topMargin + PredicateCandidate.preferences.RegisterHelper()[PredicateCandidate.preferences.Player_ActiveToolSet] * yScale), width - rightMargin, (float)(topMargin + PredicateCandidate.preferences.RegisterHelper()[PredicateCandidate.preferences.Player_ActiveToolSet] * yScale)); //最大数量
-                g.DrawLine(Pens.Orange, leftMargin, (float)(topMargin + PredicateCandidate.preferences.VisitHelper()[PredicateCandidate.preferences.Player_ActiveToolSet] * yScale), width - rightMargin, (float)(topMargin + PredicateCandidate.preferences.VisitHelper()[PredicateCandidate.preferences.Player_ActiveToolSet] * yScale)); //最大数量
+                g.DrawLine(Pens.OrangeRed, leftMargin, (float)(topMargin + PredicateCandidate.preferences.GetToolSetRates()[PredicateCandidate.preferences.Player_ActiveToolSet] * yScale), width - rightMargin, (float)(topMargin + PredicateCandidate.preferences.GetToolSetRates()[PredicateCandidate.preferences.Player_ActiveToolSet] * yScale)); //工具速率
+                g.DrawLine(Pens.Orange, leftMargin, (float)(topMargin + PredicateCandidate.preferences.GetToolSetLowestDepths()[PredicateCandidate.preferences.Player_ActiveToolSet] * yScale), width - rightMargin, (float)(topMargin + PredicateCandidate.preferences.GetToolSetLowestDepths()[PredicateCandidate.preferences.Player_ActiveToolSet] * yScale)); //最大数量
+                g.DrawLine(Pens.Orange, leftMargin, (float)(topMargin + PredicateCandidate.preferences.GetToolSetHighestDepths()[PredicateCandidate.preferences.Player_ActiveToolSet] * yScale), width - rightMargin, (float)(topMargin + PredicateCandidate.preferences.GetToolSetHighestDepths()[PredicateCandidate.preferences.Player_ActiveToolSet] * yScale)); //最大数量
             }
 
             chartPictureBox.Image = chartBitmap;

@@ -300,9 +300,9 @@ namespace @void
                 List<Mapping> list = PredicateCandidate.findsDatabase.LoadRuns();
                 for (int i = 0; i < list.Count; i++)
                 {
-                    int year = list[i].list.Year;
-                    int month = list[i].list.Month;
-                    int day = list[i].list.Day;
+                    int year = list[i].startTime.Year;
+                    int month = list[i].startTime.Month;
+                    int day = list[i].startTime.Day;
                     TreeNode yearNode;
                     if (this.sessionTreeView.Nodes.ContainsKey(year.ToString()))
                     {
@@ -328,22 +328,22 @@ namespace @void
                         monthNode.Checked = true;
                     }
 
-                    // Session nodes are keyed by reponse, so a session that is already present
+                    // Session nodes are keyed by sessionId, so a session that is already present
                     // only has its label refreshed.
-                    if (!monthNode.Nodes.ContainsKey(list[i].reponse.ToString()))
+                    if (!monthNode.Nodes.ContainsKey(list[i].sessionId.ToString()))
                     {
-                        TreeNode item = monthNode.Nodes.Add(list[i].reponse.ToString(), day.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(71950) + list[i].m_Indexer);
+                        TreeNode item = monthNode.Nodes.Add(list[i].sessionId.ToString(), day.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(71950) + list[i].sessionName);
                         item.Checked = true;
                     }
                     else
                     {
-                        TreeNode[] nodeArray = monthNode.Nodes.Find(list[i].reponse.ToString(), false);
+                        TreeNode[] nodeArray = monthNode.Nodes.Find(list[i].sessionId.ToString(), false);
                         if (nodeArray.Length != 0)
                         {
                             TreeNode node2 = nodeArray[0];
-                            if (node2.Text != (day.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(71950) + list[i].m_Indexer))
+                            if (node2.Text != (day.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(71950) + list[i].sessionName))
                             {
-                                node2.Text = day.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(71950) + list[i].m_Indexer;
+                                node2.Text = day.ToString(ReponseQueue.StartFilter(70152)) + ReponseQueue.StartFilter(71950) + list[i].sessionName;
                             }
                         }
                     }
@@ -504,7 +504,7 @@ namespace @void
                     }
                 }
             }
-            PredicateCandidate.preferences.ViewHelper(list);
+            PredicateCandidate.preferences.SetResourceFilter(list);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -547,7 +547,7 @@ namespace @void
                     list.Add(i);
                 }
             }
-            PredicateCandidate.preferences.ManageHelper(list);
+            PredicateCandidate.preferences.SetSizeFilter(list);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -739,7 +739,7 @@ namespace @void
                     }
                 }
             }
-            PredicateCandidate.preferences.ResolveThread(list);
+            PredicateCandidate.preferences.SetSessionFilter(list);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -864,7 +864,7 @@ namespace @void
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ExtraOptionCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            PredicateCandidate.preferences.DeleteThread(extraOptionCheckBox.Checked);
+            PredicateCandidate.preferences.SetExtraOption(extraOptionCheckBox.Checked);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1540,7 +1540,7 @@ namespace @void
 
         /// <summary>
         /// Predicate holder for List.Exists. A session leaf is kept while some item in the current
-        /// list has a reponse whose text equals the node's Name.
+        /// list has a sessionId whose text equals the node's Name.
         /// </summary>
         private sealed class SessionNodeMatcher
         {
@@ -1555,7 +1555,7 @@ namespace @void
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal bool Matches(Mapping task)
             {
-                return (task.reponse.ToString() == this.Node.Name);
+                return (task.sessionId.ToString() == this.Node.Name);
             }
         }
     }

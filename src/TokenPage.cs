@@ -22,7 +22,7 @@ namespace @void
 		/// allowed, but a handler that waits on another thread which needs this lock would
 		/// deadlock.
 		/// </summary>
-		private object managerPage = new object();
+		private object settingsLock = new object();
 
 		public TokenPage()
 		{
@@ -39,11 +39,11 @@ namespace @void
 		/// thread changed it in between, the loop retries with the newer value. Delegates are
 		/// immutable, so no subscriber is ever lost or applied twice.
 		/// </summary>
-		public event EventHandler ReadCandidate
+		public event EventHandler DisplayChanged
 		{
 			add
 			{
-				EventHandler prevEventHandler = _ParamPage;
+				EventHandler prevEventHandler = _DisplayChanged;
 				EventHandler currEventHandler;
 				do
 				{
@@ -55,7 +55,7 @@ namespace @void
 					// the race and this pass must run again.
 					prevEventHandler =
 						System.Threading.Interlocked.CompareExchange(
-							ref _ParamPage,
+							ref _DisplayChanged,
 							newEventHandler,
 							currEventHandler);
 				} while (prevEventHandler != currEventHandler);
@@ -64,7 +64,7 @@ namespace @void
 			{
 				// Removing a handler that was never added leaves the delegate unchanged, so the
 				// exchange succeeds on the first pass.
-				EventHandler prevEventHandler = _ParamPage;
+				EventHandler prevEventHandler = _DisplayChanged;
 				EventHandler currEventHandler;
 				do
 				{
@@ -75,7 +75,7 @@ namespace @void
 						(EventHandler)Delegate.Remove(currEventHandler, value);
 					prevEventHandler =
 						System.Threading.Interlocked.CompareExchange(
-							ref _ParamPage,
+							ref _DisplayChanged,
 							newEventHandler,
 							currEventHandler);
 				} while (prevEventHandler != currEventHandler);
@@ -87,23 +87,23 @@ namespace @void
 		/// Raised by display-related setters such as zoom, always-on-top, hex grid and player
 		/// colours, so listeners can redraw.
 		/// </summary>
-		protected virtual void CollectFacade(EventArgs res)
+		protected virtual void OnDisplayChanged(EventArgs e)
 		{
 			// The field is read twice, once for the test and once for the call. A concurrent
 			// removal of the last handler between the two reads would leave null to invoke.
-			if (_ParamPage != null)
+			if (_DisplayChanged != null)
 			{
-				_ParamPage(this, res);
+				_DisplayChanged(this, e);
 			}
 		}
-		private EventHandler _ParamPage;
+		private EventHandler _DisplayChanged;
 
 
-		public event EventHandler SelectParser
+		public event EventHandler ClaimFilterChanged
 		{
 			add
 			{
-				EventHandler prevEventHandler = m_ClassPage;
+				EventHandler prevEventHandler = _ClaimFilterChanged;
 				EventHandler currEventHandler;
 				do
 				{
@@ -112,14 +112,14 @@ namespace @void
 						(EventHandler)Delegate.Combine(currEventHandler, value);
 					prevEventHandler =
 						System.Threading.Interlocked.CompareExchange(
-							ref m_ClassPage,
+							ref _ClaimFilterChanged,
 							newEventHandler,
 							currEventHandler);
 				} while (prevEventHandler != currEventHandler);
 			}
 			remove
 			{
-				EventHandler prevEventHandler = m_ClassPage;
+				EventHandler prevEventHandler = _ClaimFilterChanged;
 				EventHandler currEventHandler;
 				do
 				{
@@ -128,7 +128,7 @@ namespace @void
 						(EventHandler)Delegate.Remove(currEventHandler, value);
 					prevEventHandler =
 						System.Threading.Interlocked.CompareExchange(
-							ref m_ClassPage,
+							ref _ClaimFilterChanged,
 							newEventHandler,
 							currEventHandler);
 				} while (prevEventHandler != currEventHandler);
@@ -140,21 +140,21 @@ namespace @void
 		/// Raised when a claim-side map filter changes: date, depth, coordinates, hidden resources,
 		/// hidden sizes or show-only-my-claims.
 		/// </summary>
-		internal virtual void LogoutFacade(EventArgs key)
+		internal virtual void OnClaimFilterChanged(EventArgs e)
 		{
-			if (m_ClassPage != null)
+			if (_ClaimFilterChanged != null)
 			{
-				m_ClassPage(this, key);
+				_ClaimFilterChanged(this, e);
 			}
 		}
-		private EventHandler m_ClassPage;
+		private EventHandler _ClaimFilterChanged;
 
 
-		public event EventHandler ChangeParser
+		public event EventHandler DropFilterChanged
 		{
 			add
 			{
-				EventHandler prevEventHandler = _ComparatorPage;
+				EventHandler prevEventHandler = _DropFilterChanged;
 				EventHandler currEventHandler;
 				do
 				{
@@ -163,14 +163,14 @@ namespace @void
 						(EventHandler)Delegate.Combine(currEventHandler, value);
 					prevEventHandler =
 						System.Threading.Interlocked.CompareExchange(
-							ref _ComparatorPage,
+							ref _DropFilterChanged,
 							newEventHandler,
 							currEventHandler);
 				} while (prevEventHandler != currEventHandler);
 			}
 			remove
 			{
-				EventHandler prevEventHandler = _ComparatorPage;
+				EventHandler prevEventHandler = _DropFilterChanged;
 				EventHandler currEventHandler;
 				do
 				{
@@ -179,7 +179,7 @@ namespace @void
 						(EventHandler)Delegate.Remove(currEventHandler, value);
 					prevEventHandler =
 						System.Threading.Interlocked.CompareExchange(
-							ref _ComparatorPage,
+							ref _DropFilterChanged,
 							newEventHandler,
 							currEventHandler);
 				} while (prevEventHandler != currEventHandler);
@@ -191,20 +191,20 @@ namespace @void
 		/// Raised when a drop-side filter changes: date, coordinates, last-X-hours, ore/enm/tre
 		/// visibility or the drop selection list.
 		/// </summary>
-		protected virtual void CheckFacade(EventArgs config)
+		protected virtual void OnDropFilterChanged(EventArgs e)
 		{
-			if (_ComparatorPage != null)
+			if (_DropFilterChanged != null)
 			{
-				_ComparatorPage(this, config);
+				_DropFilterChanged(this, e);
 			}
 		}
-		private EventHandler _ComparatorPage;
+		private EventHandler _DropFilterChanged;
 
-		public event EventHandler MapParser
+		public event EventHandler ClaimTimersChanged
 		{
 			add
 			{
-				EventHandler prevEventHandler = m_TestsPage;
+				EventHandler prevEventHandler = _ClaimTimersChanged;
 				EventHandler currEventHandler;
 				do
 				{
@@ -213,14 +213,14 @@ namespace @void
 						(EventHandler)Delegate.Combine(currEventHandler, value);
 					prevEventHandler =
 						System.Threading.Interlocked.CompareExchange(
-							ref m_TestsPage,
+							ref _ClaimTimersChanged,
 							newEventHandler,
 							currEventHandler);
 				} while (prevEventHandler != currEventHandler);
 			}
 			remove
 			{
-				EventHandler prevEventHandler = m_TestsPage;
+				EventHandler prevEventHandler = _ClaimTimersChanged;
 				EventHandler currEventHandler;
 				do
 				{
@@ -229,7 +229,7 @@ namespace @void
 						(EventHandler)Delegate.Remove(currEventHandler, value);
 					prevEventHandler =
 						System.Threading.Interlocked.CompareExchange(
-							ref m_TestsPage,
+							ref _ClaimTimersChanged,
 							newEventHandler,
 							currEventHandler);
 				} while (prevEventHandler != currEventHandler);
@@ -240,20 +240,20 @@ namespace @void
 		/// <summary>
 		/// Raised only by the claim-timer visibility setter.
 		/// </summary>
-		protected virtual void StartFacade(EventArgs instance)
+		protected virtual void OnClaimTimersChanged(EventArgs e)
 		{
-			if (m_TestsPage != null)
+			if (_ClaimTimersChanged != null)
 			{
-				m_TestsPage(this, instance);
+				_ClaimTimersChanged(this, e);
 			}
 		}
-		private EventHandler m_TestsPage;
+		private EventHandler _ClaimTimersChanged;
 
-		public event EventHandler AwakeParser
+		public event EventHandler DropColorsChanged
 		{
 			add
 			{
-				EventHandler prevEventHandler = servicePage;
+				EventHandler prevEventHandler = _DropColorsChanged;
 				EventHandler currEventHandler;
 				do
 				{
@@ -263,14 +263,14 @@ namespace @void
 							value);
 					prevEventHandler =
 						System.Threading.Interlocked.CompareExchange(
-							ref servicePage,
+							ref _DropColorsChanged,
 							newEventHandler,
 							currEventHandler);
 				} while (prevEventHandler != currEventHandler);
 			}
 			remove
 			{
-				EventHandler prevEventHandler = servicePage;
+				EventHandler prevEventHandler = _DropColorsChanged;
 				EventHandler currEventHandler;
 				do
 				{
@@ -280,7 +280,7 @@ namespace @void
 							value);
 					prevEventHandler =
 						System.Threading.Interlocked.CompareExchange(
-							ref servicePage,
+							ref _DropColorsChanged,
 							newEventHandler,
 							currEventHandler);
 				} while (prevEventHandler != currEventHandler);
@@ -291,20 +291,20 @@ namespace @void
 		/// <summary>
 		/// Raised when a drop colour or a drop-to-claim map colour changes.
 		/// </summary>
-		protected virtual void CalcFacade(EventArgs spec)
+		protected virtual void OnDropColorsChanged(EventArgs e)
 		{
-			if (servicePage != null)
+			if (_DropColorsChanged != null)
 			{
-				servicePage(this, spec);
+				_DropColorsChanged(this, e);
 			}
 		}
-		private EventHandler servicePage;
+		private EventHandler _DropColorsChanged;
 
-		public event EventHandler InitParser
+		public event EventHandler ToolSetDepthsChanged
 		{
 			add
 			{
-				EventHandler prevEventHandler = collectionPage;
+				EventHandler prevEventHandler = _ToolSetDepthsChanged;
 				EventHandler currEventHandler;
 				do
 				{
@@ -314,14 +314,14 @@ namespace @void
 							currEventHandler, value);
 					prevEventHandler =
 						System.Threading.Interlocked.CompareExchange(
-							ref collectionPage,
+							ref _ToolSetDepthsChanged,
 							newEventHandler,
 							currEventHandler);
 				} while (prevEventHandler != currEventHandler);
 			}
 			remove
 			{
-				EventHandler prevEventHandler = collectionPage;
+				EventHandler prevEventHandler = _ToolSetDepthsChanged;
 				EventHandler currEventHandler;
 				do
 				{
@@ -331,7 +331,7 @@ namespace @void
 							currEventHandler, value);
 					prevEventHandler =
 						System.Threading.Interlocked.CompareExchange(
-							ref collectionPage,
+							ref _ToolSetDepthsChanged,
 							newEventHandler,
 							currEventHandler);
 				} while (prevEventHandler != currEventHandler);
@@ -343,14 +343,14 @@ namespace @void
 		/// Takes a PropertyAttribute as its event argument and passes it through unchanged. No
 		/// setter in this class calls it.
 		/// </summary>
-		internal virtual void RestartFacade(PredicateCandidate.PropertyAttribute setup)
+		internal virtual void OnToolSetDepthsChanged(PredicateCandidate.PropertyAttribute e)
 		{
-			if (collectionPage != null)
+			if (_ToolSetDepthsChanged != null)
 			{
-				collectionPage(this, setup);
+				_ToolSetDepthsChanged(this, e);
 			}
 		}
-		private EventHandler collectionPage;
+		private EventHandler _ToolSetDepthsChanged;
 		#endregion
 
 		#region Properies stolen from ConfigurationQueue
@@ -360,163 +360,163 @@ namespace @void
 		/// Login values start empty. Load keeps them empty when their keys are absent from the
 		/// config file.
 		/// </summary>
-		string m_CallbackPage = "";
+		string loginUserName = "";
 		internal string Login_UserName
 		{
-			get { lock (managerPage) return m_CallbackPage; }
-			set { lock (managerPage) { m_CallbackPage = value; } }
+			get { lock (settingsLock) return loginUserName; }
+			set { lock (settingsLock) { loginUserName = value; } }
 		}
 
-		string errorPage = "";
+		string loginPassword = "";
 		internal string Login_Password
 		{
-			get { lock (managerPage) return errorPage; }
-			set { lock (managerPage) { errorPage = value; } }
+			get { lock (settingsLock) return loginPassword; }
+			set { lock (settingsLock) { loginPassword = value; } }
 		}
 
-		bool _AdapterPage;
+		bool loginAutoLog;
 		internal bool Login_AutoLog
 		{
-			get { lock (managerPage) return _AdapterPage; }
-			set { lock (managerPage) { _AdapterPage = value; } }
+			get { lock (settingsLock) return loginAutoLog; }
+			set { lock (settingsLock) { loginAutoLog = value; } }
 		}
 
 
 		#endregion
 
-		bool m_InterpreterPage;
+		bool autoPosition;
 		internal bool Auto_Position
 		{
-			get { lock (managerPage) return m_InterpreterPage; }
-			set { lock (managerPage) { m_InterpreterPage = value; } }
+			get { lock (settingsLock) return autoPosition; }
+			set { lock (settingsLock) { autoPosition = value; } }
 		}
 
-		bool m_CustomerPage;
+		bool autoDrops;
 		internal bool Auto_Drops
 		{
-			get { lock (managerPage) return m_CustomerPage; }
-			set { lock (managerPage) { m_CustomerPage = value; } }
+			get { lock (settingsLock) return autoDrops; }
+			set { lock (settingsLock) { autoDrops = value; } }
 		}
 
-		bool _ExceptionPage;
+		bool autoClaims;
 		internal bool Auto_Claims
 		{
-			get { lock (managerPage) return _ExceptionPage; }
-			set { lock (managerPage) { _ExceptionPage = value; } }
+			get { lock (settingsLock) return autoClaims; }
+			set { lock (settingsLock) { autoClaims = value; } }
 		}
 
 		/// <summary>
 		/// Accessor pair for a flag that starts true. Load and Save never touch it, so it is reset
 		/// on every start.
 		/// </summary>
-		internal bool ConnectRecord() { lock (managerPage) return tagPage; }
+		internal bool GetAlwaysCapture() { lock (settingsLock) return alwaysCapture; }
 
-		internal void FillRecord(bool isinstance) { lock (managerPage) { tagPage = isinstance; } }
+		internal void SetAlwaysCapture(bool value) { lock (settingsLock) { alwaysCapture = value; } }
 
-		bool tagPage = true;
+		bool alwaysCapture = true;
 		/// <summary>
 		/// Sample interval in milliseconds, default 200. Load stores 0 when the config text is not
 		/// an integer.
 		/// </summary>
-		int _RulePage = 200;
+		int autoSampleFrequencyMs = 200;
 		internal int Auto_SampleFrequencyMs
 		{
-			get { lock (managerPage) return _RulePage; }
-			set { lock (managerPage) { _RulePage = value; } }
+			get { lock (settingsLock) return autoSampleFrequencyMs; }
+			set { lock (settingsLock) { autoSampleFrequencyMs = value; } }
 		}
 
 
 		#region Gui
 
 		/// <summary>
-		/// The window-position strings use the six-field pipe format that GetRecord produces and
-		/// CustomizeRecord reads. An empty string matches no form and is ignored.
+		/// The window-position strings use the six-field pipe format that GetWindowPosition produces and
+		/// ApplyWindowPosition reads. An empty string matches no form and is ignored.
 		/// </summary>
-		string m_WriterPage = "";
+		string windowPositionMain = "";
 		internal string Window_Position_Main
 		{
-			get { lock (managerPage) return m_WriterPage; }
-			set { lock (managerPage) { m_WriterPage = value; } }
+			get { lock (settingsLock) return windowPositionMain; }
+			set { lock (settingsLock) { windowPositionMain = value; } }
 		}
 
-		string m_WorkerPage = "";
+		string windowPositionMap = "";
 		internal string Window_Position_Map
 		{
-			get { lock (managerPage) return m_WorkerPage; }
-			set { lock (managerPage) { m_WorkerPage = value; } }
+			get { lock (settingsLock) return windowPositionMap; }
+			set { lock (settingsLock) { windowPositionMap = value; } }
 		}
 
-		string _AdvisorPage = "";
+		string windowPositionFilters = "";
 		internal string Window_Position_Filters
 		{
-			get { lock (managerPage) return _AdvisorPage; }
-			set { lock (managerPage) { _AdvisorPage = value; } }
+			get { lock (settingsLock) return windowPositionFilters; }
+			set { lock (settingsLock) { windowPositionFilters = value; } }
 		}
 
-		string m_BroadcasterPage = "";
+		string windowPositionTools = "";
 		internal string Window_Position_Tools
 		{
-			get { lock (managerPage) return m_BroadcasterPage; }
-			set { lock (managerPage) { m_BroadcasterPage = value; } }
+			get { lock (settingsLock) return windowPositionTools; }
+			set { lock (settingsLock) { windowPositionTools = value; } }
 		}
 
-		string initializerPage = "";
+		string windowPositionRuns = "";
 		internal string Window_Position_Runs
 		{
-			get { lock (managerPage) return initializerPage; }
-			set { lock (managerPage) { initializerPage = value; } }
+			get { lock (settingsLock) return windowPositionRuns; }
+			set { lock (settingsLock) { windowPositionRuns = value; } }
 		}
 
-		string m_SingletonPage = "";
+		string windowPositionStats = "";
 		internal string Window_Position_Stats
 		{
-			get { lock (managerPage) return m_SingletonPage; }
-			set { lock (managerPage) { m_SingletonPage = value; } }
+			get { lock (settingsLock) return windowPositionStats; }
+			set { lock (settingsLock) { windowPositionStats = value; } }
 		}
 
-		string m_StructPage = "";
+		string windowPositionSettings = "";
 		internal string Window_Position_Settings
 		{
-			get { lock (managerPage) return m_StructPage; }
-			set { lock (managerPage) { m_StructPage = value; } }
+			get { lock (settingsLock) return windowPositionSettings; }
+			set { lock (settingsLock) { windowPositionSettings = value; } }
 		}
 
-		string specificationPage = "";
+		string windowPositionStore = "";
 		internal string Window_Position_Store
 		{
-			get { lock (managerPage) return specificationPage; }
-			set { lock (managerPage) { specificationPage = value; } }
+			get { lock (settingsLock) return windowPositionStore; }
+			set { lock (settingsLock) { windowPositionStore = value; } }
 		}
 
-		string m_PropertyPage = "";
+		string windowPositionPeriodicTable = "";
 		internal string Window_Position_PeriodicTable
 		{
-			get { lock (managerPage) return m_PropertyPage; }
-			set { lock (managerPage) { m_PropertyPage = value; } }
+			get { lock (settingsLock) return windowPositionPeriodicTable; }
+			set { lock (settingsLock) { windowPositionPeriodicTable = value; } }
 		}
 
 		bool _ContainerPage;
-		internal bool IncludeHelper() { lock (managerPage) return _ContainerPage; }
+		internal bool IncludeHelper() { lock (settingsLock) return _ContainerPage; }
 
-		internal void ChangeHelper(bool acceptkey) { lock (managerPage) { _ContainerPage = acceptkey; } }
+		internal void ChangeHelper(bool acceptkey) { lock (settingsLock) { _ContainerPage = acceptkey; } }
 
 		string _ProcPage = "";
-		internal string DisableHelper() { lock (managerPage) return _ProcPage; }
+		internal string DisableHelper() { lock (settingsLock) return _ProcPage; }
 
-		internal void MapHelper(string v) { lock (managerPage) { _ProcPage = v; } }
+		internal void MapHelper(string v) { lock (settingsLock) { _ProcPage = v; } }
 
 		#endregion
 		#region Player
-		int m_RegRecord;
+		int playerActiveToolSet;
 		/// <summary>
 		/// The active tool-set index selects one slot from each per-tool array below.
 		/// </summary>
 		internal int Player_ActiveToolSet
 		{
-			get { lock (managerPage) return m_RegRecord; }
+			get { lock (settingsLock) return playerActiveToolSet; }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					// A value is kept only if it is below the length of each array checked. Any
 					// larger value falls back to 0. For example, with five-element arrays, 4 is
@@ -528,11 +528,11 @@ namespace @void
 						value < Player_EnmCost.Length &&
 						value < Player_TreRadius.Length)
 					{
-						m_RegRecord = value;
+						playerActiveToolSet = value;
 					}
 					else
 					{
-						m_RegRecord = 0;
+						playerActiveToolSet = 0;
 					}
 				}
 			}
@@ -543,99 +543,99 @@ namespace @void
 		/// edits an element changes the stored value without taking the lock and without raising an
 		/// event.
 		/// </summary>
-		double[] pageRecord = new double[] { 54, 54, 54, 54, 54 };
+		double[] playerOreRadius = new double[] { 54, 54, 54, 54, 54 };
 		internal double[] Player_OreRadius
 		{
-			get { lock (managerPage) return pageRecord; }
-			set { lock (managerPage) { pageRecord = value; } }
+			get { lock (settingsLock) return playerOreRadius; }
+			set { lock (settingsLock) { playerOreRadius = value; } }
 		}
 
-		double[] recordRecord = new double[] { 54, 54, 54, 54, 54 };
+		double[] playerEnmRadius = new double[] { 54, 54, 54, 54, 54 };
 		internal double[] Player_EnmRadius
 		{
-			get { lock (managerPage) return recordRecord; }
-			set { lock (managerPage) { recordRecord = value; } }
+			get { lock (settingsLock) return playerEnmRadius; }
+			set { lock (settingsLock) { playerEnmRadius = value; } }
 		}
-		double[] m_HelperRecord = new double[] { 54, 54, 54, 54, 54 };
+		double[] playerTreRadius = new double[] { 54, 54, 54, 54, 54 };
 		internal double[] Player_TreRadius
 		{
-			get { lock (managerPage) return m_HelperRecord; }
-			set { lock (managerPage) { m_HelperRecord = value; } }
+			get { lock (settingsLock) return playerTreRadius; }
+			set { lock (settingsLock) { playerTreRadius = value; } }
 		}
 
-		double[] _ThreadRecord = new double[] { 200, 200, 200, 200, 200 };
+		double[] playerOreCost = new double[] { 200, 200, 200, 200, 200 };
 		internal double[] Player_OreCost
 		{
-			get { lock (managerPage) return _ThreadRecord; }
-			set { lock (managerPage) { _ThreadRecord = value; } }
+			get { lock (settingsLock) return playerOreCost; }
+			set { lock (settingsLock) { playerOreCost = value; } }
 		}
-		double[] m_CandidateRecord = new double[] { 100, 100, 100, 100, 100 };
+		double[] playerEnmCost = new double[] { 100, 100, 100, 100, 100 };
 		internal double[] Player_EnmCost
 		{
-			get { lock (managerPage) return m_CandidateRecord; }
-			set { lock (managerPage) { m_CandidateRecord = value; } }
+			get { lock (settingsLock) return playerEnmCost; }
+			set { lock (settingsLock) { playerEnmCost = value; } }
 		}
-		double[] _ParserRecord = new double[] { 300, 300, 300, 300, 300 };
+		double[] playerTreCost = new double[] { 300, 300, 300, 300, 300 };
 		internal double[] Player_TreCost
 		{
-			get { lock (managerPage) return _ParserRecord; }
-			set { lock (managerPage) { _ParserRecord = value; } }
+			get { lock (settingsLock) return playerTreCost; }
+			set { lock (settingsLock) { playerTreCost = value; } }
 		}
 
 		/// <summary>
-		/// Default display names for the five tool sets. SetupRecord can replace this with an array
+		/// Default display names for the five tool sets. ReadStringArraySetting can replace this with an array
 		/// of any length taken from the config file.
 		/// </summary>
-		string[] m_AttributeRecord = new string[] { ReponseQueue.StartFilter(54088), ReponseQueue.StartFilter(54102), ReponseQueue.StartFilter(54116), ReponseQueue.StartFilter(54130), ReponseQueue.StartFilter(54144) };
+		string[] playerToolNames = new string[] { ReponseQueue.StartFilter(54088), ReponseQueue.StartFilter(54102), ReponseQueue.StartFilter(54116), ReponseQueue.StartFilter(54130), ReponseQueue.StartFilter(54144) };
 		internal string[] Player_ToolNames
 		{
-			get { lock (managerPage) return m_AttributeRecord; }
-			set { lock (managerPage) { m_AttributeRecord = value; } }
+			get { lock (settingsLock) return playerToolNames; }
+			set { lock (settingsLock) { playerToolNames = value; } }
 		}
 
 		/// <summary>
-		/// These three helper-accessed arrays have no load or save code here, so they always start
+		/// These three method-accessed arrays have no load or save code here, so they always start
 		/// at their defaults.
 		/// </summary>
-		double[] _QueueRecord = new double[] { 5, 5, 5, 5, 5 };
-		internal double[] VisitHelper() { lock (managerPage) return _QueueRecord; }
+		double[] toolSetHighestDepths = new double[] { 5, 5, 5, 5, 5 };
+		internal double[] GetToolSetHighestDepths() { lock (settingsLock) return toolSetHighestDepths; }
 
-		internal void CreateHelper(double[] def) { lock (managerPage) { _QueueRecord = def; } }
-		double[] m_MockRecord = new double[] { 109.5, 109.5, 109.5, 109.5, 109.5 };
-		internal double[] AddHelper() { lock (managerPage) return m_MockRecord; }
-		internal void SetHelper(double[] v) { lock (managerPage) { m_MockRecord = v; } }
+		internal void SetToolSetHighestDepths(double[] value) { lock (settingsLock) { toolSetHighestDepths = value; } }
+		double[] toolSetRates = new double[] { 109.5, 109.5, 109.5, 109.5, 109.5 };
+		internal double[] GetToolSetRates() { lock (settingsLock) return toolSetRates; }
+		internal void SetToolSetRates(double[] value) { lock (settingsLock) { toolSetRates = value; } }
 
-		double[] _IteratorRecord = new double[] { 2000, 2000, 2000, 2000, 2000 };
-		internal double[] RegisterHelper() { lock (managerPage) return _IteratorRecord; }
-		internal void CalculateHelper(double[] i) { lock (managerPage) { _IteratorRecord = i; } }
+		double[] toolSetLowestDepths = new double[] { 2000, 2000, 2000, 2000, 2000 };
+		internal double[] GetToolSetLowestDepths() { lock (settingsLock) return toolSetLowestDepths; }
+		internal void SetToolSetLowestDepths(double[] value) { lock (settingsLock) { toolSetLowestDepths = value; } }
 
 		/// <summary>
 		/// This setter raises the display event on every assignment, even when the value does not
 		/// change.
 		/// </summary>
-		double m_IdentifierRecord = 2.5;
+		double playerSpecialZoneDiv = 2.5;
 		internal double Player_SpecialZoneDiv
 		{
-			get { lock (managerPage) { return m_IdentifierRecord; } }
+			get { lock (settingsLock) { return playerSpecialZoneDiv; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
-					m_IdentifierRecord = value;
-					CollectFacade(new EventArgs());
+					playerSpecialZoneDiv = value;
+					OnDisplayChanged(new EventArgs());
 				}
 			}
 		}
-		bool _InvocationRecord = true;
+		bool playerSpecialZoneZoom = true;
 		internal bool Player_SpecialZoneZoom
 		{
-			get { lock (managerPage) { return _InvocationRecord; } }
+			get { lock (settingsLock) { return playerSpecialZoneZoom; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
-					_InvocationRecord = value;
-					CollectFacade(new EventArgs());
+					playerSpecialZoneZoom = value;
+					OnDisplayChanged(new EventArgs());
 				}
 			}
 		}
@@ -644,44 +644,44 @@ namespace @void
 		/// Unlike its neighbours, this setter raises no event, so listeners are not told when the
 		/// value changes.
 		/// </summary>
-		double _RepositoryRecord = 1;
+		double playerClaimToDropMatchXHours = 1;
 		internal double Player_ClaimToDropMatchXHours
 		{
-			get { lock (managerPage) { return _RepositoryRecord; } }
+			get { lock (settingsLock) { return playerClaimToDropMatchXHours; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
-					_RepositoryRecord = value;
+					playerClaimToDropMatchXHours = value;
 				}
 			}
 		}
 
 		#endregion
 		#region Map
-		bool policyRecord;
+		bool mapUseDateFilterForClaims;
 		internal bool Map_UseDateFilterForClaims
 		{
-			get { lock (managerPage) { return policyRecord; } }
+			get { lock (settingsLock) { return mapUseDateFilterForClaims; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
-					policyRecord = value;
-					LogoutFacade(new EventArgs());
+					mapUseDateFilterForClaims = value;
+					OnClaimFilterChanged(new EventArgs());
 				}
 			}
 		}
-		bool requestRecord;
+		bool mapUseDateFilterForDrops;
 		internal bool Map_UseDateFilterForDrops
 		{
-			get { lock (managerPage) { return requestRecord; } }
+			get { lock (settingsLock) { return mapUseDateFilterForDrops; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
-					requestRecord = value;
-					CheckFacade(new EventArgs());
+					mapUseDateFilterForDrops = value;
+					OnDropFilterChanged(new EventArgs());
 				}
 			}
 		}
@@ -689,634 +689,634 @@ namespace @void
 		/// Both date bounds default to the moment the instance is created, in UTC, giving an empty
 		/// range until Load or the user sets them.
 		/// </summary>
-		DateTime mappingRecord = DateTime.UtcNow;
+		DateTime mapUseDateFilterFrom = DateTime.UtcNow;
 		internal DateTime Map_UseDateFilterFrom
 		{
-			get { lock (managerPage) { return mappingRecord; } }
+			get { lock (settingsLock) { return mapUseDateFilterFrom; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					// Listeners are notified only for the filters currently switched on. Changing
 					// a bound while both date filters are off stays silent.
-					mappingRecord = value;
+					mapUseDateFilterFrom = value;
 
 					// The claim-side event fires only when the claim date filter is on.
-					if (policyRecord)
+					if (mapUseDateFilterForClaims)
 					{
-						LogoutFacade(new EventArgs());
+						OnClaimFilterChanged(new EventArgs());
 					}
 					// The drop-side event fires separately when the drop date filter is on. With
 					// both filters on, both events fire.
-					if (requestRecord)
+					if (mapUseDateFilterForDrops)
 					{
-						CheckFacade(new EventArgs());
+						OnDropFilterChanged(new EventArgs());
 					}
 				}
 			}
 		}
-		DateTime m_RoleRecord = DateTime.UtcNow;
+		DateTime mapUseDateFilterTill = DateTime.UtcNow;
 		internal DateTime Map_UseDateFilterTill
 		{
-			get { lock (managerPage) { return m_RoleRecord; } }
+			get { lock (settingsLock) { return mapUseDateFilterTill; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
-					m_RoleRecord = value;
+					mapUseDateFilterTill = value;
 
-					if (policyRecord)
+					if (mapUseDateFilterForClaims)
 					{
-						LogoutFacade(new EventArgs());
+						OnClaimFilterChanged(new EventArgs());
 					}
-					if (requestRecord)
+					if (mapUseDateFilterForDrops)
 					{
-						CheckFacade(new EventArgs());
+						OnDropFilterChanged(new EventArgs());
 					}
 				}
 			}
 		}
 
-		bool m_ReponseRecord;
+		bool mapUseDepthFilter;
 		internal bool Map_UseDepthFilter
 		{
-			get { lock (managerPage) { return m_ReponseRecord; } }
+			get { lock (settingsLock) { return mapUseDepthFilter; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
-					m_ReponseRecord = value;
-					LogoutFacade(new EventArgs());
+					mapUseDepthFilter = value;
+					OnClaimFilterChanged(new EventArgs());
 				}
 			}
 		}
 
-		int _GetterRecord;
+		int mapUseDepthFilterFrom;
 		internal int Map_UseDepthFilterFrom
 		{
-			get { lock (managerPage) { return _GetterRecord; } }
+			get { lock (settingsLock) { return mapUseDepthFilterFrom; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
 					// The depth bounds notify listeners only while the depth filter is enabled.
-					_GetterRecord = value;
-					if (m_ReponseRecord)
+					mapUseDepthFilterFrom = value;
+					if (mapUseDepthFilter)
 					{
-						LogoutFacade(new EventArgs());
+						OnClaimFilterChanged(new EventArgs());
 					}
 				}
 			}
 		}
 
-		int indexerRecord;
+		int mapUseDepthFilterTill;
 		internal int Map_UseDepthFilterTill
 		{
-			get { lock (managerPage) { return indexerRecord; } }
+			get { lock (settingsLock) { return mapUseDepthFilterTill; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
-					indexerRecord = value;
-					if (m_ReponseRecord)
+					mapUseDepthFilterTill = value;
+					if (mapUseDepthFilter)
 					{
-						LogoutFacade(new EventArgs());
+						OnClaimFilterChanged(new EventArgs());
 					}
 				}
 			}
 		}
 
-		bool _ProducerRecord;
+		bool mapUseCoordFilterForClaims;
 		internal bool Map_UseCoordFilterForClaims
 		{
-			get { lock (managerPage) { return _ProducerRecord; } }
+			get { lock (settingsLock) { return mapUseCoordFilterForClaims; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
-					_ProducerRecord = value;
-					LogoutFacade(new EventArgs());
+					mapUseCoordFilterForClaims = value;
+					OnClaimFilterChanged(new EventArgs());
 				}
 			}
 		}
 
-		bool filterRecord;
+		bool mapUseCoordFilterForDrops;
 		internal bool Map_UseCoordFilterForDrops
 		{
-			get { lock (managerPage) { return filterRecord; } }
+			get { lock (settingsLock) { return mapUseCoordFilterForDrops; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
-					filterRecord = value;
-					CheckFacade(new EventArgs());
+					mapUseCoordFilterForDrops = value;
+					OnDropFilterChanged(new EventArgs());
 				}
 			}
 		}
 
-		int facadeRecord;
+		int mapUseCoordFilterX1;
 		internal int Map_UseCoordFilterX1
 		{
-			get { lock (managerPage) { return facadeRecord; } }
+			get { lock (settingsLock) { return mapUseCoordFilterX1; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
-					facadeRecord = value;
+					mapUseCoordFilterX1 = value;
 					// Each coordinate bound notifies the claim side and the drop side
 					// independently, depending on which coordinate filters are on.
-					if (_ProducerRecord)
+					if (mapUseCoordFilterForClaims)
 					{
-						LogoutFacade(new EventArgs());
+						OnClaimFilterChanged(new EventArgs());
 					}
-					if (filterRecord)
+					if (mapUseCoordFilterForDrops)
 					{
-						CheckFacade(new EventArgs());
+						OnDropFilterChanged(new EventArgs());
 					}
 				}
 			}
 		}
 
-		int annotationRecord;
+		int mapUseCoordFilterX2;
 		internal int Map_UseCoordFilterX2
 		{
-			get { lock (managerPage) { return annotationRecord; } }
+			get { lock (settingsLock) { return mapUseCoordFilterX2; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
-					annotationRecord = value;
-					if (_ProducerRecord)
+					mapUseCoordFilterX2 = value;
+					if (mapUseCoordFilterForClaims)
 					{
-						LogoutFacade(new EventArgs());
+						OnClaimFilterChanged(new EventArgs());
 					}
-					if (filterRecord)
+					if (mapUseCoordFilterForDrops)
 					{
-						CheckFacade(new EventArgs());
+						OnDropFilterChanged(new EventArgs());
 					}
 				}
 			}
 		}
 
-		int _InterceptorRecord;
+		int mapUseCoordFilterY1;
 		internal int Map_UseCoordFilterY1
 		{
-			get { lock (managerPage) { return _InterceptorRecord; } }
+			get { lock (settingsLock) { return mapUseCoordFilterY1; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
-					_InterceptorRecord = value;
-					if (_ProducerRecord)
+					mapUseCoordFilterY1 = value;
+					if (mapUseCoordFilterForClaims)
 					{
-						LogoutFacade(new EventArgs());
+						OnClaimFilterChanged(new EventArgs());
 					}
-					if (filterRecord)
+					if (mapUseCoordFilterForDrops)
 					{
-						CheckFacade(new EventArgs());
+						OnDropFilterChanged(new EventArgs());
 					}
 				}
 			}
 		}
 
-		int dicRecord;
+		int mapUseCoordFilterY2;
 		internal int Map_UseCoordFilterY2
 		{
-			get { lock (managerPage) { return dicRecord; } }
+			get { lock (settingsLock) { return mapUseCoordFilterY2; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
-					dicRecord = value;
-					if (_ProducerRecord)
+					mapUseCoordFilterY2 = value;
+					if (mapUseCoordFilterForClaims)
 					{
-						LogoutFacade(new EventArgs());
+						OnClaimFilterChanged(new EventArgs());
 					}
-					if (filterRecord)
+					if (mapUseCoordFilterForDrops)
 					{
-						CheckFacade(new EventArgs());
+						OnDropFilterChanged(new EventArgs());
 					}
 				}
 			}
 		}
 
-		List<int> _TaskRecord = new List<int>();
-		internal List<int> ExcludeHelper() { lock (managerPage) return _TaskRecord; }
+		List<int> resourceFilter = new List<int>();
+		internal List<int> GetResourceFilter() { lock (settingsLock) return resourceFilter; }
 
 		/// <summary>
 		/// Replaces the list reference, not its contents, then tells claim listeners. Save reads
 		/// this list to decide which resource indices to write.
 		/// </summary>
-		internal void ViewHelper(List<int> setup) { lock (managerPage) { _TaskRecord = setup; LogoutFacade(new EventArgs()); } }
+		internal void SetResourceFilter(List<int> value) { lock (settingsLock) { resourceFilter = value; OnClaimFilterChanged(new EventArgs()); } }
 
-		List<int> serverRecord = new List<int>();
+		List<int> mapHiddenResourceId = new List<int>();
 		/// <summary>
 		/// There is no setter for this list. Load clears it and refills the same instance, so any
 		/// holder of the reference sees the new contents.
 		/// </summary>
 		internal List<int> Map_HiddenResourceId
 		{
-			get { lock (managerPage) { return serverRecord; } }
+			get { lock (settingsLock) { return mapHiddenResourceId; } }
 		}
-		List<int> m_PrototypeRecord = new List<int>();
-		internal List<int> PatchHelper() { lock (managerPage) return m_PrototypeRecord; }
+		List<int> sizeFilter = new List<int>();
+		internal List<int> GetSizeFilter() { lock (settingsLock) return sizeFilter; }
 
 		/// <summary>
 		/// Replaces the list reference, then raises the claim event. Save reads this list when
 		/// writing hidden sizes.
 		/// </summary>
-		internal void ManageHelper(List<int> value) { lock (managerPage) { m_PrototypeRecord = value; LogoutFacade(new EventArgs()); } }
+		internal void SetSizeFilter(List<int> value) { lock (settingsLock) { sizeFilter = value; OnClaimFilterChanged(new EventArgs()); } }
 
-		List<int> m_ConfigRecord = new List<int>();
+		List<int> mapHiddenSizes = new List<int>();
 		/// <summary>
 		/// There is no setter for this list either. Load refills the existing instance in place.
 		/// </summary>
 		internal List<int> Map_HiddenSizes
 		{
-			get { lock (managerPage) { return m_ConfigRecord; } }
+			get { lock (settingsLock) { return mapHiddenSizes; } }
 		}
-		bool m_ListenerRecord;
+		bool mapShowOnlyMyClaims;
 		internal bool Map_ShowOnlyMyClaims
 		{
-			get { lock (managerPage) { return m_ListenerRecord; } }
+			get { lock (settingsLock) { return mapShowOnlyMyClaims; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
-					m_ListenerRecord = value;
-					LogoutFacade(new EventArgs());
+					mapShowOnlyMyClaims = value;
+					OnClaimFilterChanged(new EventArgs());
 				}
 			}
 		}
-		List<int> _DecoratorRecord = new List<int>();
-		internal List<int> SelectThread() { lock (managerPage) return _DecoratorRecord; }
+		List<int> sessionFilter = new List<int>();
+		internal List<int> GetSessionFilter() { lock (settingsLock) return sessionFilter; }
 		/// <summary>
 		/// Replacing this list raises the drop event rather than the claim event.
 		/// </summary>
-		internal void ResolveThread(List<int> key) { lock (managerPage) { _DecoratorRecord = key; CheckFacade(new EventArgs()); } }
+		internal void SetSessionFilter(List<int> value) { lock (settingsLock) { sessionFilter = value; OnDropFilterChanged(new EventArgs()); } }
 
-		bool m_ProductRecord;
+		bool dropsUseLastXHours;
 		internal bool Drops_UseLastXHours
 		{
-			get { lock (managerPage) { return m_ProductRecord; } }
+			get { lock (settingsLock) { return dropsUseLastXHours; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
-					m_ProductRecord = value;
-					CheckFacade(new EventArgs());
+					dropsUseLastXHours = value;
+					OnDropFilterChanged(new EventArgs());
 				}
 			}
 		}
-		double _TemplateRecord;
+		double dropsLastXHoursValue;
 		internal double Drops_LastXHoursValue
 		{
-			get { lock (managerPage) { return _TemplateRecord; } }
+			get { lock (settingsLock) { return dropsLastXHoursValue; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
-					_TemplateRecord = value;
+					dropsLastXHoursValue = value;
 					// The hours value notifies listeners only while the last-X-hours filter is on.
-					if (m_ProductRecord)
+					if (dropsUseLastXHours)
 					{
-						CheckFacade(new EventArgs());
+						OnDropFilterChanged(new EventArgs());
 					}
 				}
 			}
 		}
 
-		bool valRecord = true;
+		bool dropsShowOre = true;
 		internal bool Drops_ShowOre
 		{
-			get { lock (managerPage) { return valRecord; } }
+			get { lock (settingsLock) { return dropsShowOre; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
-					valRecord = value;
-					CheckFacade(new EventArgs());
+					dropsShowOre = value;
+					OnDropFilterChanged(new EventArgs());
 				}
 			}
 		}
-		bool stateRecord = true;
+		bool dropsShowEnm = true;
 		internal bool Drops_ShowEnm
 		{
-			get { lock (managerPage) { return stateRecord; } }
+			get { lock (settingsLock) { return dropsShowEnm; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
-					stateRecord = value;
-					CheckFacade(new EventArgs());
+					dropsShowEnm = value;
+					OnDropFilterChanged(new EventArgs());
 				}
 			}
 		}
-		bool m_StrategyRecord = true;
+		bool dropsShowTre = true;
 		internal bool Drops_ShowTre
 		{
-			get { lock (managerPage) { return m_StrategyRecord; } }
+			get { lock (settingsLock) { return dropsShowTre; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
-					m_StrategyRecord = value;
-					CheckFacade(new EventArgs());
+					dropsShowTre = value;
+					OnDropFilterChanged(new EventArgs());
 				}
 			}
 		}
 
-		bool _SystemRecord = true;
+		bool mapFollowOnP = true;
 		internal bool Map_FollowOnP
 		{
-			get { lock (managerPage) { return _SystemRecord; } }
-			set { lock (managerPage) { _SystemRecord = value; } }
+			get { lock (settingsLock) { return mapFollowOnP; } }
+			set { lock (settingsLock) { mapFollowOnP = value; } }
 		}
-		bool _UtilsRecord = true;
+		bool mapZoomOnP = true;
 		internal bool Map_ZoomOnP
 		{
-			get { lock (managerPage) { return _UtilsRecord; } }
-			set { lock (managerPage) { _UtilsRecord = value; } }
+			get { lock (settingsLock) { return mapZoomOnP; } }
+			set { lock (settingsLock) { mapZoomOnP = value; } }
 		}
-		double m_DefinitionRecord = 15;
+		double mapZoomOnPLevel = 15;
 		internal double Map_ZoomOnPLevel
 		{
-			get { lock (managerPage) { return m_DefinitionRecord; } }
-			set { lock (managerPage) { m_DefinitionRecord = value; } }
+			get { lock (settingsLock) { return mapZoomOnPLevel; } }
+			set { lock (settingsLock) { mapZoomOnPLevel = value; } }
 		}
-		bool m_ExporterRecord = true;
+		bool mapZoomAnimation = true;
 		internal bool Map_ZoomAnimation
 		{
-			get { lock (managerPage) { return m_ExporterRecord; } }
+			get { lock (settingsLock) { return mapZoomAnimation; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
-					m_ExporterRecord = value;
-					CollectFacade(new EventArgs());
+					mapZoomAnimation = value;
+					OnDisplayChanged(new EventArgs());
 				}
 			}
 		}
-		bool m_DescriptorRecord;
+		bool mapAlwaysOnTop;
 		internal bool Map_AlwaysOnTop
 		{
-			get { lock (managerPage) { return m_DescriptorRecord; } }
+			get { lock (settingsLock) { return mapAlwaysOnTop; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
-					m_DescriptorRecord = value;
-					CollectFacade(new EventArgs());
+					mapAlwaysOnTop = value;
+					OnDisplayChanged(new EventArgs());
 				}
 			}
 		}
 
-		double m_InfoRecord = 0.8;
+		double mapZoomSpeed = 0.8;
 		internal double Map_ZoomSpeed
 		{
-			get { lock (managerPage) { return m_InfoRecord; } }
-			set { lock (managerPage) { m_InfoRecord = value; } }
+			get { lock (settingsLock) { return mapZoomSpeed; } }
+			set { lock (settingsLock) { mapZoomSpeed = value; } }
 		}
-		bool _ParamsRecord = true;
+		bool mapShowClaimTimers = true;
 		internal bool Map_ShowClaimTimers
 		{
-			get { lock (managerPage) { return _ParamsRecord; } }
+			get { lock (settingsLock) { return mapShowClaimTimers; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
-					_ParamsRecord = value;
-					StartFacade(new EventArgs());
+					mapShowClaimTimers = value;
+					OnClaimTimersChanged(new EventArgs());
 				}
 			}
 		}
-		bool _DispatcherRecord = true;
+		bool mapShowPerformaceStats = true;
 		internal bool Map_ShowPerformaceStats
 		{
-			get { lock (managerPage) { return _DispatcherRecord; } }
+			get { lock (settingsLock) { return mapShowPerformaceStats; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
-					_DispatcherRecord = value;
-					CollectFacade(new EventArgs());
+					mapShowPerformaceStats = value;
+					OnDisplayChanged(new EventArgs());
 				}
 			}
 		}
 
-		bool _PredicateRecord = true;
+		bool dropShrinkToClaim = true;
 		internal bool Drop_ShrinkToClaim
 		{
-			get { lock (managerPage) { return _PredicateRecord; } }
-			set { lock (managerPage) { _PredicateRecord = value; } }
+			get { lock (settingsLock) { return dropShrinkToClaim; } }
+			set { lock (settingsLock) { dropShrinkToClaim = value; } }
 		}
 
-		bool m_BridgeRecord = true;
+		bool addonHexGridShow = true;
 		internal bool Addon_HexGrid_Show
 		{
-			get { lock (managerPage) { return m_BridgeRecord; } }
+			get { lock (settingsLock) { return addonHexGridShow; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
-					m_BridgeRecord = value;
-					CollectFacade(new EventArgs());
+					addonHexGridShow = value;
+					OnDisplayChanged(new EventArgs());
 				}
 			}
 		}
-		int readerRecord;
+		int addonHexgridShape;
 		internal int Addon_Hexgrid_Shape
 		{
-			get { lock (managerPage) { return readerRecord; } }
-			set { lock (managerPage) { readerRecord = value; } }
+			get { lock (settingsLock) { return addonHexgridShape; } }
+			set { lock (settingsLock) { addonHexgridShape = value; } }
 		}
-		int mapperRecord;
+		int addonHexgridSize;
 		internal int Addon_Hexgrid_Size
 		{
-			get { lock (managerPage) { return mapperRecord; } }
-			set { lock (managerPage) { mapperRecord = value; } }
+			get { lock (settingsLock) { return addonHexgridSize; } }
+			set { lock (settingsLock) { addonHexgridSize = value; } }
 		}
 		/// <summary>
 		/// Kept as float. Load parses a double and narrows it, so precision beyond float is lost.
 		/// </summary>
-		float m_ImporterRecord;
+		float addonHexgridDeploymentRadius;
 		internal float Addon_Hexgrid_DeploymentRadius
 		{
-			get { lock (managerPage) { return m_ImporterRecord; } }
+			get { lock (settingsLock) { return addonHexgridDeploymentRadius; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
-					m_ImporterRecord = value;
-					CollectFacade(new EventArgs());
+					addonHexgridDeploymentRadius = value;
+					OnDisplayChanged(new EventArgs());
 				}
 			}
 		}
-		int observerRecord;
+		int addonHexgridDeploymentXCoordinate;
 		internal int Addon_Hexgrid_DeploymentXCoordinate
 		{
-			get { lock (managerPage) { return observerRecord; } }
+			get { lock (settingsLock) { return addonHexgridDeploymentXCoordinate; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
-					observerRecord = value;
-					CollectFacade(new EventArgs());
+					addonHexgridDeploymentXCoordinate = value;
+					OnDisplayChanged(new EventArgs());
 				}
 			}
 		}
-		int poolRecord;
+		int addonHexgridDeploymentYCoordinate;
 		internal int Addon_Hexgrid_DeploymentYCoordinate
 		{
-			get { lock (managerPage) { return poolRecord; } }
+			get { lock (settingsLock) { return addonHexgridDeploymentYCoordinate; } }
 			set
 			{
-				lock (managerPage)
+				lock (settingsLock)
 				{
-					poolRecord = value;
-					CollectFacade(new EventArgs());
+					addonHexgridDeploymentYCoordinate = value;
+					OnDisplayChanged(new EventArgs());
 				}
 			}
 		}
 
-		bool _RefRecord;
-		internal bool ResetThread() { lock (managerPage) return _RefRecord; }
-		internal void DeleteThread(bool dov) { lock (managerPage) { _RefRecord = dov; CollectFacade(new EventArgs()); } }
+		bool extraOption;
+		internal bool GetExtraOption() { lock (settingsLock) return extraOption; }
+		internal void SetExtraOption(bool value) { lock (settingsLock) { extraOption = value; OnDisplayChanged(new EventArgs()); } }
 
 		#endregion
 		#region Voice
-		bool _SchemaRecord = true;
+		bool voiceEnable = true;
 		internal bool Voice_Enable
 		{
-			get { lock (managerPage) { return _SchemaRecord; } }
-			set { lock (managerPage) { _SchemaRecord = value; } }
+			get { lock (settingsLock) { return voiceEnable; } }
+			set { lock (settingsLock) { voiceEnable = value; } }
 		}
-		bool m_AlgoRecord = true;
+		bool voiceFailure = true;
 		internal bool Voice_Failure
 		{
-			get { lock (managerPage) { return m_AlgoRecord; } }
-			set { lock (managerPage) { m_AlgoRecord = value; } }
+			get { lock (settingsLock) { return voiceFailure; } }
+			set { lock (settingsLock) { voiceFailure = value; } }
 		}
-		bool _ValueRecord = true;
+		bool voiceWarning = true;
 		internal bool Voice_Warning
 		{
-			get { lock (managerPage) { return _ValueRecord; } }
-			set { lock (managerPage) { _ValueRecord = value; } }
+			get { lock (settingsLock) { return voiceWarning; } }
+			set { lock (settingsLock) { voiceWarning = value; } }
 		}
-		bool m_RegistryRecord = true;
+		bool voiceCongratulations = true;
 		internal bool Voice_Congratulations
 		{
-			get { lock (managerPage) { return m_RegistryRecord; } }
-			set { lock (managerPage) { m_RegistryRecord = value; } }
+			get { lock (settingsLock) { return voiceCongratulations; } }
+			set { lock (settingsLock) { voiceCongratulations = value; } }
 		}
-		bool m_FactoryRecord = true;
+		bool voiceDepleted = true;
 		internal bool Voice_Depleted
 		{
-			get { lock (managerPage) { return m_FactoryRecord; } }
-			set { lock (managerPage) { m_FactoryRecord = value; } }
+			get { lock (settingsLock) { return voiceDepleted; } }
+			set { lock (settingsLock) { voiceDepleted = value; } }
 		}
-		bool modelRecord = true;
+		bool voiceClaimData = true;
 		internal bool Voice_ClaimData
 		{
-			get { lock (managerPage) { return modelRecord; } }
-			set { lock (managerPage) { modelRecord = value; } }
+			get { lock (settingsLock) { return voiceClaimData; } }
+			set { lock (settingsLock) { voiceClaimData = value; } }
 		}
-		bool expressionRecord = true;
+		bool voiceResourceName = true;
 		internal bool Voice_ResourceName
 		{
-			get { lock (managerPage) { return expressionRecord; } }
-			set { lock (managerPage) { expressionRecord = value; } }
+			get { lock (settingsLock) { return voiceResourceName; } }
+			set { lock (settingsLock) { voiceResourceName = value; } }
 		}
-		bool m_ResolverRecord = true;
+		bool voiceDepth = true;
 		internal bool Voice_Depth
 		{
-			get { lock (managerPage) { return m_ResolverRecord; } }
-			set { lock (managerPage) { m_ResolverRecord = value; } }
+			get { lock (settingsLock) { return voiceDepth; } }
+			set { lock (settingsLock) { voiceDepth = value; } }
 		}
-		bool _WatcherRecord = true;
+		bool voiceSize = true;
 		internal bool Voice_Size
 		{
-			get { lock (managerPage) { return _WatcherRecord; } }
-			set { lock (managerPage) { _WatcherRecord = value; } }
+			get { lock (settingsLock) { return voiceSize; } }
+			set { lock (settingsLock) { voiceSize = value; } }
 		}
-		bool m_ProxyRecord = true;
+		bool voiceSizeName = true;
 		internal bool Voice_SizeName
 		{
-			get { lock (managerPage) { return m_ProxyRecord; } }
-			set { lock (managerPage) { m_ProxyRecord = value; } }
+			get { lock (settingsLock) { return voiceSizeName; } }
+			set { lock (settingsLock) { voiceSizeName = value; } }
 		}
-		bool issuerRecord = true;
+		bool voiceDropCoverage = true;
 		internal bool Voice_DropCoverage
 		{
-			get { lock (managerPage) { return issuerRecord; } }
-			set { lock (managerPage) { issuerRecord = value; } }
+			get { lock (settingsLock) { return voiceDropCoverage; } }
+			set { lock (settingsLock) { voiceDropCoverage = value; } }
 		}
-		bool _BaseRecord = true;
+		bool voiceValueRange = true;
 		internal bool Voice_ValueRange
 		{
-			get { lock (managerPage) { return _BaseRecord; } }
-			set { lock (managerPage) { _BaseRecord = value; } }
+			get { lock (settingsLock) { return voiceValueRange; } }
+			set { lock (settingsLock) { voiceValueRange = value; } }
 		}
 
 		/// <summary>
-		/// The eight integer pairs from here on are loaded and saved through EnableRecord and
-		/// LoginRecord with their defaults. A non-numeric config value turns into 0, not the
+		/// The eight integer pairs from here on are loaded and saved through ReadIntSetting and
+		/// WriteIntSetting with their defaults. A non-numeric config value turns into 0, not the
 		/// default.
 		/// </summary>
-		int _AttrRecord = 160;
-		internal int ManageThread() { lock (managerPage) return _AttrRecord; }
-		internal void RemoveThread(int versionres) { lock (managerPage) { _AttrRecord = versionres; } }
+		int positionRegionX = 160;
+		internal int GetPositionRegionX() { lock (settingsLock) return positionRegionX; }
+		internal void SetPositionRegionX(int value) { lock (settingsLock) { positionRegionX = value; } }
 
-		int eventRecord = 36;
-		internal int PrintThread() { lock (managerPage) return eventRecord; }
-		internal void RevertThread(int imax) { lock (managerPage) { eventRecord = imax; } }
+		int positionRegionY = 36;
+		internal int GetPositionRegionY() { lock (settingsLock) return positionRegionY; }
+		internal void SetPositionRegionY(int value) { lock (settingsLock) { positionRegionY = value; } }
 
-		int publisherRecord = 95;
-		internal int ResolveCandidate() { lock (managerPage) return publisherRecord; }
-		internal void IncludeCandidate(int value) { lock (managerPage) { publisherRecord = value; } }
+		int positionRegionWidth = 95;
+		internal int GetPositionRegionWidth() { lock (settingsLock) return positionRegionWidth; }
+		internal void SetPositionRegionWidth(int value) { lock (settingsLock) { positionRegionWidth = value; } }
 
-		int clientRecord = 19;
-		internal int UpdateCandidate() { lock (managerPage) return clientRecord; }
-		internal void DisableCandidate(int value) { lock (managerPage) { clientRecord = value; } }
+		int positionRegionHeight = 19;
+		internal int GetPositionRegionHeight() { lock (settingsLock) return positionRegionHeight; }
+		internal void SetPositionRegionHeight(int value) { lock (settingsLock) { positionRegionHeight = value; } }
 
-		int configurationRecord = 65;
-		internal int PopCandidate() { lock (managerPage) return configurationRecord; }
-		internal void ComputeCandidate(int indexOf_first) { lock (managerPage) { configurationRecord = indexOf_first; } }
+		int secondRegionX = 65;
+		internal int GetSecondRegionX() { lock (settingsLock) return secondRegionX; }
+		internal void SetSecondRegionX(int value) { lock (settingsLock) { secondRegionX = value; } }
 
-		int statusRecord = 36;
-		internal int AssetCandidate() { lock (managerPage) return statusRecord; }
-		internal void PrepareCandidate(int indexOf_reference) { lock (managerPage) { statusRecord = indexOf_reference; } }
+		int secondRegionY = 36;
+		internal int GetSecondRegionY() { lock (settingsLock) return secondRegionY; }
+		internal void SetSecondRegionY(int value) { lock (settingsLock) { secondRegionY = value; } }
 
-		int m_ConsumerRecord = 100;
-		internal int ConcatCandidate() { lock (managerPage) return m_ConsumerRecord; }
-		internal void PushCandidate(int value) { lock (managerPage) { m_ConsumerRecord = value; } }
+		int secondRegionWidth = 100;
+		internal int GetSecondRegionWidth() { lock (settingsLock) return secondRegionWidth; }
+		internal void SetSecondRegionWidth(int value) { lock (settingsLock) { secondRegionWidth = value; } }
 
-		int _CodeRecord = 19;
-		internal int NewCandidate() { lock (managerPage) return _CodeRecord; }
-		internal void InvokeCandidate(int i_size) { lock (managerPage) { _CodeRecord = i_size; } }
+		int secondRegionHeight = 19;
+		internal int GetSecondRegionHeight() { lock (settingsLock) return secondRegionHeight; }
+		internal void SetSecondRegionHeight(int value) { lock (settingsLock) { secondRegionHeight = value; } }
 
-		string _ComposerRecord = ReponseQueue.StartFilter(54158);
-		internal string Image_ErrorFolder { get { lock (managerPage) return _ComposerRecord; } set { lock (managerPage) { _ComposerRecord = value; } } }
-		string accountRecord = "";
-		internal string Image_SuccessFolder { get { lock (managerPage) return accountRecord; } set { lock (managerPage) { accountRecord = value; } } }
+		string imageErrorFolder = ReponseQueue.StartFilter(54158);
+		internal string Image_ErrorFolder { get { lock (settingsLock) return imageErrorFolder; } set { lock (settingsLock) { imageErrorFolder = value; } } }
+		string imageSuccessFolder = "";
+		internal string Image_SuccessFolder { get { lock (settingsLock) return imageSuccessFolder; } set { lock (settingsLock) { imageSuccessFolder = value; } } }
 
 		/// <summary>
 		/// The 0–100 range is not enforced here. Load stores any integer it finds, and stores 0
 		/// when the text cannot be parsed.
 		/// </summary>
-		int m_RulesRecord = 80;  // jpeg quality 0-100
-		internal int Image_JpegQuality { get { lock (managerPage) return m_RulesRecord; } set { lock (managerPage) { m_RulesRecord = value; } } }
-		bool printerRecord;
-		internal bool Screenshot_Enable { get { lock (managerPage) return printerRecord; } set { lock (managerPage) { printerRecord = value; } } }
-		int m_ObjectRecord;
+		int imageJpegQuality = 80;  // jpeg quality 0-100
+		internal int Image_JpegQuality { get { lock (settingsLock) return imageJpegQuality; } set { lock (settingsLock) { imageJpegQuality = value; } } }
+		bool screenshotEnable;
+		internal bool Screenshot_Enable { get { lock (settingsLock) return screenshotEnable; } set { lock (settingsLock) { screenshotEnable = value; } } }
+		int screenshotAutoDelay;
 		/// <summary>
 		/// The unit of the delay is not stated here. Load stores 0 when the text is not an integer.
 		/// </summary>
-		internal int Screenshot_AutoDelay { get { lock (managerPage) return m_ObjectRecord; } set { lock (managerPage) { m_ObjectRecord = value; } } }
-		bool m_FieldRecord;
-		internal bool Screenshot_IsPng { get { lock (managerPage) return m_FieldRecord; } set { lock (managerPage) { m_FieldRecord = value; } } }
-		int _VisitorRecord = 80;  // jpeg quality 0-100
-		internal int Screenshot_JpegQuality { get { lock (managerPage) return _VisitorRecord; } set { lock (managerPage) { _VisitorRecord = value; } } }
+		internal int Screenshot_AutoDelay { get { lock (settingsLock) return screenshotAutoDelay; } set { lock (settingsLock) { screenshotAutoDelay = value; } } }
+		bool screenshotIsPng;
+		internal bool Screenshot_IsPng { get { lock (settingsLock) return screenshotIsPng; } set { lock (settingsLock) { screenshotIsPng = value; } } }
+		int screenshotJpegQuality = 80;  // jpeg quality 0-100
+		internal int Screenshot_JpegQuality { get { lock (settingsLock) return screenshotJpegQuality; } set { lock (settingsLock) { screenshotJpegQuality = value; } } }
 
 		#region Initialize User's Colors
 
@@ -1324,129 +1324,129 @@ namespace @void
 		/// Changing any player colour raises the display event. Drop colours below raise the
 		/// separate colour event instead.
 		/// </summary>
-		System.Drawing.Color _InstanceRecord = System.Drawing.Color.ForestGreen;
+		System.Drawing.Color playerColorOre1 = System.Drawing.Color.ForestGreen;
 		internal System.Drawing.Color PlayerColor_Ore1
 		{
-			get { lock (managerPage) return _InstanceRecord; }
-			set { lock (managerPage) { _InstanceRecord = value; CollectFacade(new EventArgs()); } }
+			get { lock (settingsLock) return playerColorOre1; }
+			set { lock (settingsLock) { playerColorOre1 = value; OnDisplayChanged(new EventArgs()); } }
 		}
-		System.Drawing.Color parameterRecord = System.Drawing.Color.Lime;
+		System.Drawing.Color playerColorOre2 = System.Drawing.Color.Lime;
 		internal System.Drawing.Color PlayerColor_Ore2
 		{
-			get { lock (managerPage) return parameterRecord; }
-			set { lock (managerPage) { parameterRecord = value; CollectFacade(new EventArgs()); } }
+			get { lock (settingsLock) return playerColorOre2; }
+			set { lock (settingsLock) { playerColorOre2 = value; OnDisplayChanged(new EventArgs()); } }
 		}
-		System.Drawing.Color contextRecord = System.Drawing.Color.DodgerBlue;
+		System.Drawing.Color playerColorEnm1 = System.Drawing.Color.DodgerBlue;
 		internal System.Drawing.Color PlayerColor_Enm1
 		{
-			get { lock (managerPage) return contextRecord; }
-			set { lock (managerPage) { contextRecord = value; CollectFacade(new EventArgs()); } }
+			get { lock (settingsLock) return playerColorEnm1; }
+			set { lock (settingsLock) { playerColorEnm1 = value; OnDisplayChanged(new EventArgs()); } }
 		}
-		System.Drawing.Color m_ItemRecord = System.Drawing.Color.Cyan;
+		System.Drawing.Color playerColorEnm2 = System.Drawing.Color.Cyan;
 		internal System.Drawing.Color PlayerColor_Enm2
 		{
-			get { lock (managerPage) return m_ItemRecord; }
-			set { lock (managerPage) { m_ItemRecord = value; CollectFacade(new EventArgs()); } }
+			get { lock (settingsLock) return playerColorEnm2; }
+			set { lock (settingsLock) { playerColorEnm2 = value; OnDisplayChanged(new EventArgs()); } }
 		}
-		System.Drawing.Color setterRecord = System.Drawing.Color.Pink;
+		System.Drawing.Color playerColorTre1 = System.Drawing.Color.Pink;
 		internal System.Drawing.Color PlayerColor_Tre1
 		{
-			get { lock (managerPage) return setterRecord; }
-			set { lock (managerPage) { setterRecord = value; CollectFacade(new EventArgs()); } }
+			get { lock (settingsLock) return playerColorTre1; }
+			set { lock (settingsLock) { playerColorTre1 = value; OnDisplayChanged(new EventArgs()); } }
 		}
-		System.Drawing.Color proccesorRecord = System.Drawing.Color.HotPink;
+		System.Drawing.Color playerColorTre2 = System.Drawing.Color.HotPink;
 		internal System.Drawing.Color PlayerColor_Tre2
 		{
-			get { lock (managerPage) return proccesorRecord; }
-			set { lock (managerPage) { proccesorRecord = value; CollectFacade(new EventArgs()); } }
+			get { lock (settingsLock) return playerColorTre2; }
+			set { lock (settingsLock) { playerColorTre2 = value; OnDisplayChanged(new EventArgs()); } }
 		}
 
-		System.Drawing.Color _MessageRecord = System.Drawing.Color.ForestGreen;
+		System.Drawing.Color dropColorOre1 = System.Drawing.Color.ForestGreen;
 		internal System.Drawing.Color DropColor_Ore1
 		{
-			get { lock (managerPage) return _MessageRecord; }
-			set { lock (managerPage) { _MessageRecord = value; CalcFacade(new EventArgs()); } }
+			get { lock (settingsLock) return dropColorOre1; }
+			set { lock (settingsLock) { dropColorOre1 = value; OnDropColorsChanged(new EventArgs()); } }
 		}
-		System.Drawing.Color authenticationRecord = System.Drawing.Color.Lime;
+		System.Drawing.Color dropColorOre2 = System.Drawing.Color.Lime;
 		internal System.Drawing.Color DropColor_Ore2
 		{
-			get { lock (managerPage) return authenticationRecord; }
-			set { lock (managerPage) { authenticationRecord = value; CalcFacade(new EventArgs()); } }
+			get { lock (settingsLock) return dropColorOre2; }
+			set { lock (settingsLock) { dropColorOre2 = value; OnDropColorsChanged(new EventArgs()); } }
 		}
-		System.Drawing.Color stubRecord = System.Drawing.Color.DodgerBlue;
+		System.Drawing.Color dropColorEnm1 = System.Drawing.Color.DodgerBlue;
 		internal System.Drawing.Color DropColor_Enm1
 		{
-			get { lock (managerPage) return stubRecord; }
-			set { lock (managerPage) { stubRecord = value; CalcFacade(new EventArgs()); } }
+			get { lock (settingsLock) return dropColorEnm1; }
+			set { lock (settingsLock) { dropColorEnm1 = value; OnDropColorsChanged(new EventArgs()); } }
 		}
-		System.Drawing.Color _CreatorRecord = System.Drawing.Color.Cyan;
+		System.Drawing.Color dropColorEnm2 = System.Drawing.Color.Cyan;
 		internal System.Drawing.Color DropColor_Enm2
 		{
-			get { lock (managerPage) return _CreatorRecord; }
-			set { lock (managerPage) { _CreatorRecord = value; CalcFacade(new EventArgs()); } }
+			get { lock (settingsLock) return dropColorEnm2; }
+			set { lock (settingsLock) { dropColorEnm2 = value; OnDropColorsChanged(new EventArgs()); } }
 		}
-		System.Drawing.Color databaseRecord = System.Drawing.Color.Pink;
+		System.Drawing.Color dropColorTre1 = System.Drawing.Color.Pink;
 		internal System.Drawing.Color DropColor_Tre1
 		{
-			get { lock (managerPage) return databaseRecord; }
-			set { lock (managerPage) { databaseRecord = value; CalcFacade(new EventArgs()); } }
+			get { lock (settingsLock) return dropColorTre1; }
+			set { lock (settingsLock) { dropColorTre1 = value; OnDropColorsChanged(new EventArgs()); } }
 		}
-		System.Drawing.Color _ConnectionRecord = System.Drawing.Color.HotPink;
+		System.Drawing.Color dropColorTre2 = System.Drawing.Color.HotPink;
 		internal System.Drawing.Color DropColor_Tre2
 		{
-			get { lock (managerPage) return _ConnectionRecord; }
-			set { lock (managerPage) { _ConnectionRecord = value; CalcFacade(new EventArgs()); } }
+			get { lock (settingsLock) return dropColorTre2; }
+			set { lock (settingsLock) { dropColorTre2 = value; OnDropColorsChanged(new EventArgs()); } }
 		}
 
-		System.Drawing.Color m_SerializerRecord = System.Drawing.Color.Red;
+		System.Drawing.Color mapColorDropToClaim1 = System.Drawing.Color.Red;
 		internal System.Drawing.Color MapColor_DropToClaim1
 		{
-			get { lock (managerPage) return m_SerializerRecord; }
-			set { lock (managerPage) { m_SerializerRecord = value; CalcFacade(new EventArgs()); } }
+			get { lock (settingsLock) return mapColorDropToClaim1; }
+			set { lock (settingsLock) { mapColorDropToClaim1 = value; OnDropColorsChanged(new EventArgs()); } }
 		}
-		System.Drawing.Color _WrapperRecord = System.Drawing.Color.Gold;
+		System.Drawing.Color mapColorDropToClaim2 = System.Drawing.Color.Gold;
 		internal System.Drawing.Color MapColor_DropToClaim2
 		{
-			get { lock (managerPage) return _WrapperRecord; }
-			set { lock (managerPage) { _WrapperRecord = value; CalcFacade(new EventArgs()); } }
+			get { lock (settingsLock) return mapColorDropToClaim2; }
+			set { lock (settingsLock) { mapColorDropToClaim2 = value; OnDropColorsChanged(new EventArgs()); } }
 		}
 
 		/// <summary>
 		/// These colours are built from RGB values, so they are not known colours. Save writes them
 		/// as RGB text rather than by name.
 		/// </summary>
-		System.Drawing.Color m_ProcessRecord = System.Drawing.Color.FromArgb(255, 225, 0);
+		System.Drawing.Color mapColorHexGridGrid = System.Drawing.Color.FromArgb(255, 225, 0);
 		internal System.Drawing.Color MapColor_HexGrid_Grid
 		{
-			get { lock (managerPage) return m_ProcessRecord; }
-			set { lock (managerPage) { m_ProcessRecord = value; CollectFacade(new EventArgs()); } }
+			get { lock (settingsLock) return mapColorHexGridGrid; }
+			set { lock (settingsLock) { mapColorHexGridGrid = value; OnDisplayChanged(new EventArgs()); } }
 		}
-		System.Drawing.Color _TokenizerRecord = System.Drawing.Color.FromArgb(0, 255, 225);
+		System.Drawing.Color mapColorHexGridVector = System.Drawing.Color.FromArgb(0, 255, 225);
 		internal System.Drawing.Color MapColor_HexGrid_Vector
 		{
-			get { lock (managerPage) return _TokenizerRecord; }
-			set { lock (managerPage) { _TokenizerRecord = value; CollectFacade(new EventArgs()); } }
+			get { lock (settingsLock) return mapColorHexGridVector; }
+			set { lock (settingsLock) { mapColorHexGridVector = value; OnDisplayChanged(new EventArgs()); } }
 		}
-		System.Drawing.Color m_MethodRecord = System.Drawing.Color.FromArgb(255, 225, 0);
+		System.Drawing.Color mapColorHexGridDistX = System.Drawing.Color.FromArgb(255, 225, 0);
 		internal System.Drawing.Color MapColor_HexGrid_DistX
 		{
-			get { lock (managerPage) return m_MethodRecord; }
-			set { lock (managerPage) { m_MethodRecord = value; CollectFacade(new EventArgs()); } }
+			get { lock (settingsLock) return mapColorHexGridDistX; }
+			set { lock (settingsLock) { mapColorHexGridDistX = value; OnDisplayChanged(new EventArgs()); } }
 		}
-		System.Drawing.Color m_MerchantRecord = System.Drawing.Color.FromArgb(255, 225, 0);
+		System.Drawing.Color mapColorHexGridDistY = System.Drawing.Color.FromArgb(255, 225, 0);
 		internal System.Drawing.Color MapColor_HexGrid_DistY
 		{
-			get { lock (managerPage) return m_MerchantRecord; }
-			set { lock (managerPage) { m_MerchantRecord = value; CollectFacade(new EventArgs()); } }
+			get { lock (settingsLock) return mapColorHexGridDistY; }
+			set { lock (settingsLock) { mapColorHexGridDistY = value; OnDisplayChanged(new EventArgs()); } }
 		}
 
 		/// <summary>
 		/// An indexed colour list. Load fills it from consecutive numbered keys, and Save writes
 		/// one entry per resource index. Replacing it raises no event.
 		/// </summary>
-		List<System.Drawing.Color> _GlobalRecord = new List<System.Drawing.Color>();
-		internal List<System.Drawing.Color> PatchCandidate() { lock (managerPage) return _GlobalRecord; }
-		internal void ManageCandidate(List<System.Drawing.Color> config) { lock (managerPage) { _GlobalRecord = config; } }
+		List<System.Drawing.Color> resourceColors = new List<System.Drawing.Color>();
+		internal List<System.Drawing.Color> GetResourceColors() { lock (settingsLock) return resourceColors; }
+		internal void SetResourceColors(List<System.Drawing.Color> value) { lock (settingsLock) { resourceColors = value; } }
 
 
 		#endregion
@@ -1581,18 +1581,18 @@ namespace @void
 				}
 				// The five arrays load in this order. The active tool set is read after them, so
 				// its range check compares against the lengths just loaded.
-				Player_OreRadius = RunRecord(ReponseQueue.StartFilter(49764), Player_OreRadius);
-				Player_EnmRadius = RunRecord(ReponseQueue.StartFilter(49800), Player_EnmRadius);
-				Player_TreRadius = RunRecord(ReponseQueue.StartFilter(49836), Player_TreRadius);
-				Player_OreCost = RunRecord(ReponseQueue.StartFilter(49872), Player_OreCost);
-				Player_EnmCost = RunRecord(ReponseQueue.StartFilter(49904), Player_EnmCost);
-				Player_TreCost = RunRecord(ReponseQueue.StartFilter(49936), Player_TreCost);
-				// EnableRecord runs before the setter's range check. An out-of-range stored index
+				Player_OreRadius = ReadDoubleArraySetting(ReponseQueue.StartFilter(49764), Player_OreRadius);
+				Player_EnmRadius = ReadDoubleArraySetting(ReponseQueue.StartFilter(49800), Player_EnmRadius);
+				Player_TreRadius = ReadDoubleArraySetting(ReponseQueue.StartFilter(49836), Player_TreRadius);
+				Player_OreCost = ReadDoubleArraySetting(ReponseQueue.StartFilter(49872), Player_OreCost);
+				Player_EnmCost = ReadDoubleArraySetting(ReponseQueue.StartFilter(49904), Player_EnmCost);
+				Player_TreCost = ReadDoubleArraySetting(ReponseQueue.StartFilter(49936), Player_TreCost);
+				// ReadIntSetting runs before the setter's range check. An out-of-range stored index
 				// therefore ends up as 0.
-				Player_ActiveToolSet = EnableRecord(ReponseQueue.StartFilter(49968), Player_ActiveToolSet);
+				Player_ActiveToolSet = ReadIntSetting(ReponseQueue.StartFilter(49968), Player_ActiveToolSet);
 				// Tool names can change length here, but the range check on the active tool set
 				// does not look at this array.
-				Player_ToolNames = SetupRecord(ReponseQueue.StartFilter(50012), Player_ToolNames);
+				Player_ToolNames = ReadStringArraySetting(ReponseQueue.StartFilter(50012), Player_ToolNames);
 
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(50048)] != null)
 				{
@@ -1842,14 +1842,14 @@ namespace @void
 
 				// Each value reads with its current value as the fallback. A present but
 				// non-numeric entry becomes 0.
-				RemoveThread(EnableRecord(ReponseQueue.StartFilter(52238), ManageThread()));
-				RevertThread(EnableRecord(ReponseQueue.StartFilter(52290), PrintThread()));
-				IncludeCandidate(EnableRecord(ReponseQueue.StartFilter(52342), ResolveCandidate()));
-				DisableCandidate(EnableRecord(ReponseQueue.StartFilter(52390), UpdateCandidate()));
-				ComputeCandidate(EnableRecord(ReponseQueue.StartFilter(52438), PopCandidate()));
-				PrepareCandidate(EnableRecord(ReponseQueue.StartFilter(52490), AssetCandidate()));
-				PushCandidate(EnableRecord(ReponseQueue.StartFilter(52542), ConcatCandidate()));
-				InvokeCandidate(EnableRecord(ReponseQueue.StartFilter(52590), NewCandidate()));
+				SetPositionRegionX(ReadIntSetting(ReponseQueue.StartFilter(52238), GetPositionRegionX()));
+				SetPositionRegionY(ReadIntSetting(ReponseQueue.StartFilter(52290), GetPositionRegionY()));
+				SetPositionRegionWidth(ReadIntSetting(ReponseQueue.StartFilter(52342), GetPositionRegionWidth()));
+				SetPositionRegionHeight(ReadIntSetting(ReponseQueue.StartFilter(52390), GetPositionRegionHeight()));
+				SetSecondRegionX(ReadIntSetting(ReponseQueue.StartFilter(52438), GetSecondRegionX()));
+				SetSecondRegionY(ReadIntSetting(ReponseQueue.StartFilter(52490), GetSecondRegionY()));
+				SetSecondRegionWidth(ReadIntSetting(ReponseQueue.StartFilter(52542), GetSecondRegionWidth()));
+				SetSecondRegionHeight(ReadIntSetting(ReponseQueue.StartFilter(52590), GetSecondRegionHeight()));
 
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52638)] != null)
 				{
@@ -1978,29 +1978,29 @@ namespace @void
 						System.Windows.Forms.MessageBox.Show(ReponseQueue.StartFilter(53524) + index.ToString() + ReponseQueue.StartFilter(53540) + ex.ToString());
 					}
 				}
-				ManageCandidate(colors);
+				SetResourceColors(colors);
 
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53636)] != null)
 				{
 					// Cleared only when the key is present, so a missing key keeps the list
 					// unchanged.
-					serverRecord.Clear();
+					mapHiddenResourceId.Clear();
 					// Characters matching the filter text are stripped before splitting on commas.
 					// Parts that are not integers, including the empty parts produced by ",,", are
 					// skipped.
 					foreach (string part in System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53636)].Replace(ReponseQueue.StartFilter(8496),"").Split(new char[] { ',' }))
 					{
 						int id = 0;
-						if (int.TryParse(part, out id)){ serverRecord.Add(id); }
+						if (int.TryParse(part, out id)){ mapHiddenResourceId.Add(id); }
 					}
 				}
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53680)] != null)
 				{
-					m_ConfigRecord.Clear();
+					mapHiddenSizes.Clear();
 					foreach (string part in System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(53680)].Replace(ReponseQueue.StartFilter(8496), "").Split(new char[] { ',' }))
 					{
 						int size = 0;
-						if (int.TryParse(part, out size)) { m_ConfigRecord.Add(size); }
+						if (int.TryParse(part, out size)) { mapHiddenSizes.Add(size); }
 					}
 				}
 				return true;
@@ -2021,14 +2021,14 @@ namespace @void
 		/// length are ignored, and slots with no matching part keep their old values. For example,
 		/// "10|20" over five 54s gives 10, 20, 54, 54, 54.
 		/// </summary>
-		double[] RunRecord(string value, double[] col)
+		double[] ReadDoubleArraySetting(string key, double[] current)
 		{
-			// result is the same array as col, not a copy, so the caller's array is changed even
+			// result is the same array as current, not a copy, so the caller's array is changed even
 			// before the return.
-			double[] result = col;
-			if (System.Configuration.ConfigurationManager.AppSettings[value] != null)
+			double[] result = current;
+			if (System.Configuration.ConfigurationManager.AppSettings[key] != null)
 			{
-				string[] parts = System.Configuration.ConfigurationManager.AppSettings[value].Split(new char[] { '|' });
+				string[] parts = System.Configuration.ConfigurationManager.AppSettings[key].Split(new char[] { '|' });
 				int index = 0;
 				foreach (var part in parts)
 				{
@@ -2044,15 +2044,15 @@ namespace @void
 			return result;
 		}
 		/// <summary>
-		/// Unlike RunRecord, this replaces the whole array. A stored "a|b" yields two names
+		/// Unlike ReadDoubleArraySetting, this replaces the whole array. A stored "a|b" yields two names
 		/// whatever the previous length was.
 		/// </summary>
-		string[] SetupRecord(string i, string[] cfg)
+		string[] ReadStringArraySetting(string key, string[] current)
 		{
-			string[] result = cfg;
-			if (System.Configuration.ConfigurationManager.AppSettings[i] != null)
+			string[] result = current;
+			if (System.Configuration.ConfigurationManager.AppSettings[key] != null)
 			{
-				result = System.Configuration.ConfigurationManager.AppSettings[i].Split(new char[] { '|' });
+				result = System.Configuration.ConfigurationManager.AppSettings[key].Split(new char[] { '|' });
 			}
 			return result;
 		}
@@ -2060,12 +2060,12 @@ namespace @void
 		/// The fallback is used only when the key is missing. A present but unparsable value
 		/// returns 0, because TryParse zeroes its out argument.
 		/// </summary>
-		int EnableRecord(string info, int attr)
+		int ReadIntSetting(string key, int fallback)
 		{
-			int result = attr;
-			if (System.Configuration.ConfigurationManager.AppSettings[info] != null)
+			int result = fallback;
+			if (System.Configuration.ConfigurationManager.AppSettings[key] != null)
 			{
-				int.TryParse(System.Configuration.ConfigurationManager.AppSettings[info], out result);
+				int.TryParse(System.Configuration.ConfigurationManager.AppSettings[key], out result);
 			}
 			return result;
 		}
@@ -2114,8 +2114,8 @@ namespace @void
 				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49376), Window_Position_Map); }
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49418)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49418)].Value = Window_Position_Filters; }
 				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49418), Window_Position_Filters); }
-				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49468)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49468)].Value = m_BroadcasterPage; }
-				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49468), m_BroadcasterPage); }
+				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49468)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49468)].Value = windowPositionTools; }
+				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49468), windowPositionTools); }
 
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(49514)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(49514)].Value = Window_Position_Runs; }
 				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(49514), Window_Position_Runs); }
@@ -2147,18 +2147,18 @@ namespace @void
 
 				// Radii and costs are saved with two different number formats. Each array becomes
 				// one pipe-separated value.
-				MoveRecord(config, ReponseQueue.StartFilter(49764), Player_OreRadius, ReponseQueue.StartFilter(53830));
-				MoveRecord(config, ReponseQueue.StartFilter(49800), Player_EnmRadius, ReponseQueue.StartFilter(53830));
-				MoveRecord(config, ReponseQueue.StartFilter(49836), Player_TreRadius, ReponseQueue.StartFilter(53830));
+				WriteDoubleArraySetting(config, ReponseQueue.StartFilter(49764), Player_OreRadius, ReponseQueue.StartFilter(53830));
+				WriteDoubleArraySetting(config, ReponseQueue.StartFilter(49800), Player_EnmRadius, ReponseQueue.StartFilter(53830));
+				WriteDoubleArraySetting(config, ReponseQueue.StartFilter(49836), Player_TreRadius, ReponseQueue.StartFilter(53830));
 
-				MoveRecord(config, ReponseQueue.StartFilter(49872), Player_OreCost, ReponseQueue.StartFilter(53838));
-				MoveRecord(config, ReponseQueue.StartFilter(49904), Player_EnmCost, ReponseQueue.StartFilter(53838));
-				MoveRecord(config, ReponseQueue.StartFilter(49936), Player_TreCost, ReponseQueue.StartFilter(53838));
+				WriteDoubleArraySetting(config, ReponseQueue.StartFilter(49872), Player_OreCost, ReponseQueue.StartFilter(53838));
+				WriteDoubleArraySetting(config, ReponseQueue.StartFilter(49904), Player_EnmCost, ReponseQueue.StartFilter(53838));
+				WriteDoubleArraySetting(config, ReponseQueue.StartFilter(49936), Player_TreCost, ReponseQueue.StartFilter(53838));
 
 				// The active tool set is written as its index. Load range-checks it against the
 				// array lengths.
-				LoginRecord(config, ReponseQueue.StartFilter(49968), Player_ActiveToolSet);
-				StopRecord(config, ReponseQueue.StartFilter(50012), Player_ToolNames);
+				WriteIntSetting(config, ReponseQueue.StartFilter(49968), Player_ActiveToolSet);
+				WriteStringArraySetting(config, ReponseQueue.StartFilter(50012), Player_ToolNames);
 
 				// The same character replacement used in Load is applied after formatting, so the
 				// saved text parses back with the fixed culture.
@@ -2266,14 +2266,14 @@ namespace @void
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52202)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(52202)].Value = Voice_ValueRange ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
 				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(52202), Voice_ValueRange ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
 
-				LoginRecord(config, ReponseQueue.StartFilter(52238), ManageThread());
-				LoginRecord(config, ReponseQueue.StartFilter(52290), PrintThread());
-				LoginRecord(config, ReponseQueue.StartFilter(52342), ResolveCandidate());
-				LoginRecord(config, ReponseQueue.StartFilter(52390), UpdateCandidate());
-				LoginRecord(config, ReponseQueue.StartFilter(52438), PopCandidate());
-				LoginRecord(config, ReponseQueue.StartFilter(52490), AssetCandidate());
-				LoginRecord(config, ReponseQueue.StartFilter(52542), ConcatCandidate());
-				LoginRecord(config, ReponseQueue.StartFilter(52590), NewCandidate());
+				WriteIntSetting(config, ReponseQueue.StartFilter(52238), GetPositionRegionX());
+				WriteIntSetting(config, ReponseQueue.StartFilter(52290), GetPositionRegionY());
+				WriteIntSetting(config, ReponseQueue.StartFilter(52342), GetPositionRegionWidth());
+				WriteIntSetting(config, ReponseQueue.StartFilter(52390), GetPositionRegionHeight());
+				WriteIntSetting(config, ReponseQueue.StartFilter(52438), GetSecondRegionX());
+				WriteIntSetting(config, ReponseQueue.StartFilter(52490), GetSecondRegionY());
+				WriteIntSetting(config, ReponseQueue.StartFilter(52542), GetSecondRegionWidth());
+				WriteIntSetting(config, ReponseQueue.StartFilter(52590), GetSecondRegionHeight());
 
 				if (System.Configuration.ConfigurationManager.AppSettings[ReponseQueue.StartFilter(52638)] != null) { config.AppSettings.Settings[ReponseQueue.StartFilter(52638)].Value = Drops_UseLastXHours ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146); }
 				else { config.AppSettings.Settings.Add(ReponseQueue.StartFilter(52638), Drops_UseLastXHours ? ReponseQueue.StartFilter(158) : ReponseQueue.StartFilter(146)); }
@@ -2291,7 +2291,7 @@ namespace @void
 				string hiddenResources = "";
 				for (int index = 0; index < PredicateCandidate.findsDatabase.serverNames.Length; index++)
 				{
-					if (!_TaskRecord.Contains(index))
+					if (!resourceFilter.Contains(index))
 					{
 						hiddenResources += index.ToString() + ReponseQueue.StartFilter(16392);
 					}
@@ -2308,7 +2308,7 @@ namespace @void
 				string hiddenSizes = "";
 				for (int index = 0; index < PredicateCandidate.findsDatabase.ruleModNames.Length; index++)
 				{
-					if (!m_PrototypeRecord.Contains(index))
+					if (!sizeFilter.Contains(index))
 					{
 						hiddenSizes += index.ToString() + ReponseQueue.StartFilter(16392);
 					}
@@ -2324,28 +2324,28 @@ namespace @void
 				// are padded with AntiqueWhite, so on the next Load the loop reads all of them.
 				for (int index = 0; index < PredicateCandidate.findsDatabase.serverNames.Length; index++)
 				{
-					QueryRecord(config, ReponseQueue.StartFilter(53508) + index.ToString(), _GlobalRecord.Count > index ? _GlobalRecord[index] : System.Drawing.Color.AntiqueWhite);
+					WriteColorSetting(config, ReponseQueue.StartFilter(53508) + index.ToString(), resourceColors.Count > index ? resourceColors[index] : System.Drawing.Color.AntiqueWhite);
 				}
 
 				#region Write user's colors
-				QueryRecord(config, ReponseQueue.StartFilter(52816), PlayerColor_Ore1);
-				QueryRecord(config, ReponseQueue.StartFilter(52852), PlayerColor_Ore2);
-				QueryRecord(config, ReponseQueue.StartFilter(52888), PlayerColor_Enm1);
-				QueryRecord(config, ReponseQueue.StartFilter(52924), PlayerColor_Enm2);
-				QueryRecord(config, ReponseQueue.StartFilter(52960), PlayerColor_Tre1);
-				QueryRecord(config, ReponseQueue.StartFilter(52996), PlayerColor_Tre2);
-				QueryRecord(config, ReponseQueue.StartFilter(53032), DropColor_Ore1);
-				QueryRecord(config, ReponseQueue.StartFilter(53064), DropColor_Ore2);
-				QueryRecord(config, ReponseQueue.StartFilter(53096), DropColor_Enm1);
-				QueryRecord(config, ReponseQueue.StartFilter(53128), DropColor_Enm2);
-				QueryRecord(config, ReponseQueue.StartFilter(53160), DropColor_Tre1);
-				QueryRecord(config, ReponseQueue.StartFilter(53192), DropColor_Tre2);
-				QueryRecord(config, ReponseQueue.StartFilter(53224), MapColor_DropToClaim1);
-				QueryRecord(config, ReponseQueue.StartFilter(53270), MapColor_DropToClaim2);
-				QueryRecord(config, ReponseQueue.StartFilter(53316), MapColor_HexGrid_Grid);
-				QueryRecord(config, ReponseQueue.StartFilter(53362), MapColor_HexGrid_Vector);
-				QueryRecord(config, ReponseQueue.StartFilter(53412), MapColor_HexGrid_DistX);
-				QueryRecord(config, ReponseQueue.StartFilter(53460), MapColor_HexGrid_DistY);
+				WriteColorSetting(config, ReponseQueue.StartFilter(52816), PlayerColor_Ore1);
+				WriteColorSetting(config, ReponseQueue.StartFilter(52852), PlayerColor_Ore2);
+				WriteColorSetting(config, ReponseQueue.StartFilter(52888), PlayerColor_Enm1);
+				WriteColorSetting(config, ReponseQueue.StartFilter(52924), PlayerColor_Enm2);
+				WriteColorSetting(config, ReponseQueue.StartFilter(52960), PlayerColor_Tre1);
+				WriteColorSetting(config, ReponseQueue.StartFilter(52996), PlayerColor_Tre2);
+				WriteColorSetting(config, ReponseQueue.StartFilter(53032), DropColor_Ore1);
+				WriteColorSetting(config, ReponseQueue.StartFilter(53064), DropColor_Ore2);
+				WriteColorSetting(config, ReponseQueue.StartFilter(53096), DropColor_Enm1);
+				WriteColorSetting(config, ReponseQueue.StartFilter(53128), DropColor_Enm2);
+				WriteColorSetting(config, ReponseQueue.StartFilter(53160), DropColor_Tre1);
+				WriteColorSetting(config, ReponseQueue.StartFilter(53192), DropColor_Tre2);
+				WriteColorSetting(config, ReponseQueue.StartFilter(53224), MapColor_DropToClaim1);
+				WriteColorSetting(config, ReponseQueue.StartFilter(53270), MapColor_DropToClaim2);
+				WriteColorSetting(config, ReponseQueue.StartFilter(53316), MapColor_HexGrid_Grid);
+				WriteColorSetting(config, ReponseQueue.StartFilter(53362), MapColor_HexGrid_Vector);
+				WriteColorSetting(config, ReponseQueue.StartFilter(53412), MapColor_HexGrid_DistX);
+				WriteColorSetting(config, ReponseQueue.StartFilter(53460), MapColor_HexGrid_DistY);
 				#endregion
 
 				// Full mode writes every setting to the file, not only the ones that changed.
@@ -2368,52 +2368,52 @@ namespace @void
 		/// <summary>
 		/// Writes a colour as text that the ColorConverter in Load can parse back.
 		/// </summary>
-		private void QueryRecord(System.Configuration.Configuration param, string visitor, System.Drawing.Color control)
+		private void WriteColorSetting(System.Configuration.Configuration config, string key, System.Drawing.Color color)
 		{
-			if (System.Configuration.ConfigurationManager.AppSettings[visitor] != null) { param.AppSettings.Settings[visitor].Value = ForgotRecord(control); }
-			else { param.AppSettings.Settings.Add(visitor, ForgotRecord(control)); }
+			if (System.Configuration.ConfigurationManager.AppSettings[key] != null) { config.AppSettings.Settings[key].Value = ColorToSettingText(color); }
+			else { config.AppSettings.Settings.Add(key, ColorToSettingText(color)); }
 		}
 
 		/// <summary>
 		/// Writes an integer with the current culture's default format. Load reads it back with
 		/// int.TryParse.
 		/// </summary>
-		private void LoginRecord(System.Configuration.Configuration i, string second, int min_third)
+		private void WriteIntSetting(System.Configuration.Configuration config, string key, int value)
 		{
-			if (System.Configuration.ConfigurationManager.AppSettings[second] != null) { i.AppSettings.Settings[second].Value = min_third.ToString(); }
-			else { i.AppSettings.Settings.Add(second, min_third.ToString()); }
+			if (System.Configuration.ConfigurationManager.AppSettings[key] != null) { config.AppSettings.Settings[key].Value = value.ToString(); }
+			else { config.AppSettings.Settings.Add(key, value.ToString()); }
 		}
 		/// <summary>
 		/// Joins the array with the separator and then trims it from the end. An empty array writes
 		/// an empty string.
 		/// </summary>
-		void MoveRecord(System.Configuration.Configuration ident, string pred, double[] consumer, string init2)
+		void WriteDoubleArraySetting(System.Configuration.Configuration config, string key, double[] values, string format)
 		{
 			string text = "";
-			foreach (double item in consumer)
+			foreach (double item in values)
 			{
-				text += item.ToString(init2) + ReponseQueue.StartFilter(6);
+				text += item.ToString(format) + ReponseQueue.StartFilter(6);
 			}
 			// TrimEnd removes every trailing pipe, not just the last one.
 			text = text.TrimEnd(new char[] { '|' });
-			if (System.Configuration.ConfigurationManager.AppSettings[pred] != null) { ident.AppSettings.Settings[pred].Value = text; }
-			else { ident.AppSettings.Settings.Add(pred, text); }
+			if (System.Configuration.ConfigurationManager.AppSettings[key] != null) { config.AppSettings.Settings[key].Value = text; }
+			else { config.AppSettings.Settings.Add(key, text); }
 		}
 		/// <summary>
 		/// Joins the names with pipes. A pipe inside a name is replaced first, so the count read
-		/// back by SetupRecord matches the count written.
+		/// back by ReadStringArraySetting matches the count written.
 		/// </summary>
-		void StopRecord(System.Configuration.Configuration info, string pol, string[] control)
+		void WriteStringArraySetting(System.Configuration.Configuration config, string key, string[] names)
 		{
 			string text = "";
-			foreach (string item in control)
+			foreach (string item in names)
 			{
 				text += item.Replace(ReponseQueue.StartFilter(6), ReponseQueue.StartFilter(152)) + ReponseQueue.StartFilter(6);
 			}
 			text = text.TrimEnd(new char[] { '|' });
 
-			if (System.Configuration.ConfigurationManager.AppSettings[pol] != null) { info.AppSettings.Settings[pol].Value = text; }
-			else { info.AppSettings.Settings.Add(pol, text); }
+			if (System.Configuration.ConfigurationManager.AppSettings[key] != null) { config.AppSettings.Settings[key].Value = text; }
+			else { config.AppSettings.Settings.Add(key, text); }
 		}
 
 
@@ -2422,15 +2422,15 @@ namespace @void
 		/// Known colours are saved by name. Any other colour is saved as its red, green and blue
 		/// components, so alpha is not kept and reloads as opaque.
 		/// </summary>
-		string ForgotRecord(System.Drawing.Color spec)
+		string ColorToSettingText(System.Drawing.Color color)
 		{
-			if (!spec.IsKnownColor)
+			if (!color.IsKnownColor)
 			{
-				return ReponseQueue.StartFilter(54012) + spec.R.ToString(ReponseQueue.StartFilter(54018)) + spec.G.ToString(ReponseQueue.StartFilter(54018)) + spec.B.ToString(ReponseQueue.StartFilter(54018));
+				return ReponseQueue.StartFilter(54012) + color.R.ToString(ReponseQueue.StartFilter(54018)) + color.G.ToString(ReponseQueue.StartFilter(54018)) + color.B.ToString(ReponseQueue.StartFilter(54018));
 			}
 			else
 			{
-				return spec.Name;
+				return color.Name;
 			}
 		}
 		#endregion
@@ -2440,9 +2440,9 @@ namespace @void
 		/// Applies a saved window string to a form. Only a string with exactly six pipe-separated
 		/// fields is used; any other string leaves the form unchanged.
 		/// </summary>
-		public void CustomizeRecord(string asset, System.Windows.Forms.Form b)
+		public void ApplyWindowPosition(string position, System.Windows.Forms.Form form)
 		{
-			string[] parts = asset.Split(new char[] { '|' });
+			string[] parts = position.Split(new char[] { '|' });
 			if (parts.Length == 6)
 			{
 				string state = parts[4];
@@ -2455,43 +2455,41 @@ namespace @void
 					// field leaves the form where it is.
 					if (int.TryParse(parts[0], out x) && int.TryParse(parts[1], out y) && int.TryParse(parts[2], out w) && int.TryParse(parts[3], out h))
 					{
-						System.Drawing.Point loc = new System.Drawing.Point(x, y);
-						System.Drawing.Size siz = new System.Drawing.Size(w, h);
-						b.Location = loc;
-						b.Size = siz;
+						form.Location = new System.Drawing.Point(x, y);
+						form.Size = new System.Drawing.Size(w, h);
 						// Manual start position makes Windows Forms honour the Location set above
 						// instead of choosing its own.
-						b.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
-						b.WindowState = System.Windows.Forms.FormWindowState.Normal;
+						form.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
+						form.WindowState = System.Windows.Forms.FormWindowState.Normal;
 					}
 				}
 				else if (state == ReponseQueue.StartFilter(54042))
 				{
 					// In this branch only the maximised state is restored. The saved bounds are
 					// not applied.
-					b.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+					form.WindowState = System.Windows.Forms.FormWindowState.Maximized;
 				}
 				// Any visibility text other than the visible constant hides the form.
 				if (visibility == ReponseQueue.StartFilter(54064))
 				{
-					b.Visible = true;
+					form.Visible = true;
 				}
 				else
 				{
-					b.Visible = false;
+					form.Visible = false;
 				}
 			}
 		}
 
 		/// <summary>
-		/// Produces the six-field string CustomizeRecord reads: X, Y, width, height, window state
+		/// Produces the six-field string ApplyWindowPosition reads: X, Y, width, height, window state
 		/// name and visibility. For example, a normal, visible form at 10,20 sized 800×600 gives
 		/// 10|20|800|600|Normal followed by the visible text. When the form is maximised, the
 		/// location and size are whatever the form reports in that state.
 		/// </summary>
-		public string GetRecord(System.Windows.Forms.Form init)
+		public string GetWindowPosition(System.Windows.Forms.Form form)
 		{
-			return init.Location.X.ToString() + ReponseQueue.StartFilter(6) + init.Location.Y.ToString() + ReponseQueue.StartFilter(6) + init.Size.Width.ToString() + ReponseQueue.StartFilter(6) + init.Size.Height.ToString() + ReponseQueue.StartFilter(6) + init.WindowState.ToString() + ReponseQueue.StartFilter(6) + (init.Visible ? ReponseQueue.StartFilter(54064) : ReponseQueue.StartFilter(54076));
+			return form.Location.X.ToString() + ReponseQueue.StartFilter(6) + form.Location.Y.ToString() + ReponseQueue.StartFilter(6) + form.Size.Width.ToString() + ReponseQueue.StartFilter(6) + form.Size.Height.ToString() + ReponseQueue.StartFilter(6) + form.WindowState.ToString() + ReponseQueue.StartFilter(6) + (form.Visible ? ReponseQueue.StartFilter(54064) : ReponseQueue.StartFilter(54076));
 		}
 		#endregion
 	}

@@ -32,7 +32,7 @@ namespace @void
             PredicateCandidate.mapState.AddClaimsReloadedHandler(redraw);
             PredicateCandidate.mapState.AddDropsReloadedHandler(redraw);
             PredicateCandidate.mapState.AddClaimTimersReloadedHandler(redraw);
-            PredicateCandidate.preferences.ReadCandidate += redraw;
+            PredicateCandidate.preferences.DisplayChanged += redraw;
             PredicateCandidate.bridgeCandidate.PositionChanged += redraw;
             PredicateCandidate.bridgeCandidate.RadarChanged += redraw;
             PredicateCandidate.bridgeCandidate.SubRangeChanged += redraw;

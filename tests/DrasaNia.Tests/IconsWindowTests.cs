@@ -17,7 +17,7 @@ namespace DrasaNia.Tests
             Publisher[] tags = data.servers;
             string[] names = data.serverIcons;
             // One item of the current source, on the first tab.
-            data.servers = new[] { new Publisher { client = 0, code = 0, m_Composer = PredicateCandidate.bridgeCandidate.GetSubRange() } };
+            data.servers = new[] { new Publisher { entryIndex = 0, tabGroup = 0, subRange = PredicateCandidate.bridgeCandidate.GetSubRange() } };
             data.serverIcons = new[] { "icon" };
             data.m_DatabaseReady = true;
             try

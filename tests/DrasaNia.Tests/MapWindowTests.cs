@@ -21,8 +21,8 @@ namespace DrasaNia.Tests
             zoomAnimation = settings.Map_ZoomAnimation; hexGridShow = settings.Addon_HexGrid_Show;
             hexRadius = settings.Addon_Hexgrid_DeploymentRadius;
             settings.Map_ZoomOnP = settings.Map_FollowOnP = settings.Map_ZoomAnimation = false;
-            resources = settings.ExcludeHelper().ToArray(); sizes = settings.PatchHelper().ToArray();
-            settings.ExcludeHelper().Clear(); settings.PatchHelper().Clear();
+            resources = settings.GetResourceFilter().ToArray(); sizes = settings.GetSizeFilter().ToArray();
+            settings.GetResourceFilter().Clear(); settings.GetSizeFilter().Clear();
         }
 
         public void Dispose()
@@ -30,7 +30,7 @@ namespace DrasaNia.Tests
             settings.Map_ZoomOnP = zoomOnP; settings.Map_FollowOnP = followOnP;
             settings.Map_ZoomAnimation = zoomAnimation; settings.Addon_HexGrid_Show = hexGridShow;
             settings.Addon_Hexgrid_DeploymentRadius = hexRadius;
-            settings.ExcludeHelper().AddRange(resources); settings.PatchHelper().AddRange(sizes);
+            settings.GetResourceFilter().AddRange(resources); settings.GetSizeFilter().AddRange(sizes);
         }
 
         static Bitmap Render(WrapperHelper window, int size)
@@ -62,7 +62,7 @@ namespace DrasaNia.Tests
                 Bitmap empty = Render(window, 256);
 
                 // Map centre (0,0) at pixel 128,128; 4 world units per pixel; map y grows up.
-                map.AddDropMarker(new Template { strategy = 0, m_System = 320, definition = new Point(9192, 10192) });
+                map.AddDropMarker(new Template { dropKind = 0, dropRadius = 320, dropPosition = new Point(9192, 10192) });
                 map.AddClaimMarker(0, 9192 + 3200, 10192, 0, 0, DateTime.UtcNow, 0);
                 PredicateCandidate.bridgeCandidate.UpdatePosition(9192 - 3200, 10192 + 3200, true);
                 PredicateCandidate.bridgeCandidate.SetOreRadius(320);
